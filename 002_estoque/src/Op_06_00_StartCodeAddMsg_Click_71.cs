@@ -1,0 +1,16 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace estoque
+{
+    partial class Op_06_00
+    {
+        void btnAddMsg_Click(Object sender, EventArgs e)
+        {
+            // Adds an empty specification row for the user to fill in.
+            DataRow dataRow = dtEspecificacoes.NewRow();
+            dtEspecificacoes.Rows.Add(dataRow);
+        }
+    }
+}
