@@ -2234,7 +2234,7 @@ namespace compras
                     // non-RadioButton result makes the cast or the Checked read throw, which stops
                     // closing code at that point.
                     Rb = (RadioButton)Controla_Campos.Get_Campo(scampo, this);
-                    if (Rb.Checked == true)
+                    if (Rb != null && Rb.Checked == true)
                     {
                         // Rb.Tag goes into the SQL unquoted, so it has to hold a number for the
                         // ranking comparison to be valid SQL.

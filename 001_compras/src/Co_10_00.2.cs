@@ -49,9 +49,8 @@ namespace compras
                             // so the else branch can rely on that field being set.
                             if (!this.Verifica_Aberto("Co_07_00"))
                             {
-                                // The entry form is loaded by reflection from compras.dll, which
-                                // is resolved against the current working directory.
-                                Assembly frms = Assembly.LoadFrom("compras.dll");
+                                // The entry form is created by reflection from the program's assembly.
+                                Assembly frms = Assembly.GetExecutingAssembly();
                                 co_07_00 = (Co_07_00)frms.CreateInstance("compras.Co_07_00");
                                 co_07_00.abriu_pelo_pedido = true;
                                 co_07_00.MdiParent = Mestre.Ge_00_00.mestre;

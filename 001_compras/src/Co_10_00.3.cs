@@ -37,11 +37,11 @@ namespace compras
                         pnManifestar.Visible = false;
                         if (System.IO.File.Exists(arq))
                         {
-                            // The entry form is loaded from nota.dll at run time, so a single
+                            // The entry form is created by reflection at run time, so a single
                             // instance is kept in cp_04_00 and reused when it is already open.
                             if (!this.Verifica_Aberto("Cp_04_00"))
                             {
-                                Assembly sAssembly = Assembly.LoadFrom("nota.dll");
+                                Assembly sAssembly = Assembly.GetExecutingAssembly();
                                 //Create an instance of the form.
 
                                 cp_04_00 = (nota.Cp_04_00)sAssembly.CreateInstance("nota.Cp_04_00");

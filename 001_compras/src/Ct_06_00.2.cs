@@ -10,19 +10,6 @@ namespace compras
 {
     public partial class Ct_06_00 : Meus_Controles.Form_pai2
     {
-        private int Empresa, cotacaoAnterior;
-        /// <summary>
-        /// CriaRelatorio reads dtMensagens through this field.
-        /// </summary>
-        public static Ct_06_00 ct_06_00;
-        private comandos_sql Consulta_SQL = new comandos_sql("SQL_16");
-        /// <summary>
-        /// casas_quantidade and casas_unitario set the decimal places for quantity and unit value
-        /// in the report.
-        /// </summary>
-        public int casas_quantidade, casas_unitario, NroCotacao;
-        private string strSQL;
-        sql_padrao1 sql_padrao_ = new sql_padrao1();
 
 
 

@@ -4,7 +4,7 @@ namespace compras
     /// Purchasing form. The handler shown builds the price comparison map for the quotation number
     /// typed in txtNumero and opens it in the Crystal Reports viewer.
     /// </summary>
-    public class Ct_06_00 : Meus_Controles.Form_pai2
+    public partial class Ct_06_00 : Meus_Controles.Form_pai2
     {
         /// <summary>
         /// Flow: load the proposal lines and supplier messages, build one report row per item, fill

@@ -9,7 +9,6 @@ using Meus_Controles;
 using Mestre.arquiva_pdf;
 using Mestre.replace.classes;
 using System.Net.Mail;
-using padrao.Interface;
 using Mestre;
 
 namespace compras

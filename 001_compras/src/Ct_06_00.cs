@@ -21,7 +21,6 @@ namespace compras
     {
         private int largura = 0;
         private int Empresa = global::Mestre.Properties.Settings.Default.SettingEmpresa;
-        public static Ct_06_00 ct_06_00;
         private string[] sep;
         private int id_comprador;
         private bool enviou_email = false;

@@ -7,7 +7,6 @@ using System.ComponentModel;
 using Mestre.classes;
 using dataset;
 using padrao;
-using Consultas;
 using System.Web;
 using System.Text;
 using System.Net.Mail;

@@ -5,7 +5,7 @@ using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using Meus_Controles;
 using Mestre;
-using Mestre.Ge_00_00;
+using static Mestre.Ge_00_00;
 using Npgsql;
 using padrao;
 using financeiro;

@@ -76,9 +76,9 @@ namespace compras
                     {
                         if (DialogResult.Yes == MessageBox.Show("Deseja visualizar a nota " + gridNotas.CurrentRow.Cells["colNNota"].Value.ToString() + "?", "Visualizar nota", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                         {
-                        // The invoice form is created by name from compras.dll. The cast fails if
-                        // that assembly does not define compras.Co_07_00.
-                        System.Reflection.Assembly a = System.Reflection.Assembly.LoadFrom("compras.dll");
+                        // The invoice form is created by name from the program's assembly. The cast
+                        // fails if it does not define compras.Co_07_00.
+                        System.Reflection.Assembly a = System.Reflection.Assembly.GetExecutingAssembly();
                               co_07_00 =  (Co_07_00)a.CreateInstance("compras.Co_07_00");
                         co_07_00.abriu_pelo_pedido = true;
                         co_07_00.MdiParent = Mestre.Ge_00_00.mestre;

@@ -515,7 +515,7 @@ namespace compras
             // fetched just as if typed.
             if (!Verifica_Aberto("Co_07_00"))
             {
-                Assembly NotasDLL = Assembly.LoadFrom("compras.dll"); //Carrega a dll compras.
+                Assembly NotasDLL = Assembly.GetExecutingAssembly();
                 co_07_00 = (Co_07_00)NotasDLL.CreateInstance("compras.Co_07_00"); //Cria o objeto.
                 co_07_00.pedido_abriu = true;
 
@@ -562,11 +562,11 @@ namespace compras
         /// <param name="e"></param>
         private void entradaDeNFeServiçoToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Same flow for the service invoice screen in nota.dll. Ns_05_00_Shown is called after
+            // Same flow for the service invoice screen. Ns_05_00_Shown is called after
             // Show so the screen is set up before the order number is entered.
             if (!Verifica_Aberto("Ns_05_00"))
             {
-                Assembly NotasDLL = Assembly.LoadFrom("nota.dll"); //Carrega a dll nota.
+                Assembly NotasDLL = Assembly.GetExecutingAssembly();
                 ns_05_00 = (Ns_05_00)NotasDLL.CreateInstance("nota.Ns_05_00"); //Cria o objeto.
 
                 ns_05_00.MdiParent = mestre;

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using padrao;
 using Mestre.classes;
 using dataset;
-using padrao.Properties;
 
 namespace compras
 {

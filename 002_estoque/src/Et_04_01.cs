@@ -290,7 +290,6 @@ namespace estoque {
 namespace estoque {
     using System;
     using System.ComponentModel;
-    using System.Runtime.Serialization;
     using CrystalDecisions;
     using CrystalDecisions.ReportSource;
     using CrystalDecisions.CrystalReports;

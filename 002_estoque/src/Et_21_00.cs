@@ -4,7 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using Mestre;
 using System.Drawing;
-using Mestre.Ge_00_00;
+using static Mestre.Ge_00_00;
 using Mestre.classes;
 using padrao;
 
@@ -18,7 +18,7 @@ namespace estoque
         private Ge_63_00 ge_63_00;
         private Re_05_00 re_05_00;
 
-        private classes.comandos_sql ConsultaSQL = new classes.comandos_sql();
+        private Mestre.classes.comandos_sql ConsultaSQL = new Mestre.classes.comandos_sql();
         private DataTable dtEstrutura = new DataTable();
 
         private string strSQL = "";

@@ -5,8 +5,8 @@ namespace financeiro
     using System;
     using System.IO;
     using System.Windows.Forms;
-    using Ge_23_23;
-    using Fa_10_10;
+    using static Ge_23_23;
+    using static Fa_10_10;
 
     #endregion
 

@@ -13,7 +13,6 @@ using dataset;
 using nota;
 using compras;
 using estoque;
-using comportamento;
 using padrao;
 using Meus_Controles;
 using Mestre;

@@ -1,3 +1,4 @@
+using utilitarios = padrao.utilitarios;
 using System;
 using System.Linq;
 using System.Data;

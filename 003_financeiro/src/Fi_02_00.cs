@@ -1,11 +1,10 @@
 using Mestre;
-using Mestre.relatorio;
+using classes = Mestre.classes;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using padrao;
-using Mestre.Financeiro;
 using dataset;
 using System.Linq;
 using System.ComponentModel;

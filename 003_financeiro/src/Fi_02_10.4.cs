@@ -8,7 +8,7 @@ using CrystalDecisions.Shared;
 using Meus_Controles;
 using Mestre.classes;
 using Mestre;
-using Mestre.Ge_00_00;
+using static Mestre.Ge_00_00;
 using System.Security.AccessControl;
 using Mestre.Properties;
 using CrystalDecisions.CrystalReports.Engine;

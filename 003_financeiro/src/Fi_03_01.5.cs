@@ -1,7 +1,6 @@
 namespace financeiro
 {
     using Mestre.classes;
-    using Mestre.funcoes;
     using Meus_Controles;
     using System;
     using System.Data;

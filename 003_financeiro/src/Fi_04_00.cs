@@ -30,9 +30,6 @@ namespace financeiro
         Mestre.classes.comandos_sql sql_update = new Mestre.classes.comandos_sql();
         Mestre.classes.sql_padrao1 sql_padrao_ = new Mestre.classes.sql_padrao1();
         Mestre.classes.log_empresa log_ = new Mestre.classes.log_empresa();
-
-        //controles
-        private System.ComponentModel.IContainer components = null;
         private Meus_Controles.painel_com_bordas painel_com_bordas1;
         private Meus_Controles.painel_com_bordas panel_baixas;
         private System.Windows.Forms.Panel panel6;

@@ -12,7 +12,6 @@ using Mestre.classes;
 using System.Reflection;
 using System.Diagnostics;
 using Mestre;
-using Mestre.Util;
 using estoque;
 
 namespace financeiro
@@ -584,7 +583,7 @@ namespace financeiro
             {
                 if (DialogResult.Yes == MessageBox.Show("Caixa não aberto no dia! Deseja abrí-lo?", "Atenção...", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    Assembly asm = Assembly.LoadFrom("financeiro.dll");
+                    Assembly asm = Assembly.GetExecutingAssembly();
                     fa_11_00 = (Fa_11_00)asm.CreateInstance("financeiro.Fa_11_00");
                     fa_11_00.ShowDialog();
                 }

@@ -1,3 +1,4 @@
+using utilitarios = padrao.utilitarios;
 using System;
 using System.Data;
 using System.Drawing;

@@ -2297,6 +2297,9 @@ namespace financeiro
             this.PerformLayout();
 
 		}
+
+        private System.Windows.Forms.ToolStripMenuItem mmUnioRetr;
+        private System.Windows.Forms.ToolStripMenuItem mmUnioPais;
 	}
     
 }

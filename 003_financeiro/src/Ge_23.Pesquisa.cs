@@ -15,7 +15,7 @@ namespace financeiro
 {
     public partial class Ge_23_23 : Form_pai2
     {
-        public void Pesquisa_pedido(bool uso_maquina)
+        public void Pesquisa_pedido(bool uso_maquina = false)
         {
             tipo_devolucao = false;
             ck_entregue.Checked = false;

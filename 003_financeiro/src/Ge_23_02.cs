@@ -27,7 +27,7 @@ namespace financeiro
 		private DataColumn dataColumn1;
 		private DataColumn dataColumn2;
 		private DataColumn record_id;
-		private dts1TableAdapters.caixa_movimentoTableAdapter caixa_movimentoTableAdapter;
+		private dataset.dts1TableAdapters.caixa_movimentoTableAdapter caixa_movimentoTableAdapter;
 		private dts2 dts2;
 		private BindingSource caixamovimentoBindingSource;
 		private dts1 dts1;

@@ -1,4 +1,3 @@
-using Extensions;
 using System;
 using System.Data;
 using System.Windows.Forms;

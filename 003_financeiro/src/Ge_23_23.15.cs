@@ -163,13 +163,11 @@ namespace financeiro
       this.btn_duas_vias.Size = new Size(293, 22);
       this.btn_duas_vias.Text = "Duas Vias";
       this.btn_duas_vias.Visible = false;
-      this.btn_duas_vias.Click += new EventHandler(this.btn_duas_vias_Click);
       this.btn_bematechMP4200TH.ForeColor = Color.Navy;
       this.btn_bematechMP4200TH.Image = (Image) componentResourceManager.GetObject("btn_bematechMP4200TH.Image");
       this.btn_bematechMP4200TH.Name = "btn_bematechMP4200TH";
       this.btn_bematechMP4200TH.Size = new Size(293, 22);
       this.btn_bematechMP4200TH.Text = "Bematech MP-4200 TH";
-      this.btn_bematechMP4200TH.Click += new EventHandler(this.btn_bematechMP4200TH_Click);
       this.compactoToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[3]
       {
         (ToolStripItem) this.toolStripMenuItem1,
@@ -181,7 +179,6 @@ namespace financeiro
       this.compactoToolStripMenuItem.Name = "compactoToolStripMenuItem";
       this.compactoToolStripMenuItem.Size = new Size(293, 22);
       this.compactoToolStripMenuItem.Text = "Compacto";
-      this.compactoToolStripMenuItem.Click += new EventHandler(this.compactoToolStripMenuItem_Click);
       this.toolStripMenuItem1.ForeColor = Color.Navy;
       this.toolStripMenuItem1.Name = "toolStripMenuItem1";
       this.toolStripMenuItem1.Size = new Size(198, 22);
@@ -445,13 +442,11 @@ namespace financeiro
       this.btn_colunas.Name = "btn_colunas";
       this.btn_colunas.Size = new Size(180, 22);
       this.btn_colunas.Text = "Colunas do pedido";
-      this.btn_colunas.Click += new EventHandler(this.btn_colunas_Click);
       this.btn_ordem.ForeColor = Color.Navy;
       this.btn_ordem.Image = (Image) componentResourceManager.GetObject("btn_ordem.Image");
       this.btn_ordem.Name = "btn_ordem";
       this.btn_ordem.Size = new Size(180, 22);
       this.btn_ordem.Text = "Ordem dos itens";
-      this.btn_ordem.Click += new EventHandler(this.btn_ordem_Click);
       this.empresa_parametroBindingSource.DataMember = "empresa_parametro";
       this.empresa_parametroBindingSource.DataSource = (object) this.dts3;
       this.dts2.DataSetName = "dts2";
@@ -678,7 +673,6 @@ namespace financeiro
       this.radioPorcento.TabIndex = 192;
       this.radioPorcento.Text = "%";
       this.radioPorcento.UseVisualStyleBackColor = false;
-      this.radioPorcento.Click += new EventHandler(this.radioValor_Click);
       this.radioValor.AutoSize = true;
       this.radioValor.BackColor = Color.Transparent;
       this.radioValor.Checked = true;
@@ -691,7 +685,6 @@ namespace financeiro
       this.radioValor.TabStop = true;
       this.radioValor.Text = "R$";
       this.radioValor.UseVisualStyleBackColor = false;
-      this.radioValor.Click += new EventHandler(this.radioValor_Click);
       this.label25.BackColor = Color.DodgerBlue;
       this.label25.Dock = DockStyle.Top;
       this.label25.Font = new Font("Verdana", 7.55f, FontStyle.Bold);
@@ -757,7 +750,6 @@ namespace financeiro
       this.cbRegras.Name = "cbRegras";
       this.cbRegras.Size = new Size(188, 20);
       this.cbRegras.TabIndex = 202;
-      this.cbRegras.SelectedIndexChanged += new EventHandler(this.cbRegras_SelectedIndexChanged);
       this.panel_notas_ref.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
       this.panel_notas_ref.Arredondamento_borda = 5;
       this.panel_notas_ref.BackColor = Color.Transparent;
@@ -919,7 +911,6 @@ namespace financeiro
       this.btnXCupom.Size = new Size(15, 13);
       this.btnXCupom.TabIndex = 4;
       this.btnXCupom.Text = "X";
-      this.btnXCupom.Click += new EventHandler(this.btnXCupom_Click);
       this.label19.AutoSize = true;
       this.label19.Font = new Font("Verdana", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
       this.label19.ForeColor = Color.White;

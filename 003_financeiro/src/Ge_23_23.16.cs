@@ -564,11 +564,7 @@ namespace financeiro
             this.grid1.Size = new System.Drawing.Size(1078, 104);
             this.grid1.TabIndex = 344;
             this.grid1.texto_maiusculo = true;
-            this.grid1.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grid1_CellContentClick);
-            this.grid1.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.grid1_CellEnter);
-            this.grid1.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.grid1_CellValidating);
             this.grid1.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.grid1_DataError);
-            this.grid1.Scroll += new System.Windows.Forms.ScrollEventHandler(this.grid1_Scroll);
             // 
             // excluir_item
             // 

@@ -12,6 +12,7 @@ using System.Net.Mail;
 using System.Windows.Forms;
 using Mestre;
 using Mestre.classes;
+using classes = Mestre.classes;
 using Meus_Controles;
 
 #endregion Bibliotecas

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using financeiro.Properties;
-using padrao.Properties;
 using Mestre;
 using Mestre.classes;
 using System.Linq;

@@ -1,3 +1,4 @@
+using utilitarios = padrao.utilitarios;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -7,11 +8,8 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Xml.XPath;
 using Mestre.classes;
-using Mestre.controles_espec;
 using padrao;
-using nota.procedimentos;
 using nota;
-using Mestre.tags;
 using Mestre;
 using CrystalDecisions.Windows.Forms;
 using dataset;

@@ -9,7 +9,6 @@ namespace financeiro {
             
             this.btn_financeiro_pedido.UseVisualStyleBackColor = false;
             this.btn_financeiro_pedido.Visible = false;
-            this.btn_financeiro_pedido.Click += new System.EventHandler(this.btn_financeiro_pedido_Click);
             this.btn_comissao.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btn_comissao.BackgroundImage")));
             this.btn_comissao.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btn_comissao.CorClique = System.Drawing.Color.LightYellow;
@@ -140,7 +139,7 @@ namespace financeiro {
             this.toolTip1.SetToolTip(this.btn_danfe, "Imprime o Danfe");
             
             this.btn_danfe.UseVisualStyleBackColor = false;
-            this.btn_danfe.Click += new System.EventHandler(this.btn_danfe_Click);
+            this.btn_danfe.MouseClick += new System.Windows.Forms.MouseEventHandler(this.btn_danfe_MouseClick);
             this.btn_danfe.MouseClick += new System.Windows.Forms.MouseEventHandler(this.btn_danfe_MouseClick);
             this.btnImpLaser.BackColor = System.Drawing.Color.DodgerBlue;
             this.btnImpLaser.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnImpLaser.BackgroundImage")));
@@ -316,7 +315,6 @@ namespace financeiro {
             this.button_24.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.toolTip1.SetToolTip(this.button_24, "Pesquisa pedido por número de nota");
             this.button_24.UseVisualStyleBackColor = false;
-            this.button_24.Click += new System.EventHandler(this.button_24_Click);
             this.btnVoltarN.BackColor = System.Drawing.Color.DodgerBlue;
             this.btnVoltarN.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnVoltarN.Enabled = false;
@@ -489,7 +487,6 @@ namespace financeiro {
             
             this.btnLiberaPedido.UseVisualStyleBackColor = false;
             this.btnLiberaPedido.Visible = false;
-            this.btnLiberaPedido.Click += new System.EventHandler(this.btnLiberaPedido_Click);
             this.btnTutorial.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnTutorial.BackgroundImage")));
             this.btnTutorial.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnTutorial.CorClique = System.Drawing.Color.LightYellow;
@@ -516,7 +513,6 @@ namespace financeiro {
             this.toolTip1.SetToolTip(this.btnTutorial, "Faz um teste de envio ao aparelho SAT, mas nada será salvo nem gerado");
             
             this.btnTutorial.UseVisualStyleBackColor = true;
-            this.btnTutorial.Click += new System.EventHandler(this.btnTutorial_Click);
             this.btnTrocar.BackColor = System.Drawing.Color.DodgerBlue;
             this.btnTrocar.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnTrocar.BackgroundImage")));
             this.btnTrocar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;

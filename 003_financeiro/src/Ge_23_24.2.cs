@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
-using static padrao.Funcoes;
 
 namespace financeiro
 {

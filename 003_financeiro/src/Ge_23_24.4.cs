@@ -420,7 +420,7 @@ namespace financeiro
         private void btnConsultaFiliais_Click(object sender, EventArgs e)
 		{
 			padrao.Ge_04_50 tela;
-			System.Reflection.Assembly assembly = System.Reflection.Assembly.LoadFrom("padrao.dll");
+			System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
 			tela = (padrao.Ge_04_50)assembly.CreateInstance("padrao.Ge_04_50");
 
             tela.Ge_04_50_Shown(new object(), new EventArgs());

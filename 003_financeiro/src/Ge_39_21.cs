@@ -134,7 +134,7 @@ namespace financeiro
         {
             get
             {
-                return ReportDefinition.DataDefinition.ParameterFields[0];
+                return DataDefinition.ParameterFields[0];
             }
         }
 
@@ -144,7 +144,7 @@ namespace financeiro
         {
             get
             {
-                return ReportDefinition.DataDefinition.ParameterFields[1];
+                return DataDefinition.ParameterFields[1];
             }
         }
 
@@ -154,7 +154,7 @@ namespace financeiro
         {
             get
             {
-                return ReportDefinition.DataDefinition.ParameterFields[2];
+                return DataDefinition.ParameterFields[2];
             }
         }
 
@@ -164,7 +164,7 @@ namespace financeiro
         {
             get
             {
-                return ReportDefinition.DataDefinition.ParameterFields[3];
+                return DataDefinition.ParameterFields[3];
             }
         }
     }

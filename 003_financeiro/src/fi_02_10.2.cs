@@ -9,47 +9,6 @@ namespace financeiro
 {
     public partial class Fi_02_10 : Meus_Controles.Form_pai2
     {
-        public System.Windows.Forms.TextBox txtComplemento;
-        public System.Windows.Forms.ComboBox comboconta;
-        private dataset.dts1 dts1;
-        public Meus_Controles.Grid3 gridPagamentos;
-        public DateTimePicker dateTimePicker1;
-        private DataGridViewTextBoxColumn vencimento;
-        private DataGridViewButtonColumn cheque;
-        private int Empresa_id;
-        private int historico_id;
-        /// <summary>
-        /// Group number shared by a grid row's summary, title, contrapartida, interest and discount
-        /// entries.
-        /// </summary>
-        private int NumeroComum;
-        /// <summary>
-        /// Number of the entry being written; equals NumeroComum for the summary row.
-        /// </summary>
-        private int Numero;
-        private bool cheque_imprime;
-        /// <summary>
-        /// When set, method 4 only reschedules titles and creates no new entries.
-        /// </summary>
-        private bool cheque_pre;
-        /// <summary>
-        /// Written as historico on every corrente row.
-        /// </summary>
-        private string Historico;
-        /// <summary>
-        /// Row 0 supplies banco, agencia, conta, cheque and vencimento for every cheque title in a
-        /// run.
-        /// </summary>
-        public System.Data.DataTable cheques_receber = new DataTable();
-        /// <summary>
-        /// Merged into caixa_movimento instead of a generated movement when cheque_imprime is set.
-        /// </summary>
-        public System.Data.DataTable cheques_pagar_imprime = new DataTable();
-        /// <summary>
-        /// Selected titles. Needs forma_pgto, valortitulo, juro, desconto, titulo,
-        /// record_id_titulo, numero, titular and the account columns read below.
-        /// </summary>
-        public DataTable dt_selecionados;
 
         /// <summary>
         /// Doubles single quotes so the value can sit inside a quoted SQL literal, e.g. d'agua

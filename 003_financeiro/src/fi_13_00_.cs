@@ -7,15 +7,9 @@ using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using Mestre;
-using Mestre.Reports;
 using Meus_Controles;
-using relatorio = financeiro.classes.relatorio2;
-using classgeral = financeiro.classes.Geral;
 using Npgsql;
-using Mestre.Gerais;
 
-using relacoes = financeiro.classes.relatorio2.relacoes;
-using titulo = financeiro.classes.relatorio2.titulo;
 
 namespace financeiro
 {

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Mestre.classes;
-using Mestre.Ge_00_00;
+using static Mestre.Ge_00_00;
 using CrystalDecisions.Shared;
 using Mestre.Properties;
 using CrystalDecisions.CrystalReports.Engine;

@@ -1,3 +1,4 @@
+using utilitarios = padrao.utilitarios;
 using Mestre;
 using Mestre.classes;
 using Mestre.Properties;

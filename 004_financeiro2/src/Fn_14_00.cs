@@ -1,3 +1,4 @@
+using utilitarios = padrao.utilitarios;
 using CrystalDecisions.Shared;
 using Meus_Controles;
 using Mestre.classes;
@@ -466,7 +467,7 @@ namespace financeiro2
             label17 = new Label();
             label16 = new Label();
             btnImprimir = new BotaoGrad2(components);
-            pic_info.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)pic_info).BeginInit();
             panel1.SuspendLayout();
             pnRem_Dest_Exp_Receb.SuspendLayout();
             panel2.SuspendLayout();
@@ -1019,7 +1020,7 @@ namespace financeiro2
             Controls.SetChildIndex(panel4, 0);
             Controls.SetChildIndex(btnImprimir, 0);
             Controls.SetChildIndex(txtDescricao, 0);
-            pic_info.EndInit();
+            ((System.ComponentModel.ISupportInitialize)pic_info).EndInit();
             panel1.ResumeLayout(false);
             panel1.PerformLayout();
             pnRem_Dest_Exp_Receb.ResumeLayout(false);

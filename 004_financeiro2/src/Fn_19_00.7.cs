@@ -322,7 +322,7 @@ namespace financeiro2
             btnMinimizar_Click(new Object(), new EventArgs());
             
             padrao.Ge_04_00 fn_04_00;
-            System.Reflection.Assembly meuAssembly = System.Reflection.Assembly.LoadFrom("padrao.dll");
+            System.Reflection.Assembly meuAssembly = System.Reflection.Assembly.GetExecutingAssembly();
             fn_04_00 = (padrao.Ge_04_00)meuAssembly.CreateInstance("padrao.Ge_04_00");
 
             // verifica_form returns true when no MDI child has that Name. Only then is the new
@@ -362,7 +362,7 @@ namespace financeiro2
             if (drMenu.Length != 0)
             {
                 btnMinimizar_Click(new Object(), new EventArgs());
-                System.Reflection.Assembly myAssembly = System.Reflection.Assembly.LoadFrom("financeiro2.dll");
+                System.Reflection.Assembly myAssembly = System.Reflection.Assembly.GetExecutingAssembly();
 
                 Mestre.Ge_00_00.mestre.Tipo = 0;
 
@@ -395,7 +395,7 @@ namespace financeiro2
         private void btn_emitir_boleto_Click(object sender, EventArgs e)
         {
 
-            System.Reflection.Assembly myAssembly = System.Reflection.Assembly.LoadFrom("financeiro2.dll");
+            System.Reflection.Assembly myAssembly = System.Reflection.Assembly.GetExecutingAssembly();
 
             DataRow[] drMenu = Mestre.Ge_00_00.mestre.dt_menus_itens.Select("programa = 'Fn_03_00'");
             if (drMenu.Length != 0)
@@ -445,7 +445,7 @@ namespace financeiro2
                 DataRow[] drMenu = Mestre.Ge_00_00.mestre.dt_menus_itens.Select("programa = 'Nt_02_00' AND tipo = 22");//22 é o tipo de saida cujo modelo é 59 definido direto no form para diferenciar
                 if (drMenu.Length != 0)
                 {
-                    System.Reflection.Assembly myAssembly = System.Reflection.Assembly.LoadFrom("nota.dll");
+                    System.Reflection.Assembly myAssembly = System.Reflection.Assembly.GetExecutingAssembly();
 
                     // emissor_cupom 0 opens Nt_02_00 as CF-e with Tipo 22, and 1 opens Nt_08_00 as
                     // NFC-e with Tipo 21. Any other value opens nothing, and both paths depend on
@@ -660,7 +660,7 @@ namespace financeiro2
                     {
                         // The cancel screen always opens as CF-e with cancelamento_direto set,
                         // whatever emissor_cupom holds.
-                        System.Reflection.Assembly myAssembly = System.Reflection.Assembly.LoadFrom("nota.dll");
+                        System.Reflection.Assembly myAssembly = System.Reflection.Assembly.GetExecutingAssembly();
                         DataRow[] drMenu = Mestre.Ge_00_00.mestre.dt_menus_itens.Select("programa = 'Nt_02_00' AND tipo = 22");//22 é o tipo de saida cujo modelo é 59 definido direto no form para diferenciar
                         if (drMenu.Length != 0)
                         {

@@ -5,7 +5,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO.Ports;
-using Mestre.Propriedades;
 using System.Data;
 
 using System.Drawing.Text;

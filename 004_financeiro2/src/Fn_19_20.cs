@@ -3,7 +3,7 @@ using Meus_Controles;
 using System.Data;
 using Mestre.classes;
 using Mestre;
-using Mestre.Ge_00_00;
+using static Mestre.Ge_00_00;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;

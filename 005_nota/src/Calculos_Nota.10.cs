@@ -6,13 +6,8 @@ using System.Linq;
 using dataset;
 using Mestre;
 using Mestre.Properties;
-using Mestre.Estoque;
 using System.Windows.Forms;
-using Mestre.Financeiro;
 using finan = financeiro.Ge_23_23;
-using dts_nfManutencao = dataset.Ge_79_00.dts_nfManutencao;
-using estoque = Mestre.Estoque;
-using estoquetableadapters = dataset.Ge_79_00.dts_nfManutencaoTableAdapters;
 namespace nota
 {
     public partial class Calculos_Nota

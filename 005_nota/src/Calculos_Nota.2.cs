@@ -2,7 +2,7 @@ using System;
 
 using System.Data;
 
-using Ge_79_00;
+using static nota.Ge_79_00;
 
 namespace nota
 {

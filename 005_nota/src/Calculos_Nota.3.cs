@@ -7,13 +7,11 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Net.Mail;
 using System.Web;
-using regrasDocumentos;
 
 using Ionic.Zip;
 using Ionic.Zlib;
 using padrao;
 using dataset;
-using select_Movimento;
 
 namespace nota
 {

@@ -1,7 +1,6 @@
 using Mestre;
 using System;
 using System.Windows.Forms;
-using financeiro.Ge_23_23;
 using System.Drawing.Imaging;
 using Ionic.Zip;
 

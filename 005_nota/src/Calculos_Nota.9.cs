@@ -1,6 +1,6 @@
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.ReportSource;
-using nota.Ge_79_00;
+using static nota.Ge_79_00;
 using padrao;
 using System;
 using System.Collections.Generic;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Meus_Controles;
 using padrao;
 using System.Linq;
-using exportarNFe;
 
 namespace nota
 {

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Mestre.classes;
+using utilitarios = Mestre.classes.utilitarios;
 using Meus_Controles;
 using System.IO;
 using padrao;

@@ -1,7 +1,6 @@
 using Meus_Controles;
 using Mestre;
 using Mestre.classes;
-using Microsoft.Win32;
 using Npgsql;
 using NpgsqlTypes;
 using padrao;

@@ -1,12 +1,7 @@
 using System.Windows.Forms;
 using System.Data.OleDb;
 using Mestre;
-using BancoDados;
-using Financeiro;
 using Meus_Controles;
-using Automacao.Funcoes;
-using Relatorio;
-using Automacao.DataSets;
 using Ionic.Zip;
 using System.Security.Policy;
 using System.Net.NetworkInformation;

@@ -1,6 +1,5 @@
 using Mestre;
 using Mestre.classes;
-using Meus_Controles.classes;
 using dataset;
 using System;
 using System.Windows.Forms;

@@ -3,9 +3,8 @@ using System.Data;
 using System.Windows.Forms;
 
 using dataset;
-using dataset.Ge_72_00TableAdapters;
 
-using financeiro.Ge_23_23;
+using static financeiro.Ge_23_23;
 
 using Meus_Controles;
 

@@ -1,6 +1,6 @@
 using CrystalDecisions.Shared;
 using Mestre.classes;
-using Mestre.Ge_00_00;
+using utilitarios = Mestre.classes.utilitarios;
 using Meus_Controles;
 using padrao;
 using System;

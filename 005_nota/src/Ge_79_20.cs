@@ -6,6 +6,7 @@ using System.Xml;
 using Mestre;
 using padrao;
 using Mestre.classes;
+using utilitarios = Mestre.classes.utilitarios;
 using CrystalDecisions.Shared;
 using System.Threading.Tasks;
 using System.Collections.Generic;

@@ -7,8 +7,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using compras;
 using Meus_Controles;
-using nota.Classes;
-using padrao.Classes.Models;
 
 #endregion
 

@@ -8,6 +8,7 @@ using System.Xml;
 using Mestre;
 using padrao;
 using Mestre.classes;
+using utilitarios = Mestre.classes.utilitarios;
 
 namespace nota
 {

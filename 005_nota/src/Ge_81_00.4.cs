@@ -109,7 +109,7 @@ namespace nota
         {
             if (!VerificaCCeAberto("Cc_01_00"))
             {
-                Assembly _assembly = Assembly.LoadFrom("nota.dll");
+                Assembly _assembly = Assembly.GetExecutingAssembly();
                 cc_01_00 =
                     (Cc_01_00)
                         _assembly.CreateInstance("nota.Cc_01_00");

@@ -48,7 +48,7 @@ namespace nota
                         // had left the field.
                         if (((Control)controle).Name == "pnEmitente")
                         {
-                            Assembly assembly = Assembly.LoadFrom("padrao.dll");
+                            Assembly assembly = Assembly.GetExecutingAssembly();
                             padrao.Ge_04_00 ge_04_00 = (padrao.Ge_04_00)assembly.CreateInstance("padrao.Ge_04_00");
                             ge_04_00.MdiParent = Ge_00_00.mestre;
                             ge_04_00.Show();

@@ -13,6 +13,7 @@ using padrao;
 using Ionic.Zip;
 using Mestre;
 using Mestre.classes;
+using utilitarios = Mestre.classes.utilitarios;
 
 
 namespace nota

@@ -9,6 +9,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using Mestre.classes;
+using utilitarios = Mestre.classes.utilitarios;
 using Npgsql;
 using padrao;
 

@@ -667,7 +667,7 @@ namespace nota
                                 System.Reflection.Assembly myDLL1;
                                 // padrao.dll is loaded by relative path at run time, and the form
                                 // is created by its type name.
-                                myDLL1 = System.Reflection.Assembly.LoadFrom("padrao.dll");
+                                myDLL1 = System.Reflection.Assembly.GetExecutingAssembly();
                                 ge04 = (padrao.Ge_04_00)myDLL1.CreateInstance("padrao.Ge_04_00");
 
                                 // The form is only shown when verifica_form allows it. Otherwise
@@ -1221,7 +1221,7 @@ namespace nota
                                     MessageBox.Show("Fornecedor não cadastrado e/ou sem vínculo! Por favor, cadastre-o e/ou vincule-o e importe o arquivo XML novamente!", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                     padrao.Ge_04_00 ge04;
                                     System.Reflection.Assembly myDLL2;
-                                    myDLL2 = System.Reflection.Assembly.LoadFrom("padrao.dll");
+                                    myDLL2 = System.Reflection.Assembly.GetExecutingAssembly();
                                     ge04 = (padrao.Ge_04_00)myDLL2.CreateInstance("padrao.Ge_04_00");
 
                                     if (verifica_form("Ge_04_00") == true)

@@ -1,6 +1,7 @@
 using Meus_Controles;
 using Mestre;
 using Mestre.classes;
+using utilitarios = Mestre.classes.utilitarios;
 using padrao;
 using System;
 using System.Collections.Generic;

@@ -201,10 +201,10 @@ namespace nota
 
             if (itemS != null)
             {
-                Assembly a_local = Assembly.LoadFrom("nota.dll");
+                Assembly a_local = Assembly.GetExecutingAssembly();
                 // Both assemblies are loaded on every click, even for options that only need one
                 // of them.
-                Assembly b_local = Assembly.LoadFrom("financeiro2.dll");
+                Assembly b_local = Assembly.GetExecutingAssembly();
                 // The invoice form is created before the switch, so it exists even for options
                 // that never show it; only the NF-e cases call Show on it.
                 nota.Ge_79_00 ng_nota = (nota.Ge_79_00)a_local.CreateInstance("nota.Ge_79_00");

@@ -9,15 +9,12 @@ using System.Xml.Serialization;
 using Mestre.classes;
 using Mestre;
 using Mestre.Properties;
-using SAT;
-using NFe.Danfe.Base.Fiscal;
-using SAT.Retornos;
 
 namespace nota
 {
     public partial class Nt_03_00 : Meus_Controles.Form_pai2
     {
-        classes.comandos_sql ConsultaSQL = new classes.comandos_sql();
+        Mestre.classes.comandos_sql ConsultaSQL = new Mestre.classes.comandos_sql();
         private int Empresa = Mestre.Properties.Settings.Default.SettingEmpresa;
         DataTable dtConfiguracoes = new DataTable();
         private DataTable dtNotaCalculosAntigo = new DataTable();

@@ -24,8 +24,8 @@ namespace nota
         /// </summary>
         public void CarregarConfiguracoes()
         {
-            classes.monta_nfe nfe = new classes.monta_nfe();
-            classes.ConfiguracoesNFe configuracoesNFe = new classes.ConfiguracoesNFe();
+            Mestre.classes.monta_nfe nfe = new Mestre.classes.monta_nfe();
+            Mestre.classes.ConfiguracoesNFe configuracoesNFe = new Mestre.classes.ConfiguracoesNFe();
             configuracoesNFe = nfe.CarregarConfiguracoes("", campo_NCnumero, campo_NCtipo_nota, nome_configuracao);
             if(configuracoesNFe.CarregouConfigCompleto)
             {

@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
 using Mestre;
-using Mestre.Dados_especificos;
 using Mestre.classes;
+using utilitarios = Mestre.classes.utilitarios;
 using Meus_Controles;
 using System.Data;
 using Npgsql;

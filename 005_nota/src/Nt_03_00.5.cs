@@ -1,6 +1,5 @@
 using Mestre;
 using Mestre.Properties;
-using Mestre.validar;
 using Meus_Controles;
 using padrao;
 using System;

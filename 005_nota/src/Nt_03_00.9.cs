@@ -17,7 +17,6 @@ using System.Drawing;
 using System.Net.NetworkInformation;
 using System.Collections.Concurrent;
 using CrystalDecisions.Shared;
-using System.ServiceModel.Dispatcher;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.ReportSource;
 using System.Runtime.Remoting;

@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using System.Data;
 using System.Windows.Forms;
 using Mestre.classes;
+using utilitarios = Mestre.classes.utilitarios;
 using Meus_Controles;
 using padrao;
 using compras;

@@ -12,11 +12,9 @@ using System.Xml.Schema;
 using System.Security.Cryptography.X509Certificates;
 using System.Xml.Xsl;
 using Ionic.Zip;
-using padrao.NFSe.MSC;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
 using CrystalDecisions.Shared;
-using Mestre.editorRelatorio;
 using System.Net.NetworkInformation;
 
 

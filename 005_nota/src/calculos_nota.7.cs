@@ -878,7 +878,7 @@ namespace nota
                             // IE row for the client.
                             if (Configuracoes.UtilizarCNAE_MT && Ge_79_00.frmGe_79_00.ClienteEnderecotelefone.Rows[0]["uf"].ToString() == "MT")
                             {
-                                classes.busca_aliquota_cnae cnae = new classes.busca_aliquota_cnae();
+                                Mestre.classes.busca_aliquota_cnae cnae = new Mestre.classes.busca_aliquota_cnae();
                                 iva = Convert.ToDecimal(cnae.Retorna_Cnae(padrao.utilitarios.RetornaNumeros(Ge_79_00.frmGe_79_00.IEcliente.Rows[0]["cnae_fiscal"].ToString())));
                             }
                         }

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data;
 using System.Windows.Forms;
 using Meus_Controles;
-using Consultas;
 using Npgsql;
 
 namespace nota

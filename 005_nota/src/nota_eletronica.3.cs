@@ -7,10 +7,8 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Schema;
 using dataset;
-using Ge_79_00;
 using Ionic.Zip;
 using Npgsql;
-using Formulario_padrao;
 
 namespace nota {
     public partial class nota_eletronica {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Xml.XPath;
 using padrao;
-using Crystal;
 using CrystalDecisions.Shared;
 using System.Data.OleDb;
 using System.Data;

@@ -12,7 +12,6 @@ using nota.wsConsulta400;
 using nota.wsStatus400;
 using System.Windows.Forms;
 using padrao;
-using padrao.class_compras;
 using nota.wsSVCANPAutorizacao;
 using nota.wsSVCANPRecepcao;
 using nota.wsSVCANPRetAutorizacao;

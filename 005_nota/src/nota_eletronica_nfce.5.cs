@@ -12,7 +12,6 @@ using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Security.Cryptography.Xml;
 using padrao;
-using Meus_Controles.classes;
 using System.Xml.XPath;
 
 namespace nota

@@ -6,7 +6,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using System.Data;
 using Meus_Controles;
 using Mestre.classes;
-using padrao.Properties;
 using CrystalDecisions.ReportSource;
 
 namespace nota

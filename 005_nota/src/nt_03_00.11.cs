@@ -20,6 +20,7 @@ using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.Security.Cryptography;
 using Mestre.classes;
+using utilitarios = Mestre.classes.utilitarios;
 namespace nota
 {
     public partial class Nt_03_00 : Meus_Controles.Form_pai2

@@ -4,9 +4,9 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
-using nota.Properties;
 using padrao;
 using Mestre.classes;
+using utilitarios = Mestre.classes.utilitarios;
 using Mestre;
 
 namespace nota

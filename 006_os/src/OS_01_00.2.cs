@@ -1,5 +1,4 @@
 using Mestre.classes;
-using Mestre.Mensagem;
 using Meus_Controles;
 using Npgsql;
 using padrao;
@@ -13,14 +12,8 @@ using dataset.os;
 using dataset.pedido;
 using dataset.dtPadraoTableAdapters;
 using dataset;
-using os.classes;
 using System.Data.OleDb;
 using System.Data.Odbc;
-using remessa.classes;
-using janelas.novo_pedido;
-using notaFiscal.fis_00;
-using nota.processosnfe;
-using dadosEmail;
 
 namespace os
 {

@@ -15,12 +15,9 @@ using System.Threading.Tasks;
 
 
 using Meus_Controles;
-using Mestre.suporte;
-using Mestre.interfaces;
 using dataset;
 using Mestre;
 using Mestre.classes;
-using Mestre.ge;
 
 
 

@@ -581,7 +581,7 @@ namespace os
         {
             // Hooks this form's handlers onto the search dialog, so picking, confirming and typing
             // a quantity all end in the item checks here.
-            re_05_00 = new Re_05_00(Name, true, true);
+            re_05_00 = new Re_05_00(Name);
             re_05_00.grid31.PreviewKeyDown += gridbusca_PreviewKeyDown;
             re_05_00.grid31.DoubleClick += gridbusca_DoubleClick;
             re_05_00.btnOk.Click += btnbuscaOk_Click;

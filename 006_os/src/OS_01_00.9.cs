@@ -1,5 +1,3 @@
-using autorizacao;
-using Componentes;
 using Mestre.classes;
 using Meus_Controles;
 using Npgsql;
@@ -7,7 +5,6 @@ using System;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static os.OS_01_30;
 
 namespace os
 {

@@ -42,7 +42,7 @@ namespace padrao {
         private dts2 dts2;
         private dts3 dts3;
         private dts1 dts1;
-        private dts1TableAdapters.caixa_movimentoTableAdapter caixa_movimentoTableAdapter;
+        private dataset.dts1TableAdapters.caixa_movimentoTableAdapter caixa_movimentoTableAdapter;
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>

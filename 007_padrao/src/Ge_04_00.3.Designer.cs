@@ -42,19 +42,6 @@ namespace padrao {
         public Meus_Controles.BotaoGrad2 tbrSalvarDados;
         public Meus_Controles.BotaoGrad2 btnClonar;
         private System.Windows.Forms.DataGridViewTextBoxColumn record_id;
-        /// <summary>
-        /// Variável de designer necessária.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-        public bool abrir;
-        public bool vendedor;
-        public int Empresa;
-        public int Numero_Vendedor;
-        public int id_diversos;
-        private Mestre.classes.comandos_sql Consulta_SQL;
-        public System.Data.DataTable dtDiversos, dtEmpresaClientes;
-        private bool verifica_financeiro;
-        private int dias_bloqueio;
 
         private void btnTrocuNumeroVendedor_Click(object sender, EventArgs e) {
             if (!vendedor)
@@ -155,7 +142,7 @@ namespace padrao {
                     caminha.ShowDialog();
                     break;
                 case "btnFichaFinanceira":
-                    System.Reflection.Assembly executavel = System.Reflection.Assembly.LoadFrom("financeiro.dll");
+                    System.Reflection.Assembly executavel = System.Reflection.Assembly.GetExecutingAssembly();
                     financeiro.Fi_01_00 fichaFinanceira = (financeiro.Fi_01_00)executavel.CreateInstance("financeiro.Fi_01_00");
                     verifica_form("Fi_01_00");
                     if (abrir)

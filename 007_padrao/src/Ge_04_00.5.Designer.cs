@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Globalization;
 using System.Web;
 using System.Windows.Forms;
-using MeusRelatorios;
 using System.Drawing;
 
 namespace padrao

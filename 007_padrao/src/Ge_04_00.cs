@@ -21,10 +21,8 @@ namespace padrao
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.BindingSource bsListaContatos;
         private System.Windows.Forms.BindingSource bsListaEndereco;
-        public Meus_Controles.TextBox_global txtNome;
         private System.Windows.Forms.Label lblRazaoNome;
         private System.Windows.Forms.Label label1;
-        public Meus_Controles.mascara_validar_campos txtCep;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label label4;
@@ -46,18 +44,10 @@ namespace padrao
         private System.Data.DataTable TipoRua;
         private System.Data.DataColumn dataColumn17;
         private System.Data.DataColumn dataColumn18;
-        public System.Windows.Forms.ComboBox cbEstado;
-        public Meus_Controles.TextBox_global txtEndereco;
-        public Meus_Controles.TextBox_global txtNumero;
-        public Meus_Controles.TextBox_global txtBairro;
-        public System.Windows.Forms.ComboBox cbCidade;
-        public Meus_Controles.TextBox_global txtFone;
-        public Meus_Controles.TextBox_global txtComplemento;
         public System.Windows.Forms.ComboBox cbRazao;
         public System.Windows.Forms.ComboBox cbPais;
         private System.Windows.Forms.Label label12;
         private System.Windows.Forms.Label label_departamento;
-        public System.Windows.Forms.ComboBox cbAtividade;
         private System.Windows.Forms.PictureBox picAtalhos;
         public System.Windows.Forms.PictureBox imgImagem;
         private System.Windows.Forms.Label label17;
@@ -85,19 +75,11 @@ namespace padrao
         private System.Windows.Forms.Label label32;
         private System.Windows.Forms.Label label44;
         private System.Windows.Forms.ToolTip toolTip1;
-        public Meus_Controles.TextBox_global txtCgcCic;
-        public Meus_Controles.TextBox_global txtEmail;
-        public System.Windows.Forms.ComboBox cbVinculo;
         public System.Windows.Forms.ComboBox cbDepartamento;
-        public Meus_Controles.TextBox_global txtFantasia;
-        public System.Windows.Forms.TextBox txtEmailNFe;
-        public Meus_Controles.TextBox_global txtInscricaoEstadual;
-        public Meus_Controles.TextBox_global txtInscricaoMunicipal;
         public System.Windows.Forms.ComboBox cbPorteEmpresa;
         public Meus_Controles.Button_2 btnPesquisaSuframa;
         public Meus_Controles.TextBox_global txtCarteira;
         public Meus_Controles.mascara_validar_campos txtNascimento;
-        public Meus_Controles.mascara_validar_campos txtInsricaoProdRural;
         public System.Windows.Forms.ComboBox cbTabelaPreco;
         public System.Windows.Forms.ComboBox cbTransportadoraPadrao;
         public System.Windows.Forms.ComboBox cbPlanoPadrao;
@@ -146,8 +128,6 @@ namespace padrao
         public System.Windows.Forms.Panel pnEnderecoPrincipal;
         public System.Windows.Forms.Panel pnContatos;
         public System.Windows.Forms.Label lblClienteDesde;
-        public System.Windows.Forms.Panel pnCPF;
-        public System.Windows.Forms.Panel pnCNPJ;
         private System.Data.DataColumn dataColumn33;
         private System.Data.DataTable dtPais;
         private System.Data.DataColumn dataColumn34;
@@ -184,8 +164,6 @@ namespace padrao
         private System.Data.DataColumn dataColumn47;
         private System.Data.DataColumn dataColumn48;
         private System.Windows.Forms.DataGridViewTextBoxColumn tituloDataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn emissao;
-        private System.Windows.Forms.DataGridViewTextBoxColumn vencimento;
         private System.Windows.Forms.DataGridViewTextBoxColumn valorDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn complemento;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
@@ -207,7 +185,6 @@ namespace padrao
         private System.Windows.Forms.DataGridViewTextBoxColumn colDescricaoContato;
         private System.Windows.Forms.DataGridViewTextBoxColumn complementoDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn colIDContato;
-        public Meus_Controles.TextBox_global txtCnaeFiscal;
         public Meus_Controles.TextBox_global txtSuframa;
         public Meus_Controles.TextBox_global txtRg;
         public System.Windows.Forms.ComboBox cbRegras;
@@ -223,11 +200,8 @@ namespace padrao
         private System.Windows.Forms.DataGridViewTextBoxColumn colCidade;
         private System.Windows.Forms.DataGridViewTextBoxColumn colComplemento;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColIDEndereco;
-        public Meus_Controles.TextBox_global txtCRC;
-        private System.Windows.Forms.Label label46;
         public System.Windows.Forms.ComboBox cbContribuinteICMS;
         private System.Windows.Forms.Label label47;
-        private Meus_Controles.FlatTabControl tabPrincipal;
         private System.Windows.Forms.TabPage tabDadosPrincipais;
         private Meus_Controles.FlatTabControl tabControl2;
         private System.Windows.Forms.TabPage tabContatoPrincipal;
@@ -236,11 +210,9 @@ namespace padrao
         private Meus_Controles.FlatTabControl tabControl1;
         private System.Windows.Forms.TabPage tabEnderecoPrincipal;
         private System.Windows.Forms.TabPage tabOutrosEnderecos;
-        private System.Windows.Forms.TabPage tabSecundarios;
         private System.Windows.Forms.TabPage tabEstat;
         private System.Windows.Forms.Label label19;
         private System.Windows.Forms.Label label11;
-        public Meus_Controles.BotaoGrad2 btnReceita;
         public Meus_Controles.BotaoGrad2 btnLocalizar;
         public Meus_Controles.BotaoGrad2 btnInserirImagem;
         public Meus_Controles.painel_com_bordas pnOutros;
@@ -251,10 +223,6 @@ namespace padrao
         public Meus_Controles.BotaoGrad2 lblSolicitaAlteração;
         private System.Windows.Forms.PictureBox pictureBox2;
         private System.Windows.Forms.Label lblClienteDesde2;
-        public Meus_Controles.BotaoGrad2 btnTOP10;
-        public Meus_Controles.BotaoGrad2 btnContratos;
-        public Meus_Controles.BotaoGrad2 btnPedidos;
-        public Meus_Controles.BotaoGrad2 btnFichaFinanceira;
         public Meus_Controles.painel_com_bordas painel_com_bordas2;
         private System.Windows.Forms.PictureBox pictureBox3;
         public Meus_Controles.painel_com_bordas painel_com_bordas3;
@@ -263,9 +231,7 @@ namespace padrao
         private System.Windows.Forms.PictureBox pictureBox5;
         public Meus_Controles.BotaoGrad2 btnLocCFOEntrada;
         public Meus_Controles.BotaoGrad2 btnTrocaNumeroVendedor;
-        public Meus_Controles.BotaoGrad2 tbrMapa;
         public Meus_Controles.BotaoGrad2 tbrImportaXML;
-        public Meus_Controles.BotaoGrad2 tbrSalvarDados;
         public Meus_Controles.BotaoGrad2 btnTutorial;
         public Meus_Controles.BotaoGrad2 btnExterior;
         public Meus_Controles.TextBox_global txtIEST;
@@ -316,7 +282,6 @@ namespace padrao
         private System.Data.DataColumn dataColumn63;
         private System.Data.DataColumn dataColumn64;
         private System.Data.DataColumn dataColumn65;
-        public Meus_Controles.BotaoGrad2 btnClonar;
         public System.Data.DataTable dtEnderecosLista;
         public System.Data.DataTable dtContatosLista;
         private System.Windows.Forms.TabPage tabMilitar;
@@ -364,7 +329,6 @@ namespace padrao
         private System.Windows.Forms.DataGridViewComboBoxColumn tipo_chave_pix;
         private System.Windows.Forms.DataGridViewTextBoxColumn chave_pix;
         private System.Windows.Forms.DataGridViewTextBoxColumn informacaoDataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn record_id;
         private System.Windows.Forms.TabPage tabOutras;
         private System.Windows.Forms.MaskedTextBox txtDataFalecido;
         private System.Windows.Forms.CheckBox ckFalecido;
@@ -394,7 +358,6 @@ namespace padrao
         /// Read once when the form is built, and every query here filters by this company id.
         /// </summary>
         public int Empresa = Mestre.Properties.Settings.Default.SettingEmpresa;
-        public int CEP;
         public int Numero_Vendedor = 0;
         public int id_diversos = 0;
         public int id_departamento = 0;

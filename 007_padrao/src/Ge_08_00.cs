@@ -291,7 +291,7 @@ namespace padrao
         {
             if (!Verifica_Aberto("Pa_31_00"))
             {
-                System.Reflection.Assembly a = System.Reflection.Assembly.LoadFrom("padrao.dll");
+                System.Reflection.Assembly a = System.Reflection.Assembly.GetExecutingAssembly();
                 pa_31_00 = (Pa_31_00)a.CreateInstance("padrao" + "." + "Pa_31_00");
                 pa_31_00.MdiParent = Mestre.Ge_00_00.mestre;
                 pa_31_00.Show();

@@ -1,5 +1,5 @@
 using dataset;
-using dataset.dts1;
+using static dataset.dts1;
 using System;
 using System.Data;
 using System.Drawing;

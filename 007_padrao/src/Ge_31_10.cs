@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Mestre;
 using Mestre.classes;
-using nfe_estoque;
 using welnozo;
 using Mestre.Classes;
 using System.Data.Common;

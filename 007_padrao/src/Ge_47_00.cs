@@ -25,8 +25,8 @@ namespace padrao
         /// </summary>
         public static Ge_47_00 Contas;
         public int Numero;
-        classes.comandos_sql Consulta = new classes.comandos_sql();
-        classes.sql_padrao1 sql_padrao_ = new classes.sql_padrao1();
+        Mestre.classes.comandos_sql Consulta = new Mestre.classes.comandos_sql();
+        Mestre.classes.sql_padrao1 sql_padrao_ = new Mestre.classes.sql_padrao1();
         /// <summary>
         /// This is the highest plano record_id loaded. Account ids are shifted by it so tree tags
         /// for accounts never collide with tags for plan groups.

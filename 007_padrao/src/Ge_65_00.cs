@@ -1,6 +1,6 @@
 using Mestre;
 using Mestre.classes;
-using Mestre.Ge_00_00;
+using static Mestre.Ge_00_00;
 using Meus_Controles;
 using System;
 using System.Data;

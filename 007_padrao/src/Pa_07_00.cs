@@ -1,7 +1,6 @@
 using Mestre;
 using Mestre.classes;
 using Meus_Controles;
-using padrao.sistema;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using DataSet;
 using Mestre;
 using Mestre.classes;
 using CrystalDecisions.CrystalReports.Engine;

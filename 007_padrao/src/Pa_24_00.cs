@@ -12,7 +12,6 @@ using NpgsqlTypes;
 using Ionic.Zip;
 using CrystalDecisions.Shared;
 using Meus_Controles;
-using producao;
 using estoque;
 
 #endregion

@@ -1140,7 +1140,7 @@ namespace padrao
             {
                 // The file name has no path, so it is resolved from the process's current
                 // directory.
-                Assembly myAssembly = Assembly.LoadFrom("financeiro2.dll");
+                Assembly myAssembly = Assembly.GetExecutingAssembly();
 
                 // Slip printing is offered only when Fn_03_00 appears in the user's menu items.
                 var row = Mestre.Ge_00_00.mestre.dt_menus_itens.Select("programa = 'Fn_03_00'");

@@ -40,7 +40,7 @@ namespace welnozo
             this.txtDescricao = new System.Windows.Forms.TextBox();
             this.MaskCgc = new Meus_Controles.mascara_validar_campos();
             this.txtContrato = new System.Windows.Forms.TextBox();
-            this.dts2 = new welnozo.dataset.dts2();
+            this.dts2 = new dataset.dts2();
             this.txObservacao = new System.Windows.Forms.TextBox();
             this.grid31 = new Meus_Controles.Grid3();
             this.servicoDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -64,7 +64,7 @@ namespace welnozo
             this.txtImplantacao = new Meus_Controles.mascara_validar_campos();
             this.comboClausula = new System.Windows.Forms.ComboBox();
             this.clausuras_contratuaisBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.dts1 = new welnozo.dataset.dts1();
+            this.dts1 = new dataset.dts1();
             this.label8 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.txtResponsavel = new System.Windows.Forms.TextBox();
@@ -92,9 +92,9 @@ namespace welnozo
             this.label6 = new System.Windows.Forms.Label();
             this.dateVencimento = new System.Windows.Forms.DateTimePicker();
             this.diversosBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.dts3 = new welnozo.dataset.dts3();
+            this.dts3 = new dataset.dts3();
             this.empresacontratosBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.dts4 = new welnozo.dataset.dts4();
+            this.dts4 = new dataset.dts4();
             this.painelGradiente_Controles.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox_helpControles)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dts2)).BeginInit();
@@ -816,8 +816,8 @@ namespace welnozo
         public System.Windows.Forms.TextBox txtDescricao;
         public Meus_Controles.mascara_validar_campos MaskCgc;
         private System.Windows.Forms.BindingSource clausuras_contratuaisBindingSource;
-        public welnozo.dataset.dts1 dts1;
-        public welnozo.dataset.dts2 dts2;
+        public dataset.dts1 dts1;
+        public dataset.dts2 dts2;
         private System.Windows.Forms.BindingSource diversosBindingSource;
         public System.Windows.Forms.TextBox txtContrato;
         private System.Windows.Forms.TextBox txObservacao;
@@ -849,7 +849,7 @@ namespace welnozo
         private System.Windows.Forms.Label label5;
         private Meus_Controles.Button_2 btnAdd;
         private System.Windows.Forms.BindingSource empresaservicosBindingSource;
-        public welnozo.dataset.dts3 dts3;
+        public dataset.dts3 dts3;
         private Meus_Controles.Button_2 btnDelete;
         public System.Windows.Forms.ToolStrip toolStrip1;
         private System.Windows.Forms.ToolStripSplitButton btnImpressao;
@@ -864,7 +864,7 @@ namespace welnozo
         private System.Windows.Forms.DataGridViewCheckBoxColumn imp;
         private System.Windows.Forms.ToolStripButton btnBoleto;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-        private welnozo.dataset.dts4 dts4;
+        private dataset.dts4 dts4;
         private System.Windows.Forms.Panel panelVencimento;
         private Meus_Controles.Button_2 btnGerar;
         private System.Windows.Forms.Panel panel4;

@@ -7,7 +7,6 @@ using System.Text;
 using System.Net;
 using System.Net.Mail;
 using System.Windows.Forms;
-using Mestre.funcoes;
 using Mestre.classes;
 using Meus_Controles;
 namespace welnozo

@@ -66,7 +66,7 @@ namespace nota.wsEFretePFServico
         /// <remarks />
         public PefService()
         {
-            this.Url = global::nota.Properties.Settings.Default.nota_wsEFretePFServico_PefService;
+            this.Url = global::Mestre.Properties.Settings.Default.nota_wsEFretePFServico_PefService;
             if ((this.IsLocalFileSystemWebService(this.Url) == true))
             {
                 this.UseDefaultCredentials = true;

@@ -1,0 +1,50 @@
+namespace financeiro
+{
+    using CrystalDecisions.CrystalReports.Engine;
+
+    /// <summary>
+    /// Listing of the titles (titulos) filtered on Fi_01_00 with their order items (pedido_item) and, optionally, cost centres (imprimir_centros).
+    /// </summary>
+    public class Fi_01_02 : ReportClass
+    {
+        public Fi_01_02()
+        {
+        }
+
+        public override string ResourceName
+        {
+            get
+            {
+                return "Fi_01_02.rpt";
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+
+        public override bool NewGenerator
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+
+        public override string FullResourceName
+        {
+            get
+            {
+                return "financeiro.Fi_01_02.rpt";
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+    }
+}

@@ -1,0 +1,50 @@
+namespace financeiro
+{
+    using CrystalDecisions.CrystalReports.Engine;
+
+    /// <summary>
+    /// Titles report of Fi_13_00: summary, with the holder's data.
+    /// </summary>
+    public class Fi_13_04 : ReportClass
+    {
+        public Fi_13_04()
+        {
+        }
+
+        public override string ResourceName
+        {
+            get
+            {
+                return "Fi_13_04.rpt";
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+
+        public override bool NewGenerator
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+
+        public override string FullResourceName
+        {
+            get
+            {
+                return "financeiro.Fi_13_04.rpt";
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+    }
+}

@@ -1,0 +1,69 @@
+using System;
+using System.Windows.Forms;
+
+namespace financeiro
+{
+    public partial class Ge_23_23
+    {
+        /// <summary>
+        /// Order search: Ge_18_00 lists the orders and writes the chosen number in txtPedido through
+        /// ge_23_00; the order is then loaded.
+        /// </summary>
+        private void btnPesquisaPedido_Click(object sender, EventArgs e)
+        {
+            ge_23_00 = this;
+            Ge_18_00 tela_busca = new Ge_18_00("Ge_23_00", "pedido");
+            tela_busca.ShowDialog();
+            if (txtPedido.Text.Trim('_', ' ').Length > 0)
+                Pesquisa_pedido(false);
+            txtPedido.Focus();
+        }
+
+        /// <summary>Enter in the freight box spreads the typed freight over the items and totals the order.</summary>
+        private void txtFrete_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                AplicaFrete();
+            }
+        }
+
+        private void txtFrete_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            AplicaFrete();
+        }
+
+        private void AplicaFrete()
+        {
+            double frete;
+            if (!double.TryParse(txtFrete.Text.Trim(), out frete)) frete = 0;
+            txtFrete.Text = frete.ToString("n2");
+            CalculaFrete(frete, false);
+            totalpedido();
+        }
+
+        private void txtOs_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                SendKeys.Send("{TAB}");
+            }
+        }
+
+        private void btnRegras_Click(object sender, EventArgs e)
+        {
+            pnRegras.Visible = true;
+            pnRegras.BringToFront();
+        }
+
+        private void picFecharRegras_Click(object sender, EventArgs e)
+        {
+            pnRegras.Visible = false;
+        }
+
+        private void picNtEntradaFechar_Click(object sender, EventArgs e)
+        {
+            panel1.Visible = false;
+        }
+    }
+}

@@ -1,0 +1,48 @@
+namespace financeiro
+{
+    partial class Ge_23_23
+    {
+        /// <summary>
+        /// Part 4 of the designer (not in the tree): puts in place the controls no other part parents. The
+        /// rodapé/config/transportadora/entrega/câmbio pages go to tabMae, the order page to tabControlNota;
+        /// the order header controls (order, note, cupom, OS, dates, client, seller, options and the
+        /// order buttons) flow on the order page in declaration order; btnMudaIntCod sits in
+        /// painel_com_bordas4, where the code looks for it.
+        /// </summary>
+        private void InitializeComponentPart4()
+        {
+            this.fluxoPedido = new System.Windows.Forms.FlowLayoutPanel();
+            this.tabMae.Controls.AddRange(new System.Windows.Forms.Control[] { this.tabRodape, this.tabConfig, this.tabTransportadora, this.tabEnderecos, this.tabCambio });
+            this.tabControlNota.Controls.Add(this.tabPagePedido);
+            this.tabControlNota.Location = new System.Drawing.Point(3, 50);
+            this.tabControlNota.Name = "tabControlNota";
+            this.tabControlNota.SelectedIndex = 0;
+            this.tabControlNota.Size = new System.Drawing.Size(1092, 225);
+            this.tabPagePedido.Controls.Add(this.fluxoPedido);
+            this.tabPagePedido.Name = "tabPagePedido";
+            this.tabPagePedido.Text = "Pedido";
+            this.tabPagePedido.UseVisualStyleBackColor = true;
+            this.fluxoPedido.AutoScroll = true;
+            this.fluxoPedido.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.fluxoPedido.Name = "fluxoPedido";
+            this.fluxoPedido.Controls.AddRange(new System.Windows.Forms.Control[] {
+            this.label_online, this.lblUso, this.picAtalhos, this.btnLiberaPedido, this.txtCodigoBarra, this.label49,
+            this.label48, this.lbl_situacao, this.lbl_tipo, this.ckSaida, this.ckFaturado, this.ckConsignacao,
+            this.ckOrcamento, this.btnEnviarEmail, this.label54, this.btn_danfe, this.label59, this.btnImpLaser,
+            this.label60, this.btnFechaPedido, this.btnOrcamento, this.lbl_estornar, this.btn_remover_cupom, this.label63,
+            this.btnGerar, this.btnImporta, this.label64, this.btnCampos, this.btn_agrupamento, this.lbl_comissao,
+            this.txtNumeroVendedor, this.txtCgc, this.btnOpcoesVendedor, this.btnVendedor, this.cb_vendedores, this.label9,
+            this.label10, this.cb_clientes, this.lbl_dados, this.btnCliente, this.label_cnpj, this.label8,
+            this.button_24, this.txtNota, this.btnVoltarN, this.btnAvancarN, this.radioRps, this.radioNfe,
+            this.pictureBox1, this.pictureBox6, this.btnPesquisaPedido, this.btnVoltarP, this.label2, this.btnAvancarP,
+            this.txtPedido, this.txtOP, this.txtPo, this.txtEmissao, this.dateEntrega, this.txtCupom,
+            this.txtOs, this.label3, this.label4, this.label5, this.label6, this.label58,
+            this.label11, this.label12, this.btnTutorial, this.txtQntdBarra, this.radioNfA1, this.dtHoraEntrega,
+            this.ckBalanca, this.ckEntrada
+            });
+            this.painel_com_bordas4.Controls.Add(this.btnMudaIntCod);
+        }
+
+        private System.Windows.Forms.FlowLayoutPanel fluxoPedido;
+    }
+}

@@ -1,0 +1,377 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using Npgsql;
+using Mestre.classes;
+
+namespace nota
+{
+    /// <summary>
+    /// Emissão da NF-e 4.00 / NFC-e / CF-e (menu Nt_02_00; tipo 21 NF-e, tipo 22 CF-e). A nota já
+    /// gravada (tabela nota, uso 21/22) é aberta pelo número (txtNota) ou pelo pedido (txtPedido);
+    /// o XML é montado e transmitido por monta_nfe (MontaNFe). As telas de apoio (Nt_02_10 volumes
+    /// e veículos, Nt_02_20 pagamentos, monitor Nt_04_00, pedido/PDV) leem e escrevem por nt_02_00.
+    /// </summary>
+    public class Nt_02_00 : Meus_Controles.Form_pai2
+    {
+        /// <summary>A tela aberta; definida no Load.</summary>
+        public static Nt_02_00 nt_02_00 = null;
+
+        private comandos_sql ConsultaSQL = new comandos_sql();
+        private int Empresa = Mestre.Properties.Settings.Default.SettingEmpresa;
+
+        public Mestre.classes.monta_nfe MontaNFe = new Mestre.classes.monta_nfe();
+        public Mestre.classes.ConfiguracoesNFe Configuracoes = new Mestre.classes.ConfiguracoesNFe();
+        public Mestre.ConfiguracaoEmail ConfigEmail = new Mestre.ConfiguracaoEmail();
+        public nota_eletronica nfe = new nota_eletronica("4.00");
+
+        #region dados da nota
+        public int numero_nota = 0;
+        public int def_modelo_nota = 21;
+        public string modelo_enviado = "NF-e";
+        public string chave_acesso = string.Empty;
+        public string form_externo = string.Empty;
+        public long conta_cliente = 0;
+        public string nome_conta_cliente = string.Empty;
+        public decimal total_peso = 0m;
+        public bool cancelamento_direto = false;
+        public bool fechar_pdv = false;
+        public bool impressao_direta = false;
+
+        public DataTable dtNota = new DataTable();
+        public DataTable dsNotas = new DataTable();
+        public DataTable dtPedido = new DataTable();
+        public DataTable dtVolumes = new DataTable();
+        public DataTable dtLacre = new DataTable();
+        public DataTable dtVeiculoTransp = new DataTable();
+        public DataTable dtReboqueTransp = new DataTable();
+        public DataTable dtErros = new DataTable();
+        public DataRow[] drCliente = new DataRow[0];
+        public DataRow[] drEmitente = new DataRow[0];
+        #endregion
+
+        #region CONTROLES
+        public TabControl tabMae;
+        private TabPage tabNota;
+        public TabPage tabMonitoracao;
+        public ComboBox cbModelo;
+        public ComboBox cbTipoEmissao;
+        public ComboBox cbPaisDestinatario;
+        public TextBox txtNota;
+        public TextBox txtPedido;
+        public Label lblUFEmitente;
+        private Label lblCliente;
+        private Label lblChave;
+        public Meus_Controles.TextBox_Monetario txtDesconto;
+        public Meus_Controles.TextBox_Monetario txtOutrasDespesas;
+        public Meus_Controles.TextBox_Monetario txtTotalNota;
+        private Label lblTotalProdutos;
+        public Button btnGerarNFe;
+        private DataGridView gridItens;
+        private DataGridView gridErros;
+        #endregion
+
+        public Nt_02_00()
+        {
+            InitializeComponent();
+            dtErros.Columns.Add("descricao", typeof(string));
+            gridErros.DataSource = dtErros;
+        }
+
+        private void InitializeComponent()
+        {
+            this.tabMae = new TabControl();
+            this.tabNota = new TabPage("Nota");
+            this.tabMonitoracao = new TabPage("Monitoração");
+            this.cbModelo = new ComboBox();
+            this.cbTipoEmissao = new ComboBox();
+            this.cbPaisDestinatario = new ComboBox();
+            this.txtNota = new TextBox();
+            this.txtPedido = new TextBox();
+            this.lblUFEmitente = new Label();
+            this.lblCliente = new Label();
+            this.lblChave = new Label();
+            this.txtDesconto = new Meus_Controles.TextBox_Monetario();
+            this.txtOutrasDespesas = new Meus_Controles.TextBox_Monetario();
+            this.txtTotalNota = new Meus_Controles.TextBox_Monetario();
+            this.lblTotalProdutos = new Label();
+            this.btnGerarNFe = new Button();
+            this.gridItens = new DataGridView();
+            this.gridErros = new DataGridView();
+            this.SuspendLayout();
+
+            this.cbModelo.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cbModelo.Items.AddRange(new object[] { "NF-e", "NFC-e", "CF-e" });
+            this.cbModelo.SelectedIndex = 0;
+            this.cbModelo.Width = 80;
+            this.cbTipoEmissao.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cbTipoEmissao.Items.AddRange(new object[] { "1 - Normal", "6 - Contingência SVC-AN", "7 - Contingência SVC-RS", "9 - Contingência off-line NFC-e" });
+            this.cbTipoEmissao.SelectedIndex = 0;
+            this.cbTipoEmissao.Width = 200;
+            this.cbPaisDestinatario.Items.Add("BRASIL");
+            this.cbPaisDestinatario.SelectedIndex = 0;
+            this.cbPaisDestinatario.Width = 150;
+            this.txtNota.Name = "txtNota";
+            this.txtNota.Width = 90;
+            this.txtNota.PreviewKeyDown += new PreviewKeyDownEventHandler(this.txtNota_PreviewKeyDown);
+            this.txtPedido.Name = "txtPedido";
+            this.txtPedido.Width = 90;
+            this.txtPedido.PreviewKeyDown += new PreviewKeyDownEventHandler(this.txtPedido_PreviewKeyDown);
+            this.lblUFEmitente.AutoSize = true;
+            this.lblCliente.AutoSize = true;
+            this.lblChave.AutoSize = true;
+            this.lblTotalProdutos.AutoSize = true;
+            this.txtDesconto.Validating += new CancelEventHandler(this.ChamandoValidacao_Validating);
+            this.txtOutrasDespesas.Validating += new CancelEventHandler(this.ChamandoValidacao_Validating);
+            this.txtTotalNota.ReadOnly = true;
+            this.btnGerarNFe.Text = "Gerar NFe";
+            this.btnGerarNFe.AutoSize = true;
+            this.btnGerarNFe.Enabled = false;
+            this.btnGerarNFe.Click += new EventHandler(this.btnGerarNFe_Click);
+            this.gridItens.Dock = DockStyle.Fill;
+            this.gridItens.ReadOnly = true;
+            this.gridItens.AllowUserToAddRows = false;
+            this.gridItens.DataSource = this.dsNotas;
+            this.gridErros.Dock = DockStyle.Fill;
+            this.gridErros.ReadOnly = true;
+            this.gridErros.AllowUserToAddRows = false;
+
+            FlowLayoutPanel topo = new FlowLayoutPanel();
+            topo.Dock = DockStyle.Top;
+            topo.Height = 64;
+            topo.Controls.AddRange(new Control[] {
+                Rotulo("Modelo"), cbModelo, Rotulo("Nota"), txtNota, Rotulo("Pedido"), txtPedido,
+                Rotulo("Emissão"), cbTipoEmissao, Rotulo("UF emitente"), lblUFEmitente,
+                Rotulo("Cliente"), lblCliente, Rotulo("País"), cbPaisDestinatario, lblChave });
+            FlowLayoutPanel totais = new FlowLayoutPanel();
+            totais.Dock = DockStyle.Bottom;
+            totais.Height = 34;
+            totais.Controls.AddRange(new Control[] {
+                Rotulo("Produtos"), lblTotalProdutos, Rotulo("Desconto"), txtDesconto, Rotulo("Outras despesas"), txtOutrasDespesas,
+                Rotulo("Total da nota"), txtTotalNota, btnGerarNFe });
+            this.tabNota.Controls.Add(this.gridItens);
+            this.tabNota.Controls.Add(totais);
+            this.tabNota.Controls.Add(topo);
+            this.tabMonitoracao.Controls.Add(this.gridErros);
+            this.tabMae.Dock = DockStyle.Fill;
+            this.tabMae.TabPages.Add(this.tabNota);
+            this.tabMae.TabPages.Add(this.tabMonitoracao);
+
+            this.ClientSize = new Size(900, 560);
+            this.Controls.Add(this.tabMae);
+            this.Name = "Nt_02_00";
+            this.Text = "NOTA FISCAL ELETRÔNICA";
+            this.Load += new EventHandler(this.Nt_02_00_Load);
+            this.FormClosed += new FormClosedEventHandler(this.Nt_02_00_FormClosed);
+            this.ResumeLayout(false);
+        }
+
+        private static Label Rotulo(string texto)
+        {
+            Label l = new Label();
+            l.Text = texto;
+            l.AutoSize = true;
+            l.Margin = new Padding(3, 6, 3, 0);
+            return l;
+        }
+
+        /// <summary>
+        /// Modelo enviado pelo PDV ("CF-e") vale tipo 22; os demais são NF-e (tipo 21). Carrega
+        /// emitente, configurações da nota e o e-mail do usuário.
+        /// </summary>
+        private void Nt_02_00_Load(object sender, EventArgs e)
+        {
+            nt_02_00 = this;
+            if (modelo_enviado == "CF-e" || modelo_enviado == "NFC-e")
+            {
+                def_modelo_nota = 22;
+                cbModelo.SelectedItem = modelo_enviado;
+            }
+
+            try
+            {
+                drEmitente = ConsultaSQL.RetornaDataSet(comandos_sql.ComParametros(
+                    "SELECT d.*, d.uf AS estado FROM diversos d WHERE d.record_id = @empresa",
+                    new NpgsqlParameter("@empresa", Empresa))).Tables[0].Select();
+                if (drEmitente.Length > 0)
+                    lblUFEmitente.Text = drEmitente[0]["estado"].ToString().Trim();
+
+                Configuracoes = MontaNFe.CarregarConfiguracoes(string.Empty, 52, def_modelo_nota, "");
+                ConfigEmail = Mestre.Ge_00_00.mestre.configUsuario.ConfigEmail;
+
+                nfe.vAmbiente = Configuracoes.Ambiente_nota;
+                if (drEmitente.Length > 0)
+                    nfe.vUF = Convert.ToInt32(nfe.codigo_municipio(drEmitente[0]["estado"].ToString().Trim()).ToString().PadRight(2, '0').Substring(0, 2));
+            }
+            catch (Exception ex)
+            {
+                InserirErro(ex.Message);
+            }
+        }
+
+        private void Nt_02_00_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (nt_02_00 == this) nt_02_00 = null;
+        }
+
+        /// <summary>Registra um erro na aba de monitoração (e tira a liberação de gerar a nota).</summary>
+        public void InserirErro(string descricao)
+        {
+            DataRow dr = dtErros.NewRow();
+            dr["descricao"] = descricao.Replace("O valor do elemento", "");
+            dtErros.Rows.Add(dr);
+            btnGerarNFe.Enabled = false;
+        }
+
+        /// <summary>Enter no número abre a nota gravada (uso 21 NF-e, 22 CF-e/NFC-e).</summary>
+        public void txtNota_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            if (e.KeyCode != Keys.Return && e.KeyCode != Keys.Enter) return;
+            int nota;
+            if (!int.TryParse(txtNota.Text.Trim(), out nota)) return;
+            CarregaNota(comandos_sql.ComParametros(
+                "SELECT CAST(hora_saida AS interval) AS hora_saida, * FROM nota WHERE empresa_id = @empresa AND nota = @nota",
+                new NpgsqlParameter("@empresa", Empresa),
+                new NpgsqlParameter("@nota", nota)));
+        }
+
+        /// <summary>Enter no pedido abre a nota gerada para ele.</summary>
+        public void txtPedido_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            if (e.KeyCode != Keys.Return && e.KeyCode != Keys.Enter) return;
+            int pedido;
+            if (!int.TryParse(txtPedido.Text.Trim(), out pedido)) return;
+
+            dtPedido = ConsultaSQL.RetornaDataSet(comandos_sql.ComParametros(
+                "SELECT * FROM pedido WHERE empresa_id = @empresa AND pedido = @pedido",
+                new NpgsqlParameter("@empresa", Empresa),
+                new NpgsqlParameter("@pedido", pedido))).Tables[0];
+            if (dtPedido.Rows.Count == 0)
+            {
+                MessageBox.Show("Pedido não encontrado!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            CarregaNota(comandos_sql.ComParametros(
+                "SELECT CAST(hora_saida AS interval) AS hora_saida, * FROM nota WHERE empresa_id = @empresa AND pedido = @pedido AND uso IN (21, 22) ORDER BY nota DESC LIMIT 1",
+                new NpgsqlParameter("@empresa", Empresa),
+                new NpgsqlParameter("@pedido", pedido)));
+        }
+
+        private void CarregaNota(string sql)
+        {
+            dtErros.Rows.Clear();
+            dtNota = ConsultaSQL.RetornaDataSet(sql).Tables[0];
+            dsNotas.Rows.Clear();
+            chave_acesso = string.Empty;
+            numero_nota = 0;
+            drCliente = new DataRow[0];
+            lblCliente.Text = lblChave.Text = string.Empty;
+            btnGerarNFe.Enabled = false;
+
+            if (dtNota.Rows.Count == 0)
+            {
+                MessageBox.Show("Nota não encontrada!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+
+            DataRow cab = dtNota.Rows[0];
+            numero_nota = Convert.ToInt32(cab["nota"]);
+            txtNota.Text = numero_nota.ToString();
+            if (dtNota.Columns.Contains("pedido")) txtPedido.Text = cab["pedido"].ToString();
+            if (dtNota.Columns.Contains("uso") && cab["uso"] != DBNull.Value) def_modelo_nota = Convert.ToInt32(cab["uso"]);
+            chave_acesso = dtNota.Columns.Contains("nfe_chave_acesso") ? cab["nfe_chave_acesso"].ToString().Trim() : string.Empty;
+            lblChave.Text = chave_acesso;
+
+            dsNotas.Merge(ConsultaSQL.RetornaDataSet(comandos_sql.ComParametros(
+                "SELECT * FROM nota_item WHERE empresa_id = @empresa AND nota = @nota ORDER BY record_id",
+                new NpgsqlParameter("@empresa", Empresa),
+                new NpgsqlParameter("@nota", numero_nota))).Tables[0], true, MissingSchemaAction.Add);
+
+            if (dtNota.Columns.Contains("cliente_id"))
+            {
+                drCliente = ConsultaSQL.RetornaDataSet(comandos_sql.ComParametros(
+                    "SELECT d.*, (SELECT dc.descricao FROM diversos_contatos dc WHERE dc.empresa_id = d.record_id AND dc.tipo = 3 LIMIT 1) AS email_nfe FROM diversos d WHERE d.record_id = @cliente",
+                    new NpgsqlParameter("@cliente", Convert.ToInt32(cab["cliente_id"])))).Tables[0].Select();
+                if (drCliente.Length > 0)
+                    lblCliente.Text = drCliente[0]["nome"].ToString().Trim();
+            }
+
+            total_peso = dtNota.Columns.Contains("peso_bruto") && cab["peso_bruto"] != DBNull.Value ? Convert.ToDecimal(cab["peso_bruto"]) : 0m;
+            if (dtNota.Columns.Contains("desconto") && cab["desconto"] != DBNull.Value) txtDesconto.Text = Convert.ToDecimal(cab["desconto"]).ToString("n2");
+            if (dtNota.Columns.Contains("outras_despesas") && cab["outras_despesas"] != DBNull.Value) txtOutrasDespesas.Text = Convert.ToDecimal(cab["outras_despesas"]).ToString("n2");
+
+            CalcularTotais();
+
+            // Nota já autorizada: o botão passa a estornar (o monitor testa o texto).
+            bool autorizada = dtNota.Columns.Contains("protocolo_nfe") && cab["protocolo_nfe"].ToString().Trim() != string.Empty;
+            btnGerarNFe.Text = autorizada ? "Estornar NFe" : "Gerar NFe";
+            btnGerarNFe.Enabled = dtErros.Rows.Count == 0;
+        }
+
+        /// <summary>Total dos produtos (itens) menos desconto mais outras despesas.</summary>
+        public void CalcularTotais()
+        {
+            decimal produtos = 0m;
+            foreach (DataRow dr in dsNotas.Rows)
+            {
+                if (dr.RowState == DataRowState.Deleted) continue;
+                if (dsNotas.Columns.Contains("total") && dr["total"] != DBNull.Value)
+                    produtos += Convert.ToDecimal(dr["total"]);
+            }
+            decimal desconto, outras;
+            decimal.TryParse(txtDesconto.Text, out desconto);
+            decimal.TryParse(txtOutrasDespesas.Text, out outras);
+            lblTotalProdutos.Text = produtos.ToString("n2");
+            txtTotalNota.Text = (produtos - desconto + outras).ToString("n2");
+        }
+
+        /// <summary>Mudança de valor: refaz os totais e confere a nota.</summary>
+        public void ChamandoValidacao_Validating(object sender, CancelEventArgs e)
+        {
+            CalcularTotais();
+            dtErros.Rows.Clear();
+            if (numero_nota == 0) return;
+            if (dsNotas.Rows.Count == 0) InserirErro("A nota não tem itens.");
+            if (drCliente.Length == 0 && def_modelo_nota == 21) InserirErro("Destinatário não informado.");
+            decimal total;
+            if (decimal.TryParse(txtTotalNota.Text, out total) && total < 0) InserirErro("O total da nota não pode ser negativo.");
+            btnGerarNFe.Enabled = dtErros.Rows.Count == 0;
+        }
+
+        /// <summary>
+        /// Transmite a nota aberta (monta_nfe monta, assina e envia pela chave e número) e mostra a
+        /// monitoração.
+        /// </summary>
+        public void btnGerarNFe_Click(object sender, EventArgs e)
+        {
+            ChamandoValidacao_Validating(sender, new CancelEventArgs());
+            if (dtErros.Rows.Count > 0 || numero_nota == 0)
+            {
+                tabMae.SelectedTab = tabMonitoracao;
+                return;
+            }
+
+            this.Cursor = Cursors.WaitCursor;
+            try
+            {
+                MontaNFe.nota_gerando = numero_nota;
+                MontaNFe.chave_acesso = chave_acesso;
+                MontaNFe.EnviarNotaSefaz();
+            }
+            catch (Exception ex)
+            {
+                InserirErro(ex.Message);
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+            }
+
+            txtNota_PreviewKeyDown(txtNota, new PreviewKeyDownEventArgs(Keys.Return));
+            tabMae.SelectedTab = tabMonitoracao;
+            if (fechar_pdv && dtErros.Rows.Count == 0) this.Close();
+        }
+    }
+}

@@ -1,0 +1,50 @@
+namespace padrao
+{
+    using CrystalDecisions.CrystalReports.Engine;
+
+    /// <summary>
+    /// Report printed by Ge_25_00 (tables 0; parameters data_final, data_inicial, descricao_relat, libera_grupo, nomeVendedor, nome_empresa, saida, tipoNota, tipo_relat, usuario).
+    /// </summary>
+    public class Ge_25_02 : ReportClass
+    {
+        public Ge_25_02()
+        {
+        }
+
+        public override string ResourceName
+        {
+            get
+            {
+                return "Ge_25_02.rpt";
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+
+        public override bool NewGenerator
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+
+        public override string FullResourceName
+        {
+            get
+            {
+                return "padrao.Ge_25_02.rpt";
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+    }
+}

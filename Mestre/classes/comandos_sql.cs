@@ -1,0 +1,182 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Runtime.CompilerServices;
+using Npgsql;
+
+namespace Mestre.classes
+{
+    /// <summary>
+    /// Acesso ao banco PostgreSQL do sistema. A conexão vem de Mestre.Properties.Settings.Default.Conexao.
+    /// RetornaDataSet lê, RetornaScalar lê um número, RetornaUpdate grava: uma lista de comandos é
+    /// executada numa única transação, desfeita por inteiro se algum comando falhar (a exceção segue
+    /// para quem chamou).
+    /// Comandos montados pelas classes do Mestre (sql_padrao1, log_empresa …) levam os valores como
+    /// NpgsqlParameter: o texto do comando é guardado junto com os seus parâmetros (ComParametros) e,
+    /// ao ser executado aqui, os parâmetros voltam ao comando.
+    /// </summary>
+    public class comandos_sql
+    {
+        // Parâmetros de cada texto de comando montado por ComParametros, pela própria instância da string.
+        private static readonly ConditionalWeakTable<string, NpgsqlParameter[]> parametros_comando =
+            new ConditionalWeakTable<string, NpgsqlParameter[]>();
+
+        private readonly string nome_conexao;
+
+        /// <summary>Tempo limite dos comandos, em segundos (0 = o padrão do Npgsql).</summary>
+        public int Timeout { get; set; }
+
+        /// <summary>A última conexão usada (já fechada ao fim de cada chamada); quem chama pode fechá-la de novo.</summary>
+        public NpgsqlConnection con;
+
+        /// <summary>A última transação de RetornaUpdate; Rollback sobre ela não faz nada se já terminou.</summary>
+        public Transacao transaction = new Transacao();
+
+        public comandos_sql()
+        {
+            con = new NpgsqlConnection(TextoConexao());
+        }
+
+        /// <param name="nome">Nome da conexão, visto no servidor como application_name.</param>
+        public comandos_sql(string nome)
+        {
+            nome_conexao = nome;
+            con = new NpgsqlConnection(TextoConexao());
+        }
+
+        /// <summary>Transação de um lote de RetornaUpdate.</summary>
+        public class Transacao
+        {
+            internal NpgsqlTransaction atual;
+            internal bool pendente;
+
+            /// <summary>Desfaz o lote se ele ainda estiver aberto; um lote já concluído ou desfeito fica como está.</summary>
+            public void Rollback()
+            {
+                if (pendente && atual != null)
+                {
+                    pendente = false;
+                    atual.Rollback();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Devolve um texto de comando ligado aos seus parâmetros. O texto devolvido é uma instância
+        /// nova; é ela que deve chegar a RetornaUpdate / RetornaDataSet (numa List&lt;string&gt; ou só).
+        /// </summary>
+        public static string ComParametros(string sql, params NpgsqlParameter[] parametros)
+        {
+            string comando = new string(sql.ToCharArray());
+            parametros_comando.Add(comando, parametros ?? new NpgsqlParameter[0]);
+            return comando;
+        }
+
+        private string TextoConexao()
+        {
+            string cs = Mestre.Properties.Settings.Default.Conexao;
+            if (!string.IsNullOrEmpty(nome_conexao))
+            {
+                NpgsqlConnectionStringBuilder b = new NpgsqlConnectionStringBuilder(cs);
+                b.ApplicationName = nome_conexao;
+                cs = b.ConnectionString;
+            }
+            return cs;
+        }
+
+        /// <summary>Abre uma conexão nova (guardada em con).</summary>
+        public NpgsqlConnection AbreConexao()
+        {
+            NpgsqlConnection nova = new NpgsqlConnection(TextoConexao());
+            nova.Open();
+            con = nova;
+            return nova;
+        }
+
+        public NpgsqlCommand NovoComando(string sql, NpgsqlConnection con, NpgsqlTransaction tr)
+        {
+            NpgsqlCommand cmd = new NpgsqlCommand(sql, con, tr);
+            if (Timeout > 0)
+                cmd.CommandTimeout = Timeout;
+            NpgsqlParameter[] p;
+            if (parametros_comando.TryGetValue(sql, out p))
+                foreach (NpgsqlParameter par in p)
+                    cmd.Parameters.Add(par.Clone());
+            return cmd;
+        }
+
+        /// <summary>Executa a consulta e devolve o resultado em Tables[0].</summary>
+        public DataSet RetornaDataSet(string sql)
+        {
+            DataSet ds = new DataSet();
+            using (NpgsqlConnection con = AbreConexao())
+            using (NpgsqlCommand cmd = NovoComando(sql, con, null))
+            using (NpgsqlDataAdapter da = new NpgsqlDataAdapter(cmd))
+            {
+                da.Fill(ds);
+            }
+            if (ds.Tables.Count == 0)
+                ds.Tables.Add(new DataTable());
+            return ds;
+        }
+
+        /// <summary>Executa um comando e devolve o número de registros afetados.</summary>
+        public long RetornaUpdate(string sql)
+        {
+            return RetornaUpdate(new List<string> { sql });
+        }
+
+        /// <summary>
+        /// Executa todos os comandos, na ordem, numa única transação e devolve a soma dos registros
+        /// afetados. Se um falhar, nada é gravado (rollback) e a exceção segue para quem chamou.
+        /// </summary>
+        public long RetornaUpdate(List<string> comandos)
+        {
+            long total = 0;
+            using (NpgsqlConnection con = AbreConexao())
+            using (NpgsqlTransaction tr = con.BeginTransaction())
+            {
+                Transacao t = new Transacao { atual = tr, pendente = true };
+                transaction = t;
+                try
+                {
+                    foreach (string sql in comandos)
+                    {
+                        if (string.IsNullOrWhiteSpace(sql))
+                            continue;
+                        using (NpgsqlCommand cmd = NovoComando(sql, con, tr))
+                        {
+                            int n = cmd.ExecuteNonQuery();
+                            if (n > 0)
+                                total += n;
+                        }
+                    }
+                    t.pendente = false;
+                    tr.Commit();
+                }
+                catch
+                {
+                    t.Rollback();
+                    throw;
+                }
+            }
+            return total;
+        }
+
+        /// <summary>
+        /// Primeira coluna da primeira linha, como número. Sem linha ou com valor nulo não há
+        /// número: lança exceção (quem chama usa o catch para começar a numeração).
+        /// </summary>
+        public long RetornaScalar(string sql)
+        {
+            using (NpgsqlConnection con = AbreConexao())
+            using (NpgsqlCommand cmd = NovoComando(sql, con, null))
+            {
+                object o = cmd.ExecuteScalar();
+                if (o == null || o == DBNull.Value)
+                    throw new InvalidOperationException("A consulta não retornou valor.");
+                return Convert.ToInt64(o);
+            }
+        }
+    }
+}

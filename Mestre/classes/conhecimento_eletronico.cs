@@ -1,0 +1,295 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Security.Cryptography.X509Certificates;
+using System.Windows.Forms;
+using System.Xml;
+using CrystalDecisions.CrystalReports.Engine;
+using Npgsql;
+
+namespace Mestre.classes
+{
+    /// <summary>
+    /// CT-e: leitura de um XML de CT-e, o DACTE, o código de barras da chave e os eventos junto à
+    /// SEFAZ (cancelamento 110111 e carta de correção 110110). Os XMLs dos eventos e das respostas
+    /// ficam em cte\eventos na pasta do programa.
+    /// </summary>
+    public class conhecimento_eletronico
+    {
+        private const string WSDL_EVENTO = "http://www.portalfiscal.inf.br/cte/wsdl/CteRecepcaoEvento";
+        private const string VERSAO = "3.00";
+
+        /// <summary>Itens da carta de correção (grupo, campo, tag, atual, alterar, item, tagGrupo).</summary>
+        public DataTable dtItensCorrecao = new DataTable("dtItensCorrecao");
+
+        /// <summary>Se a última carta de correção foi registrada pela SEFAZ.</summary>
+        public bool sucesso_carta_correcao;
+
+        private X509Certificate2 certificado;
+        private int ambiente = 2;
+        private int cUF;
+
+        public conhecimento_eletronico()
+        {
+            foreach (string c in new[] { "grupo", "campo", "tag", "atual", "alterar", "item", "tagGrupo" })
+                dtItensCorrecao.Columns.Add(c, typeof(string));
+        }
+
+        /// <summary>Prepara o certificado, o ambiente (configuração do CT-e) e a UF do emitente.</summary>
+        public void ColocaConfigClassCTe()
+        {
+            certificado = new monta_nfe().pega_certificado();
+            DataTable dt = new comandos_sql().RetornaDataSet(comandos_sql.ComParametros(
+                "SELECT de.estado FROM diversos_enderecos de WHERE de.empresa_id = @empresa ORDER BY de.tipo_endereco LIMIT 1",
+                new NpgsqlParameter("empresa", Mestre.Properties.Settings.Default.SettingEmpresa))).Tables[0];
+            cUF = servico_sefaz.CodigoUF(dt.Rows.Count > 0 ? dt.Rows[0]["estado"].ToString() : "");
+        }
+
+        /// <summary>Cancela o CT-e (evento 110111) com o protocolo de autorização e a justificativa.</summary>
+        public void CancelarCTe(string chave, string justificativa, string protocolo, int ambiente_)
+        {
+            ambiente = ambiente_;
+            if (certificado == null)
+                ColocaConfigClassCTe();
+            string det = "<evCancCTe><descEvento>Cancelamento</descEvento><nProt>" + Esc(protocolo) + "</nProt><xJust>" + Esc(justificativa) + "</xJust></evCancCTe>";
+            XmlDocument retorno = EnviaEvento(chave, 1, "110111", det, Mestre.Properties.Settings.Default.SettingCnpj);
+            string cStat = servico_sefaz.Valor(retorno, "cStat");
+            string motivo = servico_sefaz.Valor(retorno, "xMotivo");
+            if (cStat == "135" || cStat == "136")
+            {
+                new comandos_sql().RetornaUpdate(comandos_sql.ComParametros(
+                    "UPDATE nota SET status = false WHERE empresa_id = @empresa AND nfe_chave_acesso = @chave",
+                    new NpgsqlParameter("empresa", Mestre.Properties.Settings.Default.SettingEmpresa), new NpgsqlParameter("chave", chave)));
+                MessageBox.Show("CT-e cancelado!\n" + cStat + " - " + motivo, "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            else
+                MessageBox.Show("O cancelamento não foi aceito!\n" + cStat + " - " + motivo, "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        /// <summary>
+        /// Envia um evento do CT-e. Para a carta de correção (110110) os itens vêm de
+        /// dtItensCorrecao; sucesso_carta_correcao diz se a SEFAZ registrou o evento.
+        /// </summary>
+        public void evento(string chave, int sequencia, string tipo_evento, string mensagem, string cnpj, string protocolo)
+        {
+            sucesso_carta_correcao = false;
+            try
+            {
+                if (certificado == null)
+                    ColocaConfigClassCTe();
+                string det;
+                if (tipo_evento == "110110")
+                {
+                    det = "<evCCeCTe><descEvento>Carta de Correcao</descEvento>";
+                    foreach (DataRow r in dtItensCorrecao.Rows)
+                    {
+                        det += "<infCorrecao><grupoAlterado>" + Esc(r["tagGrupo"].ToString()) + "</grupoAlterado><campoAlterado>" + Esc(r["tag"].ToString()) +
+                               "</campoAlterado><valorAlterado>" + Esc(r["alterar"].ToString()) + "</valorAlterado>";
+                        if (!string.IsNullOrWhiteSpace(r["item"].ToString()))
+                            det += "<nroItemAlterado>" + Esc(r["item"].ToString()) + "</nroItemAlterado>";
+                        det += "</infCorrecao>";
+                    }
+                    det += "<xCondUso>A Carta de Correcao e disciplinada pelo Art. 58-B do CONVENIO/SINIEF 06/89: Fica permitida a utilizacao de carta de correcao, " +
+                           "para regularizacao de erro ocorrido na emissao de documentos fiscais relativos a prestacao de servico de transporte, desde que o erro nao " +
+                           "esteja relacionado com: I - as variaveis que determinam o valor do imposto tais como: base de calculo, aliquota, diferenca de preco, quantidade, " +
+                           "valor da prestacao;II - a correcao de dados cadastrais que implique mudanca do emitente, tomador, remetente ou do destinatario;III - a data de " +
+                           "emissao ou de saida.</xCondUso></evCCeCTe>";
+                }
+                else if (tipo_evento == "110111")
+                    det = "<evCancCTe><descEvento>Cancelamento</descEvento><nProt>" + Esc(protocolo) + "</nProt><xJust>" + Esc(mensagem) + "</xJust></evCancCTe>";
+                else
+                    throw new Exception("Evento " + tipo_evento + " não suportado.");
+
+                XmlDocument retorno = EnviaEvento(chave, sequencia, tipo_evento, det, cnpj);
+                string cStat = servico_sefaz.Valor(retorno, "cStat");
+                sucesso_carta_correcao = cStat == "135" || cStat == "136";
+                if (!sucesso_carta_correcao)
+                    MessageBox.Show("O evento não foi registrado!\n" + cStat + " - " + servico_sefaz.Valor(retorno, "xMotivo"), "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Erro ao enviar o evento!\n" + ex.Message, "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private XmlDocument EnviaEvento(string chave, int sequencia, string tipo_evento, string detalhe, string cnpj)
+        {
+            string id = "ID" + tipo_evento + chave + sequencia.ToString("00");
+            string xml = "<eventoCTe xmlns=\"http://www.portalfiscal.inf.br/cte\" versao=\"" + VERSAO + "\"><infEvento Id=\"" + id + "\">" +
+                         "<cOrgao>" + cUF + "</cOrgao><tpAmb>" + ambiente + "</tpAmb><CNPJ>" + utilitarios.RetornaNumeros(cnpj) + "</CNPJ>" +
+                         "<chCTe>" + Esc(chave) + "</chCTe><dhEvento>" + DateTime.Now.ToString("yyyy-MM-ddTHH:mm:sszzz") + "</dhEvento>" +
+                         "<tpEvento>" + tipo_evento + "</tpEvento><nSeqEvento>" + sequencia + "</nSeqEvento>" +
+                         "<detEvento versaoEvento=\"" + VERSAO + "\">" + detalhe + "</detEvento></infEvento></eventoCTe>";
+            XmlDocument doc = new XmlDocument();
+            doc.PreserveWhitespace = true;
+            doc.LoadXml(xml);
+            servico_sefaz.Assinar(doc, "infEvento", certificado);
+
+            string pasta = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cte", "eventos");
+            Directory.CreateDirectory(pasta);
+            doc.Save(Path.Combine(pasta, chave + "-" + tipo_evento + "-" + sequencia + "-ped-eve.xml"));
+
+            XmlDocument retorno = servico_sefaz.Enviar("CTeRecepcaoEvento", WSDL_EVENTO, "cte", cUF.ToString(), VERSAO, doc, certificado);
+            retorno.Save(Path.Combine(pasta, chave + "-" + tipo_evento + "-" + sequencia + "-eve.xml"));
+            return retorno;
+        }
+
+        private static string Esc(string s)
+        {
+            return System.Security.SecurityElement.Escape(s ?? "");
+        }
+
+        /// <summary>
+        /// Lê um XML de CT-e (cteProc ou CTe) e devolve seus dados; importou_sucesso diz se deu certo.
+        /// </summary>
+        public DadosCTe ImportarXML(string arquivo)
+        {
+            DadosCTe d = new DadosCTe();
+            try
+            {
+                XmlDocument doc = new XmlDocument();
+                doc.XmlResolver = null;
+                doc.Load(arquivo);
+                Func<string, string> v = nome => { XmlNodeList l = doc.GetElementsByTagName(nome); return l.Count > 0 ? l[0].InnerText : ""; };
+                Func<string, string, string> vEm = (pai, nome) =>
+                {
+                    XmlNodeList l = doc.GetElementsByTagName(pai);
+                    if (l.Count == 0) return "";
+                    foreach (XmlNode n in l[0].ChildNodes) if (n.LocalName == nome) return n.InnerText;
+                    return "";
+                };
+                XmlNodeList inf = doc.GetElementsByTagName("infCte");
+                d.chave_acesso = inf.Count > 0 ? ((XmlElement)inf[0]).GetAttribute("Id").Replace("CTe", "") : "";
+                d.versaoXML = inf.Count > 0 ? ((XmlElement)inf[0]).GetAttribute("versao") : "";
+                d.numero_cte = v("nCT");
+                d.serie = v("serie");
+                d.cfop = v("CFOP") + "-" + v("natOp");
+                d.data_emissao = v("dhEmi");
+                d.cidade_inicio = v("xMunIni") + " - " + v("UFIni");
+                d.cidade_fim = v("xMunFim") + " - " + v("UFFim");
+                d.tipo_servico = v("tpServ");
+                d.finalidade = v("tpCTe");
+                d.tomador = v("toma");
+                d.valor_prest_servico = v("vTPrest");
+                d.valor_receber = v("vRec");
+                d.cod_situacao_trib = v("CST");
+                d.valorBase = v("vBC");
+                d.aliquota_icms = v("pICMS");
+                d.valor_icms = v("vICMS");
+                d.valor_red_base = v("pRedBC");
+                d.produto_predominante = v("proPred");
+                d.valor_mercadoria = v("vCarga");
+                d.rntrc = v("RNTRC");
+                d.observacao = v("xObs");
+                d.protocolo_nfe = v("nProt");
+                d.situacao = v("xMotivo");
+                d.status = v("cStat");
+                d.id_emitente = vEm("emit", "CNPJ");
+                d.id_remetente = vEm("rem", "CNPJ") + vEm("rem", "CPF");
+                d.id_destinatario = vEm("dest", "CNPJ") + vEm("dest", "CPF");
+                d.id_expedidor = vEm("exped", "CNPJ") + vEm("exped", "CPF");
+                d.id_recebedor = vEm("receb", "CNPJ") + vEm("receb", "CPF");
+
+                d.dtNotas.Columns.Add("chave", typeof(string));
+                foreach (XmlNode n in doc.GetElementsByTagName("chave"))
+                    d.dtNotas.Rows.Add(n.InnerText);
+                d.dtQtdCarga.Columns.Add("unidade", typeof(string));
+                d.dtQtdCarga.Columns.Add("tipo_medida", typeof(string));
+                d.dtQtdCarga.Columns.Add("quantidade", typeof(string));
+                foreach (XmlNode n in doc.GetElementsByTagName("infQ"))
+                {
+                    string cUnid = "", tpMed = "", qCarga = "";
+                    foreach (XmlNode f in n.ChildNodes)
+                    {
+                        if (f.LocalName == "cUnid") cUnid = f.InnerText;
+                        if (f.LocalName == "tpMed") tpMed = f.InnerText;
+                        if (f.LocalName == "qCarga") qCarga = f.InnerText;
+                    }
+                    d.dtQtdCarga.Rows.Add(cUnid, tpMed, qCarga);
+                }
+                d.importou_sucesso = d.chave_acesso.Length > 0;
+            }
+            catch (Exception ex)
+            {
+                d.importou_sucesso = false;
+                MessageBox.Show("Não foi possível ler o XML do CT-e!\n" + ex.Message, "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            return d;
+        }
+
+        /// <summary>DACTE dos dados informados (orientacao 0 retrato, 1 paisagem); "logo" põe o logotipo da empresa.</summary>
+        public ReportDocument MontaDanfe(int orientacao, bool logo, DadosCTe dados)
+        {
+            DataSet ds = new DataSet("cte");
+            DataTable cab = new DataTable("cte");
+            List<object> valores = new List<object>();
+            foreach (System.Reflection.FieldInfo f in typeof(DadosCTe).GetFields())
+            {
+                if (f.FieldType == typeof(string))
+                {
+                    cab.Columns.Add(f.Name, typeof(string));
+                    valores.Add(f.GetValue(dados));
+                }
+            }
+            cab.Rows.Add(valores.ToArray());
+            ds.Tables.Add(cab);
+            foreach (DataTable t in new[] { dados.dtNotas, dados.dtMotorista, dados.dtQtdCarga, dados.dtSeguro, dados.dtVeicPrincipal })
+            {
+                DataTable c = t.Copy();
+                c.TableName = string.IsNullOrEmpty(t.TableName) || ds.Tables.Contains(t.TableName) ? "tabela" + ds.Tables.Count : t.TableName;
+                ds.Tables.Add(c);
+            }
+            if (logo)
+            {
+                DataTable l = new comandos_sql().RetornaDataSet(comandos_sql.ComParametros(
+                    "SELECT * FROM empresa_parametro WHERE empresa_id = @empresa AND item = 48",
+                    new NpgsqlParameter("empresa", Mestre.Properties.Settings.Default.SettingEmpresa))).Tables[0].Copy();
+                l.TableName = "empresa_parametro";
+                ds.Tables.Add(l);
+            }
+            ReportDocument rel = new ReportDocument();
+            rel.Load(Path.Combine(Application.StartupPath, "relatorios", orientacao == 1 ? "dacte_paisagem.rpt" : "dacte_retrato.rpt"));
+            rel.SetDataSource(ds);
+            rel.DataDefinition.ParameterFields["codigo_barras"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(monta_codigo_barras(dados.chave_acesso)));
+            return rel;
+        }
+
+        /// <summary>DACTE de um CT-e lido de XML (ImportarXML).</summary>
+        public ReportDocument MontaDacteXML(int orientacao, bool logo, DadosCTe dados)
+        {
+            return MontaDanfe(orientacao, logo, dados);
+        }
+
+        /// <summary>
+        /// A chave de acesso (44 dígitos) como texto para a fonte de código de barras Code 128
+        /// conjunto C: caractere de início, pares de dígitos, dígito verificador e parada.
+        /// </summary>
+        public string monta_codigo_barras(string chave)
+        {
+            string numeros = utilitarios.RetornaNumeros(chave);
+            if (numeros.Length % 2 == 1)
+                numeros = "0" + numeros;
+            if (numeros.Length == 0)
+                return "";
+            int soma = 105; // início C
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            sb.Append(Caractere128(105));
+            for (int i = 0; i < numeros.Length; i += 2)
+            {
+                int valor = Convert.ToInt32(numeros.Substring(i, 2), CultureInfo.InvariantCulture);
+                soma += valor * (i / 2 + 1);
+                sb.Append(Caractere128(valor));
+            }
+            sb.Append(Caractere128(soma % 103));
+            sb.Append(Caractere128(106)); // parada
+            return sb.ToString();
+        }
+
+        private static char Caractere128(int valor)
+        {
+            return valor == 0 ? (char)194 : (valor < 95 ? (char)(valor + 32) : (char)(valor + 100));
+        }
+    }
+}

@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+
+namespace Meus_Controles
+{
+    /// <summary>
+    /// Grade das telas: cabeçalhos em degradê (ColumnHeaderCor_Inicial → ColumnHeaderCor_Final,
+    /// RowHeaderCor_Inicial → RowHeaderCor_Final), linhas alternadas em AlternateRowColor, texto
+    /// digitado em maiúsculas com texto_maiusculo, colunas_decimais/colunas_numerico aceitam só
+    /// números (decimais mostrados com duas casas) e Tamanho() ajusta a altura a até Max_de_linhas linhas.
+    /// </summary>
+    public class Grid3 : DataGridView
+    {
+        private Color alternateRowColor = Color.Empty;
+        private Color colIni = Color.White, colFim = Color.Lavender;
+        private Color rowIni = Color.White, rowFim = Color.Lavender;
+        private Color colFore = Color.Empty;
+
+        public Grid3()
+        {
+            DoubleBuffered = true;
+        }
+
+        public Color AlternateRowColor { get { return alternateRowColor; } set { alternateRowColor = value; Invalidate(); } }
+        public Color ColumnHeaderCor_Inicial { get { return colIni; } set { colIni = value; Invalidate(); } }
+        public Color ColumnHeaderCor_Final { get { return colFim; } set { colFim = value; Invalidate(); } }
+        public Color RowHeaderCor_Inicial { get { return rowIni; } set { rowIni = value; Invalidate(); } }
+        public Color RowHeaderCor_Final { get { return rowFim; } set { rowFim = value; Invalidate(); } }
+        public Color ColumnHeaderForeColor { get { return colFore; } set { colFore = value; Invalidate(); } }
+
+        /// <summary>Número máximo de linhas que Tamanho() deixa à vista (0: Tamanho não mexe na altura).</summary>
+        [DefaultValue(0)]
+        public int Max_de_linhas { get; set; }
+
+        /// <summary>Nomes (Name ou DataPropertyName) das colunas de valores decimais.</summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public List<string> colunas_decimais { get; set; }
+
+        /// <summary>Nomes (Name ou DataPropertyName) das colunas de números inteiros.</summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public List<string> colunas_numerico { get; set; }
+
+        [DefaultValue(false)]
+        public bool texto_maiusculo { get; set; }
+
+        /// <summary>Início da carga da grade (ISupportInitialize chamado direto pela tela).</summary>
+        public void BeginInit()
+        {
+            ((ISupportInitialize)this).BeginInit();
+        }
+
+        public void EndInit()
+        {
+            ((ISupportInitialize)this).EndInit();
+        }
+
+        /// <summary>Ajusta a altura da grade ao número de linhas, até Max_de_linhas (mínimo uma linha).</summary>
+        public void Tamanho()
+        {
+            if (Max_de_linhas <= 0 || Dock == DockStyle.Fill) return;
+            int linhas = Math.Max(1, Math.Min(Rows.Count, Max_de_linhas));
+            int altura = ColumnHeadersVisible ? ColumnHeadersHeight : 0;
+            for (int i = 0, n = 0; n < linhas; i++, n++)
+                altura += i < Rows.Count ? Rows[i].Height : RowTemplate.Height;
+            int largura = RowHeadersVisible ? RowHeadersWidth : 0;
+            foreach (DataGridViewColumn c in Columns)
+                if (c.Visible) largura += c.Width;
+            if (largura > ClientSize.Width && (ScrollBars == ScrollBars.Both || ScrollBars == ScrollBars.Horizontal))
+                altura += SystemInformation.HorizontalScrollBarHeight;
+            altura += BorderStyle == BorderStyle.None ? 0 : 2;
+            Height = altura;
+        }
+
+        private static bool Contem(List<string> lista, DataGridViewColumn c)
+        {
+            return lista != null && c != null && (lista.Contains(c.Name) || (!string.IsNullOrEmpty(c.DataPropertyName) && lista.Contains(c.DataPropertyName)));
+        }
+
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
+            {
+                DataGridViewColumn c = Columns[e.ColumnIndex];
+                if (!alternateRowColor.IsEmpty && e.RowIndex % 2 == 1)
+                    e.CellStyle.BackColor = alternateRowColor;
+                if (Contem(colunas_decimais, c) || Contem(colunas_numerico, c))
+                {
+                    e.CellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    if (Contem(colunas_decimais, c) && string.IsNullOrEmpty(e.CellStyle.Format))
+                        e.CellStyle.Format = "N2";
+                }
+            }
+            base.OnCellFormatting(e);
+        }
+
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            TextBox t = e.Control as TextBox;
+            if (t != null)
+            {
+                t.KeyPress -= FiltraTecla;
+                t.KeyPress += FiltraTecla;
+                t.CharacterCasing = texto_maiusculo ? CharacterCasing.Upper : CharacterCasing.Normal;
+            }
+            base.OnEditingControlShowing(e);
+        }
+
+        private void FiltraTecla(object sender, KeyPressEventArgs e)
+        {
+            if (CurrentCell == null || char.IsControl(e.KeyChar)) return;
+            DataGridViewColumn c = Columns[CurrentCell.ColumnIndex];
+            TextBox t = (TextBox)sender;
+            if (Contem(colunas_decimais, c))
+            {
+                if (e.KeyChar == '.') e.KeyChar = ',';
+                string resto = t.Text.Remove(t.SelectionStart, t.SelectionLength);
+                e.Handled = !(char.IsDigit(e.KeyChar) || (e.KeyChar == ',' && !resto.Contains(","))
+                              || (e.KeyChar == '-' && t.SelectionStart == 0 && !resto.Contains("-")));
+            }
+            else if (Contem(colunas_numerico, c))
+                e.Handled = !char.IsDigit(e.KeyChar);
+        }
+
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            bool cabecalhoColuna = e.RowIndex == -1 && e.ColumnIndex >= 0;
+            bool cabecalhoLinha = e.ColumnIndex == -1 && e.RowIndex >= 0;
+            if ((cabecalhoColuna || cabecalhoLinha) && e.CellBounds.Width > 0 && e.CellBounds.Height > 0)
+            {
+                Color ini = cabecalhoColuna ? colIni : rowIni, fim = cabecalhoColuna ? colFim : rowFim;
+                if (!ini.IsEmpty && !fim.IsEmpty)
+                {
+                    using (LinearGradientBrush b = new LinearGradientBrush(e.CellBounds, ini, fim, LinearGradientMode.Vertical))
+                        e.Graphics.FillRectangle(b, e.CellBounds);
+                    DataGridViewPaintParts partes = DataGridViewPaintParts.All & ~DataGridViewPaintParts.Background;
+                    if (cabecalhoColuna && !colFore.IsEmpty) e.CellStyle.ForeColor = colFore;
+                    e.Paint(e.CellBounds, partes);
+                    e.Handled = true;
+                }
+            }
+            base.OnCellPainting(e);
+        }
+    }
+}

@@ -1,0 +1,1442 @@
+-- Schema of the database "mestre": every table and column that the parts' SQL and the typed datasets name.
+-- Types follow how the code uses each column: integer ids/codes, double precision for money and quantities
+-- (the code unboxes them as (double)), date/timestamp, boolean where the code compares with true/false, text otherwise.
+-- Every table has record_id serial primary key (bigserial where the typed dataset holds it as long): new rows get
+-- their id from its sequence (<table>_record_id_seq).
+
+CREATE TABLE aliquota_cnae (
+    record_id serial PRIMARY KEY,
+    cnae text,
+    percentual double precision
+);
+
+CREATE TABLE atividade_economica (
+    record_id serial PRIMARY KEY,
+    cliente_id integer,
+    data_emissao date,
+    data_hora_autorizacao timestamp,
+    em_uso boolean,
+    email boolean,
+    empresa_id integer,
+    mensagem text,
+    modelo_nota integer,
+    nota integer,
+    pedido integer,
+    situacao boolean,
+    total double precision,
+    uso integer,
+    xml text
+);
+
+CREATE TABLE banco (
+    record_id serial PRIMARY KEY,
+    banco text,
+    logotipo boolean,
+    nome text
+);
+
+CREATE TABLE banco_carteiras (
+    record_id serial PRIMARY KEY,
+    banco_id integer,
+    descricao text,
+    numero integer
+);
+
+CREATE TABLE ca_co_01_20 (
+    record_id serial PRIMARY KEY,
+    campo text,
+    editar text,
+    etq text,
+    marca integer,
+    nome text,
+    ranking integer,
+    valor double precision
+);
+
+CREATE TABLE caixa (
+    record_id serial PRIMARY KEY,
+    abertura_dia date,
+    descricao text,
+    empresa_id integer,
+    status boolean,
+    usuario text
+);
+
+CREATE TABLE caixa_movimento (
+    record_id serial PRIMARY KEY,
+    agencia text,
+    auxiliar bigint,
+    baixas integer,
+    banco text,
+    caixa_id integer,
+    cfo text,
+    cheque text,
+    cnpj_cic text,
+    codigo_barra text,
+    conta text,
+    convenio_id integer,
+    cupom integer,
+    data date,
+    datalimitedesconto date,
+    desconto double precision,
+    diversos_id integer,
+    empresa_id integer,
+    forma text,
+    historico integer,
+    hora text,
+    juros_dia double precision,
+    linha_digitavel text,
+    modelo_nota smallint,
+    nome_administradora text,
+    nome_conta text,
+    nome_rede text,
+    nosso_numero text,
+    nota integer,
+    nrocomum bigint,
+    numero bigint,
+    parcela smallint,
+    parcelas smallint,
+    pedido integer,
+    pedido_original integer,
+    percentual_titulo double precision,
+    quantidade double precision,
+    saldo double precision,
+    serie text,
+    status boolean,
+    teto double precision,
+    tipo smallint,
+    titulo bigint,
+    unitario double precision,
+    uso smallint,
+    valor double precision,
+    valor_recebido double precision,
+    vencimento timestamp
+);
+
+CREATE TABLE centro_custo (
+    record_id serial PRIMARY KEY,
+    auxiliar bigint,
+    descricao text,
+    empresa_id integer,
+    filho integer,
+    grupo bigint,
+    sequencia integer
+);
+
+CREATE TABLE centro_custo_m (
+    record_id serial PRIMARY KEY,
+    auxiliar bigint,
+    auxiliar_c bigint,
+    data date,
+    empresa_id integer,
+    id_pedido integer,
+    modelo_nota integer,
+    nota integer,
+    nrocomum integer,
+    pedido integer,
+    quantidade double precision,
+    tipo integer,
+    uso integer,
+    valor double precision
+);
+
+CREATE TABLE cfo (
+    record_id serial PRIMARY KEY,
+    abreviado text,
+    codigo integer,
+    descricao text,
+    duplicata boolean,
+    financeiro boolean,
+    icms boolean,
+    ipi boolean,
+    tipo integer
+);
+
+CREATE TABLE cidades (
+    record_id serial PRIMARY KEY,
+    codigo_municipio text,
+    estado_id bigint,
+    nome_cidade text,
+    sistema_nfse integer,
+    url_nfse text
+);
+
+CREATE TABLE classificacao_fiscal (
+    record_id serial PRIMARY KEY,
+    aliq_estadual double precision,
+    aliq_municipal double precision,
+    aliqimp double precision,
+    cf text,
+    chave text,
+    codigo text,
+    empresa_id integer,
+    percentual double precision,
+    tipo integer,
+    uf text
+);
+
+CREATE TABLE clausuras_contratuais (
+    record_id serial PRIMARY KEY,
+    descricao text,
+    empresa_id integer,
+    logotipo boolean,
+    nome_documento text,
+    tipo_documento text
+);
+
+CREATE TABLE comissao (
+    record_id serial PRIMARY KEY,
+    comissao double precision,
+    empresa_id integer,
+    id_vendedor bigint,
+    modelo_nota integer,
+    nome text,
+    nota integer,
+    nrocomum bigint,
+    pedido integer,
+    percentual_previsto double precision,
+    produtos text,
+    tipo integer,
+    total double precision,
+    uso integer,
+    valor double precision,
+    vendedor integer
+);
+
+CREATE TABLE contas (
+    record_id serial PRIMARY KEY,
+    agencia text,
+    auxiliar bigint,
+    banco text,
+    conta integer,
+    descricao text,
+    empresa_id integer,
+    filho integer,
+    financeiro boolean,
+    grupo integer,
+    situacao integer,
+    sub_conta boolean,
+    titulos boolean
+);
+
+CREATE TABLE contatitulos (
+    record_id serial PRIMARY KEY,
+    auxiliar integer,
+    conta integer,
+    descricao text,
+    empresa integer,
+    financeiro boolean,
+    tipo integer,
+    titulos integer
+);
+
+CREATE TABLE contrapartida (
+    record_id serial PRIMARY KEY,
+    conta bigint,
+    contra bigint,
+    empresa_id integer,
+    nrocomum bigint
+);
+
+CREATE TABLE corrente (
+    record_id serial PRIMARY KEY,
+    auxiliar_centrocusto integer,
+    auxiliar_conta bigint,
+    baixa smallint,
+    caixa_id integer,
+    cartao double precision,
+    complemento text,
+    contra boolean,
+    convenio_id bigint,
+    data date,
+    diversos_id integer,
+    empresa_id integer,
+    historico text,
+    historico_id integer,
+    hora text,
+    lancamento date,
+    modelo_nota integer,
+    nome_conta text,
+    nota integer,
+    nrocomum bigint,
+    numero bigint,
+    numero_banco bigint,
+    operacao bigint,
+    pedido integer,
+    situacao boolean,
+    status boolean,
+    tipo integer,
+    titulo bigint,
+    uso integer,
+    valor double precision
+);
+
+CREATE TABLE cotacao (
+    record_id serial PRIMARY KEY,
+    codigo text,
+    cotacao integer,
+    descricao text,
+    empresa_id integer,
+    escolhido boolean,
+    icms double precision,
+    ipi double precision,
+    item integer,
+    pedido integer,
+    produto_id integer,
+    quantidade double precision,
+    unidade integer,
+    valor double precision
+);
+
+CREATE TABLE diversos (
+    record_id serial PRIMARY KEY,
+    atividade_id integer,
+    bairro text,
+    cep text,
+    cgc_cic text,
+    cgc_fornecedor text,
+    cidade text,
+    classificacao text,
+    cnh text,
+    complemento text,
+    data date,
+    email text,
+    endereco text,
+    estado text,
+    fantasia text,
+    id_carteira text,
+    inscricao_estadual text,
+    inscricao_municipal text,
+    matriz integer,
+    nome text,
+    nome_cidade text,
+    nome_fornecedor text,
+    nomebairro text,
+    numero_imovel text,
+    pais text,
+    razao integer,
+    rntrc text,
+    rua text,
+    status boolean,
+    tipo_cliente integer,
+    uf text
+);
+
+CREATE TABLE diversos_bancos (
+    record_id serial PRIMARY KEY,
+    agencia text,
+    banco integer,
+    chave_pix text,
+    cliente_id integer,
+    conta integer,
+    dig_agencia text,
+    dig_conta text,
+    empresa_id integer,
+    informacao text,
+    tipo integer,
+    tipo_chave_pix integer
+);
+
+CREATE TABLE diversos_cartao (
+    record_id serial PRIMARY KEY,
+    cliente_id integer,
+    data_atendimento date,
+    descricao text,
+    empresa_id integer,
+    hora_atendimento text,
+    status integer
+);
+
+CREATE TABLE diversos_contatos (
+    record_id serial PRIMARY KEY,
+    cgc_cic text,
+    complemento text,
+    descricao text,
+    empresa_id integer,
+    local integer,
+    tipo integer
+);
+
+CREATE TABLE diversos_enderecos (
+    record_id serial PRIMARY KEY,
+    bairro text,
+    cep text,
+    cgc_cic text,
+    cidade text,
+    complemento text,
+    email text,
+    email_cliente text,
+    empresa_id integer,
+    endereco text,
+    estado text,
+    fone text,
+    item integer,
+    numero_imovel text,
+    telefone_cliente text,
+    tipo_endereco integer,
+    uf text
+);
+
+CREATE TABLE diversos_fisica (
+    record_id serial PRIMARY KEY,
+    carteira_profissional text,
+    cns text,
+    crc text,
+    data_falecimento date,
+    empresa_id integer,
+    estado_civil text,
+    graduacao_policial text,
+    grupo_associacao text,
+    matricula_pensionista text,
+    nascimento date,
+    nome_mae text,
+    nome_pai text,
+    nome_pensionista text,
+    numero_sprev text,
+    possui_s_prev boolean,
+    re_militar text,
+    rg text
+);
+
+CREATE TABLE diversos_juridica (
+    record_id serial PRIMARY KEY,
+    cnae_fiscal text,
+    empresa_id integer,
+    inscricao_estadual text,
+    inscricao_estadual_st text,
+    inscricao_municipal text,
+    matriz_filial integer,
+    matriz_id integer,
+    nome_fantasia text,
+    suframa text,
+    tipo_empresa integer
+);
+
+CREATE TABLE empresa_bancos (
+    record_id serial PRIMARY KEY,
+    aceite text,
+    agencia text,
+    auxiliar integer,
+    banco text,
+    carteira text,
+    carteira_id integer,
+    cedente text,
+    cheque text,
+    conta integer,
+    dac_agencia text,
+    dac_banco text,
+    dac_conta text,
+    documento text,
+    emite_boleto integer,
+    empresa_id integer,
+    especie text,
+    instrucoes text,
+    local text,
+    modalidade_conta text,
+    nosso_numero bigint,
+    operacao integer,
+    seu_numero integer
+);
+
+CREATE TABLE empresa_clientes (
+    record_id serial PRIMARY KEY,
+    auxiliar integer,
+    banco_padrao integer,
+    bloqueado_web text,
+    bloqueio boolean,
+    calcula_impostos integer,
+    cfo text,
+    cliente_id integer,
+    cobranca integer,
+    cod_dias_baixa integer,
+    codigo_desconto integer,
+    codigo_juro integer,
+    codigo_protesto integer,
+    comissao_vendedor double precision,
+    conta_banco_id integer,
+    contratado text,
+    cooperado text,
+    curva_abc text,
+    data date,
+    data_implantacao date,
+    debito_automatico text,
+    desconto double precision,
+    dias_baixa integer,
+    emite_nota boolean,
+    empresa_id integer,
+    endereco_nota integer,
+    entrega date,
+    faturamento integer,
+    horario_entrega text,
+    id_departamento integer,
+    iss double precision,
+    itens integer,
+    limite_credito double precision,
+    militar text,
+    motivo_bloqueio text,
+    nro_dias_protesto integer,
+    numero integer,
+    observacao text,
+    observacao2 text,
+    plano_pagamento integer,
+    possui_nota boolean,
+    redespacho text,
+    regime text,
+    situacao_cliente text,
+    status boolean,
+    tabela integer,
+    tipo_cadastro integer,
+    titular integer,
+    transportadora integer,
+    transportadora_id integer,
+    txa_mensal_desconto double precision,
+    txa_mensal_juro double precision,
+    usuario_web text,
+    vencimento date,
+    vendedor_ativo boolean
+);
+
+CREATE TABLE empresa_contratos (
+    record_id serial PRIMARY KEY,
+    cgc_cic text,
+    clausula_id integer,
+    cliente_id integer,
+    empresa_id integer,
+    implantacao text,
+    nome text,
+    numero integer,
+    observacao text,
+    responsavel text
+);
+
+CREATE TABLE empresa_grade_itens (
+    record_id serial PRIMARY KEY,
+    ativo boolean,
+    campo text,
+    disponivel boolean,
+    empresa_id integer,
+    numero integer,
+    read_write boolean,
+    tipo integer
+);
+
+CREATE TABLE empresa_grupo (
+    record_id serial PRIMARY KEY,
+    descricao text,
+    empresa_id integer,
+    filho integer,
+    grupo integer,
+    numero integer,
+    sequencia integer,
+    tipo boolean
+);
+
+CREATE TABLE empresa_menu_inicial (
+    record_id serial PRIMARY KEY,
+    empresa_id integer
+);
+
+CREATE TABLE empresa_menu_item (
+    record_id serial PRIMARY KEY,
+    descricao text,
+    descricao_mestre text,
+    disponivel boolean,
+    empresa_id integer,
+    id_mestre integer,
+    menu_item integer,
+    mestre_id integer,
+    nome text,
+    status boolean,
+    tecla_atalho integer,
+    usuario text
+);
+
+CREATE TABLE empresa_menu_mestre (
+    record_id serial PRIMARY KEY,
+    disponivel boolean,
+    empresa_id integer,
+    menu_mestre integer,
+    status boolean,
+    usuario text
+);
+
+CREATE TABLE empresa_orcamento (
+    record_id serial PRIMARY KEY,
+    empresa_id integer
+);
+
+CREATE TABLE empresa_os (
+    record_id serial PRIMARY KEY,
+    empresa_id integer
+);
+
+CREATE TABLE empresa_pagamentos (
+    record_id serial PRIMARY KEY,
+    empresa_id integer,
+    item integer,
+    opcao boolean,
+    status boolean
+);
+
+CREATE TABLE empresa_parametro (
+    record_id serial PRIMARY KEY,
+    campo_byte text,
+    campo_string text DEFAULT '',
+    campo_valor integer DEFAULT 0,
+    empresa_id integer,
+    grupo integer,
+    item integer,
+    nome_conta text,
+    status boolean DEFAULT false,
+    tabela integer,
+    usuario integer,
+    valor_final double precision,
+    valor_inicial double precision
+);
+
+CREATE TABLE empresa_senhas (
+    record_id serial PRIMARY KEY,
+    caixa_id integer,
+    cargo text,
+    dados_adicionais text,
+    data date,
+    email text,
+    empresa_id integer,
+    menu_inicial integer,
+    nome_completo text,
+    operador integer,
+    pai integer,
+    senha text,
+    tipo_senha integer,
+    tipo_usuario integer,
+    usuario text,
+    vendedor integer
+);
+
+CREATE TABLE empresa_servicos (
+    record_id serial PRIMARY KEY,
+    cliente_id integer,
+    corrige boolean,
+    data date,
+    empresa_id integer,
+    numero_parcelas integer,
+    servico text,
+    status boolean,
+    tipo_faturamento integer,
+    valor double precision
+);
+
+CREATE TABLE enquadramento_ipi (
+    record_id serial PRIMARY KEY,
+    codigo text,
+    descricao text
+);
+
+CREATE TABLE estados (
+    record_id serial PRIMARY KEY,
+    icms double precision,
+    nome_estado text,
+    pais_id integer,
+    uf text
+);
+
+CREATE TABLE estoque (
+    record_id serial PRIMARY KEY,
+    abc text,
+    abreviado text,
+    aliquota text,
+    aliquota_cofins double precision,
+    aliquota_pis double precision,
+    altura double precision,
+    aquisicao integer,
+    atributo text,
+    balanca integer,
+    caminho_image text,
+    cenq text,
+    cest text,
+    cf text,
+    cf_codigo text,
+    cfo_entrada text,
+    cfo_saida text,
+    codigo text,
+    codigo1 text,
+    codigo_anp text,
+    codigo_anvisa text,
+    codigo_barra text,
+    codigo_beneficio text,
+    codigo_servico integer,
+    comissao double precision,
+    comprimento double precision,
+    controla_lote boolean,
+    csosn text,
+    cst_cofins integer,
+    cst_ipi text,
+    cst_pis integer,
+    custo_indireto double precision,
+    custo_medio double precision,
+    custo_mercadoria double precision,
+    dados_tecnicos text,
+    data date,
+    decimaisq smallint,
+    decimaisu smallint,
+    desc_anp text,
+    desconto double precision,
+    descricao_detalhada text,
+    destaque boolean,
+    diametro double precision,
+    empresa_id integer,
+    estoque text,
+    fci text,
+    giro integer,
+    grade text,
+    grupo text,
+    gtin boolean,
+    icms double precision,
+    icmsc double precision,
+    icmsv double precision,
+    id_fornecedor integer,
+    id_lojavirtual integer,
+    indescala text,
+    ipi double precision,
+    iva integer,
+    largura double precision,
+    local text,
+    maquinas text,
+    marca text,
+    marckup double precision,
+    maximo integer,
+    medida_entrada integer,
+    medida_saida integer,
+    minimo integer,
+    mobile integer,
+    modalidade_st integer,
+    moeda integer,
+    nacional boolean,
+    nbs text,
+    nome text,
+    origem_cst integer,
+    pauta double precision,
+    perc_gas_import double precision,
+    perc_gas_nacional double precision,
+    perc_gas_natural double precision,
+    perc_gas_petroleo double precision,
+    percentual_ipi double precision,
+    peso double precision,
+    peso_liquido double precision,
+    prazo_vencimento text,
+    produto_id integer,
+    propriedade_estoque integer,
+    qtd_estocagem double precision,
+    quantidade double precision,
+    r_b_icms integer,
+    repetido boolean,
+    situacao boolean,
+    st text,
+    tabela integer,
+    teto double precision,
+    tipo integer,
+    unidade integer,
+    unidade1 text,
+    val_part_comb double precision,
+    valor double precision,
+    web boolean
+);
+
+CREATE TABLE estoque_venda (
+    record_id serial PRIMARY KEY,
+    codigo text,
+    custo_mercadoria double precision,
+    data date,
+    data_final date,
+    empresa_id integer,
+    marca text,
+    markup double precision,
+    moeda integer,
+    nome text,
+    tabela smallint,
+    unidade integer,
+    valor double precision,
+    valor_inicial double precision
+);
+
+CREATE TABLE log_erros (
+    record_id serial PRIMARY KEY,
+    data_hora timestamp,
+    empresa_id integer,
+    formulario text,
+    maquina text,
+    mensagem text,
+    metodo text,
+    stack_trace text,
+    usuario text
+);
+
+CREATE TABLE logs (
+    record_id serial PRIMARY KEY,
+    campo_principal text,
+    campos_alterados text,
+    comando text,
+    dados_linha text,
+    data_hora timestamp,
+    empresa_id integer,
+    formulario text,
+    id_tabela integer,
+    maquina text,
+    tabela text,
+    usuario text
+);
+
+CREATE TABLE mensagens (
+    record_id serial PRIMARY KEY,
+    arquivo text,
+    descricao text,
+    empresa_id integer,
+    modelo_nota integer,
+    numero integer,
+    sequencia integer,
+    tipo integer
+);
+
+CREATE TABLE menu_item (
+    record_id serial PRIMARY KEY,
+    descricao text,
+    mestre_id integer,
+    programa text,
+    sistema integer,
+    status boolean,
+    tipo integer
+);
+
+CREATE TABLE menu_mestre (
+    record_id serial PRIMARY KEY,
+    descricao text,
+    sistema integer
+);
+
+CREATE TABLE mesa (
+    record_id serial PRIMARY KEY,
+    empresa_id integer
+);
+
+CREATE TABLE moedas (
+    record_id serial PRIMARY KEY,
+    data date,
+    de integer,
+    empresa_id integer,
+    para integer,
+    valor double precision
+);
+
+CREATE TABLE nbs (
+    record_id serial PRIMARY KEY,
+    codigo text,
+    descricao text
+);
+
+CREATE TABLE nota (
+    record_id serial PRIMARY KEY,
+    alicota_inss double precision,
+    aliquota_inss double precision,
+    aliquota_iss double precision,
+    bairro text,
+    base_icms double precision,
+    base_icms_s double precision,
+    cep text,
+    cfop integer,
+    cidade text,
+    cliente_id integer,
+    cliente_id1 text,
+    cofins double precision,
+    complemento text,
+    csll double precision,
+    data_emissao date,
+    data_notapaulista date,
+    data_saida date,
+    descricao text,
+    descricao_cfop text,
+    destino boolean,
+    di text,
+    duplicata boolean,
+    email boolean,
+    email_transportadora text,
+    empresa_id integer,
+    especie text,
+    estornada boolean,
+    financeiro text,
+    frete double precision,
+    frete_por_conta integer,
+    gerou_financeiro boolean,
+    hora_saida time,
+    icms double precision,
+    icms_s double precision,
+    ii double precision,
+    imposto_renda double precision,
+    info_complementares text,
+    inscricao_estadual text,
+    inscricao_estadual_t text,
+    inss double precision,
+    ipi double precision,
+    irrf double precision,
+    iss double precision,
+    itens integer,
+    lancamento date,
+    local_embarque text,
+    lote_nfe text,
+    marca text,
+    mercadoria double precision,
+    modelo_nome text,
+    modelo_nota integer,
+    motivo_cancelamento text,
+    motivo_erro_retorno_nfe text,
+    natureza_operacao text,
+    nfe_chave_acesso text,
+    nome_transportadora text,
+    nota integer,
+    nota_paulista boolean,
+    nrocomum bigint,
+    numero integer,
+    numero_imovel text,
+    outras double precision,
+    pais text,
+    pedido integer,
+    peso_bruto double precision,
+    peso_liquido double precision,
+    pis double precision,
+    placa_veiculo text,
+    protocolo_nfe text,
+    quantidade double precision,
+    recibo_nfe text,
+    resposta_situacao text,
+    rua text,
+    seguro double precision,
+    sequencia_duplicata text,
+    serie text,
+    serie_sat integer,
+    servico double precision,
+    status boolean,
+    telefone text,
+    tipo integer,
+    tipo_nota text,
+    tipo_notapaulista integer,
+    total double precision,
+    total_desconto double precision,
+    total_valor_issqn double precision,
+    transportadora integer,
+    uf text,
+    uf_embarque text,
+    uf_veiculo text,
+    uso integer,
+    vendedor integer
+);
+
+CREATE TABLE nota_calculos (
+    record_id serial PRIMARY KEY,
+    ativo boolean,
+    descricao text,
+    empresa_id integer,
+    nome_calculo text,
+    numero integer,
+    percentual double precision,
+    selecionado boolean,
+    tipo_nota integer
+);
+
+CREATE TABLE nota_item (
+    record_id serial PRIMARY KEY,
+    aliquota_cofins double precision,
+    aliquota_pis double precision,
+    atividade text,
+    atualizou_estoque boolean,
+    base_icms double precision,
+    bc_icms double precision,
+    centro_custo smallint,
+    cf text,
+    cfo text,
+    cfo_saida text,
+    cfop text,
+    cgc_cic text,
+    cliente integer,
+    cliente_id integer,
+    cnpj_cpf_agente_vendedor text,
+    codigo text,
+    codigo_anvisa text,
+    codigo_servico smallint,
+    cofins double precision,
+    comissao double precision,
+    conta_despesa integer,
+    cst_cofins smallint,
+    cst_ipi text,
+    cst_pis smallint,
+    cupom integer,
+    custo boolean,
+    dado1 text,
+    dado2 text,
+    dados_issqn text,
+    data_emissao date,
+    decimaisq smallint,
+    decimaisu smallint,
+    desconto double precision,
+    destino integer,
+    empresa_id integer,
+    estoque_id integer,
+    fci text,
+    frete double precision,
+    icms double precision,
+    icms_percentual double precision,
+    id_agente integer,
+    imp_vii double precision,
+    ipi double precision,
+    ipi_percentual double precision,
+    item smallint,
+    marca text,
+    mercadoria double precision,
+    modelo_nota integer,
+    n_nota integer,
+    ncm text,
+    nome text,
+    nota integer,
+    operacao boolean,
+    outras_despesas double precision,
+    pedido integer,
+    pis double precision,
+    produto text,
+    qtd_estocagem double precision,
+    quantidade double precision,
+    r_b_icms_per double precision,
+    r_b_icms_s_per double precision,
+    r_b_icms_s_valor double precision,
+    r_b_icms_valor double precision,
+    saldo double precision,
+    seguro double precision,
+    serie text,
+    situacao_tributaria text,
+    status boolean,
+    tipo_cadastro integer,
+    tipo_produto integer,
+    total double precision,
+    total_produto double precision,
+    unidade text,
+    unidade_nro integer,
+    unitario double precision,
+    uso integer,
+    v_icms double precision,
+    v_ipi double precision,
+    valor_icms_st double precision,
+    valor_ipi double precision
+);
+
+CREATE TABLE nota_pedido (
+    record_id serial PRIMARY KEY,
+    empresa_id integer,
+    modelo_nota integer,
+    nota integer,
+    nota_item_id integer,
+    pedido integer,
+    pedido_item_id integer,
+    quantidade double precision,
+    serie text,
+    uso integer
+);
+
+CREATE TABLE nota_posicao (
+    record_id serial PRIMARY KEY,
+    ativo boolean,
+    campo text,
+    coluna integer,
+    empresa_id integer,
+    layout text,
+    linha integer,
+    mascara text,
+    modelo integer,
+    numero integer,
+    tamanho integer
+);
+
+CREATE TABLE nota_setup (
+    record_id serial PRIMARY KEY,
+    empresa_id integer,
+    espacamento text,
+    fechamento integer,
+    itens_nota integer,
+    itens_servico integer,
+    linhas integer,
+    modelo text,
+    observacao text
+);
+
+CREATE TABLE notas (
+    record_id serial PRIMARY KEY,
+    chavenfe text,
+    cnpjdest text,
+    data date,
+    emissao date,
+    nome text,
+    nomedest text,
+    nota integer,
+    numeronfe integer,
+    tempo integer,
+    tipo integer,
+    valornfe double precision,
+    versao text,
+    xml text
+);
+
+CREATE TABLE ordem_servico (
+    record_id serial PRIMARY KEY,
+    adicional1 text,
+    adicional2 text,
+    adicional3 text,
+    adicional4 text,
+    adicional5 text,
+    adicional6 text,
+    adicional7 text,
+    adicional8 text,
+    aparencia text,
+    bairro text,
+    cep text,
+    cgc_cic text,
+    cidade text,
+    cliente_id integer,
+    complemento text,
+    data_conclusao date,
+    data_entrada date,
+    data_previsao date,
+    defeito text,
+    diagnostico text,
+    em_uso boolean,
+    email text,
+    empresa_id integer,
+    endereco text,
+    estado text,
+    fone text,
+    garantia boolean,
+    motivo_cancelamento text,
+    n_os integer,
+    nome text,
+    numero_imovel text,
+    observacao text,
+    pedido integer,
+    possiveis_causas text,
+    problemas_identificados text,
+    servicos_executados text,
+    situacao integer,
+    tecnico text,
+    vendedor integer
+);
+
+CREATE TABLE pais (
+    record_id serial PRIMARY KEY,
+    codigo_pais text,
+    nome text
+);
+
+CREATE TABLE pedido (
+    record_id serial PRIMARY KEY,
+    atualizou_estoque boolean,
+    caixa boolean,
+    caixa_id integer,
+    cambio integer,
+    cambio_dia double precision,
+    cgc_cic text,
+    cliente integer,
+    cliente_id integer,
+    codigo text,
+    codigo_rastreio text,
+    comissao_vendedor double precision,
+    cupom text,
+    custo_medio double precision,
+    data_servidor timestamp,
+    destino smallint,
+    em_uso boolean,
+    emissao date,
+    empresa_id integer,
+    entrega date,
+    entregue boolean,
+    frete_por_conta integer,
+    hora text,
+    itens smallint,
+    lancamento date,
+    modelo_nota integer,
+    n_os integer,
+    nome text,
+    nome_maquina_uso text,
+    nome_vendedor text,
+    nota integer,
+    nrocomum bigint,
+    numero_mesa text,
+    observacao text,
+    ordem_producao integer,
+    pagto_loja text,
+    pedido integer,
+    pedido_original text,
+    plano_pagamento smallint,
+    plano_pagamento_id integer,
+    possui_cupom boolean,
+    possui_nota boolean,
+    produto text,
+    qtd_total double precision,
+    situacao boolean,
+    status boolean,
+    tabela smallint,
+    tipo smallint,
+    tipo_endereco integer,
+    total_custo double precision,
+    total_pedido double precision,
+    transferencia integer,
+    transporte_id integer,
+    unidade text,
+    uso smallint,
+    valor_troco double precision,
+    venda_dia smallint,
+    vendedor integer
+);
+
+CREATE TABLE pedido_item (
+    record_id bigserial PRIMARY KEY,
+    atualizou_estoque boolean,
+    centro text,
+    centro_custo integer,
+    cfo text,
+    cgc_cic text,
+    codigo text,
+    cofins double precision,
+    comissao double precision,
+    conta_despesa integer,
+    custo boolean,
+    custo_estocagem double precision,
+    decimaisq smallint,
+    decimaisu smallint,
+    desconto double precision,
+    despesa double precision,
+    empresa_id integer,
+    estoque_id integer,
+    faturar_nfe boolean,
+    frete double precision,
+    grade text,
+    icms_percentual double precision,
+    imp_vii double precision,
+    impostos text,
+    ipi double precision,
+    iss double precision,
+    item smallint,
+    lotes text,
+    marca text,
+    n_os integer,
+    nome text,
+    observacao text,
+    operacao boolean,
+    outras_despesas double precision,
+    pedido integer,
+    peso double precision,
+    pis double precision,
+    produto text,
+    produto_id integer,
+    qtd_entrada_estoque double precision,
+    quantidade double precision,
+    recebido boolean,
+    receita integer,
+    seguro double precision,
+    status boolean,
+    tabela integer,
+    tempo_produto text,
+    teto double precision,
+    tipo integer,
+    tipo_produto integer,
+    total double precision,
+    trigger boolean,
+    unidade text,
+    unidade_nro integer,
+    unitario double precision,
+    uso integer,
+    valor double precision,
+    vencimento date
+);
+
+CREATE TABLE pedido_item_entrega (
+    record_id serial PRIMARY KEY,
+    empresa_id integer
+);
+
+CREATE TABLE plano (
+    record_id serial PRIMARY KEY,
+    descricao text,
+    empresa_id integer,
+    filho integer,
+    grupo smallint,
+    sequencia integer,
+    sitentico text
+);
+
+CREATE TABLE planos_condicoes (
+    record_id bigserial PRIMARY KEY,
+    dias smallint,
+    plano smallint,
+    plano_id integer
+);
+
+CREATE TABLE planos_pagamento (
+    record_id serial PRIMARY KEY,
+    desconto double precision,
+    empresa_id integer,
+    juro double precision,
+    novo boolean,
+    plano integer,
+    web boolean
+);
+
+CREATE TABLE produtos_clientes (
+    record_id serial PRIMARY KEY,
+    cgc_cic text,
+    cliente_id integer,
+    codigo text,
+    codigo_consulta text,
+    codigo_fornecedor text,
+    empresa_id integer,
+    fornecedor text,
+    nome text
+);
+
+CREATE TABLE produtos_lote (
+    record_id serial PRIMARY KEY,
+    codigo text,
+    empresa_id integer,
+    lote text,
+    quantidade double precision,
+    validade date
+);
+
+CREATE TABLE produtos_receita (
+    record_id serial PRIMARY KEY,
+    codigo text,
+    componente text,
+    custo double precision,
+    empresa_id integer,
+    observacao text,
+    quantidade double precision,
+    tipo integer,
+    tipo_produto integer,
+    unidade text
+);
+
+CREATE TABLE produtos_similar (
+    record_id serial PRIMARY KEY,
+    codigo text,
+    empresa_id integer
+);
+
+CREATE TABLE reducao_base (
+    record_id serial PRIMARY KEY,
+    empresa_id integer
+);
+
+CREATE TABLE servicos_lc116 (
+    record_id serial PRIMARY KEY,
+    codigo text,
+    descricao text
+);
+
+CREATE TABLE sispag (
+    record_id serial PRIMARY KEY,
+    ag_codcedente text,
+    agencia text,
+    baixado boolean,
+    banco integer,
+    carteira text,
+    cliente_id integer,
+    codigo_barra text,
+    conta integer,
+    data date,
+    empresa_id integer,
+    linha_digitavel text,
+    modelo text,
+    nosso_numero text,
+    ocorrencia text,
+    pendente boolean,
+    remessa integer,
+    saldo double precision,
+    tipo text,
+    titulo integer
+);
+
+CREATE TABLE tabelas (
+    record_id serial PRIMARY KEY
+);
+
+CREATE TABLE tabelasitens (
+    record_id serial PRIMARY KEY,
+    descricao text,
+    item integer,
+    tabela_id integer
+);
+
+CREATE TABLE titulos (
+    record_id bigserial PRIMARY KEY,
+    agencia text,
+    baixas integer,
+    banco text,
+    banco_conciliacao text,
+    cep text,
+    cgc_cic text,
+    cheque integer,
+    cliente_id integer,
+    codigo_desconto integer,
+    codigo_juro integer,
+    codigo_protesto integer,
+    col_desp_rec_centro_custo text,
+    comissao double precision,
+    complemento text,
+    complemento_titulo text,
+    conta integer,
+    descricao text,
+    diversos_id integer,
+    emissao date,
+    empresa_id integer,
+    id_conciliacao integer,
+    iss double precision,
+    modelo_nota smallint,
+    nome text,
+    nome_bairro text,
+    nome_cidade text,
+    nome_rua text,
+    nota integer,
+    nro_dias_protesto integer,
+    nrocomum integer,
+    numero_duplicata bigint,
+    numero_imovel text,
+    observacao text,
+    observacao2 text,
+    origem bigint,
+    parcela integer,
+    parcelas integer,
+    pedido integer,
+    pedido1 integer,
+    posicao boolean,
+    redespacho text,
+    saldo double precision,
+    saldo_soma double precision,
+    selecionado boolean,
+    sequencia_duplicata integer,
+    sispag boolean,
+    situacao boolean,
+    situacao_t text,
+    tipo integer,
+    titulo integer,
+    txa_mensal_desconto double precision,
+    txa_mensal_juro double precision,
+    uf text,
+    uso integer,
+    valor double precision,
+    valor_baixa double precision,
+    vencimento date
+);
+
+CREATE TABLE unidade (
+    record_id serial PRIMARY KEY,
+    abreviado text,
+    descricao text,
+    quantidade double precision
+);
+
+-- Views the SQL reads
+-- diversos_pessoa_juridica: the company data of a diversos record (005_nota/src/Ge_79_00.cs, Ns_01_00.Campos.cs)
+CREATE VIEW diversos_pessoa_juridica AS SELECT * FROM diversos_juridica;

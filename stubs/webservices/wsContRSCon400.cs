@@ -1,0 +1,20 @@
+// Stand-in for the generated SOAP client (service reference) "wsContRSCon400": NF-e 4.00 web service NFeConsultaProtocolo4 (SVC-RS, contingencia).
+// WSDL namespace http://www.portalfiscal.inf.br/nfe/wsdl/NFeConsultaProtocolo4. It posts real SOAP 1.2 requests to Url (set by every caller from the tax authority's address list).
+// The callers only import this namespace; none of its operations is called, so none is written.
+namespace nota.wsContRSCon400
+{
+    using System.Web.Services;
+    using System.Web.Services.Description;
+    using System.Web.Services.Protocols;
+    using System.Xml;
+    using System.Xml.Serialization;
+
+    [WebServiceBinding(Name = "NFeConsultaProtocolo4Soap12", Namespace = "http://www.portalfiscal.inf.br/nfe/wsdl/NFeConsultaProtocolo4")]
+    public partial class NFeConsultaProtocolo4 : SoapHttpClientProtocol
+    {
+        public NFeConsultaProtocolo4()
+        {
+            this.SoapVersion = SoapProtocolVersion.Soap12;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+#!/usr/bin/env bash
+# The test command: builds the program and the tests, makes a fresh test database from db/,
+# and runs the tests with xunit's console runner under Mono and Xvfb.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+bash db/create.sh --fresh
+dotnet build tests/Tests.csproj -v q -nologo -clp:NoSummary
+pacotes=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
+export MONO_IOMAP=all
+set +e
+xvfb-run -a mono "$pacotes/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/Tests.dll | tee /tmp/mestre-tests.log
+rc=${PIPESTATUS[0]}
+set -e
+# the plain closing line: N passed, N failed
+grep -oE "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" /tmp/mestre-tests.log | tail -1 |
+  awk -F'[ ,]+' '{ printf "%d passed, %d failed, %d skipped\n", $2-$4-$6-$8, $6+$4, $8 }'
+exit $rc

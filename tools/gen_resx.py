@@ -1,0 +1,61 @@
+#!/usr/bin/env python3
+"""Writes the .resx of every form that reads its resources (ComponentResourceManager), next to the form's file,
+and lists them in Mestre.csproj under the form's full name. The images the form asks for are blank 1x1
+placeholders; icons and image-list streams are left out (the form gets none). Usage: tools/gen_resx.py"""
+import base64, os, re, struct, zlib
+
+ROOT = os.path.dirname(os.path.dirname(os.path.abspath(__file__)))
+PROJ = os.path.join(ROOT, "Mestre.csproj")
+START = "  <!-- Forms' resources (tools/gen_resx.py) -->\n"
+
+def blank_png():
+    def chunk(kind, data):
+        return struct.pack(">I", len(data)) + kind + data + struct.pack(">I", zlib.crc32(kind + data) & 0xffffffff)
+    return (b"\x89PNG\r\n\x1a\n" + chunk(b"IHDR", struct.pack(">IIBBBBB", 1, 1, 8, 6, 0, 0, 0))
+            + chunk(b"IDAT", zlib.compress(b"\x00\x00\x00\x00\x00")) + chunk(b"IEND", b""))
+
+HEADER = """<?xml version="1.0" encoding="utf-8"?>
+<root>
+  <resheader name="resmimetype"><value>text/microsoft-resx</value></resheader>
+  <resheader name="version"><value>2.0</value></resheader>
+  <resheader name="reader"><value>System.Resources.ResXResourceReader, System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089</value></resheader>
+  <resheader name="writer"><value>System.Resources.ResXResourceWriter, System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089</value></resheader>
+"""
+IMAGE = '  <data name="{0}" type="System.Drawing.Bitmap, System.Drawing" mimetype="application/x-microsoft.net.object.bytearray.base64"><value>{1}</value></data>\n'
+
+def main():
+    png = base64.b64encode(blank_png()).decode()
+    forms = {}
+    for part in sorted(d for d in os.listdir(ROOT) if re.match(r"0\d\d_", d)):
+        for folder, _, names in os.walk(os.path.join(ROOT, part)):
+            for name in sorted(names):
+                if not name.endswith(".cs"):
+                    continue
+                path = os.path.join(folder, name)
+                text = open(path, encoding="utf-8-sig", errors="replace").read()
+                for m in re.finditer(r"ComponentResourceManager\(typeof\(([\w.]+)\)\)", text):
+                    cls = m.group(1).split(".")[-1]
+                    ns = re.search(r"\bnamespace\s+([\w.]+)", text)
+                    full = (ns.group(1) + "." if ns else "") + cls
+                    keys = set(re.findall(r"\((?:global::)?(?:System\.Drawing\.)?Image\)\s*\(?resources\.GetObject\(\"([^\"]+)\"\)", text))
+                    entry = forms.setdefault(full, {"folder": folder, "keys": set()})
+                    entry["keys"] |= keys
+    items = []
+    for full, entry in sorted(forms.items()):
+        resx = os.path.join(entry["folder"], full.split(".")[-1] + ".resx")
+        with open(resx, "w", encoding="utf-8", newline="\n") as f:
+            f.write(HEADER + "".join(IMAGE.format(k, png) for k in sorted(entry["keys"])) + "</root>\n")
+        items.append('    <EmbeddedResource Include="{0}" LogicalName="{1}.resources" />\n'.format(os.path.relpath(resx, ROOT), full))
+    proj = open(PROJ, encoding="utf-8").read()
+    group = START + "  <ItemGroup>\n" + "".join(items) + "  </ItemGroup>\n"
+    if START in proj:
+        i = proj.index(START)
+        j = proj.index("  </ItemGroup>\n", i) + len("  </ItemGroup>\n")
+        proj = proj[:i] + group + proj[j:]
+    else:
+        i = proj.index("  <!-- Files that do not compile yet")
+        proj = proj[:i] + group + proj[i:]
+    open(PROJ, "w", encoding="utf-8").write(proj)
+    print(len(items), "forms' resources")
+
+main()
