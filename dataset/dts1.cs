@@ -167,6 +167,18 @@ namespace dataset
             private global::System.Data.DataColumn columnrecord_id;
             private global::System.Data.DataColumn columnem_uso;
             private global::System.Data.DataColumn columnsituacao;
+            private global::System.Data.DataColumn columncliente_id;
+            private global::System.Data.DataColumn columndata_emissao;
+            private global::System.Data.DataColumn columndata_hora_autorizacao;
+            private global::System.Data.DataColumn columnemail;
+            private global::System.Data.DataColumn columnempresa_id;
+            private global::System.Data.DataColumn columnmensagem;
+            private global::System.Data.DataColumn columnmodelo_nota;
+            private global::System.Data.DataColumn columnnota;
+            private global::System.Data.DataColumn columnpedido;
+            private global::System.Data.DataColumn columntotal;
+            private global::System.Data.DataColumn columnuso;
+            private global::System.Data.DataColumn columnxml;
 
             public atividade_economicaDataTable()
             {
@@ -179,6 +191,18 @@ namespace dataset
             public global::System.Data.DataColumn record_idColumn { get { return this.columnrecord_id; } }
             public global::System.Data.DataColumn em_usoColumn { get { return this.columnem_uso; } }
             public global::System.Data.DataColumn situacaoColumn { get { return this.columnsituacao; } }
+            public global::System.Data.DataColumn cliente_idColumn { get { return this.columncliente_id; } }
+            public global::System.Data.DataColumn data_emissaoColumn { get { return this.columndata_emissao; } }
+            public global::System.Data.DataColumn data_hora_autorizacaoColumn { get { return this.columndata_hora_autorizacao; } }
+            public global::System.Data.DataColumn emailColumn { get { return this.columnemail; } }
+            public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
+            public global::System.Data.DataColumn mensagemColumn { get { return this.columnmensagem; } }
+            public global::System.Data.DataColumn modelo_notaColumn { get { return this.columnmodelo_nota; } }
+            public global::System.Data.DataColumn notaColumn { get { return this.columnnota; } }
+            public global::System.Data.DataColumn pedidoColumn { get { return this.columnpedido; } }
+            public global::System.Data.DataColumn totalColumn { get { return this.columntotal; } }
+            public global::System.Data.DataColumn usoColumn { get { return this.columnuso; } }
+            public global::System.Data.DataColumn xmlColumn { get { return this.columnxml; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -201,6 +225,18 @@ namespace dataset
                 this.columnrecord_id = this.Columns["record_id"];
                 this.columnem_uso = this.Columns["em_uso"];
                 this.columnsituacao = this.Columns["situacao"];
+                this.columncliente_id = this.Columns["cliente_id"];
+                this.columndata_emissao = this.Columns["data_emissao"];
+                this.columndata_hora_autorizacao = this.Columns["data_hora_autorizacao"];
+                this.columnemail = this.Columns["email"];
+                this.columnempresa_id = this.Columns["empresa_id"];
+                this.columnmensagem = this.Columns["mensagem"];
+                this.columnmodelo_nota = this.Columns["modelo_nota"];
+                this.columnnota = this.Columns["nota"];
+                this.columnpedido = this.Columns["pedido"];
+                this.columntotal = this.Columns["total"];
+                this.columnuso = this.Columns["uso"];
+                this.columnxml = this.Columns["xml"];
             }
 
             private void InitClass()
@@ -209,8 +245,32 @@ namespace dataset
                 this.Columns.Add(this.columnrecord_id);
                 this.columnem_uso = new global::System.Data.DataColumn("em_uso", typeof(bool), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnem_uso);
-                this.columnsituacao = new global::System.Data.DataColumn("situacao", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnsituacao = new global::System.Data.DataColumn("situacao", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnsituacao);
+                this.columncliente_id = new global::System.Data.DataColumn("cliente_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncliente_id);
+                this.columndata_emissao = new global::System.Data.DataColumn("data_emissao", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndata_emissao);
+                this.columndata_hora_autorizacao = new global::System.Data.DataColumn("data_hora_autorizacao", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndata_hora_autorizacao);
+                this.columnemail = new global::System.Data.DataColumn("email", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnemail);
+                this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnempresa_id);
+                this.columnmensagem = new global::System.Data.DataColumn("mensagem", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmensagem);
+                this.columnmodelo_nota = new global::System.Data.DataColumn("modelo_nota", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmodelo_nota);
+                this.columnnota = new global::System.Data.DataColumn("nota", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnota);
+                this.columnpedido = new global::System.Data.DataColumn("pedido", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnpedido);
+                this.columntotal = new global::System.Data.DataColumn("total", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columntotal);
+                this.columnuso = new global::System.Data.DataColumn("uso", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnuso);
+                this.columnxml = new global::System.Data.DataColumn("xml", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnxml);
             }
 
             protected override global::System.Type GetRowType() { return typeof(atividade_economicaRow); }
@@ -257,11 +317,11 @@ namespace dataset
                 set { this[this.tableatividade_economica.em_usoColumn] = value; }
             }
 
-            public bool situacao
+            public int situacao
             {
                 get
                 {
-                    try { return (bool)this[this.tableatividade_economica.situacaoColumn]; }
+                    try { return (int)this[this.tableatividade_economica.situacaoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'situacao' da tabela 'atividade_economica' é DBNull.", e);
@@ -269,12 +329,171 @@ namespace dataset
                 }
                 set { this[this.tableatividade_economica.situacaoColumn] = value; }
             }
+
+            public int cliente_id
+            {
+                get
+                {
+                    try { return (int)this[this.tableatividade_economica.cliente_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'cliente_id' da tabela 'atividade_economica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableatividade_economica.cliente_idColumn] = value; }
+            }
+
+            public global::System.DateTime data_emissao
+            {
+                get
+                {
+                    try { return (global::System.DateTime)this[this.tableatividade_economica.data_emissaoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'data_emissao' da tabela 'atividade_economica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableatividade_economica.data_emissaoColumn] = value; }
+            }
+
+            public global::System.DateTime data_hora_autorizacao
+            {
+                get
+                {
+                    try { return (global::System.DateTime)this[this.tableatividade_economica.data_hora_autorizacaoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'data_hora_autorizacao' da tabela 'atividade_economica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableatividade_economica.data_hora_autorizacaoColumn] = value; }
+            }
+
+            public bool email
+            {
+                get
+                {
+                    try { return (bool)this[this.tableatividade_economica.emailColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'email' da tabela 'atividade_economica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableatividade_economica.emailColumn] = value; }
+            }
+
+            public int empresa_id
+            {
+                get
+                {
+                    try { return (int)this[this.tableatividade_economica.empresa_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'empresa_id' da tabela 'atividade_economica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableatividade_economica.empresa_idColumn] = value; }
+            }
+
+            public string mensagem
+            {
+                get
+                {
+                    try { return (string)this[this.tableatividade_economica.mensagemColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'mensagem' da tabela 'atividade_economica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableatividade_economica.mensagemColumn] = value; }
+            }
+
+            public int modelo_nota
+            {
+                get
+                {
+                    try { return (int)this[this.tableatividade_economica.modelo_notaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'modelo_nota' da tabela 'atividade_economica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableatividade_economica.modelo_notaColumn] = value; }
+            }
+
+            public int nota
+            {
+                get
+                {
+                    try { return (int)this[this.tableatividade_economica.notaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'nota' da tabela 'atividade_economica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableatividade_economica.notaColumn] = value; }
+            }
+
+            public int pedido
+            {
+                get
+                {
+                    try { return (int)this[this.tableatividade_economica.pedidoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'pedido' da tabela 'atividade_economica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableatividade_economica.pedidoColumn] = value; }
+            }
+
+            public double total
+            {
+                get
+                {
+                    try { return (double)this[this.tableatividade_economica.totalColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'total' da tabela 'atividade_economica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableatividade_economica.totalColumn] = value; }
+            }
+
+            public int uso
+            {
+                get
+                {
+                    try { return (int)this[this.tableatividade_economica.usoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'uso' da tabela 'atividade_economica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableatividade_economica.usoColumn] = value; }
+            }
+
+            public string xml
+            {
+                get
+                {
+                    try { return (string)this[this.tableatividade_economica.xmlColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'xml' da tabela 'atividade_economica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableatividade_economica.xmlColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "banco".</summary>
         public partial class bancoDataTable : global::System.Data.TypedTableBase<bancoRow>
         {
             private global::System.Data.DataColumn columnrecord_id;
+            private global::System.Data.DataColumn columnbanco;
+            private global::System.Data.DataColumn columnlogotipo;
+            private global::System.Data.DataColumn columnnome;
 
             public bancoDataTable()
             {
@@ -285,6 +504,9 @@ namespace dataset
             }
 
             public global::System.Data.DataColumn record_idColumn { get { return this.columnrecord_id; } }
+            public global::System.Data.DataColumn bancoColumn { get { return this.columnbanco; } }
+            public global::System.Data.DataColumn logotipoColumn { get { return this.columnlogotipo; } }
+            public global::System.Data.DataColumn nomeColumn { get { return this.columnnome; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -305,12 +527,21 @@ namespace dataset
             internal void InitVars()
             {
                 this.columnrecord_id = this.Columns["record_id"];
+                this.columnbanco = this.Columns["banco"];
+                this.columnlogotipo = this.Columns["logotipo"];
+                this.columnnome = this.Columns["nome"];
             }
 
             private void InitClass()
             {
                 this.columnrecord_id = new global::System.Data.DataColumn("record_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnrecord_id);
+                this.columnbanco = new global::System.Data.DataColumn("banco", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbanco);
+                this.columnlogotipo = new global::System.Data.DataColumn("logotipo", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlogotipo);
+                this.columnnome = new global::System.Data.DataColumn("nome", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnome);
             }
 
             protected override global::System.Type GetRowType() { return typeof(bancoRow); }
@@ -343,12 +574,54 @@ namespace dataset
                 }
                 set { this[this.tablebanco.record_idColumn] = value; }
             }
+
+            public string banco
+            {
+                get
+                {
+                    try { return (string)this[this.tablebanco.bancoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'banco' da tabela 'banco' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablebanco.bancoColumn] = value; }
+            }
+
+            public bool logotipo
+            {
+                get
+                {
+                    try { return (bool)this[this.tablebanco.logotipoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'logotipo' da tabela 'banco' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablebanco.logotipoColumn] = value; }
+            }
+
+            public string nome
+            {
+                get
+                {
+                    try { return (string)this[this.tablebanco.nomeColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'nome' da tabela 'banco' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablebanco.nomeColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "banco_carteiras".</summary>
         public partial class banco_carteirasDataTable : global::System.Data.TypedTableBase<banco_carteirasRow>
         {
             private global::System.Data.DataColumn columnrecord_id;
+            private global::System.Data.DataColumn columnbanco_id;
+            private global::System.Data.DataColumn columndescricao;
+            private global::System.Data.DataColumn columnnumero;
 
             public banco_carteirasDataTable()
             {
@@ -359,6 +632,9 @@ namespace dataset
             }
 
             public global::System.Data.DataColumn record_idColumn { get { return this.columnrecord_id; } }
+            public global::System.Data.DataColumn banco_idColumn { get { return this.columnbanco_id; } }
+            public global::System.Data.DataColumn descricaoColumn { get { return this.columndescricao; } }
+            public global::System.Data.DataColumn numeroColumn { get { return this.columnnumero; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -379,12 +655,21 @@ namespace dataset
             internal void InitVars()
             {
                 this.columnrecord_id = this.Columns["record_id"];
+                this.columnbanco_id = this.Columns["banco_id"];
+                this.columndescricao = this.Columns["descricao"];
+                this.columnnumero = this.Columns["numero"];
             }
 
             private void InitClass()
             {
                 this.columnrecord_id = new global::System.Data.DataColumn("record_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnrecord_id);
+                this.columnbanco_id = new global::System.Data.DataColumn("banco_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbanco_id);
+                this.columndescricao = new global::System.Data.DataColumn("descricao", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndescricao);
+                this.columnnumero = new global::System.Data.DataColumn("numero", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnumero);
             }
 
             protected override global::System.Type GetRowType() { return typeof(banco_carteirasRow); }
@@ -417,6 +702,45 @@ namespace dataset
                 }
                 set { this[this.tablebanco_carteiras.record_idColumn] = value; }
             }
+
+            public int banco_id
+            {
+                get
+                {
+                    try { return (int)this[this.tablebanco_carteiras.banco_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'banco_id' da tabela 'banco_carteiras' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablebanco_carteiras.banco_idColumn] = value; }
+            }
+
+            public string descricao
+            {
+                get
+                {
+                    try { return (string)this[this.tablebanco_carteiras.descricaoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'descricao' da tabela 'banco_carteiras' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablebanco_carteiras.descricaoColumn] = value; }
+            }
+
+            public int numero
+            {
+                get
+                {
+                    try { return (int)this[this.tablebanco_carteiras.numeroColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'numero' da tabela 'banco_carteiras' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablebanco_carteiras.numeroColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "caixa".</summary>
@@ -427,6 +751,7 @@ namespace dataset
             private global::System.Data.DataColumn columnempresa_id;
             private global::System.Data.DataColumn columnstatus;
             private global::System.Data.DataColumn columnusuario;
+            private global::System.Data.DataColumn columndescricao;
 
             public caixaDataTable()
             {
@@ -441,6 +766,7 @@ namespace dataset
             public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
             public global::System.Data.DataColumn statusColumn { get { return this.columnstatus; } }
             public global::System.Data.DataColumn usuarioColumn { get { return this.columnusuario; } }
+            public global::System.Data.DataColumn descricaoColumn { get { return this.columndescricao; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -465,6 +791,7 @@ namespace dataset
                 this.columnempresa_id = this.Columns["empresa_id"];
                 this.columnstatus = this.Columns["status"];
                 this.columnusuario = this.Columns["usuario"];
+                this.columndescricao = this.Columns["descricao"];
             }
 
             private void InitClass()
@@ -479,6 +806,8 @@ namespace dataset
                 this.Columns.Add(this.columnstatus);
                 this.columnusuario = new global::System.Data.DataColumn("usuario", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnusuario);
+                this.columndescricao = new global::System.Data.DataColumn("descricao", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndescricao);
             }
 
             protected override global::System.Type GetRowType() { return typeof(caixaRow); }
@@ -562,6 +891,19 @@ namespace dataset
                     }
                 }
                 set { this[this.tablecaixa.usuarioColumn] = value; }
+            }
+
+            public string descricao
+            {
+                get
+                {
+                    try { return (string)this[this.tablecaixa.descricaoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'descricao' da tabela 'caixa' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecaixa.descricaoColumn] = value; }
             }
         }
 
@@ -1682,6 +2024,8 @@ namespace dataset
             private global::System.Data.DataColumn columntipo;
             private global::System.Data.DataColumn columnuso;
             private global::System.Data.DataColumn columnvalor;
+            private global::System.Data.DataColumn columnmodelo_nota;
+            private global::System.Data.DataColumn columnnota;
 
             public centro_custo_mDataTable()
             {
@@ -1703,6 +2047,8 @@ namespace dataset
             public global::System.Data.DataColumn tipoColumn { get { return this.columntipo; } }
             public global::System.Data.DataColumn usoColumn { get { return this.columnuso; } }
             public global::System.Data.DataColumn valorColumn { get { return this.columnvalor; } }
+            public global::System.Data.DataColumn modelo_notaColumn { get { return this.columnmodelo_nota; } }
+            public global::System.Data.DataColumn notaColumn { get { return this.columnnota; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -1734,6 +2080,8 @@ namespace dataset
                 this.columntipo = this.Columns["tipo"];
                 this.columnuso = this.Columns["uso"];
                 this.columnvalor = this.Columns["valor"];
+                this.columnmodelo_nota = this.Columns["modelo_nota"];
+                this.columnnota = this.Columns["nota"];
             }
 
             private void InitClass()
@@ -1762,6 +2110,10 @@ namespace dataset
                 this.Columns.Add(this.columnuso);
                 this.columnvalor = new global::System.Data.DataColumn("valor", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnvalor);
+                this.columnmodelo_nota = new global::System.Data.DataColumn("modelo_nota", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmodelo_nota);
+                this.columnnota = new global::System.Data.DataColumn("nota", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnota);
             }
 
             protected override global::System.Type GetRowType() { return typeof(centro_custo_mRow); }
@@ -1937,6 +2289,32 @@ namespace dataset
                 }
                 set { this[this.tablecentro_custo_m.valorColumn] = value; }
             }
+
+            public int modelo_nota
+            {
+                get
+                {
+                    try { return (int)this[this.tablecentro_custo_m.modelo_notaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'modelo_nota' da tabela 'centro_custo_m' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecentro_custo_m.modelo_notaColumn] = value; }
+            }
+
+            public int nota
+            {
+                get
+                {
+                    try { return (int)this[this.tablecentro_custo_m.notaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'nota' da tabela 'centro_custo_m' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecentro_custo_m.notaColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "cfo".</summary>
@@ -1944,6 +2322,13 @@ namespace dataset
         {
             private global::System.Data.DataColumn columnrecord_id;
             private global::System.Data.DataColumn columncodigo;
+            private global::System.Data.DataColumn columnabreviado;
+            private global::System.Data.DataColumn columndescricao;
+            private global::System.Data.DataColumn columnduplicata;
+            private global::System.Data.DataColumn columnfinanceiro;
+            private global::System.Data.DataColumn columnicms;
+            private global::System.Data.DataColumn columnipi;
+            private global::System.Data.DataColumn columntipo;
 
             public cfoDataTable()
             {
@@ -1955,6 +2340,13 @@ namespace dataset
 
             public global::System.Data.DataColumn record_idColumn { get { return this.columnrecord_id; } }
             public global::System.Data.DataColumn codigoColumn { get { return this.columncodigo; } }
+            public global::System.Data.DataColumn abreviadoColumn { get { return this.columnabreviado; } }
+            public global::System.Data.DataColumn descricaoColumn { get { return this.columndescricao; } }
+            public global::System.Data.DataColumn duplicataColumn { get { return this.columnduplicata; } }
+            public global::System.Data.DataColumn financeiroColumn { get { return this.columnfinanceiro; } }
+            public global::System.Data.DataColumn icmsColumn { get { return this.columnicms; } }
+            public global::System.Data.DataColumn ipiColumn { get { return this.columnipi; } }
+            public global::System.Data.DataColumn tipoColumn { get { return this.columntipo; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -1976,6 +2368,13 @@ namespace dataset
             {
                 this.columnrecord_id = this.Columns["record_id"];
                 this.columncodigo = this.Columns["codigo"];
+                this.columnabreviado = this.Columns["abreviado"];
+                this.columndescricao = this.Columns["descricao"];
+                this.columnduplicata = this.Columns["duplicata"];
+                this.columnfinanceiro = this.Columns["financeiro"];
+                this.columnicms = this.Columns["icms"];
+                this.columnipi = this.Columns["ipi"];
+                this.columntipo = this.Columns["tipo"];
             }
 
             private void InitClass()
@@ -1984,6 +2383,20 @@ namespace dataset
                 this.Columns.Add(this.columnrecord_id);
                 this.columncodigo = new global::System.Data.DataColumn("codigo", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncodigo);
+                this.columnabreviado = new global::System.Data.DataColumn("abreviado", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnabreviado);
+                this.columndescricao = new global::System.Data.DataColumn("descricao", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndescricao);
+                this.columnduplicata = new global::System.Data.DataColumn("duplicata", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnduplicata);
+                this.columnfinanceiro = new global::System.Data.DataColumn("financeiro", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnfinanceiro);
+                this.columnicms = new global::System.Data.DataColumn("icms", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnicms);
+                this.columnipi = new global::System.Data.DataColumn("ipi", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnipi);
+                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columntipo);
             }
 
             protected override global::System.Type GetRowType() { return typeof(cfoRow); }
@@ -2028,6 +2441,97 @@ namespace dataset
                     }
                 }
                 set { this[this.tablecfo.codigoColumn] = value; }
+            }
+
+            public string abreviado
+            {
+                get
+                {
+                    try { return (string)this[this.tablecfo.abreviadoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'abreviado' da tabela 'cfo' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecfo.abreviadoColumn] = value; }
+            }
+
+            public string descricao
+            {
+                get
+                {
+                    try { return (string)this[this.tablecfo.descricaoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'descricao' da tabela 'cfo' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecfo.descricaoColumn] = value; }
+            }
+
+            public bool duplicata
+            {
+                get
+                {
+                    try { return (bool)this[this.tablecfo.duplicataColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'duplicata' da tabela 'cfo' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecfo.duplicataColumn] = value; }
+            }
+
+            public bool financeiro
+            {
+                get
+                {
+                    try { return (bool)this[this.tablecfo.financeiroColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'financeiro' da tabela 'cfo' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecfo.financeiroColumn] = value; }
+            }
+
+            public bool icms
+            {
+                get
+                {
+                    try { return (bool)this[this.tablecfo.icmsColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'icms' da tabela 'cfo' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecfo.icmsColumn] = value; }
+            }
+
+            public bool ipi
+            {
+                get
+                {
+                    try { return (bool)this[this.tablecfo.ipiColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'ipi' da tabela 'cfo' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecfo.ipiColumn] = value; }
+            }
+
+            public int tipo
+            {
+                get
+                {
+                    try { return (int)this[this.tablecfo.tipoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'tipo' da tabela 'cfo' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecfo.tipoColumn] = value; }
             }
         }
 
@@ -2210,6 +2714,10 @@ namespace dataset
             private global::System.Data.DataColumn columntotal;
             private global::System.Data.DataColumn columnvalor;
             private global::System.Data.DataColumn columnvendedor;
+            private global::System.Data.DataColumn columnmodelo_nota;
+            private global::System.Data.DataColumn columnnota;
+            private global::System.Data.DataColumn columnpedido;
+            private global::System.Data.DataColumn columnuso;
 
             public comissaoDataTable()
             {
@@ -2231,6 +2739,10 @@ namespace dataset
             public global::System.Data.DataColumn totalColumn { get { return this.columntotal; } }
             public global::System.Data.DataColumn valorColumn { get { return this.columnvalor; } }
             public global::System.Data.DataColumn vendedorColumn { get { return this.columnvendedor; } }
+            public global::System.Data.DataColumn modelo_notaColumn { get { return this.columnmodelo_nota; } }
+            public global::System.Data.DataColumn notaColumn { get { return this.columnnota; } }
+            public global::System.Data.DataColumn pedidoColumn { get { return this.columnpedido; } }
+            public global::System.Data.DataColumn usoColumn { get { return this.columnuso; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -2262,6 +2774,10 @@ namespace dataset
                 this.columntotal = this.Columns["total"];
                 this.columnvalor = this.Columns["valor"];
                 this.columnvendedor = this.Columns["vendedor"];
+                this.columnmodelo_nota = this.Columns["modelo_nota"];
+                this.columnnota = this.Columns["nota"];
+                this.columnpedido = this.Columns["pedido"];
+                this.columnuso = this.Columns["uso"];
             }
 
             private void InitClass()
@@ -2290,6 +2806,14 @@ namespace dataset
                 this.Columns.Add(this.columnvalor);
                 this.columnvendedor = new global::System.Data.DataColumn("vendedor", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnvendedor);
+                this.columnmodelo_nota = new global::System.Data.DataColumn("modelo_nota", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmodelo_nota);
+                this.columnnota = new global::System.Data.DataColumn("nota", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnota);
+                this.columnpedido = new global::System.Data.DataColumn("pedido", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnpedido);
+                this.columnuso = new global::System.Data.DataColumn("uso", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnuso);
             }
 
             protected override global::System.Type GetRowType() { return typeof(comissaoRow); }
@@ -2465,6 +2989,58 @@ namespace dataset
                 }
                 set { this[this.tablecomissao.vendedorColumn] = value; }
             }
+
+            public int modelo_nota
+            {
+                get
+                {
+                    try { return (int)this[this.tablecomissao.modelo_notaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'modelo_nota' da tabela 'comissao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecomissao.modelo_notaColumn] = value; }
+            }
+
+            public int nota
+            {
+                get
+                {
+                    try { return (int)this[this.tablecomissao.notaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'nota' da tabela 'comissao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecomissao.notaColumn] = value; }
+            }
+
+            public int pedido
+            {
+                get
+                {
+                    try { return (int)this[this.tablecomissao.pedidoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'pedido' da tabela 'comissao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecomissao.pedidoColumn] = value; }
+            }
+
+            public int uso
+            {
+                get
+                {
+                    try { return (int)this[this.tablecomissao.usoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'uso' da tabela 'comissao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecomissao.usoColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "contas".</summary>
@@ -2478,6 +3054,11 @@ namespace dataset
             private global::System.Data.DataColumn columndescricao;
             private global::System.Data.DataColumn columnfilho;
             private global::System.Data.DataColumn columnsub_conta;
+            private global::System.Data.DataColumn columnempresa_id;
+            private global::System.Data.DataColumn columnfinanceiro;
+            private global::System.Data.DataColumn columngrupo;
+            private global::System.Data.DataColumn columnsituacao;
+            private global::System.Data.DataColumn columntitulos;
 
             public contasDataTable()
             {
@@ -2495,6 +3076,11 @@ namespace dataset
             public global::System.Data.DataColumn descricaoColumn { get { return this.columndescricao; } }
             public global::System.Data.DataColumn filhoColumn { get { return this.columnfilho; } }
             public global::System.Data.DataColumn sub_contaColumn { get { return this.columnsub_conta; } }
+            public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
+            public global::System.Data.DataColumn financeiroColumn { get { return this.columnfinanceiro; } }
+            public global::System.Data.DataColumn grupoColumn { get { return this.columngrupo; } }
+            public global::System.Data.DataColumn situacaoColumn { get { return this.columnsituacao; } }
+            public global::System.Data.DataColumn titulosColumn { get { return this.columntitulos; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -2522,6 +3108,11 @@ namespace dataset
                 this.columndescricao = this.Columns["descricao"];
                 this.columnfilho = this.Columns["filho"];
                 this.columnsub_conta = this.Columns["sub_conta"];
+                this.columnempresa_id = this.Columns["empresa_id"];
+                this.columnfinanceiro = this.Columns["financeiro"];
+                this.columngrupo = this.Columns["grupo"];
+                this.columnsituacao = this.Columns["situacao"];
+                this.columntitulos = this.Columns["titulos"];
             }
 
             private void InitClass()
@@ -2542,6 +3133,16 @@ namespace dataset
                 this.Columns.Add(this.columnfilho);
                 this.columnsub_conta = new global::System.Data.DataColumn("sub_conta", typeof(bool), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnsub_conta);
+                this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnempresa_id);
+                this.columnfinanceiro = new global::System.Data.DataColumn("financeiro", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnfinanceiro);
+                this.columngrupo = new global::System.Data.DataColumn("grupo", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columngrupo);
+                this.columnsituacao = new global::System.Data.DataColumn("situacao", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnsituacao);
+                this.columntitulos = new global::System.Data.DataColumn("titulos", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columntitulos);
             }
 
             protected override global::System.Type GetRowType() { return typeof(contasRow); }
@@ -2664,6 +3265,71 @@ namespace dataset
                     }
                 }
                 set { this[this.tablecontas.sub_contaColumn] = value; }
+            }
+
+            public int empresa_id
+            {
+                get
+                {
+                    try { return (int)this[this.tablecontas.empresa_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'empresa_id' da tabela 'contas' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecontas.empresa_idColumn] = value; }
+            }
+
+            public bool financeiro
+            {
+                get
+                {
+                    try { return (bool)this[this.tablecontas.financeiroColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'financeiro' da tabela 'contas' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecontas.financeiroColumn] = value; }
+            }
+
+            public int grupo
+            {
+                get
+                {
+                    try { return (int)this[this.tablecontas.grupoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'grupo' da tabela 'contas' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecontas.grupoColumn] = value; }
+            }
+
+            public int situacao
+            {
+                get
+                {
+                    try { return (int)this[this.tablecontas.situacaoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'situacao' da tabela 'contas' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecontas.situacaoColumn] = value; }
+            }
+
+            public bool titulos
+            {
+                get
+                {
+                    try { return (bool)this[this.tablecontas.titulosColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'titulos' da tabela 'contas' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecontas.titulosColumn] = value; }
             }
         }
 

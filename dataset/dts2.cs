@@ -202,6 +202,19 @@ namespace dataset
         public partial class cotacaoDataTable : global::System.Data.TypedTableBase<cotacaoRow>
         {
             private global::System.Data.DataColumn columnrecord_id;
+            private global::System.Data.DataColumn columncodigo;
+            private global::System.Data.DataColumn columncotacao;
+            private global::System.Data.DataColumn columndescricao;
+            private global::System.Data.DataColumn columnempresa_id;
+            private global::System.Data.DataColumn columnescolhido;
+            private global::System.Data.DataColumn columnicms;
+            private global::System.Data.DataColumn columnipi;
+            private global::System.Data.DataColumn columnitem;
+            private global::System.Data.DataColumn columnpedido;
+            private global::System.Data.DataColumn columnproduto_id;
+            private global::System.Data.DataColumn columnquantidade;
+            private global::System.Data.DataColumn columnunidade;
+            private global::System.Data.DataColumn columnvalor;
 
             public cotacaoDataTable()
             {
@@ -212,6 +225,19 @@ namespace dataset
             }
 
             public global::System.Data.DataColumn record_idColumn { get { return this.columnrecord_id; } }
+            public global::System.Data.DataColumn codigoColumn { get { return this.columncodigo; } }
+            public global::System.Data.DataColumn cotacaoColumn { get { return this.columncotacao; } }
+            public global::System.Data.DataColumn descricaoColumn { get { return this.columndescricao; } }
+            public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
+            public global::System.Data.DataColumn escolhidoColumn { get { return this.columnescolhido; } }
+            public global::System.Data.DataColumn icmsColumn { get { return this.columnicms; } }
+            public global::System.Data.DataColumn ipiColumn { get { return this.columnipi; } }
+            public global::System.Data.DataColumn itemColumn { get { return this.columnitem; } }
+            public global::System.Data.DataColumn pedidoColumn { get { return this.columnpedido; } }
+            public global::System.Data.DataColumn produto_idColumn { get { return this.columnproduto_id; } }
+            public global::System.Data.DataColumn quantidadeColumn { get { return this.columnquantidade; } }
+            public global::System.Data.DataColumn unidadeColumn { get { return this.columnunidade; } }
+            public global::System.Data.DataColumn valorColumn { get { return this.columnvalor; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -232,12 +258,51 @@ namespace dataset
             internal void InitVars()
             {
                 this.columnrecord_id = this.Columns["record_id"];
+                this.columncodigo = this.Columns["codigo"];
+                this.columncotacao = this.Columns["cotacao"];
+                this.columndescricao = this.Columns["descricao"];
+                this.columnempresa_id = this.Columns["empresa_id"];
+                this.columnescolhido = this.Columns["escolhido"];
+                this.columnicms = this.Columns["icms"];
+                this.columnipi = this.Columns["ipi"];
+                this.columnitem = this.Columns["item"];
+                this.columnpedido = this.Columns["pedido"];
+                this.columnproduto_id = this.Columns["produto_id"];
+                this.columnquantidade = this.Columns["quantidade"];
+                this.columnunidade = this.Columns["unidade"];
+                this.columnvalor = this.Columns["valor"];
             }
 
             private void InitClass()
             {
                 this.columnrecord_id = new global::System.Data.DataColumn("record_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnrecord_id);
+                this.columncodigo = new global::System.Data.DataColumn("codigo", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncodigo);
+                this.columncotacao = new global::System.Data.DataColumn("cotacao", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncotacao);
+                this.columndescricao = new global::System.Data.DataColumn("descricao", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndescricao);
+                this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnempresa_id);
+                this.columnescolhido = new global::System.Data.DataColumn("escolhido", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnescolhido);
+                this.columnicms = new global::System.Data.DataColumn("icms", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnicms);
+                this.columnipi = new global::System.Data.DataColumn("ipi", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnipi);
+                this.columnitem = new global::System.Data.DataColumn("item", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnitem);
+                this.columnpedido = new global::System.Data.DataColumn("pedido", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnpedido);
+                this.columnproduto_id = new global::System.Data.DataColumn("produto_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnproduto_id);
+                this.columnquantidade = new global::System.Data.DataColumn("quantidade", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnquantidade);
+                this.columnunidade = new global::System.Data.DataColumn("unidade", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnunidade);
+                this.columnvalor = new global::System.Data.DataColumn("valor", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnvalor);
             }
 
             protected override global::System.Type GetRowType() { return typeof(cotacaoRow); }
@@ -270,6 +335,175 @@ namespace dataset
                 }
                 set { this[this.tablecotacao.record_idColumn] = value; }
             }
+
+            public string codigo
+            {
+                get
+                {
+                    try { return (string)this[this.tablecotacao.codigoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'codigo' da tabela 'cotacao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecotacao.codigoColumn] = value; }
+            }
+
+            public int cotacao
+            {
+                get
+                {
+                    try { return (int)this[this.tablecotacao.cotacaoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'cotacao' da tabela 'cotacao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecotacao.cotacaoColumn] = value; }
+            }
+
+            public string descricao
+            {
+                get
+                {
+                    try { return (string)this[this.tablecotacao.descricaoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'descricao' da tabela 'cotacao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecotacao.descricaoColumn] = value; }
+            }
+
+            public int empresa_id
+            {
+                get
+                {
+                    try { return (int)this[this.tablecotacao.empresa_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'empresa_id' da tabela 'cotacao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecotacao.empresa_idColumn] = value; }
+            }
+
+            public bool escolhido
+            {
+                get
+                {
+                    try { return (bool)this[this.tablecotacao.escolhidoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'escolhido' da tabela 'cotacao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecotacao.escolhidoColumn] = value; }
+            }
+
+            public double icms
+            {
+                get
+                {
+                    try { return (double)this[this.tablecotacao.icmsColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'icms' da tabela 'cotacao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecotacao.icmsColumn] = value; }
+            }
+
+            public double ipi
+            {
+                get
+                {
+                    try { return (double)this[this.tablecotacao.ipiColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'ipi' da tabela 'cotacao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecotacao.ipiColumn] = value; }
+            }
+
+            public int item
+            {
+                get
+                {
+                    try { return (int)this[this.tablecotacao.itemColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'item' da tabela 'cotacao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecotacao.itemColumn] = value; }
+            }
+
+            public int pedido
+            {
+                get
+                {
+                    try { return (int)this[this.tablecotacao.pedidoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'pedido' da tabela 'cotacao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecotacao.pedidoColumn] = value; }
+            }
+
+            public int produto_id
+            {
+                get
+                {
+                    try { return (int)this[this.tablecotacao.produto_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'produto_id' da tabela 'cotacao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecotacao.produto_idColumn] = value; }
+            }
+
+            public double quantidade
+            {
+                get
+                {
+                    try { return (double)this[this.tablecotacao.quantidadeColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'quantidade' da tabela 'cotacao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecotacao.quantidadeColumn] = value; }
+            }
+
+            public int unidade
+            {
+                get
+                {
+                    try { return (int)this[this.tablecotacao.unidadeColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'unidade' da tabela 'cotacao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecotacao.unidadeColumn] = value; }
+            }
+
+            public double valor
+            {
+                get
+                {
+                    try { return (double)this[this.tablecotacao.valorColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'valor' da tabela 'cotacao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablecotacao.valorColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "diversos".</summary>
@@ -293,6 +527,19 @@ namespace dataset
             private global::System.Data.DataColumn columnrua;
             private global::System.Data.DataColumn columnstatus;
             private global::System.Data.DataColumn columnuf;
+            private global::System.Data.DataColumn columnatividade_id;
+            private global::System.Data.DataColumn columnclassificacao;
+            private global::System.Data.DataColumn columncnh;
+            private global::System.Data.DataColumn columndata;
+            private global::System.Data.DataColumn columnendereco;
+            private global::System.Data.DataColumn columnestado;
+            private global::System.Data.DataColumn columnfantasia;
+            private global::System.Data.DataColumn columnid_carteira;
+            private global::System.Data.DataColumn columninscricao_municipal;
+            private global::System.Data.DataColumn columnmatriz;
+            private global::System.Data.DataColumn columnrazao;
+            private global::System.Data.DataColumn columnrntrc;
+            private global::System.Data.DataColumn columntipo_cliente;
 
             public diversosDataTable()
             {
@@ -320,6 +567,19 @@ namespace dataset
             public global::System.Data.DataColumn ruaColumn { get { return this.columnrua; } }
             public global::System.Data.DataColumn statusColumn { get { return this.columnstatus; } }
             public global::System.Data.DataColumn ufColumn { get { return this.columnuf; } }
+            public global::System.Data.DataColumn atividade_idColumn { get { return this.columnatividade_id; } }
+            public global::System.Data.DataColumn classificacaoColumn { get { return this.columnclassificacao; } }
+            public global::System.Data.DataColumn cnhColumn { get { return this.columncnh; } }
+            public global::System.Data.DataColumn dataColumn { get { return this.columndata; } }
+            public global::System.Data.DataColumn enderecoColumn { get { return this.columnendereco; } }
+            public global::System.Data.DataColumn estadoColumn { get { return this.columnestado; } }
+            public global::System.Data.DataColumn fantasiaColumn { get { return this.columnfantasia; } }
+            public global::System.Data.DataColumn id_carteiraColumn { get { return this.columnid_carteira; } }
+            public global::System.Data.DataColumn inscricao_municipalColumn { get { return this.columninscricao_municipal; } }
+            public global::System.Data.DataColumn matrizColumn { get { return this.columnmatriz; } }
+            public global::System.Data.DataColumn razaoColumn { get { return this.columnrazao; } }
+            public global::System.Data.DataColumn rntrcColumn { get { return this.columnrntrc; } }
+            public global::System.Data.DataColumn tipo_clienteColumn { get { return this.columntipo_cliente; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -357,6 +617,19 @@ namespace dataset
                 this.columnrua = this.Columns["rua"];
                 this.columnstatus = this.Columns["status"];
                 this.columnuf = this.Columns["uf"];
+                this.columnatividade_id = this.Columns["atividade_id"];
+                this.columnclassificacao = this.Columns["classificacao"];
+                this.columncnh = this.Columns["cnh"];
+                this.columndata = this.Columns["data"];
+                this.columnendereco = this.Columns["endereco"];
+                this.columnestado = this.Columns["estado"];
+                this.columnfantasia = this.Columns["fantasia"];
+                this.columnid_carteira = this.Columns["id_carteira"];
+                this.columninscricao_municipal = this.Columns["inscricao_municipal"];
+                this.columnmatriz = this.Columns["matriz"];
+                this.columnrazao = this.Columns["razao"];
+                this.columnrntrc = this.Columns["rntrc"];
+                this.columntipo_cliente = this.Columns["tipo_cliente"];
             }
 
             private void InitClass()
@@ -397,6 +670,32 @@ namespace dataset
                 this.Columns.Add(this.columnstatus);
                 this.columnuf = new global::System.Data.DataColumn("uf", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnuf);
+                this.columnatividade_id = new global::System.Data.DataColumn("atividade_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnatividade_id);
+                this.columnclassificacao = new global::System.Data.DataColumn("classificacao", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnclassificacao);
+                this.columncnh = new global::System.Data.DataColumn("cnh", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncnh);
+                this.columndata = new global::System.Data.DataColumn("data", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndata);
+                this.columnendereco = new global::System.Data.DataColumn("endereco", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnendereco);
+                this.columnestado = new global::System.Data.DataColumn("estado", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnestado);
+                this.columnfantasia = new global::System.Data.DataColumn("fantasia", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnfantasia);
+                this.columnid_carteira = new global::System.Data.DataColumn("id_carteira", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnid_carteira);
+                this.columninscricao_municipal = new global::System.Data.DataColumn("inscricao_municipal", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columninscricao_municipal);
+                this.columnmatriz = new global::System.Data.DataColumn("matriz", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmatriz);
+                this.columnrazao = new global::System.Data.DataColumn("razao", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnrazao);
+                this.columnrntrc = new global::System.Data.DataColumn("rntrc", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnrntrc);
+                this.columntipo_cliente = new global::System.Data.DataColumn("tipo_cliente", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columntipo_cliente);
             }
 
             protected override global::System.Type GetRowType() { return typeof(diversosRow); }
@@ -650,12 +949,192 @@ namespace dataset
                 }
                 set { this[this.tablediversos.ufColumn] = value; }
             }
+
+            public int atividade_id
+            {
+                get
+                {
+                    try { return (int)this[this.tablediversos.atividade_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'atividade_id' da tabela 'diversos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos.atividade_idColumn] = value; }
+            }
+
+            public string classificacao
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos.classificacaoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'classificacao' da tabela 'diversos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos.classificacaoColumn] = value; }
+            }
+
+            public string cnh
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos.cnhColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'cnh' da tabela 'diversos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos.cnhColumn] = value; }
+            }
+
+            public global::System.DateTime data
+            {
+                get
+                {
+                    try { return (global::System.DateTime)this[this.tablediversos.dataColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'data' da tabela 'diversos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos.dataColumn] = value; }
+            }
+
+            public string endereco
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos.enderecoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'endereco' da tabela 'diversos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos.enderecoColumn] = value; }
+            }
+
+            public string estado
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos.estadoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'estado' da tabela 'diversos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos.estadoColumn] = value; }
+            }
+
+            public string fantasia
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos.fantasiaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'fantasia' da tabela 'diversos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos.fantasiaColumn] = value; }
+            }
+
+            public string id_carteira
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos.id_carteiraColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'id_carteira' da tabela 'diversos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos.id_carteiraColumn] = value; }
+            }
+
+            public string inscricao_municipal
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos.inscricao_municipalColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'inscricao_municipal' da tabela 'diversos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos.inscricao_municipalColumn] = value; }
+            }
+
+            public int matriz
+            {
+                get
+                {
+                    try { return (int)this[this.tablediversos.matrizColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'matriz' da tabela 'diversos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos.matrizColumn] = value; }
+            }
+
+            public int razao
+            {
+                get
+                {
+                    try { return (int)this[this.tablediversos.razaoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'razao' da tabela 'diversos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos.razaoColumn] = value; }
+            }
+
+            public string rntrc
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos.rntrcColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'rntrc' da tabela 'diversos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos.rntrcColumn] = value; }
+            }
+
+            public int tipo_cliente
+            {
+                get
+                {
+                    try { return (int)this[this.tablediversos.tipo_clienteColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'tipo_cliente' da tabela 'diversos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos.tipo_clienteColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "diversos_bancos".</summary>
         public partial class diversos_bancosDataTable : global::System.Data.TypedTableBase<diversos_bancosRow>
         {
             private global::System.Data.DataColumn columnrecord_id;
+            private global::System.Data.DataColumn columnagencia;
+            private global::System.Data.DataColumn columnbanco;
+            private global::System.Data.DataColumn columnchave_pix;
+            private global::System.Data.DataColumn columncliente_id;
+            private global::System.Data.DataColumn columnconta;
+            private global::System.Data.DataColumn columndig_agencia;
+            private global::System.Data.DataColumn columndig_conta;
+            private global::System.Data.DataColumn columnempresa_id;
+            private global::System.Data.DataColumn columninformacao;
+            private global::System.Data.DataColumn columntipo;
+            private global::System.Data.DataColumn columntipo_chave_pix;
 
             public diversos_bancosDataTable()
             {
@@ -666,6 +1145,17 @@ namespace dataset
             }
 
             public global::System.Data.DataColumn record_idColumn { get { return this.columnrecord_id; } }
+            public global::System.Data.DataColumn agenciaColumn { get { return this.columnagencia; } }
+            public global::System.Data.DataColumn bancoColumn { get { return this.columnbanco; } }
+            public global::System.Data.DataColumn chave_pixColumn { get { return this.columnchave_pix; } }
+            public global::System.Data.DataColumn cliente_idColumn { get { return this.columncliente_id; } }
+            public global::System.Data.DataColumn contaColumn { get { return this.columnconta; } }
+            public global::System.Data.DataColumn dig_agenciaColumn { get { return this.columndig_agencia; } }
+            public global::System.Data.DataColumn dig_contaColumn { get { return this.columndig_conta; } }
+            public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
+            public global::System.Data.DataColumn informacaoColumn { get { return this.columninformacao; } }
+            public global::System.Data.DataColumn tipoColumn { get { return this.columntipo; } }
+            public global::System.Data.DataColumn tipo_chave_pixColumn { get { return this.columntipo_chave_pix; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -686,12 +1176,45 @@ namespace dataset
             internal void InitVars()
             {
                 this.columnrecord_id = this.Columns["record_id"];
+                this.columnagencia = this.Columns["agencia"];
+                this.columnbanco = this.Columns["banco"];
+                this.columnchave_pix = this.Columns["chave_pix"];
+                this.columncliente_id = this.Columns["cliente_id"];
+                this.columnconta = this.Columns["conta"];
+                this.columndig_agencia = this.Columns["dig_agencia"];
+                this.columndig_conta = this.Columns["dig_conta"];
+                this.columnempresa_id = this.Columns["empresa_id"];
+                this.columninformacao = this.Columns["informacao"];
+                this.columntipo = this.Columns["tipo"];
+                this.columntipo_chave_pix = this.Columns["tipo_chave_pix"];
             }
 
             private void InitClass()
             {
                 this.columnrecord_id = new global::System.Data.DataColumn("record_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnrecord_id);
+                this.columnagencia = new global::System.Data.DataColumn("agencia", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnagencia);
+                this.columnbanco = new global::System.Data.DataColumn("banco", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbanco);
+                this.columnchave_pix = new global::System.Data.DataColumn("chave_pix", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnchave_pix);
+                this.columncliente_id = new global::System.Data.DataColumn("cliente_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncliente_id);
+                this.columnconta = new global::System.Data.DataColumn("conta", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnconta);
+                this.columndig_agencia = new global::System.Data.DataColumn("dig_agencia", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndig_agencia);
+                this.columndig_conta = new global::System.Data.DataColumn("dig_conta", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndig_conta);
+                this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnempresa_id);
+                this.columninformacao = new global::System.Data.DataColumn("informacao", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columninformacao);
+                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columntipo);
+                this.columntipo_chave_pix = new global::System.Data.DataColumn("tipo_chave_pix", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columntipo_chave_pix);
             }
 
             protected override global::System.Type GetRowType() { return typeof(diversos_bancosRow); }
@@ -724,12 +1247,161 @@ namespace dataset
                 }
                 set { this[this.tablediversos_bancos.record_idColumn] = value; }
             }
+
+            public string agencia
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_bancos.agenciaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'agencia' da tabela 'diversos_bancos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_bancos.agenciaColumn] = value; }
+            }
+
+            public int banco
+            {
+                get
+                {
+                    try { return (int)this[this.tablediversos_bancos.bancoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'banco' da tabela 'diversos_bancos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_bancos.bancoColumn] = value; }
+            }
+
+            public string chave_pix
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_bancos.chave_pixColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'chave_pix' da tabela 'diversos_bancos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_bancos.chave_pixColumn] = value; }
+            }
+
+            public int cliente_id
+            {
+                get
+                {
+                    try { return (int)this[this.tablediversos_bancos.cliente_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'cliente_id' da tabela 'diversos_bancos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_bancos.cliente_idColumn] = value; }
+            }
+
+            public int conta
+            {
+                get
+                {
+                    try { return (int)this[this.tablediversos_bancos.contaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'conta' da tabela 'diversos_bancos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_bancos.contaColumn] = value; }
+            }
+
+            public string dig_agencia
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_bancos.dig_agenciaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'dig_agencia' da tabela 'diversos_bancos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_bancos.dig_agenciaColumn] = value; }
+            }
+
+            public string dig_conta
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_bancos.dig_contaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'dig_conta' da tabela 'diversos_bancos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_bancos.dig_contaColumn] = value; }
+            }
+
+            public int empresa_id
+            {
+                get
+                {
+                    try { return (int)this[this.tablediversos_bancos.empresa_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'empresa_id' da tabela 'diversos_bancos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_bancos.empresa_idColumn] = value; }
+            }
+
+            public string informacao
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_bancos.informacaoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'informacao' da tabela 'diversos_bancos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_bancos.informacaoColumn] = value; }
+            }
+
+            public int tipo
+            {
+                get
+                {
+                    try { return (int)this[this.tablediversos_bancos.tipoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'tipo' da tabela 'diversos_bancos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_bancos.tipoColumn] = value; }
+            }
+
+            public int tipo_chave_pix
+            {
+                get
+                {
+                    try { return (int)this[this.tablediversos_bancos.tipo_chave_pixColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'tipo_chave_pix' da tabela 'diversos_bancos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_bancos.tipo_chave_pixColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "diversos_cartao".</summary>
         public partial class diversos_cartaoDataTable : global::System.Data.TypedTableBase<diversos_cartaoRow>
         {
             private global::System.Data.DataColumn columnrecord_id;
+            private global::System.Data.DataColumn columncliente_id;
+            private global::System.Data.DataColumn columndata_atendimento;
+            private global::System.Data.DataColumn columndescricao;
+            private global::System.Data.DataColumn columnempresa_id;
+            private global::System.Data.DataColumn columnhora_atendimento;
+            private global::System.Data.DataColumn columnstatus;
 
             public diversos_cartaoDataTable()
             {
@@ -740,6 +1412,12 @@ namespace dataset
             }
 
             public global::System.Data.DataColumn record_idColumn { get { return this.columnrecord_id; } }
+            public global::System.Data.DataColumn cliente_idColumn { get { return this.columncliente_id; } }
+            public global::System.Data.DataColumn data_atendimentoColumn { get { return this.columndata_atendimento; } }
+            public global::System.Data.DataColumn descricaoColumn { get { return this.columndescricao; } }
+            public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
+            public global::System.Data.DataColumn hora_atendimentoColumn { get { return this.columnhora_atendimento; } }
+            public global::System.Data.DataColumn statusColumn { get { return this.columnstatus; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -760,12 +1438,30 @@ namespace dataset
             internal void InitVars()
             {
                 this.columnrecord_id = this.Columns["record_id"];
+                this.columncliente_id = this.Columns["cliente_id"];
+                this.columndata_atendimento = this.Columns["data_atendimento"];
+                this.columndescricao = this.Columns["descricao"];
+                this.columnempresa_id = this.Columns["empresa_id"];
+                this.columnhora_atendimento = this.Columns["hora_atendimento"];
+                this.columnstatus = this.Columns["status"];
             }
 
             private void InitClass()
             {
                 this.columnrecord_id = new global::System.Data.DataColumn("record_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnrecord_id);
+                this.columncliente_id = new global::System.Data.DataColumn("cliente_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncliente_id);
+                this.columndata_atendimento = new global::System.Data.DataColumn("data_atendimento", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndata_atendimento);
+                this.columndescricao = new global::System.Data.DataColumn("descricao", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndescricao);
+                this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnempresa_id);
+                this.columnhora_atendimento = new global::System.Data.DataColumn("hora_atendimento", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnhora_atendimento);
+                this.columnstatus = new global::System.Data.DataColumn("status", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
             }
 
             protected override global::System.Type GetRowType() { return typeof(diversos_cartaoRow); }
@@ -798,6 +1494,84 @@ namespace dataset
                 }
                 set { this[this.tablediversos_cartao.record_idColumn] = value; }
             }
+
+            public int cliente_id
+            {
+                get
+                {
+                    try { return (int)this[this.tablediversos_cartao.cliente_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'cliente_id' da tabela 'diversos_cartao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_cartao.cliente_idColumn] = value; }
+            }
+
+            public global::System.DateTime data_atendimento
+            {
+                get
+                {
+                    try { return (global::System.DateTime)this[this.tablediversos_cartao.data_atendimentoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'data_atendimento' da tabela 'diversos_cartao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_cartao.data_atendimentoColumn] = value; }
+            }
+
+            public string descricao
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_cartao.descricaoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'descricao' da tabela 'diversos_cartao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_cartao.descricaoColumn] = value; }
+            }
+
+            public int empresa_id
+            {
+                get
+                {
+                    try { return (int)this[this.tablediversos_cartao.empresa_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'empresa_id' da tabela 'diversos_cartao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_cartao.empresa_idColumn] = value; }
+            }
+
+            public string hora_atendimento
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_cartao.hora_atendimentoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'hora_atendimento' da tabela 'diversos_cartao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_cartao.hora_atendimentoColumn] = value; }
+            }
+
+            public int status
+            {
+                get
+                {
+                    try { return (int)this[this.tablediversos_cartao.statusColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'status' da tabela 'diversos_cartao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_cartao.statusColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "diversos_contatos".</summary>
@@ -807,6 +1581,10 @@ namespace dataset
             private global::System.Data.DataColumn columncgc_cic;
             private global::System.Data.DataColumn columndescricao;
             private global::System.Data.DataColumn columnnome;
+            private global::System.Data.DataColumn columncomplemento;
+            private global::System.Data.DataColumn columnempresa_id;
+            private global::System.Data.DataColumn columnlocal;
+            private global::System.Data.DataColumn columntipo;
 
             public diversos_contatosDataTable()
             {
@@ -820,6 +1598,10 @@ namespace dataset
             public global::System.Data.DataColumn cgc_cicColumn { get { return this.columncgc_cic; } }
             public global::System.Data.DataColumn descricaoColumn { get { return this.columndescricao; } }
             public global::System.Data.DataColumn nomeColumn { get { return this.columnnome; } }
+            public global::System.Data.DataColumn complementoColumn { get { return this.columncomplemento; } }
+            public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
+            public global::System.Data.DataColumn localColumn { get { return this.columnlocal; } }
+            public global::System.Data.DataColumn tipoColumn { get { return this.columntipo; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -843,6 +1625,10 @@ namespace dataset
                 this.columncgc_cic = this.Columns["cgc_cic"];
                 this.columndescricao = this.Columns["descricao"];
                 this.columnnome = this.Columns["nome"];
+                this.columncomplemento = this.Columns["complemento"];
+                this.columnempresa_id = this.Columns["empresa_id"];
+                this.columnlocal = this.Columns["local"];
+                this.columntipo = this.Columns["tipo"];
             }
 
             private void InitClass()
@@ -855,6 +1641,14 @@ namespace dataset
                 this.Columns.Add(this.columndescricao);
                 this.columnnome = new global::System.Data.DataColumn("nome", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnnome);
+                this.columncomplemento = new global::System.Data.DataColumn("complemento", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncomplemento);
+                this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnempresa_id);
+                this.columnlocal = new global::System.Data.DataColumn("local", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlocal);
+                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columntipo);
             }
 
             protected override global::System.Type GetRowType() { return typeof(diversos_contatosRow); }
@@ -926,6 +1720,58 @@ namespace dataset
                 }
                 set { this[this.tablediversos_contatos.nomeColumn] = value; }
             }
+
+            public string complemento
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_contatos.complementoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'complemento' da tabela 'diversos_contatos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_contatos.complementoColumn] = value; }
+            }
+
+            public int empresa_id
+            {
+                get
+                {
+                    try { return (int)this[this.tablediversos_contatos.empresa_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'empresa_id' da tabela 'diversos_contatos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_contatos.empresa_idColumn] = value; }
+            }
+
+            public int local
+            {
+                get
+                {
+                    try { return (int)this[this.tablediversos_contatos.localColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'local' da tabela 'diversos_contatos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_contatos.localColumn] = value; }
+            }
+
+            public int tipo
+            {
+                get
+                {
+                    try { return (int)this[this.tablediversos_contatos.tipoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'tipo' da tabela 'diversos_contatos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_contatos.tipoColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "diversos_enderecos".</summary>
@@ -946,6 +1792,9 @@ namespace dataset
             private global::System.Data.DataColumn columnnumero_imovel;
             private global::System.Data.DataColumn columntelefone_cliente;
             private global::System.Data.DataColumn columntipo_endereco;
+            private global::System.Data.DataColumn columnempresa_id;
+            private global::System.Data.DataColumn columnitem;
+            private global::System.Data.DataColumn columnuf;
 
             public diversos_enderecosDataTable()
             {
@@ -970,6 +1819,9 @@ namespace dataset
             public global::System.Data.DataColumn numero_imovelColumn { get { return this.columnnumero_imovel; } }
             public global::System.Data.DataColumn telefone_clienteColumn { get { return this.columntelefone_cliente; } }
             public global::System.Data.DataColumn tipo_enderecoColumn { get { return this.columntipo_endereco; } }
+            public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
+            public global::System.Data.DataColumn itemColumn { get { return this.columnitem; } }
+            public global::System.Data.DataColumn ufColumn { get { return this.columnuf; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -1004,6 +1856,9 @@ namespace dataset
                 this.columnnumero_imovel = this.Columns["numero_imovel"];
                 this.columntelefone_cliente = this.Columns["telefone_cliente"];
                 this.columntipo_endereco = this.Columns["tipo_endereco"];
+                this.columnempresa_id = this.Columns["empresa_id"];
+                this.columnitem = this.Columns["item"];
+                this.columnuf = this.Columns["uf"];
             }
 
             private void InitClass()
@@ -1038,6 +1893,12 @@ namespace dataset
                 this.Columns.Add(this.columntelefone_cliente);
                 this.columntipo_endereco = new global::System.Data.DataColumn("tipo_endereco", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo_endereco);
+                this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnempresa_id);
+                this.columnitem = new global::System.Data.DataColumn("item", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnitem);
+                this.columnuf = new global::System.Data.DataColumn("uf", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnuf);
             }
 
             protected override global::System.Type GetRowType() { return typeof(diversos_enderecosRow); }
@@ -1252,12 +2113,68 @@ namespace dataset
                 }
                 set { this[this.tablediversos_enderecos.tipo_enderecoColumn] = value; }
             }
+
+            public int empresa_id
+            {
+                get
+                {
+                    try { return (int)this[this.tablediversos_enderecos.empresa_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'empresa_id' da tabela 'diversos_enderecos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_enderecos.empresa_idColumn] = value; }
+            }
+
+            public int item
+            {
+                get
+                {
+                    try { return (int)this[this.tablediversos_enderecos.itemColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'item' da tabela 'diversos_enderecos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_enderecos.itemColumn] = value; }
+            }
+
+            public string uf
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_enderecos.ufColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'uf' da tabela 'diversos_enderecos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_enderecos.ufColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "diversos_fisica".</summary>
         public partial class diversos_fisicaDataTable : global::System.Data.TypedTableBase<diversos_fisicaRow>
         {
             private global::System.Data.DataColumn columnrecord_id;
+            private global::System.Data.DataColumn columncarteira_profissional;
+            private global::System.Data.DataColumn columncns;
+            private global::System.Data.DataColumn columncrc;
+            private global::System.Data.DataColumn columndata_falecimento;
+            private global::System.Data.DataColumn columnempresa_id;
+            private global::System.Data.DataColumn columnestado_civil;
+            private global::System.Data.DataColumn columngraduacao_policial;
+            private global::System.Data.DataColumn columngrupo_associacao;
+            private global::System.Data.DataColumn columnmatricula_pensionista;
+            private global::System.Data.DataColumn columnnascimento;
+            private global::System.Data.DataColumn columnnome_mae;
+            private global::System.Data.DataColumn columnnome_pai;
+            private global::System.Data.DataColumn columnnome_pensionista;
+            private global::System.Data.DataColumn columnnumero_sprev;
+            private global::System.Data.DataColumn columnpossui_s_prev;
+            private global::System.Data.DataColumn columnre_militar;
+            private global::System.Data.DataColumn columnrg;
 
             public diversos_fisicaDataTable()
             {
@@ -1268,6 +2185,23 @@ namespace dataset
             }
 
             public global::System.Data.DataColumn record_idColumn { get { return this.columnrecord_id; } }
+            public global::System.Data.DataColumn carteira_profissionalColumn { get { return this.columncarteira_profissional; } }
+            public global::System.Data.DataColumn cnsColumn { get { return this.columncns; } }
+            public global::System.Data.DataColumn crcColumn { get { return this.columncrc; } }
+            public global::System.Data.DataColumn data_falecimentoColumn { get { return this.columndata_falecimento; } }
+            public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
+            public global::System.Data.DataColumn estado_civilColumn { get { return this.columnestado_civil; } }
+            public global::System.Data.DataColumn graduacao_policialColumn { get { return this.columngraduacao_policial; } }
+            public global::System.Data.DataColumn grupo_associacaoColumn { get { return this.columngrupo_associacao; } }
+            public global::System.Data.DataColumn matricula_pensionistaColumn { get { return this.columnmatricula_pensionista; } }
+            public global::System.Data.DataColumn nascimentoColumn { get { return this.columnnascimento; } }
+            public global::System.Data.DataColumn nome_maeColumn { get { return this.columnnome_mae; } }
+            public global::System.Data.DataColumn nome_paiColumn { get { return this.columnnome_pai; } }
+            public global::System.Data.DataColumn nome_pensionistaColumn { get { return this.columnnome_pensionista; } }
+            public global::System.Data.DataColumn numero_sprevColumn { get { return this.columnnumero_sprev; } }
+            public global::System.Data.DataColumn possui_s_prevColumn { get { return this.columnpossui_s_prev; } }
+            public global::System.Data.DataColumn re_militarColumn { get { return this.columnre_militar; } }
+            public global::System.Data.DataColumn rgColumn { get { return this.columnrg; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -1288,12 +2222,63 @@ namespace dataset
             internal void InitVars()
             {
                 this.columnrecord_id = this.Columns["record_id"];
+                this.columncarteira_profissional = this.Columns["carteira_profissional"];
+                this.columncns = this.Columns["cns"];
+                this.columncrc = this.Columns["crc"];
+                this.columndata_falecimento = this.Columns["data_falecimento"];
+                this.columnempresa_id = this.Columns["empresa_id"];
+                this.columnestado_civil = this.Columns["estado_civil"];
+                this.columngraduacao_policial = this.Columns["graduacao_policial"];
+                this.columngrupo_associacao = this.Columns["grupo_associacao"];
+                this.columnmatricula_pensionista = this.Columns["matricula_pensionista"];
+                this.columnnascimento = this.Columns["nascimento"];
+                this.columnnome_mae = this.Columns["nome_mae"];
+                this.columnnome_pai = this.Columns["nome_pai"];
+                this.columnnome_pensionista = this.Columns["nome_pensionista"];
+                this.columnnumero_sprev = this.Columns["numero_sprev"];
+                this.columnpossui_s_prev = this.Columns["possui_s_prev"];
+                this.columnre_militar = this.Columns["re_militar"];
+                this.columnrg = this.Columns["rg"];
             }
 
             private void InitClass()
             {
                 this.columnrecord_id = new global::System.Data.DataColumn("record_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnrecord_id);
+                this.columncarteira_profissional = new global::System.Data.DataColumn("carteira_profissional", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncarteira_profissional);
+                this.columncns = new global::System.Data.DataColumn("cns", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncns);
+                this.columncrc = new global::System.Data.DataColumn("crc", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncrc);
+                this.columndata_falecimento = new global::System.Data.DataColumn("data_falecimento", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndata_falecimento);
+                this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnempresa_id);
+                this.columnestado_civil = new global::System.Data.DataColumn("estado_civil", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnestado_civil);
+                this.columngraduacao_policial = new global::System.Data.DataColumn("graduacao_policial", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columngraduacao_policial);
+                this.columngrupo_associacao = new global::System.Data.DataColumn("grupo_associacao", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columngrupo_associacao);
+                this.columnmatricula_pensionista = new global::System.Data.DataColumn("matricula_pensionista", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmatricula_pensionista);
+                this.columnnascimento = new global::System.Data.DataColumn("nascimento", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnascimento);
+                this.columnnome_mae = new global::System.Data.DataColumn("nome_mae", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnome_mae);
+                this.columnnome_pai = new global::System.Data.DataColumn("nome_pai", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnome_pai);
+                this.columnnome_pensionista = new global::System.Data.DataColumn("nome_pensionista", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnome_pensionista);
+                this.columnnumero_sprev = new global::System.Data.DataColumn("numero_sprev", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnumero_sprev);
+                this.columnpossui_s_prev = new global::System.Data.DataColumn("possui_s_prev", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnpossui_s_prev);
+                this.columnre_militar = new global::System.Data.DataColumn("re_militar", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnre_militar);
+                this.columnrg = new global::System.Data.DataColumn("rg", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnrg);
             }
 
             protected override global::System.Type GetRowType() { return typeof(diversos_fisicaRow); }
@@ -1326,12 +2311,243 @@ namespace dataset
                 }
                 set { this[this.tablediversos_fisica.record_idColumn] = value; }
             }
+
+            public string carteira_profissional
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_fisica.carteira_profissionalColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'carteira_profissional' da tabela 'diversos_fisica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_fisica.carteira_profissionalColumn] = value; }
+            }
+
+            public string cns
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_fisica.cnsColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'cns' da tabela 'diversos_fisica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_fisica.cnsColumn] = value; }
+            }
+
+            public string crc
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_fisica.crcColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'crc' da tabela 'diversos_fisica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_fisica.crcColumn] = value; }
+            }
+
+            public global::System.DateTime data_falecimento
+            {
+                get
+                {
+                    try { return (global::System.DateTime)this[this.tablediversos_fisica.data_falecimentoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'data_falecimento' da tabela 'diversos_fisica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_fisica.data_falecimentoColumn] = value; }
+            }
+
+            public int empresa_id
+            {
+                get
+                {
+                    try { return (int)this[this.tablediversos_fisica.empresa_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'empresa_id' da tabela 'diversos_fisica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_fisica.empresa_idColumn] = value; }
+            }
+
+            public string estado_civil
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_fisica.estado_civilColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'estado_civil' da tabela 'diversos_fisica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_fisica.estado_civilColumn] = value; }
+            }
+
+            public string graduacao_policial
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_fisica.graduacao_policialColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'graduacao_policial' da tabela 'diversos_fisica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_fisica.graduacao_policialColumn] = value; }
+            }
+
+            public string grupo_associacao
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_fisica.grupo_associacaoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'grupo_associacao' da tabela 'diversos_fisica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_fisica.grupo_associacaoColumn] = value; }
+            }
+
+            public string matricula_pensionista
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_fisica.matricula_pensionistaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'matricula_pensionista' da tabela 'diversos_fisica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_fisica.matricula_pensionistaColumn] = value; }
+            }
+
+            public global::System.DateTime nascimento
+            {
+                get
+                {
+                    try { return (global::System.DateTime)this[this.tablediversos_fisica.nascimentoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'nascimento' da tabela 'diversos_fisica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_fisica.nascimentoColumn] = value; }
+            }
+
+            public string nome_mae
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_fisica.nome_maeColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'nome_mae' da tabela 'diversos_fisica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_fisica.nome_maeColumn] = value; }
+            }
+
+            public string nome_pai
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_fisica.nome_paiColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'nome_pai' da tabela 'diversos_fisica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_fisica.nome_paiColumn] = value; }
+            }
+
+            public string nome_pensionista
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_fisica.nome_pensionistaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'nome_pensionista' da tabela 'diversos_fisica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_fisica.nome_pensionistaColumn] = value; }
+            }
+
+            public string numero_sprev
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_fisica.numero_sprevColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'numero_sprev' da tabela 'diversos_fisica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_fisica.numero_sprevColumn] = value; }
+            }
+
+            public bool possui_s_prev
+            {
+                get
+                {
+                    try { return (bool)this[this.tablediversos_fisica.possui_s_prevColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'possui_s_prev' da tabela 'diversos_fisica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_fisica.possui_s_prevColumn] = value; }
+            }
+
+            public string re_militar
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_fisica.re_militarColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 're_militar' da tabela 'diversos_fisica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_fisica.re_militarColumn] = value; }
+            }
+
+            public string rg
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_fisica.rgColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'rg' da tabela 'diversos_fisica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_fisica.rgColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "diversos_juridica".</summary>
         public partial class diversos_juridicaDataTable : global::System.Data.TypedTableBase<diversos_juridicaRow>
         {
             private global::System.Data.DataColumn columnrecord_id;
+            private global::System.Data.DataColumn columncnae_fiscal;
+            private global::System.Data.DataColumn columnempresa_id;
+            private global::System.Data.DataColumn columninscricao_estadual;
+            private global::System.Data.DataColumn columninscricao_estadual_st;
+            private global::System.Data.DataColumn columninscricao_municipal;
+            private global::System.Data.DataColumn columnmatriz_filial;
+            private global::System.Data.DataColumn columnmatriz_id;
+            private global::System.Data.DataColumn columnnome_fantasia;
+            private global::System.Data.DataColumn columnsuframa;
+            private global::System.Data.DataColumn columntipo_empresa;
 
             public diversos_juridicaDataTable()
             {
@@ -1342,6 +2558,16 @@ namespace dataset
             }
 
             public global::System.Data.DataColumn record_idColumn { get { return this.columnrecord_id; } }
+            public global::System.Data.DataColumn cnae_fiscalColumn { get { return this.columncnae_fiscal; } }
+            public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
+            public global::System.Data.DataColumn inscricao_estadualColumn { get { return this.columninscricao_estadual; } }
+            public global::System.Data.DataColumn inscricao_estadual_stColumn { get { return this.columninscricao_estadual_st; } }
+            public global::System.Data.DataColumn inscricao_municipalColumn { get { return this.columninscricao_municipal; } }
+            public global::System.Data.DataColumn matriz_filialColumn { get { return this.columnmatriz_filial; } }
+            public global::System.Data.DataColumn matriz_idColumn { get { return this.columnmatriz_id; } }
+            public global::System.Data.DataColumn nome_fantasiaColumn { get { return this.columnnome_fantasia; } }
+            public global::System.Data.DataColumn suframaColumn { get { return this.columnsuframa; } }
+            public global::System.Data.DataColumn tipo_empresaColumn { get { return this.columntipo_empresa; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -1362,12 +2588,42 @@ namespace dataset
             internal void InitVars()
             {
                 this.columnrecord_id = this.Columns["record_id"];
+                this.columncnae_fiscal = this.Columns["cnae_fiscal"];
+                this.columnempresa_id = this.Columns["empresa_id"];
+                this.columninscricao_estadual = this.Columns["inscricao_estadual"];
+                this.columninscricao_estadual_st = this.Columns["inscricao_estadual_st"];
+                this.columninscricao_municipal = this.Columns["inscricao_municipal"];
+                this.columnmatriz_filial = this.Columns["matriz_filial"];
+                this.columnmatriz_id = this.Columns["matriz_id"];
+                this.columnnome_fantasia = this.Columns["nome_fantasia"];
+                this.columnsuframa = this.Columns["suframa"];
+                this.columntipo_empresa = this.Columns["tipo_empresa"];
             }
 
             private void InitClass()
             {
                 this.columnrecord_id = new global::System.Data.DataColumn("record_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnrecord_id);
+                this.columncnae_fiscal = new global::System.Data.DataColumn("cnae_fiscal", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncnae_fiscal);
+                this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnempresa_id);
+                this.columninscricao_estadual = new global::System.Data.DataColumn("inscricao_estadual", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columninscricao_estadual);
+                this.columninscricao_estadual_st = new global::System.Data.DataColumn("inscricao_estadual_st", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columninscricao_estadual_st);
+                this.columninscricao_municipal = new global::System.Data.DataColumn("inscricao_municipal", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columninscricao_municipal);
+                this.columnmatriz_filial = new global::System.Data.DataColumn("matriz_filial", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmatriz_filial);
+                this.columnmatriz_id = new global::System.Data.DataColumn("matriz_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmatriz_id);
+                this.columnnome_fantasia = new global::System.Data.DataColumn("nome_fantasia", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnome_fantasia);
+                this.columnsuframa = new global::System.Data.DataColumn("suframa", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnsuframa);
+                this.columntipo_empresa = new global::System.Data.DataColumn("tipo_empresa", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columntipo_empresa);
             }
 
             protected override global::System.Type GetRowType() { return typeof(diversos_juridicaRow); }
@@ -1400,6 +2656,136 @@ namespace dataset
                 }
                 set { this[this.tablediversos_juridica.record_idColumn] = value; }
             }
+
+            public string cnae_fiscal
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_juridica.cnae_fiscalColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'cnae_fiscal' da tabela 'diversos_juridica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_juridica.cnae_fiscalColumn] = value; }
+            }
+
+            public int empresa_id
+            {
+                get
+                {
+                    try { return (int)this[this.tablediversos_juridica.empresa_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'empresa_id' da tabela 'diversos_juridica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_juridica.empresa_idColumn] = value; }
+            }
+
+            public string inscricao_estadual
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_juridica.inscricao_estadualColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'inscricao_estadual' da tabela 'diversos_juridica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_juridica.inscricao_estadualColumn] = value; }
+            }
+
+            public string inscricao_estadual_st
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_juridica.inscricao_estadual_stColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'inscricao_estadual_st' da tabela 'diversos_juridica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_juridica.inscricao_estadual_stColumn] = value; }
+            }
+
+            public string inscricao_municipal
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_juridica.inscricao_municipalColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'inscricao_municipal' da tabela 'diversos_juridica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_juridica.inscricao_municipalColumn] = value; }
+            }
+
+            public int matriz_filial
+            {
+                get
+                {
+                    try { return (int)this[this.tablediversos_juridica.matriz_filialColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'matriz_filial' da tabela 'diversos_juridica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_juridica.matriz_filialColumn] = value; }
+            }
+
+            public int matriz_id
+            {
+                get
+                {
+                    try { return (int)this[this.tablediversos_juridica.matriz_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'matriz_id' da tabela 'diversos_juridica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_juridica.matriz_idColumn] = value; }
+            }
+
+            public string nome_fantasia
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_juridica.nome_fantasiaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'nome_fantasia' da tabela 'diversos_juridica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_juridica.nome_fantasiaColumn] = value; }
+            }
+
+            public string suframa
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_juridica.suframaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'suframa' da tabela 'diversos_juridica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_juridica.suframaColumn] = value; }
+            }
+
+            public int tipo_empresa
+            {
+                get
+                {
+                    try { return (int)this[this.tablediversos_juridica.tipo_empresaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'tipo_empresa' da tabela 'diversos_juridica' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_juridica.tipo_empresaColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "empresa_bancos".</summary>
@@ -1419,6 +2805,15 @@ namespace dataset
             private global::System.Data.DataColumn columnnosso_numero;
             private global::System.Data.DataColumn columnoperacao;
             private global::System.Data.DataColumn columnseu_numero;
+            private global::System.Data.DataColumn columnauxiliar;
+            private global::System.Data.DataColumn columncarteira_id;
+            private global::System.Data.DataColumn columncedente;
+            private global::System.Data.DataColumn columncheque;
+            private global::System.Data.DataColumn columndac_banco;
+            private global::System.Data.DataColumn columndocumento;
+            private global::System.Data.DataColumn columnemite_boleto;
+            private global::System.Data.DataColumn columnempresa_id;
+            private global::System.Data.DataColumn columnlocal;
 
             public empresa_bancosDataTable()
             {
@@ -1442,6 +2837,15 @@ namespace dataset
             public global::System.Data.DataColumn nosso_numeroColumn { get { return this.columnnosso_numero; } }
             public global::System.Data.DataColumn operacaoColumn { get { return this.columnoperacao; } }
             public global::System.Data.DataColumn seu_numeroColumn { get { return this.columnseu_numero; } }
+            public global::System.Data.DataColumn auxiliarColumn { get { return this.columnauxiliar; } }
+            public global::System.Data.DataColumn carteira_idColumn { get { return this.columncarteira_id; } }
+            public global::System.Data.DataColumn cedenteColumn { get { return this.columncedente; } }
+            public global::System.Data.DataColumn chequeColumn { get { return this.columncheque; } }
+            public global::System.Data.DataColumn dac_bancoColumn { get { return this.columndac_banco; } }
+            public global::System.Data.DataColumn documentoColumn { get { return this.columndocumento; } }
+            public global::System.Data.DataColumn emite_boletoColumn { get { return this.columnemite_boleto; } }
+            public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
+            public global::System.Data.DataColumn localColumn { get { return this.columnlocal; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -1475,6 +2879,15 @@ namespace dataset
                 this.columnnosso_numero = this.Columns["nosso_numero"];
                 this.columnoperacao = this.Columns["operacao"];
                 this.columnseu_numero = this.Columns["seu_numero"];
+                this.columnauxiliar = this.Columns["auxiliar"];
+                this.columncarteira_id = this.Columns["carteira_id"];
+                this.columncedente = this.Columns["cedente"];
+                this.columncheque = this.Columns["cheque"];
+                this.columndac_banco = this.Columns["dac_banco"];
+                this.columndocumento = this.Columns["documento"];
+                this.columnemite_boleto = this.Columns["emite_boleto"];
+                this.columnempresa_id = this.Columns["empresa_id"];
+                this.columnlocal = this.Columns["local"];
             }
 
             private void InitClass()
@@ -1507,6 +2920,24 @@ namespace dataset
                 this.Columns.Add(this.columnoperacao);
                 this.columnseu_numero = new global::System.Data.DataColumn("seu_numero", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnseu_numero);
+                this.columnauxiliar = new global::System.Data.DataColumn("auxiliar", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnauxiliar);
+                this.columncarteira_id = new global::System.Data.DataColumn("carteira_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncarteira_id);
+                this.columncedente = new global::System.Data.DataColumn("cedente", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncedente);
+                this.columncheque = new global::System.Data.DataColumn("cheque", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncheque);
+                this.columndac_banco = new global::System.Data.DataColumn("dac_banco", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndac_banco);
+                this.columndocumento = new global::System.Data.DataColumn("documento", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndocumento);
+                this.columnemite_boleto = new global::System.Data.DataColumn("emite_boleto", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnemite_boleto);
+                this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnempresa_id);
+                this.columnlocal = new global::System.Data.DataColumn("local", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlocal);
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_bancosRow); }
@@ -1708,6 +3139,123 @@ namespace dataset
                 }
                 set { this[this.tableempresa_bancos.seu_numeroColumn] = value; }
             }
+
+            public int auxiliar
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_bancos.auxiliarColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'auxiliar' da tabela 'empresa_bancos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_bancos.auxiliarColumn] = value; }
+            }
+
+            public int carteira_id
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_bancos.carteira_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'carteira_id' da tabela 'empresa_bancos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_bancos.carteira_idColumn] = value; }
+            }
+
+            public string cedente
+            {
+                get
+                {
+                    try { return (string)this[this.tableempresa_bancos.cedenteColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'cedente' da tabela 'empresa_bancos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_bancos.cedenteColumn] = value; }
+            }
+
+            public string cheque
+            {
+                get
+                {
+                    try { return (string)this[this.tableempresa_bancos.chequeColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'cheque' da tabela 'empresa_bancos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_bancos.chequeColumn] = value; }
+            }
+
+            public string dac_banco
+            {
+                get
+                {
+                    try { return (string)this[this.tableempresa_bancos.dac_bancoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'dac_banco' da tabela 'empresa_bancos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_bancos.dac_bancoColumn] = value; }
+            }
+
+            public string documento
+            {
+                get
+                {
+                    try { return (string)this[this.tableempresa_bancos.documentoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'documento' da tabela 'empresa_bancos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_bancos.documentoColumn] = value; }
+            }
+
+            public int emite_boleto
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_bancos.emite_boletoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'emite_boleto' da tabela 'empresa_bancos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_bancos.emite_boletoColumn] = value; }
+            }
+
+            public int empresa_id
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_bancos.empresa_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'empresa_id' da tabela 'empresa_bancos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_bancos.empresa_idColumn] = value; }
+            }
+
+            public string local
+            {
+                get
+                {
+                    try { return (string)this[this.tableempresa_bancos.localColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'local' da tabela 'empresa_bancos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_bancos.localColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "empresa_clientes".</summary>
@@ -1727,6 +3275,48 @@ namespace dataset
             private global::System.Data.DataColumn columntipo_cadastro;
             private global::System.Data.DataColumn columntxa_mensal_desconto;
             private global::System.Data.DataColumn columntxa_mensal_juro;
+            private global::System.Data.DataColumn columnauxiliar;
+            private global::System.Data.DataColumn columnbanco_padrao;
+            private global::System.Data.DataColumn columnbloqueado_web;
+            private global::System.Data.DataColumn columnbloqueio;
+            private global::System.Data.DataColumn columncalcula_impostos;
+            private global::System.Data.DataColumn columncfo;
+            private global::System.Data.DataColumn columncliente_id;
+            private global::System.Data.DataColumn columncobranca;
+            private global::System.Data.DataColumn columncod_dias_baixa;
+            private global::System.Data.DataColumn columncomissao_vendedor;
+            private global::System.Data.DataColumn columncontratado;
+            private global::System.Data.DataColumn columncooperado;
+            private global::System.Data.DataColumn columncurva_abc;
+            private global::System.Data.DataColumn columndata;
+            private global::System.Data.DataColumn columndata_implantacao;
+            private global::System.Data.DataColumn columndebito_automatico;
+            private global::System.Data.DataColumn columndesconto;
+            private global::System.Data.DataColumn columndias_baixa;
+            private global::System.Data.DataColumn columnempresa_id;
+            private global::System.Data.DataColumn columnendereco_nota;
+            private global::System.Data.DataColumn columnentrega;
+            private global::System.Data.DataColumn columnfaturamento;
+            private global::System.Data.DataColumn columnhorario_entrega;
+            private global::System.Data.DataColumn columnid_departamento;
+            private global::System.Data.DataColumn columnitens;
+            private global::System.Data.DataColumn columnlimite_credito;
+            private global::System.Data.DataColumn columnmilitar;
+            private global::System.Data.DataColumn columnmotivo_bloqueio;
+            private global::System.Data.DataColumn columnobservacao;
+            private global::System.Data.DataColumn columnobservacao2;
+            private global::System.Data.DataColumn columnplano_pagamento;
+            private global::System.Data.DataColumn columnpossui_nota;
+            private global::System.Data.DataColumn columnregime;
+            private global::System.Data.DataColumn columnsituacao_cliente;
+            private global::System.Data.DataColumn columnstatus;
+            private global::System.Data.DataColumn columntabela;
+            private global::System.Data.DataColumn columntitular;
+            private global::System.Data.DataColumn columntransportadora;
+            private global::System.Data.DataColumn columntransportadora_id;
+            private global::System.Data.DataColumn columnusuario_web;
+            private global::System.Data.DataColumn columnvencimento;
+            private global::System.Data.DataColumn columnvendedor_ativo;
 
             public empresa_clientesDataTable()
             {
@@ -1750,6 +3340,48 @@ namespace dataset
             public global::System.Data.DataColumn tipo_cadastroColumn { get { return this.columntipo_cadastro; } }
             public global::System.Data.DataColumn txa_mensal_descontoColumn { get { return this.columntxa_mensal_desconto; } }
             public global::System.Data.DataColumn txa_mensal_juroColumn { get { return this.columntxa_mensal_juro; } }
+            public global::System.Data.DataColumn auxiliarColumn { get { return this.columnauxiliar; } }
+            public global::System.Data.DataColumn banco_padraoColumn { get { return this.columnbanco_padrao; } }
+            public global::System.Data.DataColumn bloqueado_webColumn { get { return this.columnbloqueado_web; } }
+            public global::System.Data.DataColumn bloqueioColumn { get { return this.columnbloqueio; } }
+            public global::System.Data.DataColumn calcula_impostosColumn { get { return this.columncalcula_impostos; } }
+            public global::System.Data.DataColumn cfoColumn { get { return this.columncfo; } }
+            public global::System.Data.DataColumn cliente_idColumn { get { return this.columncliente_id; } }
+            public global::System.Data.DataColumn cobrancaColumn { get { return this.columncobranca; } }
+            public global::System.Data.DataColumn cod_dias_baixaColumn { get { return this.columncod_dias_baixa; } }
+            public global::System.Data.DataColumn comissao_vendedorColumn { get { return this.columncomissao_vendedor; } }
+            public global::System.Data.DataColumn contratadoColumn { get { return this.columncontratado; } }
+            public global::System.Data.DataColumn cooperadoColumn { get { return this.columncooperado; } }
+            public global::System.Data.DataColumn curva_abcColumn { get { return this.columncurva_abc; } }
+            public global::System.Data.DataColumn dataColumn { get { return this.columndata; } }
+            public global::System.Data.DataColumn data_implantacaoColumn { get { return this.columndata_implantacao; } }
+            public global::System.Data.DataColumn debito_automaticoColumn { get { return this.columndebito_automatico; } }
+            public global::System.Data.DataColumn descontoColumn { get { return this.columndesconto; } }
+            public global::System.Data.DataColumn dias_baixaColumn { get { return this.columndias_baixa; } }
+            public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
+            public global::System.Data.DataColumn endereco_notaColumn { get { return this.columnendereco_nota; } }
+            public global::System.Data.DataColumn entregaColumn { get { return this.columnentrega; } }
+            public global::System.Data.DataColumn faturamentoColumn { get { return this.columnfaturamento; } }
+            public global::System.Data.DataColumn horario_entregaColumn { get { return this.columnhorario_entrega; } }
+            public global::System.Data.DataColumn id_departamentoColumn { get { return this.columnid_departamento; } }
+            public global::System.Data.DataColumn itensColumn { get { return this.columnitens; } }
+            public global::System.Data.DataColumn limite_creditoColumn { get { return this.columnlimite_credito; } }
+            public global::System.Data.DataColumn militarColumn { get { return this.columnmilitar; } }
+            public global::System.Data.DataColumn motivo_bloqueioColumn { get { return this.columnmotivo_bloqueio; } }
+            public global::System.Data.DataColumn observacaoColumn { get { return this.columnobservacao; } }
+            public global::System.Data.DataColumn observacao2Column { get { return this.columnobservacao2; } }
+            public global::System.Data.DataColumn plano_pagamentoColumn { get { return this.columnplano_pagamento; } }
+            public global::System.Data.DataColumn possui_notaColumn { get { return this.columnpossui_nota; } }
+            public global::System.Data.DataColumn regimeColumn { get { return this.columnregime; } }
+            public global::System.Data.DataColumn situacao_clienteColumn { get { return this.columnsituacao_cliente; } }
+            public global::System.Data.DataColumn statusColumn { get { return this.columnstatus; } }
+            public global::System.Data.DataColumn tabelaColumn { get { return this.columntabela; } }
+            public global::System.Data.DataColumn titularColumn { get { return this.columntitular; } }
+            public global::System.Data.DataColumn transportadoraColumn { get { return this.columntransportadora; } }
+            public global::System.Data.DataColumn transportadora_idColumn { get { return this.columntransportadora_id; } }
+            public global::System.Data.DataColumn usuario_webColumn { get { return this.columnusuario_web; } }
+            public global::System.Data.DataColumn vencimentoColumn { get { return this.columnvencimento; } }
+            public global::System.Data.DataColumn vendedor_ativoColumn { get { return this.columnvendedor_ativo; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -1783,6 +3415,48 @@ namespace dataset
                 this.columntipo_cadastro = this.Columns["tipo_cadastro"];
                 this.columntxa_mensal_desconto = this.Columns["txa_mensal_desconto"];
                 this.columntxa_mensal_juro = this.Columns["txa_mensal_juro"];
+                this.columnauxiliar = this.Columns["auxiliar"];
+                this.columnbanco_padrao = this.Columns["banco_padrao"];
+                this.columnbloqueado_web = this.Columns["bloqueado_web"];
+                this.columnbloqueio = this.Columns["bloqueio"];
+                this.columncalcula_impostos = this.Columns["calcula_impostos"];
+                this.columncfo = this.Columns["cfo"];
+                this.columncliente_id = this.Columns["cliente_id"];
+                this.columncobranca = this.Columns["cobranca"];
+                this.columncod_dias_baixa = this.Columns["cod_dias_baixa"];
+                this.columncomissao_vendedor = this.Columns["comissao_vendedor"];
+                this.columncontratado = this.Columns["contratado"];
+                this.columncooperado = this.Columns["cooperado"];
+                this.columncurva_abc = this.Columns["curva_abc"];
+                this.columndata = this.Columns["data"];
+                this.columndata_implantacao = this.Columns["data_implantacao"];
+                this.columndebito_automatico = this.Columns["debito_automatico"];
+                this.columndesconto = this.Columns["desconto"];
+                this.columndias_baixa = this.Columns["dias_baixa"];
+                this.columnempresa_id = this.Columns["empresa_id"];
+                this.columnendereco_nota = this.Columns["endereco_nota"];
+                this.columnentrega = this.Columns["entrega"];
+                this.columnfaturamento = this.Columns["faturamento"];
+                this.columnhorario_entrega = this.Columns["horario_entrega"];
+                this.columnid_departamento = this.Columns["id_departamento"];
+                this.columnitens = this.Columns["itens"];
+                this.columnlimite_credito = this.Columns["limite_credito"];
+                this.columnmilitar = this.Columns["militar"];
+                this.columnmotivo_bloqueio = this.Columns["motivo_bloqueio"];
+                this.columnobservacao = this.Columns["observacao"];
+                this.columnobservacao2 = this.Columns["observacao2"];
+                this.columnplano_pagamento = this.Columns["plano_pagamento"];
+                this.columnpossui_nota = this.Columns["possui_nota"];
+                this.columnregime = this.Columns["regime"];
+                this.columnsituacao_cliente = this.Columns["situacao_cliente"];
+                this.columnstatus = this.Columns["status"];
+                this.columntabela = this.Columns["tabela"];
+                this.columntitular = this.Columns["titular"];
+                this.columntransportadora = this.Columns["transportadora"];
+                this.columntransportadora_id = this.Columns["transportadora_id"];
+                this.columnusuario_web = this.Columns["usuario_web"];
+                this.columnvencimento = this.Columns["vencimento"];
+                this.columnvendedor_ativo = this.Columns["vendedor_ativo"];
             }
 
             private void InitClass()
@@ -1815,6 +3489,90 @@ namespace dataset
                 this.Columns.Add(this.columntxa_mensal_desconto);
                 this.columntxa_mensal_juro = new global::System.Data.DataColumn("txa_mensal_juro", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntxa_mensal_juro);
+                this.columnauxiliar = new global::System.Data.DataColumn("auxiliar", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnauxiliar);
+                this.columnbanco_padrao = new global::System.Data.DataColumn("banco_padrao", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbanco_padrao);
+                this.columnbloqueado_web = new global::System.Data.DataColumn("bloqueado_web", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbloqueado_web);
+                this.columnbloqueio = new global::System.Data.DataColumn("bloqueio", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbloqueio);
+                this.columncalcula_impostos = new global::System.Data.DataColumn("calcula_impostos", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncalcula_impostos);
+                this.columncfo = new global::System.Data.DataColumn("cfo", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncfo);
+                this.columncliente_id = new global::System.Data.DataColumn("cliente_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncliente_id);
+                this.columncobranca = new global::System.Data.DataColumn("cobranca", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncobranca);
+                this.columncod_dias_baixa = new global::System.Data.DataColumn("cod_dias_baixa", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncod_dias_baixa);
+                this.columncomissao_vendedor = new global::System.Data.DataColumn("comissao_vendedor", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncomissao_vendedor);
+                this.columncontratado = new global::System.Data.DataColumn("contratado", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncontratado);
+                this.columncooperado = new global::System.Data.DataColumn("cooperado", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncooperado);
+                this.columncurva_abc = new global::System.Data.DataColumn("curva_abc", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncurva_abc);
+                this.columndata = new global::System.Data.DataColumn("data", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndata);
+                this.columndata_implantacao = new global::System.Data.DataColumn("data_implantacao", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndata_implantacao);
+                this.columndebito_automatico = new global::System.Data.DataColumn("debito_automatico", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndebito_automatico);
+                this.columndesconto = new global::System.Data.DataColumn("desconto", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndesconto);
+                this.columndias_baixa = new global::System.Data.DataColumn("dias_baixa", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndias_baixa);
+                this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnempresa_id);
+                this.columnendereco_nota = new global::System.Data.DataColumn("endereco_nota", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnendereco_nota);
+                this.columnentrega = new global::System.Data.DataColumn("entrega", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnentrega);
+                this.columnfaturamento = new global::System.Data.DataColumn("faturamento", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnfaturamento);
+                this.columnhorario_entrega = new global::System.Data.DataColumn("horario_entrega", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnhorario_entrega);
+                this.columnid_departamento = new global::System.Data.DataColumn("id_departamento", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnid_departamento);
+                this.columnitens = new global::System.Data.DataColumn("itens", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnitens);
+                this.columnlimite_credito = new global::System.Data.DataColumn("limite_credito", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlimite_credito);
+                this.columnmilitar = new global::System.Data.DataColumn("militar", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmilitar);
+                this.columnmotivo_bloqueio = new global::System.Data.DataColumn("motivo_bloqueio", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmotivo_bloqueio);
+                this.columnobservacao = new global::System.Data.DataColumn("observacao", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnobservacao);
+                this.columnobservacao2 = new global::System.Data.DataColumn("observacao2", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnobservacao2);
+                this.columnplano_pagamento = new global::System.Data.DataColumn("plano_pagamento", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnplano_pagamento);
+                this.columnpossui_nota = new global::System.Data.DataColumn("possui_nota", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnpossui_nota);
+                this.columnregime = new global::System.Data.DataColumn("regime", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnregime);
+                this.columnsituacao_cliente = new global::System.Data.DataColumn("situacao_cliente", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnsituacao_cliente);
+                this.columnstatus = new global::System.Data.DataColumn("status", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnstatus);
+                this.columntabela = new global::System.Data.DataColumn("tabela", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columntabela);
+                this.columntitular = new global::System.Data.DataColumn("titular", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columntitular);
+                this.columntransportadora = new global::System.Data.DataColumn("transportadora", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columntransportadora);
+                this.columntransportadora_id = new global::System.Data.DataColumn("transportadora_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columntransportadora_id);
+                this.columnusuario_web = new global::System.Data.DataColumn("usuario_web", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnusuario_web);
+                this.columnvencimento = new global::System.Data.DataColumn("vencimento", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnvencimento);
+                this.columnvendedor_ativo = new global::System.Data.DataColumn("vendedor_ativo", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnvendedor_ativo);
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_clientesRow); }
@@ -2015,6 +3773,552 @@ namespace dataset
                     }
                 }
                 set { this[this.tableempresa_clientes.txa_mensal_juroColumn] = value; }
+            }
+
+            public int auxiliar
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_clientes.auxiliarColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'auxiliar' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.auxiliarColumn] = value; }
+            }
+
+            public int banco_padrao
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_clientes.banco_padraoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'banco_padrao' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.banco_padraoColumn] = value; }
+            }
+
+            public string bloqueado_web
+            {
+                get
+                {
+                    try { return (string)this[this.tableempresa_clientes.bloqueado_webColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'bloqueado_web' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.bloqueado_webColumn] = value; }
+            }
+
+            public bool bloqueio
+            {
+                get
+                {
+                    try { return (bool)this[this.tableempresa_clientes.bloqueioColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'bloqueio' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.bloqueioColumn] = value; }
+            }
+
+            public int calcula_impostos
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_clientes.calcula_impostosColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'calcula_impostos' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.calcula_impostosColumn] = value; }
+            }
+
+            public string cfo
+            {
+                get
+                {
+                    try { return (string)this[this.tableempresa_clientes.cfoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'cfo' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.cfoColumn] = value; }
+            }
+
+            public int cliente_id
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_clientes.cliente_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'cliente_id' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.cliente_idColumn] = value; }
+            }
+
+            public int cobranca
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_clientes.cobrancaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'cobranca' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.cobrancaColumn] = value; }
+            }
+
+            public int cod_dias_baixa
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_clientes.cod_dias_baixaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'cod_dias_baixa' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.cod_dias_baixaColumn] = value; }
+            }
+
+            public double comissao_vendedor
+            {
+                get
+                {
+                    try { return (double)this[this.tableempresa_clientes.comissao_vendedorColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'comissao_vendedor' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.comissao_vendedorColumn] = value; }
+            }
+
+            public string contratado
+            {
+                get
+                {
+                    try { return (string)this[this.tableempresa_clientes.contratadoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'contratado' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.contratadoColumn] = value; }
+            }
+
+            public string cooperado
+            {
+                get
+                {
+                    try { return (string)this[this.tableempresa_clientes.cooperadoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'cooperado' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.cooperadoColumn] = value; }
+            }
+
+            public string curva_abc
+            {
+                get
+                {
+                    try { return (string)this[this.tableempresa_clientes.curva_abcColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'curva_abc' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.curva_abcColumn] = value; }
+            }
+
+            public global::System.DateTime data
+            {
+                get
+                {
+                    try { return (global::System.DateTime)this[this.tableempresa_clientes.dataColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'data' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.dataColumn] = value; }
+            }
+
+            public global::System.DateTime data_implantacao
+            {
+                get
+                {
+                    try { return (global::System.DateTime)this[this.tableempresa_clientes.data_implantacaoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'data_implantacao' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.data_implantacaoColumn] = value; }
+            }
+
+            public string debito_automatico
+            {
+                get
+                {
+                    try { return (string)this[this.tableempresa_clientes.debito_automaticoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'debito_automatico' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.debito_automaticoColumn] = value; }
+            }
+
+            public double desconto
+            {
+                get
+                {
+                    try { return (double)this[this.tableempresa_clientes.descontoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'desconto' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.descontoColumn] = value; }
+            }
+
+            public int dias_baixa
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_clientes.dias_baixaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'dias_baixa' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.dias_baixaColumn] = value; }
+            }
+
+            public int empresa_id
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_clientes.empresa_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'empresa_id' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.empresa_idColumn] = value; }
+            }
+
+            public int endereco_nota
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_clientes.endereco_notaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'endereco_nota' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.endereco_notaColumn] = value; }
+            }
+
+            public global::System.DateTime entrega
+            {
+                get
+                {
+                    try { return (global::System.DateTime)this[this.tableempresa_clientes.entregaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'entrega' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.entregaColumn] = value; }
+            }
+
+            public int faturamento
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_clientes.faturamentoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'faturamento' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.faturamentoColumn] = value; }
+            }
+
+            public string horario_entrega
+            {
+                get
+                {
+                    try { return (string)this[this.tableempresa_clientes.horario_entregaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'horario_entrega' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.horario_entregaColumn] = value; }
+            }
+
+            public int id_departamento
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_clientes.id_departamentoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'id_departamento' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.id_departamentoColumn] = value; }
+            }
+
+            public int itens
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_clientes.itensColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'itens' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.itensColumn] = value; }
+            }
+
+            public double limite_credito
+            {
+                get
+                {
+                    try { return (double)this[this.tableempresa_clientes.limite_creditoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'limite_credito' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.limite_creditoColumn] = value; }
+            }
+
+            public string militar
+            {
+                get
+                {
+                    try { return (string)this[this.tableempresa_clientes.militarColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'militar' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.militarColumn] = value; }
+            }
+
+            public string motivo_bloqueio
+            {
+                get
+                {
+                    try { return (string)this[this.tableempresa_clientes.motivo_bloqueioColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'motivo_bloqueio' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.motivo_bloqueioColumn] = value; }
+            }
+
+            public string observacao
+            {
+                get
+                {
+                    try { return (string)this[this.tableempresa_clientes.observacaoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'observacao' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.observacaoColumn] = value; }
+            }
+
+            public string observacao2
+            {
+                get
+                {
+                    try { return (string)this[this.tableempresa_clientes.observacao2Column]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'observacao2' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.observacao2Column] = value; }
+            }
+
+            public int plano_pagamento
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_clientes.plano_pagamentoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'plano_pagamento' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.plano_pagamentoColumn] = value; }
+            }
+
+            public bool possui_nota
+            {
+                get
+                {
+                    try { return (bool)this[this.tableempresa_clientes.possui_notaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'possui_nota' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.possui_notaColumn] = value; }
+            }
+
+            public string regime
+            {
+                get
+                {
+                    try { return (string)this[this.tableempresa_clientes.regimeColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'regime' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.regimeColumn] = value; }
+            }
+
+            public string situacao_cliente
+            {
+                get
+                {
+                    try { return (string)this[this.tableempresa_clientes.situacao_clienteColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'situacao_cliente' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.situacao_clienteColumn] = value; }
+            }
+
+            public bool status
+            {
+                get
+                {
+                    try { return (bool)this[this.tableempresa_clientes.statusColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'status' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.statusColumn] = value; }
+            }
+
+            public int tabela
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_clientes.tabelaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'tabela' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.tabelaColumn] = value; }
+            }
+
+            public int titular
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_clientes.titularColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'titular' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.titularColumn] = value; }
+            }
+
+            public int transportadora
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_clientes.transportadoraColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'transportadora' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.transportadoraColumn] = value; }
+            }
+
+            public int transportadora_id
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_clientes.transportadora_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'transportadora_id' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.transportadora_idColumn] = value; }
+            }
+
+            public string usuario_web
+            {
+                get
+                {
+                    try { return (string)this[this.tableempresa_clientes.usuario_webColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'usuario_web' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.usuario_webColumn] = value; }
+            }
+
+            public global::System.DateTime vencimento
+            {
+                get
+                {
+                    try { return (global::System.DateTime)this[this.tableempresa_clientes.vencimentoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'vencimento' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.vencimentoColumn] = value; }
+            }
+
+            public bool vendedor_ativo
+            {
+                get
+                {
+                    try { return (bool)this[this.tableempresa_clientes.vendedor_ativoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'vendedor_ativo' da tabela 'empresa_clientes' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_clientes.vendedor_ativoColumn] = value; }
             }
         }
 
@@ -2262,6 +4566,9 @@ namespace dataset
             private global::System.Data.DataColumn columncampo;
             private global::System.Data.DataColumn columnnumero;
             private global::System.Data.DataColumn columnread_write;
+            private global::System.Data.DataColumn columndisponivel;
+            private global::System.Data.DataColumn columnempresa_id;
+            private global::System.Data.DataColumn columntipo;
 
             public empresa_grade_itensDataTable()
             {
@@ -2276,6 +4583,9 @@ namespace dataset
             public global::System.Data.DataColumn campoColumn { get { return this.columncampo; } }
             public global::System.Data.DataColumn numeroColumn { get { return this.columnnumero; } }
             public global::System.Data.DataColumn read_writeColumn { get { return this.columnread_write; } }
+            public global::System.Data.DataColumn disponivelColumn { get { return this.columndisponivel; } }
+            public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
+            public global::System.Data.DataColumn tipoColumn { get { return this.columntipo; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -2300,6 +4610,9 @@ namespace dataset
                 this.columncampo = this.Columns["campo"];
                 this.columnnumero = this.Columns["numero"];
                 this.columnread_write = this.Columns["read_write"];
+                this.columndisponivel = this.Columns["disponivel"];
+                this.columnempresa_id = this.Columns["empresa_id"];
+                this.columntipo = this.Columns["tipo"];
             }
 
             private void InitClass()
@@ -2314,6 +4627,12 @@ namespace dataset
                 this.Columns.Add(this.columnnumero);
                 this.columnread_write = new global::System.Data.DataColumn("read_write", typeof(bool), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnread_write);
+                this.columndisponivel = new global::System.Data.DataColumn("disponivel", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndisponivel);
+                this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnempresa_id);
+                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columntipo);
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_grade_itensRow); }
@@ -2398,6 +4717,45 @@ namespace dataset
                 }
                 set { this[this.tableempresa_grade_itens.read_writeColumn] = value; }
             }
+
+            public bool disponivel
+            {
+                get
+                {
+                    try { return (bool)this[this.tableempresa_grade_itens.disponivelColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'disponivel' da tabela 'empresa_grade_itens' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_grade_itens.disponivelColumn] = value; }
+            }
+
+            public int empresa_id
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_grade_itens.empresa_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'empresa_id' da tabela 'empresa_grade_itens' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_grade_itens.empresa_idColumn] = value; }
+            }
+
+            public int tipo
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_grade_itens.tipoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'tipo' da tabela 'empresa_grade_itens' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_grade_itens.tipoColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "empresa_grupo".</summary>
@@ -2409,6 +4767,8 @@ namespace dataset
             private global::System.Data.DataColumn columnnumero;
             private global::System.Data.DataColumn columnsequencia;
             private global::System.Data.DataColumn columntipo;
+            private global::System.Data.DataColumn columnempresa_id;
+            private global::System.Data.DataColumn columngrupo;
 
             public empresa_grupoDataTable()
             {
@@ -2424,6 +4784,8 @@ namespace dataset
             public global::System.Data.DataColumn numeroColumn { get { return this.columnnumero; } }
             public global::System.Data.DataColumn sequenciaColumn { get { return this.columnsequencia; } }
             public global::System.Data.DataColumn tipoColumn { get { return this.columntipo; } }
+            public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
+            public global::System.Data.DataColumn grupoColumn { get { return this.columngrupo; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -2449,6 +4811,8 @@ namespace dataset
                 this.columnnumero = this.Columns["numero"];
                 this.columnsequencia = this.Columns["sequencia"];
                 this.columntipo = this.Columns["tipo"];
+                this.columnempresa_id = this.Columns["empresa_id"];
+                this.columngrupo = this.Columns["grupo"];
             }
 
             private void InitClass()
@@ -2465,6 +4829,10 @@ namespace dataset
                 this.Columns.Add(this.columnsequencia);
                 this.columntipo = new global::System.Data.DataColumn("tipo", typeof(bool), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo);
+                this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnempresa_id);
+                this.columngrupo = new global::System.Data.DataColumn("grupo", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columngrupo);
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_grupoRow); }
@@ -2562,12 +4930,39 @@ namespace dataset
                 }
                 set { this[this.tableempresa_grupo.tipoColumn] = value; }
             }
+
+            public int empresa_id
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_grupo.empresa_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'empresa_id' da tabela 'empresa_grupo' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_grupo.empresa_idColumn] = value; }
+            }
+
+            public int grupo
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_grupo.grupoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'grupo' da tabela 'empresa_grupo' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_grupo.grupoColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "empresa_menu_inicial".</summary>
         public partial class empresa_menu_inicialDataTable : global::System.Data.TypedTableBase<empresa_menu_inicialRow>
         {
             private global::System.Data.DataColumn columnrecord_id;
+            private global::System.Data.DataColumn columnempresa_id;
 
             public empresa_menu_inicialDataTable()
             {
@@ -2578,6 +4973,7 @@ namespace dataset
             }
 
             public global::System.Data.DataColumn record_idColumn { get { return this.columnrecord_id; } }
+            public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -2598,12 +4994,15 @@ namespace dataset
             internal void InitVars()
             {
                 this.columnrecord_id = this.Columns["record_id"];
+                this.columnempresa_id = this.Columns["empresa_id"];
             }
 
             private void InitClass()
             {
                 this.columnrecord_id = new global::System.Data.DataColumn("record_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnrecord_id);
+                this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnempresa_id);
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_menu_inicialRow); }
@@ -2635,6 +5034,19 @@ namespace dataset
                     }
                 }
                 set { this[this.tableempresa_menu_inicial.record_idColumn] = value; }
+            }
+
+            public int empresa_id
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_menu_inicial.empresa_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'empresa_id' da tabela 'empresa_menu_inicial' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_menu_inicial.empresa_idColumn] = value; }
             }
         }
 
@@ -3078,6 +5490,7 @@ namespace dataset
         public partial class empresa_orcamentoDataTable : global::System.Data.TypedTableBase<empresa_orcamentoRow>
         {
             private global::System.Data.DataColumn columnrecord_id;
+            private global::System.Data.DataColumn columnempresa_id;
 
             public empresa_orcamentoDataTable()
             {
@@ -3088,6 +5501,7 @@ namespace dataset
             }
 
             public global::System.Data.DataColumn record_idColumn { get { return this.columnrecord_id; } }
+            public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -3108,12 +5522,15 @@ namespace dataset
             internal void InitVars()
             {
                 this.columnrecord_id = this.Columns["record_id"];
+                this.columnempresa_id = this.Columns["empresa_id"];
             }
 
             private void InitClass()
             {
                 this.columnrecord_id = new global::System.Data.DataColumn("record_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnrecord_id);
+                this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnempresa_id);
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_orcamentoRow); }
@@ -3146,12 +5563,26 @@ namespace dataset
                 }
                 set { this[this.tableempresa_orcamento.record_idColumn] = value; }
             }
+
+            public int empresa_id
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_orcamento.empresa_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'empresa_id' da tabela 'empresa_orcamento' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_orcamento.empresa_idColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "empresa_os".</summary>
         public partial class empresa_osDataTable : global::System.Data.TypedTableBase<empresa_osRow>
         {
             private global::System.Data.DataColumn columnrecord_id;
+            private global::System.Data.DataColumn columnempresa_id;
 
             public empresa_osDataTable()
             {
@@ -3162,6 +5593,7 @@ namespace dataset
             }
 
             public global::System.Data.DataColumn record_idColumn { get { return this.columnrecord_id; } }
+            public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -3182,12 +5614,15 @@ namespace dataset
             internal void InitVars()
             {
                 this.columnrecord_id = this.Columns["record_id"];
+                this.columnempresa_id = this.Columns["empresa_id"];
             }
 
             private void InitClass()
             {
                 this.columnrecord_id = new global::System.Data.DataColumn("record_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnrecord_id);
+                this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnempresa_id);
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_osRow); }
@@ -3219,6 +5654,19 @@ namespace dataset
                     }
                 }
                 set { this[this.tableempresa_os.record_idColumn] = value; }
+            }
+
+            public int empresa_id
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_os.empresa_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'empresa_id' da tabela 'empresa_os' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_os.empresa_idColumn] = value; }
             }
         }
     }

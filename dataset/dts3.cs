@@ -182,6 +182,10 @@ namespace dataset
             private global::System.Data.DataColumn columnstatus;
             private global::System.Data.DataColumn columnvalor_final;
             private global::System.Data.DataColumn columnvalor_inicial;
+            private global::System.Data.DataColumn columnempresa_id;
+            private global::System.Data.DataColumn columngrupo;
+            private global::System.Data.DataColumn columntabela;
+            private global::System.Data.DataColumn columnusuario;
 
             public empresa_parametroDataTable()
             {
@@ -200,6 +204,10 @@ namespace dataset
             public global::System.Data.DataColumn statusColumn { get { return this.columnstatus; } }
             public global::System.Data.DataColumn valor_finalColumn { get { return this.columnvalor_final; } }
             public global::System.Data.DataColumn valor_inicialColumn { get { return this.columnvalor_inicial; } }
+            public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
+            public global::System.Data.DataColumn grupoColumn { get { return this.columngrupo; } }
+            public global::System.Data.DataColumn tabelaColumn { get { return this.columntabela; } }
+            public global::System.Data.DataColumn usuarioColumn { get { return this.columnusuario; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -228,6 +236,10 @@ namespace dataset
                 this.columnstatus = this.Columns["status"];
                 this.columnvalor_final = this.Columns["valor_final"];
                 this.columnvalor_inicial = this.Columns["valor_inicial"];
+                this.columnempresa_id = this.Columns["empresa_id"];
+                this.columngrupo = this.Columns["grupo"];
+                this.columntabela = this.Columns["tabela"];
+                this.columnusuario = this.Columns["usuario"];
             }
 
             private void InitClass()
@@ -250,6 +262,14 @@ namespace dataset
                 this.Columns.Add(this.columnvalor_final);
                 this.columnvalor_inicial = new global::System.Data.DataColumn("valor_inicial", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnvalor_inicial);
+                this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnempresa_id);
+                this.columngrupo = new global::System.Data.DataColumn("grupo", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columngrupo);
+                this.columntabela = new global::System.Data.DataColumn("tabela", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columntabela);
+                this.columnusuario = new global::System.Data.DataColumn("usuario", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnusuario);
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_parametroRow); }
@@ -386,6 +406,58 @@ namespace dataset
                 }
                 set { this[this.tableempresa_parametro.valor_inicialColumn] = value; }
             }
+
+            public int empresa_id
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_parametro.empresa_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'empresa_id' da tabela 'empresa_parametro' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_parametro.empresa_idColumn] = value; }
+            }
+
+            public int grupo
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_parametro.grupoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'grupo' da tabela 'empresa_parametro' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_parametro.grupoColumn] = value; }
+            }
+
+            public int tabela
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_parametro.tabelaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'tabela' da tabela 'empresa_parametro' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_parametro.tabelaColumn] = value; }
+            }
+
+            public int usuario
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_parametro.usuarioColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'usuario' da tabela 'empresa_parametro' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_parametro.usuarioColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "empresa_senhas".</summary>
@@ -394,6 +466,19 @@ namespace dataset
             private global::System.Data.DataColumn columnrecord_id;
             private global::System.Data.DataColumn columnsenha;
             private global::System.Data.DataColumn columnusuario;
+            private global::System.Data.DataColumn columncaixa_id;
+            private global::System.Data.DataColumn columncargo;
+            private global::System.Data.DataColumn columndados_adicionais;
+            private global::System.Data.DataColumn columndata;
+            private global::System.Data.DataColumn columnemail;
+            private global::System.Data.DataColumn columnempresa_id;
+            private global::System.Data.DataColumn columnmenu_inicial;
+            private global::System.Data.DataColumn columnnome_completo;
+            private global::System.Data.DataColumn columnoperador;
+            private global::System.Data.DataColumn columnpai;
+            private global::System.Data.DataColumn columntipo_senha;
+            private global::System.Data.DataColumn columntipo_usuario;
+            private global::System.Data.DataColumn columnvendedor;
 
             public empresa_senhasDataTable()
             {
@@ -406,6 +491,19 @@ namespace dataset
             public global::System.Data.DataColumn record_idColumn { get { return this.columnrecord_id; } }
             public global::System.Data.DataColumn senhaColumn { get { return this.columnsenha; } }
             public global::System.Data.DataColumn usuarioColumn { get { return this.columnusuario; } }
+            public global::System.Data.DataColumn caixa_idColumn { get { return this.columncaixa_id; } }
+            public global::System.Data.DataColumn cargoColumn { get { return this.columncargo; } }
+            public global::System.Data.DataColumn dados_adicionaisColumn { get { return this.columndados_adicionais; } }
+            public global::System.Data.DataColumn dataColumn { get { return this.columndata; } }
+            public global::System.Data.DataColumn emailColumn { get { return this.columnemail; } }
+            public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
+            public global::System.Data.DataColumn menu_inicialColumn { get { return this.columnmenu_inicial; } }
+            public global::System.Data.DataColumn nome_completoColumn { get { return this.columnnome_completo; } }
+            public global::System.Data.DataColumn operadorColumn { get { return this.columnoperador; } }
+            public global::System.Data.DataColumn paiColumn { get { return this.columnpai; } }
+            public global::System.Data.DataColumn tipo_senhaColumn { get { return this.columntipo_senha; } }
+            public global::System.Data.DataColumn tipo_usuarioColumn { get { return this.columntipo_usuario; } }
+            public global::System.Data.DataColumn vendedorColumn { get { return this.columnvendedor; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -428,6 +526,19 @@ namespace dataset
                 this.columnrecord_id = this.Columns["record_id"];
                 this.columnsenha = this.Columns["senha"];
                 this.columnusuario = this.Columns["usuario"];
+                this.columncaixa_id = this.Columns["caixa_id"];
+                this.columncargo = this.Columns["cargo"];
+                this.columndados_adicionais = this.Columns["dados_adicionais"];
+                this.columndata = this.Columns["data"];
+                this.columnemail = this.Columns["email"];
+                this.columnempresa_id = this.Columns["empresa_id"];
+                this.columnmenu_inicial = this.Columns["menu_inicial"];
+                this.columnnome_completo = this.Columns["nome_completo"];
+                this.columnoperador = this.Columns["operador"];
+                this.columnpai = this.Columns["pai"];
+                this.columntipo_senha = this.Columns["tipo_senha"];
+                this.columntipo_usuario = this.Columns["tipo_usuario"];
+                this.columnvendedor = this.Columns["vendedor"];
             }
 
             private void InitClass()
@@ -438,6 +549,32 @@ namespace dataset
                 this.Columns.Add(this.columnsenha);
                 this.columnusuario = new global::System.Data.DataColumn("usuario", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnusuario);
+                this.columncaixa_id = new global::System.Data.DataColumn("caixa_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncaixa_id);
+                this.columncargo = new global::System.Data.DataColumn("cargo", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncargo);
+                this.columndados_adicionais = new global::System.Data.DataColumn("dados_adicionais", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndados_adicionais);
+                this.columndata = new global::System.Data.DataColumn("data", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndata);
+                this.columnemail = new global::System.Data.DataColumn("email", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnemail);
+                this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnempresa_id);
+                this.columnmenu_inicial = new global::System.Data.DataColumn("menu_inicial", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmenu_inicial);
+                this.columnnome_completo = new global::System.Data.DataColumn("nome_completo", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnome_completo);
+                this.columnoperador = new global::System.Data.DataColumn("operador", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnoperador);
+                this.columnpai = new global::System.Data.DataColumn("pai", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnpai);
+                this.columntipo_senha = new global::System.Data.DataColumn("tipo_senha", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columntipo_senha);
+                this.columntipo_usuario = new global::System.Data.DataColumn("tipo_usuario", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columntipo_usuario);
+                this.columnvendedor = new global::System.Data.DataColumn("vendedor", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnvendedor);
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_senhasRow); }
@@ -496,6 +633,175 @@ namespace dataset
                 }
                 set { this[this.tableempresa_senhas.usuarioColumn] = value; }
             }
+
+            public int caixa_id
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_senhas.caixa_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'caixa_id' da tabela 'empresa_senhas' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_senhas.caixa_idColumn] = value; }
+            }
+
+            public string cargo
+            {
+                get
+                {
+                    try { return (string)this[this.tableempresa_senhas.cargoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'cargo' da tabela 'empresa_senhas' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_senhas.cargoColumn] = value; }
+            }
+
+            public string dados_adicionais
+            {
+                get
+                {
+                    try { return (string)this[this.tableempresa_senhas.dados_adicionaisColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'dados_adicionais' da tabela 'empresa_senhas' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_senhas.dados_adicionaisColumn] = value; }
+            }
+
+            public global::System.DateTime data
+            {
+                get
+                {
+                    try { return (global::System.DateTime)this[this.tableempresa_senhas.dataColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'data' da tabela 'empresa_senhas' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_senhas.dataColumn] = value; }
+            }
+
+            public string email
+            {
+                get
+                {
+                    try { return (string)this[this.tableempresa_senhas.emailColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'email' da tabela 'empresa_senhas' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_senhas.emailColumn] = value; }
+            }
+
+            public int empresa_id
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_senhas.empresa_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'empresa_id' da tabela 'empresa_senhas' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_senhas.empresa_idColumn] = value; }
+            }
+
+            public int menu_inicial
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_senhas.menu_inicialColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'menu_inicial' da tabela 'empresa_senhas' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_senhas.menu_inicialColumn] = value; }
+            }
+
+            public string nome_completo
+            {
+                get
+                {
+                    try { return (string)this[this.tableempresa_senhas.nome_completoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'nome_completo' da tabela 'empresa_senhas' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_senhas.nome_completoColumn] = value; }
+            }
+
+            public int operador
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_senhas.operadorColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'operador' da tabela 'empresa_senhas' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_senhas.operadorColumn] = value; }
+            }
+
+            public int pai
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_senhas.paiColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'pai' da tabela 'empresa_senhas' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_senhas.paiColumn] = value; }
+            }
+
+            public int tipo_senha
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_senhas.tipo_senhaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'tipo_senha' da tabela 'empresa_senhas' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_senhas.tipo_senhaColumn] = value; }
+            }
+
+            public int tipo_usuario
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_senhas.tipo_usuarioColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'tipo_usuario' da tabela 'empresa_senhas' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_senhas.tipo_usuarioColumn] = value; }
+            }
+
+            public int vendedor
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_senhas.vendedorColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'vendedor' da tabela 'empresa_senhas' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_senhas.vendedorColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "empresa_servicos".</summary>
@@ -505,6 +811,12 @@ namespace dataset
             private global::System.Data.DataColumn columnservico;
             private global::System.Data.DataColumn columnstatus;
             private global::System.Data.DataColumn columnvalor;
+            private global::System.Data.DataColumn columncliente_id;
+            private global::System.Data.DataColumn columncorrige;
+            private global::System.Data.DataColumn columndata;
+            private global::System.Data.DataColumn columnempresa_id;
+            private global::System.Data.DataColumn columnnumero_parcelas;
+            private global::System.Data.DataColumn columntipo_faturamento;
 
             public empresa_servicosDataTable()
             {
@@ -518,6 +830,12 @@ namespace dataset
             public global::System.Data.DataColumn servicoColumn { get { return this.columnservico; } }
             public global::System.Data.DataColumn statusColumn { get { return this.columnstatus; } }
             public global::System.Data.DataColumn valorColumn { get { return this.columnvalor; } }
+            public global::System.Data.DataColumn cliente_idColumn { get { return this.columncliente_id; } }
+            public global::System.Data.DataColumn corrigeColumn { get { return this.columncorrige; } }
+            public global::System.Data.DataColumn dataColumn { get { return this.columndata; } }
+            public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
+            public global::System.Data.DataColumn numero_parcelasColumn { get { return this.columnnumero_parcelas; } }
+            public global::System.Data.DataColumn tipo_faturamentoColumn { get { return this.columntipo_faturamento; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -541,6 +859,12 @@ namespace dataset
                 this.columnservico = this.Columns["servico"];
                 this.columnstatus = this.Columns["status"];
                 this.columnvalor = this.Columns["valor"];
+                this.columncliente_id = this.Columns["cliente_id"];
+                this.columncorrige = this.Columns["corrige"];
+                this.columndata = this.Columns["data"];
+                this.columnempresa_id = this.Columns["empresa_id"];
+                this.columnnumero_parcelas = this.Columns["numero_parcelas"];
+                this.columntipo_faturamento = this.Columns["tipo_faturamento"];
             }
 
             private void InitClass()
@@ -553,6 +877,18 @@ namespace dataset
                 this.Columns.Add(this.columnstatus);
                 this.columnvalor = new global::System.Data.DataColumn("valor", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnvalor);
+                this.columncliente_id = new global::System.Data.DataColumn("cliente_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncliente_id);
+                this.columncorrige = new global::System.Data.DataColumn("corrige", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncorrige);
+                this.columndata = new global::System.Data.DataColumn("data", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndata);
+                this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnempresa_id);
+                this.columnnumero_parcelas = new global::System.Data.DataColumn("numero_parcelas", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnumero_parcelas);
+                this.columntipo_faturamento = new global::System.Data.DataColumn("tipo_faturamento", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columntipo_faturamento);
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_servicosRow); }
@@ -623,6 +959,84 @@ namespace dataset
                     }
                 }
                 set { this[this.tableempresa_servicos.valorColumn] = value; }
+            }
+
+            public int cliente_id
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_servicos.cliente_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'cliente_id' da tabela 'empresa_servicos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_servicos.cliente_idColumn] = value; }
+            }
+
+            public bool corrige
+            {
+                get
+                {
+                    try { return (bool)this[this.tableempresa_servicos.corrigeColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'corrige' da tabela 'empresa_servicos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_servicos.corrigeColumn] = value; }
+            }
+
+            public global::System.DateTime data
+            {
+                get
+                {
+                    try { return (global::System.DateTime)this[this.tableempresa_servicos.dataColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'data' da tabela 'empresa_servicos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_servicos.dataColumn] = value; }
+            }
+
+            public int empresa_id
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_servicos.empresa_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'empresa_id' da tabela 'empresa_servicos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_servicos.empresa_idColumn] = value; }
+            }
+
+            public int numero_parcelas
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_servicos.numero_parcelasColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'numero_parcelas' da tabela 'empresa_servicos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_servicos.numero_parcelasColumn] = value; }
+            }
+
+            public int tipo_faturamento
+            {
+                get
+                {
+                    try { return (int)this[this.tableempresa_servicos.tipo_faturamentoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'tipo_faturamento' da tabela 'empresa_servicos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_servicos.tipo_faturamentoColumn] = value; }
             }
         }
 
@@ -696,6 +1110,38 @@ namespace dataset
             private global::System.Data.DataColumn columnunidade1;
             private global::System.Data.DataColumn columnvalor;
             private global::System.Data.DataColumn columnweb;
+            private global::System.Data.DataColumn columnaltura;
+            private global::System.Data.DataColumn columnaquisicao;
+            private global::System.Data.DataColumn columnatributo;
+            private global::System.Data.DataColumn columnbalanca;
+            private global::System.Data.DataColumn columncenq;
+            private global::System.Data.DataColumn columncest;
+            private global::System.Data.DataColumn columncodigo_anp;
+            private global::System.Data.DataColumn columncodigo_anvisa;
+            private global::System.Data.DataColumn columncodigo_beneficio;
+            private global::System.Data.DataColumn columncomprimento;
+            private global::System.Data.DataColumn columndesc_anp;
+            private global::System.Data.DataColumn columndiametro;
+            private global::System.Data.DataColumn columnfci;
+            private global::System.Data.DataColumn columngtin;
+            private global::System.Data.DataColumn columnid_fornecedor;
+            private global::System.Data.DataColumn columnid_lojavirtual;
+            private global::System.Data.DataColumn columnindescala;
+            private global::System.Data.DataColumn columnlargura;
+            private global::System.Data.DataColumn columnmaquinas;
+            private global::System.Data.DataColumn columnmobile;
+            private global::System.Data.DataColumn columnmodalidade_st;
+            private global::System.Data.DataColumn columnnbs;
+            private global::System.Data.DataColumn columnorigem_cst;
+            private global::System.Data.DataColumn columnpauta;
+            private global::System.Data.DataColumn columnperc_gas_import;
+            private global::System.Data.DataColumn columnperc_gas_nacional;
+            private global::System.Data.DataColumn columnperc_gas_natural;
+            private global::System.Data.DataColumn columnperc_gas_petroleo;
+            private global::System.Data.DataColumn columnpeso_liquido;
+            private global::System.Data.DataColumn columnpropriedade_estoque;
+            private global::System.Data.DataColumn columnqtd_estocagem;
+            private global::System.Data.DataColumn columnval_part_comb;
 
             public estoqueDataTable()
             {
@@ -772,6 +1218,38 @@ namespace dataset
             public global::System.Data.DataColumn unidade1Column { get { return this.columnunidade1; } }
             public global::System.Data.DataColumn valorColumn { get { return this.columnvalor; } }
             public global::System.Data.DataColumn webColumn { get { return this.columnweb; } }
+            public global::System.Data.DataColumn alturaColumn { get { return this.columnaltura; } }
+            public global::System.Data.DataColumn aquisicaoColumn { get { return this.columnaquisicao; } }
+            public global::System.Data.DataColumn atributoColumn { get { return this.columnatributo; } }
+            public global::System.Data.DataColumn balancaColumn { get { return this.columnbalanca; } }
+            public global::System.Data.DataColumn cenqColumn { get { return this.columncenq; } }
+            public global::System.Data.DataColumn cestColumn { get { return this.columncest; } }
+            public global::System.Data.DataColumn codigo_anpColumn { get { return this.columncodigo_anp; } }
+            public global::System.Data.DataColumn codigo_anvisaColumn { get { return this.columncodigo_anvisa; } }
+            public global::System.Data.DataColumn codigo_beneficioColumn { get { return this.columncodigo_beneficio; } }
+            public global::System.Data.DataColumn comprimentoColumn { get { return this.columncomprimento; } }
+            public global::System.Data.DataColumn desc_anpColumn { get { return this.columndesc_anp; } }
+            public global::System.Data.DataColumn diametroColumn { get { return this.columndiametro; } }
+            public global::System.Data.DataColumn fciColumn { get { return this.columnfci; } }
+            public global::System.Data.DataColumn gtinColumn { get { return this.columngtin; } }
+            public global::System.Data.DataColumn id_fornecedorColumn { get { return this.columnid_fornecedor; } }
+            public global::System.Data.DataColumn id_lojavirtualColumn { get { return this.columnid_lojavirtual; } }
+            public global::System.Data.DataColumn indescalaColumn { get { return this.columnindescala; } }
+            public global::System.Data.DataColumn larguraColumn { get { return this.columnlargura; } }
+            public global::System.Data.DataColumn maquinasColumn { get { return this.columnmaquinas; } }
+            public global::System.Data.DataColumn mobileColumn { get { return this.columnmobile; } }
+            public global::System.Data.DataColumn modalidade_stColumn { get { return this.columnmodalidade_st; } }
+            public global::System.Data.DataColumn nbsColumn { get { return this.columnnbs; } }
+            public global::System.Data.DataColumn origem_cstColumn { get { return this.columnorigem_cst; } }
+            public global::System.Data.DataColumn pautaColumn { get { return this.columnpauta; } }
+            public global::System.Data.DataColumn perc_gas_importColumn { get { return this.columnperc_gas_import; } }
+            public global::System.Data.DataColumn perc_gas_nacionalColumn { get { return this.columnperc_gas_nacional; } }
+            public global::System.Data.DataColumn perc_gas_naturalColumn { get { return this.columnperc_gas_natural; } }
+            public global::System.Data.DataColumn perc_gas_petroleoColumn { get { return this.columnperc_gas_petroleo; } }
+            public global::System.Data.DataColumn peso_liquidoColumn { get { return this.columnpeso_liquido; } }
+            public global::System.Data.DataColumn propriedade_estoqueColumn { get { return this.columnpropriedade_estoque; } }
+            public global::System.Data.DataColumn qtd_estocagemColumn { get { return this.columnqtd_estocagem; } }
+            public global::System.Data.DataColumn val_part_combColumn { get { return this.columnval_part_comb; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -858,6 +1336,38 @@ namespace dataset
                 this.columnunidade1 = this.Columns["unidade1"];
                 this.columnvalor = this.Columns["valor"];
                 this.columnweb = this.Columns["web"];
+                this.columnaltura = this.Columns["altura"];
+                this.columnaquisicao = this.Columns["aquisicao"];
+                this.columnatributo = this.Columns["atributo"];
+                this.columnbalanca = this.Columns["balanca"];
+                this.columncenq = this.Columns["cenq"];
+                this.columncest = this.Columns["cest"];
+                this.columncodigo_anp = this.Columns["codigo_anp"];
+                this.columncodigo_anvisa = this.Columns["codigo_anvisa"];
+                this.columncodigo_beneficio = this.Columns["codigo_beneficio"];
+                this.columncomprimento = this.Columns["comprimento"];
+                this.columndesc_anp = this.Columns["desc_anp"];
+                this.columndiametro = this.Columns["diametro"];
+                this.columnfci = this.Columns["fci"];
+                this.columngtin = this.Columns["gtin"];
+                this.columnid_fornecedor = this.Columns["id_fornecedor"];
+                this.columnid_lojavirtual = this.Columns["id_lojavirtual"];
+                this.columnindescala = this.Columns["indescala"];
+                this.columnlargura = this.Columns["largura"];
+                this.columnmaquinas = this.Columns["maquinas"];
+                this.columnmobile = this.Columns["mobile"];
+                this.columnmodalidade_st = this.Columns["modalidade_st"];
+                this.columnnbs = this.Columns["nbs"];
+                this.columnorigem_cst = this.Columns["origem_cst"];
+                this.columnpauta = this.Columns["pauta"];
+                this.columnperc_gas_import = this.Columns["perc_gas_import"];
+                this.columnperc_gas_nacional = this.Columns["perc_gas_nacional"];
+                this.columnperc_gas_natural = this.Columns["perc_gas_natural"];
+                this.columnperc_gas_petroleo = this.Columns["perc_gas_petroleo"];
+                this.columnpeso_liquido = this.Columns["peso_liquido"];
+                this.columnpropriedade_estoque = this.Columns["propriedade_estoque"];
+                this.columnqtd_estocagem = this.Columns["qtd_estocagem"];
+                this.columnval_part_comb = this.Columns["val_part_comb"];
             }
 
             private void InitClass()
@@ -996,6 +1506,70 @@ namespace dataset
                 this.Columns.Add(this.columnvalor);
                 this.columnweb = new global::System.Data.DataColumn("web", typeof(bool), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnweb);
+                this.columnaltura = new global::System.Data.DataColumn("altura", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnaltura);
+                this.columnaquisicao = new global::System.Data.DataColumn("aquisicao", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnaquisicao);
+                this.columnatributo = new global::System.Data.DataColumn("atributo", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnatributo);
+                this.columnbalanca = new global::System.Data.DataColumn("balanca", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbalanca);
+                this.columncenq = new global::System.Data.DataColumn("cenq", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncenq);
+                this.columncest = new global::System.Data.DataColumn("cest", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncest);
+                this.columncodigo_anp = new global::System.Data.DataColumn("codigo_anp", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncodigo_anp);
+                this.columncodigo_anvisa = new global::System.Data.DataColumn("codigo_anvisa", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncodigo_anvisa);
+                this.columncodigo_beneficio = new global::System.Data.DataColumn("codigo_beneficio", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncodigo_beneficio);
+                this.columncomprimento = new global::System.Data.DataColumn("comprimento", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncomprimento);
+                this.columndesc_anp = new global::System.Data.DataColumn("desc_anp", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndesc_anp);
+                this.columndiametro = new global::System.Data.DataColumn("diametro", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndiametro);
+                this.columnfci = new global::System.Data.DataColumn("fci", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnfci);
+                this.columngtin = new global::System.Data.DataColumn("gtin", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columngtin);
+                this.columnid_fornecedor = new global::System.Data.DataColumn("id_fornecedor", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnid_fornecedor);
+                this.columnid_lojavirtual = new global::System.Data.DataColumn("id_lojavirtual", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnid_lojavirtual);
+                this.columnindescala = new global::System.Data.DataColumn("indescala", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnindescala);
+                this.columnlargura = new global::System.Data.DataColumn("largura", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlargura);
+                this.columnmaquinas = new global::System.Data.DataColumn("maquinas", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmaquinas);
+                this.columnmobile = new global::System.Data.DataColumn("mobile", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmobile);
+                this.columnmodalidade_st = new global::System.Data.DataColumn("modalidade_st", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmodalidade_st);
+                this.columnnbs = new global::System.Data.DataColumn("nbs", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnbs);
+                this.columnorigem_cst = new global::System.Data.DataColumn("origem_cst", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnorigem_cst);
+                this.columnpauta = new global::System.Data.DataColumn("pauta", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnpauta);
+                this.columnperc_gas_import = new global::System.Data.DataColumn("perc_gas_import", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnperc_gas_import);
+                this.columnperc_gas_nacional = new global::System.Data.DataColumn("perc_gas_nacional", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnperc_gas_nacional);
+                this.columnperc_gas_natural = new global::System.Data.DataColumn("perc_gas_natural", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnperc_gas_natural);
+                this.columnperc_gas_petroleo = new global::System.Data.DataColumn("perc_gas_petroleo", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnperc_gas_petroleo);
+                this.columnpeso_liquido = new global::System.Data.DataColumn("peso_liquido", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnpeso_liquido);
+                this.columnpropriedade_estoque = new global::System.Data.DataColumn("propriedade_estoque", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnpropriedade_estoque);
+                this.columnqtd_estocagem = new global::System.Data.DataColumn("qtd_estocagem", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnqtd_estocagem);
+                this.columnval_part_comb = new global::System.Data.DataColumn("val_part_comb", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnval_part_comb);
             }
 
             protected override global::System.Type GetRowType() { return typeof(estoqueRow); }
@@ -1886,6 +2460,422 @@ namespace dataset
                 }
                 set { this[this.tableestoque.webColumn] = value; }
             }
+
+            public double altura
+            {
+                get
+                {
+                    try { return (double)this[this.tableestoque.alturaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'altura' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.alturaColumn] = value; }
+            }
+
+            public int aquisicao
+            {
+                get
+                {
+                    try { return (int)this[this.tableestoque.aquisicaoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'aquisicao' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.aquisicaoColumn] = value; }
+            }
+
+            public string atributo
+            {
+                get
+                {
+                    try { return (string)this[this.tableestoque.atributoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'atributo' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.atributoColumn] = value; }
+            }
+
+            public int balanca
+            {
+                get
+                {
+                    try { return (int)this[this.tableestoque.balancaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'balanca' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.balancaColumn] = value; }
+            }
+
+            public string cenq
+            {
+                get
+                {
+                    try { return (string)this[this.tableestoque.cenqColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'cenq' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.cenqColumn] = value; }
+            }
+
+            public string cest
+            {
+                get
+                {
+                    try { return (string)this[this.tableestoque.cestColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'cest' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.cestColumn] = value; }
+            }
+
+            public string codigo_anp
+            {
+                get
+                {
+                    try { return (string)this[this.tableestoque.codigo_anpColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'codigo_anp' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.codigo_anpColumn] = value; }
+            }
+
+            public string codigo_anvisa
+            {
+                get
+                {
+                    try { return (string)this[this.tableestoque.codigo_anvisaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'codigo_anvisa' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.codigo_anvisaColumn] = value; }
+            }
+
+            public string codigo_beneficio
+            {
+                get
+                {
+                    try { return (string)this[this.tableestoque.codigo_beneficioColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'codigo_beneficio' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.codigo_beneficioColumn] = value; }
+            }
+
+            public double comprimento
+            {
+                get
+                {
+                    try { return (double)this[this.tableestoque.comprimentoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'comprimento' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.comprimentoColumn] = value; }
+            }
+
+            public string desc_anp
+            {
+                get
+                {
+                    try { return (string)this[this.tableestoque.desc_anpColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'desc_anp' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.desc_anpColumn] = value; }
+            }
+
+            public double diametro
+            {
+                get
+                {
+                    try { return (double)this[this.tableestoque.diametroColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'diametro' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.diametroColumn] = value; }
+            }
+
+            public string fci
+            {
+                get
+                {
+                    try { return (string)this[this.tableestoque.fciColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'fci' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.fciColumn] = value; }
+            }
+
+            public bool gtin
+            {
+                get
+                {
+                    try { return (bool)this[this.tableestoque.gtinColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'gtin' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.gtinColumn] = value; }
+            }
+
+            public int id_fornecedor
+            {
+                get
+                {
+                    try { return (int)this[this.tableestoque.id_fornecedorColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'id_fornecedor' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.id_fornecedorColumn] = value; }
+            }
+
+            public int id_lojavirtual
+            {
+                get
+                {
+                    try { return (int)this[this.tableestoque.id_lojavirtualColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'id_lojavirtual' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.id_lojavirtualColumn] = value; }
+            }
+
+            public string indescala
+            {
+                get
+                {
+                    try { return (string)this[this.tableestoque.indescalaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'indescala' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.indescalaColumn] = value; }
+            }
+
+            public double largura
+            {
+                get
+                {
+                    try { return (double)this[this.tableestoque.larguraColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'largura' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.larguraColumn] = value; }
+            }
+
+            public string maquinas
+            {
+                get
+                {
+                    try { return (string)this[this.tableestoque.maquinasColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'maquinas' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.maquinasColumn] = value; }
+            }
+
+            public int mobile
+            {
+                get
+                {
+                    try { return (int)this[this.tableestoque.mobileColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'mobile' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.mobileColumn] = value; }
+            }
+
+            public int modalidade_st
+            {
+                get
+                {
+                    try { return (int)this[this.tableestoque.modalidade_stColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'modalidade_st' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.modalidade_stColumn] = value; }
+            }
+
+            public string nbs
+            {
+                get
+                {
+                    try { return (string)this[this.tableestoque.nbsColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'nbs' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.nbsColumn] = value; }
+            }
+
+            public int origem_cst
+            {
+                get
+                {
+                    try { return (int)this[this.tableestoque.origem_cstColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'origem_cst' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.origem_cstColumn] = value; }
+            }
+
+            public double pauta
+            {
+                get
+                {
+                    try { return (double)this[this.tableestoque.pautaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'pauta' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.pautaColumn] = value; }
+            }
+
+            public double perc_gas_import
+            {
+                get
+                {
+                    try { return (double)this[this.tableestoque.perc_gas_importColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'perc_gas_import' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.perc_gas_importColumn] = value; }
+            }
+
+            public double perc_gas_nacional
+            {
+                get
+                {
+                    try { return (double)this[this.tableestoque.perc_gas_nacionalColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'perc_gas_nacional' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.perc_gas_nacionalColumn] = value; }
+            }
+
+            public double perc_gas_natural
+            {
+                get
+                {
+                    try { return (double)this[this.tableestoque.perc_gas_naturalColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'perc_gas_natural' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.perc_gas_naturalColumn] = value; }
+            }
+
+            public double perc_gas_petroleo
+            {
+                get
+                {
+                    try { return (double)this[this.tableestoque.perc_gas_petroleoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'perc_gas_petroleo' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.perc_gas_petroleoColumn] = value; }
+            }
+
+            public double peso_liquido
+            {
+                get
+                {
+                    try { return (double)this[this.tableestoque.peso_liquidoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'peso_liquido' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.peso_liquidoColumn] = value; }
+            }
+
+            public int propriedade_estoque
+            {
+                get
+                {
+                    try { return (int)this[this.tableestoque.propriedade_estoqueColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'propriedade_estoque' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.propriedade_estoqueColumn] = value; }
+            }
+
+            public double qtd_estocagem
+            {
+                get
+                {
+                    try { return (double)this[this.tableestoque.qtd_estocagemColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'qtd_estocagem' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.qtd_estocagemColumn] = value; }
+            }
+
+            public double val_part_comb
+            {
+                get
+                {
+                    try { return (double)this[this.tableestoque.val_part_combColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'val_part_comb' da tabela 'estoque' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableestoque.val_part_combColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "estoque_venda".</summary>
@@ -1903,7 +2893,7 @@ namespace dataset
             private global::System.Data.DataColumn columntabela;
             private global::System.Data.DataColumn columnunidade;
             private global::System.Data.DataColumn columnvalor;
-            private global::System.Data.DataColumn columnvalor_inicial;
+            private global::System.Data.DataColumn columnmarkup;
 
             public estoque_vendaDataTable()
             {
@@ -1925,7 +2915,7 @@ namespace dataset
             public global::System.Data.DataColumn tabelaColumn { get { return this.columntabela; } }
             public global::System.Data.DataColumn unidadeColumn { get { return this.columnunidade; } }
             public global::System.Data.DataColumn valorColumn { get { return this.columnvalor; } }
-            public global::System.Data.DataColumn valor_inicialColumn { get { return this.columnvalor_inicial; } }
+            public global::System.Data.DataColumn markupColumn { get { return this.columnmarkup; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -1957,7 +2947,7 @@ namespace dataset
                 this.columntabela = this.Columns["tabela"];
                 this.columnunidade = this.Columns["unidade"];
                 this.columnvalor = this.Columns["valor"];
-                this.columnvalor_inicial = this.Columns["valor_inicial"];
+                this.columnmarkup = this.Columns["markup"];
             }
 
             private void InitClass()
@@ -1986,8 +2976,8 @@ namespace dataset
                 this.Columns.Add(this.columnunidade);
                 this.columnvalor = new global::System.Data.DataColumn("valor", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnvalor);
-                this.columnvalor_inicial = new global::System.Data.DataColumn("valor_inicial", typeof(double), null, global::System.Data.MappingType.Element);
-                this.Columns.Add(this.columnvalor_inicial);
+                this.columnmarkup = new global::System.Data.DataColumn("markup", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmarkup);
             }
 
             protected override global::System.Type GetRowType() { return typeof(estoque_vendaRow); }
@@ -2164,17 +3154,17 @@ namespace dataset
                 set { this[this.tableestoque_venda.valorColumn] = value; }
             }
 
-            public double valor_inicial
+            public double markup
             {
                 get
                 {
-                    try { return (double)this[this.tableestoque_venda.valor_inicialColumn]; }
+                    try { return (double)this[this.tableestoque_venda.markupColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
-                        throw new global::System.Data.StrongTypingException("O valor da coluna 'valor_inicial' da tabela 'estoque_venda' é DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'markup' da tabela 'estoque_venda' é DBNull.", e);
                     }
                 }
-                set { this[this.tableestoque_venda.valor_inicialColumn] = value; }
+                set { this[this.tableestoque_venda.markupColumn] = value; }
             }
         }
 
@@ -2182,6 +3172,17 @@ namespace dataset
         public partial class logsDataTable : global::System.Data.TypedTableBase<logsRow>
         {
             private global::System.Data.DataColumn columnrecord_id;
+            private global::System.Data.DataColumn columncampo_principal;
+            private global::System.Data.DataColumn columncampos_alterados;
+            private global::System.Data.DataColumn columncomando;
+            private global::System.Data.DataColumn columndados_linha;
+            private global::System.Data.DataColumn columndata_hora;
+            private global::System.Data.DataColumn columnempresa_id;
+            private global::System.Data.DataColumn columnformulario;
+            private global::System.Data.DataColumn columnid_tabela;
+            private global::System.Data.DataColumn columnmaquina;
+            private global::System.Data.DataColumn columntabela;
+            private global::System.Data.DataColumn columnusuario;
 
             public logsDataTable()
             {
@@ -2192,6 +3193,17 @@ namespace dataset
             }
 
             public global::System.Data.DataColumn record_idColumn { get { return this.columnrecord_id; } }
+            public global::System.Data.DataColumn campo_principalColumn { get { return this.columncampo_principal; } }
+            public global::System.Data.DataColumn campos_alteradosColumn { get { return this.columncampos_alterados; } }
+            public global::System.Data.DataColumn comandoColumn { get { return this.columncomando; } }
+            public global::System.Data.DataColumn dados_linhaColumn { get { return this.columndados_linha; } }
+            public global::System.Data.DataColumn data_horaColumn { get { return this.columndata_hora; } }
+            public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
+            public global::System.Data.DataColumn formularioColumn { get { return this.columnformulario; } }
+            public global::System.Data.DataColumn id_tabelaColumn { get { return this.columnid_tabela; } }
+            public global::System.Data.DataColumn maquinaColumn { get { return this.columnmaquina; } }
+            public global::System.Data.DataColumn tabelaColumn { get { return this.columntabela; } }
+            public global::System.Data.DataColumn usuarioColumn { get { return this.columnusuario; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -2212,12 +3224,45 @@ namespace dataset
             internal void InitVars()
             {
                 this.columnrecord_id = this.Columns["record_id"];
+                this.columncampo_principal = this.Columns["campo_principal"];
+                this.columncampos_alterados = this.Columns["campos_alterados"];
+                this.columncomando = this.Columns["comando"];
+                this.columndados_linha = this.Columns["dados_linha"];
+                this.columndata_hora = this.Columns["data_hora"];
+                this.columnempresa_id = this.Columns["empresa_id"];
+                this.columnformulario = this.Columns["formulario"];
+                this.columnid_tabela = this.Columns["id_tabela"];
+                this.columnmaquina = this.Columns["maquina"];
+                this.columntabela = this.Columns["tabela"];
+                this.columnusuario = this.Columns["usuario"];
             }
 
             private void InitClass()
             {
                 this.columnrecord_id = new global::System.Data.DataColumn("record_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnrecord_id);
+                this.columncampo_principal = new global::System.Data.DataColumn("campo_principal", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncampo_principal);
+                this.columncampos_alterados = new global::System.Data.DataColumn("campos_alterados", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncampos_alterados);
+                this.columncomando = new global::System.Data.DataColumn("comando", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncomando);
+                this.columndados_linha = new global::System.Data.DataColumn("dados_linha", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndados_linha);
+                this.columndata_hora = new global::System.Data.DataColumn("data_hora", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndata_hora);
+                this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnempresa_id);
+                this.columnformulario = new global::System.Data.DataColumn("formulario", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnformulario);
+                this.columnid_tabela = new global::System.Data.DataColumn("id_tabela", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnid_tabela);
+                this.columnmaquina = new global::System.Data.DataColumn("maquina", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmaquina);
+                this.columntabela = new global::System.Data.DataColumn("tabela", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columntabela);
+                this.columnusuario = new global::System.Data.DataColumn("usuario", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnusuario);
             }
 
             protected override global::System.Type GetRowType() { return typeof(logsRow); }
@@ -2249,6 +3294,149 @@ namespace dataset
                     }
                 }
                 set { this[this.tablelogs.record_idColumn] = value; }
+            }
+
+            public string campo_principal
+            {
+                get
+                {
+                    try { return (string)this[this.tablelogs.campo_principalColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'campo_principal' da tabela 'logs' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablelogs.campo_principalColumn] = value; }
+            }
+
+            public string campos_alterados
+            {
+                get
+                {
+                    try { return (string)this[this.tablelogs.campos_alteradosColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'campos_alterados' da tabela 'logs' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablelogs.campos_alteradosColumn] = value; }
+            }
+
+            public string comando
+            {
+                get
+                {
+                    try { return (string)this[this.tablelogs.comandoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'comando' da tabela 'logs' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablelogs.comandoColumn] = value; }
+            }
+
+            public string dados_linha
+            {
+                get
+                {
+                    try { return (string)this[this.tablelogs.dados_linhaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'dados_linha' da tabela 'logs' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablelogs.dados_linhaColumn] = value; }
+            }
+
+            public global::System.DateTime data_hora
+            {
+                get
+                {
+                    try { return (global::System.DateTime)this[this.tablelogs.data_horaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'data_hora' da tabela 'logs' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablelogs.data_horaColumn] = value; }
+            }
+
+            public int empresa_id
+            {
+                get
+                {
+                    try { return (int)this[this.tablelogs.empresa_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'empresa_id' da tabela 'logs' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablelogs.empresa_idColumn] = value; }
+            }
+
+            public string formulario
+            {
+                get
+                {
+                    try { return (string)this[this.tablelogs.formularioColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'formulario' da tabela 'logs' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablelogs.formularioColumn] = value; }
+            }
+
+            public int id_tabela
+            {
+                get
+                {
+                    try { return (int)this[this.tablelogs.id_tabelaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'id_tabela' da tabela 'logs' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablelogs.id_tabelaColumn] = value; }
+            }
+
+            public string maquina
+            {
+                get
+                {
+                    try { return (string)this[this.tablelogs.maquinaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'maquina' da tabela 'logs' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablelogs.maquinaColumn] = value; }
+            }
+
+            public string tabela
+            {
+                get
+                {
+                    try { return (string)this[this.tablelogs.tabelaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'tabela' da tabela 'logs' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablelogs.tabelaColumn] = value; }
+            }
+
+            public string usuario
+            {
+                get
+                {
+                    try { return (string)this[this.tablelogs.usuarioColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'usuario' da tabela 'logs' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablelogs.usuarioColumn] = value; }
             }
         }
 
@@ -2457,6 +3645,7 @@ namespace dataset
         {
             private global::System.Data.DataColumn columnrecord_id;
             private global::System.Data.DataColumn columndescricao;
+            private global::System.Data.DataColumn columnsistema;
 
             public menu_mestreDataTable()
             {
@@ -2468,6 +3657,7 @@ namespace dataset
 
             public global::System.Data.DataColumn record_idColumn { get { return this.columnrecord_id; } }
             public global::System.Data.DataColumn descricaoColumn { get { return this.columndescricao; } }
+            public global::System.Data.DataColumn sistemaColumn { get { return this.columnsistema; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -2489,6 +3679,7 @@ namespace dataset
             {
                 this.columnrecord_id = this.Columns["record_id"];
                 this.columndescricao = this.Columns["descricao"];
+                this.columnsistema = this.Columns["sistema"];
             }
 
             private void InitClass()
@@ -2497,6 +3688,8 @@ namespace dataset
                 this.Columns.Add(this.columnrecord_id);
                 this.columndescricao = new global::System.Data.DataColumn("descricao", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columndescricao);
+                this.columnsistema = new global::System.Data.DataColumn("sistema", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnsistema);
             }
 
             protected override global::System.Type GetRowType() { return typeof(menu_mestreRow); }
@@ -2541,6 +3734,19 @@ namespace dataset
                     }
                 }
                 set { this[this.tablemenu_mestre.descricaoColumn] = value; }
+            }
+
+            public int sistema
+            {
+                get
+                {
+                    try { return (int)this[this.tablemenu_mestre.sistemaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'sistema' da tabela 'menu_mestre' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablemenu_mestre.sistemaColumn] = value; }
             }
         }
 
@@ -2640,6 +3846,9 @@ namespace dataset
             private global::System.Data.DataColumn columnuf_veiculo;
             private global::System.Data.DataColumn columnuso;
             private global::System.Data.DataColumn columnvendedor;
+            private global::System.Data.DataColumn columndata_notapaulista;
+            private global::System.Data.DataColumn columnresposta_situacao;
+            private global::System.Data.DataColumn columnserie_sat;
 
             public notaDataTable()
             {
@@ -2742,6 +3951,9 @@ namespace dataset
             public global::System.Data.DataColumn uf_veiculoColumn { get { return this.columnuf_veiculo; } }
             public global::System.Data.DataColumn usoColumn { get { return this.columnuso; } }
             public global::System.Data.DataColumn vendedorColumn { get { return this.columnvendedor; } }
+            public global::System.Data.DataColumn data_notapaulistaColumn { get { return this.columndata_notapaulista; } }
+            public global::System.Data.DataColumn resposta_situacaoColumn { get { return this.columnresposta_situacao; } }
+            public global::System.Data.DataColumn serie_satColumn { get { return this.columnserie_sat; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -2854,6 +4066,9 @@ namespace dataset
                 this.columnuf_veiculo = this.Columns["uf_veiculo"];
                 this.columnuso = this.Columns["uso"];
                 this.columnvendedor = this.Columns["vendedor"];
+                this.columndata_notapaulista = this.Columns["data_notapaulista"];
+                this.columnresposta_situacao = this.Columns["resposta_situacao"];
+                this.columnserie_sat = this.Columns["serie_sat"];
             }
 
             private void InitClass()
@@ -3044,6 +4259,12 @@ namespace dataset
                 this.Columns.Add(this.columnuso);
                 this.columnvendedor = new global::System.Data.DataColumn("vendedor", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnvendedor);
+                this.columndata_notapaulista = new global::System.Data.DataColumn("data_notapaulista", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndata_notapaulista);
+                this.columnresposta_situacao = new global::System.Data.DataColumn("resposta_situacao", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnresposta_situacao);
+                this.columnserie_sat = new global::System.Data.DataColumn("serie_sat", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnserie_sat);
             }
 
             protected override global::System.Type GetRowType() { return typeof(notaRow); }
@@ -4272,6 +5493,45 @@ namespace dataset
                 }
                 set { this[this.tablenota.vendedorColumn] = value; }
             }
+
+            public global::System.DateTime data_notapaulista
+            {
+                get
+                {
+                    try { return (global::System.DateTime)this[this.tablenota.data_notapaulistaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'data_notapaulista' da tabela 'nota' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota.data_notapaulistaColumn] = value; }
+            }
+
+            public string resposta_situacao
+            {
+                get
+                {
+                    try { return (string)this[this.tablenota.resposta_situacaoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'resposta_situacao' da tabela 'nota' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota.resposta_situacaoColumn] = value; }
+            }
+
+            public int serie_sat
+            {
+                get
+                {
+                    try { return (int)this[this.tablenota.serie_satColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'serie_sat' da tabela 'nota' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota.serie_satColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "nota_calculos".</summary>
@@ -4279,6 +5539,13 @@ namespace dataset
         {
             private global::System.Data.DataColumn columnrecord_id;
             private global::System.Data.DataColumn columntipo_nota;
+            private global::System.Data.DataColumn columnativo;
+            private global::System.Data.DataColumn columndescricao;
+            private global::System.Data.DataColumn columnempresa_id;
+            private global::System.Data.DataColumn columnnome_calculo;
+            private global::System.Data.DataColumn columnnumero;
+            private global::System.Data.DataColumn columnpercentual;
+            private global::System.Data.DataColumn columnselecionado;
 
             public nota_calculosDataTable()
             {
@@ -4290,6 +5557,13 @@ namespace dataset
 
             public global::System.Data.DataColumn record_idColumn { get { return this.columnrecord_id; } }
             public global::System.Data.DataColumn tipo_notaColumn { get { return this.columntipo_nota; } }
+            public global::System.Data.DataColumn ativoColumn { get { return this.columnativo; } }
+            public global::System.Data.DataColumn descricaoColumn { get { return this.columndescricao; } }
+            public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
+            public global::System.Data.DataColumn nome_calculoColumn { get { return this.columnnome_calculo; } }
+            public global::System.Data.DataColumn numeroColumn { get { return this.columnnumero; } }
+            public global::System.Data.DataColumn percentualColumn { get { return this.columnpercentual; } }
+            public global::System.Data.DataColumn selecionadoColumn { get { return this.columnselecionado; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -4311,6 +5585,13 @@ namespace dataset
             {
                 this.columnrecord_id = this.Columns["record_id"];
                 this.columntipo_nota = this.Columns["tipo_nota"];
+                this.columnativo = this.Columns["ativo"];
+                this.columndescricao = this.Columns["descricao"];
+                this.columnempresa_id = this.Columns["empresa_id"];
+                this.columnnome_calculo = this.Columns["nome_calculo"];
+                this.columnnumero = this.Columns["numero"];
+                this.columnpercentual = this.Columns["percentual"];
+                this.columnselecionado = this.Columns["selecionado"];
             }
 
             private void InitClass()
@@ -4319,6 +5600,20 @@ namespace dataset
                 this.Columns.Add(this.columnrecord_id);
                 this.columntipo_nota = new global::System.Data.DataColumn("tipo_nota", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo_nota);
+                this.columnativo = new global::System.Data.DataColumn("ativo", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnativo);
+                this.columndescricao = new global::System.Data.DataColumn("descricao", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndescricao);
+                this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnempresa_id);
+                this.columnnome_calculo = new global::System.Data.DataColumn("nome_calculo", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnome_calculo);
+                this.columnnumero = new global::System.Data.DataColumn("numero", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnumero);
+                this.columnpercentual = new global::System.Data.DataColumn("percentual", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnpercentual);
+                this.columnselecionado = new global::System.Data.DataColumn("selecionado", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnselecionado);
             }
 
             protected override global::System.Type GetRowType() { return typeof(nota_calculosRow); }
@@ -4363,6 +5658,97 @@ namespace dataset
                     }
                 }
                 set { this[this.tablenota_calculos.tipo_notaColumn] = value; }
+            }
+
+            public bool ativo
+            {
+                get
+                {
+                    try { return (bool)this[this.tablenota_calculos.ativoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'ativo' da tabela 'nota_calculos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_calculos.ativoColumn] = value; }
+            }
+
+            public string descricao
+            {
+                get
+                {
+                    try { return (string)this[this.tablenota_calculos.descricaoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'descricao' da tabela 'nota_calculos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_calculos.descricaoColumn] = value; }
+            }
+
+            public int empresa_id
+            {
+                get
+                {
+                    try { return (int)this[this.tablenota_calculos.empresa_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'empresa_id' da tabela 'nota_calculos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_calculos.empresa_idColumn] = value; }
+            }
+
+            public string nome_calculo
+            {
+                get
+                {
+                    try { return (string)this[this.tablenota_calculos.nome_calculoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'nome_calculo' da tabela 'nota_calculos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_calculos.nome_calculoColumn] = value; }
+            }
+
+            public int numero
+            {
+                get
+                {
+                    try { return (int)this[this.tablenota_calculos.numeroColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'numero' da tabela 'nota_calculos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_calculos.numeroColumn] = value; }
+            }
+
+            public double percentual
+            {
+                get
+                {
+                    try { return (double)this[this.tablenota_calculos.percentualColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'percentual' da tabela 'nota_calculos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_calculos.percentualColumn] = value; }
+            }
+
+            public bool selecionado
+            {
+                get
+                {
+                    try { return (bool)this[this.tablenota_calculos.selecionadoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'selecionado' da tabela 'nota_calculos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_calculos.selecionadoColumn] = value; }
             }
         }
 
@@ -4426,6 +5812,7 @@ namespace dataset
             private global::System.Data.DataColumn columnpedido;
             private global::System.Data.DataColumn columnpis;
             private global::System.Data.DataColumn columnproduto;
+            private global::System.Data.DataColumn columnqtd_entrada_estoque;
             private global::System.Data.DataColumn columnquantidade;
             private global::System.Data.DataColumn columnr_b_icms_per;
             private global::System.Data.DataColumn columnr_b_icms_s_per;
@@ -4446,6 +5833,10 @@ namespace dataset
             private global::System.Data.DataColumn columnv_ipi;
             private global::System.Data.DataColumn columnvalor_icms_st;
             private global::System.Data.DataColumn columnvalor_ipi;
+            private global::System.Data.DataColumn columndados_issqn;
+            private global::System.Data.DataColumn columnqtd_estocagem;
+            private global::System.Data.DataColumn columnsaldo;
+            private global::System.Data.DataColumn columnserie;
 
             public nota_itemDataTable()
             {
@@ -4512,6 +5903,7 @@ namespace dataset
             public global::System.Data.DataColumn pedidoColumn { get { return this.columnpedido; } }
             public global::System.Data.DataColumn pisColumn { get { return this.columnpis; } }
             public global::System.Data.DataColumn produtoColumn { get { return this.columnproduto; } }
+            public global::System.Data.DataColumn qtd_entrada_estoqueColumn { get { return this.columnqtd_entrada_estoque; } }
             public global::System.Data.DataColumn quantidadeColumn { get { return this.columnquantidade; } }
             public global::System.Data.DataColumn r_b_icms_perColumn { get { return this.columnr_b_icms_per; } }
             public global::System.Data.DataColumn r_b_icms_s_perColumn { get { return this.columnr_b_icms_s_per; } }
@@ -4532,6 +5924,10 @@ namespace dataset
             public global::System.Data.DataColumn v_ipiColumn { get { return this.columnv_ipi; } }
             public global::System.Data.DataColumn valor_icms_stColumn { get { return this.columnvalor_icms_st; } }
             public global::System.Data.DataColumn valor_ipiColumn { get { return this.columnvalor_ipi; } }
+            public global::System.Data.DataColumn dados_issqnColumn { get { return this.columndados_issqn; } }
+            public global::System.Data.DataColumn qtd_estocagemColumn { get { return this.columnqtd_estocagem; } }
+            public global::System.Data.DataColumn saldoColumn { get { return this.columnsaldo; } }
+            public global::System.Data.DataColumn serieColumn { get { return this.columnserie; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -4608,6 +6004,7 @@ namespace dataset
                 this.columnpedido = this.Columns["pedido"];
                 this.columnpis = this.Columns["pis"];
                 this.columnproduto = this.Columns["produto"];
+                this.columnqtd_entrada_estoque = this.Columns["qtd_entrada_estoque"];
                 this.columnquantidade = this.Columns["quantidade"];
                 this.columnr_b_icms_per = this.Columns["r_b_icms_per"];
                 this.columnr_b_icms_s_per = this.Columns["r_b_icms_s_per"];
@@ -4628,6 +6025,10 @@ namespace dataset
                 this.columnv_ipi = this.Columns["v_ipi"];
                 this.columnvalor_icms_st = this.Columns["valor_icms_st"];
                 this.columnvalor_ipi = this.Columns["valor_ipi"];
+                this.columndados_issqn = this.Columns["dados_issqn"];
+                this.columnqtd_estocagem = this.Columns["qtd_estocagem"];
+                this.columnsaldo = this.Columns["saldo"];
+                this.columnserie = this.Columns["serie"];
             }
 
             private void InitClass()
@@ -4746,6 +6147,8 @@ namespace dataset
                 this.Columns.Add(this.columnpis);
                 this.columnproduto = new global::System.Data.DataColumn("produto", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnproduto);
+                this.columnqtd_entrada_estoque = new global::System.Data.DataColumn("qtd_entrada_estoque", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnqtd_entrada_estoque);
                 this.columnquantidade = new global::System.Data.DataColumn("quantidade", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnquantidade);
                 this.columnr_b_icms_per = new global::System.Data.DataColumn("r_b_icms_per", typeof(double), null, global::System.Data.MappingType.Element);
@@ -4786,6 +6189,14 @@ namespace dataset
                 this.Columns.Add(this.columnvalor_icms_st);
                 this.columnvalor_ipi = new global::System.Data.DataColumn("valor_ipi", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnvalor_ipi);
+                this.columndados_issqn = new global::System.Data.DataColumn("dados_issqn", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndados_issqn);
+                this.columnqtd_estocagem = new global::System.Data.DataColumn("qtd_estocagem", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnqtd_estocagem);
+                this.columnsaldo = new global::System.Data.DataColumn("saldo", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnsaldo);
+                this.columnserie = new global::System.Data.DataColumn("serie", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnserie);
             }
 
             protected override global::System.Type GetRowType() { return typeof(nota_itemRow); }
@@ -5547,6 +6958,19 @@ namespace dataset
                 set { this[this.tablenota_item.produtoColumn] = value; }
             }
 
+            public double qtd_entrada_estoque
+            {
+                get
+                {
+                    try { return (double)this[this.tablenota_item.qtd_entrada_estoqueColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'qtd_entrada_estoque' da tabela 'nota_item' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_item.qtd_entrada_estoqueColumn] = value; }
+            }
+
             public double quantidade
             {
                 get
@@ -5806,6 +7230,58 @@ namespace dataset
                 }
                 set { this[this.tablenota_item.valor_ipiColumn] = value; }
             }
+
+            public string dados_issqn
+            {
+                get
+                {
+                    try { return (string)this[this.tablenota_item.dados_issqnColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'dados_issqn' da tabela 'nota_item' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_item.dados_issqnColumn] = value; }
+            }
+
+            public double qtd_estocagem
+            {
+                get
+                {
+                    try { return (double)this[this.tablenota_item.qtd_estocagemColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'qtd_estocagem' da tabela 'nota_item' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_item.qtd_estocagemColumn] = value; }
+            }
+
+            public double saldo
+            {
+                get
+                {
+                    try { return (double)this[this.tablenota_item.saldoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'saldo' da tabela 'nota_item' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_item.saldoColumn] = value; }
+            }
+
+            public string serie
+            {
+                get
+                {
+                    try { return (string)this[this.tablenota_item.serieColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'serie' da tabela 'nota_item' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_item.serieColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "nota_pedido".</summary>
@@ -6054,6 +7530,10 @@ namespace dataset
             private global::System.Data.DataColumn columnmascara;
             private global::System.Data.DataColumn columnnumero;
             private global::System.Data.DataColumn columntamanho;
+            private global::System.Data.DataColumn columncampo;
+            private global::System.Data.DataColumn columnempresa_id;
+            private global::System.Data.DataColumn columnlayout;
+            private global::System.Data.DataColumn columnmodelo;
 
             public nota_posicaoDataTable()
             {
@@ -6070,6 +7550,10 @@ namespace dataset
             public global::System.Data.DataColumn mascaraColumn { get { return this.columnmascara; } }
             public global::System.Data.DataColumn numeroColumn { get { return this.columnnumero; } }
             public global::System.Data.DataColumn tamanhoColumn { get { return this.columntamanho; } }
+            public global::System.Data.DataColumn campoColumn { get { return this.columncampo; } }
+            public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
+            public global::System.Data.DataColumn layoutColumn { get { return this.columnlayout; } }
+            public global::System.Data.DataColumn modeloColumn { get { return this.columnmodelo; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -6096,6 +7580,10 @@ namespace dataset
                 this.columnmascara = this.Columns["mascara"];
                 this.columnnumero = this.Columns["numero"];
                 this.columntamanho = this.Columns["tamanho"];
+                this.columncampo = this.Columns["campo"];
+                this.columnempresa_id = this.Columns["empresa_id"];
+                this.columnlayout = this.Columns["layout"];
+                this.columnmodelo = this.Columns["modelo"];
             }
 
             private void InitClass()
@@ -6114,6 +7602,14 @@ namespace dataset
                 this.Columns.Add(this.columnnumero);
                 this.columntamanho = new global::System.Data.DataColumn("tamanho", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntamanho);
+                this.columncampo = new global::System.Data.DataColumn("campo", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncampo);
+                this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnempresa_id);
+                this.columnlayout = new global::System.Data.DataColumn("layout", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlayout);
+                this.columnmodelo = new global::System.Data.DataColumn("modelo", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmodelo);
             }
 
             protected override global::System.Type GetRowType() { return typeof(nota_posicaoRow); }
@@ -6224,6 +7720,58 @@ namespace dataset
                 }
                 set { this[this.tablenota_posicao.tamanhoColumn] = value; }
             }
+
+            public string campo
+            {
+                get
+                {
+                    try { return (string)this[this.tablenota_posicao.campoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'campo' da tabela 'nota_posicao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_posicao.campoColumn] = value; }
+            }
+
+            public int empresa_id
+            {
+                get
+                {
+                    try { return (int)this[this.tablenota_posicao.empresa_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'empresa_id' da tabela 'nota_posicao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_posicao.empresa_idColumn] = value; }
+            }
+
+            public string layout
+            {
+                get
+                {
+                    try { return (string)this[this.tablenota_posicao.layoutColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'layout' da tabela 'nota_posicao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_posicao.layoutColumn] = value; }
+            }
+
+            public int modelo
+            {
+                get
+                {
+                    try { return (int)this[this.tablenota_posicao.modeloColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'modelo' da tabela 'nota_posicao' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_posicao.modeloColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "nota_setup".</summary>
@@ -6237,6 +7785,7 @@ namespace dataset
             private global::System.Data.DataColumn columnlinhas;
             private global::System.Data.DataColumn columnmodelo;
             private global::System.Data.DataColumn columnobservacao;
+            private global::System.Data.DataColumn columnempresa_id;
 
             public nota_setupDataTable()
             {
@@ -6254,6 +7803,7 @@ namespace dataset
             public global::System.Data.DataColumn linhasColumn { get { return this.columnlinhas; } }
             public global::System.Data.DataColumn modeloColumn { get { return this.columnmodelo; } }
             public global::System.Data.DataColumn observacaoColumn { get { return this.columnobservacao; } }
+            public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -6281,6 +7831,7 @@ namespace dataset
                 this.columnlinhas = this.Columns["linhas"];
                 this.columnmodelo = this.Columns["modelo"];
                 this.columnobservacao = this.Columns["observacao"];
+                this.columnempresa_id = this.Columns["empresa_id"];
             }
 
             private void InitClass()
@@ -6301,6 +7852,8 @@ namespace dataset
                 this.Columns.Add(this.columnmodelo);
                 this.columnobservacao = new global::System.Data.DataColumn("observacao", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnobservacao);
+                this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnempresa_id);
             }
 
             protected override global::System.Type GetRowType() { return typeof(nota_setupRow); }
@@ -6423,6 +7976,19 @@ namespace dataset
                     }
                 }
                 set { this[this.tablenota_setup.observacaoColumn] = value; }
+            }
+
+            public int empresa_id
+            {
+                get
+                {
+                    try { return (int)this[this.tablenota_setup.empresa_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'empresa_id' da tabela 'nota_setup' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_setup.empresa_idColumn] = value; }
             }
         }
 

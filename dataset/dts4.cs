@@ -192,6 +192,11 @@ namespace dataset
             private global::System.Data.DataColumn columnuso;
             private global::System.Data.DataColumn columnvenda_dia;
             private global::System.Data.DataColumn columnvendedor;
+            private global::System.Data.DataColumn columnnome_maquina_uso;
+            private global::System.Data.DataColumn columnnumero_mesa;
+            private global::System.Data.DataColumn columnobservacao;
+            private global::System.Data.DataColumn columnordem_producao;
+            private global::System.Data.DataColumn columnvalor_troco;
 
             public pedidoDataTable()
             {
@@ -256,6 +261,11 @@ namespace dataset
             public global::System.Data.DataColumn usoColumn { get { return this.columnuso; } }
             public global::System.Data.DataColumn venda_diaColumn { get { return this.columnvenda_dia; } }
             public global::System.Data.DataColumn vendedorColumn { get { return this.columnvendedor; } }
+            public global::System.Data.DataColumn nome_maquina_usoColumn { get { return this.columnnome_maquina_uso; } }
+            public global::System.Data.DataColumn numero_mesaColumn { get { return this.columnnumero_mesa; } }
+            public global::System.Data.DataColumn observacaoColumn { get { return this.columnobservacao; } }
+            public global::System.Data.DataColumn ordem_producaoColumn { get { return this.columnordem_producao; } }
+            public global::System.Data.DataColumn valor_trocoColumn { get { return this.columnvalor_troco; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -330,6 +340,11 @@ namespace dataset
                 this.columnuso = this.Columns["uso"];
                 this.columnvenda_dia = this.Columns["venda_dia"];
                 this.columnvendedor = this.Columns["vendedor"];
+                this.columnnome_maquina_uso = this.Columns["nome_maquina_uso"];
+                this.columnnumero_mesa = this.Columns["numero_mesa"];
+                this.columnobservacao = this.Columns["observacao"];
+                this.columnordem_producao = this.Columns["ordem_producao"];
+                this.columnvalor_troco = this.Columns["valor_troco"];
             }
 
             private void InitClass()
@@ -444,6 +459,16 @@ namespace dataset
                 this.Columns.Add(this.columnvenda_dia);
                 this.columnvendedor = new global::System.Data.DataColumn("vendedor", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnvendedor);
+                this.columnnome_maquina_uso = new global::System.Data.DataColumn("nome_maquina_uso", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnome_maquina_uso);
+                this.columnnumero_mesa = new global::System.Data.DataColumn("numero_mesa", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnumero_mesa);
+                this.columnobservacao = new global::System.Data.DataColumn("observacao", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnobservacao);
+                this.columnordem_producao = new global::System.Data.DataColumn("ordem_producao", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnordem_producao);
+                this.columnvalor_troco = new global::System.Data.DataColumn("valor_troco", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnvalor_troco);
             }
 
             protected override global::System.Type GetRowType() { return typeof(pedidoRow); }
@@ -1178,6 +1203,71 @@ namespace dataset
                 }
                 set { this[this.tablepedido.vendedorColumn] = value; }
             }
+
+            public string nome_maquina_uso
+            {
+                get
+                {
+                    try { return (string)this[this.tablepedido.nome_maquina_usoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'nome_maquina_uso' da tabela 'pedido' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablepedido.nome_maquina_usoColumn] = value; }
+            }
+
+            public string numero_mesa
+            {
+                get
+                {
+                    try { return (string)this[this.tablepedido.numero_mesaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'numero_mesa' da tabela 'pedido' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablepedido.numero_mesaColumn] = value; }
+            }
+
+            public string observacao
+            {
+                get
+                {
+                    try { return (string)this[this.tablepedido.observacaoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'observacao' da tabela 'pedido' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablepedido.observacaoColumn] = value; }
+            }
+
+            public int ordem_producao
+            {
+                get
+                {
+                    try { return (int)this[this.tablepedido.ordem_producaoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'ordem_producao' da tabela 'pedido' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablepedido.ordem_producaoColumn] = value; }
+            }
+
+            public double valor_troco
+            {
+                get
+                {
+                    try { return (double)this[this.tablepedido.valor_trocoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'valor_troco' da tabela 'pedido' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablepedido.valor_trocoColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "pedido_item".</summary>
@@ -1239,6 +1329,9 @@ namespace dataset
             private global::System.Data.DataColumn columnuso;
             private global::System.Data.DataColumn columnvalor;
             private global::System.Data.DataColumn columnvencimento;
+            private global::System.Data.DataColumn columnfaturar_nfe;
+            private global::System.Data.DataColumn columntempo_produto;
+            private global::System.Data.DataColumn columntrigger;
 
             public pedido_itemDataTable()
             {
@@ -1304,6 +1397,9 @@ namespace dataset
             public global::System.Data.DataColumn usoColumn { get { return this.columnuso; } }
             public global::System.Data.DataColumn valorColumn { get { return this.columnvalor; } }
             public global::System.Data.DataColumn vencimentoColumn { get { return this.columnvencimento; } }
+            public global::System.Data.DataColumn faturar_nfeColumn { get { return this.columnfaturar_nfe; } }
+            public global::System.Data.DataColumn tempo_produtoColumn { get { return this.columntempo_produto; } }
+            public global::System.Data.DataColumn triggerColumn { get { return this.columntrigger; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -1379,6 +1475,9 @@ namespace dataset
                 this.columnuso = this.Columns["uso"];
                 this.columnvalor = this.Columns["valor"];
                 this.columnvencimento = this.Columns["vencimento"];
+                this.columnfaturar_nfe = this.Columns["faturar_nfe"];
+                this.columntempo_produto = this.Columns["tempo_produto"];
+                this.columntrigger = this.Columns["trigger"];
             }
 
             private void InitClass()
@@ -1495,6 +1594,12 @@ namespace dataset
                 this.Columns.Add(this.columnvalor);
                 this.columnvencimento = new global::System.Data.DataColumn("vencimento", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnvencimento);
+                this.columnfaturar_nfe = new global::System.Data.DataColumn("faturar_nfe", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnfaturar_nfe);
+                this.columntempo_produto = new global::System.Data.DataColumn("tempo_produto", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columntempo_produto);
+                this.columntrigger = new global::System.Data.DataColumn("trigger", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columntrigger);
             }
 
             protected override global::System.Type GetRowType() { return typeof(pedido_itemRow); }
@@ -2242,12 +2347,52 @@ namespace dataset
                 }
                 set { this[this.tablepedido_item.vencimentoColumn] = value; }
             }
+
+            public bool faturar_nfe
+            {
+                get
+                {
+                    try { return (bool)this[this.tablepedido_item.faturar_nfeColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'faturar_nfe' da tabela 'pedido_item' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablepedido_item.faturar_nfeColumn] = value; }
+            }
+
+            public string tempo_produto
+            {
+                get
+                {
+                    try { return (string)this[this.tablepedido_item.tempo_produtoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'tempo_produto' da tabela 'pedido_item' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablepedido_item.tempo_produtoColumn] = value; }
+            }
+
+            public bool trigger
+            {
+                get
+                {
+                    try { return (bool)this[this.tablepedido_item.triggerColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'trigger' da tabela 'pedido_item' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablepedido_item.triggerColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "pedido_item_entrega".</summary>
         public partial class pedido_item_entregaDataTable : global::System.Data.TypedTableBase<pedido_item_entregaRow>
         {
             private global::System.Data.DataColumn columnrecord_id;
+            private global::System.Data.DataColumn columnempresa_id;
 
             public pedido_item_entregaDataTable()
             {
@@ -2258,6 +2403,7 @@ namespace dataset
             }
 
             public global::System.Data.DataColumn record_idColumn { get { return this.columnrecord_id; } }
+            public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -2278,12 +2424,15 @@ namespace dataset
             internal void InitVars()
             {
                 this.columnrecord_id = this.Columns["record_id"];
+                this.columnempresa_id = this.Columns["empresa_id"];
             }
 
             private void InitClass()
             {
                 this.columnrecord_id = new global::System.Data.DataColumn("record_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnrecord_id);
+                this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnempresa_id);
             }
 
             protected override global::System.Type GetRowType() { return typeof(pedido_item_entregaRow); }
@@ -2316,6 +2465,19 @@ namespace dataset
                 }
                 set { this[this.tablepedido_item_entrega.record_idColumn] = value; }
             }
+
+            public int empresa_id
+            {
+                get
+                {
+                    try { return (int)this[this.tablepedido_item_entrega.empresa_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'empresa_id' da tabela 'pedido_item_entrega' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablepedido_item_entrega.empresa_idColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "plano".</summary>
@@ -2327,7 +2489,6 @@ namespace dataset
             private global::System.Data.DataColumn columnfilho;
             private global::System.Data.DataColumn columngrupo;
             private global::System.Data.DataColumn columnsequencia;
-            private global::System.Data.DataColumn columnsitentico;
 
             public planoDataTable()
             {
@@ -2343,7 +2504,6 @@ namespace dataset
             public global::System.Data.DataColumn filhoColumn { get { return this.columnfilho; } }
             public global::System.Data.DataColumn grupoColumn { get { return this.columngrupo; } }
             public global::System.Data.DataColumn sequenciaColumn { get { return this.columnsequencia; } }
-            public global::System.Data.DataColumn sitenticoColumn { get { return this.columnsitentico; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -2369,7 +2529,6 @@ namespace dataset
                 this.columnfilho = this.Columns["filho"];
                 this.columngrupo = this.Columns["grupo"];
                 this.columnsequencia = this.Columns["sequencia"];
-                this.columnsitentico = this.Columns["sitentico"];
             }
 
             private void InitClass()
@@ -2386,8 +2545,6 @@ namespace dataset
                 this.Columns.Add(this.columngrupo);
                 this.columnsequencia = new global::System.Data.DataColumn("sequencia", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnsequencia);
-                this.columnsitentico = new global::System.Data.DataColumn("sitentico", typeof(string), null, global::System.Data.MappingType.Element);
-                this.Columns.Add(this.columnsitentico);
             }
 
             protected override global::System.Type GetRowType() { return typeof(planoRow); }
@@ -2484,19 +2641,6 @@ namespace dataset
                     }
                 }
                 set { this[this.tableplano.sequenciaColumn] = value; }
-            }
-
-            public string sitentico
-            {
-                get
-                {
-                    try { return (string)this[this.tableplano.sitenticoColumn]; }
-                    catch (global::System.InvalidCastException e)
-                    {
-                        throw new global::System.Data.StrongTypingException("O valor da coluna 'sitentico' da tabela 'plano' é DBNull.", e);
-                    }
-                }
-                set { this[this.tableplano.sitenticoColumn] = value; }
             }
         }
 
@@ -3035,12 +3179,15 @@ namespace dataset
             private global::System.Data.DataColumn columncodigo;
             private global::System.Data.DataColumn columncomponente;
             private global::System.Data.DataColumn columncusto;
+            private global::System.Data.DataColumn columncusto_unitario;
             private global::System.Data.DataColumn columnempresa_id;
             private global::System.Data.DataColumn columnnome;
             private global::System.Data.DataColumn columnobservacao;
+            private global::System.Data.DataColumn columnproduto;
             private global::System.Data.DataColumn columnquantidade;
             private global::System.Data.DataColumn columntipo;
             private global::System.Data.DataColumn columntipo_produto;
+            private global::System.Data.DataColumn columntotal;
             private global::System.Data.DataColumn columnunidade;
 
             public produtos_receitaDataTable()
@@ -3055,12 +3202,15 @@ namespace dataset
             public global::System.Data.DataColumn codigoColumn { get { return this.columncodigo; } }
             public global::System.Data.DataColumn componenteColumn { get { return this.columncomponente; } }
             public global::System.Data.DataColumn custoColumn { get { return this.columncusto; } }
+            public global::System.Data.DataColumn custo_unitarioColumn { get { return this.columncusto_unitario; } }
             public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
             public global::System.Data.DataColumn nomeColumn { get { return this.columnnome; } }
             public global::System.Data.DataColumn observacaoColumn { get { return this.columnobservacao; } }
+            public global::System.Data.DataColumn produtoColumn { get { return this.columnproduto; } }
             public global::System.Data.DataColumn quantidadeColumn { get { return this.columnquantidade; } }
             public global::System.Data.DataColumn tipoColumn { get { return this.columntipo; } }
             public global::System.Data.DataColumn tipo_produtoColumn { get { return this.columntipo_produto; } }
+            public global::System.Data.DataColumn totalColumn { get { return this.columntotal; } }
             public global::System.Data.DataColumn unidadeColumn { get { return this.columnunidade; } }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -3085,12 +3235,15 @@ namespace dataset
                 this.columncodigo = this.Columns["codigo"];
                 this.columncomponente = this.Columns["componente"];
                 this.columncusto = this.Columns["custo"];
+                this.columncusto_unitario = this.Columns["custo_unitario"];
                 this.columnempresa_id = this.Columns["empresa_id"];
                 this.columnnome = this.Columns["nome"];
                 this.columnobservacao = this.Columns["observacao"];
+                this.columnproduto = this.Columns["produto"];
                 this.columnquantidade = this.Columns["quantidade"];
                 this.columntipo = this.Columns["tipo"];
                 this.columntipo_produto = this.Columns["tipo_produto"];
+                this.columntotal = this.Columns["total"];
                 this.columnunidade = this.Columns["unidade"];
             }
 
@@ -3104,19 +3257,25 @@ namespace dataset
                 this.Columns.Add(this.columncomponente);
                 this.columncusto = new global::System.Data.DataColumn("custo", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncusto);
+                this.columncusto_unitario = new global::System.Data.DataColumn("custo_unitario", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncusto_unitario);
                 this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnempresa_id);
                 this.columnnome = new global::System.Data.DataColumn("nome", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnnome);
                 this.columnobservacao = new global::System.Data.DataColumn("observacao", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnobservacao);
+                this.columnproduto = new global::System.Data.DataColumn("produto", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnproduto);
                 this.columnquantidade = new global::System.Data.DataColumn("quantidade", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnquantidade);
                 this.columntipo = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo);
                 this.columntipo_produto = new global::System.Data.DataColumn("tipo_produto", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo_produto);
-                this.columnunidade = new global::System.Data.DataColumn("unidade", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columntotal = new global::System.Data.DataColumn("total", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columntotal);
+                this.columnunidade = new global::System.Data.DataColumn("unidade", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnunidade);
             }
 
@@ -3190,6 +3349,19 @@ namespace dataset
                 set { this[this.tableprodutos_receita.custoColumn] = value; }
             }
 
+            public double custo_unitario
+            {
+                get
+                {
+                    try { return (double)this[this.tableprodutos_receita.custo_unitarioColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'custo_unitario' da tabela 'produtos_receita' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableprodutos_receita.custo_unitarioColumn] = value; }
+            }
+
             public int empresa_id
             {
                 get
@@ -3227,6 +3399,19 @@ namespace dataset
                     }
                 }
                 set { this[this.tableprodutos_receita.observacaoColumn] = value; }
+            }
+
+            public string produto
+            {
+                get
+                {
+                    try { return (string)this[this.tableprodutos_receita.produtoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'produto' da tabela 'produtos_receita' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableprodutos_receita.produtoColumn] = value; }
             }
 
             public double quantidade
@@ -3268,11 +3453,24 @@ namespace dataset
                 set { this[this.tableprodutos_receita.tipo_produtoColumn] = value; }
             }
 
-            public string unidade
+            public double total
             {
                 get
                 {
-                    try { return (string)this[this.tableprodutos_receita.unidadeColumn]; }
+                    try { return (double)this[this.tableprodutos_receita.totalColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'total' da tabela 'produtos_receita' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableprodutos_receita.totalColumn] = value; }
+            }
+
+            public int unidade
+            {
+                get
+                {
+                    try { return (int)this[this.tableprodutos_receita.unidadeColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'unidade' da tabela 'produtos_receita' é DBNull.", e);
@@ -3290,6 +3488,21 @@ namespace dataset
             private global::System.Data.DataColumn columnnosso_numero;
             private global::System.Data.DataColumn columnsaldo;
             private global::System.Data.DataColumn columntitulo;
+            private global::System.Data.DataColumn columnag_codcedente;
+            private global::System.Data.DataColumn columnagencia;
+            private global::System.Data.DataColumn columnbanco;
+            private global::System.Data.DataColumn columncarteira;
+            private global::System.Data.DataColumn columncliente_id;
+            private global::System.Data.DataColumn columncodigo_barra;
+            private global::System.Data.DataColumn columnconta;
+            private global::System.Data.DataColumn columndata;
+            private global::System.Data.DataColumn columnempresa_id;
+            private global::System.Data.DataColumn columnlinha_digitavel;
+            private global::System.Data.DataColumn columnmodelo;
+            private global::System.Data.DataColumn columnocorrencia;
+            private global::System.Data.DataColumn columnpendente;
+            private global::System.Data.DataColumn columnremessa;
+            private global::System.Data.DataColumn columntipo;
 
             public sispagDataTable()
             {
@@ -3304,6 +3517,21 @@ namespace dataset
             public global::System.Data.DataColumn nosso_numeroColumn { get { return this.columnnosso_numero; } }
             public global::System.Data.DataColumn saldoColumn { get { return this.columnsaldo; } }
             public global::System.Data.DataColumn tituloColumn { get { return this.columntitulo; } }
+            public global::System.Data.DataColumn ag_codcedenteColumn { get { return this.columnag_codcedente; } }
+            public global::System.Data.DataColumn agenciaColumn { get { return this.columnagencia; } }
+            public global::System.Data.DataColumn bancoColumn { get { return this.columnbanco; } }
+            public global::System.Data.DataColumn carteiraColumn { get { return this.columncarteira; } }
+            public global::System.Data.DataColumn cliente_idColumn { get { return this.columncliente_id; } }
+            public global::System.Data.DataColumn codigo_barraColumn { get { return this.columncodigo_barra; } }
+            public global::System.Data.DataColumn contaColumn { get { return this.columnconta; } }
+            public global::System.Data.DataColumn dataColumn { get { return this.columndata; } }
+            public global::System.Data.DataColumn empresa_idColumn { get { return this.columnempresa_id; } }
+            public global::System.Data.DataColumn linha_digitavelColumn { get { return this.columnlinha_digitavel; } }
+            public global::System.Data.DataColumn modeloColumn { get { return this.columnmodelo; } }
+            public global::System.Data.DataColumn ocorrenciaColumn { get { return this.columnocorrencia; } }
+            public global::System.Data.DataColumn pendenteColumn { get { return this.columnpendente; } }
+            public global::System.Data.DataColumn remessaColumn { get { return this.columnremessa; } }
+            public global::System.Data.DataColumn tipoColumn { get { return this.columntipo; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -3328,6 +3556,21 @@ namespace dataset
                 this.columnnosso_numero = this.Columns["nosso_numero"];
                 this.columnsaldo = this.Columns["saldo"];
                 this.columntitulo = this.Columns["titulo"];
+                this.columnag_codcedente = this.Columns["ag_codcedente"];
+                this.columnagencia = this.Columns["agencia"];
+                this.columnbanco = this.Columns["banco"];
+                this.columncarteira = this.Columns["carteira"];
+                this.columncliente_id = this.Columns["cliente_id"];
+                this.columncodigo_barra = this.Columns["codigo_barra"];
+                this.columnconta = this.Columns["conta"];
+                this.columndata = this.Columns["data"];
+                this.columnempresa_id = this.Columns["empresa_id"];
+                this.columnlinha_digitavel = this.Columns["linha_digitavel"];
+                this.columnmodelo = this.Columns["modelo"];
+                this.columnocorrencia = this.Columns["ocorrencia"];
+                this.columnpendente = this.Columns["pendente"];
+                this.columnremessa = this.Columns["remessa"];
+                this.columntipo = this.Columns["tipo"];
             }
 
             private void InitClass()
@@ -3342,6 +3585,36 @@ namespace dataset
                 this.Columns.Add(this.columnsaldo);
                 this.columntitulo = new global::System.Data.DataColumn("titulo", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntitulo);
+                this.columnag_codcedente = new global::System.Data.DataColumn("ag_codcedente", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnag_codcedente);
+                this.columnagencia = new global::System.Data.DataColumn("agencia", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnagencia);
+                this.columnbanco = new global::System.Data.DataColumn("banco", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbanco);
+                this.columncarteira = new global::System.Data.DataColumn("carteira", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncarteira);
+                this.columncliente_id = new global::System.Data.DataColumn("cliente_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncliente_id);
+                this.columncodigo_barra = new global::System.Data.DataColumn("codigo_barra", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncodigo_barra);
+                this.columnconta = new global::System.Data.DataColumn("conta", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnconta);
+                this.columndata = new global::System.Data.DataColumn("data", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndata);
+                this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnempresa_id);
+                this.columnlinha_digitavel = new global::System.Data.DataColumn("linha_digitavel", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnlinha_digitavel);
+                this.columnmodelo = new global::System.Data.DataColumn("modelo", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmodelo);
+                this.columnocorrencia = new global::System.Data.DataColumn("ocorrencia", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnocorrencia);
+                this.columnpendente = new global::System.Data.DataColumn("pendente", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnpendente);
+                this.columnremessa = new global::System.Data.DataColumn("remessa", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnremessa);
+                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columntipo);
             }
 
             protected override global::System.Type GetRowType() { return typeof(sispagRow); }
@@ -3426,6 +3699,201 @@ namespace dataset
                 }
                 set { this[this.tablesispag.tituloColumn] = value; }
             }
+
+            public string ag_codcedente
+            {
+                get
+                {
+                    try { return (string)this[this.tablesispag.ag_codcedenteColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'ag_codcedente' da tabela 'sispag' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablesispag.ag_codcedenteColumn] = value; }
+            }
+
+            public string agencia
+            {
+                get
+                {
+                    try { return (string)this[this.tablesispag.agenciaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'agencia' da tabela 'sispag' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablesispag.agenciaColumn] = value; }
+            }
+
+            public int banco
+            {
+                get
+                {
+                    try { return (int)this[this.tablesispag.bancoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'banco' da tabela 'sispag' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablesispag.bancoColumn] = value; }
+            }
+
+            public string carteira
+            {
+                get
+                {
+                    try { return (string)this[this.tablesispag.carteiraColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'carteira' da tabela 'sispag' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablesispag.carteiraColumn] = value; }
+            }
+
+            public int cliente_id
+            {
+                get
+                {
+                    try { return (int)this[this.tablesispag.cliente_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'cliente_id' da tabela 'sispag' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablesispag.cliente_idColumn] = value; }
+            }
+
+            public string codigo_barra
+            {
+                get
+                {
+                    try { return (string)this[this.tablesispag.codigo_barraColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'codigo_barra' da tabela 'sispag' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablesispag.codigo_barraColumn] = value; }
+            }
+
+            public int conta
+            {
+                get
+                {
+                    try { return (int)this[this.tablesispag.contaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'conta' da tabela 'sispag' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablesispag.contaColumn] = value; }
+            }
+
+            public global::System.DateTime data
+            {
+                get
+                {
+                    try { return (global::System.DateTime)this[this.tablesispag.dataColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'data' da tabela 'sispag' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablesispag.dataColumn] = value; }
+            }
+
+            public int empresa_id
+            {
+                get
+                {
+                    try { return (int)this[this.tablesispag.empresa_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'empresa_id' da tabela 'sispag' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablesispag.empresa_idColumn] = value; }
+            }
+
+            public string linha_digitavel
+            {
+                get
+                {
+                    try { return (string)this[this.tablesispag.linha_digitavelColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'linha_digitavel' da tabela 'sispag' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablesispag.linha_digitavelColumn] = value; }
+            }
+
+            public string modelo
+            {
+                get
+                {
+                    try { return (string)this[this.tablesispag.modeloColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'modelo' da tabela 'sispag' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablesispag.modeloColumn] = value; }
+            }
+
+            public string ocorrencia
+            {
+                get
+                {
+                    try { return (string)this[this.tablesispag.ocorrenciaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'ocorrencia' da tabela 'sispag' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablesispag.ocorrenciaColumn] = value; }
+            }
+
+            public bool pendente
+            {
+                get
+                {
+                    try { return (bool)this[this.tablesispag.pendenteColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'pendente' da tabela 'sispag' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablesispag.pendenteColumn] = value; }
+            }
+
+            public int remessa
+            {
+                get
+                {
+                    try { return (int)this[this.tablesispag.remessaColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'remessa' da tabela 'sispag' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablesispag.remessaColumn] = value; }
+            }
+
+            public string tipo
+            {
+                get
+                {
+                    try { return (string)this[this.tablesispag.tipoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'tipo' da tabela 'sispag' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablesispag.tipoColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "tabelasitens".</summary>
@@ -3434,6 +3902,7 @@ namespace dataset
             private global::System.Data.DataColumn columnrecord_id;
             private global::System.Data.DataColumn columndescricao;
             private global::System.Data.DataColumn columnitem;
+            private global::System.Data.DataColumn columntabela_id;
 
             public tabelasitensDataTable()
             {
@@ -3446,6 +3915,7 @@ namespace dataset
             public global::System.Data.DataColumn record_idColumn { get { return this.columnrecord_id; } }
             public global::System.Data.DataColumn descricaoColumn { get { return this.columndescricao; } }
             public global::System.Data.DataColumn itemColumn { get { return this.columnitem; } }
+            public global::System.Data.DataColumn tabela_idColumn { get { return this.columntabela_id; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -3468,6 +3938,7 @@ namespace dataset
                 this.columnrecord_id = this.Columns["record_id"];
                 this.columndescricao = this.Columns["descricao"];
                 this.columnitem = this.Columns["item"];
+                this.columntabela_id = this.Columns["tabela_id"];
             }
 
             private void InitClass()
@@ -3478,6 +3949,8 @@ namespace dataset
                 this.Columns.Add(this.columndescricao);
                 this.columnitem = new global::System.Data.DataColumn("item", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnitem);
+                this.columntabela_id = new global::System.Data.DataColumn("tabela_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columntabela_id);
             }
 
             protected override global::System.Type GetRowType() { return typeof(tabelasitensRow); }
@@ -3535,6 +4008,19 @@ namespace dataset
                     }
                 }
                 set { this[this.tabletabelasitens.itemColumn] = value; }
+            }
+
+            public int tabela_id
+            {
+                get
+                {
+                    try { return (int)this[this.tabletabelasitens.tabela_idColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'tabela_id' da tabela 'tabelasitens' é DBNull.", e);
+                    }
+                }
+                set { this[this.tabletabelasitens.tabela_idColumn] = value; }
             }
         }
 
@@ -3597,6 +4083,8 @@ namespace dataset
             private global::System.Data.DataColumn columnvalor;
             private global::System.Data.DataColumn columnvalor_baixa;
             private global::System.Data.DataColumn columnvencimento;
+            private global::System.Data.DataColumn columnbanco_conciliacao;
+            private global::System.Data.DataColumn columnid_conciliacao;
 
             public titulosDataTable()
             {
@@ -3662,6 +4150,8 @@ namespace dataset
             public global::System.Data.DataColumn valorColumn { get { return this.columnvalor; } }
             public global::System.Data.DataColumn valor_baixaColumn { get { return this.columnvalor_baixa; } }
             public global::System.Data.DataColumn vencimentoColumn { get { return this.columnvencimento; } }
+            public global::System.Data.DataColumn banco_conciliacaoColumn { get { return this.columnbanco_conciliacao; } }
+            public global::System.Data.DataColumn id_conciliacaoColumn { get { return this.columnid_conciliacao; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -3737,6 +4227,8 @@ namespace dataset
                 this.columnvalor = this.Columns["valor"];
                 this.columnvalor_baixa = this.Columns["valor_baixa"];
                 this.columnvencimento = this.Columns["vencimento"];
+                this.columnbanco_conciliacao = this.Columns["banco_conciliacao"];
+                this.columnid_conciliacao = this.Columns["id_conciliacao"];
             }
 
             private void InitClass()
@@ -3853,6 +4345,10 @@ namespace dataset
                 this.Columns.Add(this.columnvalor_baixa);
                 this.columnvencimento = new global::System.Data.DataColumn("vencimento", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnvencimento);
+                this.columnbanco_conciliacao = new global::System.Data.DataColumn("banco_conciliacao", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbanco_conciliacao);
+                this.columnid_conciliacao = new global::System.Data.DataColumn("id_conciliacao", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnid_conciliacao);
             }
 
             protected override global::System.Type GetRowType() { return typeof(titulosRow); }
@@ -4599,6 +5095,32 @@ namespace dataset
                     }
                 }
                 set { this[this.tabletitulos.vencimentoColumn] = value; }
+            }
+
+            public string banco_conciliacao
+            {
+                get
+                {
+                    try { return (string)this[this.tabletitulos.banco_conciliacaoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'banco_conciliacao' da tabela 'titulos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tabletitulos.banco_conciliacaoColumn] = value; }
+            }
+
+            public int id_conciliacao
+            {
+                get
+                {
+                    try { return (int)this[this.tabletitulos.id_conciliacaoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'id_conciliacao' da tabela 'titulos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tabletitulos.id_conciliacaoColumn] = value; }
             }
         }
     }

@@ -49,6 +49,8 @@ namespace dataset
         {
             private global::System.Data.DataColumn columnrecord_id;
             private global::System.Data.DataColumn columnabreviado;
+            private global::System.Data.DataColumn columndescricao;
+            private global::System.Data.DataColumn columnquantidade;
 
             public unidadeDataTable()
             {
@@ -60,6 +62,8 @@ namespace dataset
 
             public global::System.Data.DataColumn record_idColumn { get { return this.columnrecord_id; } }
             public global::System.Data.DataColumn abreviadoColumn { get { return this.columnabreviado; } }
+            public global::System.Data.DataColumn descricaoColumn { get { return this.columndescricao; } }
+            public global::System.Data.DataColumn quantidadeColumn { get { return this.columnquantidade; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -81,6 +85,8 @@ namespace dataset
             {
                 this.columnrecord_id = this.Columns["record_id"];
                 this.columnabreviado = this.Columns["abreviado"];
+                this.columndescricao = this.Columns["descricao"];
+                this.columnquantidade = this.Columns["quantidade"];
             }
 
             private void InitClass()
@@ -89,6 +95,10 @@ namespace dataset
                 this.Columns.Add(this.columnrecord_id);
                 this.columnabreviado = new global::System.Data.DataColumn("abreviado", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnabreviado);
+                this.columndescricao = new global::System.Data.DataColumn("descricao", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndescricao);
+                this.columnquantidade = new global::System.Data.DataColumn("quantidade", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnquantidade);
             }
 
             protected override global::System.Type GetRowType() { return typeof(unidadeRow); }
@@ -133,6 +143,32 @@ namespace dataset
                     }
                 }
                 set { this[this.tableunidade.abreviadoColumn] = value; }
+            }
+
+            public string descricao
+            {
+                get
+                {
+                    try { return (string)this[this.tableunidade.descricaoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'descricao' da tabela 'unidade' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableunidade.descricaoColumn] = value; }
+            }
+
+            public double quantidade
+            {
+                get
+                {
+                    try { return (double)this[this.tableunidade.quantidadeColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'quantidade' da tabela 'unidade' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableunidade.quantidadeColumn] = value; }
             }
         }
     }

@@ -22,7 +22,7 @@ CREATE TABLE atividade_economica (
     modelo_nota integer,
     nota integer,
     pedido integer,
-    situacao boolean,
+    situacao integer,
     total double precision,
     uso integer,
     xml text
@@ -1000,6 +1000,7 @@ CREATE TABLE nota_item (
     pedido integer,
     pis double precision,
     produto text,
+    qtd_entrada_estoque double precision,
     qtd_estocagem double precision,
     quantidade double precision,
     r_b_icms_per double precision,
@@ -1310,11 +1311,14 @@ CREATE TABLE produtos_receita (
     codigo text,
     componente text,
     custo double precision,
+    custo_unitario double precision,
     empresa_id integer,
     observacao text,
+    produto text,
     quantidade double precision,
     tipo integer,
     tipo_produto integer,
+    total double precision,
     unidade text
 );
 

@@ -1,8 +1,9 @@
 #!/usr/bin/env python3
 """Writes the .resx of every form that reads its resources (ComponentResourceManager), next to the form's file,
 and lists them in Mestre.csproj under the form's full name. The images the form asks for are blank 1x1
-placeholders; icons and image-list streams are left out (the form gets none). Usage: tools/gen_resx.py"""
-import base64, os, re, struct, zlib
+placeholders, and its image lists get as many blank 16x16 images as the form names (made by
+tools/ImagensVazias.cs under Mono); icons are left out (the form keeps the default one). Usage: tools/gen_resx.py"""
+import base64, os, re, struct, subprocess, tempfile, zlib
 
 ROOT = os.path.dirname(os.path.dirname(os.path.abspath(__file__)))
 PROJ = os.path.join(ROOT, "Mestre.csproj")
@@ -21,7 +22,18 @@ HEADER = """<?xml version="1.0" encoding="utf-8"?>
   <resheader name="reader"><value>System.Resources.ResXResourceReader, System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089</value></resheader>
   <resheader name="writer"><value>System.Resources.ResXResourceWriter, System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089</value></resheader>
 """
+STREAM = '  <data name="{0}" mimetype="application/x-microsoft.net.object.binary.base64"><value>{1}</value></data>\n'
 IMAGE = '  <data name="{0}" type="System.Drawing.Bitmap, System.Drawing" mimetype="application/x-microsoft.net.object.bytearray.base64"><value>{1}</value></data>\n'
+
+def blank_streams(counts):
+    """Serialized ImageListStreamers of blank images, one for each count, made by tools/ImagensVazias.cs."""
+    if not counts:
+        return {}
+    exe = os.path.join(tempfile.mkdtemp(), "ImagensVazias.exe")
+    subprocess.check_call(["mcs", "-r:System.Windows.Forms", "-r:System.Drawing", "-out:" + exe,
+                           os.path.join(ROOT, "tools", "ImagensVazias.cs")])
+    out = subprocess.check_output(["xvfb-run", "-a", "mono", exe] + [str(n) for n in counts], text=True)
+    return {int(n): b for n, b in (line.split() for line in out.splitlines() if line.strip())}
 
 def main():
     png = base64.b64encode(blank_png()).decode()
@@ -33,18 +45,23 @@ def main():
                     continue
                 path = os.path.join(folder, name)
                 text = open(path, encoding="utf-8-sig", errors="replace").read()
-                for m in re.finditer(r"ComponentResourceManager\(typeof\(([\w.]+)\)\)", text):
+                for m in re.finditer(r"ComponentResourceManager\(\s*typeof\(\s*([\w.]+)\s*\)\s*\)", text):
                     cls = m.group(1).split(".")[-1]
                     ns = re.search(r"\bnamespace\s+([\w.]+)", text)
                     full = (ns.group(1) + "." if ns else "") + cls
                     keys = set(re.findall(r"\((?:global::)?(?:System\.Drawing\.)?Image\)\s*\(?resources\.GetObject\(\"([^\"]+)\"\)", text))
-                    entry = forms.setdefault(full, {"folder": folder, "keys": set()})
+                    entry = forms.setdefault(full, {"folder": folder, "keys": set(), "lists": {}})
                     entry["keys"] |= keys
+                    for lista, chave in re.findall(r"(\w+)\.ImageStream = \(\(System\.Windows\.Forms\.ImageListStreamer\)\(resources\.GetObject\(\"([^\"]+)\"\)\)\)", text):
+                        indices = [int(i) for i in re.findall(r"\b" + lista + r"\.Images\.SetKeyName\((\d+)", text)]
+                        entry["lists"][chave] = max(indices + [0]) + 1
+    streams = blank_streams(sorted(set(n for e in forms.values() for n in e["lists"].values())))
     items = []
     for full, entry in sorted(forms.items()):
         resx = os.path.join(entry["folder"], full.split(".")[-1] + ".resx")
         with open(resx, "w", encoding="utf-8", newline="\n") as f:
-            f.write(HEADER + "".join(IMAGE.format(k, png) for k in sorted(entry["keys"])) + "</root>\n")
+            f.write(HEADER + "".join(IMAGE.format(k, png) for k in sorted(entry["keys"]))
+                    + "".join(STREAM.format(k, streams[n]) for k, n in sorted(entry["lists"].items())) + "</root>\n")
         items.append('    <EmbeddedResource Include="{0}" LogicalName="{1}.resources" />\n'.format(os.path.relpath(resx, ROOT), full))
     proj = open(PROJ, encoding="utf-8").read()
     group = START + "  <ItemGroup>\n" + "".join(items) + "  </ItemGroup>\n"

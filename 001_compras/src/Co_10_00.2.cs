@@ -12,6 +12,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Security.Cryptography.X509Certificates;
 using Mestre.classes;
+using utilitarios = padrao.utilitarios;
 
 namespace compras
 {

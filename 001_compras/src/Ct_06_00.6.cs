@@ -6,8 +6,6 @@ using System.Globalization;
 using System.Collections.Generic;
 using System.Linq;
 using Meus_Controles;
-using Mestre.arquiva_pdf;
-using Mestre.replace.classes;
 using System.Net.Mail;
 using Mestre;
 

@@ -16,6 +16,7 @@ using Mestre.classes;
 using Ionic.Zip;
 using System.Net.Mail;
 using CrystalDecisions.ReportSource;
+using utilitarios = padrao.utilitarios;
 
 namespace compras
 {
@@ -110,7 +111,6 @@ namespace compras
 
             // These columns are not in the typed schema. They are added here, before any rows are
             // loaded, because the grid binds to them by DataPropertyName.
-            dts4.pedido_item.Columns.Add("total", typeof(double));
             dts4.pedido_item.Columns.Add("colPerc_desconto", typeof(double));
             dts4.pedido_item.Columns.Add("ncm", typeof(string));
             dts4.pedido_item.Columns.Add("marckup", typeof(double));

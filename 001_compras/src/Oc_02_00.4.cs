@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
+using utilitarios = padrao.utilitarios;
 
 namespace compras
 {

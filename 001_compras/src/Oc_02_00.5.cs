@@ -12,6 +12,7 @@ using System.Text;
 using System.Net.Mail;
 using System.Linq;
 using Meus_Controles;
+using utilitarios = padrao.utilitarios;
 
 namespace compras
 {

@@ -15,6 +15,7 @@ using System.Drawing;
 using System.Linq;
 using Mestre.classes;
 using System.Text;
+using utilitarios = padrao.utilitarios;
 
 namespace compras
 {

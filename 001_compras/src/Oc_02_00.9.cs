@@ -18,6 +18,7 @@ namespace compras
     using System.Reflection;
     using System.Runtime.InteropServices.ComTypes;
     using System.Windows.Forms;
+    using utilitarios = padrao.utilitarios;
     using static Mestre.Ge_00_00;
 
     public partial class Oc_02_00 : Form_pai2

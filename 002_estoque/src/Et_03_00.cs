@@ -6,6 +6,7 @@ using padrao;
 using Mestre.classes;
 using Microsoft.Office.Interop.Excel;
 using System.Runtime.InteropServices;
+using utilitarios = padrao.utilitarios;
 
 
 namespace estoque

@@ -12,6 +12,7 @@ using dataset;
 using Meus_Controles;
 using System.Windows.Forms.DataVisualization.Charting;
 using padrao;
+using utilitarios = padrao.utilitarios;
 
 namespace estoque
 {

@@ -8,6 +8,7 @@ using System.Data;
 using System.Data.Common;
 using System.Linq;
 using System.Windows.Forms;
+using utilitarios = padrao.utilitarios;
 
 namespace estoque
 {

@@ -3,7 +3,6 @@ using CrystalDecisions.Shared;
 using dataset;
 using Meus_Controles;
 using Mestre;
-using Mestre.Forms;
 using Npgsql;
 using System;
 using System.Collections.Generic;

@@ -13,6 +13,7 @@ using Npgsql;
 using nota;
 using padrao;
 using requisicao;
+using utilitarios = padrao.utilitarios;
 
 namespace estoque
 {

@@ -25,6 +25,40 @@ namespace financeiro
         }
 
         /// <summary>
+        /// Card payment of the PDV (Fn_19_00): formulario names the calling screen, which gets the
+        /// movements back on save.
+        /// </summary>
+        public Fa_10_11_1(Decimal valor_diferenca, Decimal total_pedido, String Forma_pagto, int tipo_pagto, DataTable pagto, string formulario)
+            : this(valor_diferenca, total_pedido, Forma_pagto, tipo_pagto, pagto)
+        {
+            Formulario = formulario;
+        }
+
+        private string Formulario = "Fa_10_00";
+
+        /// <summary>
+        /// Hands the card movements to the PDV: they replace its movements of this card type in
+        /// dtFinanceiro, and the card's line of dtPagamentos takes the value; the PDV then totals again.
+        /// </summary>
+        private void DevolvePdv()
+        {
+            financeiro2.Fn_19_00 pdv = financeiro2.Fn_19_00.fn_19_00;
+            if (pdv == null) return;
+            for (int i = pdv.dtFinanceiro.Rows.Count - 1; i >= 0; i--)
+                if (pdv.dtFinanceiro.Rows[i].RowState != DataRowState.Deleted && pdv.dtFinanceiro.Rows[i]["tipo"].ToString() == tipo_pagto_.ToString())
+                    pdv.dtFinanceiro.Rows.RemoveAt(i);
+            pdv.dtFinanceiro.Merge(dtCaixaMovimento, true, MissingSchemaAction.Add);
+            for (int i = 0; i < pdv.dtPagamentos.Rows.Count; i++)
+            {
+                if (pdv.dtPagamentos.Rows[i]["tipo"].ToString() != tipo_pagto_.ToString()) continue;
+                pdv.dtPagamentos.Rows[i]["valor"] = Math.Round(Convert.ToDouble(txtValor.Text), 2);
+                pdv.dtPagamentos.Rows[i]["saldo"] = 0;
+            }
+            pdv.calcula_grid();
+            pdv.SomaParcelas();
+        }
+
+        /// <summary>
         /// Read once when the form is built, so a change to the setting while it is open has no
         /// effect.
         /// </summary>
@@ -220,6 +254,7 @@ namespace financeiro
                     if (Decimal.Parse(txtValor.Text) <= total_pedido_)
                     {
                         gera_caixa();
+                        if (Formulario == "Fn_19_00") { DevolvePdv(); this.Close(); return; }
 
                         for (int i = 0; i < Fa_10_10.fa_10_10.dt_caixa_movimento.Rows.Count; i++)
                         {

@@ -10,6 +10,7 @@ using Mestre.classes;
 using Npgsql;
 using Mestre;
 using padrao;
+using dataset;
 namespace financeiro
 {
     public partial class Fi_04_00 : Form_pai2

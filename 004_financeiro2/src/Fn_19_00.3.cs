@@ -651,7 +651,7 @@ namespace financeiro2
 						}
 						else
 						{
-							Fa_10_11 frmParcDXC = new Fa_10_11(Convert.ToDecimal(lbl_diferenca.Text.Replace("R$", "")), Convert.ToDecimal(vLiquido), TipoPagto == 2 ? "CARTÃO DÉBITO" : "CARTÃO CRÉDITO", TipoPagto, new DataTable(), this.Name);
+							Fa_10_11_1 frmParcDXC = new Fa_10_11_1(Convert.ToDecimal(lbl_diferenca.Text.Replace("R$", "")), Convert.ToDecimal(vLiquido), TipoPagto == 2 ? "CARTÃO DÉBITO" : "CARTÃO CRÉDITO", TipoPagto, new DataTable(), this.Name);
 
 							frmParcDXC.ShowDialog();
 							frmParcDXC.Close();

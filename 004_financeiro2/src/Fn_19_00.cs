@@ -319,7 +319,7 @@ namespace financeiro2
             limparDados();
             lbl_em_uso.Visible = false;
 
-            HabilitarBotoes(btn_novo_pedido: true, btn_fechar_venda: true, btn_limpar_formas: false, btn_cancelar_cupom: false, btn_emitir_cupom: true, btn_emitir_boleto: false, btn_emitir_carne: false, Visible: true);
+            HabilitarBotoes(btn_emi_pedido: true, bt_fecha_venda: true, bt_limpa_formas: false, bt_cancela_cupom: false, bt_emite_cupom: true, bt_emitir_boleto: false, bt_emitir_carne: false, paineis: true);
 
             ColDel.Visible = true;
 

@@ -82,8 +82,8 @@ namespace nota
         private System.Windows.Forms.DateTimePicker dtPrevEntregaAereo;
         private DataTable dtQtdCarga;
         private DataTable dtSeguro;
-        private Ge_63_00 ge_63_00;
-        public Ge_74_00 ge_74_00;
+        private padrao.Ge_63_00 ge_63_00;
+        public padrao.Ge_74_00 ge_74_00;
         private System.Windows.Forms.Label label12;
         private System.Windows.Forms.Label label65;
         private System.Windows.Forms.Label lblDadosEmitente;
@@ -117,7 +117,7 @@ namespace nota
         private Meus_Controles.TextBox_global txtCgcCicExpedidor;
         private Meus_Controles.TextBox_global txtCgcCicRecebedor;
         private Meus_Controles.TextBox_global txtCgcCicRemetente;
-        private Meus_Controles.TextBox_global txtCgcCicTomador;
+        public Meus_Controles.TextBox_global txtCgcCicTomador;
         public Meus_Controles.TextBox_global txtChave;
         private Meus_Controles.TextBox_global txtChaveFerrOrigem;
         private Meus_Controles.TextBox_global txtContaAuxDebito;
@@ -139,13 +139,13 @@ namespace nota
         private Meus_Controles.TextBox_global txtRecebedor;
         private Meus_Controles.TextBox_global txtRemetente;
         public Meus_Controles.TextBox_global txtSerie;
-        private Meus_Controles.TextBox_global txtTomador;
+        public Meus_Controles.TextBox_global txtTomador;
         private Meus_Controles.TextBox_Monetario txtTotalPrestServico;
         private Meus_Controles.TextBox_Monetario txtValCarga;
         private Meus_Controles.TextBox_Monetario txtValCred;
         private Meus_Controles.TextBox_Monetario txtValFreteFerr;
         private Meus_Controles.TextBox_Monetario txtValICMS;
-        private Meus_Controles.TextBox_Monetario txtValReceber;
+        public Meus_Controles.TextBox_Monetario txtValReceber;
         private Meus_Controles.TextBox_Monetario txtValTarifaAereo;
         private Meus_Controles.TextBox_Monetario txtValTarifaDuto;
         private Meus_Controles.TextBox_Monetario txtValTotTributos;

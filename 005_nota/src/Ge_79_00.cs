@@ -69,6 +69,8 @@ namespace nota
         public DataTable dtICMSUFDest = new DataTable();
         public DataTable dtParametrosFinanceirosEspecificos = new DataTable();
         public DataTable dtRegras = new DataTable();
+        /// <summary>Parcelas da nota, definidas no plano de pagamento (Fa_10_12).</summary>
+        public DataTable dtFinanceiro = new DataTable();
         public DataSet dsManual = new DataSet();
 
         public List<string> cfops_nao_somam_financeiro = new List<string>();
@@ -136,6 +138,8 @@ namespace nota
         public ComboBox cbIndIncentivo;
         public ComboBox cbExigINSS;
         public Button btnSalvaAliquota;
+        private Button btnFinanceiro;
+        private DataGridView gridFaturamento;
 
         public MaskedTextBox masked_numeroTransportadora;
         public Label label_nomeTransportadora;
@@ -262,6 +266,8 @@ namespace nota
             this.cbIndIncentivo = Combo("1 - Sim", "2 - Não");
             this.cbExigINSS = Combo("1 - Exigível", "2 - Não incidência", "3 - Isenção", "4 - Exportação", "5 - Imunidade", "6 - Suspensa por decisão judicial", "7 - Suspensa por processo administrativo");
             this.btnSalvaAliquota = new Button();
+            this.btnFinanceiro = new Button();
+            this.gridFaturamento = new DataGridView();
 
             this.masked_numeroTransportadora = new MaskedTextBox();
             this.label_nomeTransportadora = Rotulo("");
@@ -338,6 +344,13 @@ namespace nota
             this.btnSalvaAliquota.Text = "Salvar alíquota";
             this.btnSalvaAliquota.AutoSize = true;
             this.btnSalvaAliquota.Visible = false;
+            this.btnFinanceiro.Text = "Plano de pagamento";
+            this.btnFinanceiro.AutoSize = true;
+            this.btnFinanceiro.Click += new EventHandler(this.btnFinanceiro_Click);
+            this.gridFaturamento.Size = new Size(620, 120);
+            this.gridFaturamento.ReadOnly = true;
+            this.gridFaturamento.AllowUserToAddRows = false;
+            this.gridFaturamento.DataSource = this.dtFinanceiro;
             this.groupBox_retirada.Text = "Retirada";
             this.groupBox_retirada.Size = new Size(620, 110);
             FlowLayoutPanel fRetirada = Painel();
@@ -356,7 +369,9 @@ namespace nota
                 Linha("DANFE", comboBox_formato_impressao),
                 Linha("", checkBox_transmitir_nota, checkBox_GeraFinanceiro, checkBox_imprimeDulicata, checkBox_espelharCFO, ckNaoNfeRef),
                 Linha("", checkBox_importacao, Rotulo("Documento"), txt_n_doc_importacao),
-                Linha("", ckExportacao, Rotulo("UF embarque"), combo_uf_embarque, Rotulo("Local"), txt_local_embarque)));
+                Linha("", ckExportacao, Rotulo("UF embarque"), combo_uf_embarque, Rotulo("Local"), txt_local_embarque),
+                Linha("", btnFinanceiro),
+                Linha("", gridFaturamento)));
             this.tabControl1.TabPages.Add(Pagina("Impostos",
                 Linha("", checkBox_calculaIcms, label_percentual_icms, masked_percentualICMS, btnSalvaAliquota),
                 Linha("", checkBox_calculaIPI, ckCalculaPis, ckCalculaCofins),
@@ -584,6 +599,19 @@ namespace nota
                 else
                     manuais[i].Text = linhas.Length > i ? string.Join(" ", linhas, i, linhas.Length - i).Trim() : string.Empty;
             }
+        }
+
+        /// <summary>Plano de pagamento da nota (Fa_10_12 devolve as parcelas em dtFinanceiro).</summary>
+        private void btnFinanceiro_Click(object sender, EventArgs e)
+        {
+            if (total_original <= 0)
+            {
+                MessageBox.Show("Não é possível gerar plano de pagamento com valor igual a zero !!!", "ATENÇÃO !!!", MessageBoxButtons.OK);
+                return;
+            }
+            new Fa_10_12(this.Name).ShowDialog();
+            gridFaturamento.DataSource = null;
+            gridFaturamento.DataSource = dtFinanceiro;
         }
 
         /// <summary>Busca a transportadora pelo código (cadastro diversos).</summary>

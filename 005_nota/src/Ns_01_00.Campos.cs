@@ -59,6 +59,8 @@ namespace nota
         private System.Text.StringBuilder informacoes_complementares = new System.Text.StringBuilder();
 
         public DataTable ParametrosFinanceirosEspecificos = new DataTable();
+        /// <summary>Parâmetro 66 da empresa, lido pela tela de configuração Ns_01_20.</summary>
+        public DataTable DtParametros = new DataTable();
         public DataTable TableDadosTomador = new DataTable();
         private DataTable TableDadosPrestador = new DataTable();
         private DataTable TableTodosServicos = new DataTable();

@@ -98,7 +98,7 @@ namespace nota
         private System.Windows.Forms.PictureBox pictureBox_certificado;
         private System.Windows.Forms.PictureBox pictureBox_clientes_validos;
         private Meus_Controles.GroupBoxCustom pnObras;
-        private Re_05_00 re_05_00;
+        private padrao.Re_05_00 re_05_00;
         private System.Windows.Forms.ToolStripButton tbrImprimir;
         private System.Windows.Forms.ToolStripButton tbrPrevisualizar;
         private System.Windows.Forms.ToolStrip toolStrip1;

@@ -4,6 +4,7 @@ namespace nota
     using Mestre.Properties;
     using Mestre.classes;
     using padrao;
+    using utilitarios = padrao.utilitarios;
     using System;
     using System.Collections;
     using System.Collections.Generic;

@@ -33,6 +33,8 @@ namespace nota
         public string modelo_enviado = "NF-e";
         public string chave_acesso = string.Empty;
         public string form_externo = string.Empty;
+        /// <summary>CPF/CNPJ do consumidor informado no PDV para o CF-e (Nt_02_50).</summary>
+        public string cnpj_cfp_enviado = string.Empty;
         public long conta_cliente = 0;
         public string nome_conta_cliente = string.Empty;
         public decimal total_peso = 0m;
@@ -48,13 +50,15 @@ namespace nota
         public DataTable dtVeiculoTransp = new DataTable();
         public DataTable dtReboqueTransp = new DataTable();
         public DataTable dtErros = new DataTable();
+        /// <summary>Parcelas da nota, definidas no plano de pagamento (Nt_02_20; Nt_08_20 na NFC-e).</summary>
+        public DataTable dtFinanceiro = new DataTable();
         public DataRow[] drCliente = new DataRow[0];
         public DataRow[] drEmitente = new DataRow[0];
         #endregion
 
         #region CONTROLES
         public TabControl tabMae;
-        private TabPage tabNota;
+        protected TabPage tabNota;
         public TabPage tabMonitoracao;
         public ComboBox cbModelo;
         public ComboBox cbTipoEmissao;
@@ -67,8 +71,10 @@ namespace nota
         public Meus_Controles.TextBox_Monetario txtDesconto;
         public Meus_Controles.TextBox_Monetario txtOutrasDespesas;
         public Meus_Controles.TextBox_Monetario txtTotalNota;
-        private Label lblTotalProdutos;
+        public Label lblTotalProdutos;
         public Button btnGerarNFe;
+        protected Button btnFinanceiro;
+        public DataGridView gridFaturamento;
         private DataGridView gridItens;
         private DataGridView gridErros;
         #endregion
@@ -98,6 +104,8 @@ namespace nota
             this.txtTotalNota = new Meus_Controles.TextBox_Monetario();
             this.lblTotalProdutos = new Label();
             this.btnGerarNFe = new Button();
+            this.btnFinanceiro = new Button();
+            this.gridFaturamento = new DataGridView();
             this.gridItens = new DataGridView();
             this.gridErros = new DataGridView();
             this.SuspendLayout();
@@ -130,6 +138,14 @@ namespace nota
             this.btnGerarNFe.AutoSize = true;
             this.btnGerarNFe.Enabled = false;
             this.btnGerarNFe.Click += new EventHandler(this.btnGerarNFe_Click);
+            this.btnFinanceiro.Text = "Financeiro";
+            this.btnFinanceiro.AutoSize = true;
+            this.btnFinanceiro.Click += new EventHandler(this.btnFinanceiro_Click);
+            this.gridFaturamento.Dock = DockStyle.Bottom;
+            this.gridFaturamento.Height = 110;
+            this.gridFaturamento.ReadOnly = true;
+            this.gridFaturamento.AllowUserToAddRows = false;
+            this.gridFaturamento.DataSource = this.dtFinanceiro;
             this.gridItens.Dock = DockStyle.Fill;
             this.gridItens.ReadOnly = true;
             this.gridItens.AllowUserToAddRows = false;
@@ -150,8 +166,9 @@ namespace nota
             totais.Height = 34;
             totais.Controls.AddRange(new Control[] {
                 Rotulo("Produtos"), lblTotalProdutos, Rotulo("Desconto"), txtDesconto, Rotulo("Outras despesas"), txtOutrasDespesas,
-                Rotulo("Total da nota"), txtTotalNota, btnGerarNFe });
+                Rotulo("Total da nota"), txtTotalNota, btnFinanceiro, btnGerarNFe });
             this.tabNota.Controls.Add(this.gridItens);
+            this.tabNota.Controls.Add(this.gridFaturamento);
             this.tabNota.Controls.Add(totais);
             this.tabNota.Controls.Add(topo);
             this.tabMonitoracao.Controls.Add(this.gridErros);
@@ -183,7 +200,7 @@ namespace nota
         /// </summary>
         private void Nt_02_00_Load(object sender, EventArgs e)
         {
-            nt_02_00 = this;
+            RegistraInstancia();
             if (modelo_enviado == "CF-e" || modelo_enviado == "NFC-e")
             {
                 def_modelo_nota = 22;
@@ -209,6 +226,43 @@ namespace nota
             {
                 InserirErro(ex.Message);
             }
+        }
+
+        /// <summary>Publica a tela aberta (nt_02_00); a tela da NFC-e (Nt_08_00) publica em nt_08_00.</summary>
+        protected virtual void RegistraInstancia()
+        {
+            nt_02_00 = this;
+        }
+
+        /// <summary>Valores somados ao total além dos produtos e das outras despesas (frete e seguro na NFC-e).</summary>
+        protected virtual decimal Acrescimos()
+        {
+            return 0m;
+        }
+
+        /// <summary>Plano de pagamento da nota: Nt_02_20 devolve as parcelas em dtFinanceiro.</summary>
+        protected virtual void AbrePlanoPagamento()
+        {
+            new Nt_02_20(this.Name).ShowDialog();
+        }
+
+        private void btnFinanceiro_Click(object sender, EventArgs e)
+        {
+            CalcularTotais();
+            decimal total;
+            if (!decimal.TryParse(txtTotalNota.Text, out total) || total <= 0)
+            {
+                MessageBox.Show("Não é possível gerar plano de pagamento com valor igual a zero !!!", "ATENÇÃO !!!", MessageBoxButtons.OK);
+                return;
+            }
+            AbrePlanoPagamento();
+            gridFaturamento.DataSource = null;
+            gridFaturamento.DataSource = dtFinanceiro;
+        }
+
+        /// <summary>Chamado depois que a nota foi aberta (cabeçalho em dtNota, itens em dsNotas).</summary>
+        protected virtual void NotaCarregada()
+        {
         }
 
         private void Nt_02_00_FormClosed(object sender, FormClosedEventArgs e)
@@ -302,6 +356,7 @@ namespace nota
             if (dtNota.Columns.Contains("desconto") && cab["desconto"] != DBNull.Value) txtDesconto.Text = Convert.ToDecimal(cab["desconto"]).ToString("n2");
             if (dtNota.Columns.Contains("outras_despesas") && cab["outras_despesas"] != DBNull.Value) txtOutrasDespesas.Text = Convert.ToDecimal(cab["outras_despesas"]).ToString("n2");
 
+            NotaCarregada();
             CalcularTotais();
 
             // Nota já autorizada: o botão passa a estornar (o monitor testa o texto).
@@ -324,7 +379,7 @@ namespace nota
             decimal.TryParse(txtDesconto.Text, out desconto);
             decimal.TryParse(txtOutrasDespesas.Text, out outras);
             lblTotalProdutos.Text = produtos.ToString("n2");
-            txtTotalNota.Text = (produtos - desconto + outras).ToString("n2");
+            txtTotalNota.Text = (produtos - desconto + outras + Acrescimos()).ToString("n2");
         }
 
         /// <summary>Mudança de valor: refaz os totais e confere a nota.</summary>

@@ -324,13 +324,13 @@ namespace nota
             this.situacao = new DataGridViewTextBoxColumn();
             this.cbSituacao = new ComboBox();
             this.label63 = new Label();
-            this.pic_info.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.pic_info).BeginInit();
             this.panel1.SuspendLayout();
             this.gpFiltro.SuspendLayout();
             this.groupBoxCustom1.SuspendLayout();
             this.dsNotas.BeginInit();
             this.dtNotas.BeginInit();
-            this.bsNotas.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.bsNotas).BeginInit();
             this.gridItensNota.BeginInit();
             base.SuspendLayout();
             this.label_Controles.Size = new Size(0x103, 0x12);
@@ -724,7 +724,7 @@ namespace nota
             base.Controls.SetChildIndex(this.label63, 0);
             base.Controls.SetChildIndex(this.txtNota, 0);
             base.Controls.SetChildIndex(this.cbSituacao, 0);
-            this.pic_info.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.pic_info).EndInit();
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.gpFiltro.ResumeLayout(false);
@@ -733,7 +733,7 @@ namespace nota
             this.groupBoxCustom1.PerformLayout();
             this.dsNotas.EndInit();
             this.dtNotas.EndInit();
-            this.bsNotas.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.bsNotas).EndInit();
             this.gridItensNota.EndInit();
             base.ResumeLayout(false);
             base.PerformLayout();

@@ -2,6 +2,7 @@ using Mestre.classes;
 using Meus_Controles;
 using Npgsql;
 using padrao;
+using utilitarios = padrao.utilitarios;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -5,6 +5,7 @@ using Mestre.classes;
 using Meus_Controles;
 using nota;
 using padrao;
+using utilitarios = padrao.utilitarios;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -7,6 +7,7 @@ using Mestre;
 using Mestre.classes;
 using Mestre.Properties;
 using padrao;
+using utilitarios = padrao.utilitarios;
 using System;
 using System.Data;
 using System.IO;

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Data;
 using padrao;
+using utilitarios = padrao.utilitarios;
 using Mestre;
 using nota;
 using System.Text;

@@ -357,7 +357,6 @@ namespace os
             // not run twice on the same dts4.
             dts4.pedido_item.Columns.Add("icmsv", typeof(Double));
             dts4.pedido_item.Columns.Add("aliquota", typeof(Double));
-            dts4.pedido_item.Columns.Add("total", typeof(Double));
             dts4.pedido_item.Columns.Add("estoque", typeof(Double));
             dts4.pedido_item.Columns.Add("pode_alterar", typeof(Boolean));
             dts4.pedido_item.Columns.Add("ncm", typeof(string));

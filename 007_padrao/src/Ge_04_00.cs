@@ -4,7 +4,6 @@ using System.Data;
 using Meus_Controles;
 using Mestre.classes;
 using Mestre;
-using Mestre.tools;
 using Newtonsoft.Json;
 using System.Threading.Tasks;
 using System.Net.Mail;

@@ -3,7 +3,7 @@ namespace padrao
     using CrystalDecisions.CrystalReports.Engine;
 
     /// <summary>
-    /// Report printed by Ge_25_00 (tables 0; parameters data_final, data_inicial, descricao_relat, libera_grupo, nomeVendedor, nome_empresa, saida, tipoNota, tipo_relat, usuario).
+    /// Report printed by Ge_25_00 (its first table; parameters data_final, data_inicial, descricao_relat, libera_grupo, nomeVendedor, nome_empresa, saida, tipoNota, tipo_relat, usuario).
     /// </summary>
     public class Ge_25_02 : ReportClass
     {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Mestre;
 using Mestre.classes;
 using welnozo;
-using Mestre.Classes;
 using System.Data.Common;
 using Meus_Controles;
 using static Meus_Controles.welnozo_funcoes;

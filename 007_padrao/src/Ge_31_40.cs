@@ -12,7 +12,6 @@ using System.Drawing.Printing;
 using Newtonsoft.Json;
 using Meus_Controles;
 using Mestre;
-using Mestre.estoque;
 
 
 

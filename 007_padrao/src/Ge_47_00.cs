@@ -9,6 +9,7 @@ using System.Globalization;
 using System.ComponentModel;
 using System.Collections.Generic;
 using financeiro;
+using classes = Mestre.classes;
 
 namespace padrao
 {

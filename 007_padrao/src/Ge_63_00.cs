@@ -18,6 +18,7 @@ namespace padrao
         public int TipoFiltro = 0;
         public int Tipo_Consulta = 0;
         public DataRow drRetorno = null;
+        public bool fechar_tela = true;
         public string Formulario;
         public DataTable dtDiversos = new DataTable("diversos");
         public BindingSource Diverso = new BindingSource();
@@ -96,13 +97,17 @@ namespace padrao
             }
         }
 
-        /// <summary>The current row is the choice: it is left in drRetorno and the search closes.</summary>
+        /// <summary>
+        /// The current row is the choice: it is left in drRetorno and the search closes, unless the caller set
+        /// fechar_tela to false to pick several rows in one visit.
+        /// </summary>
         public void Escolher()
         {
             if (Diverso.Current == null)
                 return;
             drRetorno = ((DataRowView)Diverso.Current).Row;
-            Close();
+            if (fechar_tela)
+                Close();
         }
     }
 }

@@ -9,6 +9,7 @@ namespace welnozo {
     using Mestre.classes;
     using Meus_Controles;
     using padrao;
+    using utilitarios = padrao.utilitarios;
     using System.Diagnostics;
 
     public class Ge_43_00 : Form_pai2

@@ -10,6 +10,7 @@ using System.Security.Policy;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Data.Common;
 using padrao;
+using utilitarios = padrao.utilitarios;
 using Mestre;
 using Mestre.classes;
 using System.Linq;

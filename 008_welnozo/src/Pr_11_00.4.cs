@@ -8,6 +8,7 @@ using Mestre;
 using Mestre.classes;
 using Meus_Controles;
 using padrao;
+using utilitarios = padrao.utilitarios;
 
 namespace welnozo
 {

@@ -27,6 +27,12 @@ namespace Mestre.Properties
         [UserScopedSetting, DefaultSettingValue("http://localhost:8089/PefService")]
         public string nota_wsEFretePFServico_PefService { get { return (string)this["nota_wsEFretePFServico_PefService"]; } set { this["nota_wsEFretePFServico_PefService"] = value; } }
 
+        [UserScopedSetting, DefaultSettingValue("http://localhost:8089/sefaz/")]
+        public string SettingUrlSefaz { get { return (string)this["SettingUrlSefaz"]; } set { this["SettingUrlSefaz"] = value; } }
+
+        [UserScopedSetting, DefaultSettingValue("http://localhost:8090/imagens")]
+        public string SettingServidorImagens { get { return (string)this["SettingServidorImagens"]; } set { this["SettingServidorImagens"] = value; } }
+
         [ApplicationScopedSetting, SpecialSetting(SpecialSetting.ConnectionString)]
         [DefaultSettingValue("Host=localhost;Port=5432;Database=mestre;Username=mestre;Password=mestre")]
         public string Conexao { get { return (string)this["Conexao"]; } }

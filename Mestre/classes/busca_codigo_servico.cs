@@ -12,6 +12,9 @@ namespace Mestre.classes
         /// <summary>Códigos NBS (colunas codigo, descricao), por código.</summary>
         public DataTable dtNBS;
 
+        /// <summary>A lista de serviços (colunas codigo, descricao), depois de carrega_servicos.</summary>
+        public DataTable dtServicoes = new DataTable();
+
         /// <summary>Descrição do último código localizado ("" se não achou).</summary>
         public string Descricao_Servico = "";
 
@@ -20,6 +23,12 @@ namespace Mestre.classes
         public busca_codigo_servico()
         {
             dtNBS = sql_.RetornaDataSet("SELECT codigo, descricao FROM nbs ORDER BY codigo").Tables[0];
+        }
+
+        /// <summary>Carrega em dtServicoes a lista de serviços da LC 116, por código.</summary>
+        public void carrega_servicos()
+        {
+            dtServicoes = sql_.RetornaDataSet("SELECT codigo, descricao FROM servicos_lc116 ORDER BY codigo").Tables[0];
         }
 
         /// <summary>

@@ -120,6 +120,24 @@ namespace Mestre.classes
             return ds;
         }
 
+        /// <summary>Executa as consultas, na ordem, e devolve uma tabela por consulta (Tables[0], Tables[1] …).</summary>
+        public DataSet RetornaDataSet(List<string> consultas)
+        {
+            DataSet ds = new DataSet();
+            using (NpgsqlConnection con = AbreConexao())
+            {
+                for (int i = 0; i < consultas.Count; i++)
+                {
+                    DataTable dt = new DataTable(i == 0 ? "Table" : "Table" + i.ToString());
+                    using (NpgsqlCommand cmd = NovoComando(consultas[i], con, null))
+                    using (NpgsqlDataAdapter da = new NpgsqlDataAdapter(cmd))
+                        da.Fill(dt);
+                    ds.Tables.Add(dt);
+                }
+            }
+            return ds;
+        }
+
         /// <summary>Executa um comando e devolve o número de registros afetados.</summary>
         public long RetornaUpdate(string sql)
         {

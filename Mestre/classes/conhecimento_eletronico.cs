@@ -27,6 +27,14 @@ namespace Mestre.classes
         /// <summary>Se a última carta de correção foi registrada pela SEFAZ.</summary>
         public bool sucesso_carta_correcao;
 
+        /// <summary>Número e chave do CT-e em envio.</summary>
+        public int conhecimento_gerando;
+        public string chave_acesso = "";
+
+        /// <summary>Id da última inutilização (nome do arquivo de retorno) e o XML assinado enviado.</summary>
+        public string chave_inutilizacao = "";
+        public string vXMLStringAssinado = "";
+
         private X509Certificate2 certificado;
         private int ambiente = 2;
         private int cUF;
@@ -139,6 +147,112 @@ namespace Mestre.classes
         private static string Esc(string s)
         {
             return System.Security.SecurityElement.Escape(s ?? "");
+        }
+
+        private static string Pasta(string nome)
+        {
+            string p = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cte", nome);
+            Directory.CreateDirectory(p);
+            return p;
+        }
+
+        private static int Empresa { get { return Mestre.Properties.Settings.Default.SettingEmpresa; } }
+
+        /// <summary>
+        /// Envia o CT-e conhecimento_gerando (arquivo cte\envio\&lt;chave&gt;-cte.xml, assinado aqui se
+        /// ainda não estiver) num lote; o recibo e o lote ficam na nota (recibo_nfe, lote_nfe) para
+        /// ConsultaProtocolo.
+        /// </summary>
+        public void EnviaCTeSefaz()
+        {
+            if (certificado == null)
+                ColocaConfigClassCTe();
+            string arquivo = Path.Combine(Pasta("envio"), chave_acesso + "-cte.xml");
+            if (!File.Exists(arquivo))
+                throw new Exception("Arquivo do CT-e " + conhecimento_gerando + " não encontrado: " + arquivo);
+            XmlDocument cte = new XmlDocument();
+            cte.PreserveWhitespace = true;
+            cte.Load(arquivo);
+            if (cte.GetElementsByTagName("Signature").Count == 0)
+            {
+                servico_sefaz.Assinar(cte, "infCte", certificado);
+                cte.Save(arquivo);
+            }
+            vXMLStringAssinado = cte.DocumentElement.OuterXml;
+            XmlDocument lote = new XmlDocument();
+            lote.LoadXml("<enviCTe xmlns=\"http://www.portalfiscal.inf.br/cte\" versao=\"" + VERSAO + "\"><idLote>" + conhecimento_gerando + "</idLote>" + vXMLStringAssinado + "</enviCTe>");
+            XmlDocument retorno = servico_sefaz.Enviar("CTeRecepcao", "http://www.portalfiscal.inf.br/cte/wsdl/CteRecepcao", "cte", cUF.ToString(), VERSAO, lote, certificado);
+            retorno.Save(Path.Combine(Pasta("retorno"), chave_acesso + "-rec.xml"));
+            string cStat = servico_sefaz.Valor(retorno, "cStat");
+            if (cStat != "103")
+                throw new Exception("Lote do CT-e não recebido: " + cStat + " - " + servico_sefaz.Valor(retorno, "xMotivo"));
+            new comandos_sql().RetornaUpdate(comandos_sql.ComParametros(
+                "UPDATE nota SET recibo_nfe = @recibo, lote_nfe = @lote WHERE empresa_id = @empresa AND nfe_chave_acesso = @chave",
+                new NpgsqlParameter("recibo", servico_sefaz.Valor(retorno, "nRec")), new NpgsqlParameter("lote", conhecimento_gerando.ToString()),
+                new NpgsqlParameter("empresa", Empresa), new NpgsqlParameter("chave", chave_acesso)));
+        }
+
+        /// <summary>
+        /// Consulta o recibo do lote. Quando o lote já foi processado devolve true; com o CT-e
+        /// autorizado (100) grava o protocolo na nota e o cteProc em cte\enviados\aaaamm.
+        /// </summary>
+        public bool ConsultaProtocolo(string recibo, int lote)
+        {
+            if (certificado == null)
+                ColocaConfigClassCTe();
+            XmlDocument cons = new XmlDocument();
+            cons.LoadXml("<consReciCTe xmlns=\"http://www.portalfiscal.inf.br/cte\" versao=\"" + VERSAO + "\"><tpAmb>" + ambiente + "</tpAmb><nRec>" + Esc(recibo) + "</nRec></consReciCTe>");
+            XmlDocument retorno = servico_sefaz.Enviar("CTeRetRecepcao", "http://www.portalfiscal.inf.br/cte/wsdl/CteRetRecepcao", "cte", cUF.ToString(), VERSAO, cons, certificado);
+            string cStatLote = servico_sefaz.Valor(retorno, "cStat");
+            if (cStatLote == "105")
+                return false; // lote em processamento
+            XmlNodeList prot = retorno.GetElementsByTagName("protCTe");
+            foreach (XmlNode p in prot)
+            {
+                XmlElement inf = (XmlElement)((XmlElement)p).GetElementsByTagName("infProt")[0];
+                string chave = inf.GetElementsByTagName("chCTe")[0].InnerText;
+                string cStat = inf.GetElementsByTagName("cStat")[0].InnerText;
+                if (cStat != "100")
+                    continue;
+                string nProt = inf.GetElementsByTagName("nProt")[0].InnerText;
+                new comandos_sql().RetornaUpdate(comandos_sql.ComParametros(
+                    "UPDATE nota SET protocolo_nfe = @protocolo, status = true WHERE empresa_id = @empresa AND nfe_chave_acesso = @chave",
+                    new NpgsqlParameter("protocolo", nProt), new NpgsqlParameter("empresa", Empresa), new NpgsqlParameter("chave", chave)));
+                string arquivo = Path.Combine(Pasta("envio"), chave + "-cte.xml");
+                string cteAssinado = File.Exists(arquivo) ? File.ReadAllText(arquivo).Replace("<?xml version=\"1.0\" encoding=\"utf-8\"?>", "") : "";
+                string pasta = Path.Combine(Pasta("enviados"), DateTime.Now.ToString("yyyyMM"));
+                Directory.CreateDirectory(pasta);
+                File.WriteAllText(Path.Combine(pasta, chave + "-procCTe.xml"),
+                    "<?xml version=\"1.0\" encoding=\"UTF-8\"?><cteProc xmlns=\"http://www.portalfiscal.inf.br/cte\" versao=\"" + VERSAO + "\">" + cteAssinado + p.OuterXml + "</cteProc>");
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Inutiliza a faixa de números do CT-e (série da nota "inicio"); a resposta fica em
+        /// cte\retorno\&lt;chave_inutilizacao&gt;.inu_cte.xml.
+        /// </summary>
+        public void inutilizacao(string inicio, string fim, string justificativa)
+        {
+            if (certificado == null)
+                ColocaConfigClassCTe();
+            string cnpj = utilitarios.RetornaNumeros(Mestre.Properties.Settings.Default.SettingCnpj).PadLeft(14, '0');
+            DataTable dt = new comandos_sql().RetornaDataSet(comandos_sql.ComParametros(
+                "SELECT serie FROM nota WHERE empresa_id = @empresa AND nota = @nota ORDER BY record_id DESC LIMIT 1",
+                new NpgsqlParameter("empresa", Empresa), new NpgsqlParameter("nota", Convert.ToInt32(inicio)))).Tables[0];
+            string serie = dt.Rows.Count > 0 && dt.Rows[0]["serie"] != DBNull.Value ? utilitarios.RetornaNumeros(dt.Rows[0]["serie"].ToString()) : "1";
+            if (serie.Length == 0)
+                serie = "1";
+            chave_inutilizacao = cUF.ToString("00") + cnpj + "57" + serie.PadLeft(3, '0') + inicio.PadLeft(9, '0') + fim.PadLeft(9, '0');
+            XmlDocument doc = new XmlDocument();
+            doc.PreserveWhitespace = true;
+            doc.LoadXml("<inutCTe xmlns=\"http://www.portalfiscal.inf.br/cte\" versao=\"" + VERSAO + "\"><infInut Id=\"ID" + chave_inutilizacao + "\"><tpAmb>" + ambiente +
+                        "</tpAmb><xServ>INUTILIZAR</xServ><cUF>" + cUF + "</cUF><ano>" + DateTime.Now.ToString("yy") + "</ano><CNPJ>" + cnpj + "</CNPJ><mod>57</mod><serie>" +
+                        serie + "</serie><nCTIni>" + inicio + "</nCTIni><nCTFin>" + fim + "</nCTFin><xJust>" + Esc(justificativa) + "</xJust></infInut></inutCTe>");
+            servico_sefaz.Assinar(doc, "infInut", certificado);
+            vXMLStringAssinado = doc.DocumentElement.OuterXml;
+            XmlDocument retorno = servico_sefaz.Enviar("CTeInutilizacao", "http://www.portalfiscal.inf.br/cte/wsdl/CteInutilizacao", "cte", cUF.ToString(), VERSAO, doc, certificado);
+            retorno.Save(Path.Combine(Pasta("retorno"), chave_inutilizacao + ".inu_cte.xml"));
         }
 
         /// <summary>

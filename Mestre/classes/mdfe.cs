@@ -26,6 +26,18 @@ namespace Mestre.classes
         public int mdfe_gerando;
         public string path_arq = "";
 
+        private readonly string uf_emitente = "";
+
+        public mdfe()
+        {
+        }
+
+        /// <param name="uf">UF do emitente (ex.: "SP").</param>
+        public mdfe(string uf)
+        {
+            uf_emitente = (uf ?? "").Trim();
+        }
+
         private static string Pasta(string nome)
         {
             string p = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mdfe", nome);
@@ -199,7 +211,7 @@ namespace Mestre.classes
 
         private int CodigoUFEmitente()
         {
-            return servico_sefaz.CodigoUF(Campo(Emitente(), "estado"));
+            return servico_sefaz.CodigoUF(uf_emitente.Length > 0 ? uf_emitente : Campo(Emitente(), "estado"));
         }
 
         /// <summary>Assina e envia o manifesto (path_arq); true quando autorizado (cStat 100).</summary>

@@ -178,9 +178,10 @@ namespace Mestre.classes
 
         /// <summary>
         /// Garante o grupo raiz (número 0) da árvore de grupos de produtos da empresa. Ele tem
-        /// filho = 0 e por isso vem primeiro na consulta ordenada por filho.
+        /// filho = 0 e por isso vem primeiro na consulta ordenada por filho. Devolve true quando
+        /// precisou inserir o grupo.
         /// </summary>
-        public void InsereGrupoZero()
+        public bool InsereGrupoZero()
         {
             using (NpgsqlConnection con = sql_.AbreConexao())
             using (NpgsqlCommand cmd = new NpgsqlCommand(
@@ -190,7 +191,7 @@ namespace Mestre.classes
             {
                 cmd.Parameters.AddWithValue("descricao", "GRUPOS");
                 cmd.Parameters.AddWithValue("empresa", Empresa);
-                cmd.ExecuteNonQuery();
+                return cmd.ExecuteNonQuery() > 0;
             }
         }
 

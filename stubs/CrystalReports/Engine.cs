@@ -407,6 +407,21 @@ namespace CrystalDecisions.CrystalReports.Engine
             }
         }
 
+        /// <summary>The sub-report at that position; made (named "Subrelatorio N") if there is none yet.</summary>
+        public ReportDocument this[int index]
+        {
+            get
+            {
+                while (lista.Count <= index)
+                {
+                    ReportDocument novo = new ReportDocument();
+                    novo.DefinirNomeSubrelatorio("Subrelatorio" + lista.Count);
+                    lista.Add(novo);
+                }
+                return lista[index];
+            }
+        }
+
         internal void Limpar()
         {
             lista.Clear();

@@ -26,13 +26,13 @@ namespace Tests
         [Fact]
         public void NumeroMaximoGivesTheNextNumberAndStoresIt()
         {
-            Executa("DELETE FROM empresa_parametro WHERE empresa_id = @e AND item = 56", new NpgsqlParameter("e", Empresa));
-            Executa("INSERT INTO empresa_parametro (empresa_id, item, campo_valor) VALUES (@e, 56, 700)", new NpgsqlParameter("e", Empresa));
+            Executa("DELETE FROM empresa_parametro WHERE empresa_id = @e AND item = 990", new NpgsqlParameter("e", Empresa));
+            Executa("INSERT INTO empresa_parametro (empresa_id, item, campo_valor) VALUES (@e, 990, 700)", new NpgsqlParameter("e", Empresa));
 
             sql_padrao1 sql_padrao = new sql_padrao1();
-            Assert.Equal(701, sql_padrao.NumeroMaximo(56));
-            Assert.Equal(702, sql_padrao.NumeroMaximo(56));
-            Assert.Equal(702, Convert.ToInt32(Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 56",
+            Assert.Equal(701, sql_padrao.NumeroMaximo(990));
+            Assert.Equal(702, sql_padrao.NumeroMaximo(990));
+            Assert.Equal(702, Convert.ToInt32(Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 990",
                 new NpgsqlParameter("e", Empresa)).Rows[0]["campo_valor"]));
         }
 

@@ -5,7 +5,6 @@ using System.Data;
 using Mestre.classes;
 using padrao;
 using Mestre;
-using Mestre.tabelas;
 using Meus_Controles;
 
 namespace welnozo
