@@ -538,7 +538,7 @@ namespace dataset
                 this.Columns.Add(this.columnrecord_id);
                 this.columnbanco = new global::System.Data.DataColumn("banco", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnbanco);
-                this.columnlogotipo = new global::System.Data.DataColumn("logotipo", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.columnlogotipo = new global::System.Data.DataColumn("logotipo", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnlogotipo);
                 this.columnnome = new global::System.Data.DataColumn("nome", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnnome);
@@ -588,11 +588,11 @@ namespace dataset
                 set { this[this.tablebanco.bancoColumn] = value; }
             }
 
-            public bool logotipo
+            public byte[] logotipo
             {
                 get
                 {
-                    try { return (bool)this[this.tablebanco.logotipoColumn]; }
+                    try { return (byte[])this[this.tablebanco.logotipoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'logotipo' da tabela 'banco' é DBNull.", e);
@@ -668,7 +668,7 @@ namespace dataset
                 this.Columns.Add(this.columnbanco_id);
                 this.columndescricao = new global::System.Data.DataColumn("descricao", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columndescricao);
-                this.columnnumero = new global::System.Data.DataColumn("numero", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnnumero = new global::System.Data.DataColumn("numero", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnnumero);
             }
 
@@ -729,11 +729,11 @@ namespace dataset
                 set { this[this.tablebanco_carteiras.descricaoColumn] = value; }
             }
 
-            public int numero
+            public string numero
             {
                 get
                 {
-                    try { return (int)this[this.tablebanco_carteiras.numeroColumn]; }
+                    try { return (string)this[this.tablebanco_carteiras.numeroColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'numero' da tabela 'banco_carteiras' é DBNull.", e);
@@ -2381,7 +2381,7 @@ namespace dataset
             {
                 this.columnrecord_id = new global::System.Data.DataColumn("record_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnrecord_id);
-                this.columncodigo = new global::System.Data.DataColumn("codigo", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columncodigo = new global::System.Data.DataColumn("codigo", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncodigo);
                 this.columnabreviado = new global::System.Data.DataColumn("abreviado", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnabreviado);
@@ -2395,7 +2395,7 @@ namespace dataset
                 this.Columns.Add(this.columnicms);
                 this.columnipi = new global::System.Data.DataColumn("ipi", typeof(bool), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnipi);
-                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo);
             }
 
@@ -2430,11 +2430,11 @@ namespace dataset
                 set { this[this.tablecfo.record_idColumn] = value; }
             }
 
-            public int codigo
+            public short codigo
             {
                 get
                 {
-                    try { return (int)this[this.tablecfo.codigoColumn]; }
+                    try { return (short)this[this.tablecfo.codigoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'codigo' da tabela 'cfo' é DBNull.", e);
@@ -2521,11 +2521,11 @@ namespace dataset
                 set { this[this.tablecfo.ipiColumn] = value; }
             }
 
-            public int tipo
+            public short tipo
             {
                 get
                 {
-                    try { return (int)this[this.tablecfo.tipoColumn]; }
+                    try { return (short)this[this.tablecfo.tipoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'tipo' da tabela 'cfo' é DBNull.", e);
@@ -3394,7 +3394,7 @@ namespace dataset
             {
                 this.columnrecord_id = new global::System.Data.DataColumn("record_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnrecord_id);
-                this.columnauxiliar = new global::System.Data.DataColumn("auxiliar", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnauxiliar = new global::System.Data.DataColumn("auxiliar", typeof(long), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnauxiliar);
                 this.columnconta = new global::System.Data.DataColumn("conta", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnconta);
@@ -3441,11 +3441,11 @@ namespace dataset
                 set { this[this.tablecontatitulos.record_idColumn] = value; }
             }
 
-            public int auxiliar
+            public long auxiliar
             {
                 get
                 {
-                    try { return (int)this[this.tablecontatitulos.auxiliarColumn]; }
+                    try { return (long)this[this.tablecontatitulos.auxiliarColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'auxiliar' da tabela 'contatitulos' é DBNull.", e);

@@ -2902,7 +2902,7 @@ namespace dataset
                 this.Columns.Add(this.columnbanco);
                 this.columncarteira = new global::System.Data.DataColumn("carteira", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncarteira);
-                this.columnconta = new global::System.Data.DataColumn("conta", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnconta = new global::System.Data.DataColumn("conta", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnconta);
                 this.columndac_agencia = new global::System.Data.DataColumn("dac_agencia", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columndac_agencia);
@@ -2912,13 +2912,13 @@ namespace dataset
                 this.Columns.Add(this.columnespecie);
                 this.columninstrucoes = new global::System.Data.DataColumn("instrucoes", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columninstrucoes);
-                this.columnmodalidade_conta = new global::System.Data.DataColumn("modalidade_conta", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnmodalidade_conta = new global::System.Data.DataColumn("modalidade_conta", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnmodalidade_conta);
-                this.columnnosso_numero = new global::System.Data.DataColumn("nosso_numero", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnnosso_numero = new global::System.Data.DataColumn("nosso_numero", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnnosso_numero);
-                this.columnoperacao = new global::System.Data.DataColumn("operacao", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnoperacao = new global::System.Data.DataColumn("operacao", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnoperacao);
-                this.columnseu_numero = new global::System.Data.DataColumn("seu_numero", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnseu_numero = new global::System.Data.DataColumn("seu_numero", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnseu_numero);
                 this.columnauxiliar = new global::System.Data.DataColumn("auxiliar", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnauxiliar);
@@ -2932,7 +2932,7 @@ namespace dataset
                 this.Columns.Add(this.columndac_banco);
                 this.columndocumento = new global::System.Data.DataColumn("documento", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columndocumento);
-                this.columnemite_boleto = new global::System.Data.DataColumn("emite_boleto", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnemite_boleto = new global::System.Data.DataColumn("emite_boleto", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnemite_boleto);
                 this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnempresa_id);
@@ -3023,11 +3023,11 @@ namespace dataset
                 set { this[this.tableempresa_bancos.carteiraColumn] = value; }
             }
 
-            public int conta
+            public string conta
             {
                 get
                 {
-                    try { return (int)this[this.tableempresa_bancos.contaColumn]; }
+                    try { return (string)this[this.tableempresa_bancos.contaColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'conta' da tabela 'empresa_bancos' é DBNull.", e);
@@ -3088,11 +3088,11 @@ namespace dataset
                 set { this[this.tableempresa_bancos.instrucoesColumn] = value; }
             }
 
-            public string modalidade_conta
+            public short modalidade_conta
             {
                 get
                 {
-                    try { return (string)this[this.tableempresa_bancos.modalidade_contaColumn]; }
+                    try { return (short)this[this.tableempresa_bancos.modalidade_contaColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'modalidade_conta' da tabela 'empresa_bancos' é DBNull.", e);
@@ -3101,11 +3101,11 @@ namespace dataset
                 set { this[this.tableempresa_bancos.modalidade_contaColumn] = value; }
             }
 
-            public long nosso_numero
+            public string nosso_numero
             {
                 get
                 {
-                    try { return (long)this[this.tableempresa_bancos.nosso_numeroColumn]; }
+                    try { return (string)this[this.tableempresa_bancos.nosso_numeroColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'nosso_numero' da tabela 'empresa_bancos' é DBNull.", e);
@@ -3114,11 +3114,11 @@ namespace dataset
                 set { this[this.tableempresa_bancos.nosso_numeroColumn] = value; }
             }
 
-            public int operacao
+            public string operacao
             {
                 get
                 {
-                    try { return (int)this[this.tableempresa_bancos.operacaoColumn]; }
+                    try { return (string)this[this.tableempresa_bancos.operacaoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'operacao' da tabela 'empresa_bancos' é DBNull.", e);
@@ -3127,11 +3127,11 @@ namespace dataset
                 set { this[this.tableempresa_bancos.operacaoColumn] = value; }
             }
 
-            public int seu_numero
+            public string seu_numero
             {
                 get
                 {
-                    try { return (int)this[this.tableempresa_bancos.seu_numeroColumn]; }
+                    try { return (string)this[this.tableempresa_bancos.seu_numeroColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'seu_numero' da tabela 'empresa_bancos' é DBNull.", e);
@@ -3218,11 +3218,11 @@ namespace dataset
                 set { this[this.tableempresa_bancos.documentoColumn] = value; }
             }
 
-            public int emite_boleto
+            public short emite_boleto
             {
                 get
                 {
-                    try { return (int)this[this.tableempresa_bancos.emite_boletoColumn]; }
+                    try { return (short)this[this.tableempresa_bancos.emite_boletoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'emite_boleto' da tabela 'empresa_bancos' é DBNull.", e);

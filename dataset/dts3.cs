@@ -1436,7 +1436,7 @@ namespace dataset
                 this.Columns.Add(this.columndestaque);
                 this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnempresa_id);
-                this.columnestoque = new global::System.Data.DataColumn("estoque", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnestoque = new global::System.Data.DataColumn("estoque", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnestoque);
                 this.columngiro = new global::System.Data.DataColumn("giro", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columngiro);
@@ -2006,11 +2006,11 @@ namespace dataset
                 set { this[this.tableestoque.empresa_idColumn] = value; }
             }
 
-            public string estoque
+            public double estoque
             {
                 get
                 {
-                    try { return (string)this[this.tableestoque.estoqueColumn]; }
+                    try { return (double)this[this.tableestoque.estoqueColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'estoque' da tabela 'estoque' é DBNull.", e);
@@ -6055,7 +6055,7 @@ namespace dataset
                 this.Columns.Add(this.columncfo);
                 this.columncfo_saida = new global::System.Data.DataColumn("cfo_saida", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncfo_saida);
-                this.columncfop = new global::System.Data.DataColumn("cfop", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columncfop = new global::System.Data.DataColumn("cfop", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncfop);
                 this.columncgc_cic = new global::System.Data.DataColumn("cgc_cic", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncgc_cic);
@@ -6360,11 +6360,11 @@ namespace dataset
                 set { this[this.tablenota_item.cfo_saidaColumn] = value; }
             }
 
-            public string cfop
+            public int cfop
             {
                 get
                 {
-                    try { return (string)this[this.tablenota_item.cfopColumn]; }
+                    try { return (int)this[this.tablenota_item.cfopColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'cfop' da tabela 'nota_item' é DBNull.", e);

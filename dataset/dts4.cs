@@ -2543,7 +2543,7 @@ namespace dataset
                 this.Columns.Add(this.columnfilho);
                 this.columngrupo = new global::System.Data.DataColumn("grupo", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columngrupo);
-                this.columnsequencia = new global::System.Data.DataColumn("sequencia", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnsequencia = new global::System.Data.DataColumn("sequencia", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnsequencia);
             }
 
@@ -2630,11 +2630,11 @@ namespace dataset
                 set { this[this.tableplano.grupoColumn] = value; }
             }
 
-            public int sequencia
+            public short sequencia
             {
                 get
                 {
-                    try { return (int)this[this.tableplano.sequenciaColumn]; }
+                    try { return (short)this[this.tableplano.sequenciaColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'sequencia' da tabela 'plano' é DBNull.", e);
@@ -2838,7 +2838,7 @@ namespace dataset
                 this.Columns.Add(this.columnjuro);
                 this.columnnovo = new global::System.Data.DataColumn("novo", typeof(bool), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnnovo);
-                this.columnplano = new global::System.Data.DataColumn("plano", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnplano = new global::System.Data.DataColumn("plano", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnplano);
                 this.columnweb = new global::System.Data.DataColumn("web", typeof(bool), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnweb);
@@ -2927,11 +2927,11 @@ namespace dataset
                 set { this[this.tableplanos_pagamento.novoColumn] = value; }
             }
 
-            public int plano
+            public short plano
             {
                 get
                 {
-                    try { return (int)this[this.tableplanos_pagamento.planoColumn]; }
+                    try { return (short)this[this.tableplanos_pagamento.planoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'plano' da tabela 'planos_pagamento' é DBNull.", e);

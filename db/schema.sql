@@ -31,7 +31,7 @@ CREATE TABLE atividade_economica (
 CREATE TABLE banco (
     record_id serial PRIMARY KEY,
     banco text,
-    logotipo boolean,
+    logotipo bytea,
     nome text
 );
 
@@ -39,7 +39,7 @@ CREATE TABLE banco_carteiras (
     record_id serial PRIMARY KEY,
     banco_id integer,
     descricao text,
-    numero integer
+    numero text
 );
 
 CREATE TABLE ca_co_01_20 (
@@ -143,13 +143,13 @@ CREATE TABLE centro_custo_m (
 CREATE TABLE cfo (
     record_id serial PRIMARY KEY,
     abreviado text,
-    codigo integer,
+    codigo smallint,
     descricao text,
     duplicata boolean,
     financeiro boolean,
     icms boolean,
     ipi boolean,
-    tipo integer
+    tipo smallint
 );
 
 CREATE TABLE cidades (
@@ -221,11 +221,8 @@ CREATE TABLE contas (
 
 CREATE TABLE contatitulos (
     record_id serial PRIMARY KEY,
-    auxiliar integer,
     conta integer,
-    descricao text,
     empresa integer,
-    financeiro boolean,
     tipo integer,
     titulos integer
 );
@@ -294,7 +291,6 @@ CREATE TABLE diversos (
     bairro text,
     cep text,
     cgc_cic text,
-    cgc_fornecedor text,
     cidade text,
     classificacao text,
     cnh text,
@@ -310,7 +306,6 @@ CREATE TABLE diversos (
     matriz integer,
     nome text,
     nome_cidade text,
-    nome_fornecedor text,
     nomebairro text,
     numero_imovel text,
     pais text,
@@ -361,7 +356,6 @@ CREATE TABLE diversos_enderecos (
     record_id serial PRIMARY KEY,
     bairro text,
     cep text,
-    cgc_cic text,
     cidade text,
     complemento text,
     email text,
@@ -422,20 +416,20 @@ CREATE TABLE empresa_bancos (
     carteira_id integer,
     cedente text,
     cheque text,
-    conta integer,
+    conta text,
     dac_agencia text,
     dac_banco text,
     dac_conta text,
     documento text,
-    emite_boleto integer,
+    emite_boleto smallint,
     empresa_id integer,
     especie text,
     instrucoes text,
     local text,
-    modalidade_conta text,
-    nosso_numero bigint,
-    operacao integer,
-    seu_numero integer
+    modalidade_conta smallint,
+    nosso_numero text,
+    operacao text,
+    seu_numero text
 );
 
 CREATE TABLE empresa_clientes (
@@ -643,7 +637,6 @@ CREATE TABLE estados (
 CREATE TABLE estoque (
     record_id serial PRIMARY KEY,
     abc text,
-    abreviado text,
     aliquota text,
     aliquota_cofins double precision,
     aliquota_pis double precision,
@@ -685,11 +678,10 @@ CREATE TABLE estoque (
     destaque boolean,
     diametro double precision,
     empresa_id integer,
-    estoque text,
+    estoque double precision,
     fci text,
     giro integer,
     grade text,
-    grupo text,
     gtin boolean,
     icms double precision,
     icmsc double precision,
@@ -732,7 +724,6 @@ CREATE TABLE estoque (
     repetido boolean,
     situacao boolean,
     st text,
-    tabela integer,
     teto double precision,
     tipo integer,
     unidade integer,
@@ -745,18 +736,13 @@ CREATE TABLE estoque (
 CREATE TABLE estoque_venda (
     record_id serial PRIMARY KEY,
     codigo text,
-    custo_mercadoria double precision,
     data date,
     data_final date,
     empresa_id integer,
-    marca text,
     markup double precision,
-    moeda integer,
-    nome text,
     tabela smallint,
     unidade integer,
-    valor double precision,
-    valor_inicial double precision
+    valor double precision
 );
 
 CREATE TABLE log_erros (
@@ -838,16 +824,13 @@ CREATE TABLE nota (
     alicota_inss double precision,
     aliquota_inss double precision,
     aliquota_iss double precision,
-    bairro text,
     base_icms double precision,
     base_icms_s double precision,
-    cep text,
     cfop integer,
     cidade text,
     cliente_id integer,
     cliente_id1 text,
     cofins double precision,
-    complemento text,
     csll double precision,
     data_emissao date,
     data_notapaulista date,
@@ -858,7 +841,6 @@ CREATE TABLE nota (
     di text,
     duplicata boolean,
     email boolean,
-    email_transportadora text,
     empresa_id integer,
     especie text,
     estornada boolean,
@@ -890,14 +872,11 @@ CREATE TABLE nota (
     motivo_erro_retorno_nfe text,
     natureza_operacao text,
     nfe_chave_acesso text,
-    nome_transportadora text,
     nota integer,
     nota_paulista boolean,
     nrocomum bigint,
     numero integer,
-    numero_imovel text,
     outras double precision,
-    pais text,
     pedido integer,
     peso_bruto double precision,
     peso_liquido double precision,
@@ -907,7 +886,6 @@ CREATE TABLE nota (
     quantidade double precision,
     recibo_nfe text,
     resposta_situacao text,
-    rua text,
     seguro double precision,
     sequencia_duplicata text,
     serie text,
@@ -952,14 +930,11 @@ CREATE TABLE nota_item (
     centro_custo smallint,
     cf text,
     cfo text,
-    cfo_saida text,
-    cfop text,
-    cgc_cic text,
+    cfop integer,
     cliente integer,
     cliente_id integer,
     cnpj_cpf_agente_vendedor text,
     codigo text,
-    codigo_anvisa text,
     codigo_servico smallint,
     cofins double precision,
     comissao double precision,
@@ -993,7 +968,6 @@ CREATE TABLE nota_item (
     modelo_nota integer,
     n_nota integer,
     ncm text,
-    nome text,
     nota integer,
     operacao boolean,
     outras_despesas double precision,
@@ -1095,7 +1069,6 @@ CREATE TABLE ordem_servico (
     aparencia text,
     bairro text,
     cep text,
-    cgc_cic text,
     cidade text,
     cliente_id integer,
     complemento text,
@@ -1113,7 +1086,6 @@ CREATE TABLE ordem_servico (
     garantia boolean,
     motivo_cancelamento text,
     n_os integer,
-    nome text,
     numero_imovel text,
     observacao text,
     pedido integer,
@@ -1138,13 +1110,11 @@ CREATE TABLE pedido (
     caixa_id integer,
     cambio integer,
     cambio_dia double precision,
-    cgc_cic text,
     cliente integer,
     cliente_id integer,
     codigo text,
     codigo_rastreio text,
     comissao_vendedor double precision,
-    cupom text,
     custo_medio double precision,
     data_servidor timestamp,
     destino smallint,
@@ -1157,11 +1127,9 @@ CREATE TABLE pedido (
     hora text,
     itens smallint,
     lancamento date,
-    modelo_nota integer,
     n_os integer,
     nome text,
     nome_maquina_uso text,
-    nome_vendedor text,
     nota integer,
     nrocomum bigint,
     numero_mesa text,
@@ -1198,7 +1166,6 @@ CREATE TABLE pedido_item (
     centro text,
     centro_custo integer,
     cfo text,
-    cgc_cic text,
     codigo text,
     cofins double precision,
     comissao double precision,
@@ -1249,8 +1216,7 @@ CREATE TABLE pedido_item (
     unidade_nro integer,
     unitario double precision,
     uso integer,
-    valor double precision,
-    vencimento date
+    valor double precision
 );
 
 CREATE TABLE pedido_item_entrega (
@@ -1264,8 +1230,7 @@ CREATE TABLE plano (
     empresa_id integer,
     filho integer,
     grupo smallint,
-    sequencia integer,
-    sitentico text
+    sequencia smallint
 );
 
 CREATE TABLE planos_condicoes (
@@ -1281,20 +1246,16 @@ CREATE TABLE planos_pagamento (
     empresa_id integer,
     juro double precision,
     novo boolean,
-    plano integer,
+    plano smallint,
     web boolean
 );
 
 CREATE TABLE produtos_clientes (
     record_id serial PRIMARY KEY,
-    cgc_cic text,
     cliente_id integer,
     codigo text,
-    codigo_consulta text,
     codigo_fornecedor text,
-    empresa_id integer,
-    fornecedor text,
-    nome text
+    empresa_id integer
 );
 
 CREATE TABLE produtos_lote (
@@ -1311,15 +1272,12 @@ CREATE TABLE produtos_receita (
     codigo text,
     componente text,
     custo double precision,
-    custo_unitario double precision,
     empresa_id integer,
+    nome text,
     observacao text,
-    produto text,
     quantidade double precision,
     tipo integer,
-    tipo_produto integer,
-    total double precision,
-    unidade text
+    unidade integer
 );
 
 CREATE TABLE produtos_similar (

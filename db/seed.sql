@@ -90,18 +90,18 @@ INSERT INTO empresa_grupo (record_id, empresa_id, descricao, numero, tipo, grupo
   (1, 1, 'GERAL', 0, FALSE, 0, 0, 0),
   (2, 1, 'PEÇAS', 1, FALSE, 1, 1, 0),
   (3, 1, 'SERVIÇOS', 2, FALSE, 2, 2, 0);
-INSERT INTO estoque (record_id, empresa_id, codigo, codigo1, codigo_barra, nome, abreviado, marca, unidade, unidade1, medida_entrada, medida_saida, quantidade, minimo, maximo, custo_mercadoria, custo_medio, valor, situacao, tipo, grupo, cf, cf_codigo, cfo_entrada, cfo_saida, icms, ipi, peso, peso_liquido, aliquota_pis, aliquota_cofins, cst_pis, cst_cofins, st, csosn, abc, local, controla_lote, decimaisq, decimaisu, moeda, nacional, web, codigo_servico, qtd_estocagem, data, id_fornecedor) VALUES
-  (1, 1, '0001', '0001', '7891000100103', 'PARAFUSO SEXTAVADO 1/4', 'PARAFUSO 1/4', 'GENÉRICA', 1, 'UN', 1, 1, 500, 10, 1000, 0.25, 0.25, 0.60, TRUE, 1, '1', '73181500', '73181500', '1102', '5102', 18, 0, 0.01, 0.01, 1.65, 7.6, 1, 1, '00', '102', '1', 'A1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 5),
-  (2, 1, '0002', '0002', '7891000100110', 'PORCA SEXTAVADA 1/4', 'PORCA 1/4', 'GENÉRICA', 1, 'UN', 1, 1, 800, 10, 2000, 0.10, 0.10, 0.30, TRUE, 1, '1', '73181600', '73181600', '1102', '5102', 18, 0, 0.005, 0.005, 1.65, 7.6, 1, 1, '00', '102', '1', 'A2', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 5),
-  (3, 1, '0003', '0003', '7891000100127', 'ÓLEO LUBRIFICANTE 1L', 'ÓLEO 1L', 'LUBRIX', 5, 'LT', 5, 5, 40, 5, 100, 12.00, 12.00, 22.90, TRUE, 1, '1', '27101932', '27101932', '1102', '5102', 18, 0, 0.9, 0.9, 1.65, 7.6, 1, 1, '00', '102', '2', 'B1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 6),
-  (4, 1, '0004', '0004', '7891000100134', 'CAIXA DE FERRAMENTAS', 'CX FERRAMENTAS', 'FERRAMAX', 2, 'CX', 2, 2, 15, 2, 30, 85.00, 85.00, 149.90, TRUE, 1, '1', '42021900', '42021900', '1102', '5102', 18, 0, 2.5, 2.3, 1.65, 7.6, 1, 1, '00', '102', '3', 'C1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 6),
-  (5, 1, '0005', '0005', '', 'MÃO DE OBRA (HORA)', 'MÃO DE OBRA', '', 1, 'UN', 1, 1, 0, 0, 0, 0, 0, 80.00, TRUE, 2, '3', '00000000', '00000000', '1933', '5933', 0, 0, 0, 0, 0, 0, 1, 1, '00', '102', '3', '', false, 0, 2, 1, TRUE, FALSE, 1401, 1, '2020-01-01', 0);
-INSERT INTO estoque_venda (record_id, empresa_id, codigo, tabela, valor, valor_inicial, custo_mercadoria, markup, data, data_final, unidade, marca, nome, moeda) VALUES
-  (1, 1, '0001', 1, 0.60, 0.60, 0.25, 140, '2020-01-01', '2099-12-31', 1, 'GENÉRICA', 'PARAFUSO SEXTAVADO 1/4', 1),
-  (2, 1, '0002', 1, 0.30, 0.30, 0.10, 200, '2020-01-01', '2099-12-31', 1, 'GENÉRICA', 'PORCA SEXTAVADA 1/4', 1),
-  (3, 1, '0003', 1, 22.90, 22.90, 12.00, 90.8, '2020-01-01', '2099-12-31', 5, 'LUBRIX', 'ÓLEO LUBRIFICANTE 1L', 1),
-  (4, 1, '0004', 1, 149.90, 149.90, 85.00, 76.4, '2020-01-01', '2099-12-31', 2, 'FERRAMAX', 'CAIXA DE FERRAMENTAS', 1),
-  (5, 1, '0005', 1, 80.00, 80.00, 0, 0, '2020-01-01', '2099-12-31', 1, '', 'MÃO DE OBRA (HORA)', 1);
+INSERT INTO estoque (record_id, empresa_id, codigo, codigo1, codigo_barra, nome, marca, unidade, unidade1, medida_entrada, medida_saida, quantidade, minimo, maximo, custo_mercadoria, custo_medio, valor, situacao, tipo, cf, cf_codigo, cfo_entrada, cfo_saida, icms, ipi, peso, peso_liquido, aliquota_pis, aliquota_cofins, cst_pis, cst_cofins, st, csosn, abc, local, controla_lote, decimaisq, decimaisu, moeda, nacional, web, codigo_servico, qtd_estocagem, data, id_fornecedor) VALUES
+  (1, 1, '0001', '0001', '7891000100103', 'PARAFUSO SEXTAVADO 1/4', 'GENÉRICA', 1, 'UN', 1, 1, 500, 10, 1000, 0.25, 0.25, 0.60, TRUE, 1, '73181500', '73181500', '1102', '5102', 18, 0, 0.01, 0.01, 1.65, 7.6, 1, 1, '00', '102', '1', 'A1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 5),
+  (2, 1, '0002', '0002', '7891000100110', 'PORCA SEXTAVADA 1/4', 'GENÉRICA', 1, 'UN', 1, 1, 800, 10, 2000, 0.10, 0.10, 0.30, TRUE, 1, '73181600', '73181600', '1102', '5102', 18, 0, 0.005, 0.005, 1.65, 7.6, 1, 1, '00', '102', '1', 'A2', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 5),
+  (3, 1, '0003', '0003', '7891000100127', 'ÓLEO LUBRIFICANTE 1L', 'LUBRIX', 5, 'LT', 5, 5, 40, 5, 100, 12.00, 12.00, 22.90, TRUE, 1, '27101932', '27101932', '1102', '5102', 18, 0, 0.9, 0.9, 1.65, 7.6, 1, 1, '00', '102', '2', 'B1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 6),
+  (4, 1, '0004', '0004', '7891000100134', 'CAIXA DE FERRAMENTAS', 'FERRAMAX', 2, 'CX', 2, 2, 15, 2, 30, 85.00, 85.00, 149.90, TRUE, 1, '42021900', '42021900', '1102', '5102', 18, 0, 2.5, 2.3, 1.65, 7.6, 1, 1, '00', '102', '3', 'C1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 6),
+  (5, 1, '0005', '0005', '', 'MÃO DE OBRA (HORA)', '', 1, 'UN', 1, 1, 0, 0, 0, 0, 0, 80.00, TRUE, 2, '00000000', '00000000', '1933', '5933', 0, 0, 0, 0, 0, 0, 1, 1, '00', '102', '3', '', false, 0, 2, 1, TRUE, FALSE, 1401, 1, '2020-01-01', 0);
+INSERT INTO estoque_venda (record_id, empresa_id, codigo, tabela, valor, markup, data, data_final, unidade) VALUES
+  (1, 1, '0001', 1, 0.60, 140, '2020-01-01', '2099-12-31', 1),
+  (2, 1, '0002', 1, 0.30, 200, '2020-01-01', '2099-12-31', 1),
+  (3, 1, '0003', 1, 22.90, 90.8, '2020-01-01', '2099-12-31', 5),
+  (4, 1, '0004', 1, 149.90, 76.4, '2020-01-01', '2099-12-31', 2),
+  (5, 1, '0005', 1, 80.00, 0, '2020-01-01', '2099-12-31', 1);
 INSERT INTO moedas (record_id, empresa_id, de, para, valor, data) VALUES
   (1, 1, 1, 1, 1, '2020-01-01');
 -- Chart of accounts (contas: auxiliar is the account number the movements use) and cost centres
@@ -120,15 +120,15 @@ INSERT INTO contas (record_id, empresa_id, auxiliar, descricao, grupo, filho, si
 INSERT INTO centro_custo (record_id, empresa_id, auxiliar, descricao, grupo, filho, sequencia) VALUES
   (1, 1, 1, 'ADMINISTRATIVO', 1, 0, 1),
   (2, 1, 2, 'COMERCIAL', 2, 0, 2);
-INSERT INTO plano (record_id, empresa_id, descricao, grupo, filho, sequencia, sitentico) VALUES
-  (1, 1, 'RECEITAS', 1, 0, 1, 'S'),
-  (2, 1, 'DESPESAS', 2, 0, 2, 'S');
+INSERT INTO plano (record_id, empresa_id, descricao, grupo, filho, sequencia) VALUES
+  (1, 1, 'RECEITAS', 1, 0, 1),
+  (2, 1, 'DESPESAS', 2, 0, 2);
 INSERT INTO banco (record_id, banco, nome, logotipo) VALUES
-  (1, '001', 'BANCO DO BRASIL', false),
-  (2, '237', 'BRADESCO', false),
-  (3, '341', 'ITAÚ', false);
+  (1, '001', 'BANCO DO BRASIL', ''),
+  (2, '237', 'BRADESCO', ''),
+  (3, '341', 'ITAÚ', '');
 INSERT INTO empresa_bancos (record_id, empresa_id, banco, agencia, dac_agencia, conta, dac_conta, dac_banco, carteira, cedente, auxiliar, emite_boleto, especie, aceite, local, instrucoes, nosso_numero, documento, operacao, modalidade_conta, seu_numero, cheque) VALUES
-  (1, 1, '001', '1234', '5', 12345, '6', '9', '17', 'EMPRESA MODELO LTDA', 12, 0, 'DM', 'N', 'PAGÁVEL EM QUALQUER BANCO', '', 0, '', 0, '', 0, '');
+  (1, 1, '001', '1234', '5', '12345', '6', '9', '17', 'EMPRESA MODELO LTDA', 12, 0, 'DM', 'N', 'PAGÁVEL EM QUALQUER BANCO', '', '0', '', '', 0, '', '');
 -- Payment plans (planos_pagamento.plano is its name; planos_condicoes.dias the days of each instalment)
 INSERT INTO planos_pagamento (record_id, empresa_id, plano, juro, desconto, web, novo) VALUES
   (1, 1, 0, 0, 0, false, FALSE),
@@ -145,11 +145,14 @@ INSERT INTO cfo (record_id, codigo, descricao, abreviado, tipo, duplicata, finan
   (3, 1102, 'COMPRA PARA COMERCIALIZAÇÃO', 'COMPRA', 0, TRUE, TRUE, TRUE, FALSE),
   (4, 5933, 'PRESTAÇÃO DE SERVIÇO', 'SERVIÇO', 1, TRUE, TRUE, FALSE, FALSE),
   (5, 1933, 'AQUISIÇÃO DE SERVIÇO', 'SERV ENT', 0, TRUE, TRUE, FALSE, FALSE);
--- Code lists (tabelasitens by tabela_id): 1 billing type, 4 address type, 7 password type, 8 user type, 9 tax regime,
+-- Code lists (tabelasitens by tabela_id): 1 billing type, 2 activity, 3 street type, 4 address type, 6 contact type, 7 password type, 8 user type, 9 tax regime,
 -- 16 movement (uso), 17 registration type (tipo_cadastro), 25 payment form (4 cash), 28 order type, 43 CFOP type
 INSERT INTO tabelas (record_id) VALUES
   (1),
+  (2),
+  (3),
   (4),
+  (6),
   (7),
   (8),
   (9),
@@ -165,9 +168,25 @@ INSERT INTO tabelasitens (tabela_id, item, descricao) VALUES
   (1, 1, 'MENSAL'),
   (1, 2, 'ANUAL'),
   (1, 3, 'ÚNICO'),
+  (2, 1, 'COMÉRCIO'),
+  (2, 2, 'INDÚSTRIA'),
+  (2, 3, 'SERVIÇOS'),
+  (2, 9, 'PRODUTOR RURAL'),
+  (3, 1, 'RUA'),
+  (3, 2, 'AVENIDA'),
+  (3, 3, 'RODOVIA'),
+  (3, 4, 'TRAVESSA'),
+  (3, 5, 'ALAMEDA'),
+  (3, 6, 'PRAÇA'),
+  (3, 7, 'ESTRADA'),
   (4, 1, 'PRINCIPAL'),
   (4, 2, 'ENTREGA'),
   (4, 3, 'COBRANÇA'),
+  (6, 1, 'FONE'),
+  (6, 2, 'CELULAR'),
+  (6, 3, 'E-MAIL'),
+  (6, 4, 'FAX'),
+  (6, 7, 'GERAL'),
   (7, 0, 'NORMAL'),
   (7, 1, 'SUPERVISOR'),
   (8, 1, 'OPERADOR'),
@@ -221,6 +240,7 @@ INSERT INTO nbs (record_id, codigo, descricao) VALUES
 -- Company parameters (empresa_parametro.item 1..101): counters start at 0, flags (status) off; 42: log on (campo_valor 1);
 -- 9: default seller (number 1), 11: default client (2), 13: supplier credit account (21), 14: last product code (5),
 -- 17: default buyer (1), 21: purchase debit account (41), 22: buyer (1), 25: sales credit account (31), 26: cash account (11),
+-- 53: quantity decimals and the purchase cost settings (33 fields, as 001_compras/src/Co_07_18.cs writes them);
 -- 37: discount ceiling 100%, 38: instalment ceiling 12, 41: default unit (1); 58: e-mail smtp|port|ssl|user|password;
 -- 3: default CFOP 5102, 29: decimals of unit prices, 35: 3, 47: 1, 95: discount type 1, 101: decimals of totals.
 
@@ -277,7 +297,7 @@ INSERT INTO empresa_parametro (record_id, empresa_id, item, campo_valor, campo_s
   (50, 1, 50, 0, '', FALSE, 4, 1, 2),
   (51, 1, 51, 0, '', FALSE, 4, 1, 2),
   (52, 1, 52, 0, '', FALSE, 4, 1, 2),
-  (53, 1, 53, 0, '', FALSE, 4, 1, 2),
+  (53, 1, 53, 2, 'False;True;True;False;False;True;True;True;True;False;0;0;-;+;+;-;-;-;+;+;+;0;False;False;False;;False;False;False;1102;False;+;', FALSE, 4, 1, 2),
   (54, 1, 54, 0, '', FALSE, 4, 1, 2),
   (55, 1, 55, 0, '', FALSE, 4, 1, 2),
   (56, 1, 56, 0, '', FALSE, 4, 1, 2),
@@ -412,7 +432,7 @@ INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo,
   (71, 2, 'AGRUPAMENTO DE PEDIDOS/NOTA', 'Ge_22_00', 0, 0, TRUE),
   (72, 2, 'FINANCEIRO Ge_23_23', 'Ge_23_23', 0, 0, TRUE),
   (73, 2, 'FINANCEIRO Ge_23_02', 'Ge_23_02', 0, 0, TRUE),
-  (74, 2, 'FINANCEIRO Ge_23_05', 'Ge_23_05', 0, 0, TRUE),
+  (74, 2, 'TROCA DE MERCADORIAS', 'Ge_23_05', 0, 0, TRUE),
   (75, 2, 'ORÇAMENTO', 'Ge_23_10', 0, 0, TRUE),
   (76, 3, 'PESQUISA PRODUTOS', 'Ge_23_24', 0, 0, TRUE),
   (77, 2, 'CENTRO DE CUSTO', 'Ge_23_25', 0, 0, TRUE),

@@ -7,7 +7,7 @@ namespace financeiro
         /// rodapé/config/transportadora/entrega/câmbio pages go to tabMae, the order page to tabControlNota;
         /// the order header controls (order, note, cupom, OS, dates, client, seller, options and the
         /// order buttons) flow on the order page in declaration order; btnMudaIntCod sits in
-        /// painel_com_bordas4, where the code looks for it.
+        /// painel_com_bordas4, where the code looks for it. Their handlers (control_Event) are attached here.
         /// </summary>
         private void InitializeComponentPart4()
         {
@@ -41,6 +41,33 @@ namespace financeiro
             this.ckBalanca, this.ckEntrada
             });
             this.painel_com_bordas4.Controls.Add(this.btnMudaIntCod);
+            // handlers of the controls set up here
+            this.btnAvancarN.MouseHover += new System.EventHandler(this.btnAvancarN_MouseHover);
+            this.btnAvancarN.MouseLeave += new System.EventHandler(this.btnAvancarN_MouseLeave);
+            this.btnAvancarP.MouseHover += new System.EventHandler(this.btnAvancarP_MouseHover);
+            this.btnAvancarP.MouseLeave += new System.EventHandler(this.btnAvancarP_MouseLeave);
+            this.btnEnvia.Click += new System.EventHandler(this.btnEnvia_Click);
+            this.btnImporta.Click += new System.EventHandler(this.btnImporta_Click);
+            this.btnImportarXML.Click += new System.EventHandler(this.btnImportarXML_Click);
+            this.btnVoltarN.MouseHover += new System.EventHandler(this.btnVoltarN_MouseHover);
+            this.btnVoltarN.MouseLeave += new System.EventHandler(this.btnVoltarN_MouseLeave);
+            this.btnVoltarP.MouseLeave += new System.EventHandler(this.btnVoltarP_MouseLeave);
+            this.ckEntrada.CheckedChanged += new System.EventHandler(this.ckEntrada_CheckedChanged);
+            this.ckSaida.CheckedChanged += new System.EventHandler(this.ckSaida_CheckedChanged);
+            this.ckSaida.Click += new System.EventHandler(this.ckSaida_Click);
+            this.pictureBox1.MouseHover += new System.EventHandler(this.pictureBox1_MouseHover);
+            this.txtCgc.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.txtCgc_PreviewKeyDown);
+            this.txtCgc.Validating += new System.ComponentModel.CancelEventHandler(this.txtCgc_Validating);
+            this.txtCodigoBarra.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.txtCodigoBarra_PreviewKeyDown);
+            this.txtCodigoBarra.Validating += new System.ComponentModel.CancelEventHandler(this.txtCodigoBarra_Validating);
+            this.txtDescPercent.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtDescPercent_KeyPress);
+            this.txtDescValor.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtDescValor_KeyPress);
+            this.txtDescValor.TextChanged += new System.EventHandler(this.txtDescValor_TextChanged);
+            this.txtDesconto.Enter += new System.EventHandler(this.txtDesconto_Enter);
+            this.txtNota.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.txtNota_PreviewKeyDown);
+            this.txtNota.Validating += new System.ComponentModel.CancelEventHandler(this.txtNota_Validating);
+            this.txtNumeroVendedor.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.txtNumeroVendedor_PreviewKeyDown);
+            this.txtNumeroVendedor.Validating += new System.ComponentModel.CancelEventHandler(this.txtNumeroVendedor_Validating);
         }
 
         private System.Windows.Forms.FlowLayoutPanel fluxoPedido;

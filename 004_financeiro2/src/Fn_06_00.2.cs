@@ -1744,7 +1744,7 @@ namespace financeiro2
         private Meus_Controles.mascara_validar_campos txtPedido;
         private System.Windows.Forms.Label label21;
         private Meus_Controles.GroupBoxCustom groupBoxCustom1;
-        private Meus_Controles.mascara_validar_campos txtNumero;
+        public Meus_Controles.mascara_validar_campos txtNumero;
         private Meus_Controles.BotaoGrad2 btnLocContrato;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.PictureBox btnAvancarP;

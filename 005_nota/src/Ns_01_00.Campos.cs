@@ -55,6 +55,8 @@ namespace nota
         private string fatura_bens = string.Empty;
         private string nome_certificado = Mestre.Properties.Settings.Default.certificado_nfe;
         private string statusRPS = string.Empty;
+        /// <summary>Monta e assina o XML do RPS (cria_xml) no layout da prefeitura.</summary>
+        private nota.classes.monta_xml_municipio monta_xml_municipio = new nota.classes.monta_xml_municipio();
         /// <summary>Informações complementares impressas na fatura de bens (Ns_01_10).</summary>
         private System.Text.StringBuilder informacoes_complementares = new System.Text.StringBuilder();
 

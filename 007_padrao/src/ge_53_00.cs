@@ -178,16 +178,6 @@ namespace padrao
                     this.Close();
                 }
             }
-            //envia o grupo para o produto do estoque
-            else if (Formulario == "Et_07_00")
-            {
-                DataRow[] result = dtEmpresa_Grupo.Select("record_id = " + Codigo);
-                if (result.Length != 0)
-                {
-                    Et_07_00.et_07_00.PesquisarGrupo(result[0]["numero"].ToString());
-                    this.Close();
-                }
-            }
             //se não estiver em si apenas abre edição de controles
             else
             {

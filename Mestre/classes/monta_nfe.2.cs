@@ -361,19 +361,19 @@ namespace Mestre.classes
         /// <summary>DANFE da NF-e nota_gerando (orientacao 0 retrato, 1 paisagem).</summary>
         public ReportDocument MontaDanfeVenda(int orientacao)
         {
-            return Relatorio("danfe_" + NomeOrientacao(orientacao), DadosNota(nota_gerando, 21));
+            return Relatorio("danfe_" + NomeOrientacao(orientacao), DadosNota(nota_gerando, 0));
         }
 
         /// <summary>DANFE da NFC-e nota_gerando.</summary>
         public ReportDocument MontaDanfeNFCe(int orientacao)
         {
-            return Relatorio("danfe_nfce", DadosNota(nota_gerando, 22));
+            return Relatorio("danfe_nfce", DadosNota(nota_gerando, 0));
         }
 
         /// <summary>Extrato do CF-e SAT nota_gerando.</summary>
         public ReportDocument MontaDanfeCFe(int orientacao)
         {
-            return Relatorio("extrato_cfe", DadosNota(nota_gerando, 10));
+            return Relatorio("extrato_cfe", DadosNota(nota_gerando, 0));
         }
 
         /// <summary>
