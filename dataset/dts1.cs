@@ -3125,7 +3125,7 @@ namespace dataset
                 this.Columns.Add(this.columnauxiliar);
                 this.columnbanco = new global::System.Data.DataColumn("banco", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnbanco);
-                this.columnconta = new global::System.Data.DataColumn("conta", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnconta = new global::System.Data.DataColumn("conta", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnconta);
                 this.columndescricao = new global::System.Data.DataColumn("descricao", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columndescricao);
@@ -3215,11 +3215,11 @@ namespace dataset
                 set { this[this.tablecontas.bancoColumn] = value; }
             }
 
-            public int conta
+            public string conta
             {
                 get
                 {
-                    try { return (int)this[this.tablecontas.contaColumn]; }
+                    try { return (string)this[this.tablecontas.contaColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'conta' da tabela 'contas' é DBNull.", e);

@@ -4825,13 +4825,13 @@ namespace dataset
                 this.Columns.Add(this.columnfilho);
                 this.columnnumero = new global::System.Data.DataColumn("numero", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnnumero);
-                this.columnsequencia = new global::System.Data.DataColumn("sequencia", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnsequencia = new global::System.Data.DataColumn("sequencia", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnsequencia);
                 this.columntipo = new global::System.Data.DataColumn("tipo", typeof(bool), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo);
                 this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnempresa_id);
-                this.columngrupo = new global::System.Data.DataColumn("grupo", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columngrupo = new global::System.Data.DataColumn("grupo", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columngrupo);
             }
 
@@ -4905,11 +4905,11 @@ namespace dataset
                 set { this[this.tableempresa_grupo.numeroColumn] = value; }
             }
 
-            public int sequencia
+            public short sequencia
             {
                 get
                 {
-                    try { return (int)this[this.tableempresa_grupo.sequenciaColumn]; }
+                    try { return (short)this[this.tableempresa_grupo.sequenciaColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'sequencia' da tabela 'empresa_grupo' é DBNull.", e);
@@ -4944,11 +4944,11 @@ namespace dataset
                 set { this[this.tableempresa_grupo.empresa_idColumn] = value; }
             }
 
-            public int grupo
+            public short grupo
             {
                 get
                 {
-                    try { return (int)this[this.tableempresa_grupo.grupoColumn]; }
+                    try { return (short)this[this.tableempresa_grupo.grupoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'grupo' da tabela 'empresa_grupo' é DBNull.", e);
@@ -5065,6 +5065,7 @@ namespace dataset
             private global::System.Data.DataColumn columnstatus;
             private global::System.Data.DataColumn columntecla_atalho;
             private global::System.Data.DataColumn columnusuario;
+            private global::System.Data.DataColumn columnmestre;
 
             public empresa_menu_itemDataTable()
             {
@@ -5086,6 +5087,7 @@ namespace dataset
             public global::System.Data.DataColumn statusColumn { get { return this.columnstatus; } }
             public global::System.Data.DataColumn tecla_atalhoColumn { get { return this.columntecla_atalho; } }
             public global::System.Data.DataColumn usuarioColumn { get { return this.columnusuario; } }
+            public global::System.Data.DataColumn mestreColumn { get { return this.columnmestre; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -5117,6 +5119,7 @@ namespace dataset
                 this.columnstatus = this.Columns["status"];
                 this.columntecla_atalho = this.Columns["tecla_atalho"];
                 this.columnusuario = this.Columns["usuario"];
+                this.columnmestre = this.Columns["mestre"];
             }
 
             private void InitClass()
@@ -5145,6 +5148,8 @@ namespace dataset
                 this.Columns.Add(this.columntecla_atalho);
                 this.columnusuario = new global::System.Data.DataColumn("usuario", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnusuario);
+                this.columnmestre = new global::System.Data.DataColumn("mestre", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmestre);
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_menu_itemRow); }
@@ -5319,6 +5324,19 @@ namespace dataset
                     }
                 }
                 set { this[this.tableempresa_menu_item.usuarioColumn] = value; }
+            }
+
+            public string mestre
+            {
+                get
+                {
+                    try { return (string)this[this.tableempresa_menu_item.mestreColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'mestre' da tabela 'empresa_menu_item' é DBNull.", e);
+                    }
+                }
+                set { this[this.tableempresa_menu_item.mestreColumn] = value; }
             }
         }
 

@@ -1492,7 +1492,7 @@ namespace dataset
                 this.Columns.Add(this.columnsituacao);
                 this.columnst = new global::System.Data.DataColumn("st", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnst);
-                this.columntabela = new global::System.Data.DataColumn("tabela", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columntabela = new global::System.Data.DataColumn("tabela", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntabela);
                 this.columnteto = new global::System.Data.DataColumn("teto", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnteto);
@@ -2370,11 +2370,11 @@ namespace dataset
                 set { this[this.tableestoque.stColumn] = value; }
             }
 
-            public int tabela
+            public short tabela
             {
                 get
                 {
-                    try { return (int)this[this.tableestoque.tabelaColumn]; }
+                    try { return (short)this[this.tableestoque.tabelaColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'tabela' da tabela 'estoque' é DBNull.", e);

@@ -375,7 +375,7 @@ namespace dataset
                 this.Columns.Add(this.columncodigo_rastreio);
                 this.columncomissao_vendedor = new global::System.Data.DataColumn("comissao_vendedor", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncomissao_vendedor);
-                this.columncupom = new global::System.Data.DataColumn("cupom", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columncupom = new global::System.Data.DataColumn("cupom", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncupom);
                 this.columncusto_medio = new global::System.Data.DataColumn("custo_medio", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncusto_medio);
@@ -401,7 +401,7 @@ namespace dataset
                 this.Columns.Add(this.columnitens);
                 this.columnlancamento = new global::System.Data.DataColumn("lancamento", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnlancamento);
-                this.columnmodelo_nota = new global::System.Data.DataColumn("modelo_nota", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnmodelo_nota = new global::System.Data.DataColumn("modelo_nota", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnmodelo_nota);
                 this.columnn_os = new global::System.Data.DataColumn("n_os", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnn_os);
@@ -658,11 +658,11 @@ namespace dataset
                 set { this[this.tablepedido.comissao_vendedorColumn] = value; }
             }
 
-            public string cupom
+            public int cupom
             {
                 get
                 {
-                    try { return (string)this[this.tablepedido.cupomColumn]; }
+                    try { return (int)this[this.tablepedido.cupomColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'cupom' da tabela 'pedido' é DBNull.", e);
@@ -827,11 +827,11 @@ namespace dataset
                 set { this[this.tablepedido.lancamentoColumn] = value; }
             }
 
-            public int modelo_nota
+            public short modelo_nota
             {
                 get
                 {
-                    try { return (int)this[this.tablepedido.modelo_notaColumn]; }
+                    try { return (short)this[this.tablepedido.modelo_notaColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'modelo_nota' da tabela 'pedido' é DBNull.", e);

@@ -6,9 +6,9 @@ cd "$(dirname "$0")/.."
 bash db/create.sh --fresh
 dotnet build tests/Tests.csproj -v q -nologo -clp:NoSummary
 pacotes=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
-export MONO_IOMAP=all
+export MONO_IOMAP=all XUNIT_CONSOLE="$pacotes/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 set +e
-xvfb-run -a mono "$pacotes/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/Tests.dll | tee /tmp/mestre-tests.log
+xvfb-run -a mono "$XUNIT_CONSOLE" tests/bin/Debug/Tests.dll | tee /tmp/mestre-tests.log
 rc=${PIPESTATUS[0]}
 set -e
 # the plain closing line: N passed, N failed

@@ -45,14 +45,14 @@ def main():
                     continue
                 path = os.path.join(folder, name)
                 text = open(path, encoding="utf-8-sig", errors="replace").read()
-                for m in re.finditer(r"ComponentResourceManager\(\s*typeof\(\s*([\w.]+)\s*\)\s*\)", text):
+                for m in re.finditer(r"ComponentResourceManager\(\s*typeof\(\s*(?:global::)?([\w.]+)\s*\)\s*\)", text):
                     cls = m.group(1).split(".")[-1]
                     ns = re.search(r"\bnamespace\s+([\w.]+)", text)
                     full = (ns.group(1) + "." if ns else "") + cls
-                    keys = set(re.findall(r"\((?:global::)?(?:System\.Drawing\.)?Image\)\s*\(?resources\.GetObject\(\"([^\"]+)\"\)", text))
+                    keys = set(re.findall(r"\((?:global::)?(?:System\.Drawing\.)?Image\)\s*\(?\w+\.GetObject\(\"([^\"]+)\"\)", text))
                     entry = forms.setdefault(full, {"folder": folder, "keys": set(), "lists": {}})
                     entry["keys"] |= keys
-                    for lista, chave in re.findall(r"(\w+)\.ImageStream = \(\(System\.Windows\.Forms\.ImageListStreamer\)\(resources\.GetObject\(\"([^\"]+)\"\)\)\)", text):
+                    for lista, chave in re.findall(r"(\w+)\.ImageStream = \(?\((?:global::)?System\.Windows\.Forms\.ImageListStreamer\)\(?\w+\.GetObject\(\"([^\"]+)\"\)", text):
                         indices = [int(i) for i in re.findall(r"\b" + lista + r"\.Images\.SetKeyName\((\d+)", text)]
                         entry["lists"][chave] = max(indices + [0]) + 1
     streams = blank_streams(sorted(set(n for e in forms.values() for n in e["lists"].values())))

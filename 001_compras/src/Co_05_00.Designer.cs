@@ -285,8 +285,8 @@ namespace compras
             this.saldo_,
             this.auxiliar,
             this.nome_conta});
-            this.grid31.DataMember = "dsPagamentos";
             this.grid31.DataSource = this.ds;
+            this.grid31.DataMember = "dsPagamentos";
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = System.Drawing.Color.White;
             dataGridViewCellStyle3.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -219,8 +219,8 @@ namespace compras
             // 
             // caixamovimentoBindingSource
             // 
-            this.caixamovimentoBindingSource.DataMember = "caixa_movimento";
             this.caixamovimentoBindingSource.DataSource = this.dts1;
+            this.caixamovimentoBindingSource.DataMember = "caixa_movimento";
             // 
             // txtValor
             // 

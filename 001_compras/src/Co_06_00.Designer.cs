@@ -201,8 +201,8 @@ namespace compras
             // 
             // pedido_itemBindingSource
             // 
-            this.pedido_itemBindingSource.DataMember = "pedido_item";
             this.pedido_itemBindingSource.DataSource = this.dts4;
+            this.pedido_itemBindingSource.DataMember = "pedido_item";
             // 
             // dts4
             // 
@@ -338,8 +338,8 @@ namespace compras
             // 
             // bs
             // 
-            this.bs.DataMember = "dsGrades";
             this.bs.DataSource = this.ds;
+            this.bs.DataMember = "dsGrades";
             // 
             // ds
             // 
@@ -430,8 +430,8 @@ namespace compras
             // 
             // empresa_grupoBindingSource
             // 
-            this.empresa_grupoBindingSource.DataMember = "empresa_grupo";
             this.empresa_grupoBindingSource.DataSource = this.dts2;
+            this.empresa_grupoBindingSource.DataMember = "empresa_grupo";
             this.empresa_grupoBindingSource.Filter = "tipo=true";
             // 
             // dts2
@@ -852,8 +852,8 @@ namespace compras
             // 
             // pedidoBindingSource
             // 
-            this.pedidoBindingSource.DataMember = "pedido";
             this.pedidoBindingSource.DataSource = this.dts4;
+            this.pedidoBindingSource.DataMember = "pedido";
             // 
             // txtPedido
             // 

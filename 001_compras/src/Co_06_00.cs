@@ -286,6 +286,8 @@ namespace compras
                     btnFechaPedido.Enabled = true;
                 }
                 pedido_itemBindingSource.EndEdit();
+                // Mono's grid keeps a phantom row for a row added through AddNew; resetting the binding shows the table's rows only.
+                pedido_itemBindingSource.ResetBindings(false);
                 bN.Enabled = true;
             }
         }

@@ -122,10 +122,10 @@ namespace compras
             this.panelCabecalho.SuspendLayout();
             this.panelRodape.SuspendLayout();
             this.SuspendLayout();
-            this.notaBindingSource.DataMember = "nota";
             this.notaBindingSource.DataSource = this.dts3;
-            this.notaitemBindingSource.DataMember = "nota_item";
+            this.notaBindingSource.DataMember = "nota";
             this.notaitemBindingSource.DataSource = this.dts3;
+            this.notaitemBindingSource.DataMember = "nota_item";
             // panelCabecalho
             this.panelCabecalho.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelCabecalho.Name = "panelCabecalho";

@@ -391,8 +391,8 @@ namespace compras
             // 
             // bsItens
             // 
-            this.bsItens.DataMember = "pedido_item";
             this.bsItens.DataSource = this.dts4;
+            this.bsItens.DataMember = "pedido_item";
             this.bsItens.CurrentChanged += new System.EventHandler(this.bsItens_CurrentChanged);
             // 
             // dts4
@@ -602,8 +602,8 @@ namespace compras
             // 
             // bsCentros
             // 
-            this.bsCentros.DataMember = "dtCentros";
             this.bsCentros.DataSource = this.ds;
+            this.bsCentros.DataMember = "dtCentros";
             // 
             // toolStrip1
             // 
@@ -807,8 +807,8 @@ namespace compras
             // 
             // bsCentroFechado
             // 
-            this.bsCentroFechado.DataMember = "dtCentroFechado";
             this.bsCentroFechado.DataSource = this.ds;
+            this.bsCentroFechado.DataMember = "dtCentroFechado";
             // 
             // pnCentroFechado
             // 
@@ -1121,8 +1121,8 @@ namespace compras
             // 
             // centro_custoBindingSource
             // 
-            this.centro_custoBindingSource.DataMember = "centro_custo";
             this.centro_custoBindingSource.DataSource = this.dts1;
+            this.centro_custoBindingSource.DataMember = "centro_custo";
             // 
             // Co_07_17
             // 

@@ -322,8 +322,8 @@ namespace compras
             // 
             // bs
             // 
-            this.bs.DataMember = "dt";
             this.bs.DataSource = this.ds;
+            this.bs.DataMember = "dt";
             // 
             // cbCalcPrecoVenda
             // 
@@ -514,8 +514,8 @@ namespace compras
             // 
             // bsCFOP
             // 
-            this.bsCFOP.DataMember = "dtCFOP";
             this.bsCFOP.DataSource = this.ds;
+            this.bsCFOP.DataMember = "dtCFOP";
             // 
             // label4
             // 
@@ -803,8 +803,8 @@ namespace compras
             // 
             // bsCFOPCusto
             // 
-            this.bsCFOPCusto.DataMember = "dtCFOPCusto";
             this.bsCFOPCusto.DataSource = this.ds;
+            this.bsCFOPCusto.DataMember = "dtCFOPCusto";
             // 
             // Co_07_18
             // 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data;
 using System.Drawing;
 using System.IO;
-using System.IO.Compression;
 using System.Net.Mail;
 using System.Reflection;
 using System.Text;

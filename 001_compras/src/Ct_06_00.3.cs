@@ -213,8 +213,10 @@ namespace compras
                                 log_.CriaLinhaLotesLog(strSQL, new DataTable(), 0, 0, -1, newON.ToString(), "mensagens");
                             }
 
+                            // the payable of this order is its own total (items, IPI and the supplier's costs), not the total on screen
+                            double totalPedido = lstPedidoItens.AsEnumerable().Sum(pi => Convert.ToDouble(pi["quantidade"]) * Convert.ToDouble(pi["valor"]) + Convert.ToDouble(pi["v_ipi"])) + SomaCustos(order.FornecedorID);
                             strSQL = "INSERT INTO caixa_movimento(empresa_id, caixa_id,tipo,vencimento,pedido,uso,parcela,parcelas,cnpj_cic,valor,auxiliar,diversos_id,nome_conta, hora,nota,cupom,data,status,numero,nrocomum, titulo,modelo_nota) VALUES( " +
-                        Empresa + ",-1,1,'" + dtEmissao.Value.Date + "'," + newON + ",7,1,1,'" + (drFornecedor[0]["cgc_cic"] == null ? "" : drFornecedor[0]["cgc_cic"].ToString().Replace("'", "''")) + "'," + lblTotal.Text.Replace(".", "").Replace(",", ".") + ",0,"+ order.FornecedorID + ",'" + (drFornecedor[0]["nome"] == null ? "" : drFornecedor[0]["nome"].ToString().Replace("'", "''")) + "','" + DateTime.Now.ToString("hh:mm") + "',0,0,'" + DateTime.Now + "',false,0,0,0,7)";
+                        Empresa + ",-1,1,'" + dtEmissao.Value.Date + "'," + newON + ",7,1,1,'" + (drFornecedor[0]["cgc_cic"] == null ? "" : drFornecedor[0]["cgc_cic"].ToString().Replace("'", "''")) + "'," + Math.Round(totalPedido, 2).ToString(System.Globalization.CultureInfo.InvariantCulture) + ",0,"+ order.FornecedorID + ",'" + (drFornecedor[0]["nome"] == null ? "" : drFornecedor[0]["nome"].ToString().Replace("'", "''")) + "','" + DateTime.Now.ToString("hh:mm") + "',0,0,'" + DateTime.Now + "',false,0,0,0,7)";
                             SQL_Lote1.Add(strSQL);
                             log_.CriaLinhaLotesLog(strSQL, new DataTable(), 0, 0, -1, newON.ToString(), "caixa_movimento");
                             newON++;

@@ -303,6 +303,50 @@ namespace compras
             ColorirGrid();
         }
 
+        /// <summary>
+        /// Supplier row buttons: the e-mail list (Ct_06_10, the supplier's contacts and free addresses) fills the row's
+        /// e-mail; the remove button takes the supplier out of the quotation (its request, prices and costs, once saved).
+        /// </summary>
+        private void gridFornecedores_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || ckSituacao.Checked)
+                return;
+            DataRowView fornecedor = (DataRowView)gridFornecedores.Rows[e.RowIndex].DataBoundItem;
+            if (e.ColumnIndex == colListaEmails.Index)
+            {
+                Ct_06_10 lista = new Ct_06_10(Convert.ToInt32(fornecedor["cliente_id"]));
+                lista.ShowDialog();
+                if (lista.listaEmails != "")
+                    fornecedor["email"] = lista.listaEmails;
+                lista.Dispose();
+            }
+            else if (e.ColumnIndex == colExcluirForn.Index)
+            {
+                if (DialogResult.Yes != MessageBox.Show("Deseja remover o fornecedor " + fornecedor["nome"].ToString() + " da cotação?", "Atenção!", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+                    return;
+                int cliente = Convert.ToInt32(fornecedor["cliente_id"]);
+                int pedido = Convert.ToInt32(fornecedor["pedido"]);
+                if (pedido > 0)
+                    Consulta_SQL.RetornaUpdate(new List<string>
+                    {
+                        Mestre.classes.comandos_sql.ComParametros("DELETE FROM cotacao WHERE empresa_id = @empresa AND pedido = @pedido AND cotacao = @cotacao",
+                            new NpgsqlParameter("empresa", Empresa), new NpgsqlParameter("pedido", pedido), new NpgsqlParameter("cotacao", NroCotacao)),
+                        Mestre.classes.comandos_sql.ComParametros("DELETE FROM mensagens WHERE empresa_id = @empresa AND tipo = 11 AND numero = @pedido",
+                            new NpgsqlParameter("empresa", Empresa), new NpgsqlParameter("pedido", pedido)),
+                        Mestre.classes.comandos_sql.ComParametros("DELETE FROM pedido WHERE empresa_id = @empresa AND uso = 8 AND pedido = @pedido",
+                            new NpgsqlParameter("empresa", Empresa), new NpgsqlParameter("pedido", pedido))
+                    });
+                foreach (DataRow i in dtCotacaoItens.Select("fornecedor_id = " + cliente.ToString()))
+                    dtCotacaoItens.Rows.Remove(i);
+                foreach (DataRow c in dtCusto.Select("idfornecedor = " + cliente.ToString()))
+                    dtCusto.Rows.Remove(c);
+                dtFornecedores.Rows.Remove(fornecedor.Row);
+                FiltraFornecedor();
+                SomaTotalFornecedores();
+                ColorirGrid();
+            }
+        }
+
         /// <summary>Product search (Re_05_00): the product chosen goes to every supplier of the quotation.</summary>
         private void btnNovoProduto_Click(object sender, EventArgs e)
         {

@@ -160,8 +160,8 @@ namespace compras
             // 
             // bsOrdCol
             // 
-            this.bsOrdCol.DataMember = "dtColunas";
             this.bsOrdCol.DataSource = this.ds;
+            this.bsOrdCol.DataMember = "dtColunas";
             // 
             // ds
             // 
@@ -320,18 +320,18 @@ namespace compras
             // 
             // bsAgrupar
             // 
-            this.bsAgrupar.DataMember = "dtGrupo";
             this.bsAgrupar.DataSource = this.ds;
+            this.bsAgrupar.DataMember = "dtGrupo";
             // 
             // bs
             // 
-            this.bs.DataMember = "dtPedido";
             this.bs.DataSource = this.ds;
+            this.bs.DataMember = "dtPedido";
             // 
             // bsColunas
             // 
-            this.bsColunas.DataMember = "dtMostraColunas";
             this.bsColunas.DataSource = this.ds;
+            this.bsColunas.DataMember = "dtMostraColunas";
             // 
             // painelGradiente4
             // 

@@ -1610,8 +1610,8 @@ namespace compras
             // 
             // pedido_itemBindingSource
             // 
-            this.pedido_itemBindingSource.DataMember = "pedido_item";
             this.pedido_itemBindingSource.DataSource = this.dts4;
+            this.pedido_itemBindingSource.DataMember = "pedido_item";
             this.pedido_itemBindingSource.Sort = "";
             // 
             // dts4
@@ -2262,8 +2262,8 @@ namespace compras
             // 
             // contasBindingSource
             // 
-            this.contasBindingSource.DataMember = "contas";
             this.contasBindingSource.DataSource = this.dts1;
+            this.contasBindingSource.DataMember = "contas";
             // 
             // dts1
             // 
@@ -2272,8 +2272,8 @@ namespace compras
             // 
             // centrocustoBindingSource
             // 
-            this.centrocustoBindingSource.DataMember = "centro_custo";
             this.centrocustoBindingSource.DataSource = this.dts1;
+            this.centrocustoBindingSource.DataMember = "centro_custo";
             // 
             // dts2
             // 
@@ -2288,8 +2288,8 @@ namespace compras
             // 
             // pedidoBindingSource
             // 
-            this.pedidoBindingSource.DataMember = "pedido";
             this.pedidoBindingSource.DataSource = this.dts4;
+            this.pedidoBindingSource.DataMember = "pedido";
             // 
             // Oc_01_00
             // 

@@ -608,8 +608,8 @@ namespace compras
             // 
             // contasBindingSource
             // 
-            this.contasBindingSource.DataMember = "contas";
             this.contasBindingSource.DataSource = this.dts1;
+            this.contasBindingSource.DataMember = "contas";
             // 
             // dts1
             // 
@@ -618,8 +618,8 @@ namespace compras
             // 
             // centro_custoBindingSource
             // 
-            this.centro_custoBindingSource.DataMember = "centro_custo";
             this.centro_custoBindingSource.DataSource = this.dts1;
+            this.centro_custoBindingSource.DataMember = "centro_custo";
             // 
             // dts2
             // 
@@ -654,8 +654,8 @@ namespace compras
             // 
             // pedidoBindingSource
             // 
-            this.pedidoBindingSource.DataMember = "pedido";
             this.pedidoBindingSource.DataSource = this.dts4;
+            this.pedidoBindingSource.DataMember = "pedido";
             // 
             // tabPagePedido
             // 

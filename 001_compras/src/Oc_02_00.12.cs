@@ -243,8 +243,8 @@ namespace compras
             // 
             // bsItensNota
             // 
-            this.bsItensNota.DataMember = "nota_item";
             this.bsItensNota.DataSource = this.dts3;
+            this.bsItensNota.DataMember = "nota_item";
             // 
             // label12
             // 
@@ -543,8 +543,8 @@ namespace compras
             // 
             // bsNotas
             // 
-            this.bsNotas.DataMember = "nota";
             this.bsNotas.DataSource = this.dts3;
+            this.bsNotas.DataMember = "nota";
             // 
             // label1
             // 
@@ -990,8 +990,8 @@ namespace compras
             // 
             // bsCaixa
             // 
-            this.bsCaixa.DataMember = "caixa_movimento";
             this.bsCaixa.DataSource = this.dts1;
+            this.bsCaixa.DataMember = "caixa_movimento";
             // 
             // panel17
             // 
@@ -1232,8 +1232,8 @@ namespace compras
             this.nome_conta});
             this.grid34.colunas_decimais = null;
             this.grid34.colunas_numerico = null;
-            this.grid34.DataMember = "dsPagamentos";
             this.grid34.DataSource = this.ds;
+            this.grid34.DataMember = "dsPagamentos";
             dataGridViewCellStyle22.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle22.BackColor = Color.White;
             dataGridViewCellStyle22.Font = new Font("Verdana", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));

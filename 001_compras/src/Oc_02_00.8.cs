@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using Mestre;
 using Meus_Controles;
 using dataset;
-using dataset.tableAdapters;
-using dataset.tableAdapters.dts1TableAdapters;
 namespace compras
 {
     public partial class Oc_02_00 : Form_pai2

@@ -763,8 +763,8 @@ namespace compras
             // 
             // bsLocNota
             // 
-            this.bsLocNota.DataMember = "dtLocPedido";
             this.bsLocNota.DataSource = this.ds;
+            this.bsLocNota.DataMember = "dtLocPedido";
             // 
             // label13
             // 
@@ -916,8 +916,8 @@ namespace compras
             // 
             // bsSaldo
             // 
-            this.bsSaldo.DataMember = "dtSaldo";
             this.bsSaldo.DataSource = this.ds;
+            this.bsSaldo.DataMember = "dtSaldo";
             // 
             // tabCusto
             // 
@@ -1102,8 +1102,8 @@ namespace compras
             // 
             // bsCustos
             // 
-            this.bsCustos.DataMember = "dtCustos";
             this.bsCustos.DataSource = this.ds;
+            this.bsCustos.DataMember = "dtCustos";
             // 
             // imageList1
             // 

@@ -33,8 +33,6 @@ using System.Web;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using dataset;
-using dataset.tableAdapters;
-using dataset.tableAdapters.dts1TableAdapters;
 using financeiro;
 using nota;
 using padrao;

@@ -393,8 +393,8 @@ namespace compras
             // 
             // bsOrdCol
             // 
-            this.bsOrdCol.DataMember = "dtColunas";
             this.bsOrdCol.DataSource = this.ds;
+            this.bsOrdCol.DataMember = "dtColunas";
             // 
             // ds
             // 
@@ -584,8 +584,8 @@ namespace compras
             // 
             // bsAgrupar
             // 
-            this.bsAgrupar.DataMember = "dtGrupo";
             this.bsAgrupar.DataSource = this.ds;
+            this.bsAgrupar.DataMember = "dtGrupo";
             // 
             // label4
             // 
@@ -1132,8 +1132,8 @@ namespace compras
             // 
             // bs
             // 
-            this.bs.DataMember = "dtPedido";
             this.bs.DataSource = this.ds;
+            this.bs.DataMember = "dtPedido";
             // 
             // painelGradiente4
             // 
@@ -1232,8 +1232,8 @@ namespace compras
             // 
             // bsColunas
             // 
-            this.bsColunas.DataMember = "dtMostraColunas";
             this.bsColunas.DataSource = this.ds;
+            this.bsColunas.DataMember = "dtMostraColunas";
             // 
             // label5
             // 

@@ -334,8 +334,8 @@ namespace estoque
             // 
             // estoqueBindingSource
             // 
-            this.estoqueBindingSource.DataMember = "estoque";
             this.estoqueBindingSource.DataSource = this.dts3;
+            this.estoqueBindingSource.DataMember = "estoque";
             // 
             // dts3
             // 
@@ -592,8 +592,8 @@ namespace estoque
             // 
             // unidadeBindingSource
             // 
-            this.unidadeBindingSource.DataMember = "unidade";
             this.unidadeBindingSource.DataSource = this.dts5;
+            this.unidadeBindingSource.DataMember = "unidade";
             // 
             // dts5
             // 

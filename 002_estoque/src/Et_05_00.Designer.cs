@@ -1732,8 +1732,8 @@ namespace estoque
             // 
             // unidadesBindingSource
             // 
-            this.unidadesBindingSource.DataMember = "unidade";
             this.unidadesBindingSource.DataSource = this.dts5;
+            this.unidadesBindingSource.DataMember = "unidade";
             // 
             // dts5
             // 
@@ -1742,8 +1742,8 @@ namespace estoque
             // 
             // pedidoBindingSource
             // 
-            this.pedidoBindingSource.DataMember = "pedido";
             this.pedidoBindingSource.DataSource = this.dts4;
+            this.pedidoBindingSource.DataMember = "pedido";
             // 
             // dts4
             // 
@@ -1752,8 +1752,8 @@ namespace estoque
             // 
             // pedido_itemBindingSource
             // 
-            this.pedido_itemBindingSource.DataMember = "pedido_item";
             this.pedido_itemBindingSource.DataSource = this.dts4;
+            this.pedido_itemBindingSource.DataMember = "pedido_item";
             // 
             // Et_05_00
             // 

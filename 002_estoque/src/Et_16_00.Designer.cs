@@ -138,8 +138,8 @@ namespace estoque
             // 
             // bs
             // 
-            this.bs.DataMember = "estoque";
             this.bs.DataSource = this.dts3;
+            this.bs.DataMember = "estoque";
             // 
             // toolStrip1
             // 
@@ -224,8 +224,8 @@ namespace estoque
             // 
             // bsDepartamentos
             // 
-            this.bsDepartamentos.DataMember = "mensagens";
             this.bsDepartamentos.DataSource = this.dts3;
+            this.bsDepartamentos.DataMember = "mensagens";
             this.bsDepartamentos.CurrentChanged += new System.EventHandler(this.bsDepartamentos_CurrentChanged);
             // 
             // imageList1

@@ -538,8 +538,8 @@ namespace estoque
             this.label_Controles.Text = "ESCOLHER OS DADOS";
             this.checkBox_controles.Location = new Point(647, 10);
             this.checkBox_controles.Visible = false;
-            this.bsItens.DataMember = "dtItens";
             this.bsItens.DataSource = (object)this.ds;
+            this.bsItens.DataMember = "dtItens";
             this.ds.DataSetName = "ds";
             this.ds.Tables.AddRange(new DataTable[3]
             {
@@ -628,8 +628,8 @@ namespace estoque
             this.dataColumn22.DataType = typeof(long);
             this.dataColumn24.ColumnName = "custo_medio";
             this.dataColumn24.DataType = typeof(double);
-            this.bsNotas.DataMember = "dtNotas";
             this.bsNotas.DataSource = (object)this.ds;
+            this.bsNotas.DataMember = "dtNotas";
             this.txtQtdeProduto.BorderStyle = BorderStyle.FixedSingle;
             this.txtQtdeProduto.casas_decimais_manual = false;
             this.txtQtdeProduto.Font = new Font("Verdana", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
@@ -819,8 +819,8 @@ namespace estoque
             this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
             this.dataGridViewTextBoxColumn1.ReadOnly = true;
             this.dataGridViewTextBoxColumn1.Visible = false;
-            this.bsNotasProduto.DataMember = "dtNotasProduto";
             this.bsNotasProduto.DataSource = (object)this.ds;
+            this.bsNotasProduto.DataMember = "dtNotasProduto";
             this.gbPesqProdProd.BackgroundColor = Color.Gainsboro;
             this.gbPesqProdProd.BackgroundGradientColor = Color.Gainsboro;
             this.gbPesqProdProd.BackgroundGradientMode = GroupBoxCustom.GroupBoxGradientMode.Vertical;

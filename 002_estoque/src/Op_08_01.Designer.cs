@@ -455,8 +455,8 @@ namespace estoque
             // 
             // bsOrdens
             // 
-            this.bsOrdens.DataMember = "dtOrdens";
             this.bsOrdens.DataSource = this.ds;
+            this.bsOrdens.DataMember = "dtOrdens";
             // 
             // ds
             // 

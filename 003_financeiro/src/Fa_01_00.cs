@@ -230,6 +230,9 @@ namespace financeiro
                 () => CarregaCarteiras(),
                 () => CarregaEmpresaBanco(),
                 () => CriaEspeciesBanco());
+            // The form's BindingContext is created here (Mono only creates it on first use, and the
+            // bound combos have no items before that; .NET already has it at this point).
+            BindingContext contexto = this.BindingContext;
             LimparCampos();
         }
         public Fa_01_00(DataSet dsImport)
@@ -244,6 +247,7 @@ namespace financeiro
                 () => CarregaCarteiras(),
                 () => CarregaEmpresaBanco(),
                 () => CriaEspeciesBanco());
+            BindingContext contexto = this.BindingContext; // see the constructor above
             // Runs the new-account reset first so id_conta is 0 and the later save inserts. It
             // also clears the fields, so every prefill must come after it.
             tbrNovaConta_Click(new object(), new EventArgs());
@@ -339,14 +343,12 @@ namespace financeiro
             txtNossoNumero.Text = string.Empty;
             txtCedente.Text = string.Empty;
             txtLocal.Text = string.Empty;
-            // Setting SelectedIndex to 0 requires each bound combo to hold at least one row; an
-            // empty wallets, accounts, layouts or species list makes it throw. The wallet and
-            // species lists also keep whatever filter the last bank lookup set.
-            cbEspecieDoc.SelectedIndex = 0;
-            cbDescricao.SelectedIndex = 0;
-            cbAuxiliar.SelectedIndex = 0;
-            cbTipo.SelectedIndex = 0;
-            cbCnab.SelectedIndex = 0;
+            // Each combo goes back to its first row; an empty list (no bank account of group 7, no
+            // CNAB layout in tabelasitens 41, no wallet) is left without selection, and ValidarDados
+            // refuses to save then. The wallet and species lists also keep whatever filter the last
+            // bank lookup set.
+            foreach (ComboBox lista in new[] { cbEspecieDoc, cbDescricao, cbAuxiliar, cbTipo, cbCnab })
+                lista.SelectedIndex = lista.Items.Count > 0 ? 0 : -1;
             pbLogoBanco.Image = null;
             label_nomeBanco.Text = "NOME DO BANCO";
         }
@@ -2667,6 +2669,13 @@ namespace financeiro
             ((System.ComponentModel.ISupportInitialize)(bsBanco)).EndInit();
             ResumeLayout(false);
             PerformLayout();
+            // DataMember again, now that the tables exist (Mono clears it when the DataSource is set before the table is added)
+            this.bsBanco.DataMember = "dtBanco";
+            this.bsBancoCarteiras.DataMember = "dtBancoCarteiras";
+            this.bsContas.DataMember = "dtContas";
+            this.bsEmpresaBancos.DataMember = "dtEmpresaBancos";
+            this.bsEspecie.DataMember = "dtEspecie";
+            this.bsTabelasItens.DataMember = "dtTabelasItens";
         }
     }
 }

@@ -386,7 +386,8 @@ namespace financeiro {
                     SendKeys.Send("{TAB}");
                 }
             }
-            if (Ge_23_23.ge_23_00.tipo_desconto == 1) {
+            // (the till also opens from the menu, with no order screen open)
+            if (Ge_23_23.ge_23_00 != null && Ge_23_23.ge_23_00.tipo_desconto == 1) {
                 btn_desconto.Enabled = false;
             }
             try {

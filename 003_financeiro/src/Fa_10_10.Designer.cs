@@ -2243,6 +2243,16 @@ namespace financeiro
             ((System.ComponentModel.ISupportInitialize)(this.btnFechar)).EndInit();
             this.ResumeLayout(false);
 
+            // DataMember again, now that the tables exist (Mono clears it when the DataSource is set before the table is added)
+            this.pagamentos_bindingSource.DataMember = "dsPagamentos";
+            // Combos bound to the table itself (Mono lists a DataSet itself for a "table.column" member)
+            this.cbPlano.DataBindings.Clear();
+            this.cbPlano.DataSource = this.ds.Tables["dsPlanos"];
+            this.cbPlano.DisplayMember = "parcelas";
+            this.cbPlano.ValueMember = "record_id";
+            this.comboUsuario.DataSource = this.ds.Tables["dtEmpresaSenhas"];
+            this.comboUsuario.DisplayMember = "usuario";
+            this.comboUsuario.ValueMember = "senha";
         }
 
     }

@@ -59,6 +59,38 @@ namespace financeiro
         }
 
         /// <summary>
+        /// Hands the card movements to the manual NF-e's payment screen (nota.Nt_08_20, open as an MDI
+        /// child): they replace its rows of this card type in its public dtFinanceiro, column by column
+        /// (its columns come from the database, so a Merge could meet other column types). The screen
+        /// then fills type name, account and totals itself. Found by name, so financeiro does not
+        /// depend on the nota part.
+        /// </summary>
+        private void DevolveNotaManual()
+        {
+            System.Windows.Forms.Form tela = System.Windows.Forms.Application.OpenForms["Nt_08_20"];
+            System.Reflection.FieldInfo campo = tela == null ? null : tela.GetType().GetField("dtFinanceiro");
+            DataTable destino = campo == null ? null : campo.GetValue(tela) as DataTable;
+            if (destino == null) return;
+            for (int i = destino.Rows.Count - 1; i >= 0; i--)
+                if (destino.Rows[i].RowState != DataRowState.Deleted && destino.Rows[i]["tipo"].ToString() == tipo_pagto_.ToString())
+                    destino.Rows.RemoveAt(i);
+            foreach (DataRow origem in dtCaixaMovimento.Rows)
+            {
+                if (origem.RowState == DataRowState.Deleted) continue;
+                DataRow linha = destino.NewRow();
+                foreach (DataColumn coluna in destino.Columns)
+                {
+                    if (!dtCaixaMovimento.Columns.Contains(coluna.ColumnName) || origem[coluna.ColumnName] == DBNull.Value) continue;
+                    try { linha[coluna] = origem[coluna.ColumnName]; }
+                    catch (ArgumentException) { }
+                    catch (FormatException) { }
+                    catch (InvalidCastException) { }
+                }
+                destino.Rows.Add(linha);
+            }
+        }
+
+        /// <summary>
         /// Read once when the form is built, so a change to the setting while it is open has no
         /// effect.
         /// </summary>
@@ -255,6 +287,7 @@ namespace financeiro
                     {
                         gera_caixa();
                         if (Formulario == "Fn_19_00") { DevolvePdv(); this.Close(); return; }
+                        if (Formulario == "Nt_08_20") { DevolveNotaManual(); this.Close(); return; }
 
                         for (int i = 0; i < Fa_10_10.fa_10_10.dt_caixa_movimento.Rows.Count; i++)
                         {

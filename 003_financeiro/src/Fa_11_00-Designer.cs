@@ -370,6 +370,15 @@ namespace financeiro
             this.ResumeLayout(false);
             this.PerformLayout();
 
+            // Combos bound to the table itself (Mono lists a DataSet itself for a "table.column" member)
+            this.comboContaCaixa.DataSource = this.dts1.Tables["contas"];
+            this.comboContaCaixa.DisplayMember = "descricao";
+            this.comboContaCaixa.ValueMember = "auxiliar";
+            this.comboUsuario.SelectedIndexChanged -= new System.EventHandler(this.comboUsuario_SelectedIndexChanged);
+            this.comboUsuario.DataSource = this.dts3.Tables["empresa_senhas"];
+            this.comboUsuario.DisplayMember = "usuario";
+            this.comboUsuario.ValueMember = "senha";
+            this.comboUsuario.SelectedIndexChanged += new System.EventHandler(this.comboUsuario_SelectedIndexChanged);
         }
 
         #endregion

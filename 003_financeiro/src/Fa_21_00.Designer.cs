@@ -1165,6 +1165,8 @@ namespace financeiro
             this.groupBoxCustom3.PerformLayout();
             this.ResumeLayout(false);
 
+            // DataMember again, now that the tables exist (Mono clears it when the DataSource is set before the table is added)
+            this.pedidoBindingSource.DataMember = "dtPedido";
         }
 
         private System.Windows.Forms.BindingSource pedidoBindingSource;

@@ -797,6 +797,9 @@ namespace financeiro
             ((System.ComponentModel.ISupportInitialize)(this.dts4)).EndInit();
             this.ResumeLayout(false);
 
+            // DataMember again, now that the tables exist (Mono clears it when the DataSource is set before the table is added)
+            this.comissaoBindingSource.DataMember = "dsComissao";
+            this.diversosBindingSource.DataMember = "dsVendedor";
         }
 
         private System.Windows.Forms.BindingSource comissaoBindingSource;

@@ -403,7 +403,11 @@ namespace financeiro
 
                     // While a new plan is pending, picking an existing plan disables editing so
                     // its conditions cannot be saved under the wrong plan.
-                    if (!(bool)grid31.Rows[grid31.CurrentRow.Index].Cells["novos"].Value && Novo)
+                    // The "novo" flag is read from the bound row (the hidden check cell may not hold it yet
+                    // when the grid has just been filled).
+                    System.Data.DataRowView planoAtual = grid31.CurrentRow.DataBoundItem as System.Data.DataRowView;
+                    object novoPlano = planoAtual != null ? planoAtual["novo"] : grid31.Rows[grid31.CurrentRow.Index].Cells["novos"].Value;
+                    if (!(novoPlano is bool && (bool)novoPlano) && Novo)
                     {
                         btnAdd.Enabled = false;
                         btnRemove.Enabled = false;

@@ -847,6 +847,15 @@ namespace financeiro
             this.pnVendedores.ResumeLayout(false);
             this.pnVendedores.PerformLayout();
             this.ResumeLayout(false);
+            // Combos bound to the table itself (Mono lists a DataSet itself for a "table.column" member)
+            this.cmbVendedores.DataSource = this.ds.Tables["dsVendedores"];
+            this.cmbVendedores.DisplayMember = "nome";
+            this.cmbVendedores.ValueMember = "numero";
+            this.comboClientes.DataSource = this.ds.Tables["dsClientes"];
+            this.comboClientes.DisplayMember = "nome";
+            this.comboClientes.ValueMember = "record_id";
+            this.comboMarcas.DataSource = this.ds.Tables["dsMarcas"];
+            this.comboMarcas.DisplayMember = "marca";
         }
 
         private System.Windows.Forms.RadioButton radioTodos;

@@ -827,6 +827,18 @@ namespace financeiro
             this.ResumeLayout(false);
             this.PerformLayout();
 
+            // DataMember again, now that the tables exist (Mono clears it when the DataSource is set before the table is added)
+            this.bsOperadora.DataMember = "dtOperadora";
+            // Combos bound to the table itself (Mono lists a DataSet itself for a "table.column" member)
+            this.cbContaContabilDesconto.DataSource = this.ds.Tables["dtContaContabilDesconto"];
+            this.cbContaContabilDesconto.DisplayMember = "descricao";
+            this.cbContaContabilDesconto.ValueMember = "auxiliar";
+            this.cbContaContabilDescontoOperadora.DataSource = this.ds.Tables["dtContaContabilDescontoOperadora"];
+            this.cbContaContabilDescontoOperadora.DisplayMember = "descricao";
+            this.cbContaContabilDescontoOperadora.ValueMember = "auxiliar";
+            this.cbContaContabilJuros.DataSource = this.ds.Tables["dtContaContabilJuros"];
+            this.cbContaContabilJuros.DisplayMember = "descricao";
+            this.cbContaContabilJuros.ValueMember = "auxiliar";
         }
 
         private System.Windows.Forms.Panel pnDesconto;

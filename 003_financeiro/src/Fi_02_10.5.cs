@@ -1469,6 +1469,8 @@ namespace financeiro
             ((global::System.ComponentModel.ISupportInitialize)this.dts3).EndInit();
             ((global::System.ComponentModel.ISupportInitialize)this.dts4).EndInit();
             base.ResumeLayout(false);
+            // DataMember again, now that the tables exist (Mono clears it when the DataSource is set before the table is added)
+            this.pagamentos_bindingSource.DataMember = "dspagamentos";
         }
     }
 }

@@ -1717,6 +1717,8 @@ namespace financeiro
             ((System.ComponentModel.ISupportInitialize)(this.dts1)).EndInit();
             this.ResumeLayout(false);
 
+            // DataMember again, now that the tables exist (Mono clears it when the DataSource is set before the table is added)
+            this.pagamentos_bindingSource.DataMember = "dspagamentos";
         }
 
         #endregion

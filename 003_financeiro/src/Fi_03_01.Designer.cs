@@ -1386,6 +1386,7 @@ namespace financeiro
             this.fluxo.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
+            this.MontarTabelas();
         }
 
         #endregion

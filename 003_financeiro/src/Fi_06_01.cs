@@ -529,6 +529,8 @@ namespace financeiro
 			((System.ComponentModel.ISupportInitialize)dtPesquisaLancamento).EndInit();
 			ResumeLayout(performLayout: false);
 			PerformLayout();
+		    // DataMember again, now that the tables exist (Mono clears it when the DataSource is set before the table is added)
+		    this.bsDados.DataMember = "dtPesquisaLancamento";
 		}
 	}
 }

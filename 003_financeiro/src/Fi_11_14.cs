@@ -3125,6 +3125,10 @@ namespace financeiro
             this.pnDetCheque.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
+            // DataMember again, now that the tables exist (Mono clears it when the DataSource is set before the table is added)
+            this.bindingSource.DataMember = "dscaixa";
+            this.bsCheques.DataMember = "dsCheques";
+            this.bsDetCheque.DataMember = "dtDetCheques";
         }
 
         #endregion

@@ -197,8 +197,6 @@ namespace financeiro
         private System.Windows.Forms.Label label19;
         private System.Windows.Forms.PictureBox pictureBox10;
         public Meus_Controles.checkbox_padrao ckFormaPagto;
-        private System.Windows.Forms.ToolStripMenuItem mmAlnorelRetr;
-        private System.Windows.Forms.ToolStripMenuItem mmAlnorelPais;
         public Meus_Controles.checkbox_padrao ckTituloClienteBloqueado;
         public Meus_Controles.checkbox_padrao ckExibirTitulos;
 
@@ -275,13 +273,13 @@ namespace financeiro
             // landscape; for every other company they stay hidden.
             if (Empresa_id == 412)
             {
-                mmAlnorelRetr.Visible = true;
-                mmAlnorelPais.Visible = true;
+                mmUnioRetr.Visible = true;
+                mmUnioPais.Visible = true;
             }
             else
             {
-                mmAlnorelRetr.Visible = false;
-                mmAlnorelPais.Visible = false;
+                mmUnioRetr.Visible = false;
+                mmUnioPais.Visible = false;
             }
         }
 

@@ -683,6 +683,7 @@ namespace financeiro
             this.Controls.Add(this.fluxo);
             this.fluxo.SendToBack();
             this.Name = "Fi_18_00";
+            this.pictureBox_helpControles.Click += new System.EventHandler(this.pictureBox_helpControles_Click);
             this.Text = "Fi_18_00";
             this.Shown += new System.EventHandler(this.Fi_18_00_Shown);
             ((global::System.ComponentModel.ISupportInitialize)(this.TableBancosEmpresa)).EndInit();

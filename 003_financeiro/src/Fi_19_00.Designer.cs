@@ -1502,6 +1502,8 @@ namespace financeiro
             this.ResumeLayout(false);
             this.PerformLayout();
 
+            // DataMember again, now that the tables exist (Mono clears it when the DataSource is set before the table is added)
+            this.bsInformacaoBanco.DataMember = "dtInformacaoBanco";
         }
 
         private System.Data.DataColumn dataColumn1;

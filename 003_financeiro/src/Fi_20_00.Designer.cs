@@ -1402,6 +1402,12 @@ namespace financeiro
             this.panel12.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
+            // DataMember again, now that the tables exist (Mono clears it when the DataSource is set before the table is added)
+            this.arquivo_retornobindingSource.DataMember = "arquivo_retorno";
+            // Combos bound to the table itself (Mono lists a DataSet itself for a "table.column" member)
+            this.comboconta.DataSource = this.dts1.Tables["contas"];
+            this.comboconta.DisplayMember = "descricao";
+            this.comboconta.ValueMember = "auxiliar";
         }
 
         private System.Windows.Forms.Label label2;

@@ -988,6 +988,9 @@ namespace financeiro
             this.ResumeLayout(false);
             this.PerformLayout();
 
+            // DataMember again, now that the tables exist (Mono clears it when the DataSource is set before the table is added)
+            this.representantesBindingSource.DataMember = "dsStatus";
+            this.vendedoresBindingSource.DataMember = "dsVendedor";
         }
 
         private System.Windows.Forms.Panel panel8;

@@ -996,6 +996,10 @@ namespace financeiro
 			this.painel_com_bordas2.PerformLayout();
 			base.ResumeLayout(false);
 			base.PerformLayout();
+		    // Combos bound to the table itself (Mono lists a DataSet itself for a "table.column" member)
+		    this.comboPlano.DataSource = this.ds.Tables["dsPlanos"];
+		    this.comboPlano.DisplayMember = "parcelas";
+		    this.comboPlano.ValueMember = "plano";
 		}
 	}
 }

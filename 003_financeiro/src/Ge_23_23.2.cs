@@ -14,7 +14,6 @@ using CrystalDecisions.Shared;
 using Meus_Controles;
 using Mestre;
 using Mestre.Properties;
-using Mestre.dtsTableAdapters;
 using padrao;
 using Mestre.classes;
 

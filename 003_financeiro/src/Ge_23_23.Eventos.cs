@@ -19,6 +19,34 @@ namespace financeiro
             txtPedido.Focus();
         }
 
+        /// <summary>
+        /// Typing an order number and leaving the box loads that order (as txtNota_Validating does for a
+        /// note number). Nothing happens when the number is the order already shown; callers that must
+        /// reload it (nota's NF-e/RPS screens after emitting) set PedidoNumero = 0 first.
+        /// </summary>
+        public void txtPedido_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            int numero;
+            if (!int.TryParse(txtPedido.Text.Trim('_', ' '), out numero) || numero <= 0)
+                return;
+            if (numero == PedidoNumero && dts4.pedido.Rows.Count > 0)
+                return;
+            PedidoNumero = 0;
+            NotaNumero = 0;
+            modelo_nota = 0;
+            CupomNumero = 0;
+            osNumero = 0;
+            PEDIDO = true;
+            try
+            {
+                Pesquisa_pedido(false);
+            }
+            finally
+            {
+                PEDIDO = false;
+            }
+        }
+
         /// <summary>Enter in the freight box spreads the typed freight over the items and totals the order.</summary>
         private void txtFrete_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {

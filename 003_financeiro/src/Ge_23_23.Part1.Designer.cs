@@ -15,6 +15,21 @@ namespace financeiro
             InitializeComponentPart5();
             InitializeComponentPart6();
             InitializeComponentPart7();
+            LigarEventosPart4();
+            // Combos bound to the table itself (Mono lists a DataSet itself for a "table.column" member)
+            this.cbEnderecos.SelectedIndexChanged -= new System.EventHandler(this.cbEnderecos_SelectedIndexChanged);
+            this.cbTipoEndereco.SelectedIndexChanged -= new System.EventHandler(this.cbTipoEndereco_SelectedIndexChanged);
+            this.comboUsuario.DataSource = this.dts3.Tables["empresa_senhas"];
+            this.comboUsuario.DisplayMember = "usuario";
+            this.comboUsuario.ValueMember = "senha";
+            this.cbEnderecos.DataSource = this.ds.Tables["dtEndEntrega"];
+            this.cbEnderecos.DisplayMember = "endereco";
+            this.cbEnderecos.ValueMember = "record_id";
+            this.cbTipoEndereco.DataSource = this.ds.Tables["dtTipoEndereco"];
+            this.cbTipoEndereco.DisplayMember = "descricao";
+            this.cbTipoEndereco.ValueMember = "item";
+            this.cbEnderecos.SelectedIndexChanged += new System.EventHandler(this.cbEnderecos_SelectedIndexChanged);
+            this.cbTipoEndereco.SelectedIndexChanged += new System.EventHandler(this.cbTipoEndereco_SelectedIndexChanged);
         }
 
         private void InitializeComponentPart1()

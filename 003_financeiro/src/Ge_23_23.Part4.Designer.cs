@@ -41,7 +41,14 @@ namespace financeiro
             this.ckBalanca, this.ckEntrada
             });
             this.painel_com_bordas4.Controls.Add(this.btnMudaIntCod);
-            // handlers of the controls set up here
+        }
+
+        /// <summary>
+        /// Handlers of the controls placed by part 4, attached after all seven parts (InitializeComponent),
+        /// so that setting their initial values (e.g. txtDescValor.Text in part 7) does not run them.
+        /// </summary>
+        private void LigarEventosPart4()
+        {
             this.btnAvancarN.MouseHover += new System.EventHandler(this.btnAvancarN_MouseHover);
             this.btnAvancarN.MouseLeave += new System.EventHandler(this.btnAvancarN_MouseLeave);
             this.btnAvancarP.MouseHover += new System.EventHandler(this.btnAvancarP_MouseHover);
@@ -66,6 +73,7 @@ namespace financeiro
             this.txtDesconto.Enter += new System.EventHandler(this.txtDesconto_Enter);
             this.txtNota.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.txtNota_PreviewKeyDown);
             this.txtNota.Validating += new System.ComponentModel.CancelEventHandler(this.txtNota_Validating);
+            this.txtPedido.Validating += new System.ComponentModel.CancelEventHandler(this.txtPedido_Validating);
             this.txtNumeroVendedor.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.txtNumeroVendedor_PreviewKeyDown);
             this.txtNumeroVendedor.Validating += new System.ComponentModel.CancelEventHandler(this.txtNumeroVendedor_Validating);
         }

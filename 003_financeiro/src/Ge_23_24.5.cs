@@ -1435,6 +1435,10 @@ namespace financeiro
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox_imagem)).EndInit();
 			base.ResumeLayout(false);
 			base.PerformLayout();
+		    // Combos bound to the table itself (Mono lists a DataSet itself for a "table.column" member)
+		    this.comboTabela.DataSource = this.ds.Tables["dsTabelas"];
+		    this.comboTabela.DisplayMember = "tabela";
+		    this.comboTabela.ValueMember = "tabela";
 		}
 	}
 }

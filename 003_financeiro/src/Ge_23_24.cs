@@ -192,9 +192,9 @@ namespace financeiro
         {
             List<DictionaryEntry> opcoes = new List<DictionaryEntry>();
             string tabela = comboTabela.Text;
-            // Throws if no price table is selected, because SelectedValue is then null. The stored
-            // value is later read back with Convert.ToInt32, so it must stay an integer id.
-            string valorTabela = comboTabela.SelectedValue.ToString();
+            // With no price table selected table 1 is stored (the default the searches use). The
+            // stored value is later read back with Convert.ToInt32, so it must stay an integer id.
+            string valorTabela = comboTabela.SelectedValue == null ? "1" : comboTabela.SelectedValue.ToString();
             string operacao = cbOperador.Text;
             string quantidadeFiltro = txtQntd.Text.Trim();
             string valorLimite = txtLimite.Text.Trim();

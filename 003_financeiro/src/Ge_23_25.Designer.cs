@@ -948,6 +948,9 @@ namespace financeiro
             this.ResumeLayout(false);
             this.PerformLayout();
 
+            // DataMember again, now that the tables exist (Mono clears it when the DataSource is set before the table is added)
+            this.bsCentroFechado.DataMember = "dtCentroFechado";
+            this.centro_custoBindingSource.DataMember = "CentroCusto";
         }
 
         #endregion

@@ -28,9 +28,16 @@ namespace financeiro
         private void Ge_23_35_Shown(object sender, EventArgs e)
         {
             comandos_sql sql = new comandos_sql();
-            string colunas = dica == 1 ? "componente, produto, quantidade, unidade" : "componente, produto, quantidade, unidade, custo_unitario, total";
+            // produtos_receita keeps code, quantity, unit number and cost of each component; the name comes
+            // from the component's estoque row (or the recipe's own nome) and the unit from unidade
+            string custo = dica == 1 ? "" :
+                ", COALESCE(r.custo, e.custo_medio, 0) AS custo_unitario, COALESCE(r.custo, e.custo_medio, 0) * COALESCE(r.quantidade, 0) AS total";
             DataTable receita = sql.RetornaDataSet(comandos_sql.ComParametros(
-                "SELECT " + colunas + " FROM produtos_receita WHERE empresa_id = @empresa AND codigo = @codigo ORDER BY componente",
+                "SELECT r.componente, COALESCE(e.nome, r.nome) AS produto, r.quantidade, u.abreviado AS unidade" + custo +
+                "  FROM produtos_receita r" +
+                "  LEFT JOIN estoque e ON e.empresa_id = r.empresa_id AND e.codigo = r.componente" +
+                "  LEFT JOIN unidade u ON u.record_id = r.unidade" +
+                " WHERE r.empresa_id = @empresa AND r.codigo = @codigo ORDER BY r.componente",
                 new NpgsqlParameter("empresa", Empresa), new NpgsqlParameter("codigo", codigo_produto ?? ""))).Tables[0];
             lblProduto.Text = "Produto " + codigo_produto + (string.IsNullOrEmpty(item) ? "" : " (item " + item + ")") +
                               (receita.Rows.Count == 0 ? " não tem receita cadastrada." : "");

@@ -1177,6 +1177,13 @@ namespace financeiro
             ((System.ComponentModel.ISupportInitialize)(this.lancamentosBindingSource)).EndInit();
             this.ResumeLayout(false);
 
+            // DataMember again, now that the tables exist (Mono clears it when the DataSource is set before the table is added)
+            this.ContaCreditoBindingSource.DataMember = "ContaCredito";
+            this.ContaDebitoBindingSource.DataMember = "ContaDebito";
+            this.grupos1bindingSource.DataMember = "dsGrupos";
+            this.grupos2BindingSource.DataMember = "dsGrupos";
+            this.subCreditoBindingSource.DataMember = "SubContaCredito";
+            this.sub_debtoBindingSource.DataMember = "SubContaDebito";
         }
 
         private Meus_Controles.Grid3 grid_lanc_padrao;

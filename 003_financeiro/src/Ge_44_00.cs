@@ -151,9 +151,13 @@ namespace financeiro
             else date_inicio.Focus();
             // The credit combo starts on its second account so it differs from the debit combo,
             // which starts on its first.
-            if (combo_creditar.Items.Count > 1) combo_creditar.SelectedIndex = 1;
+            // The debit combo starts on its first account (selected explicitly: Mono does not move a bound
+            // combo to the first row when its table is filled after binding, as .NET does).
+            // (after the group filters: resetting a filter leaves a Mono combo without selection)
             cbFiltraCred.SelectedValue = 10;
             cbFiltraDeb.SelectedValue = 10;
+            if (combo_debitar.Items.Count > 0 && combo_debitar.SelectedIndex < 0) combo_debitar.SelectedIndex = 0;
+            if (combo_creditar.Items.Count > 1) combo_creditar.SelectedIndex = 1;
             // The change handlers are called by hand so the sub-account combos match the initial
             // selections even when no change event has fired.
             combo_creditar_SelectedIndexChanged(sender,e);

@@ -2346,6 +2346,10 @@ namespace financeiro
             this.ResumeLayout(false);
             this.PerformLayout();
 
+            // DataMember again, now that the tables exist (Mono clears it when the DataSource is set before the table is added)
+            this.bindingSource1.DataMember = "dsTabelas";
+            this.bsTabela.DataMember = "dsTabelas1";
+            this.bsTabela1.DataMember = "dtTabAtualiza";
         }
 
         #endregion

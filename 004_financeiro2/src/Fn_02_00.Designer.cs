@@ -408,6 +408,8 @@ namespace financeiro2
             ((System.ComponentModel.ISupportInitialize)(this.dts4)).EndInit();
             this.ResumeLayout(false);
 
+            // DataMember again, now that the tables exist (Mono clears it when the DataSource is set before the table is added)
+            this.bsImp.DataMember = "dtImpostos";
         }
 
         #endregion

@@ -1198,6 +1198,13 @@ namespace financeiro2
             ((System.ComponentModel.ISupportInitialize)(this.dtTipoCliente)).EndInit();
             this.ResumeLayout(false);
 
+            // DataMember again, now that the tables exist (Mono clears it when the DataSource is set before the table is added)
+            this.bsClientes.DataMember = "dtCliente";
+            this.bsCurva.DataMember = "dtCurva";
+            // Combos bound to the table itself (Mono lists a DataSet itself for a "table.column" member)
+            this.cbTipoCliente.DataSource = this.ds.Tables["dtTipoCliente"];
+            this.cbTipoCliente.DisplayMember = "descricao";
+            this.cbTipoCliente.ValueMember = "item";
         }
 
         #endregion

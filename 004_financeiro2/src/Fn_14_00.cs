@@ -1038,6 +1038,13 @@ namespace financeiro2
             dtEstado.EndInit();
             ResumeLayout(false);
             PerformLayout();
+            // Combos bound to the table itself (Mono lists a DataSet itself for a "table.column" member)
+            this.cbCidade.DataSource = this.ds.Tables["dtCidade"];
+            this.cbCidade.DisplayMember = "nome_cidade";
+            this.cbCidade.ValueMember = "nome_cidade";
+            this.cbEstado.DataSource = this.ds.Tables["dtEstado"];
+            this.cbEstado.DisplayMember = "uf";
+            this.cbEstado.ValueMember = "record_id";
         }
     }
 }

@@ -334,10 +334,16 @@ namespace financeiro2
             txt_cnpj_vendedor_PreviewKeyDown(new object(), new PreviewKeyDownEventArgs(Keys.Enter));
 
             NovoPedido();
-            MdiParent = null;
-            FormBorderStyle = FormBorderStyle.None;
-            Left = 0;
-            Top = 0;
+            // The PDV leaves the MDI area and takes the whole screen. Under Mono a shown MDI child
+            // cannot be detached (its MDI window manager keeps handling the form's moves and throws),
+            // so there it stays a maximized child.
+            if (Type.GetType("Mono.Runtime") == null)
+            {
+                MdiParent = null;
+                FormBorderStyle = FormBorderStyle.None;
+                Left = 0;
+                Top = 0;
+            }
 
             // Layout runs after maximizing because RedimensionarControles positions panels from
             // this.Width.

@@ -2679,6 +2679,12 @@ namespace financeiro2
             this.pnCorpoFormas.ResumeLayout(false);
             this.ResumeLayout(false);
 
+            // DataMember again, now that the tables exist (Mono clears it when the DataSource is set before the table is added)
+            this.bsItens.DataMember = "dtItens";
+            // Combos bound to the table itself (Mono lists a DataSet itself for a "table.column" member)
+            this.comboUsuario.DataSource = this.ds.Tables["dtEmpresaSenhas"];
+            this.comboUsuario.DisplayMember = "usuario";
+            this.comboUsuario.ValueMember = "senha";
         }
     }
 }

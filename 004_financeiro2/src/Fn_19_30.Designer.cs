@@ -450,6 +450,8 @@ namespace financeiro2
             this.ResumeLayout(false);
             this.PerformLayout();
 
+            // DataMember again, now that the tables exist (Mono clears it when the DataSource is set before the table is added)
+            this.bsCentroCusto.DataMember = "dtGridCentroCusto";
         }
 
         #endregion

@@ -197,7 +197,7 @@ namespace nota
             this.txtValCarga.ForeColor = System.Drawing.Color.RoyalBlue;
             this.txtValCarga.Location = new System.Drawing.Point(876, 54);
             this.txtValCarga.Name = "txtValCarga";
-            this.txtValCarga.numero_casas_decimais_manual = ((uint)(2u));
+            this.txtValCarga.numero_casas_decimais_manual = 2;
             this.txtValCarga.Size = new System.Drawing.Size(97, 21);
             this.txtValCarga.TabIndex = 508;
             this.txtValCarga.Text = "0,00";

@@ -407,7 +407,6 @@ namespace nota
         private System.Windows.Forms.DataGridViewTextBoxColumn valorDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn valorDataGridViewTextBoxColumn1;
         private System.Windows.Forms.DataGridViewTextBoxColumn vencimentoDataGridViewTextBoxColumn;
-        private System.Windows.Forms.Panel panel1 = new System.Windows.Forms.Panel();
         #endregion
     }
 }

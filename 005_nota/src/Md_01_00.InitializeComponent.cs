@@ -54,6 +54,14 @@ namespace nota
             this.label143 = new Label();
             this.ds = new DataSet();
             this.dtErrosXML = new DataTable();
+            // the error list's columns (InserirErro, the error grid); their designer lines are missing
+            this.dtErrosXML.Columns.Add("linha", typeof(int));
+            this.dtErrosXML.Columns.Add("coluna", typeof(int));
+            this.dtErrosXML.Columns.Add("descricao", typeof(string));
+            this.dtErrosXML.Columns.Add("nota", typeof(string));
+            this.dtErrosXML.Columns.Add("controle", typeof(object));
+            this.dtErrosXML.Columns.Add("tabSelected", typeof(object));
+            this.dtErrosXML.Columns.Add("tabSelected2", typeof(object));
             this.dataColumn55 = new DataColumn();
             this.dataColumn56 = new DataColumn();
             this.dataColumn210 = new DataColumn();
@@ -1206,6 +1214,24 @@ namespace nota
             this.btnAddLocPercurso.Click += this.btnAddLocPercurso_Click;
             this.btnAddUFPerc.Click += this.btnAddUFPerc_Click;
             this.Shown += this.Md_01_00_Shown;
+            // code lists of the MDF-e fields (the designer lines with them are missing from the first commit)
+            this.cbTipoEmitConfig.Items.AddRange(new object[] { "1 - Prestador de serviço de transporte", "2 - Transportador de carga própria", "3 - Prestador de serviço de transporte que emitirá CT-e globalizado" });
+            this.cbTipoEmitente.Items.AddRange(new object[] { "1 - Prestador de serviço de transporte", "2 - Transportador de carga própria", "3 - Prestador de serviço de transporte que emitirá CT-e globalizado" });
+            this.cbModalConfig.Items.AddRange(new object[] { "Rodoviário", "Aéreo", "Marítimo", "Ferroviário" });
+            this.cbModal.Items.AddRange(new object[] { "Rodoviário", "Aéreo", "Marítimo", "Ferroviário" });
+            this.cbOrientacao.Items.AddRange(new object[] { "1-Retrato", "2-Paisagem" });
+            this.cbTipoEmissao.Items.AddRange(new object[] { "1 - Normal", "2 - Contingência" });
+            this.cbTipoTransportador.Items.AddRange(new object[] { "0 - Nenhum", "1 - ETC", "2 - TAC", "3 - CTC" });
+            this.cbTipoRodado.Items.AddRange(new object[] { "01 - Truck", "02 - Toco", "03 - Cavalo mecânico", "04 - VAN", "05 - Utilitário", "06 - Outros" });
+            this.cbTipoCarroceria.Items.AddRange(new object[] { "00 - Não aplicável", "01 - Aberta", "02 - Fechada/Baú", "03 - Granelera", "04 - Porta container", "05 - Sider" });
+            this.cbTpPropVeicPrinc.Items.AddRange(new object[] { "0 - TAC agregado", "1 - TAC independente", "2 - Outros" });
+            this.cbUnidPesoBruto.Items.AddRange(new object[] { "01 - KG", "02 - TON" });
+            this.cbUFDesc.Items.AddRange(new object[] { "AC", "AL", "AM", "AP", "BA", "CE", "DF", "ES", "GO", "MA", "MG", "MS", "MT", "PA", "PB", "PE", "PI", "PR", "RJ", "RN", "RO", "RR", "RS", "SC", "SE", "SP", "TO", "EX" });
+            this.cbUFPercurso.Items.AddRange(new object[] { "AC", "AL", "AM", "AP", "BA", "CE", "DF", "ES", "GO", "MA", "MG", "MS", "MT", "PA", "PB", "PE", "PI", "PR", "RJ", "RN", "RO", "RR", "RS", "SC", "SE", "SP", "TO", "EX" });
+            this.cbUFDestinatario.Items.AddRange(new object[] { "AC", "AL", "AM", "AP", "BA", "CE", "DF", "ES", "GO", "MA", "MG", "MS", "MT", "PA", "PB", "PE", "PI", "PR", "RJ", "RN", "RO", "RR", "RS", "SC", "SE", "SP", "TO", "EX" });
+            this.cbUFEncerramento.Items.AddRange(new object[] { "AC", "AL", "AM", "AP", "BA", "CE", "DF", "ES", "GO", "MA", "MG", "MS", "MT", "PA", "PB", "PE", "PI", "PR", "RJ", "RN", "RO", "RR", "RS", "SC", "SE", "SP", "TO", "EX" });
+            this.cbUFVeiculo.Items.AddRange(new object[] { "AC", "AL", "AM", "AP", "BA", "CE", "DF", "ES", "GO", "MA", "MG", "MS", "MT", "PA", "PB", "PE", "PI", "PR", "RJ", "RN", "RO", "RR", "RS", "SC", "SE", "SP", "TO", "EX" });
+            this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Resize += this.Md_01_00_Resize;
             this.FormClosing += this.Md_01_00_FormClosing;
             this.txtMDFe.PreviewKeyDown += this.txtMDFe_PreviewKeyDown;
@@ -1216,7 +1242,6 @@ namespace nota
             this.cbCidadeDestinatario.Click += this.cbCidadeDestinatario_Click;
             this.cbModal.SelectedIndexChanged += this.cbModal_SelectedIndexChanged;
             this.tabMae.SelectedIndexChanged += this.tabMae_SelectedIndexChanged;
-            this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Name = "Md_01_00";
             this.Text = "MANIFESTO ELETRÔNICO DE DOCUMENTOS FISCAIS (MDF-e)";
             this.KeyPreview = true;

@@ -95,6 +95,7 @@ namespace nota
             FormClosed += delegate
             {
                 nfIcon.Visible = false;
+                nfIcon.Dispose();
                 if (ns_04_00 == this) ns_04_00 = null;
             };
 

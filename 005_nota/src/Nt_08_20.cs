@@ -1662,8 +1662,6 @@ namespace nota
             this.dataGridViewTextBoxColumn1});
             this.gridFinanceiro.colunas_decimais = null;
             this.gridFinanceiro.colunas_numerico = null;
-            this.gridFinanceiro.DataMember = "dtFinanceiro";
-            this.gridFinanceiro.DataSource = this.ds;
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle8.BackColor = System.Drawing.Color.White;
             dataGridViewCellStyle8.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -2062,6 +2060,9 @@ namespace nota
             this.panel1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.btnDadosCliente)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ds)).EndInit();
+            // set once ds has its tables (Mono refuses a DataMember the DataSet does not have yet)
+            this.gridFinanceiro.DataMember = "dtFinanceiro";
+            this.gridFinanceiro.DataSource = this.ds;
             ((System.ComponentModel.ISupportInitialize)(this.dsPlanos)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtFinanceiro)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtCFOs)).EndInit();

@@ -29,6 +29,15 @@ namespace os
             this.label32 = new System.Windows.Forms.Label();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
+            // the situation icons of the original resources are not in the tree: one coloured mark per situation
+            foreach (System.Drawing.Color cor in new[] { System.Drawing.Color.SteelBlue, System.Drawing.Color.SeaGreen, System.Drawing.Color.Firebrick })
+            {
+                System.Drawing.Bitmap marca = new System.Drawing.Bitmap(16, 16);
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(marca))
+                using (System.Drawing.SolidBrush pincel = new System.Drawing.SolidBrush(cor))
+                    g.FillEllipse(pincel, 2, 2, 12, 12);
+                this.imageList1.Images.Add(marca);
+            }
             this.label35 = new System.Windows.Forms.Label();
             this.ordem_servicoBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.tbrNovo = new System.Windows.Forms.ToolStripButton();

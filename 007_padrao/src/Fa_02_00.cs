@@ -697,8 +697,8 @@ namespace padrao
             // 
             // bsServicos
             // 
-            this.bsServicos.DataMember = "dtServicos";
             this.bsServicos.DataSource = this.ds;
+            this.bsServicos.DataMember = "dtServicos";
             // 
             // ckPossuiNota
             // 

@@ -332,8 +332,8 @@ namespace padrao
             // 
             // notaBindingSource
             // 
-            this.notaBindingSource.DataMember = "nota";
             this.notaBindingSource.DataSource = this.dts3;
+            this.notaBindingSource.DataMember = "nota";
             // 
             // dts3
             // 

@@ -483,8 +483,8 @@ namespace padrao
             // 
             // bsListaContatos
             // 
-            this.bsListaContatos.DataMember = "dtContatosLista";
             this.bsListaContatos.DataSource = this.ds;
+            this.bsListaContatos.DataMember = "dtContatosLista";
             // 
             // ds
             // 
@@ -988,8 +988,8 @@ namespace padrao
             // 
             // bsListaEndereco
             // 
-            this.bsListaEndereco.DataMember = "dtEnderecosLista";
             this.bsListaEndereco.DataSource = this.ds;
+            this.bsListaEndereco.DataMember = "dtEnderecosLista";
             // 
             // txtNome
             // 

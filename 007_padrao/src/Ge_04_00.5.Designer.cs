@@ -852,8 +852,8 @@ namespace padrao
             this.cbPorteEmpresa.TabIndex = 10;
             this.toolTip1.SetToolTip(this.cbPorteEmpresa, "Selecionar o Porte da Empresa");
             this.cbPorteEmpresa.ValueMember = "item";
-            this.bsPorteEmpresa.DataMember = "dtPorteEmpresa";
             this.bsPorteEmpresa.DataSource = this.ds;
+            this.bsPorteEmpresa.DataMember = "dtPorteEmpresa";
             // 
             // pnCNPJ
             // 

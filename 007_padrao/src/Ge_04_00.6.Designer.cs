@@ -637,8 +637,8 @@ namespace padrao
             this.dataGridViewTextBoxColumn1});
             this.gridTitulos.colunas_decimais = null;
             this.gridTitulos.colunas_numerico = null;
-            this.gridTitulos.DataMember = "dtTitulos";
             this.gridTitulos.DataSource = this.ds;
+            this.gridTitulos.DataMember = "dtTitulos";
             dataGridViewCellStyle47.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle47.BackColor = System.Drawing.Color.White;
             dataGridViewCellStyle47.Font = new System.Drawing.Font("Verdana", 8.25F);
@@ -756,8 +756,8 @@ namespace padrao
             this.descricaoDataGridViewTextBoxColumn});
             this.gridEstatisticasGerais.colunas_decimais = null;
             this.gridEstatisticasGerais.colunas_numerico = null;
-            this.gridEstatisticasGerais.DataMember = "dtEstatisticas";
             this.gridEstatisticasGerais.DataSource = this.ds;
+            this.gridEstatisticasGerais.DataMember = "dtEstatisticas";
             dataGridViewCellStyle52.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle52.BackColor = System.Drawing.Color.White;
             dataGridViewCellStyle52.Font = new System.Drawing.Font("Verdana", 8.25F);

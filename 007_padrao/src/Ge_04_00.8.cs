@@ -197,7 +197,7 @@ namespace padrao
         /// Enables or disables the groups of the screen: main data, main address, main contact, other addresses,
         /// other contacts, additional data, statistics/accounts and the military/other tabs.
         /// </summary>
-        public void AtivaDesativaTudo(bool dados, bool endereco, bool contato, bool enderecos, bool contatos, bool adicionais, bool contas, bool outras)
+        public void AtivaDesativaTudo(bool dados, bool endereco, bool contato, bool enderecos, bool contatos, bool adicionais, bool contas, bool outras = true)
         {
             if (!liberar_campos)
                 return;
@@ -210,6 +210,28 @@ namespace padrao
             tabContas.Enabled = contas;
             tabMilitar.Enabled = outras;
             tabOutras.Enabled = outras;
+        }
+
+        /// <summary>
+        /// Fills a new registration with the data read elsewhere (e.g. an invoice's XML): the kind of registration
+        /// (vinculo), document, name, phone, e-mail, CEP, address, number, district, complement, country, state and city.
+        /// </summary>
+        public void LigarCampos(int vinculo, string cgc_cic, string nome, string fone, string email, string cep, string endereco,
+            string numero, string bairro, string complemento, string pais, string estado, string cidade)
+        {
+            cbVinculo.SelectedValue = vinculo;
+            txtCgcCic.Text = cgc_cic;
+            txtNome.Text = nome;
+            txtFone.Text = fone;
+            txtEmail.Text = email;
+            txtCep.Text = cep;
+            txtEndereco.Text = endereco;
+            txtNumero.Text = numero;
+            txtBairro.Text = bairro;
+            txtComplemento.Text = complemento;
+            cbPais.Text = pais;
+            cbEstado.Text = estado;
+            cbCidade.Text = cidade;
         }
 
         /// <summary>Whether the screen named is open in the main window (and brings it forward).</summary>

@@ -212,8 +212,8 @@ namespace padrao
             // 
             // bs
             // 
-            this.bs.DataMember = "dt";
             this.bs.DataSource = this.ds;
+            this.bs.DataMember = "dt";
             // 
             // ds
             // 
@@ -375,8 +375,8 @@ namespace padrao
             this.valornotaDataGridViewTextBoxColumn});
             this.gridVendas.colunas_decimais = null;
             this.gridVendas.colunas_numerico = null;
-            this.gridVendas.DataMember = "dt";
             this.gridVendas.DataSource = this.ds;
+            this.gridVendas.DataMember = "dt";
             dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle9.BackColor = System.Drawing.Color.White;
             dataGridViewCellStyle9.Font = new System.Drawing.Font("Verdana", 8.25F);
@@ -495,8 +495,8 @@ namespace padrao
             this.valormedioDataGridViewTextBoxColumn});
             this.gridTop10.colunas_decimais = null;
             this.gridTop10.colunas_numerico = null;
-            this.gridTop10.DataMember = "dtProdutos";
             this.gridTop10.DataSource = this.ds;
+            this.gridTop10.DataMember = "dtProdutos";
             dataGridViewCellStyle16.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle16.BackColor = System.Drawing.Color.White;
             dataGridViewCellStyle16.Font = new System.Drawing.Font("Verdana", 8.25F);
@@ -603,8 +603,8 @@ namespace padrao
             this.situacaoDataGridViewTextBoxColumn});
             this.gridContrato.colunas_decimais = null;
             this.gridContrato.colunas_numerico = null;
-            this.gridContrato.DataMember = "dtContrato";
             this.gridContrato.DataSource = this.ds;
+            this.gridContrato.DataMember = "dtContrato";
             dataGridViewCellStyle23.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle23.BackColor = System.Drawing.Color.White;
             dataGridViewCellStyle23.Font = new System.Drawing.Font("Verdana", 8.25F);

@@ -346,8 +346,8 @@ namespace padrao
             // 
             // bsFiliais
             // 
-            this.bsFiliais.DataMember = "dtFilial";
             this.bsFiliais.DataSource = this.ds;
+            this.bsFiliais.DataMember = "dtFilial";
             // 
             // ds
             // 

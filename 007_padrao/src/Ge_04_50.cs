@@ -988,8 +988,8 @@ namespace padrao
             // 
             // bsFiltroProdutos
             // 
-            this.bsFiltroProdutos.DataMember = "dtFiltraEstoque";
             this.bsFiltroProdutos.DataSource = this.ds;
+            this.bsFiltroProdutos.DataMember = "dtFiltraEstoque";
             // 
             // ds
             // 
@@ -1110,8 +1110,8 @@ namespace padrao
             this.nomeempresaDataGridViewTextBoxColumn});
             this.gridFiltraFiliais.colunas_decimais = null;
             this.gridFiltraFiliais.colunas_numerico = null;
-            this.gridFiltraFiliais.DataMember = "dtFiltraFiliais";
             this.gridFiltraFiliais.DataSource = this.ds;
+            this.gridFiltraFiliais.DataMember = "dtFiltraFiliais";
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle7.BackColor = System.Drawing.Color.White;
             dataGridViewCellStyle7.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -244,8 +244,8 @@ namespace padrao
             // 
             // bsClientes
             // 
-            this.bsClientes.DataMember = "dtClientes";
             this.bsClientes.DataSource = this.ds;
+            this.bsClientes.DataMember = "dtClientes";
             // 
             // tbrSalvarClientes
             // 

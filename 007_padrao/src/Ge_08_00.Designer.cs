@@ -420,8 +420,8 @@ namespace padrao
             // 
             // bsUsuarios
             // 
-            this.bsUsuarios.DataMember = "dtUsuarios";
             this.bsUsuarios.DataSource = this.ds;
+            this.bsUsuarios.DataMember = "dtUsuarios";
             // 
             // gpPedido
             // 

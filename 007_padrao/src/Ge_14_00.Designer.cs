@@ -677,8 +677,8 @@ namespace padrao
             // 
             // pedido_itemBindingSource
             // 
-            this.pedido_itemBindingSource.DataMember = "pedido_item";
             this.pedido_itemBindingSource.DataSource = this.dts4;
+            this.pedido_itemBindingSource.DataMember = "pedido_item";
             // 
             // dts4
             // 
@@ -754,8 +754,8 @@ namespace padrao
             // 
             // produtos_receitaBindingSource
             // 
-            this.produtos_receitaBindingSource.DataMember = "dsProdutosReceita";
             this.produtos_receitaBindingSource.DataSource = this.ds;
+            this.produtos_receitaBindingSource.DataMember = "dsProdutosReceita";
             // 
             // painelGradiente1
             // 
@@ -1025,8 +1025,8 @@ namespace padrao
             // 
             // empresa_grade_itensBindingSource
             // 
-            this.empresa_grade_itensBindingSource.DataMember = "empresa_grade_itens";
             this.empresa_grade_itensBindingSource.DataSource = this.dts2;
+            this.empresa_grade_itensBindingSource.DataMember = "empresa_grade_itens";
             // 
             // dts2
             // 
@@ -1035,13 +1035,13 @@ namespace padrao
             // 
             // tabelasitensBindingSource
             // 
-            this.tabelasitensBindingSource.DataMember = "tabelasitens";
             this.tabelasitensBindingSource.DataSource = this.dts4;
+            this.tabelasitensBindingSource.DataMember = "tabelasitens";
             // 
             // empresa_parametroBindingSource
             // 
-            this.empresa_parametroBindingSource.DataMember = "empresa_parametro";
             this.empresa_parametroBindingSource.DataSource = this.dts3;
+            this.empresa_parametroBindingSource.DataMember = "empresa_parametro";
             // 
             // dts3
             // 
@@ -1050,28 +1050,28 @@ namespace padrao
             // 
             // estoqueBindingSource
             // 
-            this.estoqueBindingSource.DataMember = "estoque";
             this.estoqueBindingSource.DataSource = this.dts3;
+            this.estoqueBindingSource.DataMember = "estoque";
             // 
             // pedidoBindingSource
             // 
-            this.pedidoBindingSource.DataMember = "pedido";
             this.pedidoBindingSource.DataSource = this.dts4;
+            this.pedidoBindingSource.DataMember = "pedido";
             // 
             // diversosBindingSource
             // 
-            this.diversosBindingSource.DataMember = "diversos";
             this.diversosBindingSource.DataSource = this.dts2;
+            this.diversosBindingSource.DataMember = "diversos";
             // 
             // pedido_item_entregaBindingSource
             // 
-            this.pedido_item_entregaBindingSource.DataMember = "pedido_item_entrega";
             this.pedido_item_entregaBindingSource.DataSource = this.dts4;
+            this.pedido_item_entregaBindingSource.DataMember = "pedido_item_entrega";
             // 
             // empresa_clientesBindingSource
             // 
-            this.empresa_clientesBindingSource.DataMember = "empresa_clientes";
             this.empresa_clientesBindingSource.DataSource = this.dts2;
+            this.empresa_clientesBindingSource.DataMember = "empresa_clientes";
             // 
             // dts1
             // 

@@ -109,8 +109,8 @@ namespace padrao
             this.totalDataGridViewTextBoxColumn});
             this.grid31.colunas_decimais = null;
             this.grid31.colunas_numerico = null;
-            this.grid31.DataMember = "dt";
             this.grid31.DataSource = this.ds;
+            this.grid31.DataMember = "dt";
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = System.Drawing.Color.White;
             dataGridViewCellStyle3.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -228,8 +228,8 @@ namespace padrao
             // 
             // bs
             // 
-            this.bs.DataMember = "dt";
             this.bs.DataSource = this.ds;
+            this.bs.DataMember = "dt";
             // 
             // rbImportacao
             // 

@@ -842,8 +842,8 @@ namespace padrao
             // 
             // bsImp
             // 
-            this.bsImp.DataMember = "dtImpostos";
             this.bsImp.DataSource = this.ds;
+            this.bsImp.DataMember = "dtImpostos";
             // 
             // ds
             // 

@@ -112,13 +112,14 @@ namespace padrao
         public void CarregaUltimoNumero()
         {
             comandos_sql Consulta_SQL = new comandos_sql();
-            UltimoNumero = (int)Consulta_SQL.RetornaScalar("SELECT Max(numero) FROM empresa_grupo WHERE empresa_id = " + Empresa.ToString());
+            // RetornaScalar throws when there is no value (no group yet): the numbering starts at 0
+            try { UltimoNumero = (int)Consulta_SQL.RetornaScalar("SELECT Max(numero) FROM empresa_grupo WHERE empresa_id = " + Empresa.ToString()); } catch (InvalidOperationException) { UltimoNumero = 0; }
         }
 
         public void CarregaUltimaSequencia()
         {
             comandos_sql Consulta_SQL = new comandos_sql();
-            UltimaSequencia = (int)Consulta_SQL.RetornaScalar("SELECT Max(sequencia) FROM empresa_grupo WHERE empresa_id = " + Empresa.ToString());
+            try { UltimaSequencia = (int)Consulta_SQL.RetornaScalar("SELECT Max(sequencia) FROM empresa_grupo WHERE empresa_id = " + Empresa.ToString()); } catch (InvalidOperationException) { UltimaSequencia = 0; }
         }
 
         private void tbrAdicionar_Click(object sender, EventArgs e)
@@ -274,7 +275,9 @@ namespace padrao
                 }
                 else
                 {
-                    long numero = Consulta_SQL.RetornaScalar("SELECT record_id FROM estoque WHERE empresa_id = " + Empresa.ToString() + " and codigo1 = '" + ((DataRowView)empresa_grupoBindingSource.Current)["numero"].ToString() + "'");
+                    long numero;
+                    // no product of the group: RetornaScalar throws, which means 0 here
+                    try { numero = Consulta_SQL.RetornaScalar("SELECT record_id FROM estoque WHERE empresa_id = " + Empresa.ToString() + " and codigo1 = '" + ((DataRowView)empresa_grupoBindingSource.Current)["numero"].ToString() + "'"); } catch (InvalidOperationException) { numero = 0; }
                     if (numero != 0)
                     {
                         MessageBox.Show("Registro não pode ser excluido! Existe registro no estoque!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -512,8 +515,8 @@ namespace padrao
             // 
             // empresa_grupoBindingSource
             // 
-            this.empresa_grupoBindingSource.DataMember = "dtEmpresa_Grupo";
             this.empresa_grupoBindingSource.DataSource = this.ds;
+            this.empresa_grupoBindingSource.DataMember = "dtEmpresa_Grupo";
             // 
             // ds
             // 

@@ -68,11 +68,14 @@ namespace padrao
         private void Ge_63_00_Load(object sender, EventArgs e)
         {
             string sql = "SELECT record_id, nome, fantasia, cgc_cic, endereco, numero_imovel, complemento, bairro, cidade, estado, cep, " +
-                "inscricao_estadual, inscricao_municipal, tipo_cadastro FROM diversos WHERE (@tipo = 0 OR tipo_cadastro = @tipo) ORDER BY nome";
+                "inscricao_estadual, inscricao_municipal, (SELECT MIN(c.tipo_cadastro) FROM empresa_clientes c WHERE c.cliente_id = d.record_id " +
+                "AND c.empresa_id = @empresa AND (@tipo = 0 OR c.tipo_cadastro = @tipo)) AS tipo_cadastro FROM diversos d " +
+                "WHERE (@tipo = 0 OR EXISTS (SELECT 1 FROM empresa_clientes c WHERE c.cliente_id = d.record_id AND c.empresa_id = @empresa AND c.tipo_cadastro = @tipo)) ORDER BY nome";
             using (NpgsqlConnection conexao = new NpgsqlConnection(Mestre.Properties.Settings.Default.Conexao))
             using (NpgsqlCommand comando = new NpgsqlCommand(sql, conexao))
             {
                 comando.Parameters.AddWithValue("tipo", TipoFiltro);
+                comando.Parameters.AddWithValue("empresa", Empresa);
                 dtDiversos.Clear();
                 new NpgsqlDataAdapter(comando).Fill(dtDiversos);
             }

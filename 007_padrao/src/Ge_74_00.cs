@@ -745,8 +745,8 @@ namespace padrao
             // 
             // bsCFOP
             // 
-            this.bsCFOP.DataMember = "dtCFOP";
             this.bsCFOP.DataSource = this.ds;
+            this.bsCFOP.DataMember = "dtCFOP";
             // 
             // ds
             // 
@@ -1340,13 +1340,13 @@ namespace padrao
             // 
             // bsTipoCFOP
             // 
-            this.bsTipoCFOP.DataMember = "dtTipoCFOPs";
             this.bsTipoCFOP.DataSource = this.ds;
+            this.bsTipoCFOP.DataMember = "dtTipoCFOPs";
             // 
             // bsTpCFOCombo
             // 
-            this.bsTpCFOCombo.DataMember = "dtTipoCFOPs";
             this.bsTpCFOCombo.DataSource = this.ds;
+            this.bsTpCFOCombo.DataMember = "dtTipoCFOPs";
             // 
             // cbTipoCFOP
             // 

@@ -329,11 +329,11 @@ namespace padrao
             this.checkBox_controles.Location = new System.Drawing.Point(553, 8);
             this.checkBox_controles.Visible = false;
             // empresa_senhasBindingSource
-            this.empresa_senhasBindingSource.DataMember = "empresa_senhas";
             this.empresa_senhasBindingSource.DataSource = this.dts3;
+            this.empresa_senhasBindingSource.DataMember = "empresa_senhas";
             // empresa_menu_itemBindingSource
-            this.empresa_menu_itemBindingSource.DataMember = "empresa_menu_item";
             this.empresa_menu_itemBindingSource.DataSource = this.dts2;
+            this.empresa_menu_itemBindingSource.DataMember = "empresa_menu_item";
             // dts3
             this.dts3.DataSetName = "dts3";
             this.dts3.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;

@@ -88,8 +88,8 @@ namespace padrao
             // 
             // empresa_clientesBindingSource
             // 
-            this.empresa_clientesBindingSource.DataMember = "empresa_clientes";
             this.empresa_clientesBindingSource.DataSource = this.dts2;
+            this.empresa_clientesBindingSource.DataMember = "empresa_clientes";
             // 
             // dts2
             // 
@@ -98,8 +98,8 @@ namespace padrao
             // 
             // produtos_clientesBindingSource
             // 
-            this.produtos_clientesBindingSource.DataMember = "produtos_clientes";
             this.produtos_clientesBindingSource.DataSource = this.dts4;
+            this.produtos_clientesBindingSource.DataMember = "produtos_clientes";
             // 
             // dts4
             // 
@@ -113,13 +113,13 @@ namespace padrao
             // 
             // diversosBindingSource
             // 
-            this.diversosBindingSource.DataMember = "diversos";
             this.diversosBindingSource.DataSource = this.dts2;
+            this.diversosBindingSource.DataMember = "diversos";
             // 
             // estoqueBindingSource
             // 
-            this.estoqueBindingSource.DataMember = "estoque";
             this.estoqueBindingSource.DataSource = this.dts3;
+            this.estoqueBindingSource.DataMember = "estoque";
             // 
             // toolStrip1
             // 

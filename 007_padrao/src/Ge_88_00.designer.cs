@@ -555,8 +555,8 @@ namespace padrao
             // 
             // empresa_grupoBindingSource
             // 
-            this.empresa_grupoBindingSource.DataMember = "empresa_grupo";
             this.empresa_grupoBindingSource.DataSource = this.dts2;
+            this.empresa_grupoBindingSource.DataMember = "empresa_grupo";
             this.empresa_grupoBindingSource.Filter = "tipo=true";
             // 
             // comboProdutos
@@ -590,13 +590,13 @@ namespace padrao
             // 
             // pedido_itemBindingSource
             // 
-            this.pedido_itemBindingSource.DataMember = "pedido_item";
             this.pedido_itemBindingSource.DataSource = this.dts4;
+            this.pedido_itemBindingSource.DataMember = "pedido_item";
             // 
             // pedidoBindingSource
             // 
-            this.pedidoBindingSource.DataMember = "pedido";
             this.pedidoBindingSource.DataSource = this.dts4;
+            this.pedidoBindingSource.DataMember = "pedido";
             // 
             // dts2
             // 

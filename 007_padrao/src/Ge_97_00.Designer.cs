@@ -102,8 +102,8 @@ namespace padrao
             // 
             // mensagensBindingSource
             // 
-            this.mensagensBindingSource.DataMember = "dtMensagens";
             this.mensagensBindingSource.DataSource = this.dt;
+            this.mensagensBindingSource.DataMember = "dtMensagens";
             // 
             // dt
             // 

@@ -370,8 +370,8 @@ namespace padrao
             // 
             // TabelaPrincipalbindingSource
             // 
-            this.TabelaPrincipalbindingSource.DataMember = "principal";
             this.TabelaPrincipalbindingSource.DataSource = this.ds;
+            this.TabelaPrincipalbindingSource.DataMember = "principal";
             // 
             // ds
             // 

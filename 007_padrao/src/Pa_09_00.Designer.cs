@@ -654,8 +654,8 @@ partial class Pa_09_00
             // 
             // bsNotas
             // 
-            this.bsNotas.DataMember = "tbNotas";
             this.bsNotas.DataSource = this.ds;
+            this.bsNotas.DataMember = "tbNotas";
             // 
             // grid31
             // 
@@ -877,8 +877,8 @@ partial class Pa_09_00
             // 
             // bsMinuta
             // 
-            this.bsMinuta.DataMember = "tbMinuta";
             this.bsMinuta.DataSource = this.ds;
+            this.bsMinuta.DataMember = "tbMinuta";
             // 
             // pnControles
             // 

@@ -695,8 +695,8 @@ namespace padrao
             // cbVinculoEmpresa
             // 
             this.cbVinculoEmpresa.BackColor = System.Drawing.Color.Gainsboro;
-            this.cbVinculoEmpresa.DataSource = this.ds;
-            this.cbVinculoEmpresa.DisplayMember = "dtVinculoEmpresa.descricao";
+            this.cbVinculoEmpresa.DataSource = this.dtVinculoEmpresa;
+            this.cbVinculoEmpresa.DisplayMember = "descricao";
             this.cbVinculoEmpresa.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbVinculoEmpresa.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.cbVinculoEmpresa.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -706,7 +706,7 @@ namespace padrao
             this.cbVinculoEmpresa.Name = "cbVinculoEmpresa";
             this.cbVinculoEmpresa.Size = new System.Drawing.Size(459, 21);
             this.cbVinculoEmpresa.TabIndex = 4015;
-            this.cbVinculoEmpresa.ValueMember = "dtVinculoEmpresa.item";
+            this.cbVinculoEmpresa.ValueMember = "item";
             // 
             // ds
             // 

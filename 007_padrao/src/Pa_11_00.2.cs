@@ -122,8 +122,8 @@ namespace padrao
             // 
             // bsProdutos
             // 
-            this.bsProdutos.DataMember = "estoque";
             this.bsProdutos.DataSource = this.dts3;
+            this.bsProdutos.DataMember = "estoque";
             // 
             // dts31
             // 
@@ -132,8 +132,8 @@ namespace padrao
             // 
             // bsDestaque
             // 
-            this.bsDestaque.DataMember = "estoque";
             this.bsDestaque.DataSource = this.dts31;
+            this.bsDestaque.DataMember = "estoque";
             // 
             // gridView_manual
             // 

@@ -941,8 +941,8 @@ string.IsNullOrEmpty(datasetEmpresaMenuMestre.Rows[row]["disponivel"].ToString()
             // 
             // bsCadastros
             // 
-            this.bsCadastros.DataMember = "empresa_menu_item";
             this.bsCadastros.DataSource = this.dts2;
+            this.bsCadastros.DataMember = "empresa_menu_item";
             // 
             // dts2
             // 
@@ -1042,8 +1042,8 @@ string.IsNullOrEmpty(datasetEmpresaMenuMestre.Rows[row]["disponivel"].ToString()
             // 
             // bsDiversos
             // 
-            this.bsDiversos.DataMember = "empresa_menu_item";
             this.bsDiversos.DataSource = this.dts2;
+            this.bsDiversos.DataMember = "empresa_menu_item";
             // 
             // gridMovimentos
             // 
@@ -1136,8 +1136,8 @@ string.IsNullOrEmpty(datasetEmpresaMenuMestre.Rows[row]["disponivel"].ToString()
             // 
             // bsMovimentos
             // 
-            this.bsMovimentos.DataMember = "empresa_menu_item";
             this.bsMovimentos.DataSource = this.dts2;
+            this.bsMovimentos.DataMember = "empresa_menu_item";
             // 
             // gridPesquisa
             // 
@@ -1230,8 +1230,8 @@ string.IsNullOrEmpty(datasetEmpresaMenuMestre.Rows[row]["disponivel"].ToString()
             // 
             // bsPesquisa
             // 
-            this.bsPesquisa.DataMember = "empresa_menu_item";
             this.bsPesquisa.DataSource = this.dts2;
+            this.bsPesquisa.DataMember = "empresa_menu_item";
             // 
             // gridNF
             // 
@@ -1324,8 +1324,8 @@ string.IsNullOrEmpty(datasetEmpresaMenuMestre.Rows[row]["disponivel"].ToString()
             // 
             // bsNF
             // 
-            this.bsNF.DataMember = "empresa_menu_item";
             this.bsNF.DataSource = this.dts2;
+            this.bsNF.DataMember = "empresa_menu_item";
             // 
             // gridRelatorios
             // 
@@ -1418,8 +1418,8 @@ string.IsNullOrEmpty(datasetEmpresaMenuMestre.Rows[row]["disponivel"].ToString()
             // 
             // bsRelatorios
             // 
-            this.bsRelatorios.DataMember = "empresa_menu_item";
             this.bsRelatorios.DataSource = this.dts2;
+            this.bsRelatorios.DataMember = "empresa_menu_item";
             // 
             // pnSenha
             // 

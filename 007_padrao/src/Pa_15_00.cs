@@ -1332,8 +1332,8 @@ namespace padrao
             // 
             // bs
             // 
-            this.bs.DataMember = "clausuras_contratuais";
             this.bs.DataSource = this.dts1;
+            this.bs.DataMember = "clausuras_contratuais";
             // 
             // dts1
             // 

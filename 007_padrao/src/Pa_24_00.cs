@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using Mestre.classes;
-using dataset.producao;
 using Npgsql;
 using NpgsqlTypes;
 using Ionic.Zip;

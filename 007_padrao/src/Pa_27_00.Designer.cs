@@ -735,8 +735,8 @@ namespace padrao
             // 
             // bsModelo
             // 
-            this.bsModelo.DataMember = "dtModelo";
             this.bsModelo.DataSource = this.ds;
+            this.bsModelo.DataMember = "dtModelo";
             // 
             // ds
             // 

@@ -469,8 +469,8 @@ namespace padrao
             // 
             // bsMoedas
             // 
-            this.bsMoedas.DataMember = "dtMoedas";
             this.bsMoedas.DataSource = this.ds;
+            this.bsMoedas.DataMember = "dtMoedas";
             // 
             // grid_clientes
             // 

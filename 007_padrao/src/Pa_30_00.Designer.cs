@@ -486,8 +486,8 @@ namespace padrao
             // 
             // bs
             // 
-            this.bs.DataMember = "dtNCMs";
             this.bs.DataSource = this.ds;
+            this.bs.DataMember = "dtNCMs";
             // 
             // tspCFOP
             // 

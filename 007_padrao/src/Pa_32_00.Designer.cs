@@ -221,8 +221,8 @@ namespace padrao
             // 
             // bsProdutos
             // 
-            this.bsProdutos.DataMember = "dtProdutos";
             this.bsProdutos.DataSource = this.ds;
+            this.bsProdutos.DataMember = "dtProdutos";
             // 
             // ds
             // 
@@ -301,8 +301,8 @@ namespace padrao
             // 
             // bsDestino
             // 
-            this.bsDestino.DataMember = "dtEmpresas";
             this.bsDestino.DataSource = this.ds;
+            this.bsDestino.DataMember = "dtEmpresas";
             // 
             // label2
             // 
@@ -368,8 +368,8 @@ namespace padrao
             // 
             // bsOrigem
             // 
-            this.bsOrigem.DataMember = "dtEmpresas";
             this.bsOrigem.DataSource = this.ds;
+            this.bsOrigem.DataMember = "dtEmpresas";
             // 
             // label1
             // 

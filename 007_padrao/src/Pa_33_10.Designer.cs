@@ -520,8 +520,8 @@ namespace padrao
             // 
             // bsTitulos
             // 
-            this.bsTitulos.DataMember = "dtTitulos";
             this.bsTitulos.DataSource = this.ds;
+            this.bsTitulos.DataMember = "dtTitulos";
             // 
             // ds
             // 

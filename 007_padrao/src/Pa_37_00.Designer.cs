@@ -285,8 +285,8 @@ namespace padrao
             // 
             // bsContas
             // 
-            this.bsContas.DataMember = "dtContas";
             this.bsContas.DataSource = this.ds;
+            this.bsContas.DataMember = "dtContas";
             // 
             // ds
             // 
@@ -425,8 +425,8 @@ namespace padrao
             // 
             // bsPlanos
             // 
-            this.bsPlanos.DataMember = "dtPlanos";
             this.bsPlanos.DataSource = this.ds;
+            this.bsPlanos.DataMember = "dtPlanos";
             // 
             // ck_SelecionaTudo
             // 
@@ -511,8 +511,8 @@ namespace padrao
             // 
             // bsAnaliseH
             // 
-            this.bsAnaliseH.DataMember = "dtAnaliseH";
             this.bsAnaliseH.DataSource = this.ds;
+            this.bsAnaliseH.DataMember = "dtAnaliseH";
             // 
             // label1
             // 

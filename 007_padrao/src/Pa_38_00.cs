@@ -1180,8 +1180,8 @@ namespace padrao
             // 
             // bsContas
             // 
-            this.bsContas.DataMember = "dtContas";
             this.bsContas.DataSource = this.ds;
+            this.bsContas.DataMember = "dtContas";
             // 
             // ds
             // 
@@ -1453,8 +1453,8 @@ namespace padrao
             // 
             // bsAnaliseV
             // 
-            this.bsAnaliseV.DataMember = "dtAnaliseV";
             this.bsAnaliseV.DataSource = this.ds;
+            this.bsAnaliseV.DataMember = "dtAnaliseV";
             // 
             // label1
             // 
@@ -1523,8 +1523,8 @@ namespace padrao
             // 
             // bsPlanos
             // 
-            this.bsPlanos.DataMember = "dtPlanos";
             this.bsPlanos.DataSource = this.ds;
+            this.bsPlanos.DataMember = "dtPlanos";
             // 
             // panel2
             // 
@@ -1621,8 +1621,8 @@ namespace padrao
             // 
             // bsTotContas
             // 
-            this.bsTotContas.DataMember = "dtTotContas";
             this.bsTotContas.DataSource = this.ds;
+            this.bsTotContas.DataMember = "dtTotContas";
             // 
             // label3
             // 

@@ -223,8 +223,8 @@ namespace padrao
             // 
             // bsFormas
             // 
-            this.bsFormas.DataMember = "dtFormas";
             this.bsFormas.DataSource = this.ds;
+            this.bsFormas.DataMember = "dtFormas";
             // 
             // dataColumn4
             // 
@@ -314,8 +314,8 @@ namespace padrao
             // 
             // bsPlano
             // 
-            this.bsPlano.DataMember = "dtPlano";
             this.bsPlano.DataSource = this.ds;
+            this.bsPlano.DataMember = "dtPlano";
             // 
             // colRemover
             // 

@@ -566,8 +566,8 @@ namespace padrao
             // 
             // bsVendedor
             // 
-            this.bsVendedor.DataMember = "dtVendedores";
             this.bsVendedor.DataSource = this.ds;
+            this.bsVendedor.DataMember = "dtVendedores";
             // 
             // ds
             // 
@@ -712,8 +712,8 @@ namespace padrao
             // 
             // bsCidade
             // 
-            this.bsCidade.DataMember = "dtCidade";
             this.bsCidade.DataSource = this.ds;
+            this.bsCidade.DataMember = "dtCidade";
             // 
             // label6
             // 
@@ -759,8 +759,8 @@ namespace padrao
             // 
             // bsEstado
             // 
-            this.bsEstado.DataMember = "dtEstado";
             this.bsEstado.DataSource = this.ds;
+            this.bsEstado.DataMember = "dtEstado";
             // 
             // label3
             // 
@@ -806,8 +806,8 @@ namespace padrao
             // 
             // bsPais
             // 
-            this.bsPais.DataMember = "dtPais";
             this.bsPais.DataSource = this.ds;
+            this.bsPais.DataMember = "dtPais";
             // 
             // label1
             // 
@@ -1194,8 +1194,8 @@ namespace padrao
             // 
             // bsPagamento
             // 
-            this.bsPagamento.DataMember = "dtPagamento";
             this.bsPagamento.DataSource = this.ds;
+            this.bsPagamento.DataMember = "dtPagamento";
             // 
             // painelGradiente4
             // 

@@ -1925,8 +1925,8 @@ namespace padrao
             // 
             // bsDependentes
             // 
-            this.bsDependentes.DataMember = "dtDependentes";
             this.bsDependentes.DataSource = this.ds;
+            this.bsDependentes.DataMember = "dtDependentes";
             // 
             // ds
             // 
@@ -2210,8 +2210,8 @@ namespace padrao
             // 
             // bsAtendimentos
             // 
-            this.bsAtendimentos.DataMember = "dtAtendimentos";
             this.bsAtendimentos.DataSource = this.ds;
+            this.bsAtendimentos.DataMember = "dtAtendimentos";
             // 
             // tabFinanceiro
             // 
@@ -2309,8 +2309,8 @@ namespace padrao
             // 
             // bsFinanceiro
             // 
-            this.bsFinanceiro.DataMember = "dtFinanceiro";
             this.bsFinanceiro.DataSource = this.ds;
+            this.bsFinanceiro.DataMember = "dtFinanceiro";
             // 
             // tabBoletos
             // 
@@ -2715,8 +2715,8 @@ namespace padrao
             // 
             // bsPedidosBoletos
             // 
-            this.bsPedidosBoletos.DataMember = "dtPedidosBoletos";
             this.bsPedidosBoletos.DataSource = this.ds;
+            this.bsPedidosBoletos.DataMember = "dtPedidosBoletos";
             // 
             // lblSituacaoEmpresa
             // 

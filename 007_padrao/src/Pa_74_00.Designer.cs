@@ -473,8 +473,8 @@ namespace padrao
             // 
             // bsCentros
             // 
-            this.bsCentros.DataMember = "dtCentrosCusto";
             this.bsCentros.DataSource = this.ds;
+            this.bsCentros.DataMember = "dtCentrosCusto";
             // 
             // painelGradiente1
             // 
@@ -683,8 +683,8 @@ namespace padrao
             // 
             // bsReceitas
             // 
-            this.bsReceitas.DataMember = "dtReceitas";
             this.bsReceitas.DataSource = this.ds;
+            this.bsReceitas.DataMember = "dtReceitas";
             // 
             // tabDespesas
             // 
@@ -813,8 +813,8 @@ namespace padrao
             // 
             // bsDespesas
             // 
-            this.bsDespesas.DataMember = "dtDespesas";
             this.bsDespesas.DataSource = this.ds;
+            this.bsDespesas.DataMember = "dtDespesas";
             // 
             // tabCentros
             // 
@@ -912,8 +912,8 @@ namespace padrao
             // 
             // bsDadosCentro
             // 
-            this.bsDadosCentro.DataMember = "dtDadosCentro";
             this.bsDadosCentro.DataSource = this.ds;
+            this.bsDadosCentro.DataMember = "dtDadosCentro";
             // 
             // txtTotReceitas
             // 

@@ -52,8 +52,8 @@ namespace padrao
             // 
             // centro_custoBindingSource
             // 
-            this.centro_custoBindingSource.DataMember = "centro_custo";
             this.centro_custoBindingSource.DataSource = this.dts1;
+            this.centro_custoBindingSource.DataMember = "centro_custo";
             // 
             // dts1
             // 

@@ -358,8 +358,8 @@ namespace padrao
             // 
             // bsContasBancarias
             // 
-            this.bsContasBancarias.DataMember = "dtContasBancarias";
             this.bsContasBancarias.DataSource = this.ds;
+            this.bsContasBancarias.DataMember = "dtContasBancarias";
             // 
             // toolStrip1
             // 

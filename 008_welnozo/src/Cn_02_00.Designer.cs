@@ -806,6 +806,9 @@ namespace welnozo
             ((System.ComponentModel.ISupportInitialize)(this.dts3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.empresacontratosBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dts4)).EndInit();
+            // Mono drops a DataMember set while ds is still initializing (its tables come in at EndInit): set again.
+            this.empresaservicosBindingSource.DataMember = "dsServicos";
+            this.grid31.DataMember = "dsServicos";
             this.ResumeLayout(false);
             this.PerformLayout();
 

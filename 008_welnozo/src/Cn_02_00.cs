@@ -949,6 +949,7 @@ namespace welnozo
                     {
                         txtContrato.Text = "0";
                         DataRow novaLinhaEmpresaContatos = dts2.empresa_contratos.NewRow();
+                        novaLinhaEmpresaContatos["record_id"] = -1;
                         novaLinhaEmpresaContatos["empresa_id"] = Empresa;
                         novaLinhaEmpresaContatos["cliente_id"] = cliente.Rows[0]["record_id"];
                         novaLinhaEmpresaContatos["numero"] = Convert.ToInt32(txtContrato.Text);

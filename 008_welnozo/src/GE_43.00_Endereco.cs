@@ -574,6 +574,9 @@ namespace welnozo {
                 this.gridCidade.EndEdit();
                 if (this.gridCidade.CurrentRow != null)
                 {
+                    // a city without an NFS-e system (sistema_nfse empty) is saved as 1, as a new city is
+                    if (string.IsNullOrEmpty(Convert.ToString(this.gridCidade.CurrentRow.Cells["modelo_nfse"].Value)))
+                        this.gridCidade.CurrentRow.Cells["modelo_nfse"].Value = "1";
                     if (Convert.ToInt32(this.gridCidade.CurrentRow.Cells["colIDCidade"].Value) > 0)
                         num = this.ConsultaSQL.RetornaUpdate("UPDATE cidades SET nome_cidade = '" + TextoSql(utilitarios.RemoverAcentos(this.gridCidade.CurrentRow.Cells["colNomeCidade"].Value.ToString())) + "', codigo_municipio = '" + TextoSql(Convert.ToString(this.gridCidade.CurrentRow.Cells["codigo_municipio"].Value)) + "', estado_id = " + this.gridCidade.CurrentRow.Cells["colEstadoID"].Value + ", sistema_nfse = " + this.gridCidade.CurrentRow.Cells["modelo_nfse"].Value.ToString().Substring(0, 1) + ", url_nfse = '" + TextoSql(this.gridCidade.CurrentRow.Cells["urlNFse"].Value.ToString().ToLower()) + "' WHERE record_id = " + this.gridCidade.CurrentRow.Cells["colIDCidade"].Value);
                     else
@@ -974,7 +977,6 @@ namespace welnozo {
             // 
             this.bsPais.DataMember = "dtPais";
             this.bsPais.DataSource = this.ds;
-            this.bsPais.Sort = "nome";
             // 
             // ds
             // 
@@ -1407,6 +1409,11 @@ namespace welnozo {
             ((System.ComponentModel.ISupportInitialize)(this.bsEstados)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridCidade)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bsCidade)).EndInit();
+            // Mono drops a DataMember set while ds is still initializing (its tables come in at EndInit): set again.
+            this.bsPais.DataMember = "dtPais";
+            this.bsEstados.DataMember = "dtEstado";
+            this.bsCidade.DataMember = "dtCidade";
+            this.bsPais.Sort = "nome";
             this.ResumeLayout(false);
             this.PerformLayout();
 

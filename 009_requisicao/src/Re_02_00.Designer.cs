@@ -72,6 +72,15 @@ namespace requisicao
             this.picSituacao = new System.Windows.Forms.PictureBox();
             this.lblSituacao = new System.Windows.Forms.Label();
             this.imageList2 = new System.Windows.Forms.ImageList(this.components);
+            // the situation icons of the original resources are not in the tree: one coloured mark per situation
+            foreach (System.Drawing.Color cor in new[] { System.Drawing.Color.SeaGreen, System.Drawing.Color.Firebrick, System.Drawing.Color.SteelBlue })
+            {
+                System.Drawing.Bitmap marca = new System.Drawing.Bitmap(16, 16);
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(marca))
+                using (System.Drawing.SolidBrush pincel = new System.Drawing.SolidBrush(cor))
+                    g.FillEllipse(pincel, 2, 2, 12, 12);
+                this.imageList2.Images.Add(marca);
+            }
             this.panel5 = new System.Windows.Forms.Panel();
             this.bsItens = new System.Windows.Forms.BindingSource(this.components);
             this.dtContasCredito = new System.Data.DataTable();

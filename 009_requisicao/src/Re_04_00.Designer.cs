@@ -1097,6 +1097,11 @@ namespace requisicao
             this.painelGradiente3.PerformLayout();
             this.painelGradiente2.ResumeLayout(false);
             this.painelGradiente2.PerformLayout();
+            // Mono drops a DataMember set while ds is still initializing (its tables come in at EndInit): set again.
+            this.bsOrdCol.DataMember = "dtColunas";
+            this.bsAgrupar.DataMember = "dtGrupo";
+            this.bs.DataMember = "dtPedido";
+            this.bsColunas.DataMember = "dtMostraColunas";
             this.ResumeLayout(false);
 
         }

@@ -33,8 +33,37 @@ namespace Mestre.Properties
         [UserScopedSetting, DefaultSettingValue("http://localhost:8090/imagens")]
         public string SettingServidorImagens { get { return (string)this["SettingServidorImagens"]; } set { this["SettingServidorImagens"] = value; } }
 
+        [UserScopedSetting, DefaultSettingValue("localhost")]
+        public string SettingSmtpHost { get { return (string)this["SettingSmtpHost"]; } set { this["SettingSmtpHost"] = value; } }
+
+        [UserScopedSetting, DefaultSettingValue("25")]
+        public int SettingSmtpPorta { get { return (int)this["SettingSmtpPorta"]; } set { this["SettingSmtpPorta"] = value; } }
+
+        [UserScopedSetting, DefaultSettingValue("False")]
+        public bool SettingSmtpSsl { get { return (bool)this["SettingSmtpSsl"]; } set { this["SettingSmtpSsl"] = value; } }
+
+        [UserScopedSetting, DefaultSettingValue("")]
+        public string SettingSmtpUsuario { get { return (string)this["SettingSmtpUsuario"]; } set { this["SettingSmtpUsuario"] = value; } }
+
+        [UserScopedSetting, DefaultSettingValue("")]
+        public string SettingSmtpSenha { get { return (string)this["SettingSmtpSenha"]; } set { this["SettingSmtpSenha"] = value; } }
+
+        [UserScopedSetting, DefaultSettingValue("mestre@localhost")]
+        public string SettingEmailRemetente { get { return (string)this["SettingEmailRemetente"]; } set { this["SettingEmailRemetente"] = value; } }
+
+        [UserScopedSetting, DefaultSettingValue("")]
+        public string SettingEmailAvisos { get { return (string)this["SettingEmailAvisos"]; } set { this["SettingEmailAvisos"] = value; } }
+
         [ApplicationScopedSetting, SpecialSetting(SpecialSetting.ConnectionString)]
         [DefaultSettingValue("Host=localhost;Port=5432;Database=mestre;Username=mestre;Password=mestre")]
-        public string Conexao { get { return (string)this["Conexao"]; } }
+        public string Conexao
+        {
+            get
+            {
+                // Mono's settings provider leaves connectionStrings unread: take it from the config file first.
+                ConnectionStringSettings conexao = ConfigurationManager.ConnectionStrings["Mestre.Properties.Settings.Conexao"];
+                return conexao != null ? conexao.ConnectionString : (string)this["Conexao"];
+            }
+        }
     }
 }

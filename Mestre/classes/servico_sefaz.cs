@@ -18,16 +18,7 @@ namespace Mestre.classes
         /// <summary>Endereço do serviço (ex.: "CTeRecepcaoEvento") a partir do endereço base da configuração.</summary>
         public static string Endereco(string servico)
         {
-            string base_;
-            try
-            {
-                base_ = Convert.ToString(Mestre.Properties.Settings.Default["SettingUrlSefaz"]);
-            }
-            catch (System.Configuration.SettingsPropertyNotFoundException)
-            {
-                base_ = "http://localhost:8089/sefaz/";
-            }
-            return base_.TrimEnd('/') + "/" + servico;
+            return Mestre.Properties.Settings.Default.SettingUrlSefaz.TrimEnd('/') + "/" + servico;
         }
 
         /// <summary>Assina o elemento "elemento" (pelo atributo Id) do documento, como pede o leiaute fiscal.</summary>

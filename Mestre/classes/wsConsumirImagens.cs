@@ -14,15 +14,7 @@ namespace Mestre.classes
         /// <summary>A imagem do produto; null quando o servidor não tem imagem para o código.</summary>
         public Image ConsultarImagemProduto(string codigo)
         {
-            string endereco;
-            try
-            {
-                endereco = Convert.ToString(Mestre.Properties.Settings.Default["SettingServidorImagens"]);
-            }
-            catch (System.Configuration.SettingsPropertyNotFoundException)
-            {
-                endereco = "http://localhost:8090/imagens";
-            }
+            string endereco = Mestre.Properties.Settings.Default.SettingServidorImagens;
             string url = endereco.TrimEnd('/') + "/" + Uri.EscapeDataString((codigo ?? "").Trim()) + ".jpg";
             try
             {

@@ -189,8 +189,8 @@ namespace welnozo
             this.grid31.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.tabelaDataGridViewTextBoxColumn,
             this.nregistrosDataGridViewTextBoxColumn});
-            this.grid31.DataMember = "tabelas";
             this.grid31.DataSource = this.ds;
+            this.grid31.DataMember = "tabelas";
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = System.Drawing.Color.White;
             dataGridViewCellStyle3.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -1,0 +1,237 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Mestre.classes;
+using Npgsql;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The jobs of 001_compras, each through its screen opened from the menu as the program opens it. The screens are
+    /// reached by name (fields, handlers), so the tests build whether or not a screen is in the build yet.
+    /// </summary>
+    [Collection("Banco")]
+    public class Compras
+    {
+        private static int Empresa { get { return Mestre.Properties.Settings.Default.SettingEmpresa; } }
+
+        internal static DataTable Consulta(string sql, params NpgsqlParameter[] p)
+        {
+            return new comandos_sql().RetornaDataSet(comandos_sql.ComParametros(sql, p)).Tables[0];
+        }
+
+        /// <summary>Opens the screen from the main window (closing the dialogs it shows on the way).</summary>
+        internal static Form Abre(string programa)
+        {
+            Form tela = null;
+            Janelas.FechandoDialogos(() => tela = Janelas.Principal().AbrirPrograma(programa, 0));
+            Assert.NotNull(tela);
+            return tela;
+        }
+
+        /// <summary>Runs the action answering every modal dialog (question or notice) with the given result; returns their texts.</summary>
+        internal static List<string> Respondendo(DialogResult resposta, Action acao)
+        {
+            List<string> dialogos = new List<string>();
+            Timer vigia = new Timer { Interval = 150 };
+            vigia.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    FieldInfo texto = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    dialogos.Add(f.Text + ": " + (texto != null ? texto.GetValue(f) : string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t)))));
+                    f.DialogResult = resposta;
+                    f.Close();
+                }
+            };
+            vigia.Start();
+            try { acao(); Application.DoEvents(); }
+            finally { vigia.Stop(); vigia.Dispose(); }
+            return dialogos;
+        }
+
+        /// <summary>
+        /// Runs the action; when the modal dialog named "nome" opens, "noDialogo" works in it (as the user would) once;
+        /// any other dialog (a notice) is closed with OK. Returns the notices' texts.
+        /// </summary>
+        internal static List<string> NoDialogo(string nome, Action<Form> noDialogo, Action acao)
+        {
+            List<string> dialogos = new List<string>();
+            bool feito = false;
+            Timer vigia = new Timer { Interval = 150 };
+            vigia.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    if (f.Name == nome)
+                    {
+                        if (!feito) { feito = true; noDialogo(f); }
+                        continue;
+                    }
+                    FieldInfo texto = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    dialogos.Add(f.Text + ": " + (texto != null ? texto.GetValue(f) : ""));
+                    f.DialogResult = DialogResult.OK;
+                    f.Close();
+                }
+            };
+            vigia.Start();
+            try { acao(); Application.DoEvents(); }
+            finally { vigia.Stop(); vigia.Dispose(); }
+            return dialogos;
+        }
+
+        internal static T Campo<T>(object tela, string nome)
+        {
+            FieldInfo f = tela.GetType().GetField(nome, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.True(f != null, nome + " não existe em " + tela.GetType().Name);
+            return (T)f.GetValue(tela);
+        }
+
+        internal static object Chama(object tela, string metodo, params object[] argumentos)
+        {
+            MethodInfo m = tela.GetType().GetMethod(metodo, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.True(m != null, metodo + " não existe em " + tela.GetType().Name);
+            return m.Invoke(tela, argumentos);
+        }
+
+        internal static void Fecha(Form tela)
+        {
+            Mestre.Ge_00_00 principal = Janelas.Principal();
+            principal.Fechar = true;
+            Janelas.FechandoDialogos(() => tela.Close());
+            principal.Fechar = false;
+        }
+
+        /// <summary>
+        /// Quotation (Ct_06_00): two suppliers quote a product, the save writes a request per supplier (pedido uso 8) and
+        /// their prices (cotacao), the best price is chosen, and closing the quotation makes the purchase order (uso 7) of
+        /// the chosen supplier at the chosen price.
+        /// </summary>
+        [Fact]
+        public void CotacaoEscolheOMenorPrecoEFechaGerandoOPedidoDeCompra()
+        {
+            Form tela = Abre("Ct_06_00");
+            try
+            {
+                Respondendo(DialogResult.OK, () =>
+                {
+                    Chama(tela, "IncluirFornecedor", 5, "FORNECEDORA DE PEÇAS LTDA", "60701190000104");
+                    Chama(tela, "IncluirFornecedor", 6, "DISTRIBUIDORA NACIONAL S/A", "33000167000101");
+                    Chama(tela, "IncluirProduto", 1, "0001", "PARAFUSO SEXTAVADO 1/4", 100.0);
+                });
+                DataTable itens = Campo<DataTable>(tela, "dtCotacaoItens");
+                Assert.Equal(2, itens.Rows.Count);
+                // the prices each supplier gave, typed in the item grid
+                itens.Select("fornecedor_id = 5")[0]["valor"] = 0.30;
+                itens.Select("fornecedor_id = 6")[0]["valor"] = 0.25;
+
+                List<string> avisos = Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btnSalvarRequisicao").PerformClick());
+                int cotacao = Convert.ToInt32(Campo<TextBox>(tela, "txtNumero").Text);
+                Assert.True(cotacao > 0, string.Join("\n", avisos));
+                DataTable pedidos = Consulta("SELECT pedido, cliente_id FROM pedido WHERE empresa_id = @e AND uso = 8 AND n_os = @c ORDER BY cliente_id",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", cotacao));
+                Assert.Equal(new[] { 5, 6 }, pedidos.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["cliente_id"])).ToArray());
+                Assert.Equal(2, Consulta("SELECT * FROM cotacao WHERE empresa_id = @e AND cotacao = @c", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", cotacao)).Rows.Count);
+
+                Campo<Button>(tela, "btnMelhorPreco").PerformClick();
+                // the user is on the first supplier's row when closing
+                Campo<BindingSource>(tela, "fornecedoresBindingSource").Position = 0;
+                avisos = Respondendo(DialogResult.Yes, () => Campo<Button>(tela, "btnFechar").PerformClick());
+
+                DataTable compra = Consulta("SELECT p.pedido, p.cliente_id, pi.codigo, pi.quantidade, pi.unitario FROM pedido p JOIN pedido_item pi " +
+                    " ON pi.empresa_id = p.empresa_id AND pi.pedido = p.pedido AND pi.uso = p.uso WHERE p.empresa_id = @e AND p.uso = 7 AND p.n_os = @c",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", cotacao));
+                Assert.True(compra.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(6, Convert.ToInt32(compra.Rows[0]["cliente_id"]));
+                Assert.Equal("0001", compra.Rows[0]["codigo"]);
+                Assert.Equal(100.0, Convert.ToDouble(compra.Rows[0]["quantidade"]));
+                Assert.Equal(0.25, Convert.ToDouble(compra.Rows[0]["unitario"]), 4);
+                // the order's payable (caixa_movimento uso 7) is the order's total: 100 × 0,25
+                DataTable pagar = Consulta("SELECT valor, diversos_id FROM caixa_movimento WHERE empresa_id = @e AND uso = 7 AND pedido = @p",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", Convert.ToInt32(compra.Rows[0]["pedido"])));
+                Assert.Equal(1, pagar.Rows.Count);
+                Assert.Equal(6, Convert.ToInt32(pagar.Rows[0]["diversos_id"]));
+                Assert.Equal(25.0, Convert.ToDouble(pagar.Rows[0]["valor"]), 2);
+                // the quotation's requests are closed
+                Assert.Equal(0, Consulta("SELECT * FROM pedido WHERE empresa_id = @e AND uso = 8 AND n_os = @c AND situacao",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", cotacao)).Rows.Count);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>E-mail list (Ct_06_10, from a supplier of the quotation): the addresses put in the list become the supplier's e-mail, lower case, ';'-joined.</summary>
+        [Fact]
+        public void ListaDeEmailsPoeOsEnderecosNoFornecedorDaCotacao()
+        {
+            Form tela = Abre("Ct_06_00");
+            try
+            {
+                Respondendo(DialogResult.OK, () => Chama(tela, "IncluirFornecedor", 5, "FORNECEDORA DE PEÇAS LTDA", "60701190000104"));
+                DataGridView grade = Campo<DataGridView>(tela, "gridFornecedores");
+                int coluna = grade.Columns["colListaEmails"].Index;
+                NoDialogo("Ct_06_10", d =>
+                {
+                    Campo<TextBox>(d, "txtEmail").Text = "Vendas@Fornecedora.com.br";
+                    Campo<Button>(d, "btnInsereEmailLivre").PerformClick();
+                    Campo<TextBox>(d, "txtEmail").Text = "cotacao@fornecedora.com.br";
+                    Campo<Button>(d, "btnInsereEmailLivre").PerformClick();
+                    Campo<Button>(d, "btnSalvar").PerformClick();
+                }, () => Chama(tela, "gridFornecedores_CellContentClick", grade, new DataGridViewCellEventArgs(coluna, 0)));
+                Assert.Equal("vendas@fornecedora.com.br;cotacao@fornecedora.com.br", Campo<DataTable>(tela, "dtFornecedores").Rows[0]["email"]);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// Purchase of goods (Co_06_00): an item of a product group with its cost and sale price closes as a purchase order
+        /// (pedido uso 2) of the default supplier and creates the product (estoque: cost, quantity) with its sale price.
+        /// </summary>
+        [Fact]
+        public void CompraDeMercadoriaGravaOPedidoECriaOProdutoComCustoEPreco()
+        {
+            new comandos_sql().RetornaUpdate(comandos_sql.ComParametros(
+                "INSERT INTO empresa_grupo (empresa_id, descricao, numero, tipo, grupo, sequencia, filho) SELECT @e, 'ARRUELAS', 77, true, 1, 9, 2 " +
+                "WHERE NOT EXISTS (SELECT 1 FROM empresa_grupo WHERE empresa_id = @e AND numero = 77)", new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Co_06_00");
+            try
+            {
+                ComboBox grupos = Campo<ComboBox>(tela, "comboProdutos");
+                grupos.SelectedValue = 77;
+                Campo<RadioButton>(tela, "radioNova").PerformClick();
+                Campo<TextBox>(tela, "txtMarca").Text = "GENÉRICA";
+                Campo<TextBox>(tela, "txtUnitario").Text = "2,50";
+                Campo<TextBox>(tela, "txtVenda").Text = "4,90";
+                Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btnInserir").PerformClick());
+                var avisos = Respondendo(DialogResult.OK, () => Campo<ToolStripButton>(tela, "btnFechaPedido").PerformClick());
+
+                int pedido = Convert.ToInt32(Campo<TextBox>(tela, "txtPedido").Text);
+                Assert.True(pedido > 0, string.Join("\n", avisos));
+                DataTable item = Consulta("SELECT pi.codigo, pi.unitario, pi.estoque_id, p.cliente_id FROM pedido p JOIN pedido_item pi ON pi.empresa_id = p.empresa_id " +
+                    " AND pi.uso = p.uso AND pi.pedido = p.pedido WHERE p.empresa_id = @e AND p.uso = 2 AND p.pedido = @p",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", pedido));
+                Assert.Equal(1, item.Rows.Count);
+                Assert.Equal(2.50, Convert.ToDouble(item.Rows[0]["unitario"]), 2);
+                DataTable produto = Consulta("SELECT e.codigo, e.custo_mercadoria, e.quantidade, v.valor FROM estoque e JOIN estoque_venda v ON v.empresa_id = e.empresa_id " +
+                    " AND v.codigo = e.codigo AND v.tabela = 1 WHERE e.record_id = @id", new NpgsqlParameter("id", Convert.ToInt32(item.Rows[0]["estoque_id"])));
+                Assert.Equal(item.Rows[0]["codigo"], produto.Rows[0]["codigo"]);
+                Assert.Equal(2.50, Convert.ToDouble(produto.Rows[0]["custo_mercadoria"]), 2);
+                Assert.Equal(1.0, Convert.ToDouble(produto.Rows[0]["quantidade"]));
+                Assert.Equal(4.90, Convert.ToDouble(produto.Rows[0]["valor"]), 2);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+    }
+}

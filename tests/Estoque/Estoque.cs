@@ -1,0 +1,125 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Mestre.classes;
+using Npgsql;
+using Xunit;
+using static Tests.Compras;
+
+namespace Tests
+{
+    /// <summary>The jobs of 002_estoque, each through its screen opened from the menu as the program opens it.</summary>
+    [Collection("Banco")]
+    public class Estoque
+    {
+        private static int Empresa { get { return Mestre.Properties.Settings.Default.SettingEmpresa; } }
+
+        private static void Executa(string sql, params NpgsqlParameter[] p)
+        {
+            new comandos_sql().RetornaUpdate(comandos_sql.ComParametros(sql, p));
+        }
+
+        private static double Estoque_(int produto)
+        {
+            return Convert.ToDouble(Consulta("SELECT quantidade FROM estoque WHERE record_id = @id", new NpgsqlParameter("id", produto)).Rows[0]["quantidade"]);
+        }
+
+        /// <summary>
+        /// Production order (Op_06_00): the client's product with its structure (produtos_receita) is saved as a pedido
+        /// uso 19 with the structure as its items; an approval of part of it ("Gerar Pedido") takes the type 2 parts it
+        /// used out of the stock and makes the client's sales order (uso 1) of the approved quantity.
+        /// </summary>
+        [Fact]
+        public void OrdemDeProducaoSalvaAEstruturaEAAprovacaoBaixaAsPecasEGeraOPedido()
+        {
+            // structure of the product 0004: one litre of 0003 (type 2) per unit
+            Executa("DELETE FROM produtos_receita WHERE empresa_id = @e AND codigo = '0004'", new NpgsqlParameter("e", Empresa));
+            Executa("INSERT INTO produtos_receita (empresa_id, codigo, componente, quantidade, unidade) VALUES (@e, '0004', '0003', 1, 5)", new NpgsqlParameter("e", Empresa));
+            double oleo = Estoque_(3);
+
+            Form tela = Abre("Op_06_00");
+            try
+            {
+                // what Op_06_01 sends for a new order: the client, its invoice and the product with its quantity
+                Campo<TextBox>(tela, "txtCNPJCliente").Tag = "4";
+                Campo<TextBox>(tela, "txtCNPJCliente").Text = "45997418000153";
+                Campo<TextBox>(tela, "txtCliente").Text = "COMERCIAL CLIENTE LTDA";
+                Campo<TextBox>(tela, "txtNota").Text = "123";
+                Campo<TextBox>(tela, "txtCodigoProduto").Text = "0004";
+                Campo<TextBox>(tela, "txtCodigoProduto").Tag = "4";
+                Campo<TextBox>(tela, "txtNomeProduto").Text = "CAIXA DE FERRAMENTAS";
+                Campo<TextBox>(tela, "txtQtdeProduto").Text = "10";
+                DataTable produto = new DataTable();
+                produto.Columns.Add("codigo", typeof(string));
+                produto.Columns.Add("quantidade", typeof(decimal));
+                produto.Rows.Add("0004", 10m);
+                Chama(tela, "PesquisaCodigo", produto.Rows[0], 10m);
+                // the order's accounts (Configurações)
+                Campo<TextBox>(tela, "txtAuxDebito").Text = "41";
+                Campo<TextBox>(tela, "txtAuxCred").Text = "21";
+
+                var avisos = Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btnSalvar").PerformClick());
+                int ordem;
+                Assert.True(int.TryParse(Campo<TextBox>(tela, "txtNumero").Text, out ordem), string.Join("\n", avisos));
+                DataTable op = Consulta("SELECT codigo, qtd_total, cliente_id, nota FROM pedido WHERE empresa_id = @e AND uso = 19 AND pedido = @p",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", ordem));
+                Assert.Equal(1, op.Rows.Count);
+                Assert.Equal("0004", op.Rows[0]["codigo"]);
+                Assert.Equal(10.0, Convert.ToDouble(op.Rows[0]["qtd_total"]));
+                Assert.Equal(4, Convert.ToInt32(op.Rows[0]["cliente_id"]));
+                DataTable estrutura = Consulta("SELECT codigo, quantidade FROM pedido_item WHERE empresa_id = @e AND uso = 19 AND pedido = @p AND teto = 0",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", ordem));
+                Assert.Equal("0003", estrutura.Rows.Cast<DataRow>().Single()["codigo"]);
+                Assert.Equal(10.0, Convert.ToDouble(estrutura.Rows[0]["quantidade"]));
+
+                // approval of 4 units: "Gerar Pedido" on the Aprovações tab
+                Campo<TabControl>(tela, "tabOP").SelectedTab = Campo<TabPage>(tela, "tabAprovacao");
+                Campo<Button>(tela, "btnAddAprovacao").PerformClick();
+                DataTable aprovacao = Campo<DataTable>(tela, "dtAprovacao");
+                aprovacao.Rows[0]["qtdFaturar"] = 4.0;
+                DataGridView grade = Campo<DataGridView>(tela, "gridAprovacao");
+                DataGridViewColumn gera = grade.Columns["colGeraPed"];
+                grade.CurrentCell = grade.Rows[0].Cells[gera.Index];
+                avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "gridAprovacao_CellClick", grade, new DataGridViewCellEventArgs(gera.Index, 0)));
+
+                Assert.True(oleo - 4 == Estoque_(3), string.Join("\n", avisos));
+                DataTable venda = Consulta("SELECT p.cliente_id, pi.codigo, pi.quantidade FROM pedido p JOIN pedido_item pi ON pi.empresa_id = p.empresa_id AND pi.uso = p.uso AND pi.pedido = p.pedido " +
+                    " WHERE p.empresa_id = @e AND p.uso = 1 AND p.n_os = @op", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("op", ordem));
+                Assert.Equal(1, venda.Rows.Count);
+                Assert.Equal(4, Convert.ToInt32(venda.Rows[0]["cliente_id"]));
+                Assert.Equal("0004", venda.Rows[0]["codigo"]);
+                Assert.Equal(4.0, Convert.ToDouble(venda.Rows[0]["quantidade"]));
+                // the approval is kept with the order, marked as posted
+                Assert.Equal(1, Consulta("SELECT * FROM pedido_item WHERE empresa_id = @e AND uso = 19 AND pedido = @p AND teto = 4 AND atualizou_estoque",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", ordem)).Rows.Count);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>Minimum and maximum stock (Et_03_00): the limits typed for a product are saved to it.</summary>
+        [Fact]
+        public void EstoqueMinimoEMaximoGravaOsLimitesDoProduto()
+        {
+            Form tela = Abre("Et_03_00");
+            try
+            {
+                DataTable estoque = Campo<System.Data.DataSet>(tela, "dts3").Tables["estoque"];
+                DataRow parafuso = estoque.Select("codigo = '0002'").Single();
+                parafuso["minimo"] = 25.0;
+                parafuso["maximo"] = 1500.0;
+                var avisos = Respondendo(DialogResult.OK, () => Campo<Button>(tela, "estoqueBindingNavigatorSaveItem").PerformClick());
+                DataTable gravado = Consulta("SELECT minimo, maximo FROM estoque WHERE record_id = 2");
+                Assert.True(25.0 == Convert.ToDouble(gravado.Rows[0]["minimo"]), string.Join("\n", avisos));
+                Assert.Equal(1500.0, Convert.ToDouble(gravado.Rows[0]["maximo"]));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+    }
+}

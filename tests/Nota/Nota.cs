@@ -1,0 +1,166 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using System.Xml;
+using Npgsql;
+using Xunit;
+using static Tests.Compras;
+
+namespace Tests
+{
+    /// <summary>The jobs of 005_nota: the NFS-e report through its screen, and the RPS XML the NFS-e emission builds.</summary>
+    [Collection("Banco")]
+    public class Nota
+    {
+        private static int Empresa { get { return Mestre.Properties.Settings.Default.SettingEmpresa; } }
+
+        private static void Executa(string sql, params NpgsqlParameter[] p)
+        {
+            new Mestre.classes.comandos_sql().RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(sql, p));
+        }
+
+        private static void RPS(int rps, int nfse, bool status)
+        {
+            Executa("INSERT INTO nota (empresa_id, nota, numero, uso, modelo_nota, data_emissao, cliente_id, servico, total, iss, status, estornada) " +
+                    "VALUES (@e, @rps, @nfse, 12, 12, @hoje, 3, 1000, 950, 50, @status, false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("rps", rps), new NpgsqlParameter("nfse", nfse),
+                new NpgsqlParameter("hoje", DateTime.Today), new NpgsqlParameter("status", status));
+        }
+
+        /// <summary>NFS-e report (Ns_03_00): "transmitidas" of the period lists the issued NFS-e (numero &gt; 0, not cancelled) in Ns_03_10.</summary>
+        [Fact]
+        public void RelatorioDeNFSeListaAsTransmitidasDoPeriodo()
+        {
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 12", new NpgsqlParameter("e", Empresa));
+            RPS(9101, 7001, true);
+            RPS(9102, 7002, false);
+            RPS(9103, 0, true);
+            Form tela = Abre("Ns_03_00");
+            try
+            {
+                Campo<RadioButton>(tela, "radioTransmitidas").Checked = true;
+                Campo<DateTimePicker>(tela, "dateInicial").Value = DateTime.Today;
+                Campo<DateTimePicker>(tela, "dateFinal").Value = DateTime.Today;
+                DataTable listadas = null;
+                NoDialogo("Ns_03_10", d =>
+                {
+                    listadas = Campo<DataSet>(d, "dts3").Tables["nota"].Copy();
+                    d.Close();
+                }, () => Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Assert.NotNull(listadas);
+                Assert.Single(listadas.Rows);
+                Assert.Equal(7001, Convert.ToInt32(listadas.Rows[0]["numero"]));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>Invoice search (Nt_07_10): by access key it finds the issued NF-e (uso 6, modelo 9); a key that is not 44 digits is refused.</summary>
+        [Fact]
+        public void PesquisaDeNotaPelaChaveDeAcesso()
+        {
+            const string chave = "35261211222333000181550010000881231000881234";
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND nfe_chave_acesso = @c", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", chave));
+            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, data_emissao, cliente_id, nfe_chave_acesso, status, estornada) VALUES (@e, 88123, 6, 9, @hoje, 3, @c, true, false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today), new NpgsqlParameter("c", chave));
+            Form tela = Abre("Nt_07_10");
+            try
+            {
+                Campo<RadioButton>(tela, "rbChave").Checked = true;
+                TextBox txt = Campo<TextBox>(tela, "txtChaveNota");
+                txt.Text = chave.Substring(0, 40);
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("44 caracteres"));
+                txt.Text = chave;
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                DataTable achadas = Campo<DataTable>(tela, "dtNotas");
+                Assert.Equal(1, achadas.Rows.Count);
+                Assert.Equal(88123, Convert.ToInt32(achadas.Rows[0]["nota"]));
+                Assert.Equal("JOÃO DA SILVA", achadas.Rows[0]["cliente"].ToString());
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        private static XmlDocument Rps(nota.classes.monta_xml_municipio m, int gerador, string cpf_cnpj_tomador, string iss_retido, string tributacao)
+        {
+            DataTable itens = new DataTable();
+            itens.Columns.Add("codigo_servico", typeof(string));
+            itens.Columns.Add("produto", typeof(string));
+            itens.Rows.Add("0107", "SUPORTE TECNICO EM INFORMATICA");
+            m.cria_xml("11222333000181", "EMPRESA MODELO LTDA", "SAO PAULO", "1133334444", "12345678", "1", "15", "1 - RPS",
+                new DateTime(2026, 12, 14, 10, 30, 0), tributacao, "1", "2", "2",
+                cpf_cnpj_tomador, "JOAO DA SILVA", "", "RUA A", "10", "", "CENTRO", "", "SP", "01002-000", "joao@exemplo.com.br", "11999998888",
+                1000, 1000, 950, 0, 0, 0, 0, 50, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0,
+                iss_retido, iss_retido == "true" ? 50 : 0, "N", itens, "620230000", "", 0, "3550308", "", "", false, gerador, "6202300", 1,
+                "3550308", "", 50, 1000, 1000, 1000, 1000, 1000, 1000, "BRASIL", false, "", "", 0, new DataTable(),
+                "", "", "", "", "", "SAO PAULO", "SP", null);
+            Assert.True(string.IsNullOrEmpty(m.msg_erro), m.msg_erro);
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(m.xml_assinado);
+            return doc;
+        }
+
+        private static string Valor(XmlDocument doc, string tag)
+        {
+            XmlNodeList l = doc.GetElementsByTagName(tag);
+            return l.Count > 0 ? l[0].InnerText : null;
+        }
+
+        /// <summary>RPS for GINFES (ABRASF 1, tipos: prefix): ISS withheld, rate as a fraction, a CPF taker, the service code and description from the items.</summary>
+        [Fact]
+        public void RpsGinfesLevaIssRetidoAliquotaEmFracaoETomadorPorCpf()
+        {
+            nota.classes.monta_xml_municipio m = new nota.classes.monta_xml_municipio();
+            XmlDocument doc = Rps(m, 1, "529.982.247-25", "true", "0");
+            Assert.StartsWith("<tipos:Rps", m.xml_assinado);
+            Assert.Equal("http://www.ginfes.com.br/tipos_v03.xsd", doc.DocumentElement.NamespaceURI);
+            Assert.Equal("15", Valor(doc, "tipos:Numero"));
+            Assert.Equal("1", Valor(doc, "tipos:IssRetido"));
+            Assert.Equal("50.00", Valor(doc, "tipos:ValorIssRetido"));
+            Assert.Equal("0.0500", Valor(doc, "tipos:Aliquota"));
+            Assert.Equal("52998224725", Valor(doc, "tipos:Cpf"));
+            Assert.Equal("11222333000181", Valor(doc, "tipos:Cnpj"));
+            Assert.Equal("0107", Valor(doc, "tipos:ItemListaServico"));
+            Assert.Equal("SUPORTE TECNICO EM INFORMATICA", Valor(doc, "tipos:Discriminacao"));
+            Assert.Equal("3550308", Valor(doc, "tipos:CodigoMunicipio"));
+            Assert.Null(Valor(doc, "tipos:RegimeEspecialTributacao"));
+            Assert.Equal("rps15", ((XmlElement)doc.GetElementsByTagName("tipos:InfRps")[0]).GetAttribute("Id"));
+        }
+
+        /// <summary>RPS for 4R (ABRASF 2): ISS not withheld goes under Servico, no withheld value, the special regime when one is chosen.</summary>
+        [Fact]
+        public void RpsAbrasf2SemRetencaoERegimeEspecial()
+        {
+            nota.classes.monta_xml_municipio m = new nota.classes.monta_xml_municipio();
+            XmlDocument doc = Rps(m, 5, "11222333000181", "false", "6");
+            Assert.Equal("InfDeclaracaoPrestacaoServico", doc.DocumentElement.FirstChild.LocalName);
+            Assert.Equal("2", doc.DocumentElement["InfDeclaracaoPrestacaoServico"]["Servico"]["IssRetido"].InnerText);
+            Assert.Null(Valor(doc, "ValorIssRetido"));
+            Assert.Equal("5.00", Valor(doc, "Aliquota"));
+            Assert.Equal("6", Valor(doc, "RegimeEspecialTributacao"));
+            Assert.Equal("1", Valor(doc, "ExigibilidadeISS"));
+            Assert.Equal("11222333000181", doc.GetElementsByTagName("Tomador")[0]["IdentificacaoTomador"]["CpfCnpj"]["Cnpj"].InnerText);
+        }
+
+        /// <summary>The São Paulo RPS carries a signature of its fields: without the company's certificate no RPS is made, and the reason is given.</summary>
+        [Fact]
+        public void RpsPaulistanoSemCertificadoNaoEGerado()
+        {
+            nota.classes.monta_xml_municipio m = new nota.classes.monta_xml_municipio();
+            DataTable itens = new DataTable();
+            itens.Columns.Add("codigo_servico", typeof(string));
+            itens.Columns.Add("produto", typeof(string));
+            m.cria_xml("11222333000181", "EMPRESA", "SAO PAULO", "", "12345678", "1", "16", "1 - RPS", DateTime.Now, "T", "1", "2", "2",
+                "52998224725", "JOAO", "", "RUA A", "10", "", "CENTRO", "SAO PAULO", "SP", "01002000", "", "",
+                100, 100, 100, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, 5, 0, 0, 0, 0, 0, "false", 0, "N", itens, "", "", 0, "3550308", "", "", false, 2, "", 1,
+                "", "", 0, 0, 0, 0, 0, 0, 0, "", false, "", "", 0, null, "", "", "", "", "", "", "", null);
+            Assert.Contains("Certificado", m.msg_erro);
+            Assert.Equal("", m.xml_assinado);
+        }
+    }
+}

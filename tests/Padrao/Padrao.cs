@@ -1,0 +1,208 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Npgsql;
+using Xunit;
+using static Tests.Compras;
+
+namespace Tests
+{
+    /// <summary>The jobs of 007_padrao, each through its screen opened from the menu as the program opens it.</summary>
+    [Collection("Banco")]
+    public class Padrao
+    {
+        private static int Empresa { get { return Mestre.Properties.Settings.Default.SettingEmpresa; } }
+
+        /// <summary>Currency table (Pa_28_00): a new rate is saved as codes (de 2 → para 1); the same currency twice is refused.</summary>
+        [Fact]
+        public void TabelaDeMoedasGravaACotacaoERecusaAMoedaRepetida()
+        {
+            new Mestre.classes.comandos_sql().RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM moedas WHERE empresa_id = @e", new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Pa_28_00");
+            try
+            {
+                DataTable moedas = Campo<DataTable>(tela, "dtMoedas");
+                Campo<ToolStripButton>(tela, "btnNovaMoeda").PerformClick();
+                moedas.Rows[0]["de"] = "2 - DÓLAR(US$)";
+                moedas.Rows[0]["valor"] = 5.25;
+                Respondendo(DialogResult.OK, () => Campo<ToolStripButton>(tela, "btnSalvar").PerformClick());
+                DataTable gravadas = Consulta("SELECT de, para, valor FROM moedas WHERE empresa_id = @e", new NpgsqlParameter("e", Empresa));
+                Assert.Equal(1, gravadas.Rows.Count);
+                Assert.Equal(2, Convert.ToInt32(gravadas.Rows[0]["de"]));
+                Assert.Equal(1, Convert.ToInt32(gravadas.Rows[0]["para"]));
+                Assert.Equal(5.25, Convert.ToDouble(gravadas.Rows[0]["valor"]), 4);
+
+                // the dollar again: refused, nothing written
+                Campo<ToolStripButton>(tela, "btnNovaMoeda").PerformClick();
+                moedas.Rows[moedas.Rows.Count - 1]["de"] = "2 - DÓLAR(US$)";
+                moedas.Rows[moedas.Rows.Count - 1]["valor"] = 5.30;
+                var avisos = Respondendo(DialogResult.OK, () => Campo<ToolStripButton>(tela, "btnSalvar").PerformClick());
+                Assert.Contains(avisos, a => a.Contains("não pode se repetir"));
+                Assert.Equal(1, Consulta("SELECT * FROM moedas WHERE empresa_id = @e", new NpgsqlParameter("e", Empresa)).Rows.Count);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>Cost centres (Ge_57_00): clicking a centre opens it (Ge_57_10), where a subcentre is added under it with the next auxiliary.</summary>
+        [Fact]
+        public void CentroDeCustoIncluiUmSubcentroNoCentroClicado()
+        {
+            Form tela = Abre("Ge_57_00");
+            try
+            {
+                TreeView arvore = Campo<TreeView>(tela, "treeView_estrutura");
+                TreeNode raiz = arvore.Nodes[0];
+                int pai = Convert.ToInt32(raiz.Tag);
+                long maior = Convert.ToInt64(Consulta("SELECT MAX(auxiliar) AS m FROM centro_custo WHERE empresa_id = @e", new NpgsqlParameter("e", Empresa)).Rows[0]["m"]);
+                long ultimo = Convert.ToInt64(Consulta("SELECT MAX(record_id) AS m FROM centro_custo", new NpgsqlParameter[0]).Rows[0]["m"]);
+                NoDialogo("Ge_57_10", d =>
+                {
+                    Campo<TextBox>(d, "txtNovo").Text = "MANUTENÇÃO";
+                    Campo<Button>(d, "btnAdicionar").PerformClick();
+                }, () => Chama(tela, "treeView_estrutura_NodeMouseDoubleClick", arvore, new TreeNodeMouseClickEventArgs(raiz, MouseButtons.Left, 1, 0, 0)));
+                DataTable novo = Consulta("SELECT descricao, auxiliar, filho FROM centro_custo WHERE empresa_id = @e AND record_id > @r",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("r", (int)ultimo));
+                Assert.Equal(1, novo.Rows.Count);
+                Assert.Equal("MANUTENÇÃO", novo.Rows[0]["descricao"]);
+                Assert.Equal(pai, Convert.ToInt32(novo.Rows[0]["filho"]));
+                Assert.Equal(maior + 1, Convert.ToInt64(novo.Rows[0]["auxiliar"]));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// NCM register (Pa_30_00): a new NCM of a state is saved with its rates; saving the same NCM and state again
+        /// updates that row (no second row).
+        /// </summary>
+        [Fact]
+        public void CadastroDeNCMGravaEAtualizaOMesmoNCMDoEstado()
+        {
+            Form tela = Abre("Pa_30_00");
+            try
+            {
+                Action salva = () =>
+                {
+                    Campo<ToolStripButton>(tela, "tbrNovo").PerformClick();
+                    Campo<TextBox>(tela, "txtNCMAdd").Text = "84713012";
+                    Campo<ComboBox>(tela, "cbUFAdd").SelectedItem = "SP";
+                    Campo<ComboBox>(tela, "cbTipoAdd").SelectedItem = "0";
+                    Campo<TextBox>(tela, "txtAliquotaImp").Text = "0,00";
+                    Campo<TextBox>(tela, "txtAliquotaEst").Text = "18,00";
+                    Campo<TextBox>(tela, "txtAliquotaMun").Text = "0,00";
+                    Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btnSalvaNCM").PerformClick());
+                };
+                Campo<TextBox>(tela, "txtAliquotaFed").Text = "13,45";
+                new Mestre.classes.comandos_sql().RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM classificacao_fiscal WHERE codigo = '84713012'"));
+                salva();
+                DataTable ncm = Consulta("SELECT percentual, aliq_estadual FROM classificacao_fiscal WHERE codigo = '84713012' AND uf = 'SP'");
+                Assert.Equal(1, ncm.Rows.Count);
+                Assert.Equal(13.45, Convert.ToDouble(ncm.Rows[0]["percentual"]), 2);
+                Assert.Equal(18.0, Convert.ToDouble(ncm.Rows[0]["aliq_estadual"]), 2);
+
+                Campo<TextBox>(tela, "txtAliquotaFed").Text = "15,10";
+                salva();
+                ncm = Consulta("SELECT percentual FROM classificacao_fiscal WHERE codigo = '84713012' AND uf = 'SP'");
+                Assert.Equal(1, ncm.Rows.Count);
+                Assert.Equal(15.10, Convert.ToDouble(ncm.Rows[0]["percentual"]), 2);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// Branches (Ge_04_40): the head office and a branch chosen in the registration search are linked (the branch's
+        /// matriz) and listed; removing it from the list unlinks it.
+        /// </summary>
+        [Fact]
+        public void FiliaisLigaAFilialAMatrizERemoveOVinculo()
+        {
+            Form tela = Abre("Ge_04_40");
+            try
+            {
+                Action<string> escolhe = nome => NoDialogo("Ge_63_00", d =>
+                {
+                    Campo<TextBox>(d, "txtPesquisa").Text = nome;
+                    Chama(d, "Escolher");
+                }, () => Campo<Button>(tela, nome == "EMPRESA MODELO" ? "btn_busca_matriz" : "btn_busca_filial").PerformClick());
+                escolhe("EMPRESA MODELO");
+                escolhe("COMERCIAL CLIENTE");
+                Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btn_add_filial").PerformClick());
+
+                Assert.Equal(1, Convert.ToInt32(Consulta("SELECT matriz FROM diversos WHERE record_id = 4").Rows[0]["matriz"]));
+                DataGridView filiais = Campo<DataGridView>(tela, "gridFiliais");
+                DataGridViewRow linha = filiais.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["colID"].Value) == 4);
+
+                filiais.CurrentCell = linha.Cells["colDel"];
+                Respondendo(DialogResult.OK, () => Chama(tela, "gridFiliais_CellClick", filiais, new DataGridViewCellEventArgs(filiais.Columns["colDel"].Index, linha.Index)));
+                Assert.Equal(0, Convert.ToInt32(Consulta("SELECT matriz FROM diversos WHERE record_id = 4").Rows[0]["matriz"]));
+                Assert.DoesNotContain(filiais.Rows.Cast<DataGridViewRow>(), r => Convert.ToInt32(r.Cells["colID"].Value) == 4);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// Users (Ge_08_00): a new user of the chosen company is saved with its password; renaming it carries its menus
+        /// (empresa_menu_item) to the new name.
+        /// </summary>
+        [Fact]
+        public void UsuariosCriaOUsuarioEAoRenomearLevaOsMenus()
+        {
+            new Mestre.classes.comandos_sql().RetornaUpdate(new System.Collections.Generic.List<string>
+            {
+                "DELETE FROM empresa_senhas WHERE usuario IN ('TESTE_P2', 'TESTE_P2B')",
+                "DELETE FROM empresa_menu_item WHERE usuario IN ('TESTE_P2', 'TESTE_P2B')"
+            });
+            Form tela = Abre("Ge_08_00");
+            try
+            {
+                NoDialogo("Ge_63_00", d =>
+                {
+                    Campo<TextBox>(d, "txtPesquisa").Text = "EMPRESA MODELO";
+                    Chama(d, "Escolher");
+                }, () => Campo<Button>(tela, "btnTitular").PerformClick());
+                Campo<Button>(tela, "btnNovo").PerformClick();
+                DataGridView grade = Campo<DataGridView>(tela, "gridPedidos");
+                DataTable usuarios = Campo<DataTable>(tela, "dtUsuarios");
+                DataRow novo = usuarios.Rows[usuarios.Rows.Count - 1];
+                novo["usuario"] = "TESTE_P2";
+                novo["senha"] = "1234";
+                Action salva = () =>
+                {
+                    DataGridViewRow linha = grade.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["usuarioDataGridViewTextBoxColumn"].Value.ToString().Trim().StartsWith("TESTE_P2"));
+                    grade.CurrentCell = linha.Cells[1];
+                    Respondendo(DialogResult.OK, () => Chama(tela, "gridPedidos_CellClick", grade, new DataGridViewCellEventArgs(1, linha.Index)));
+                };
+                salva();
+                DataTable gravado = Consulta("SELECT senha, empresa_id FROM empresa_senhas WHERE usuario = 'TESTE_P2'");
+                Assert.Equal(1, gravado.Rows.Count);
+                Assert.Equal("1234", gravado.Rows[0]["senha"].ToString().Trim());
+                Assert.Equal(Empresa, Convert.ToInt32(gravado.Rows[0]["empresa_id"]));
+
+                // the user gets a menu, then is renamed on the screen
+                new Mestre.classes.comandos_sql().RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                    "INSERT INTO empresa_menu_item (empresa_id, usuario, menu_item, descricao) VALUES (@e, 'TESTE_P2', 1, 'ETIQUETAS')", new NpgsqlParameter("e", Empresa)));
+                usuarios.Select("usuario = 'TESTE_P2'").Single()["usuario"] = "TESTE_P2B";
+                salva();
+                Assert.Equal(0, Consulta("SELECT * FROM empresa_senhas WHERE usuario = 'TESTE_P2'").Rows.Count);
+                Assert.Equal(1, Consulta("SELECT * FROM empresa_senhas WHERE usuario = 'TESTE_P2B'").Rows.Count);
+                Assert.Equal(1, Consulta("SELECT * FROM empresa_menu_item WHERE usuario = 'TESTE_P2B'").Rows.Count);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+    }
+}

@@ -1,0 +1,80 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Npgsql;
+using Xunit;
+using static Tests.Compras;
+
+namespace Tests
+{
+    /// <summary>The jobs of 008_welnozo, each through its screen opened from the menu as the program opens it.</summary>
+    [Collection("Banco")]
+    public class Welnozo
+    {
+        private static DataGridView AbreCidadesDeSP(Form tela, out int estado_id)
+        {
+            BindingSource estados = Campo<BindingSource>(tela, "bsEstados");
+            int sp = estados.Find("uf", "SP");
+            Assert.True(sp >= 0, "SP não está na lista de estados");
+            estados.Position = sp;
+            estado_id = Convert.ToInt32(((DataRowView)estados.Current)["record_id"]);
+            Chama(tela, "gridEstado_Click", tela, EventArgs.Empty);
+            Application.DoEvents();
+            return Campo<DataGridView>(tela, "gridCidade");
+        }
+
+        /// <summary>Addresses (Ge_43_00): a city registered without an NFS-e system can still be corrected; it is saved as system 1.</summary>
+        [Fact]
+        public void EnderecosCorrigeACidadeSemSistemaDeNFSe()
+        {
+            Mestre.classes.comandos_sql sql_ = new Mestre.classes.comandos_sql();
+            sql_.RetornaUpdate("DELETE FROM cidades WHERE nome_cidade IN ('GUARUJA', 'GUARUJÁ')");
+            sql_.RetornaUpdate("INSERT INTO cidades (nome_cidade, codigo_municipio, estado_id) SELECT 'GUARUJA', '3518700', record_id FROM estados WHERE uf = 'SP'");
+            Form tela = Abre("Ge_43_00");
+            try
+            {
+                int estado_id;
+                DataGridView grid = AbreCidadesDeSP(tela, out estado_id);
+                DataGridViewRow linha = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["colNomeCidade"].Value) == "GUARUJA");
+                grid.CurrentCell = linha.Cells["codigo_municipio"];
+                Respondendo(DialogResult.OK, () => grid.CurrentRow.Cells["codigo_municipio"].Value = "3518701");
+                DataTable gravada = Consulta("SELECT codigo_municipio, sistema_nfse FROM cidades WHERE nome_cidade = 'GUARUJA'");
+                Assert.Equal("3518701", gravada.Rows[0]["codigo_municipio"].ToString().Trim());
+                Assert.Equal(1, Convert.ToInt32(gravada.Rows[0]["sistema_nfse"]));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>Client company set-up (Pr_05_00): a client without parameters gets company 1's, with the numbering and the e-mail account reset.</summary>
+        [Fact]
+        public void ImplantacaoCopiaOsParametrosDaEmpresaParaOCliente()
+        {
+            Mestre.classes.comandos_sql sql_ = new Mestre.classes.comandos_sql();
+            sql_.RetornaUpdate("DELETE FROM empresa_parametro WHERE empresa_id = 3");
+            int modelo = Consulta("SELECT * FROM empresa_parametro WHERE empresa_id = 1").Rows.Count;
+            Form tela = Abre("Pr_05_00");
+            try
+            {
+                Control cnpj = Campo<Control>(tela, "txtCgcCic");
+                cnpj.Text = "52998224725";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "txtCgcCic_Validating", cnpj, new System.ComponentModel.CancelEventArgs()));
+                Assert.Contains(avisos, a => a.Contains("não possui parâmetros"));
+                Respondendo(DialogResult.Yes, () => Chama(tela, "btn_implantar_Click", tela, EventArgs.Empty));
+                DataTable copiados = Consulta("SELECT item, campo_valor, campo_string FROM empresa_parametro WHERE empresa_id = 3");
+                Assert.Equal(modelo, copiados.Rows.Count);
+                Assert.Equal(5102, Convert.ToInt32(copiados.Select("item = 3")[0]["campo_valor"]));
+                Assert.Equal(0, Convert.ToInt32(copiados.Select("item = 9")[0]["campo_valor"]));
+                Assert.Equal("", copiados.Select("item = 58")[0]["campo_string"].ToString());
+            }
+            finally
+            {
+                sql_.RetornaUpdate("DELETE FROM empresa_parametro WHERE empresa_id = 3");
+                if (!tela.IsDisposed) Fecha(tela);
+            }
+        }
+    }
+}
