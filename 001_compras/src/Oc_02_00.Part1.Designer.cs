@@ -59,6 +59,7 @@ namespace compras
         {
             this.components = new System.ComponentModel.Container();
             this.label3 = new Label();
+            this.splitter1 = new Splitter();
             this.contasBindingSource = new BindingSource(this.components);
             this.centro_custoBindingSource = new BindingSource(this.components);
             this.toolTip1 = new ToolTip(this.components);

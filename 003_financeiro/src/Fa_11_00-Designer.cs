@@ -371,10 +371,10 @@ namespace financeiro
             this.PerformLayout();
 
             // Combos bound to the table itself (Mono lists a DataSet itself for a "table.column" member)
+            this.comboUsuario.SelectedIndexChanged -= new System.EventHandler(this.comboUsuario_SelectedIndexChanged);
             this.comboContaCaixa.DataSource = this.dts1.Tables["contas"];
             this.comboContaCaixa.DisplayMember = "descricao";
             this.comboContaCaixa.ValueMember = "auxiliar";
-            this.comboUsuario.SelectedIndexChanged -= new System.EventHandler(this.comboUsuario_SelectedIndexChanged);
             this.comboUsuario.DataSource = this.dts3.Tables["empresa_senhas"];
             this.comboUsuario.DisplayMember = "usuario";
             this.comboUsuario.ValueMember = "senha";

@@ -714,10 +714,10 @@ namespace financeiro
             this.ResumeLayout(false);
             this.PerformLayout();
             // Combos bound to the table itself (Mono lists a DataSet itself for a "table.column" member)
+            this.comboContra.SelectedIndexChanged -= new System.EventHandler(this.comboContra_SelectedIndexChanged);
             this.comboCaixas.DataSource = this.dts3.Tables["empresa_senhas"];
             this.comboCaixas.DisplayMember = "usuario";
             this.comboCaixas.ValueMember = "record_id";
-            this.comboContra.SelectedIndexChanged -= new System.EventHandler(this.comboContra_SelectedIndexChanged);
             this.comboContra.DataSource = this.dts1.Tables["contas"];
             this.comboContra.DisplayMember = "descricao";
             this.comboContra.ValueMember = "auxiliar";

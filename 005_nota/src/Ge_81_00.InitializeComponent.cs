@@ -45,6 +45,15 @@ namespace nota
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.btn_status = new Meus_Controles.Button_2();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
+            // the status icons of the original resources are not in the tree: one coloured mark per state (the screen shows [2] until the SEFAZ answers)
+            foreach (System.Drawing.Color cor in new[] { System.Drawing.Color.SeaGreen, System.Drawing.Color.Firebrick, System.Drawing.Color.Gray })
+            {
+                System.Drawing.Bitmap marca = new System.Drawing.Bitmap(16, 16);
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(marca))
+                using (System.Drawing.SolidBrush pincel = new System.Drawing.SolidBrush(cor))
+                    g.FillEllipse(pincel, 2, 2, 12, 12);
+                this.imageList1.Images.Add(marca);
+            }
             this.listBox_lote_info = new System.Windows.Forms.ListBox();
             this.btn_consultar_proc_lotes = new Meus_Controles.Button_2();
             this.grid_recibo = new Meus_Controles.Grid3();
@@ -201,6 +210,9 @@ namespace nota
             this.label57 = new System.Windows.Forms.Label();
             this.txtCondUsoTransp = new System.Windows.Forms.TextBox();
             this.cbAutorEventoTransp = new System.Windows.Forms.ComboBox();
+            // the lists of the carrier event (ator interessado); their designer lines are missing from the first commit
+            this.cbTipoAutTransp.Items.AddRange(new object[] { "0 - Não permite autorizar outros transportadores", "1 - Permite autorizar outros transportadores" });
+            this.cbAutorEventoTransp.Items.AddRange(new object[] { "1 - Emitente", "2 - Destinatário", "3 - Transportador" });
             this.label58 = new System.Windows.Forms.Label();
             this.txtChaveAcessoTransp = new Meus_Controles.TextBox_global();
             this.label59 = new System.Windows.Forms.Label();

@@ -786,7 +786,7 @@ namespace nota
             this.label4.AutoSize = true;
             this.label57.Text = "label57";
             this.label57.AutoSize = true;
-            this.lblCondutorPadrao.Text = "lblCondutorPadrao";
+            this.lblCondutorPadrao.Text = "Escolha o condutor padrão";
             this.lblCondutorPadrao.AutoSize = true;
             this.label59.Text = "label59";
             this.label59.AutoSize = true;

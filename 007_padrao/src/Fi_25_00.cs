@@ -53,9 +53,9 @@ namespace padrao {
         public Fi_25_00() {
             InitializeComponent();
 
-            ((DataTable)dts3.nota_item).Columns.Add("frete", typeof(double));
-            ((DataTable)dts3.nota_item).Columns.Add("seguro", typeof(double));
-            ((DataTable)dts3.nota_item).Columns.Add("outras_despesas", typeof(double));
+            if (!dts3.nota_item.Columns.Contains("frete")) ((DataTable)dts3.nota_item).Columns.Add("frete", typeof(double));
+            if (!dts3.nota_item.Columns.Contains("seguro")) ((DataTable)dts3.nota_item).Columns.Add("seguro", typeof(double));
+            if (!dts3.nota_item.Columns.Contains("outras_despesas")) ((DataTable)dts3.nota_item).Columns.Add("outras_despesas", typeof(double));
         }
 
         /// <summary>

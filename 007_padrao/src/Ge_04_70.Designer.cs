@@ -291,8 +291,8 @@ namespace padrao
             // 
             // cbVinculo
             // 
-            this.cbVinculo.DataSource = this.ds;
-            this.cbVinculo.DisplayMember = "dtVinculo.descricao";
+            this.cbVinculo.DataSource = this.dtVinculo;
+            this.cbVinculo.DisplayMember = "descricao";
             this.cbVinculo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbVinculo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.cbVinculo.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -302,7 +302,7 @@ namespace padrao
             this.cbVinculo.Name = "cbVinculo";
             this.cbVinculo.Size = new System.Drawing.Size(221, 21);
             this.cbVinculo.TabIndex = 4009;
-            this.cbVinculo.ValueMember = "dtVinculo.item";
+            this.cbVinculo.ValueMember = "item";
             this.cbVinculo.SelectedIndexChanged += new System.EventHandler(this.cbVinculo_SelectedIndexChanged);
             // 
             // label32
@@ -359,12 +359,12 @@ namespace padrao
             // vinculo
             // 
             this.vinculo.DataPropertyName = "vinculo";
-            this.vinculo.DataSource = this.ds;
-            this.vinculo.DisplayMember = "dtVinculo.descricao";
+            this.vinculo.DataSource = this.dtVinculo;
+            this.vinculo.DisplayMember = "descricao";
             this.vinculo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.vinculo.HeaderText = "Vínculo";
             this.vinculo.Name = "vinculo";
-            this.vinculo.ValueMember = "dtVinculo.item";
+            this.vinculo.ValueMember = "item";
             // 
             // recordidDataGridViewTextBoxColumn
             // 

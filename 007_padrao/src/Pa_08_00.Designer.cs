@@ -98,8 +98,8 @@ namespace padrao
             // 
             // comboCaixa
             // 
-            this.comboCaixa.DataSource = this.dts3;
-            this.comboCaixa.DisplayMember = "empresa_senhas.usuario";
+            this.comboCaixa.DataSource = this.dts3.empresa_senhas;
+            this.comboCaixa.DisplayMember = "usuario";
             this.comboCaixa.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboCaixa.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.comboCaixa.FormattingEnabled = true;
@@ -108,7 +108,7 @@ namespace padrao
             this.comboCaixa.Name = "comboCaixa";
             this.comboCaixa.Size = new System.Drawing.Size(268, 21);
             this.comboCaixa.TabIndex = 0;
-            this.comboCaixa.ValueMember = "empresa_senhas.record_id";
+            this.comboCaixa.ValueMember = "record_id";
             // 
             // dts3
             // 

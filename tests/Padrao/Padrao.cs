@@ -192,7 +192,7 @@ namespace Tests
 
                 // the user gets a menu, then is renamed on the screen
                 new Mestre.classes.comandos_sql().RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
-                    "INSERT INTO empresa_menu_item (empresa_id, usuario, menu_item, descricao) VALUES (@e, 'TESTE_P2', 1, 'ETIQUETAS')", new NpgsqlParameter("e", Empresa)));
+                    "INSERT INTO empresa_menu_item (empresa_id, usuario, menu_item, status) VALUES (@e, 'TESTE_P2', 1, TRUE)", new NpgsqlParameter("e", Empresa)));
                 usuarios.Select("usuario = 'TESTE_P2'").Single()["usuario"] = "TESTE_P2B";
                 salva();
                 Assert.Equal(0, Consulta("SELECT * FROM empresa_senhas WHERE usuario = 'TESTE_P2'").Rows.Count);
