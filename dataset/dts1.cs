@@ -2104,7 +2104,7 @@ namespace dataset
                 this.Columns.Add(this.columnpedido);
                 this.columnquantidade = new global::System.Data.DataColumn("quantidade", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnquantidade);
-                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo);
                 this.columnuso = new global::System.Data.DataColumn("uso", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnuso);
@@ -2251,11 +2251,11 @@ namespace dataset
                 set { this[this.tablecentro_custo_m.quantidadeColumn] = value; }
             }
 
-            public int tipo
+            public short tipo
             {
                 get
                 {
-                    try { return (int)this[this.tablecentro_custo_m.tipoColumn]; }
+                    try { return (short)this[this.tablecentro_custo_m.tipoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'tipo' da tabela 'centro_custo_m' é DBNull.", e);

@@ -885,7 +885,7 @@ namespace dataset
                 this.Columns.Add(this.columndata);
                 this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnempresa_id);
-                this.columnnumero_parcelas = new global::System.Data.DataColumn("numero_parcelas", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnnumero_parcelas = new global::System.Data.DataColumn("numero_parcelas", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnnumero_parcelas);
                 this.columntipo_faturamento = new global::System.Data.DataColumn("tipo_faturamento", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo_faturamento);
@@ -1013,11 +1013,11 @@ namespace dataset
                 set { this[this.tableempresa_servicos.empresa_idColumn] = value; }
             }
 
-            public int numero_parcelas
+            public short numero_parcelas
             {
                 get
                 {
-                    try { return (int)this[this.tableempresa_servicos.numero_parcelasColumn]; }
+                    try { return (short)this[this.tableempresa_servicos.numero_parcelasColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'numero_parcelas' da tabela 'empresa_servicos' é DBNull.", e);
@@ -6033,7 +6033,7 @@ namespace dataset
 
             private void InitClass()
             {
-                this.columnrecord_id = new global::System.Data.DataColumn("record_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnrecord_id = new global::System.Data.DataColumn("record_id", typeof(long), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnrecord_id);
                 this.columnaliquota_cofins = new global::System.Data.DataColumn("aliquota_cofins", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnaliquota_cofins);
@@ -6217,11 +6217,11 @@ namespace dataset
                 this.tablenota_item = (nota_itemDataTable)this.Table;
             }
 
-            public int record_id
+            public long record_id
             {
                 get
                 {
-                    try { return (int)this[this.tablenota_item.record_idColumn]; }
+                    try { return (long)this[this.tablenota_item.record_idColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'record_id' da tabela 'nota_item' é DBNull.", e);

@@ -134,7 +134,7 @@ CREATE TABLE centro_custo_m (
     nrocomum integer,
     pedido integer,
     quantidade double precision,
-    tipo integer,
+    tipo smallint,
     uso integer,
     valor double precision
 );
@@ -595,7 +595,7 @@ CREATE TABLE empresa_senhas (
     menu_inicial integer,
     nome_completo text,
     operador integer,
-    pai integer,
+    pai integer DEFAULT 0,
     senha text,
     tipo_senha integer,
     tipo_usuario integer,
@@ -609,7 +609,7 @@ CREATE TABLE empresa_servicos (
     corrige boolean,
     data date,
     empresa_id integer,
-    numero_parcelas integer,
+    numero_parcelas smallint,
     servico text,
     status boolean,
     tipo_faturamento integer,
@@ -916,7 +916,7 @@ CREATE TABLE nota_calculos (
 );
 
 CREATE TABLE nota_item (
-    record_id serial PRIMARY KEY,
+    record_id bigserial PRIMARY KEY,
     aliquota_cofins double precision,
     aliquota_pis double precision,
     atividade text,

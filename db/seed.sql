@@ -2,16 +2,16 @@
 -- the user ADMIN (a manager, tipo_usuario 2) with every menu item, a few products, clients, suppliers, sellers,
 -- carriers, accounts and payment plans to pick from. The program's settings: SettingEmpresa=1, SettingUsuario=ADMIN.
 -- Loaded by db/create.sh after schema.sql. Ids are given explicitly and each sequence is moved past them at the end.
--- Countries, states and cities (cidades.sistema_nfse: the city's NFS-e system, 2 São Paulo, 4 Nota Carioca)
+-- Countries (Brazil is pais 31: the screens filter its states by pais_id = 31), states and cities (cidades.sistema_nfse: the city's NFS-e system, 2 São Paulo, 4 Nota Carioca)
 INSERT INTO pais (record_id, codigo_pais, nome) VALUES
-  (1, '1058', 'BRASIL');
+  (31, '1058', 'BRASIL');
 INSERT INTO estados (record_id, uf, nome_estado, icms, pais_id) VALUES
-  (1, 'SP', 'SÃO PAULO', 18, 1),
-  (2, 'RJ', 'RIO DE JANEIRO', 20, 1),
-  (3, 'MG', 'MINAS GERAIS', 18, 1),
-  (4, 'PR', 'PARANÁ', 19.5, 1),
-  (5, 'SC', 'SANTA CATARINA', 17, 1),
-  (6, 'RS', 'RIO GRANDE DO SUL', 17, 1);
+  (1, 'SP', 'SÃO PAULO', 18, 31),
+  (2, 'RJ', 'RIO DE JANEIRO', 20, 31),
+  (3, 'MG', 'MINAS GERAIS', 18, 31),
+  (4, 'PR', 'PARANÁ', 19.5, 31),
+  (5, 'SC', 'SANTA CATARINA', 17, 31),
+  (6, 'RS', 'RIO GRANDE DO SUL', 17, 31);
 INSERT INTO cidades (record_id, codigo_municipio, nome_cidade, estado_id, sistema_nfse) VALUES
   (1, '3550308', 'SÃO PAULO', 1, 2),
   (2, '3509502', 'CAMPINAS', 1, 0),
@@ -86,7 +86,7 @@ INSERT INTO caixa (record_id, empresa_id, usuario, abertura_dia, status, descric
 INSERT INTO empresa_senhas (record_id, empresa_id, usuario, senha, tipo_usuario, tipo_senha, data, pai, menu_inicial, caixa_id, vendedor, operador, nome_completo, cargo, email, dados_adicionais) VALUES
   (1, 1, 'ADMIN', 'ADMIN', 2, 0, '2020-01-01', 0, 0, 1, 1, 1, 'ADMINISTRADOR', 'GERENTE', 'admin@empresamodelo.com.br', ''),
   (2, 1, 'CAIXA 1', '123', 5, 0, '2020-01-01', 0, 0, 1, 0, 0, 'CAIXA 1', 'CAIXA', '', '');
--- Units, product groups, products and their price tables (estoque_venda.tabela 1)
+-- Units, product groups, products (estoque.codigo1 = the group's numero as text) and their price tables (estoque_venda.tabela 1)
 INSERT INTO unidade (record_id, abreviado, descricao, quantidade) VALUES
   (1, 'UN', 'UNIDADE', 1),
   (2, 'CX', 'CAIXA', 12),
@@ -98,11 +98,11 @@ INSERT INTO empresa_grupo (record_id, empresa_id, descricao, numero, tipo, grupo
   (2, 1, 'PEÇAS', 1, FALSE, 1, 1, 0),
   (3, 1, 'SERVIÇOS', 2, FALSE, 2, 2, 0);
 INSERT INTO estoque (record_id, empresa_id, codigo, codigo1, codigo_barra, nome, marca, unidade, unidade1, medida_entrada, medida_saida, quantidade, minimo, maximo, custo_mercadoria, custo_medio, valor, situacao, tipo, cf, cf_codigo, cfo_entrada, cfo_saida, icms, ipi, peso, peso_liquido, aliquota_pis, aliquota_cofins, cst_pis, cst_cofins, st, csosn, abc, local, controla_lote, decimaisq, decimaisu, moeda, nacional, web, codigo_servico, qtd_estocagem, data, id_fornecedor) VALUES
-  (1, 1, '0001', '0001', '7891000100103', 'PARAFUSO SEXTAVADO 1/4', 'GENÉRICA', 1, 'UN', 1, 1, 500, 10, 1000, 0.25, 0.25, 0.60, TRUE, 1, '73181500', '73181500', '1102', '5102', 18, 0, 0.01, 0.01, 1.65, 7.6, 1, 1, '00', '102', '1', 'A1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 5),
-  (2, 1, '0002', '0002', '7891000100110', 'PORCA SEXTAVADA 1/4', 'GENÉRICA', 1, 'UN', 1, 1, 800, 10, 2000, 0.10, 0.10, 0.30, TRUE, 1, '73181600', '73181600', '1102', '5102', 18, 0, 0.005, 0.005, 1.65, 7.6, 1, 1, '00', '102', '1', 'A2', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 5),
-  (3, 1, '0003', '0003', '7891000100127', 'ÓLEO LUBRIFICANTE 1L', 'LUBRIX', 5, 'LT', 5, 5, 40, 5, 100, 12.00, 12.00, 22.90, TRUE, 1, '27101932', '27101932', '1102', '5102', 18, 0, 0.9, 0.9, 1.65, 7.6, 1, 1, '00', '102', '2', 'B1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 6),
-  (4, 1, '0004', '0004', '7891000100134', 'CAIXA DE FERRAMENTAS', 'FERRAMAX', 2, 'CX', 2, 2, 15, 2, 30, 85.00, 85.00, 149.90, TRUE, 1, '42021900', '42021900', '1102', '5102', 18, 0, 2.5, 2.3, 1.65, 7.6, 1, 1, '00', '102', '3', 'C1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 6),
-  (5, 1, '0005', '0005', '', 'MÃO DE OBRA (HORA)', '', 1, 'UN', 1, 1, 0, 0, 0, 0, 0, 80.00, TRUE, 2, '00000000', '00000000', '1933', '5933', 0, 0, 0, 0, 0, 0, 1, 1, '00', '102', '3', '', false, 0, 2, 1, TRUE, FALSE, 1401, 1, '2020-01-01', 0);
+  (1, 1, '0001', '1', '7891000100103', 'PARAFUSO SEXTAVADO 1/4', 'GENÉRICA', 1, 'UN', 1, 1, 500, 10, 1000, 0.25, 0.25, 0.60, TRUE, 1, '73181500', '73181500', '1102', '5102', 18, 0, 0.01, 0.01, 1.65, 7.6, 1, 1, '00', '102', '1', 'A1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 5),
+  (2, 1, '0002', '1', '7891000100110', 'PORCA SEXTAVADA 1/4', 'GENÉRICA', 1, 'UN', 1, 1, 800, 10, 2000, 0.10, 0.10, 0.30, TRUE, 1, '73181600', '73181600', '1102', '5102', 18, 0, 0.005, 0.005, 1.65, 7.6, 1, 1, '00', '102', '1', 'A2', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 5),
+  (3, 1, '0003', '1', '7891000100127', 'ÓLEO LUBRIFICANTE 1L', 'LUBRIX', 5, 'LT', 5, 5, 40, 5, 100, 12.00, 12.00, 22.90, TRUE, 1, '27101932', '27101932', '1102', '5102', 18, 0, 0.9, 0.9, 1.65, 7.6, 1, 1, '00', '102', '2', 'B1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 6),
+  (4, 1, '0004', '1', '7891000100134', 'CAIXA DE FERRAMENTAS', 'FERRAMAX', 2, 'CX', 2, 2, 15, 2, 30, 85.00, 85.00, 149.90, TRUE, 1, '42021900', '42021900', '1102', '5102', 18, 0, 2.5, 2.3, 1.65, 7.6, 1, 1, '00', '102', '3', 'C1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 6),
+  (5, 1, '0005', '2', '', 'MÃO DE OBRA (HORA)', '', 1, 'UN', 1, 1, 0, 0, 0, 0, 0, 80.00, TRUE, 2, '00000000', '00000000', '1933', '5933', 0, 0, 0, 0, 0, 0, 1, 1, '00', '102', '3', '', false, 0, 2, 1, TRUE, FALSE, 1401, 1, '2020-01-01', 0);
 INSERT INTO estoque_venda (record_id, empresa_id, codigo, tabela, valor, markup, data, data_final, unidade) VALUES
   (1, 1, '0001', 1, 0.60, 140, '2020-01-01', '2099-12-31', 1),
   (2, 1, '0002', 1, 0.30, 200, '2020-01-01', '2099-12-31', 1),
@@ -112,12 +112,15 @@ INSERT INTO estoque_venda (record_id, empresa_id, codigo, tabela, valor, markup,
 INSERT INTO moedas (record_id, empresa_id, de, para, valor, data) VALUES
   (1, 1, 1, 1, 1, '2020-01-01');
 -- Chart of accounts (contas: auxiliar is the account number the movements use; grupo = tabelasitens 35, 7 the bank
--- accounts; situacao 3 lists a bank account for PIX/transfer payments too) and cost centres
+-- accounts; situacao 3 lists a bank account for PIX/transfer payments too, and the tax/expense accounts of the NFS-e
+-- taken, Ns_05_00) and cost centres
 INSERT INTO contas (record_id, empresa_id, auxiliar, descricao, grupo, filho, situacao, sub_conta, titulos, conta, banco, agencia, financeiro) VALUES
   (1, 1, 1, 'ATIVO', 1, 0, 1, FALSE, FALSE, '1', '', '', false),
   (2, 1, 11, 'CAIXA GERAL', 1, 1, 1, TRUE, FALSE, '11', '', '', true),
   (3, 1, 12, 'BANCO CONTA MOVIMENTO', 7, 1, 1, TRUE, FALSE, '12', '001', '1234', true),
   (13, 1, 15, 'BANCO DO BRASIL C/C', 7, 1, 3, FALSE, FALSE, '15', '001', '1234', true),
+  (14, 1, 22, 'IMPOSTOS RETIDOS A RECOLHER', 5, 5, 3, TRUE, FALSE, '22', '', '', true),
+  (15, 1, 43, 'SERVIÇOS TOMADOS', 3, 9, 3, TRUE, FALSE, '43', '', '', true),
   (4, 1, 13, 'CLIENTES A RECEBER', 1, 1, 1, TRUE, TRUE, '13', '', '', true),
   (5, 1, 2, 'PASSIVO', 2, 0, 1, FALSE, FALSE, '2', '', '', false),
   (6, 1, 21, 'FORNECEDORES A PAGAR', 2, 5, 1, TRUE, TRUE, '21', '', '', true),
@@ -239,6 +242,7 @@ INSERT INTO tabelasitens (tabela_id, item, descricao) VALUES
   (35, 2, 'PASSIVO'),
   (35, 3, 'RECEITAS'),
   (35, 4, 'DESPESAS'),
+  (35, 5, 'IMPOSTOS'),
   (35, 7, 'BANCOS'),
   (41, 1, 'CNAB 240'),
   (41, 2, 'CNAB 400'),
@@ -272,7 +276,8 @@ INSERT INTO nbs (record_id, codigo, descricao) VALUES
 -- Company parameters (empresa_parametro.item 1..101): counters start at 0, flags (status) off; 42: log on (campo_valor 1);
 -- 9: default seller (number 1), 11: default client (2), 13: default supplier (5; contas has an account 5 too, as
 -- Oc_01_00 reads it as the supplier credit account), 14: last product code (5), 40: sales debit account (13),
--- 61: commission ceilings supervisor|seller ('5,00|3,00'),
+-- 61: commission ceilings supervisor|seller ('5,00|3,00'), 66: supplier account of services taken (21),
+-- 72: Nota Fatura's debit account (13),
 -- 17: default buyer (1), 21: purchase debit account (41), 22: buyer (1), 25: sales credit account (31), 26: cash account (11),
 -- 53: quantity decimals and the purchase cost settings (33 fields, as 001_compras/src/Co_07_18.cs writes them);
 -- 37: discount ceiling 100%, 38: instalment ceiling 12, 41: default unit (1); 58: e-mail smtp|port|ssl|user|password;
@@ -344,13 +349,13 @@ INSERT INTO empresa_parametro (record_id, empresa_id, item, campo_valor, campo_s
   (63, 1, 63, 0, '', FALSE, 4, 1, 2),
   (64, 1, 64, 0, '', FALSE, 4, 1, 2),
   (65, 1, 65, 0, '', FALSE, 4, 1, 2),
-  (66, 1, 66, 0, '', FALSE, 4, 1, 2),
+  (66, 1, 66, 21, '', FALSE, 4, 1, 2),
   (67, 1, 67, 0, '', FALSE, 4, 1, 2),
   (68, 1, 68, 0, '', FALSE, 4, 1, 2),
   (69, 1, 69, 0, '', FALSE, 4, 1, 2),
   (70, 1, 70, 0, '', FALSE, 4, 1, 2),
   (71, 1, 71, 0, '', FALSE, 4, 1, 2),
-  (72, 1, 72, 0, '', FALSE, 4, 1, 2),
+  (72, 1, 72, 13, '', FALSE, 4, 1, 2),
   (73, 1, 73, 0, '', FALSE, 4, 1, 2),
   (74, 1, 74, 0, '', FALSE, 4, 1, 2),
   (75, 1, 75, 0, '', FALSE, 4, 1, 2),

@@ -37,7 +37,7 @@ def blank_streams(counts):
 
 def main():
     png = base64.b64encode(blank_png()).decode()
-    forms = {}
+    forms, arquivos = {}, []
     for part in sorted(d for d in os.listdir(ROOT) if re.match(r"0\d\d_", d)):
         for folder, _, names in os.walk(os.path.join(ROOT, part)):
             for name in sorted(names):
@@ -45,16 +45,21 @@ def main():
                     continue
                 path = os.path.join(folder, name)
                 text = open(path, encoding="utf-8-sig", errors="replace").read()
-                for m in re.finditer(r"ComponentResourceManager\(\s*typeof\(\s*(?:global::)?([\w.]+)\s*\)\s*\)", text):
-                    cls = m.group(1).split(".")[-1]
-                    ns = re.search(r"\bnamespace\s+([\w.]+)", text)
-                    full = (ns.group(1) + "." if ns else "") + cls
-                    keys = set(re.findall(r"\((?:global::)?(?:System\.Drawing\.)?Image\)\s*\(?\w+\.GetObject\(\"([^\"]+)\"\)", text))
-                    entry = forms.setdefault(full, {"folder": folder, "keys": set(), "lists": {}})
-                    entry["keys"] |= keys
-                    for lista, chave in re.findall(r"(\w+)\.ImageStream = \(?\((?:global::)?System\.Windows\.Forms\.ImageListStreamer\)\(?\w+\.GetObject\(\"([^\"]+)\"\)", text):
-                        indices = [int(i) for i in re.findall(r"\b" + lista + r"\.Images\.SetKeyName\((\d+)", text)]
-                        entry["lists"][chave] = max(indices + [0]) + 1
+                ns = re.search(r"\bnamespace\s+([\w.]+)", text)
+                prefixo = ns.group(1) + "." if ns else ""
+                classes = [prefixo + c for c in re.findall(r"\bclass\s+(\w+)", text)]
+                arquivos.append((classes, text))
+                for m in re.finditer(r"ComponentResourceManager\(\s*typeof\s*\(\s*(?:global::)?([\w.]+)\s*\)\s*\)", text):
+                    full = prefixo + m.group(1).split(".")[-1]
+                    if full not in forms:
+                        forms[full] = {"folder": folder, "keys": set(), "lists": {}}
+    # the keys a form reads, in any file of the (partial) class
+    for full, entry in forms.items():
+        text = "\n".join(t for classes, t in arquivos if full in classes)
+        entry["keys"] = set(re.findall(r"\((?:global::)?(?:System\.Drawing\.)?Image\)\s*\(?\w+\.GetObject\(\"([^\"]+)\"\)", text))
+        for lista, chave in re.findall(r"(\w+)\.ImageStream = \(?\((?:global::)?(?:System\.Windows\.Forms\.)?ImageListStreamer\)\s*\(?\w+\.GetObject\(\"([^\"]+)\"\)", text):
+            indices = [int(i) for i in re.findall(r"\b" + lista + r"\.Images\.SetKeyName\((\d+)", text)]
+            entry["lists"][chave] = max(indices + [0]) + 1
     streams = blank_streams(sorted(set(n for e in forms.values() for n in e["lists"].values())))
     items = []
     for full, entry in sorted(forms.items()):

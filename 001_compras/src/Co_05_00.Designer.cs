@@ -320,15 +320,15 @@ namespace compras
             // 
             this.tipo.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.tipo.DataPropertyName = "tipo";
-            this.tipo.DataSource = this.ds;
-            this.tipo.DisplayMember = "TipoPagamentos.descricao";
+            this.tipo.DataSource = this.TipoPagamentos;
+            this.tipo.DisplayMember = "descricao";
             this.tipo.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.tipo.HeaderText = "Descrição";
             this.tipo.Name = "tipo";
             this.tipo.ReadOnly = true;
             this.tipo.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.tipo.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.tipo.ValueMember = "TipoPagamentos.item";
+            this.tipo.ValueMember = "item";
             // 
             // valor
             // 

@@ -90,14 +90,14 @@ namespace compras
             // 
             // comboBox1
             // 
-            this.comboBox1.DataSource = this.dts1;
-            this.comboBox1.DisplayMember = "contas.descricao";
+            this.comboBox1.DataSource = this.dts1.contas;
+            this.comboBox1.DisplayMember = "descricao";
             this.comboBox1.FormattingEnabled = true;
             this.comboBox1.Location = new System.Drawing.Point(34, 72);
             this.comboBox1.Name = "comboBox1";
             this.comboBox1.Size = new System.Drawing.Size(384, 21);
             this.comboBox1.TabIndex = 155;
-            this.comboBox1.ValueMember = "contas.auxiliar";
+            this.comboBox1.ValueMember = "auxiliar";
             // 
             // txtCgc
             // 

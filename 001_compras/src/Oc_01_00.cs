@@ -1789,8 +1789,8 @@ namespace compras
             // unidade
             // 
             this.unidade.DataPropertyName = "unidade";
-            this.unidade.DataSource = this.dts5;
-            this.unidade.DisplayMember = "unidade.abreviado";
+            this.unidade.DataSource = this.dts5.unidade;
+            this.unidade.DisplayMember = "abreviado";
             this.unidade.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
             this.unidade.FillWeight = 80F;
             this.unidade.HeaderText = "Un.";
@@ -1798,7 +1798,7 @@ namespace compras
             this.unidade.ReadOnly = true;
             this.unidade.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.unidade.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.unidade.ValueMember = "unidade.abreviado";
+            this.unidade.ValueMember = "abreviado";
             this.unidade.Width = 66;
             // 
             // dts5

@@ -1268,8 +1268,8 @@ namespace compras
             // 
             this.tipo.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             this.tipo.DataPropertyName = "tipo";
-            this.tipo.DataSource = this.ds;
-            this.tipo.DisplayMember = "TipoPagamentos.descricao";
+            this.tipo.DataSource = this.TipoPagamentos;
+            this.tipo.DisplayMember = "descricao";
             this.tipo.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
             this.tipo.HeaderText = "Descrição";
             this.tipo.Name = "tipo";

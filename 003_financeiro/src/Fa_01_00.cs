@@ -600,10 +600,8 @@ namespace financeiro
                             if (dtBanco.Rows[i]["banco"].ToString() == txtBanco.Text)
                             {
                                 label_nomeBanco.Text = dtBanco.Rows[i]["nome"].ToString();
-                                // A DBNull logotipo fails the byte[] cast. The exception reaches
-                                // the catch below, its message is shown, and the filters after it
-                                // are not applied.
-                                pbLogoBanco.Image = padrao.utilitarios.ArrayByteParaImagem((byte[])dtBanco.Rows[i]["logotipo"]);
+                                // A bank without a logo (DBNull logotipo) shows no image.
+                                pbLogoBanco.Image = dtBanco.Rows[i]["logotipo"] is byte[] logo ? padrao.utilitarios.ArrayByteParaImagem(logo) : null;
                                 txtCedente.Text = Ge_00_00.mestre.nome_empresa;
                                 txtLocal.Text = "PAGÁVEL PREFERENCIALMENTE EM QUALQUER AGÊNCIA " + label_nomeBanco.Text;
                                 // Trim keeps padding spaces out of the filter value.

@@ -140,7 +140,7 @@ namespace financeiro
                 // is not checked, so any number typed in the box still narrows the query.
                 if (!string.IsNullOrEmpty(txtNumeroTitulo.Text))
                 {
-                    lf = "AND t.titulo in(" + lista_numerica(txtNumeroTitulo.Text) + ")";
+                    lf = " AND t.titulo in(" + lista_numerica(txtNumeroTitulo.Text) + ")";
                 }
 
                 if (cb_ordem.Text == "Titular")

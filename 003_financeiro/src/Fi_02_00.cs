@@ -240,9 +240,7 @@ namespace financeiro
         private void CarregaContaContabilDescontoOperadora()
         {
             dtContaContabilDescontoOperadora.Rows.Clear();
-            // Empresa is joined straight into "AND" with no space. The SQL text only parses
-            // because a digit followed by a keyword still tokenizes.
-            string sql = "SELECT descricao, auxiliar, situacao FROM contas WHERE empresa_id = " + Empresa.ToString() + "AND situacao = 7";
+            string sql = "SELECT descricao, auxiliar, situacao FROM contas WHERE empresa_id = " + Empresa.ToString() + " AND situacao = 7";
             // Merge with preserveChanges true and MissingSchemaAction.Add adds any columns the
             // designer table lacks. The Rows.Clear above keeps earlier loads from piling up.
             dtContaContabilDescontoOperadora.Merge(Consulta_SQL.RetornaDataSet(sql).Tables[0], true, MissingSchemaAction.Add);
@@ -250,7 +248,7 @@ namespace financeiro
         private void CarregaContaContabilDesconto()
         {
             dtContaContabilDesconto.Rows.Clear();
-            string sql = "SELECT descricao, auxiliar, situacao FROM contas WHERE empresa_id = " + Empresa.ToString() + "AND situacao = 7";
+            string sql = "SELECT descricao, auxiliar, situacao FROM contas WHERE empresa_id = " + Empresa.ToString() + " AND situacao = 7";
             dtContaContabilDesconto.Merge(Consulta_SQL.RetornaDataSet(sql).Tables[0], true, MissingSchemaAction.Add);
         }
         private void CarregaContaContabilJuros()
@@ -258,13 +256,13 @@ namespace financeiro
             dtContaContabilJuros.Rows.Clear();
             // situacao 6 marks the interest accounts, and 7 marks the discount accounts, as in
             // carrega_conta_juro_desconto.
-            string sql = "SELECT descricao, auxiliar, situacao FROM contas WHERE empresa_id = " + Empresa.ToString() + "AND situacao = 6";
+            string sql = "SELECT descricao, auxiliar, situacao FROM contas WHERE empresa_id = " + Empresa.ToString() + " AND situacao = 6";
             dtContaContabilJuros.Merge(Consulta_SQL.RetornaDataSet(sql).Tables[0], true, MissingSchemaAction.Add);
         }
         private void CarregaEmpresaSenhas()
         {
             dtEmpresaSenhas.Rows.Clear();
-            string sql = "SELECT * FROM empresa_senhas WHERE empresa_id = " + Empresa.ToString() + "AND tipo_usuario = 2";
+            string sql = "SELECT * FROM empresa_senhas WHERE empresa_id = " + Empresa.ToString() + " AND tipo_usuario = 2";
             dtEmpresaSenhas.Merge(Consulta_SQL.RetornaDataSet(sql).Tables[0], true, MissingSchemaAction.Add);
         }
         private void pic_help_Click(object sender, EventArgs e)

@@ -420,6 +420,10 @@ namespace financeiro
             CarregaFormaLancamento();        // CARREGA FORMAS DE LANCAMENTO NO COMBO     
             CarregaPlanoPagamentoCondicao(); // CARREGA O PLANO PGTO E CONDICAO PLANO PGTO                
             MontaPlanos();                   // MONTA TODOS OS PLANOS
+            // First entry form and plan selected (.NET does it when the bound table is filled; Mono does not).
+            foreach (ComboBox lista in new[] { comboFormaLancamento, cbPlanoFixo })
+                if (lista.SelectedIndex < 0 && lista.Items.Count > 0)
+                    lista.SelectedIndex = 0;
             comboNParcela.SelectedIndex = 0; // RECEBE O PRIMEIRO VALOR DA COLEÇÃO
             // Index 29 selects 30, as the original comment says.
             comboIntervaloDias.SelectedIndex = 29; // RECEBE O PRIMEIRO VALOR DA COLEÇÃO 30

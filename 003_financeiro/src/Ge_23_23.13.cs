@@ -502,7 +502,7 @@ namespace financeiro
 
             DataTable dados = ConsultaSQL.RetornaDataSet("SELECT de.numero_imovel, de.complemento, de.cep, de.endereco, de.cidade, de.bairro, de.estado, dc.descricao AS telefone_cliente, dc2.descricao AS email_cliente, " +
                 "d.cgc_cic AS cnpj_cliente, d.nome AS nome_cliente FROM diversos_enderecos de,diversos_contatos dc, diversos_contatos dc2,diversos d WHERE de.empresa_id = " +
-                "" + ((DataTable)dts4.pedido).Rows[0]["cliente_id"]?.ToString() + "AND de.tipo_endereco = 1 AND dc.empresa_id =de.empresa_id AND dc.local = 1 AND dc.tipo = 1 " +
+                "" + ((DataTable)dts4.pedido).Rows[0]["cliente_id"]?.ToString() + " AND de.tipo_endereco = 1 AND dc.empresa_id =de.empresa_id AND dc.local = 1 AND dc.tipo = 1 " +
                 "AND dc2.empresa_id = de.empresa_id AND dc2.local = 1 AND dc2.tipo = 3 AND d.record_id = de.empresa_id").Tables[0];
 
             var consignacao = new Fa_17_15();

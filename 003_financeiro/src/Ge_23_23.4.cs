@@ -190,8 +190,8 @@ namespace financeiro
 						"AND p.vendedor = ec.numero " +
 						"AND ec.cliente_id = d1.record_id " +
 						"AND p.cliente_id = d.record_id " +
-						"AND p.empresa_id = " + Empresa_id + "AND p.uso = 1 " +
-						"AND p.pedido = " + long.Parse(txtPedido.Text.Trim()).ToString() + "AND ec.tipo_cadastro = 4 " + 
+						"AND p.empresa_id = " + Empresa_id + " AND p.uso = 1 " +
+						"AND p.pedido = " + long.Parse(txtPedido.Text.Trim()).ToString() + " AND ec.tipo_cadastro = 4 " + 
 						"AND ec2.empresa_id = p.empresa_id " +
 						"AND ec2.cliente_id = p.cliente_id"
 					).Tables[0];
@@ -219,7 +219,7 @@ namespace financeiro
 						"AND p.vendedor = ec.numero " +
 						"AND ec.cliente_id = d1.record_id " +
 						"AND p.cliente_id = d.record_id " +
-						"AND p.empresa_id = " + Empresa_id + "AND p.uso = 1 " +
+						"AND p.empresa_id = " + Empresa_id + " AND p.uso = 1 " +
 						"AND ec.tipo_cadastro = 4 " +
 						"AND c.nota =" + long.Parse(txtNota.Text).ToString() + 
 						"AND c.pedido = p.pedido " +
@@ -242,7 +242,7 @@ namespace financeiro
 						"AND p.vendedor = ec.numero " +
 						"AND ec.cliente_id = d1.record_id " +
 						"AND p.cliente_id = d.record_id " +
-						"AND p.empresa_id = " + Empresa_id + "AND p.uso = 1 " +
+						"AND p.empresa_id = " + Empresa_id + " AND p.uso = 1 " +
 						"AND ec.tipo_cadastro = 4 " +
 						"AND c.cupom =" + long.Parse(txtCupom.Text).ToString() + 
 						"AND c.pedido = p.pedido " +
@@ -263,7 +263,7 @@ namespace financeiro
 						"AND p.vendedor = ec.numero " +
 						"AND ec.cliente_id = d1.record_id " +
 						"AND p.cliente_id = d.record_id " +
-						"AND p.empresa_id = " + Empresa_id + "AND p.uso = 1 " +
+						"AND p.empresa_id = " + Empresa_id + " AND p.uso = 1 " +
 						"AND p.n_os = " + int.Parse(txtOs.Text).ToString() + 
 						"AND ec.tipo_cadastro = 4" +
 						"AND ec2.empresa_id = p.empresa_id " +
@@ -281,7 +281,7 @@ namespace financeiro
 						"AND p.vendedor = ec.numero " +
 						"AND ec.cliente_id = d1.record_id " +
 						"AND p.cliente_id = d.record_id " +
-						"AND p.empresa_id = " + Empresa_id + "AND p.uso = 1 " +
+						"AND p.empresa_id = " + Empresa_id + " AND p.uso = 1 " +
 						"AND p.ordem_producao = '" + txtOP.Text.Replace("'", "''") + "'" +
 						"AND ec.tipo_cadastro = 4" + 
 						"AND ec2.empresa_id = p.empresa_id " +

@@ -271,9 +271,9 @@ namespace financeiro
                 sql.Add("SELECT p.*,(p.quantidade*p.unitario) AS total,e.icmsv,e.aliquota, e.teto as teto_produto  FROM pedido_item p, estoque e WHERE p.empresa_id= 0 AND p.uso in (0) AND p.pedido=0 AND p.estoque_id = e.record_id  ORDER BY item ");
                 sql.Add("SELECT DISTINCT tabela  FROM estoque_venda  WHERE empresa_id = " + Empresa_id.ToString() + " ORDER BY tabela Asc");
                 sql.Add("SELECT d.record_id,(d.nome || '-' || d.cgc_cic) as nome , d.cgc_cic, ec.*  FROM diversos d, empresa_clientes ec  WHERE ec.empresa_id = " + Empresa_id.ToString() + "  AND ec.tipo_cadastro not in(0,7)  AND ec.cliente_id = d.record_id  ORDER BY d.nome ");
-                sql.Add("SELECT d.nome,d.cgc_cic,ec.* FROM diversos d, empresa_clientes ec WHERE ec.empresa_id =" + Empresa_id.ToString() + "AND ec.tipo_cadastro = 4 AND d.record_id = ec.cliente_id");
-                sql.Add("SELECT * FROM empresa_senhas WHERE empresa_id = " + Empresa_id.ToString() + "AND tipo_usuario = 2");
-                sql.Add("SELECT * FROM empresa_parametro WHERE empresa_id=" + Empresa_id.ToString() + "AND item in(5, 9, 11, 16, 20, 22,23, 25, 26, 29, 32, 33, 34, 36, 37, 38, 66, 67, 53, 82,93,95,101)");
+                sql.Add("SELECT d.nome,d.cgc_cic,ec.* FROM diversos d, empresa_clientes ec WHERE ec.empresa_id =" + Empresa_id.ToString() + " AND ec.tipo_cadastro = 4 AND d.record_id = ec.cliente_id");
+                sql.Add("SELECT * FROM empresa_senhas WHERE empresa_id = " + Empresa_id.ToString() + " AND tipo_usuario = 2");
+                sql.Add("SELECT * FROM empresa_parametro WHERE empresa_id=" + Empresa_id.ToString() + " AND item in(5, 9, 11, 16, 20, 22,23, 25, 26, 29, 32, 33, 34, 36, 37, 38, 66, 67, 53, 82,93,95,101)");
                 sql.Add("select * FROM unidade");
                 sql.Add("SELECT * FROM cfo");
                 sql.Add("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id.ToString() + "  AND  item=36");

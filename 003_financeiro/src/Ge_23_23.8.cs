@@ -434,7 +434,7 @@ namespace financeiro
 
             }
             comandos_sql c_s = new comandos_sql();
-            Vendedores = c_s.RetornaDataSet("SELECT d.nome,d.cgc_cic,ec.* FROM diversos d, empresa_clientes ec WHERE ec.empresa_id =" + Empresa_id.ToString() + "AND ec.tipo_cadastro = 4 AND ec.vendedor_ativo = true AND d.record_id = ec.cliente_id").Tables[0];
+            Vendedores = c_s.RetornaDataSet("SELECT d.nome,d.cgc_cic,ec.* FROM diversos d, empresa_clientes ec WHERE ec.empresa_id =" + Empresa_id.ToString() + " AND ec.tipo_cadastro = 4 AND ec.vendedor_ativo = true AND d.record_id = ec.cliente_id").Tables[0];
             cb_vendedores_BindingSource.EndEdit(); cb_vendedores_BindingSource.DataSource = Vendedores;
             this.txtRastreio.Text = "";
             this.lblStatusPagSeguro.Text = "";

@@ -29,11 +29,11 @@ namespace financeiro
         {
             comandos_sql sql = new comandos_sql();
             // produtos_receita keeps code, quantity, unit number and cost of each component; the name comes
-            // from the component's estoque row (or the recipe's own nome) and the unit from unidade
+            // from the component's estoque row and the unit from unidade
             string custo = dica == 1 ? "" :
                 ", COALESCE(r.custo, e.custo_medio, 0) AS custo_unitario, COALESCE(r.custo, e.custo_medio, 0) * COALESCE(r.quantidade, 0) AS total";
             DataTable receita = sql.RetornaDataSet(comandos_sql.ComParametros(
-                "SELECT r.componente, COALESCE(e.nome, r.nome) AS produto, r.quantidade, u.abreviado AS unidade" + custo +
+                "SELECT r.componente, e.nome AS produto, r.quantidade, u.abreviado AS unidade" + custo +
                 "  FROM produtos_receita r" +
                 "  LEFT JOIN estoque e ON e.empresa_id = r.empresa_id AND e.codigo = r.componente" +
                 "  LEFT JOIN unidade u ON u.record_id = r.unidade" +

@@ -15,6 +15,7 @@ namespace nota
             this.toolStripLabel4.Name = "toolStripLabel4";
             this.toolStripLabel4.Text = "Número / chave";
             this.cbTipoDoc.Name = "cbTipoDoc";
+            this.cbTipoDoc.Items.AddRange(new object[] { "Nfe", "Nota", "Documento" });
             this.tbrAddNota.Name = "tbrAddNota";
             this.tbrAddNota.Text = "Adicionar nota";
             this.toolStripSeparator1.Name = "toolStripSeparator1";
@@ -192,6 +193,7 @@ namespace nota
             this.pnTopoTransportadora.Name = "pnTopoTransportadora";
             this.pnTopoTransportadora.Size = new System.Drawing.Size(300, 24);
             this.cbTipoTransp.Name = "cbTipoTransp";
+            this.cbTipoTransp.Items.AddRange(new object[] { "01-Rodoviário", "02-Aéreo", "03-Aquaviário", "04-Ferroviário", "05-Dutoviário", "06-Transporte de Pessoas", "07-Transporte de Valores", "08-Excesso de Bagagem" });
             this.cbTipoTransp.Width = 160;
             this.lblFaturamento.Name = "lblFaturamento";
             this.lblFaturamento.AutoSize = true;
@@ -207,6 +209,7 @@ namespace nota
             this.txtChave.Width = 160;
             this.cbModeloCTe.Name = "cbModeloCTe";
             this.cbModeloCTe.Width = 160;
+            this.cbModeloCTe.Items.AddRange(new object[] { "57 - Modelo Normal", "67 - Modelo OS(Serviço)" });
             this.lblSituacao.Name = "lblSituacao";
             this.lblSituacao.AutoSize = true;
             this.txtNumeroCTe.Name = "txtNumeroCTe";
@@ -215,8 +218,10 @@ namespace nota
             this.txtSerie.Width = 160;
             this.cbTipoServico.Name = "cbTipoServico";
             this.cbTipoServico.Width = 160;
+            this.cbTipoServico.Items.AddRange(new object[] { "0 - Normal", "1 - Subcontratação", "2 - Redespacho", "3 - Redespacho Intermediário", "4 - Serviço Vinculado a Multimodal ", "6 - Transporte de Pessoas", "7 - Transporte de Valores", "8 - Excesso de Bagagem " });
             this.cbFinalidadeEmissao.Name = "cbFinalidadeEmissao";
             this.cbFinalidadeEmissao.Width = 160;
+            this.cbFinalidadeEmissao.Items.AddRange(new object[] { "0 - CT-e Normal", "1 - CT-e de Complemento de Valores", "2 - CT-e de Anulação", "3 - CT-e Substituto" });
             this.dtEmissao.Name = "dtEmissao";
             this.dtEmissao.Width = 160;
             this.btnSalvarConfig.Name = "btnSalvarConfig";
@@ -239,6 +244,7 @@ namespace nota
             this.txtValTarifaDuto.Name = "txtValTarifaDuto";
             this.txtValTarifaDuto.Width = 160;
             this.cbCodSitTrib.Name = "cbCodSitTrib";
+            this.cbCodSitTrib.Items.AddRange(new object[] { "00 - TRIBUTAÇÃO NORMAL DO ICMS", "20 - TRIBUTAÇÃO COM REDUÇÃO DE BC DE ICMS", "40 - ICMS ISENÇÃO", "41 - ICMS NÃO TRIBUTADO", "51 - ICMS DIFERIDO", "60 - ICMS COBRADO ANTERIORMENTE POR SUBST. TRIB", "90 - ICMS OUTROS", "90 - ICMS DEVIDO A UF DE ORIGEM DA PRESTAÇÃO", "SIMPLES NACIONAL" });
             this.cbCodSitTrib.Width = 160;
             this.txtBase.Name = "txtBase";
             this.txtBase.Width = 160;
@@ -275,6 +281,7 @@ namespace nota
             this.txtCIOT.Name = "txtCIOT";
             this.txtCIOT.Width = 160;
             this.cbIndLotação.Name = "cbIndLotação";
+            this.cbIndLotação.Items.AddRange(new object[] { "0 - Não", "1 - Sim" });
             this.cbIndLotação.Width = 160;
             this.dtPrevEntrega.Name = "dtPrevEntrega";
             this.dtPrevEntrega.Width = 160;
@@ -286,6 +293,7 @@ namespace nota
             this.txtDimensaoAereo.Name = "txtDimensaoAereo";
             this.txtDimensaoAereo.Width = 160;
             this.cbClasseAereo.Name = "cbClasseAereo";
+            this.cbClasseAereo.Items.AddRange(new object[] { "M - Tarifa Mínima", "G - Tarifa Geral", "E - Tarifa Específica" });
             this.cbClasseAereo.Width = 160;
             this.txtMinutaAereo.Name = "txtMinutaAereo";
             this.txtMinutaAereo.Width = 160;
@@ -310,8 +318,10 @@ namespace nota
             this.txtChaveFerrOrigem.Name = "txtChaveFerrOrigem";
             this.txtChaveFerrOrigem.Width = 160;
             this.cbRespFatFerr.Name = "cbRespFatFerr";
+            this.cbRespFatFerr.Items.AddRange(new object[] { "1-Ferrovia de origem", "2-Ferrovia de destino" });
             this.cbRespFatFerr.Width = 160;
             this.cbTipoTrafegoFerr.Name = "cbTipoTrafegoFerr";
+            this.cbTipoTrafegoFerr.Items.AddRange(new object[] { "0-Próprio", "1-Mútuo", "2-Rodoferroviário", "3-Rodoviário" });
             this.cbTipoTrafegoFerr.Width = 160;
             fluxo_pnFerroviario.Controls.AddRange(new System.Windows.Forms.Control[] { this.txtFluxoFerr, this.txtChaveFerrOrigem, this.cbRespFatFerr, this.cbTipoTrafegoFerr });
             this.pnFerroviario.Controls.Add(fluxo_pnFerroviario);
@@ -319,6 +329,7 @@ namespace nota
             fluxo_pnParticipantes.Dock = System.Windows.Forms.DockStyle.Top;
             fluxo_pnParticipantes.AutoSize = true;
             this.cbFerrEmit.Name = "cbFerrEmit";
+            this.cbFerrEmit.Items.AddRange(new object[] { "1-Ferrovia de origem", "2-Ferrovia de destino" });
             this.cbFerrEmit.Width = 160;
             this.txtValReceber.Name = "txtValReceber";
             this.txtValReceber.Width = 160;
@@ -376,6 +387,7 @@ namespace nota
             this.txtTomador.Width = 160;
             this.cbTomador.Name = "cbTomador";
             this.cbTomador.Width = 160;
+            this.cbTomador.Items.AddRange(new object[] { "Remetente", "Expedidor", "Recebedor", "Destinatário", "Outros" });
             this.pnTopoEmitente.Name = "pnTopoEmitente";
             this.pnTopoEmitente.Size = new System.Drawing.Size(300, 24);
             this.lblDadosEmitente.Name = "lblDadosEmitente";

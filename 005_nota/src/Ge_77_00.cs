@@ -102,7 +102,7 @@ namespace nota
             dts3.nota_item.Clear();
             dts3.nota_item.Merge(sql_.RetornaDataSet("SELECT DISTINCT ni.*  FROM nota_item ni, nota n WHERE ni.nota = n.nota AND  n.empresa_id = " + Empresa.ToString() + " AND ni.empresa_id = n.empresa_id AND n.data_emissao BETWEEN '" + dateTimePicker_inicial.Value.Date.ToString() + "' AND '" + dateTimePicker_final.Value.Date.ToString() + "' AND n.status = true  AND ni.status = true  AND ni.uso = " + uso.ToString() + " ORDER BY ni.nota,ni.item").Tables[0]);
             dts3.mensagens.Clear();
-            dts3.mensagens.Merge(sql_.RetornaDataSet(" SELECT mensagens.*  FROM   mensagens,nota WHERE mensagens.empresa_id = " + Empresa.ToString() + "AND  nota.empresa_id = mensagens.empresa_id AND mensagens.tipo = '1'  AND  nota.data_emissao between '" + dateTimePicker_inicial.Value.Date.ToString() + "' AND '" + dateTimePicker_final.Value.Date.ToString() + "' AND  nota.nota = mensagens.numero  ORDER BY  mensagens.numero,mensagens.sequencia").Tables[0]);
+            dts3.mensagens.Merge(sql_.RetornaDataSet(" SELECT mensagens.*  FROM   mensagens,nota WHERE mensagens.empresa_id = " + Empresa.ToString() + " AND  nota.empresa_id = mensagens.empresa_id AND mensagens.tipo = '1'  AND  nota.data_emissao between '" + dateTimePicker_inicial.Value.Date.ToString() + "' AND '" + dateTimePicker_final.Value.Date.ToString() + "' AND  nota.nota = mensagens.numero  ORDER BY  mensagens.numero,mensagens.sequencia").Tables[0]);
 
             int i = 0;
             // Before export, each loaded invoice's flag is inverted into a selection tick.

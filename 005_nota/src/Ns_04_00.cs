@@ -98,6 +98,7 @@ namespace nota
                 nfIcon.Dispose();
                 if (ns_04_00 == this) ns_04_00 = null;
             };
+            Disposed += delegate { nfIcon.Dispose(); };
 
             dtServicos.Columns.Add("codigo", typeof(string));
             dtServicos.Columns.Add("produto", typeof(string));
@@ -763,8 +764,10 @@ namespace nota
             {
                 msg_erro = "RPS gravado, mas o XML não pôde ser salvo: " + ex.Message;
             }
-            nfIcon.ShowBalloonTip(3000, "Situação do RPS", "RPS " + numero.ToString() + " gravado!", ToolTipIcon.Info);
-            tbrSalvar.Enabled = false;
+            // the screen shows the RPS as saved (to send, reverse or print)
+            string erro = msg_erro;
+            CarregaRPS(numero);
+            msg_erro = erro;
         }
 
         private static readonly string[] colunas_caixa = { "agencia", "auxiliar", "banco", "caixa_id", "cfo", "cheque", "cnpj_cic", "codigo_barra", "conta",

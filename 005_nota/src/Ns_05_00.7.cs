@@ -124,7 +124,10 @@ namespace nota
         /// </summary>
         private void Ns_05_00_Resize(object sender, EventArgs e)
         {
+            // Unhooked while it sets the height: Mono's MDI resizes again from inside the change.
+            this.Resize -= Ns_05_00_Resize;
             this.Height = Ge_00_00.mestre.Height - 110;
+            this.Resize += Ns_05_00_Resize;
         }
 
         /// <summary>

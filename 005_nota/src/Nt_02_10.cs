@@ -269,7 +269,7 @@ namespace nota
 
             // Every tab page except the one named by tabVisivel is removed from the tab control,
             // so the form shows exactly one tab. If no page name matches, no pages are left.
-            foreach (TabPage tp in tabGeral.TabPages)
+            foreach (TabPage tp in new System.Collections.ArrayList(tabGeral.TabPages))
             {
                 if (tp.Name != tabVisivel)
                     tabGeral.Controls.Remove(tp);

@@ -403,6 +403,7 @@ namespace nota
             this.lblImpressoraPadrao = new System.Windows.Forms.Label();
             this.tabEmail = new System.Windows.Forms.TabPage();
             this.txtSMTP = new Meus_Controles.TextBox_global();
+            this.txtPorta = new Meus_Controles.mascara_validar_campos();
             this.txtUsuarioEmail = new Meus_Controles.TextBox_global();
             this.txtSenhaEmail = new Meus_Controles.TextBox_global();
             this.label61 = new System.Windows.Forms.Label();
@@ -1147,6 +1148,7 @@ namespace nota
             pnCampos.Controls.Add(this.cbImpressoras);
             pnCampos.Controls.Add(this.lblImpressoraPadrao);
             pnCampos.Controls.Add(this.txtSMTP);
+            pnCampos.Controls.Add(this.txtPorta);
             pnCampos.Controls.Add(this.txtUsuarioEmail);
             pnCampos.Controls.Add(this.txtSenhaEmail);
             pnCampos.Controls.Add(this.label61);
@@ -1185,6 +1187,18 @@ namespace nota
             pnCampos.Controls.Add(this.tabControl2);
             pnCampos.Controls.Add(this.tabControl3);
             this.Controls.Add(this.toolStrip1);
+            // Lists of the configuration combos (the constructor selects their first item; the ISSQN codes are saved
+            // by their first character, the SAT printer type by its first four)
+            this.cbTipoImpressoraSAT.Items.AddRange(new object[] { "PADR - Impressora padrão do Windows", "BEMA - Bematech MP-4200 TH" });
+            this.cbPortaImpressora.Items.AddRange(new object[] { "USB", "COM1", "COM2", "COM3", "LPT1" });
+            this.cbTipoNotaPadrao.Items.AddRange(new object[] { "NF-e", "NFC-e", "CF-e" });
+            this.cbOrientacao.Items.AddRange(new object[] { "Retrato", "Paisagem" });
+            this.cbEnderecoPadrao.Items.AddRange(new object[] { "PRINCIPAL", "ENTREGA", "COBRANÇA" });
+            this.cbExigINSS.Items.AddRange(new object[] { "1 - Exigível", "2 - Não incidência", "3 - Isenção", "4 - Exportação", "5 - Imunidade", "6 - Suspensa por decisão judicial", "7 - Suspensa por processo administrativo" });
+            this.cbISSRetido.Items.AddRange(new object[] { "1 - Sim", "2 - Não" });
+            this.cbIncentivoFiscal.Items.AddRange(new object[] { "1 - Sim", "2 - Não" });
+            this.cbCodRegTribISSQN.Items.AddRange(new object[] { "1 - Microempresa municipal", "2 - Estimativa", "3 - Sociedade de profissionais", "4 - Cooperativa", "5 - Microempresário individual (MEI)", "6 - Microempresário e empresa de pequeno porte (ME/EPP)" });
+            this.cbNaturezaOperacao.Items.AddRange(new object[] { "1 - Tributação no município", "2 - Tributação fora do município", "3 - Isenção", "4 - Imune", "5 - Exigibilidade suspensa por decisão judicial", "6 - Exigibilidade suspensa por procedimento administrativo" });
             this.tbrPrimeiroIPI.Click += this.tbrPrimeiroIPI_Click;
             this.tabControl1.SelectedIndexChanged += this.tabControl1_SelectedIndexChanged;
             this.tabControl2.SelectedIndexChanged += this.tabControl2_SelectedIndexChanged;

@@ -1284,8 +1284,8 @@ namespace padrao
             // 
             // cbRazao
             // 
-            this.cbRazao.DataSource = this.ds;
-            this.cbRazao.DisplayMember = "Razao.descricao";
+            this.cbRazao.DataSource = this.RazaoSocial;
+            this.cbRazao.DisplayMember = "descricao";
             this.cbRazao.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbRazao.Enabled = false;
             this.cbRazao.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -1297,7 +1297,7 @@ namespace padrao
             this.cbRazao.Size = new System.Drawing.Size(148, 21);
             this.cbRazao.TabIndex = 27;
             this.toolTip1.SetToolTip(this.cbRazao, "Tipo de Pessoa");
-            this.cbRazao.ValueMember = "Razao.item";
+            this.cbRazao.ValueMember = "item";
             // 
             // txtEndereco
             // 

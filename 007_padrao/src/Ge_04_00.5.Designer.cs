@@ -190,8 +190,8 @@ namespace padrao
             // cbTabelaPreco
             // 
             this.cbTabelaPreco.BackColor = System.Drawing.Color.Gainsboro;
-            this.cbTabelaPreco.DataSource = this.ds;
-            this.cbTabelaPreco.DisplayMember = "dtTabelaVenda.tabela";
+            this.cbTabelaPreco.DataSource = this.dtTabelaVenda;
+            this.cbTabelaPreco.DisplayMember = "tabela";
             this.cbTabelaPreco.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbTabelaPreco.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.cbTabelaPreco.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -202,7 +202,7 @@ namespace padrao
             this.cbTabelaPreco.Size = new System.Drawing.Size(89, 21);
             this.cbTabelaPreco.TabIndex = 34;
             this.toolTip1.SetToolTip(this.cbTabelaPreco, "Selecione a tabela de preço padrão de um cliente");
-            this.cbTabelaPreco.ValueMember = "dtTabelaVenda.tabela";
+            this.cbTabelaPreco.ValueMember = "tabela";
             // 
             // btnLocCFOEntrada
             // 
@@ -436,8 +436,8 @@ namespace padrao
             // cbPlanoPadrao
             // 
             this.cbPlanoPadrao.BackColor = System.Drawing.Color.Gainsboro;
-            this.cbPlanoPadrao.DataSource = this.ds;
-            this.cbPlanoPadrao.DisplayMember = "dtPlano.dias";
+            this.cbPlanoPadrao.DataSource = this.dtPlano;
+            this.cbPlanoPadrao.DisplayMember = "dias";
             this.cbPlanoPadrao.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbPlanoPadrao.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.cbPlanoPadrao.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -448,7 +448,7 @@ namespace padrao
             this.cbPlanoPadrao.Size = new System.Drawing.Size(144, 21);
             this.cbPlanoPadrao.TabIndex = 38;
             this.toolTip1.SetToolTip(this.cbPlanoPadrao, "Plano de Pagamento padrão vinculado no financeiro");
-            this.cbPlanoPadrao.ValueMember = "dtPlano.record_id";
+            this.cbPlanoPadrao.ValueMember = "record_id";
             // 
             // txtCfo
             // 
@@ -482,8 +482,8 @@ namespace padrao
             // cbTransportadoraPadrao
             // 
             this.cbTransportadoraPadrao.BackColor = System.Drawing.Color.Gainsboro;
-            this.cbTransportadoraPadrao.DataSource = this.ds;
-            this.cbTransportadoraPadrao.DisplayMember = "dtTransportadora.nome";
+            this.cbTransportadoraPadrao.DataSource = this.dtTransportadora;
+            this.cbTransportadoraPadrao.DisplayMember = "nome";
             this.cbTransportadoraPadrao.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbTransportadoraPadrao.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.cbTransportadoraPadrao.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -494,13 +494,13 @@ namespace padrao
             this.cbTransportadoraPadrao.Size = new System.Drawing.Size(359, 21);
             this.cbTransportadoraPadrao.TabIndex = 35;
             this.toolTip1.SetToolTip(this.cbTransportadoraPadrao, "Selecione a Transportadora padrão que será utilizada para emitir a nota.");
-            this.cbTransportadoraPadrao.ValueMember = "dtTransportadora.record_id";
+            this.cbTransportadoraPadrao.ValueMember = "record_id";
             // 
             // cbVendedor
             // 
             this.cbVendedor.BackColor = System.Drawing.Color.Gainsboro;
-            this.cbVendedor.DataSource = this.ds;
-            this.cbVendedor.DisplayMember = "dtVendedor.nome";
+            this.cbVendedor.DataSource = this.dtVendedor;
+            this.cbVendedor.DisplayMember = "nome";
             this.cbVendedor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbVendedor.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.cbVendedor.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -511,7 +511,7 @@ namespace padrao
             this.cbVendedor.Size = new System.Drawing.Size(359, 21);
             this.cbVendedor.TabIndex = 36;
             this.toolTip1.SetToolTip(this.cbVendedor, "Vendedor padrão da Empresa");
-            this.cbVendedor.ValueMember = "dtVendedor.numero";
+            this.cbVendedor.ValueMember = "numero";
             // 
             // label38
             // 

@@ -202,8 +202,8 @@ namespace padrao
             // 
             // cbPais
             // 
-            this.cbPais.DataSource = this.ds;
-            this.cbPais.DisplayMember = "dtPais.nome";
+            this.cbPais.DataSource = this.dtPais;
+            this.cbPais.DisplayMember = "nome";
             this.cbPais.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbPais.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.cbPais.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -214,7 +214,7 @@ namespace padrao
             this.cbPais.Size = new System.Drawing.Size(231, 21);
             this.cbPais.TabIndex = 18;
             this.toolTip1.SetToolTip(this.cbPais, "Selecione o País");
-            this.cbPais.ValueMember = "dtPais.record_id";
+            this.cbPais.ValueMember = "record_id";
             this.cbPais.SelectedIndexChanged += new System.EventHandler(this.cbPais_SelectedIndexChanged);
             // 
             // label12
@@ -316,13 +316,13 @@ namespace padrao
             // tipoenderecoDataGridViewTextBoxColumn
             // 
             this.tipoenderecoDataGridViewTextBoxColumn.DataPropertyName = "tipo_endereco";
-            this.tipoenderecoDataGridViewTextBoxColumn.DataSource = this.ds;
-            this.tipoenderecoDataGridViewTextBoxColumn.DisplayMember = "dtTipoEndereco.descricao";
+            this.tipoenderecoDataGridViewTextBoxColumn.DataSource = this.dtTipoEndereco;
+            this.tipoenderecoDataGridViewTextBoxColumn.DisplayMember = "descricao";
             this.tipoenderecoDataGridViewTextBoxColumn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.tipoenderecoDataGridViewTextBoxColumn.HeaderText = "Tipo";
             this.tipoenderecoDataGridViewTextBoxColumn.Name = "tipoenderecoDataGridViewTextBoxColumn";
             this.tipoenderecoDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.tipoenderecoDataGridViewTextBoxColumn.ValueMember = "dtTipoEndereco.item";
+            this.tipoenderecoDataGridViewTextBoxColumn.ValueMember = "item";
             // 
             // colCEP
             // 
@@ -474,8 +474,8 @@ namespace padrao
             // 
             // cbAtividade
             // 
-            this.cbAtividade.DataSource = this.ds;
-            this.cbAtividade.DisplayMember = "Tipo.descricao";
+            this.cbAtividade.DataSource = this.Tipo;
+            this.cbAtividade.DisplayMember = "descricao";
             this.cbAtividade.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbAtividade.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.cbAtividade.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -486,13 +486,13 @@ namespace padrao
             this.cbAtividade.Size = new System.Drawing.Size(190, 21);
             this.cbAtividade.TabIndex = 28;
             this.toolTip1.SetToolTip(this.cbAtividade, "Atividade da Empresa");
-            this.cbAtividade.ValueMember = "Tipo.item";
+            this.cbAtividade.ValueMember = "item";
             this.cbAtividade.SelectedIndexChanged += new System.EventHandler(this.cbAtividade_SelectedIndexChanged);
             // 
             // cbVinculo
             // 
-            this.cbVinculo.DataSource = this.ds;
-            this.cbVinculo.DisplayMember = "dtVinculo.descricao";
+            this.cbVinculo.DataSource = this.dtVinculo;
+            this.cbVinculo.DisplayMember = "descricao";
             this.cbVinculo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbVinculo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.cbVinculo.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -503,7 +503,7 @@ namespace padrao
             this.cbVinculo.Size = new System.Drawing.Size(221, 21);
             this.cbVinculo.TabIndex = 30;
             this.toolTip1.SetToolTip(this.cbVinculo, "Como esta pessoa está vinculada a sua empresa");
-            this.cbVinculo.ValueMember = "dtVinculo.item";
+            this.cbVinculo.ValueMember = "item";
             this.cbVinculo.SelectedIndexChanged += new System.EventHandler(this.cbVinculo_SelectedIndexChanged);
             // 
             // label32
@@ -703,14 +703,14 @@ namespace padrao
             // colTipoContato
             // 
             this.colTipoContato.DataPropertyName = "tipo";
-            this.colTipoContato.DataSource = this.ds;
-            this.colTipoContato.DisplayMember = "dtTipoContato.descricao";
+            this.colTipoContato.DataSource = this.dtTipoContato;
+            this.colTipoContato.DisplayMember = "descricao";
             this.colTipoContato.FillWeight = 97.14767F;
             this.colTipoContato.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.colTipoContato.HeaderText = "Tipo";
             this.colTipoContato.Name = "colTipoContato";
             this.colTipoContato.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.colTipoContato.ValueMember = "dtTipoContato.item";
+            this.colTipoContato.ValueMember = "item";
             // 
             // colDescricaoContato
             // 
@@ -844,8 +844,8 @@ namespace padrao
             // cbBancoPadrao
             // 
             this.cbBancoPadrao.BackColor = System.Drawing.Color.Gainsboro;
-            this.cbBancoPadrao.DataSource = this.ds;
-            this.cbBancoPadrao.DisplayMember = "dtBancos2.nome";
+            this.cbBancoPadrao.DataSource = this.dtBancos2;
+            this.cbBancoPadrao.DisplayMember = "nome";
             this.cbBancoPadrao.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbBancoPadrao.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.cbBancoPadrao.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -856,7 +856,7 @@ namespace padrao
             this.cbBancoPadrao.Size = new System.Drawing.Size(251, 21);
             this.cbBancoPadrao.TabIndex = 4024;
             this.toolTip1.SetToolTip(this.cbBancoPadrao, "Selecione o banco padrão da Empresa");
-            this.cbBancoPadrao.ValueMember = "dtBancos2.record_id";
+            this.cbBancoPadrao.ValueMember = "record_id";
             // 
             // label54
             // 

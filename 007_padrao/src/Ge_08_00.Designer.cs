@@ -383,26 +383,26 @@ namespace padrao
             // colTipoSenha
             // 
             this.colTipoSenha.DataPropertyName = "tipo_senha";
-            this.colTipoSenha.DataSource = this.ds;
-            this.colTipoSenha.DisplayMember = "TipoSenha.descricao";
+            this.colTipoSenha.DataSource = this.TipoSenha;
+            this.colTipoSenha.DisplayMember = "descricao";
             this.colTipoSenha.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.colTipoSenha.HeaderText = "Tipo Senha";
             this.colTipoSenha.Name = "colTipoSenha";
             this.colTipoSenha.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.colTipoSenha.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.colTipoSenha.ValueMember = "TipoSenha.item";
+            this.colTipoSenha.ValueMember = "item";
             // 
             // tipo_usuario
             // 
             this.tipo_usuario.DataPropertyName = "tipo_usuario";
-            this.tipo_usuario.DataSource = this.ds;
-            this.tipo_usuario.DisplayMember = "TipoUsuario.descricao";
+            this.tipo_usuario.DataSource = this.TipoUsuario;
+            this.tipo_usuario.DisplayMember = "descricao";
             this.tipo_usuario.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.tipo_usuario.HeaderText = "Tipo Usuário";
             this.tipo_usuario.Name = "tipo_usuario";
             this.tipo_usuario.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.tipo_usuario.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.tipo_usuario.ValueMember = "TipoUsuario.item";
+            this.tipo_usuario.ValueMember = "item";
             // 
             // record_id
             // 

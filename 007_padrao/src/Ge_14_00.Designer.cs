@@ -1113,13 +1113,13 @@ namespace padrao
             // unidade
             // 
             this.unidade.DataPropertyName = "unidade";
-            this.unidade.DataSource = this.dts5;
-            this.unidade.DisplayMember = "unidade.abreviado";
+            this.unidade.DataSource = this.dts5.unidade;
+            this.unidade.DisplayMember = "abreviado";
             this.unidade.HeaderText = "Unid";
             this.unidade.Name = "unidade";
             this.unidade.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.unidade.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.unidade.ValueMember = "unidade.abreviado";
+            this.unidade.ValueMember = "abreviado";
             // 
             // marca
             // 
@@ -1131,12 +1131,12 @@ namespace padrao
             // tipo_produto
             // 
             this.tipo_produto.DataPropertyName = "tipo_produto";
-            this.tipo_produto.DataSource = this.ds;
-            this.tipo_produto.DisplayMember = "TipoProduto.descricao";
+            this.tipo_produto.DataSource = this.TipoProduto;
+            this.tipo_produto.DisplayMember = "descricao";
             this.tipo_produto.HeaderText = "Tipo";
             this.tipo_produto.Name = "tipo_produto";
             this.tipo_produto.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.tipo_produto.ValueMember = "TipoProduto.item";
+            this.tipo_produto.ValueMember = "item";
             // 
             // quantidade
             // 
@@ -1194,13 +1194,13 @@ namespace padrao
             // tipo
             // 
             this.tipo.DataPropertyName = "tipo";
-            this.tipo.DataSource = this.ds;
-            this.tipo.DisplayMember = "TipoPedido.descricao";
+            this.tipo.DataSource = this.TipoPedido;
+            this.tipo.DisplayMember = "descricao";
             this.tipo.HeaderText = "Operação";
             this.tipo.Name = "tipo";
             this.tipo.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.tipo.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.tipo.ValueMember = "TipoPedido.item";
+            this.tipo.ValueMember = "item";
             // 
             // operacao
             // 

@@ -708,8 +708,8 @@ namespace padrao
             // cbVinculoEmpresa
             // 
             this.cbVinculoEmpresa.BackColor = System.Drawing.Color.Gainsboro;
-            this.cbVinculoEmpresa.DataSource = this.ds;
-            this.cbVinculoEmpresa.DisplayMember = "dtVinculoEmpresa.descricao";
+            this.cbVinculoEmpresa.DataSource = this.dtVinculoEmpresa;
+            this.cbVinculoEmpresa.DisplayMember = "descricao";
             this.cbVinculoEmpresa.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbVinculoEmpresa.Enabled = false;
             this.cbVinculoEmpresa.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -720,7 +720,7 @@ namespace padrao
             this.cbVinculoEmpresa.Name = "cbVinculoEmpresa";
             this.cbVinculoEmpresa.Size = new System.Drawing.Size(236, 21);
             this.cbVinculoEmpresa.TabIndex = 4043;
-            this.cbVinculoEmpresa.ValueMember = "dtVinculoEmpresa.item";
+            this.cbVinculoEmpresa.ValueMember = "item";
             // 
             // ds
             // 

@@ -161,8 +161,8 @@ namespace padrao
             // 
             // cbVinculo
             // 
-            this.cbVinculo.DataSource = this.ds;
-            this.cbVinculo.DisplayMember = "dtVinculo.descricao";
+            this.cbVinculo.DataSource = this.dtVinculo;
+            this.cbVinculo.DisplayMember = "descricao";
             this.cbVinculo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbVinculo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.cbVinculo.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -173,7 +173,7 @@ namespace padrao
             this.cbVinculo.Size = new System.Drawing.Size(295, 21);
             this.cbVinculo.TabIndex = 1;
             this.toolTip1.SetToolTip(this.cbVinculo, "A maneira pela qual a pessoa está vinculada a sua empresa");
-            this.cbVinculo.ValueMember = "dtVinculo.item";
+            this.cbVinculo.ValueMember = "item";
             // 
             // ds
             // 
@@ -311,8 +311,8 @@ namespace padrao
             // 
             // cbDepartamento
             // 
-            this.cbDepartamento.DataSource = this.ds;
-            this.cbDepartamento.DisplayMember = "dtDepartamento.descricao";
+            this.cbDepartamento.DataSource = this.dtDepartamento;
+            this.cbDepartamento.DisplayMember = "descricao";
             this.cbDepartamento.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbDepartamento.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.cbDepartamento.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -323,7 +323,7 @@ namespace padrao
             this.cbDepartamento.Size = new System.Drawing.Size(295, 21);
             this.cbDepartamento.TabIndex = 12;
             this.toolTip1.SetToolTip(this.cbDepartamento, "Departamento em que a pessoa está vinculada");
-            this.cbDepartamento.ValueMember = "dtDepartamento.sequencia";
+            this.cbDepartamento.ValueMember = "sequencia";
             // 
             // cbCidade
             // 
@@ -396,8 +396,8 @@ namespace padrao
             // 
             // cbPais
             // 
-            this.cbPais.DataSource = this.ds;
-            this.cbPais.DisplayMember = "dtPais.nome";
+            this.cbPais.DataSource = this.dtPais;
+            this.cbPais.DisplayMember = "nome";
             this.cbPais.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbPais.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.cbPais.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -408,7 +408,7 @@ namespace padrao
             this.cbPais.Size = new System.Drawing.Size(156, 21);
             this.cbPais.TabIndex = 68;
             this.toolTip1.SetToolTip(this.cbPais, "Escolha o país");
-            this.cbPais.ValueMember = "dtPais.record_id";
+            this.cbPais.ValueMember = "record_id";
             this.cbPais.SelectedIndexChanged += new System.EventHandler(this.cbPais_SelectedIndexChanged);
             // 
             // panel1
@@ -763,8 +763,8 @@ namespace padrao
             // 
             // cbTabela
             // 
-            this.cbTabela.DataSource = this.ds;
-            this.cbTabela.DisplayMember = "dtTabelaVenda.tabela";
+            this.cbTabela.DataSource = this.dtTabelaVenda;
+            this.cbTabela.DisplayMember = "tabela";
             this.cbTabela.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbTabela.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.cbTabela.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -775,12 +775,12 @@ namespace padrao
             this.cbTabela.Size = new System.Drawing.Size(295, 21);
             this.cbTabela.TabIndex = 1;
             this.toolTip1.SetToolTip(this.cbTabela, "Selecione a tabela vinculada a um cliente");
-            this.cbTabela.ValueMember = "dtTabelaVenda.tabela";
+            this.cbTabela.ValueMember = "tabela";
             // 
             // cbTransportadora
             // 
-            this.cbTransportadora.DataSource = this.ds;
-            this.cbTransportadora.DisplayMember = "dtTransportadora.nome";
+            this.cbTransportadora.DataSource = this.dtTransportadora;
+            this.cbTransportadora.DisplayMember = "nome";
             this.cbTransportadora.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbTransportadora.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.cbTransportadora.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -791,12 +791,12 @@ namespace padrao
             this.cbTransportadora.Size = new System.Drawing.Size(295, 21);
             this.cbTransportadora.TabIndex = 1;
             this.toolTip1.SetToolTip(this.cbTransportadora, "Selecione a transportadora vinculada a um cliente");
-            this.cbTransportadora.ValueMember = "dtTransportadora.record_id";
+            this.cbTransportadora.ValueMember = "record_id";
             // 
             // cbVendedor
             // 
-            this.cbVendedor.DataSource = this.ds;
-            this.cbVendedor.DisplayMember = "dtVendedor.nome";
+            this.cbVendedor.DataSource = this.dtVendedor;
+            this.cbVendedor.DisplayMember = "nome";
             this.cbVendedor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbVendedor.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.cbVendedor.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -807,7 +807,7 @@ namespace padrao
             this.cbVendedor.Size = new System.Drawing.Size(295, 21);
             this.cbVendedor.TabIndex = 1;
             this.toolTip1.SetToolTip(this.cbVendedor, "Selecione o vendedor vinculado ao cliente");
-            this.cbVendedor.ValueMember = "dtVendedor.numero";
+            this.cbVendedor.ValueMember = "numero";
             // 
             // toolTip1
             // 

@@ -509,7 +509,7 @@ namespace padrao
                 // The database delete happens immediately, before and independently of Salvar. The
                 // local row is then deleted and the list reloaded.
                 Int64 ret = Consulta_SQL.RetornaUpdate("DELETE FROM cfo WHERE record_id = " + grid31.CurrentRow.Cells["record_id"].Value);
-                ((DataRowView)this.bsCFOP.Current).Delete();
+                this.dtCFOP.Rows.Remove(((DataRowView)this.bsCFOP.Current).Row);
                 this.CarregarCFOPs();
             }
         }
@@ -549,6 +549,7 @@ namespace padrao
                 Int64 ret = Consulta_SQL.RetornaUpdate(comandos);
                 if (ret > 0)
                 {
+                    this.dtCFOP.Clear();
                     this.CarregarCFOPs();
                     MessageBox.Show("Dados salvos com sucesso!", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);                
                 }
@@ -1350,8 +1351,8 @@ namespace padrao
             // 
             // cbTipoCFOP
             // 
-            this.cbTipoCFOP.DataSource = this.ds;
-            this.cbTipoCFOP.DisplayMember = "dtTipoCFOPs2.nome";
+            this.cbTipoCFOP.DataSource = this.dtTipoCFOPs2;
+            this.cbTipoCFOP.DisplayMember = "nome";
             this.cbTipoCFOP.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbTipoCFOP.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.cbTipoCFOP.ForeColor = System.Drawing.Color.RoyalBlue;
@@ -1360,7 +1361,7 @@ namespace padrao
             this.cbTipoCFOP.Name = "cbTipoCFOP";
             this.cbTipoCFOP.Size = new System.Drawing.Size(121, 21);
             this.cbTipoCFOP.TabIndex = 1065;
-            this.cbTipoCFOP.ValueMember = "dtTipoCFOPs.tipo";
+            this.cbTipoCFOP.ValueMember = "tipo";
             this.cbTipoCFOP.SelectedIndexChanged += new System.EventHandler(this.cbTipoCFOP_SelectedIndexChanged);
             // 
             // label11

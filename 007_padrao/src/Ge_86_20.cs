@@ -61,8 +61,8 @@ namespace padrao
             if (MessageBox.Show("Trocar " + txtAtual.Text + " por " + txtNovo.Text + " em todas as estruturas?", "Atenção!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
             long resultado = sql_.RetornaUpdate(comandos_sql.ComParametros(
-                "UPDATE produtos_receita SET componente = @novo, nome = @nome WHERE empresa_id = @empresa AND componente = @atual",
-                new NpgsqlParameter("novo", txtNovo.Text), new NpgsqlParameter("nome", lblNovo.Text),
+                "UPDATE produtos_receita SET componente = @novo WHERE empresa_id = @empresa AND componente = @atual",
+                new NpgsqlParameter("novo", txtNovo.Text),
                 new NpgsqlParameter("empresa", Empresa), new NpgsqlParameter("atual", txtAtual.Text)));
             MessageBox.Show(resultado > 0 ? "Produto trocado em " + resultado + " estrutura(s)!" : "Nenhuma estrutura alterada.", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             if (resultado > 0)

@@ -349,8 +349,8 @@ namespace padrao
             // 
             // cbUsuariosCad
             // 
-            this.cbUsuariosCad.DataSource = this.ds;
-            this.cbUsuariosCad.DisplayMember = "dtUsuariosCadastrados.usuario";
+            this.cbUsuariosCad.DataSource = this.dtUsuariosCadastrados;
+            this.cbUsuariosCad.DisplayMember = "usuario";
             this.cbUsuariosCad.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbUsuariosCad.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.cbUsuariosCad.FormattingEnabled = true;
@@ -358,7 +358,7 @@ namespace padrao
             this.cbUsuariosCad.Name = "cbUsuariosCad";
             this.cbUsuariosCad.Size = new System.Drawing.Size(328, 21);
             this.cbUsuariosCad.TabIndex = 483;
-            this.cbUsuariosCad.ValueMember = "dtUsuariosCadastrados.record_id";
+            this.cbUsuariosCad.ValueMember = "record_id";
             // 
             // ds
             // 

@@ -2431,8 +2431,8 @@ namespace padrao
             // comboContaFinanceira
             // 
             this.comboContaFinanceira.BackColor = Color.Gainsboro;
-            this.comboContaFinanceira.DataSource = this.ds;
-            this.comboContaFinanceira.DisplayMember = "dtContaFinanceira.descricao";
+            this.comboContaFinanceira.DataSource = this.dtContaFinanceira;
+            this.comboContaFinanceira.DisplayMember = "descricao";
             this.comboContaFinanceira.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboContaFinanceira.FlatStyle = FlatStyle.Flat;
             this.comboContaFinanceira.Font = new Font("Verdana", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
@@ -2443,7 +2443,7 @@ namespace padrao
             this.comboContaFinanceira.Name = "comboContaFinanceira";
             this.comboContaFinanceira.Size = new Size(224, 21);
             this.comboContaFinanceira.TabIndex = 251;
-            this.comboContaFinanceira.ValueMember = "dtContaFinanceira.auxiliar";
+            this.comboContaFinanceira.ValueMember = "auxiliar";
             // 
             // label10
             // 
@@ -2827,8 +2827,8 @@ namespace padrao
             // 
             // cbVinculo
             // 
-            this.cbVinculo.DataSource = this.ds;
-            this.cbVinculo.DisplayMember = "dtVinculo.descricao";
+            this.cbVinculo.DataSource = this.dtVinculo;
+            this.cbVinculo.DisplayMember = "descricao";
             this.cbVinculo.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cbVinculo.FlatStyle = FlatStyle.Flat;
             this.cbVinculo.Font = new Font("Verdana", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
@@ -2838,7 +2838,7 @@ namespace padrao
             this.cbVinculo.Name = "cbVinculo";
             this.cbVinculo.Size = new Size(281, 21);
             this.cbVinculo.TabIndex = 236;
-            this.cbVinculo.ValueMember = "dtVinculo.item";
+            this.cbVinculo.ValueMember = "item";
             // 
             // label4
             // 

@@ -286,15 +286,15 @@ namespace padrao
             // bancoDataGridViewTextBoxColumn
             // 
             this.bancoDataGridViewTextBoxColumn.DataPropertyName = "banco";
-            this.bancoDataGridViewTextBoxColumn.DataSource = this.ds;
-            this.bancoDataGridViewTextBoxColumn.DisplayMember = "dtBancos.nome";
+            this.bancoDataGridViewTextBoxColumn.DataSource = this.dtBancos;
+            this.bancoDataGridViewTextBoxColumn.DisplayMember = "nome";
             this.bancoDataGridViewTextBoxColumn.FillWeight = 120F;
             this.bancoDataGridViewTextBoxColumn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.bancoDataGridViewTextBoxColumn.HeaderText = "Banco";
             this.bancoDataGridViewTextBoxColumn.Name = "bancoDataGridViewTextBoxColumn";
             this.bancoDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.bancoDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.bancoDataGridViewTextBoxColumn.ValueMember = "dtBancos.banco";
+            this.bancoDataGridViewTextBoxColumn.ValueMember = "banco";
             // 
             // agenciaDataGridViewTextBoxColumn
             // 

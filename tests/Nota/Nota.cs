@@ -86,6 +86,53 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// RPS emission (Ns_04_00): a service for a taker is saved as the next RPS (parameter 39) with ISS withheld and the
+        /// net value, its item and its XML; an RPS not yet sent can then be reversed (estornado).
+        /// </summary>
+        [Fact]
+        public void EmissaoDeRPSGravaONumeroSeguinteEEstorna()
+        {
+            int ultimo = Convert.ToInt32(Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 39", new NpgsqlParameter("e", Empresa)).Rows[0]["campo_valor"]);
+            Form tela = Abre("Ns_04_00");
+            try
+            {
+                tela.GetType().GetField("GeradorXML").SetValue(tela, 1);
+                Chama(tela, "CarregaTomador", 3);
+                Campo<ComboBox>(tela, "cbCodServico").SelectedIndex = 0;
+                Campo<TextBox>(tela, "txtCodServicoPadrao").Text = "1";
+                Campo<TextBox>(tela, "txtDescServPadrao").Text = "SUPORTE TECNICO";
+                Campo<TabControl>(tela, "tabControl1").SelectedIndex = 1;
+                Application.DoEvents();
+                Campo<Button>(tela, "btnServico").PerformClick();
+                Campo<DataTable>(tela, "dtServicos").Rows[0]["valor"] = 1000.0;
+                Campo<TextBox>(tela, "txtAliquotaISS").Text = 5.ToString("n2");
+                Campo<ComboBox>(tela, "cbISSRetido").SelectedIndex = 0;
+                var avisos = Respondendo(DialogResult.OK, () => Campo<ToolStripButton>(tela, "tbrSalvar").PerformClick());
+                Assert.Empty(avisos);
+
+                int rps = ultimo + 1;
+                DataTable nota = Consulta("SELECT servico, iss, total, nota_paulista, base_icms_s, cliente_id, estornada FROM nota WHERE empresa_id = @e AND uso = 12 AND nota = @n",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", rps));
+                Assert.Equal(1, nota.Rows.Count);
+                Assert.Equal(1000.0, Convert.ToDouble(nota.Rows[0]["servico"]), 2);
+                Assert.Equal(50.0, Convert.ToDouble(nota.Rows[0]["iss"]), 2);
+                Assert.Equal(950.0, Convert.ToDouble(nota.Rows[0]["total"]), 2);
+                Assert.True(Convert.ToBoolean(nota.Rows[0]["nota_paulista"]));
+                Assert.Equal(3, Convert.ToInt32(nota.Rows[0]["cliente_id"]));
+                Assert.Equal(1, Consulta("SELECT * FROM nota_item WHERE empresa_id = @e AND uso = 12 AND nota = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", rps)).Rows.Count);
+                Assert.Equal(rps, Convert.ToInt32(Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 39", new NpgsqlParameter("e", Empresa)).Rows[0]["campo_valor"]));
+
+                Respondendo(DialogResult.Yes, () => Campo<ToolStripButton>(tela, "tbrEstornarRPS").PerformClick());
+                Assert.True(Convert.ToBoolean(Consulta("SELECT estornada FROM nota WHERE empresa_id = @e AND uso = 12 AND nota = @n",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", rps)).Rows[0]["estornada"]));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
         private static XmlDocument Rps(nota.classes.monta_xml_municipio m, int gerador, string cpf_cnpj_tomador, string iss_retido, string tributacao)
         {
             DataTable itens = new DataTable();

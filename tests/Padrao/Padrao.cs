@@ -202,6 +202,11 @@ namespace Tests
             finally
             {
                 Fecha(tela);
+                new Mestre.classes.comandos_sql().RetornaUpdate(new System.Collections.Generic.List<string>
+                {
+                    "DELETE FROM empresa_senhas WHERE usuario IN ('TESTE_P2', 'TESTE_P2B')",
+                    "DELETE FROM empresa_menu_item WHERE usuario IN ('TESTE_P2', 'TESTE_P2B')"
+                });
             }
         }
     }

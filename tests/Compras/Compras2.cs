@@ -1,0 +1,87 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Mestre.classes;
+using Npgsql;
+using Xunit;
+using static Tests.Compras;
+
+namespace Tests
+{
+    /// <summary>More jobs of 001_compras, each through its screen opened from the menu.</summary>
+    [Collection("Banco")]
+    public class Compras2
+    {
+        private static int Empresa { get { return Mestre.Properties.Settings.Default.SettingEmpresa; } }
+
+        /// <summary>Purchase order reports (Oc_04_00): the search by order number lists the order with its supplier, buyer, total (with IPI, less discount) and situation.</summary>
+        [Fact]
+        public void RelatorioDePedidosDeCompraListaOPedidoComSeuTotal()
+        {
+            var banco = new comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new System.Collections.Generic.List<string>
+            {
+                "DELETE FROM pedido_item WHERE uso = 7 AND pedido = 96604", "DELETE FROM pedido WHERE uso = 7 AND pedido = 96604"
+            });
+            limpa();
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, vendedor, emissao, entrega, situacao, caixa, n_os, itens, transferencia, pedido_original) " +
+                "VALUES (@e, 7, 96604, 5, 7, @d, @d, FALSE, FALSE, 0, 1, 0, '')", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today)));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, codigo, produto, quantidade, unitario, desconto, ipi, n_os) " +
+                "VALUES (@e, 7, 96604, '0001', 'PARAFUSO SEXTAVADO 1/4', 3, 10, 1, 10, 0)", new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Oc_04_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbPedido").Checked = true;
+                Campo<TextBox>(tela, "txtPedido").Text = "96604";
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                DataRow pedido = Campo<DataTable>(tela, "dtPedido").Rows.Cast<DataRow>().Single();
+                Assert.Equal(96604, Convert.ToInt32(pedido["pedido"]));
+                Assert.Equal(32.0, Convert.ToDouble(pedido["total"]), 2);
+                Assert.StartsWith("FORNECEDORA", pedido["fornecedor"].ToString());
+                Assert.Equal("Aberto", pedido["situacao_x"].ToString());
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+
+        /// <summary>Quotation report (Ct_08_00): the search by quotation number lists each supplier's request (pedido uso 8) with its total and situation, and the quoted items with the chosen ones marked.</summary>
+        [Fact]
+        public void RelatorioDeCotacaoListaOsPedidosEOsItensCotados()
+        {
+            var banco = new comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new System.Collections.Generic.List<string>
+            {
+                "DELETE FROM cotacao WHERE cotacao = 96608", "DELETE FROM pedido WHERE uso = 8 AND pedido = 96608"
+            });
+            limpa();
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, situacao, itens, venda_dia, pedido_original, n_os) " +
+                "VALUES (@e, 8, 96608, 5, @d, TRUE, 1, 10, '28 DIAS', 96608)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today)));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO cotacao (empresa_id, cotacao, pedido, codigo, quantidade, valor, escolhido) VALUES (@e, 96608, 96608, '0001', 4, 2.5, TRUE)",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Ct_08_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbCotacao").Checked = true;
+                Campo<TextBox>(tela, "txtPedido").Text = "96608";
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                DataRow pedido = Campo<DataTable>(tela, "dtPedido").Rows.Cast<DataRow>().Single();
+                Assert.Equal(96608, Convert.ToInt32(pedido["pedido"]));
+                Assert.Equal(10.0, Convert.ToDouble(pedido["total"]), 2);
+                Assert.Equal("Aberta", pedido["situacao_x"].ToString());
+                Assert.StartsWith("FORNECEDORA", pedido["fornecedor"].ToString());
+                DataRow item = Campo<DataTable>(tela, "dtCotacao").Rows.Cast<DataRow>().Single();
+                Assert.Equal("PARAFUSO SEXTAVADO 1/4", item["produto"].ToString());
+                Assert.Equal("Sim", item["escolhido_x"].ToString());
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+    }
+}

@@ -1,0 +1,88 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Mestre.classes;
+using Npgsql;
+using Xunit;
+using static Tests.Compras;
+
+namespace Tests
+{
+    /// <summary>More jobs of 002_estoque, each through its screen opened from the menu.</summary>
+    [Collection("Banco")]
+    public class Estoque2
+    {
+        private static int Empresa { get { return Mestre.Properties.Settings.Default.SettingEmpresa; } }
+
+        /// <summary>Stock movement (Et_08_00): for the period, a product's stock entries (purchases, uso 7) and outputs (sales, uso 1) are summed.</summary>
+        [Fact]
+        public void MovimentacaoNoEstoqueSomaEntradasESaidasDoPeriodo()
+        {
+            var banco = new comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new System.Collections.Generic.List<string>
+            {
+                "DELETE FROM pedido_item WHERE pedido IN (96602, 96603) AND uso IN (1, 7)", "DELETE FROM pedido WHERE pedido IN (96602, 96603) AND uso IN (1, 7)",
+                "DELETE FROM estoque WHERE codigo = 'T0801'"
+            });
+            limpa();
+            NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today) };
+            Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO estoque (empresa_id, codigo, codigo1, nome, marca, unidade, quantidade, custo_mercadoria, situacao) VALUES (@e, 'T0801', '1', 'ARRUELA DE TESTE', 'GENÉRICA', 1, 50, 0.5, TRUE)", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao) VALUES (@e, 7, 96602, 5, @d), (@e, 1, 96603, 2, @d)", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, codigo, produto, quantidade, unitario, operacao, atualizou_estoque) VALUES " +
+                "(@e, 7, 96602, 'T0801', 'ARRUELA DE TESTE', 20, 0.5, TRUE, TRUE), (@e, 1, 96603, 'T0801', 'ARRUELA DE TESTE', 8, 1.0, FALSE, TRUE)", p()));
+            Form tela = Abre("Et_08_00");
+            try
+            {
+                Campo<DateTimePicker>(tela, "dtInicial").Value = DateTime.Today.AddDays(-1);
+                Campo<DateTimePicker>(tela, "dtFinal").Value = DateTime.Today;
+                Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btnRelatorio").PerformClick());
+                DataRow linha = Campo<DataTable>(tela, "dtEstoque").Select("codigo = 'T0801'").Single();
+                Assert.Equal(20.0, Convert.ToDouble(linha["minimo"]), 3);
+                Assert.Equal(8.0, Convert.ToDouble(linha["maximo"]), 3);
+                Assert.Equal("PEÇAS", linha["codigo1"].ToString());
+            }
+            finally
+            {
+                Fecha(tela);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "relatorios_crystal").ToList())
+                    f.Close();
+                limpa();
+            }
+        }
+
+        /// <summary>Invoice balance adjustment (Et_20_00): the purchase invoice's items (nota_item uso 7) are listed by invoice number; a new balance typed in the grid is saved.</summary>
+        [Fact]
+        public void AcertoDeSaldoDaNotaGravaONovoSaldoDoItem()
+        {
+            var banco = new comandos_sql();
+            Action limpa = () => banco.RetornaUpdate("DELETE FROM nota_item WHERE uso = 7 AND nota = 96607");
+            limpa();
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO nota_item (empresa_id, uso, nota, codigo, produto, quantidade, saldo) VALUES (@e, 7, 96607, '0001', 'PARAFUSO SEXTAVADO 1/4', 10, 10)",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Et_20_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbPorNota").Checked = true;
+                Campo<TextBox>(tela, "txtNota").Text = "96607";
+                Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btnRelatorio").PerformClick());
+                DataGridView grade = Campo<DataGridView>(tela, "gridItens");
+                Assert.Equal(1, grade.Rows.Count);
+                Assert.Equal(10.0, Convert.ToDouble(grade.Rows[0].Cells["colSaldo"].Value), 3);
+
+                grade.CurrentCell = grade.Rows[0].Cells["colSaldo"];
+                grade.Rows[0].Cells["colSaldo"].Value = 4.0;
+                var validando = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
+                    System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public, null, new object[] { 3, 0, "4,00" }, null);
+                Respondendo(DialogResult.OK, () => Chama(tela, "gridItens_CellValidating", grade, validando));
+                Assert.Equal(4.0, Convert.ToDouble(Consulta("SELECT saldo FROM nota_item WHERE uso = 7 AND nota = 96607").Rows[0]["saldo"]), 3);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+    }
+}
