@@ -63,14 +63,7 @@ namespace Mestre
 
         private static DataTable Consultar(string sql, params NpgsqlParameter[] parametros)
         {
-            using (NpgsqlConnection conexao = new NpgsqlConnection(Properties.Settings.Default.Conexao))
-            using (NpgsqlCommand comando = new NpgsqlCommand(sql, conexao))
-            {
-                comando.Parameters.AddRange(parametros);
-                DataTable tabela = new DataTable();
-                new NpgsqlDataAdapter(comando).Fill(tabela);
-                return tabela;
-            }
+            return new Mestre.classes.comandos_sql().RetornaDataSet(Mestre.classes.comandos_sql.ComParametros(sql, parametros)).Tables[0];
         }
 
         /// <summary>The company's name and the user's type and configuration.</summary>
