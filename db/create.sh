@@ -7,7 +7,9 @@
 set -euo pipefail
 
 here="$(cd "$(dirname "$0")" && pwd)"
-db="mestre"
+# the database named in the program's connection string (app.config)
+db="$(grep -o 'Database=[A-Za-z0-9_]*' "$here/../app.config" | head -1 | cut -d= -f2)"
+db="${db:-mestre}"
 fresh=0
 [ "${1:-}" = "--fresh" ] && fresh=1
 

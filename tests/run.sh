@@ -7,11 +7,13 @@ bash db/create.sh --fresh
 dotnet build tests/Tests.csproj -v q -nologo -clp:NoSummary
 pacotes=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 export MONO_IOMAP=all XUNIT_CONSOLE="$pacotes/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+log="$(mktemp)"
 set +e
-xvfb-run -a mono "$XUNIT_CONSOLE" tests/bin/Debug/Tests.dll | tee /tmp/mestre-tests.log
+# a fresh, empty home folder: the program runs as for a user who never ran it (no saved preferences)
+HOME="$(mktemp -d)" xvfb-run -a mono "$XUNIT_CONSOLE" tests/bin/Debug/Tests.dll | tee "$log"
 rc=${PIPESTATUS[0]}
 set -e
 # the plain closing line: N passed, N failed
-grep -oE "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" /tmp/mestre-tests.log | tail -1 |
+grep -oE "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" "$log" | tail -1 |
   awk -F'[ ,]+' '{ printf "%d passed, %d failed, %d skipped\n", $2-$4-$6-$8, $6+$4, $8 }'
 exit $rc
