@@ -271,6 +271,9 @@ namespace dataset
                 this.Columns.Add(this.columnuso);
                 this.columnxml = new global::System.Data.DataColumn("xml", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnxml);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(atividade_economicaRow); }
@@ -542,6 +545,9 @@ namespace dataset
                 this.Columns.Add(this.columnlogotipo);
                 this.columnnome = new global::System.Data.DataColumn("nome", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnnome);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(bancoRow); }
@@ -670,6 +676,9 @@ namespace dataset
                 this.Columns.Add(this.columndescricao);
                 this.columnnumero = new global::System.Data.DataColumn("numero", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnnumero);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(banco_carteirasRow); }
@@ -808,6 +817,9 @@ namespace dataset
                 this.Columns.Add(this.columnusuario);
                 this.columndescricao = new global::System.Data.DataColumn("descricao", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columndescricao);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(caixaRow); }
@@ -1182,6 +1194,9 @@ namespace dataset
                 this.Columns.Add(this.columnvalor_recebido);
                 this.columnvencimento = new global::System.Data.DataColumn("vencimento", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnvencimento);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(caixa_movimentoRow); }
@@ -1897,6 +1912,9 @@ namespace dataset
                 this.Columns.Add(this.columngrupo);
                 this.columnsequencia = new global::System.Data.DataColumn("sequencia", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnsequencia);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(centro_custoRow); }
@@ -2114,6 +2132,9 @@ namespace dataset
                 this.Columns.Add(this.columnmodelo_nota);
                 this.columnnota = new global::System.Data.DataColumn("nota", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnnota);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(centro_custo_mRow); }
@@ -2397,6 +2418,9 @@ namespace dataset
                 this.Columns.Add(this.columnipi);
                 this.columntipo = new global::System.Data.DataColumn("tipo", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(cfoRow); }
@@ -2600,6 +2624,9 @@ namespace dataset
                 this.Columns.Add(this.columnnome_documento);
                 this.columntipo_documento = new global::System.Data.DataColumn("tipo_documento", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo_documento);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(clausuras_contratuaisRow); }
@@ -2814,6 +2841,9 @@ namespace dataset
                 this.Columns.Add(this.columnpedido);
                 this.columnuso = new global::System.Data.DataColumn("uso", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnuso);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(comissaoRow); }
@@ -3143,6 +3173,9 @@ namespace dataset
                 this.Columns.Add(this.columnsituacao);
                 this.columntitulos = new global::System.Data.DataColumn("titulos", typeof(bool), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntitulos);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(contasRow); }
@@ -3408,6 +3441,9 @@ namespace dataset
                 this.Columns.Add(this.columntipo);
                 this.columntitulos = new global::System.Data.DataColumn("titulos", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntitulos);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(contatitulosRow); }
@@ -3593,6 +3629,9 @@ namespace dataset
                 this.Columns.Add(this.columnempresa_id);
                 this.columnnrocomum = new global::System.Data.DataColumn("nrocomum", typeof(long), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnnrocomum);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(contrapartidaRow); }
@@ -3864,6 +3903,9 @@ namespace dataset
                 this.Columns.Add(this.columnuso);
                 this.columnvalor = new global::System.Data.DataColumn("valor", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnvalor);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(correnteRow); }

@@ -303,6 +303,9 @@ namespace dataset
                 this.Columns.Add(this.columnunidade);
                 this.columnvalor = new global::System.Data.DataColumn("valor", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnvalor);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(cotacaoRow); }
@@ -696,6 +699,9 @@ namespace dataset
                 this.Columns.Add(this.columnrntrc);
                 this.columntipo_cliente = new global::System.Data.DataColumn("tipo_cliente", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo_cliente);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(diversosRow); }
@@ -1215,6 +1221,9 @@ namespace dataset
                 this.Columns.Add(this.columntipo);
                 this.columntipo_chave_pix = new global::System.Data.DataColumn("tipo_chave_pix", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo_chave_pix);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(diversos_bancosRow); }
@@ -1462,6 +1471,9 @@ namespace dataset
                 this.Columns.Add(this.columnhora_atendimento);
                 this.columnstatus = new global::System.Data.DataColumn("status", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatus);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(diversos_cartaoRow); }
@@ -1649,6 +1661,9 @@ namespace dataset
                 this.Columns.Add(this.columnlocal);
                 this.columntipo = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(diversos_contatosRow); }
@@ -1899,6 +1914,9 @@ namespace dataset
                 this.Columns.Add(this.columnitem);
                 this.columnuf = new global::System.Data.DataColumn("uf", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnuf);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(diversos_enderecosRow); }
@@ -2279,6 +2297,9 @@ namespace dataset
                 this.Columns.Add(this.columnre_militar);
                 this.columnrg = new global::System.Data.DataColumn("rg", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnrg);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(diversos_fisicaRow); }
@@ -2624,6 +2645,9 @@ namespace dataset
                 this.Columns.Add(this.columnsuframa);
                 this.columntipo_empresa = new global::System.Data.DataColumn("tipo_empresa", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo_empresa);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(diversos_juridicaRow); }
@@ -2938,6 +2962,9 @@ namespace dataset
                 this.Columns.Add(this.columnempresa_id);
                 this.columnlocal = new global::System.Data.DataColumn("local", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnlocal);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_bancosRow); }
@@ -3573,6 +3600,9 @@ namespace dataset
                 this.Columns.Add(this.columnvencimento);
                 this.columnvendedor_ativo = new global::System.Data.DataColumn("vendedor_ativo", typeof(bool), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnvendedor_ativo);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_clientesRow); }
@@ -4407,6 +4437,9 @@ namespace dataset
                 this.Columns.Add(this.columnobservacao);
                 this.columnresponsavel = new global::System.Data.DataColumn("responsavel", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnresponsavel);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_contratosRow); }
@@ -4633,6 +4666,9 @@ namespace dataset
                 this.Columns.Add(this.columnempresa_id);
                 this.columntipo = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_grade_itensRow); }
@@ -4833,6 +4869,9 @@ namespace dataset
                 this.Columns.Add(this.columnempresa_id);
                 this.columngrupo = new global::System.Data.DataColumn("grupo", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columngrupo);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_grupoRow); }
@@ -5003,6 +5042,9 @@ namespace dataset
                 this.Columns.Add(this.columnrecord_id);
                 this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnempresa_id);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_menu_inicialRow); }
@@ -5150,6 +5192,9 @@ namespace dataset
                 this.Columns.Add(this.columnusuario);
                 this.columnmestre = new global::System.Data.DataColumn("mestre", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnmestre);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_menu_itemRow); }
@@ -5405,6 +5450,9 @@ namespace dataset
                 this.Columns.Add(this.columnstatus);
                 this.columnusuario = new global::System.Data.DataColumn("usuario", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnusuario);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_menu_mestreRow); }
@@ -5549,6 +5597,9 @@ namespace dataset
                 this.Columns.Add(this.columnrecord_id);
                 this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnempresa_id);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_orcamentoRow); }
@@ -5641,6 +5692,9 @@ namespace dataset
                 this.Columns.Add(this.columnrecord_id);
                 this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnempresa_id);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_osRow); }

@@ -270,6 +270,9 @@ namespace dataset
                 this.Columns.Add(this.columntabela);
                 this.columnusuario = new global::System.Data.DataColumn("usuario", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnusuario);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_parametroRow); }
@@ -575,6 +578,9 @@ namespace dataset
                 this.Columns.Add(this.columntipo_usuario);
                 this.columnvendedor = new global::System.Data.DataColumn("vendedor", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnvendedor);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_senhasRow); }
@@ -889,6 +895,9 @@ namespace dataset
                 this.Columns.Add(this.columnnumero_parcelas);
                 this.columntipo_faturamento = new global::System.Data.DataColumn("tipo_faturamento", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo_faturamento);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_servicosRow); }
@@ -1570,6 +1579,9 @@ namespace dataset
                 this.Columns.Add(this.columnqtd_estocagem);
                 this.columnval_part_comb = new global::System.Data.DataColumn("val_part_comb", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnval_part_comb);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(estoqueRow); }
@@ -2978,6 +2990,9 @@ namespace dataset
                 this.Columns.Add(this.columnvalor);
                 this.columnmarkup = new global::System.Data.DataColumn("markup", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnmarkup);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(estoque_vendaRow); }
@@ -3263,6 +3278,9 @@ namespace dataset
                 this.Columns.Add(this.columntabela);
                 this.columnusuario = new global::System.Data.DataColumn("usuario", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnusuario);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(logsRow); }
@@ -3515,6 +3533,9 @@ namespace dataset
                 this.Columns.Add(this.columnsequencia);
                 this.columntipo = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(mensagensRow); }
@@ -3690,6 +3711,9 @@ namespace dataset
                 this.Columns.Add(this.columndescricao);
                 this.columnsistema = new global::System.Data.DataColumn("sistema", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnsistema);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(menu_mestreRow); }
@@ -4265,6 +4289,9 @@ namespace dataset
                 this.Columns.Add(this.columnresposta_situacao);
                 this.columnserie_sat = new global::System.Data.DataColumn("serie_sat", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnserie_sat);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(notaRow); }
@@ -5614,6 +5641,9 @@ namespace dataset
                 this.Columns.Add(this.columnpercentual);
                 this.columnselecionado = new global::System.Data.DataColumn("selecionado", typeof(bool), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnselecionado);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(nota_calculosRow); }
@@ -6197,6 +6227,9 @@ namespace dataset
                 this.Columns.Add(this.columnsaldo);
                 this.columnserie = new global::System.Data.DataColumn("serie", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnserie);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(nota_itemRow); }
@@ -7369,6 +7402,9 @@ namespace dataset
                 this.Columns.Add(this.columnserie);
                 this.columnuso = new global::System.Data.DataColumn("uso", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnuso);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(nota_pedidoRow); }
@@ -7610,6 +7646,9 @@ namespace dataset
                 this.Columns.Add(this.columnlayout);
                 this.columnmodelo = new global::System.Data.DataColumn("modelo", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnmodelo);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(nota_posicaoRow); }
@@ -7854,6 +7893,9 @@ namespace dataset
                 this.Columns.Add(this.columnobservacao);
                 this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnempresa_id);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(nota_setupRow); }
@@ -8227,6 +8269,9 @@ namespace dataset
                 this.Columns.Add(this.columntecnico);
                 this.columnvendedor = new global::System.Data.DataColumn("vendedor", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnvendedor);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(ordem_servicoRow); }

@@ -469,6 +469,9 @@ namespace dataset
                 this.Columns.Add(this.columnordem_producao);
                 this.columnvalor_troco = new global::System.Data.DataColumn("valor_troco", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnvalor_troco);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(pedidoRow); }
@@ -1600,6 +1603,9 @@ namespace dataset
                 this.Columns.Add(this.columntempo_produto);
                 this.columntrigger = new global::System.Data.DataColumn("trigger", typeof(bool), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntrigger);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(pedido_itemRow); }
@@ -2433,6 +2439,9 @@ namespace dataset
                 this.Columns.Add(this.columnrecord_id);
                 this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnempresa_id);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(pedido_item_entregaRow); }
@@ -2545,6 +2554,9 @@ namespace dataset
                 this.Columns.Add(this.columngrupo);
                 this.columnsequencia = new global::System.Data.DataColumn("sequencia", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnsequencia);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(planoRow); }
@@ -2699,6 +2711,9 @@ namespace dataset
                 this.Columns.Add(this.columnplano);
                 this.columnplano_id = new global::System.Data.DataColumn("plano_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnplano_id);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(planos_condicoesRow); }
@@ -2842,6 +2857,9 @@ namespace dataset
                 this.Columns.Add(this.columnplano);
                 this.columnweb = new global::System.Data.DataColumn("web", typeof(bool), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnweb);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(planos_pagamentoRow); }
@@ -3034,6 +3052,9 @@ namespace dataset
                 this.Columns.Add(this.columnfornecedor);
                 this.columnnome = new global::System.Data.DataColumn("nome", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnnome);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(produtos_clientesRow); }
@@ -3277,6 +3298,9 @@ namespace dataset
                 this.Columns.Add(this.columntotal);
                 this.columnunidade = new global::System.Data.DataColumn("unidade", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnunidade);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(produtos_receitaRow); }
@@ -3615,6 +3639,9 @@ namespace dataset
                 this.Columns.Add(this.columnremessa);
                 this.columntipo = new global::System.Data.DataColumn("tipo", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(sispagRow); }
@@ -3951,6 +3978,9 @@ namespace dataset
                 this.Columns.Add(this.columnitem);
                 this.columntabela_id = new global::System.Data.DataColumn("tabela_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntabela_id);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(tabelasitensRow); }
@@ -4349,6 +4379,9 @@ namespace dataset
                 this.Columns.Add(this.columnbanco_conciliacao);
                 this.columnid_conciliacao = new global::System.Data.DataColumn("id_conciliacao", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid_conciliacao);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(titulosRow); }

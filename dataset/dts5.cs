@@ -99,6 +99,9 @@ namespace dataset
                 this.Columns.Add(this.columndescricao);
                 this.columnquantidade = new global::System.Data.DataColumn("quantidade", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnquantidade);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(unidadeRow); }

@@ -10,6 +10,7 @@ and directives:
   @adapter NAMESPACE DATASET TABLE                  TABLETableAdapter in NAMESPACE: Fill of DATASET.TABLE
                                                     through Npgsql on the PostgreSQL table of the same name
   @nodb DATASET                                     the DataSet's tables live only in memory (no database table)
+Every table's record_id counts down in new rows (AutoIncrement, seed -1, step -1), the typed DataSet's convention.
 Blank lines and lines starting with # are ignored.
 """
 import os
@@ -104,6 +105,11 @@ def table_class(ds, t, cols):
     for c, ty in cols.items():
         w(f'                this.column{c} = new global::System.Data.DataColumn("{c}", typeof({CSTYPE[ty]}), null, global::System.Data.MappingType.Element);')
         w(f'                this.Columns.Add(this.column{c});')
+    if 'record_id' in cols:
+        # new rows count down from -1 (the typed DataSet's convention: the screens insert the rows whose key is < 0)
+        w('                this.columnrecord_id.AutoIncrement = true;')
+        w('                this.columnrecord_id.AutoIncrementSeed = -1;')
+        w('                this.columnrecord_id.AutoIncrementStep = -1;')
     w('            }')
     w('')
     w(f'            protected override global::System.Type GetRowType() {{ return typeof({R}); }}')
