@@ -95,7 +95,7 @@ namespace Mestre.classes
 
         public NpgsqlCommand NovoComando(string sql, NpgsqlConnection con, NpgsqlTransaction tr)
         {
-            NpgsqlCommand cmd = new NpgsqlCommand(sql, con, tr);
+            NpgsqlCommand cmd = new NpgsqlCommand(NumeroSeparado(sql), con, tr);
             if (Timeout > 0)
                 cmd.CommandTimeout = Timeout;
             NpgsqlParameter[] p;
@@ -103,6 +103,89 @@ namespace Mestre.classes
                 foreach (NpgsqlParameter par in p)
                     cmd.Parameters.Add(par.Clone());
             return cmd;
+        }
+
+        /// <summary>
+        /// O PostgreSQL 15 recusa um número colado a uma palavra ("1AND", "250AS"), que os servidores
+        /// anteriores liam como o número seguido da palavra. Devolve o comando com um espaço entre o número
+        /// e a letra que o segue, como eles liam; o que está entre aspas (literais, identificadores) e em
+        /// comentários fica como está, e um número faz parte de um nome (t1, int4) quando segue uma letra.
+        /// </summary>
+        public static string NumeroSeparado(string sql)
+        {
+            if (string.IsNullOrEmpty(sql))
+                return sql;
+            System.Text.StringBuilder sb = null;
+            int n = sql.Length, i = 0, copiado = 0;
+            while (i < n)
+            {
+                char c = sql[i];
+                if (c == '\'' || c == '"')
+                {
+                    // E'...' aceita \' como escape
+                    bool escape = c == '\'' && i > 0 && (sql[i - 1] == 'E' || sql[i - 1] == 'e') && (i < 2 || !ParteDeNome(sql[i - 2]));
+                    i++;
+                    while (i < n)
+                    {
+                        if (escape && sql[i] == '\\') { i += 2; continue; }
+                        if (sql[i] == c)
+                        {
+                            if (i + 1 < n && sql[i + 1] == c) { i += 2; continue; }
+                            break;
+                        }
+                        i++;
+                    }
+                    i++;
+                }
+                else if (c == '-' && i + 1 < n && sql[i + 1] == '-')
+                {
+                    while (i < n && sql[i] != '\n') i++;
+                }
+                else if (c == '/' && i + 1 < n && sql[i + 1] == '*')
+                {
+                    int fim = sql.IndexOf("*/", i + 2, StringComparison.Ordinal);
+                    i = fim < 0 ? n : fim + 2;
+                }
+                else if (ParteDeNome(c) && !char.IsDigit(c))
+                {
+                    while (i < n && ParteDeNome(sql[i])) i++;
+                }
+                else if (char.IsDigit(c) || (c == '.' && i + 1 < n && char.IsDigit(sql[i + 1])))
+                {
+                    while (i < n && char.IsDigit(sql[i])) i++;
+                    if (i < n && sql[i] == '.' && !(i + 1 < n && sql[i + 1] == '.'))
+                    {
+                        i++;
+                        while (i < n && char.IsDigit(sql[i])) i++;
+                    }
+                    if (i + 1 < n && (sql[i] == 'e' || sql[i] == 'E'))
+                    {
+                        int j = i + 1;
+                        if (j < n && (sql[j] == '+' || sql[j] == '-')) j++;
+                        if (j < n && char.IsDigit(sql[j]))
+                        {
+                            i = j;
+                            while (i < n && char.IsDigit(sql[i])) i++;
+                        }
+                    }
+                    if (i < n && (char.IsLetter(sql[i]) || sql[i] == '_'))
+                    {
+                        if (sb == null) sb = new System.Text.StringBuilder(n + 8);
+                        sb.Append(sql, copiado, i - copiado).Append(' ');
+                        copiado = i;
+                    }
+                }
+                else
+                    i++;
+            }
+            if (sb == null)
+                return sql;
+            return sb.Append(sql, copiado, n - copiado).ToString();
+        }
+
+        private static bool ParteDeNome(char c)
+        {
+            return char.IsLetterOrDigit(c) || c == '_' || c == '$';
         }
 
         /// <summary>Executa a consulta e devolve o resultado em Tables[0].</summary>
