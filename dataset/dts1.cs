@@ -1180,7 +1180,7 @@ namespace dataset
                 this.Columns.Add(this.columnstatus);
                 this.columnteto = new global::System.Data.DataColumn("teto", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnteto);
-                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo);
                 this.columntitulo = new global::System.Data.DataColumn("titulo", typeof(long), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntitulo);
@@ -1750,11 +1750,11 @@ namespace dataset
                 set { this[this.tablecaixa_movimento.tetoColumn] = value; }
             }
 
-            public short tipo
+            public int tipo
             {
                 get
                 {
-                    try { return (short)this[this.tablecaixa_movimento.tipoColumn]; }
+                    try { return (int)this[this.tablecaixa_movimento.tipoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'tipo' da tabela 'caixa_movimento' é DBNull.", e);

@@ -2269,7 +2269,7 @@ namespace dataset
                 this.Columns.Add(this.columncns);
                 this.columncrc = new global::System.Data.DataColumn("crc", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncrc);
-                this.columndata_falecimento = new global::System.Data.DataColumn("data_falecimento", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.columndata_falecimento = new global::System.Data.DataColumn("data_falecimento", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columndata_falecimento);
                 this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnempresa_id);
@@ -2372,11 +2372,11 @@ namespace dataset
                 set { this[this.tablediversos_fisica.crcColumn] = value; }
             }
 
-            public global::System.DateTime data_falecimento
+            public string data_falecimento
             {
                 get
                 {
-                    try { return (global::System.DateTime)this[this.tablediversos_fisica.data_falecimentoColumn]; }
+                    try { return (string)this[this.tablediversos_fisica.data_falecimentoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'data_falecimento' da tabela 'diversos_fisica' é DBNull.", e);
@@ -3556,7 +3556,7 @@ namespace dataset
                 this.Columns.Add(this.columnempresa_id);
                 this.columnendereco_nota = new global::System.Data.DataColumn("endereco_nota", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnendereco_nota);
-                this.columnentrega = new global::System.Data.DataColumn("entrega", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.columnentrega = new global::System.Data.DataColumn("entrega", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnentrega);
                 this.columnfaturamento = new global::System.Data.DataColumn("faturamento", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnfaturamento);
@@ -3576,7 +3576,7 @@ namespace dataset
                 this.Columns.Add(this.columnobservacao);
                 this.columnobservacao2 = new global::System.Data.DataColumn("observacao2", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnobservacao2);
-                this.columnplano_pagamento = new global::System.Data.DataColumn("plano_pagamento", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnplano_pagamento = new global::System.Data.DataColumn("plano_pagamento", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnplano_pagamento);
                 this.columnpossui_nota = new global::System.Data.DataColumn("possui_nota", typeof(bool), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnpossui_nota);
@@ -3586,7 +3586,7 @@ namespace dataset
                 this.Columns.Add(this.columnsituacao_cliente);
                 this.columnstatus = new global::System.Data.DataColumn("status", typeof(bool), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatus);
-                this.columntabela = new global::System.Data.DataColumn("tabela", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columntabela = new global::System.Data.DataColumn("tabela", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntabela);
                 this.columntitular = new global::System.Data.DataColumn("titular", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntitular);
@@ -4065,11 +4065,11 @@ namespace dataset
                 set { this[this.tableempresa_clientes.endereco_notaColumn] = value; }
             }
 
-            public global::System.DateTime entrega
+            public int entrega
             {
                 get
                 {
-                    try { return (global::System.DateTime)this[this.tableempresa_clientes.entregaColumn]; }
+                    try { return (int)this[this.tableempresa_clientes.entregaColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'entrega' da tabela 'empresa_clientes' é DBNull.", e);
@@ -4195,11 +4195,11 @@ namespace dataset
                 set { this[this.tableempresa_clientes.observacao2Column] = value; }
             }
 
-            public int plano_pagamento
+            public short plano_pagamento
             {
                 get
                 {
-                    try { return (int)this[this.tableempresa_clientes.plano_pagamentoColumn]; }
+                    try { return (short)this[this.tableempresa_clientes.plano_pagamentoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'plano_pagamento' da tabela 'empresa_clientes' é DBNull.", e);
@@ -4260,11 +4260,11 @@ namespace dataset
                 set { this[this.tableempresa_clientes.statusColumn] = value; }
             }
 
-            public int tabela
+            public short tabela
             {
                 get
                 {
-                    try { return (int)this[this.tableempresa_clientes.tabelaColumn]; }
+                    try { return (short)this[this.tableempresa_clientes.tabelaColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'tabela' da tabela 'empresa_clientes' é DBNull.", e);

@@ -8255,7 +8255,7 @@ namespace dataset
                 this.Columns.Add(this.columnnumero_imovel);
                 this.columnobservacao = new global::System.Data.DataColumn("observacao", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnobservacao);
-                this.columnpedido = new global::System.Data.DataColumn("pedido", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnpedido = new global::System.Data.DataColumn("pedido", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnpedido);
                 this.columnpossiveis_causas = new global::System.Data.DataColumn("possiveis_causas", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnpossiveis_causas);
@@ -8721,11 +8721,11 @@ namespace dataset
                 set { this[this.tableordem_servico.observacaoColumn] = value; }
             }
 
-            public int pedido
+            public string pedido
             {
                 get
                 {
-                    try { return (int)this[this.tableordem_servico.pedidoColumn]; }
+                    try { return (string)this[this.tableordem_servico.pedidoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'pedido' da tabela 'ordem_servico' é DBNull.", e);

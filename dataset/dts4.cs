@@ -349,7 +349,7 @@ namespace dataset
 
             private void InitClass()
             {
-                this.columnrecord_id = new global::System.Data.DataColumn("record_id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnrecord_id = new global::System.Data.DataColumn("record_id", typeof(long), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnrecord_id);
                 this.columnatualizou_estoque = new global::System.Data.DataColumn("atualizou_estoque", typeof(bool), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnatualizou_estoque);
@@ -365,7 +365,7 @@ namespace dataset
                 this.Columns.Add(this.columncfo);
                 this.columncgc_cic = new global::System.Data.DataColumn("cgc_cic", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncgc_cic);
-                this.columncliente = new global::System.Data.DataColumn("cliente", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columncliente = new global::System.Data.DataColumn("cliente", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncliente);
                 this.columncliente_id = new global::System.Data.DataColumn("cliente_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncliente_id);
@@ -453,7 +453,7 @@ namespace dataset
                 this.Columns.Add(this.columntransporte_id);
                 this.columnunidade = new global::System.Data.DataColumn("unidade", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnunidade);
-                this.columnuso = new global::System.Data.DataColumn("uso", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnuso = new global::System.Data.DataColumn("uso", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnuso);
                 this.columnvenda_dia = new global::System.Data.DataColumn("venda_dia", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnvenda_dia);
@@ -465,7 +465,7 @@ namespace dataset
                 this.Columns.Add(this.columnnumero_mesa);
                 this.columnobservacao = new global::System.Data.DataColumn("observacao", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnobservacao);
-                this.columnordem_producao = new global::System.Data.DataColumn("ordem_producao", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnordem_producao = new global::System.Data.DataColumn("ordem_producao", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnordem_producao);
                 this.columnvalor_troco = new global::System.Data.DataColumn("valor_troco", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnvalor_troco);
@@ -492,11 +492,11 @@ namespace dataset
                 this.tablepedido = (pedidoDataTable)this.Table;
             }
 
-            public int record_id
+            public long record_id
             {
                 get
                 {
-                    try { return (int)this[this.tablepedido.record_idColumn]; }
+                    try { return (long)this[this.tablepedido.record_idColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'record_id' da tabela 'pedido' é DBNull.", e);
@@ -596,11 +596,11 @@ namespace dataset
                 set { this[this.tablepedido.cgc_cicColumn] = value; }
             }
 
-            public int cliente
+            public string cliente
             {
                 get
                 {
-                    try { return (int)this[this.tablepedido.clienteColumn]; }
+                    try { return (string)this[this.tablepedido.clienteColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'cliente' da tabela 'pedido' é DBNull.", e);
@@ -1168,11 +1168,11 @@ namespace dataset
                 set { this[this.tablepedido.unidadeColumn] = value; }
             }
 
-            public short uso
+            public int uso
             {
                 get
                 {
-                    try { return (short)this[this.tablepedido.usoColumn]; }
+                    try { return (int)this[this.tablepedido.usoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'uso' da tabela 'pedido' é DBNull.", e);
@@ -1246,11 +1246,11 @@ namespace dataset
                 set { this[this.tablepedido.observacaoColumn] = value; }
             }
 
-            public int ordem_producao
+            public string ordem_producao
             {
                 get
                 {
-                    try { return (int)this[this.tablepedido.ordem_producaoColumn]; }
+                    try { return (string)this[this.tablepedido.ordem_producaoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'ordem_producao' da tabela 'pedido' é DBNull.", e);
@@ -1491,7 +1491,7 @@ namespace dataset
                 this.Columns.Add(this.columnatualizou_estoque);
                 this.columncentro = new global::System.Data.DataColumn("centro", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncentro);
-                this.columncentro_custo = new global::System.Data.DataColumn("centro_custo", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columncentro_custo = new global::System.Data.DataColumn("centro_custo", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncentro_custo);
                 this.columncfo = new global::System.Data.DataColumn("cfo", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncfo);
@@ -1665,11 +1665,11 @@ namespace dataset
                 set { this[this.tablepedido_item.centroColumn] = value; }
             }
 
-            public int centro_custo
+            public short centro_custo
             {
                 get
                 {
-                    try { return (int)this[this.tablepedido_item.centro_custoColumn]; }
+                    try { return (short)this[this.tablepedido_item.centro_custoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'centro_custo' da tabela 'pedido_item' é DBNull.", e);
@@ -3296,7 +3296,7 @@ namespace dataset
                 this.Columns.Add(this.columntipo_produto);
                 this.columntotal = new global::System.Data.DataColumn("total", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntotal);
-                this.columnunidade = new global::System.Data.DataColumn("unidade", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnunidade = new global::System.Data.DataColumn("unidade", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnunidade);
                 this.columnrecord_id.AutoIncrement = true;
                 this.columnrecord_id.AutoIncrementSeed = -1;
@@ -3490,11 +3490,11 @@ namespace dataset
                 set { this[this.tableprodutos_receita.totalColumn] = value; }
             }
 
-            public int unidade
+            public string unidade
             {
                 get
                 {
-                    try { return (int)this[this.tableprodutos_receita.unidadeColumn]; }
+                    try { return (string)this[this.tableprodutos_receita.unidadeColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'unidade' da tabela 'produtos_receita' é DBNull.", e);
@@ -4267,7 +4267,7 @@ namespace dataset
                 this.Columns.Add(this.columnrecord_id);
                 this.columnagencia = new global::System.Data.DataColumn("agencia", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnagencia);
-                this.columnbaixas = new global::System.Data.DataColumn("baixas", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnbaixas = new global::System.Data.DataColumn("baixas", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnbaixas);
                 this.columnbanco = new global::System.Data.DataColumn("banco", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnbanco);
@@ -4275,7 +4275,7 @@ namespace dataset
                 this.Columns.Add(this.columncep);
                 this.columncgc_cic = new global::System.Data.DataColumn("cgc_cic", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncgc_cic);
-                this.columncheque = new global::System.Data.DataColumn("cheque", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columncheque = new global::System.Data.DataColumn("cheque", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncheque);
                 this.columncliente_id = new global::System.Data.DataColumn("cliente_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncliente_id);
@@ -4305,7 +4305,7 @@ namespace dataset
                 this.Columns.Add(this.columnempresa_id);
                 this.columniss = new global::System.Data.DataColumn("iss", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columniss);
-                this.columnmodelo_nota = new global::System.Data.DataColumn("modelo_nota", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnmodelo_nota = new global::System.Data.DataColumn("modelo_nota", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnmodelo_nota);
                 this.columnnome = new global::System.Data.DataColumn("nome", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnnome);
@@ -4319,7 +4319,7 @@ namespace dataset
                 this.Columns.Add(this.columnnota);
                 this.columnnro_dias_protesto = new global::System.Data.DataColumn("nro_dias_protesto", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnnro_dias_protesto);
-                this.columnnrocomum = new global::System.Data.DataColumn("nrocomum", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnnrocomum = new global::System.Data.DataColumn("nrocomum", typeof(long), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnnrocomum);
                 this.columnnumero_duplicata = new global::System.Data.DataColumn("numero_duplicata", typeof(long), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnnumero_duplicata);
@@ -4333,7 +4333,7 @@ namespace dataset
                 this.Columns.Add(this.columnorigem);
                 this.columnparcela = new global::System.Data.DataColumn("parcela", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnparcela);
-                this.columnparcelas = new global::System.Data.DataColumn("parcelas", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnparcelas = new global::System.Data.DataColumn("parcelas", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnparcelas);
                 this.columnpedido = new global::System.Data.DataColumn("pedido", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnpedido);
@@ -4359,7 +4359,7 @@ namespace dataset
                 this.Columns.Add(this.columnsituacao_t);
                 this.columntipo = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo);
-                this.columntitulo = new global::System.Data.DataColumn("titulo", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columntitulo = new global::System.Data.DataColumn("titulo", typeof(long), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntitulo);
                 this.columntxa_mensal_desconto = new global::System.Data.DataColumn("txa_mensal_desconto", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntxa_mensal_desconto);
@@ -4377,7 +4377,7 @@ namespace dataset
                 this.Columns.Add(this.columnvencimento);
                 this.columnbanco_conciliacao = new global::System.Data.DataColumn("banco_conciliacao", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnbanco_conciliacao);
-                this.columnid_conciliacao = new global::System.Data.DataColumn("id_conciliacao", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnid_conciliacao = new global::System.Data.DataColumn("id_conciliacao", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid_conciliacao);
                 this.columnrecord_id.AutoIncrement = true;
                 this.columnrecord_id.AutoIncrementSeed = -1;
@@ -4428,11 +4428,11 @@ namespace dataset
                 set { this[this.tabletitulos.agenciaColumn] = value; }
             }
 
-            public int baixas
+            public short baixas
             {
                 get
                 {
-                    try { return (int)this[this.tabletitulos.baixasColumn]; }
+                    try { return (short)this[this.tabletitulos.baixasColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'baixas' da tabela 'titulos' é DBNull.", e);
@@ -4480,11 +4480,11 @@ namespace dataset
                 set { this[this.tabletitulos.cgc_cicColumn] = value; }
             }
 
-            public int cheque
+            public string cheque
             {
                 get
                 {
-                    try { return (int)this[this.tabletitulos.chequeColumn]; }
+                    try { return (string)this[this.tabletitulos.chequeColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'cheque' da tabela 'titulos' é DBNull.", e);
@@ -4675,11 +4675,11 @@ namespace dataset
                 set { this[this.tabletitulos.issColumn] = value; }
             }
 
-            public short modelo_nota
+            public int modelo_nota
             {
                 get
                 {
-                    try { return (short)this[this.tabletitulos.modelo_notaColumn]; }
+                    try { return (int)this[this.tabletitulos.modelo_notaColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'modelo_nota' da tabela 'titulos' é DBNull.", e);
@@ -4766,11 +4766,11 @@ namespace dataset
                 set { this[this.tabletitulos.nro_dias_protestoColumn] = value; }
             }
 
-            public int nrocomum
+            public long nrocomum
             {
                 get
                 {
-                    try { return (int)this[this.tabletitulos.nrocomumColumn]; }
+                    try { return (long)this[this.tabletitulos.nrocomumColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'nrocomum' da tabela 'titulos' é DBNull.", e);
@@ -4857,11 +4857,11 @@ namespace dataset
                 set { this[this.tabletitulos.parcelaColumn] = value; }
             }
 
-            public int parcelas
+            public string parcelas
             {
                 get
                 {
-                    try { return (int)this[this.tabletitulos.parcelasColumn]; }
+                    try { return (string)this[this.tabletitulos.parcelasColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'parcelas' da tabela 'titulos' é DBNull.", e);
@@ -5026,11 +5026,11 @@ namespace dataset
                 set { this[this.tabletitulos.tipoColumn] = value; }
             }
 
-            public int titulo
+            public long titulo
             {
                 get
                 {
-                    try { return (int)this[this.tabletitulos.tituloColumn]; }
+                    try { return (long)this[this.tabletitulos.tituloColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'titulo' da tabela 'titulos' é DBNull.", e);
@@ -5143,11 +5143,11 @@ namespace dataset
                 set { this[this.tabletitulos.banco_conciliacaoColumn] = value; }
             }
 
-            public int id_conciliacao
+            public string id_conciliacao
             {
                 get
                 {
-                    try { return (int)this[this.tabletitulos.id_conciliacaoColumn]; }
+                    try { return (string)this[this.tabletitulos.id_conciliacaoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'id_conciliacao' da tabela 'titulos' é DBNull.", e);

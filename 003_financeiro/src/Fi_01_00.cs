@@ -917,9 +917,9 @@ namespace financeiro
 
                 if (!string.IsNullOrEmpty(((DataRowView)titulosBindingSource.Current)["modelo_nota"].ToString()))
                 {
-                    // The hard casts assume modelo_nota is short and nota is int in the typed
-                    // table; only model 9 receivables open the invoice screen.
-                    if ((short)((DataRowView)titulosBindingSource.Current)["modelo_nota"] == 9)
+                    // The hard casts assume nota is int in the typed table; only model 9
+                    // receivables open the invoice screen.
+                    if (Convert.ToInt32(((DataRowView)titulosBindingSource.Current)["modelo_nota"]) == 9)
                     {
                         if (!string.IsNullOrEmpty(((DataRowView)titulosBindingSource.Current)["nota"].ToString()))
                         {

@@ -81,7 +81,7 @@ namespace financeiro
             {
                 string dias = string.Join("/", dtplanosCondicoes.Rows.Cast<DataRow>()
                     .Where(c => c["plano_id"].ToString() == plano["record_id"].ToString()).Select(c => c["dias"].ToString()));
-                if (dias.Length > 0) dsPlanos.Rows.Add(Convert.ToInt32(plano["plano"]), dias, Convert.ToInt64(plano["record_id"]));
+                if (dias.Length > 0) dsPlanos.Rows.Add(Convert.ToInt16(plano["plano"]), dias, Convert.ToInt32(plano["record_id"]));
             }
             Formas.Clear();
             DataTable aceitas = sql_.RetornaDataSet(comandos_sql.ComParametros(
@@ -160,9 +160,9 @@ namespace financeiro
             this.btnConfirmar = new Meus_Controles.BotaoGrad2();
             ((System.ComponentModel.ISupportInitialize)(this.grid31)).BeginInit();
             this.SuspendLayout();
-            this.dsPlanos.Columns.Add("plano", typeof(int));
+            this.dsPlanos.Columns.Add("plano", typeof(short));
             this.dsPlanos.Columns.Add("parcelas", typeof(string));
-            this.dsPlanos.Columns.Add("record_id", typeof(long));
+            this.dsPlanos.Columns.Add("record_id", typeof(int));
             this.Formas.Columns.Add("tipo", typeof(int));
             this.Formas.Columns.Add("descricao", typeof(string));
             this.Formas.Columns.Add("valor", typeof(double));

@@ -464,7 +464,7 @@ partial class Pa_09_00
             // dataColumn5
             // 
             this.dataColumn5.ColumnName = "modelo";
-            this.dataColumn5.DataType = typeof(long);
+            this.dataColumn5.DataType = typeof(int);
             // 
             // dataColumn11
             // 
