@@ -543,6 +543,7 @@ namespace dataset
             private global::System.Data.DataColumn columnrazao;
             private global::System.Data.DataColumn columnrntrc;
             private global::System.Data.DataColumn columntipo_cliente;
+            private global::System.Data.DataColumn columntipo;
 
             public diversosDataTable()
             {
@@ -583,6 +584,7 @@ namespace dataset
             public global::System.Data.DataColumn razaoColumn { get { return this.columnrazao; } }
             public global::System.Data.DataColumn rntrcColumn { get { return this.columnrntrc; } }
             public global::System.Data.DataColumn tipo_clienteColumn { get { return this.columntipo_cliente; } }
+            public global::System.Data.DataColumn tipoColumn { get { return this.columntipo; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -633,6 +635,7 @@ namespace dataset
                 this.columnrazao = this.Columns["razao"];
                 this.columnrntrc = this.Columns["rntrc"];
                 this.columntipo_cliente = this.Columns["tipo_cliente"];
+                this.columntipo = this.Columns["tipo"];
             }
 
             private void InitClass()
@@ -699,6 +702,8 @@ namespace dataset
                 this.Columns.Add(this.columnrntrc);
                 this.columntipo_cliente = new global::System.Data.DataColumn("tipo_cliente", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo_cliente);
+                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columntipo);
                 this.columnrecord_id.AutoIncrement = true;
                 this.columnrecord_id.AutoIncrementSeed = -1;
                 this.columnrecord_id.AutoIncrementStep = -1;
@@ -1123,6 +1128,19 @@ namespace dataset
                     }
                 }
                 set { this[this.tablediversos.tipo_clienteColumn] = value; }
+            }
+
+            public int tipo
+            {
+                get
+                {
+                    try { return (int)this[this.tablediversos.tipoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'tipo' da tabela 'diversos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos.tipoColumn] = value; }
             }
         }
 
@@ -1800,6 +1818,7 @@ namespace dataset
             private global::System.Data.DataColumn columncomplemento;
             private global::System.Data.DataColumn columnemail;
             private global::System.Data.DataColumn columnemail_cliente;
+            private global::System.Data.DataColumn columnpais;
             private global::System.Data.DataColumn columnendereco;
             private global::System.Data.DataColumn columnestado;
             private global::System.Data.DataColumn columnfone;
@@ -1827,6 +1846,7 @@ namespace dataset
             public global::System.Data.DataColumn complementoColumn { get { return this.columncomplemento; } }
             public global::System.Data.DataColumn emailColumn { get { return this.columnemail; } }
             public global::System.Data.DataColumn email_clienteColumn { get { return this.columnemail_cliente; } }
+            public global::System.Data.DataColumn paisColumn { get { return this.columnpais; } }
             public global::System.Data.DataColumn enderecoColumn { get { return this.columnendereco; } }
             public global::System.Data.DataColumn estadoColumn { get { return this.columnestado; } }
             public global::System.Data.DataColumn foneColumn { get { return this.columnfone; } }
@@ -1864,6 +1884,7 @@ namespace dataset
                 this.columncomplemento = this.Columns["complemento"];
                 this.columnemail = this.Columns["email"];
                 this.columnemail_cliente = this.Columns["email_cliente"];
+                this.columnpais = this.Columns["pais"];
                 this.columnendereco = this.Columns["endereco"];
                 this.columnestado = this.Columns["estado"];
                 this.columnfone = this.Columns["fone"];
@@ -1894,6 +1915,8 @@ namespace dataset
                 this.Columns.Add(this.columnemail);
                 this.columnemail_cliente = new global::System.Data.DataColumn("email_cliente", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnemail_cliente);
+                this.columnpais = new global::System.Data.DataColumn("pais", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnpais);
                 this.columnendereco = new global::System.Data.DataColumn("endereco", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnendereco);
                 this.columnestado = new global::System.Data.DataColumn("estado", typeof(string), null, global::System.Data.MappingType.Element);
@@ -2039,6 +2062,19 @@ namespace dataset
                     }
                 }
                 set { this[this.tablediversos_enderecos.email_clienteColumn] = value; }
+            }
+
+            public string pais
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_enderecos.paisColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'pais' da tabela 'diversos_enderecos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_enderecos.paisColumn] = value; }
             }
 
             public string endereco

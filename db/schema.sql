@@ -261,7 +261,7 @@ CREATE TABLE corrente (
     status boolean,
     tipo integer,
     titulo bigint,
-    uso integer,
+    uso integer DEFAULT 0,
     valor double precision
 );
 
@@ -311,7 +311,8 @@ CREATE TABLE diversos (
     rua text,
     status boolean,
     tipo_cliente integer,
-    uf text
+    uf text,
+    tipo integer DEFAULT 1
 );
 
 CREATE TABLE diversos_bancos (
@@ -365,7 +366,8 @@ CREATE TABLE diversos_enderecos (
     numero_imovel text,
     telefone_cliente text,
     tipo_endereco integer,
-    uf text
+    uf text,
+    pais text DEFAULT 'BRASIL'
 );
 
 CREATE TABLE diversos_fisica (
@@ -691,7 +693,7 @@ CREATE TABLE estoque (
     local text,
     maquinas text,
     marca text,
-    marckup double precision,
+    marckup double precision DEFAULT 0,
     maximo integer,
     medida_entrada integer,
     medida_saida integer,
@@ -836,7 +838,7 @@ CREATE TABLE nota (
     destino boolean,
     di text,
     duplicata boolean,
-    email boolean,
+    email boolean DEFAULT false,
     empresa_id integer,
     especie text,
     estornada boolean,
@@ -1095,7 +1097,7 @@ CREATE TABLE pais (
 CREATE TABLE pedido (
     record_id bigserial PRIMARY KEY,
     atualizou_estoque boolean,
-    caixa boolean,
+    caixa boolean DEFAULT false,
     caixa_id integer,
     cambio integer,
     cambio_dia double precision,
@@ -1112,7 +1114,7 @@ CREATE TABLE pedido (
     empresa_id integer,
     entrega date,
     entregue boolean,
-    frete_por_conta integer,
+    frete_por_conta integer DEFAULT 9,
     hora text,
     itens smallint,
     lancamento date,
@@ -1162,7 +1164,7 @@ CREATE TABLE pedido_item (
     custo_estocagem double precision,
     decimaisq smallint,
     decimaisu smallint,
-    desconto double precision,
+    desconto double precision DEFAULT 0,
     despesa double precision,
     empresa_id integer,
     estoque_id integer,
@@ -1180,7 +1182,7 @@ CREATE TABLE pedido_item (
     n_os integer,
     nome text,
     observacao text,
-    operacao boolean,
+    operacao boolean DEFAULT false,
     outras_despesas double precision,
     pedido integer,
     peso double precision,
@@ -1204,7 +1206,8 @@ CREATE TABLE pedido_item (
     unidade_nro integer,
     unitario double precision,
     uso integer,
-    valor double precision
+    valor double precision,
+    situacao boolean DEFAULT true
 );
 
 CREATE TABLE pedido_item_entrega (

@@ -157,7 +157,8 @@ namespace Mestre.classes
                 " de.endereco, de.tipo_endereco, de.numero_imovel, de.cep, de.bairro, de.cidade, de.estado, de.complemento, " +
                 " dc.descricao AS fone, dc2.descricao AS email, df.rg, df.carteira_profissional, " +
                 " dj.inscricao_estadual, dj.nome_fantasia AS fantasia, dj.inscricao_municipal, dj.cnae_fiscal, dj.suframa, dj.tipo_empresa, " +
-                " p.nome AS pais, p.codigo_pais, c.codigo_municipio, e.icms " +
+                " p.nome AS pais, p.codigo_pais, c.codigo_municipio, e.icms, d.tipo, " +
+                " (SELECT ec.cfo FROM empresa_clientes ec WHERE ec.cliente_id = d.record_id AND ec.empresa_id = @empresa_diversos ORDER BY ec.record_id LIMIT 1) AS cfo " +
                 "FROM diversos d " +
                 " LEFT JOIN diversos_fisica df ON df.empresa_id = d.record_id " +
                 " LEFT JOIN diversos_juridica dj ON dj.empresa_id = d.record_id " +
@@ -172,6 +173,7 @@ namespace Mestre.classes
 
             List<NpgsqlParameter> p = new List<NpgsqlParameter>(parametros);
             p.Add(new NpgsqlParameter("tipos", NpgsqlDbType.Array | NpgsqlDbType.Text) { Value = tipos_endereco.ToArray() });
+            p.Add(new NpgsqlParameter("empresa_diversos", Empresa));
             string comando = comandos_sql.ComParametros(sql, p.ToArray());
             return sql_.RetornaDataSet(comando).Tables[0];
         }
