@@ -51,7 +51,7 @@ namespace Tests
             {
                 System.IO.File.WriteAllText(saida, "");
                 var filho = new System.Diagnostics.ProcessStartInfo("mono", "\"" + Environment.GetEnvironmentVariable("XUNIT_CONSOLE") + "\" \"" +
-                    System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tests.dll") + "\" -method Tests.TelasFilho.AbreAsTelasAPartirDe") { UseShellExecute = false, RedirectStandardOutput = true };
+                    new Uri(typeof(Telas).Assembly.CodeBase).LocalPath + "\" -method Tests.TelasFilho.AbreAsTelasAPartirDe") { UseShellExecute = false, RedirectStandardOutput = true };
                 filho.EnvironmentVariables["TELAS_DE"] = de.ToString();
                 filho.EnvironmentVariables["TELAS_SAIDA"] = saida;
                 using (var processo = System.Diagnostics.Process.Start(filho))
