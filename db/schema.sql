@@ -75,7 +75,7 @@ CREATE TABLE caixa_movimento (
     codigo_barra text,
     conta text,
     convenio_id integer,
-    cupom integer,
+    cupom integer DEFAULT 0,
     data date,
     datalimitedesconto date,
     desconto double precision,
@@ -85,7 +85,7 @@ CREATE TABLE caixa_movimento (
     hora text,
     juros_dia double precision,
     linha_digitavel text,
-    modelo_nota smallint,
+    modelo_nota smallint DEFAULT 0,
     nome_administradora text,
     nome_conta text,
     nome_rede text,
@@ -441,7 +441,7 @@ CREATE TABLE empresa_clientes (
     cfo text,
     cliente_id integer,
     cobranca integer,
-    cod_dias_baixa integer,
+    cod_dias_baixa integer DEFAULT 0,
     codigo_desconto integer,
     codigo_juro integer,
     codigo_protesto integer,
@@ -1206,8 +1206,7 @@ CREATE TABLE pedido_item (
     unidade_nro integer,
     unitario double precision,
     uso integer,
-    valor double precision,
-    situacao boolean DEFAULT true
+    valor double precision
 );
 
 CREATE TABLE pedido_item_entrega (

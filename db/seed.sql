@@ -20,7 +20,7 @@ INSERT INTO cidades (record_id, codigo_municipio, nome_cidade, estado_id, sistem
   (5, '4106902', 'CURITIBA', 4, 0);
 -- People and companies (diversos): 1 is the company itself
 INSERT INTO diversos (record_id, nome, fantasia, cgc_cic, razao, data, status, tipo_cliente, matriz, classificacao, id_carteira, endereco, numero_imovel, complemento, bairro, cidade, estado, uf, cep, inscricao_estadual, inscricao_municipal, email) VALUES
-  (1, 'EMPRESA MODELO LTDA', 'EMPRESA MODELO', '11222333000181', 2, '2020-01-01', TRUE, 0, 1, '', '', 'RUA DAS FLORES', '100', 'SALA 1', 'CENTRO', 'SÃO PAULO', 'SP', 'SP', '01001000', '110042490114', '12345678', 'contato@empresamodelo.com.br'),
+  (1, 'EMPRESA MODELO LTDA', 'EMPRESA MODELO', '11222333000181', 2, '2020-01-01', TRUE, 0, 0, '', '', 'RUA DAS FLORES', '100', 'SALA 1', 'CENTRO', 'SÃO PAULO', 'SP', 'SP', '01001000', '110042490114', '12345678', 'contato@empresamodelo.com.br'),
   (2, 'CONSUMIDOR', 'CONSUMIDOR', '99999', 1, '2020-01-01', TRUE, 0, 0, '', '', '', '', '', '', 'SÃO PAULO', 'SP', 'SP', '', '', '', ''),
   (3, 'JOÃO DA SILVA', 'JOÃO DA SILVA', '52998224725', 1, '2020-01-01', TRUE, 0, 0, '', '', 'RUA A', '10', '', 'CENTRO', 'SÃO PAULO', 'SP', 'SP', '01002000', '', '', 'joao@exemplo.com.br'),
   (4, 'COMERCIAL CLIENTE LTDA', 'CLIENTE LTDA', '45997418000153', 2, '2020-01-01', TRUE, 0, 0, '', '', 'AVENIDA B', '200', '', 'JARDIM', 'CAMPINAS', 'SP', 'SP', '13010000', '244123456115', '', 'compras@cliente.com.br'),
@@ -76,7 +76,7 @@ INSERT INTO empresa_clientes (record_id, empresa_id, cliente_id, tipo_cadastro, 
   (8, 1, 9, 3, 9, 'A', 1, 1, '5102', '2020-01-01', '2020-01-01', 0, 0, 0, false, FALSE, TRUE, 1, TRUE, '', '', '', '', '', '', 'False', 'False', 'False', 'False', 'False', TRUE);
 -- the company as its own client (tipo_cadastro 0, out of the searches): the bank remittance (Fi_18_00) reads its collection settings
 INSERT INTO empresa_clientes (record_id, empresa_id, cliente_id, tipo_cadastro, numero, situacao_cliente, plano_pagamento, tabela, data, status, codigo_desconto, codigo_juro, codigo_protesto, nro_dias_protesto, txa_mensal_desconto, txa_mensal_juro, iss, redespacho, militar, cooperado, contratado, debito_automatico, bloqueado_web) VALUES
-  (9, 1, 1, 0, 0, 'A', 1, 1, '2020-01-01', TRUE, 0, 3, 3, 0, 0, 0, 0, '', 'False', 'False', 'False', 'False', 'False');
+  (9, 1, 1, 0, 0, 'A', 1, 1, '2020-01-01', TRUE, 0, 3, 3, 0, 0, 0, 0, '0', 'False', 'False', 'False', 'False', 'False');
 -- services billed to a client every month (the NFS-e screens list them)
 INSERT INTO empresa_servicos (record_id, empresa_id, cliente_id, servico, valor, status, numero_parcelas, tipo_faturamento, corrige, data) VALUES
   (1, 1, 4, 'MANUTENÇÃO MENSAL DE EQUIPAMENTOS', 500.00, TRUE, 12, 1, FALSE, '2020-01-01');
@@ -84,7 +84,7 @@ INSERT INTO empresa_servicos (record_id, empresa_id, cliente_id, servico, valor,
 INSERT INTO caixa (record_id, empresa_id, usuario, abertura_dia, status, descricao) VALUES
   (1, 1, 'ADMIN', '2020-01-01', FALSE, 'CAIXA 1');
 INSERT INTO empresa_senhas (record_id, empresa_id, usuario, senha, tipo_usuario, tipo_senha, data, pai, menu_inicial, caixa_id, vendedor, operador, nome_completo, cargo, email, dados_adicionais) VALUES
-  (1, 1, 'ADMIN', 'ADMIN', 2, 0, '2020-01-01', 0, 0, 1, 1, 1, 'ADMINISTRADOR', 'GERENTE', 'admin@empresamodelo.com.br', ''),
+  (1, 1, 'ADMIN', 'ADMIN', 2, 0, '2020-01-01', 0, 0, 2, 1, 1, 'ADMINISTRADOR', 'GERENTE', 'admin@empresamodelo.com.br', ''),
   (2, 1, 'CAIXA 1', '123', 5, 0, '2020-01-01', 0, 0, 1, 0, 0, 'CAIXA 1', 'CAIXA', '', '');
 -- Units, product groups, products (estoque.codigo1 = the group's numero as text) and their price tables (estoque_venda.tabela 1)
 INSERT INTO unidade (record_id, abreviado, descricao, quantidade) VALUES
@@ -95,14 +95,16 @@ INSERT INTO unidade (record_id, abreviado, descricao, quantidade) VALUES
   (5, 'LT', 'LITRO', 1);
 INSERT INTO empresa_grupo (record_id, empresa_id, descricao, numero, tipo, grupo, sequencia, filho) VALUES
   (1, 1, 'GERAL', 0, FALSE, 0, 0, 0),
-  (2, 1, 'PEÇAS', 1, FALSE, 1, 1, 0),
-  (3, 1, 'SERVIÇOS', 2, FALSE, 2, 2, 0);
+  (2, 1, 'PEÇAS', 1, FALSE, 1, 1, 1),
+  (3, 1, 'SERVIÇOS', 2, FALSE, 2, 2, 1);
 INSERT INTO estoque (record_id, empresa_id, codigo, codigo1, codigo_barra, nome, marca, unidade, unidade1, medida_entrada, medida_saida, quantidade, minimo, maximo, custo_mercadoria, custo_medio, valor, situacao, tipo, cf, cf_codigo, cfo_entrada, cfo_saida, icms, ipi, peso, peso_liquido, aliquota_pis, aliquota_cofins, cst_pis, cst_cofins, st, csosn, abc, local, controla_lote, decimaisq, decimaisu, moeda, nacional, web, codigo_servico, qtd_estocagem, data, id_fornecedor) VALUES
   (1, 1, '0001', '1', '7891000100103', 'PARAFUSO SEXTAVADO 1/4', 'GENÉRICA', 1, 'UN', 1, 1, 500, 10, 1000, 0.25, 0.25, 0.60, TRUE, 1, '73181500', '73181500', '1102', '5102', 18, 0, 0.01, 0.01, 1.65, 7.6, 1, 1, '00', '102', '1', 'A1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 5),
   (2, 1, '0002', '1', '7891000100110', 'PORCA SEXTAVADA 1/4', 'GENÉRICA', 1, 'UN', 1, 1, 800, 10, 2000, 0.10, 0.10, 0.30, TRUE, 1, '73181600', '73181600', '1102', '5102', 18, 0, 0.005, 0.005, 1.65, 7.6, 1, 1, '00', '102', '1', 'A2', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 5),
   (3, 1, '0003', '1', '7891000100127', 'ÓLEO LUBRIFICANTE 1L', 'LUBRIX', 5, 'LT', 5, 5, 40, 5, 100, 12.00, 12.00, 22.90, TRUE, 1, '27101932', '27101932', '1102', '5102', 18, 0, 0.9, 0.9, 1.65, 7.6, 1, 1, '00', '102', '2', 'B1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 6),
   (4, 1, '0004', '1', '7891000100134', 'CAIXA DE FERRAMENTAS', 'FERRAMAX', 2, 'CX', 2, 2, 15, 2, 30, 85.00, 85.00, 149.90, TRUE, 1, '42021900', '42021900', '1102', '5102', 18, 0, 2.5, 2.3, 1.65, 7.6, 1, 1, '00', '102', '3', 'C1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 6),
   (5, 1, '0005', '2', '', 'MÃO DE OBRA (HORA)', '', 1, 'UN', 1, 1, 0, 0, 0, 0, 0, 80.00, TRUE, 2, '00000000', '00000000', '1933', '5933', 0, 0, 0, 0, 0, 0, 1, 1, '00', '102', '3', '', false, 0, 2, 1, TRUE, FALSE, 1401, 1, '2020-01-01', 0);
+-- the product's own id (produto_id), ceiling, ICMS value and IPI/ICMS rates, which the screens read as set
+UPDATE estoque SET produto_id = record_id, teto = 0, icmsv = 0, percentual_ipi = ipi, aliquota = icms::text;
 INSERT INTO estoque_venda (record_id, empresa_id, codigo, tabela, valor, markup, data, data_final, unidade) VALUES
   (1, 1, '0001', 1, 0.60, 140, '2020-01-01', '2099-12-31', 1),
   (2, 1, '0002', 1, 0.30, 200, '2020-01-01', '2099-12-31', 1),
@@ -113,7 +115,8 @@ INSERT INTO moedas (record_id, empresa_id, de, para, valor, data) VALUES
   (1, 1, 1, 1, 1, '2020-01-01');
 -- Chart of accounts (contas: auxiliar is the account number the movements use; grupo = tabelasitens 35, 7 the bank
 -- accounts; situacao 3 lists a bank account for PIX/transfer payments too, and the tax/expense accounts of the NFS-e
--- taken, Ns_05_00) and cost centres
+-- taken, Ns_05_00), situacao 2 the payable titles' accounts (Fi_03_01, and the purchases' other payment forms, Fi_26_00), 5 the card accounts;
+-- and cost centres: one root (filho 0, named after the company, as Ge_57_00 makes it), the others under it (filho = its record_id)
 INSERT INTO contas (record_id, empresa_id, auxiliar, descricao, grupo, filho, situacao, sub_conta, titulos, conta, banco, agencia, financeiro) VALUES
   (1, 1, 1, 'ATIVO', 1, 0, 1, FALSE, FALSE, '1', '', '', false),
   (2, 1, 11, 'CAIXA GERAL', 1, 1, 1, TRUE, FALSE, '11', '', '', true),
@@ -129,10 +132,16 @@ INSERT INTO contas (record_id, empresa_id, auxiliar, descricao, grupo, filho, si
   (8, 1, 31, 'VENDAS DE MERCADORIAS', 3, 7, 1, TRUE, FALSE, '31', '', '', true),
   (9, 1, 4, 'DESPESAS', 4, 0, 1, FALSE, FALSE, '4', '', '', false),
   (10, 1, 41, 'COMPRAS DE MERCADORIAS', 4, 9, 1, TRUE, FALSE, '41', '', '', true),
-  (11, 1, 42, 'DESPESAS ADMINISTRATIVAS', 4, 9, 1, TRUE, FALSE, '42', '', '', true);
+  (11, 1, 42, 'DESPESAS ADMINISTRATIVAS', 4, 9, 1, TRUE, FALSE, '42', '', '', true),
+  (16, 1, 23, 'CONTAS A PAGAR', 2, 5, 2, TRUE, TRUE, '23', '', '', true),
+  (17, 1, 16, 'CARTÃO DE CRÉDITO A RECEBER', 1, 1, 5, TRUE, FALSE, '16', '', '', true),
+  (18, 1, 17, 'CARTÃO DE DÉBITO A RECEBER', 1, 1, 5, TRUE, FALSE, '17', '', '', true),
+  (19, 1, 32, 'JUROS RECEBIDOS', 3, 7, 1, TRUE, FALSE, '32', '', '', true),
+  (20, 1, 44, 'DESCONTOS CONCEDIDOS', 4, 9, 1, TRUE, FALSE, '44', '', '', true);
 INSERT INTO centro_custo (record_id, empresa_id, auxiliar, descricao, grupo, filho, sequencia) VALUES
-  (1, 1, 1, 'ADMINISTRATIVO', 1, 0, 1),
-  (2, 1, 2, 'COMERCIAL', 2, 0, 2);
+  (3, 1, 3, 'EMPRESA MODELO LTDA', 0, 0, 1),
+  (1, 1, 1, 'ADMINISTRATIVO', 0, 3, 2),
+  (2, 1, 2, 'COMERCIAL', 0, 3, 3);
 INSERT INTO plano (record_id, empresa_id, descricao, grupo, filho, sequencia) VALUES
   (1, 1, 'RECEITAS', 1, 0, 1),
   (2, 1, 'DESPESAS', 2, 0, 2);
@@ -163,7 +172,8 @@ INSERT INTO cfo (record_id, codigo, descricao, abreviado, tipo, duplicata, finan
   (4, 5933, 'PRESTAÇÃO DE SERVIÇO', 'SERVIÇO', 1, TRUE, TRUE, FALSE, FALSE),
   (5, 1933, 'AQUISIÇÃO DE SERVIÇO', 'SERV ENT', 0, TRUE, TRUE, FALSE, FALSE);
 -- Code lists (tabelasitens by tabela_id): 1 billing type, 2 activity, 3 street type, 4 address type, 6 contact type, 7 password type, 8 user type, 9 tax regime,
--- 16 movement (uso), 17 registration type (tipo_cadastro), 25 payment form (4 cash), 28 order type, 31 cash history,
+-- 16 movement (uso), 17 registration type (tipo_cadastro), 25 payment form (as Fi_26_00 reads it: 1 cash, 2 debit card, 3 credit card, 4 cheque,
+-- 8 duplicata), 28 order type, 31 cash history,
 -- 35 account group (contas.grupo), 41 bank file layout, 43 CFOP type
 INSERT INTO tabelas (record_id) VALUES
   (1),
@@ -183,9 +193,8 @@ INSERT INTO tabelas (record_id) VALUES
   (41),
   (43);
 INSERT INTO tabelasitens (tabela_id, item, descricao) VALUES
-  (1, 1, 'MENSAL'),
-  (1, 2, 'ANUAL'),
-  (1, 3, 'ÚNICO'),
+  (1, 1, 'PERMANENTE'),
+  (1, 2, 'TEMPORARIO'),
   (2, 1, 'COMÉRCIO'),
   (2, 2, 'INDÚSTRIA'),
   (2, 3, 'SERVIÇOS'),
@@ -224,12 +233,22 @@ INSERT INTO tabelasitens (tabela_id, item, descricao) VALUES
   (17, 3, 'OPERADORA DE CARTÃO'),
   (17, 4, 'VENDEDOR'),
   (17, 5, 'TRANSPORTADORA'),
-  (25, 1, 'CHEQUE'),
-  (25, 2, 'CARTÃO DE CRÉDITO'),
-  (25, 3, 'CARTÃO DE DÉBITO'),
-  (25, 4, 'DINHEIRO'),
+  (17, 7, 'OUTROS'),
+  (17, 10, 'OPERADORA DE CARTÃO (CONTA)'),
+  (17, 12, 'REPRESENTANTE'),
+  (17, 18, 'MOTORISTA'),
+  (17, 19, 'PROPRIETÁRIO DE VEÍCULO'),
+  (17, 22, 'INATIVO - RESPONSÁVEL'),
+  (17, 23, 'TITULAR'),
+  (17, 24, 'DEPENDENTE'),
+  (17, 25, 'CANCELADO'),
+  (25, 1, 'DINHEIRO'),
+  (25, 2, 'CARTÃO DE DÉBITO'),
+  (25, 3, 'CARTÃO DE CRÉDITO'),
+  (25, 4, 'CHEQUE'),
   (25, 5, 'BOLETO'),
   (25, 6, 'DEPÓSITO'),
+  (25, 8, 'DUPLICATA'),
   (28, 1, 'NORMAL'),
   (28, 2, 'BONIFICAÇÃO'),
   (31, 1, 'VENDA'),
@@ -260,7 +279,8 @@ INSERT INTO empresa_pagamentos (record_id, empresa_id, item, status, opcao) VALU
   (2, 1, 2, TRUE, TRUE),
   (3, 1, 3, TRUE, TRUE),
   (4, 1, 4, TRUE, TRUE),
-  (5, 1, 5, TRUE, TRUE);
+  (5, 1, 5, TRUE, TRUE),
+  (6, 1, 8, TRUE, TRUE);
 -- Code lists the product and service screens pick from
 INSERT INTO enquadramento_ipi (record_id, codigo, descricao) VALUES
   (1, '999', 'Tributação normal IPI; Outros'),
@@ -281,7 +301,10 @@ INSERT INTO nbs (record_id, codigo, descricao) VALUES
 -- 17: default buyer (1), 21: purchase debit account (41), 22: buyer (1), 25: sales credit account (31), 26: cash account (11),
 -- 53: quantity decimals and the purchase cost settings (33 fields, as 001_compras/src/Co_07_18.cs writes them);
 -- 37: discount ceiling 100%, 38: instalment ceiling 12, 41: default unit (1); 58: e-mail smtp|port|ssl|user|password;
--- 3: default CFOP 5102, 29: decimals of unit prices, 35: 3, 47: 1, 95: discount type 1, 101: decimals of totals.
+-- 3: default CFOP 5102, 29: decimals of unit prices, 35: 3, 47: 1, 95: discount type 1, 101: decimals of totals;
+-- 16: purchase order counter and the output folder (campo_string, Pa_05_00); 23/24/27: interest, discount and settlement accounts (32, 44, 13);
+-- 48: purchase order footer|smtp;e-mail;port;ssl;user;password;authorizer's e-mail|authorizer|approver|purchase limit (0,00: none)|technical
+-- data|unit price flag|update cost flag (Oc_01_00); 58 and 71: smtp|port|ssl|user|password|copy to; 78: the PDV's payment forms and flags (Fn_19_00).
 
 INSERT INTO empresa_parametro (record_id, empresa_id, item, campo_valor, campo_string, status, usuario, grupo, tabela) VALUES
   (1, 1, 1, 0, '', FALSE, 4, 1, 2),
@@ -299,18 +322,18 @@ INSERT INTO empresa_parametro (record_id, empresa_id, item, campo_valor, campo_s
   (13, 1, 13, 5, '', FALSE, 4, 1, 2),
   (14, 1, 14, 5, '', FALSE, 4, 1, 2),
   (15, 1, 15, 0, '', FALSE, 4, 1, 2),
-  (16, 1, 16, 0, '', FALSE, 4, 1, 2),
+  (16, 1, 16, 0, '/tmp', FALSE, 4, 1, 2),
   (17, 1, 17, 1, '', FALSE, 4, 1, 2),
   (18, 1, 18, 0, '', FALSE, 4, 1, 2),
   (19, 1, 19, 0, '', FALSE, 4, 1, 2),
   (20, 1, 20, 0, '', FALSE, 4, 1, 2),
   (21, 1, 21, 41, '', FALSE, 4, 1, 2),
   (22, 1, 22, 1, '', FALSE, 4, 1, 2),
-  (23, 1, 23, 0, '', FALSE, 4, 1, 2),
-  (24, 1, 24, 0, '', FALSE, 4, 1, 2),
+  (23, 1, 23, 32, '', FALSE, 4, 1, 2),
+  (24, 1, 24, 44, '', FALSE, 4, 1, 2),
   (25, 1, 25, 31, '', FALSE, 4, 1, 2),
   (26, 1, 26, 11, '', FALSE, 4, 1, 2),
-  (27, 1, 27, 0, '', FALSE, 4, 1, 2),
+  (27, 1, 27, 13, '', FALSE, 4, 1, 2),
   (28, 1, 28, 0, '', FALSE, 4, 1, 2),
   (29, 1, 29, 2, '', FALSE, 4, 1, 2),
   (30, 1, 30, 0, '', FALSE, 4, 1, 2),
@@ -331,7 +354,7 @@ INSERT INTO empresa_parametro (record_id, empresa_id, item, campo_valor, campo_s
   (45, 1, 45, 0, '', FALSE, 4, 1, 2),
   (46, 1, 46, 0, '', FALSE, 4, 1, 2),
   (47, 1, 47, 1, '', FALSE, 4, 1, 2),
-  (48, 1, 48, 0, '', FALSE, 4, 1, 2),
+  (48, 1, 48, 0, 'PEDIDO DE COMPRA - EMPRESA MODELO LTDA|localhost;compras@localhost;25;false;compras@localhost;;compras@localhost|ADMIN|ADMIN|0,00||true|true', FALSE, 4, 1, 2),
   (49, 1, 49, 0, '', FALSE, 4, 1, 2),
   (50, 1, 50, 0, '', FALSE, 4, 1, 2),
   (51, 1, 51, 0, '', FALSE, 4, 1, 2),
@@ -341,7 +364,7 @@ INSERT INTO empresa_parametro (record_id, empresa_id, item, campo_valor, campo_s
   (55, 1, 55, 0, '', FALSE, 4, 1, 2),
   (56, 1, 56, 0, '', FALSE, 4, 1, 2),
   (57, 1, 57, 0, '', FALSE, 4, 1, 2),
-  (58, 1, 58, 0, 'localhost|25|False|mestre@localhost|', FALSE, 4, 1, 2),
+  (58, 1, 58, 0, 'localhost|25|False|mestre@localhost||mestre@localhost', FALSE, 4, 1, 2),
   (59, 1, 59, 0, '', FALSE, 4, 1, 2),
   (60, 1, 60, 0, '', FALSE, 4, 1, 2),
   (61, 1, 61, 0, '5,00|3,00', FALSE, 4, 1, 2),
@@ -354,14 +377,14 @@ INSERT INTO empresa_parametro (record_id, empresa_id, item, campo_valor, campo_s
   (68, 1, 68, 0, '', FALSE, 4, 1, 2),
   (69, 1, 69, 0, '', FALSE, 4, 1, 2),
   (70, 1, 70, 0, '', FALSE, 4, 1, 2),
-  (71, 1, 71, 0, '', FALSE, 4, 1, 2),
+  (71, 1, 71, 0, 'localhost|25|False|mestre@localhost|', FALSE, 4, 1, 2),
   (72, 1, 72, 13, '', FALSE, 4, 1, 2),
   (73, 1, 73, 0, '', FALSE, 4, 1, 2),
   (74, 1, 74, 0, '', FALSE, 4, 1, 2),
   (75, 1, 75, 0, '', FALSE, 4, 1, 2),
   (76, 1, 76, 0, '', FALSE, 4, 1, 2),
   (77, 1, 77, 0, '', FALSE, 4, 1, 2),
-  (78, 1, 78, 0, '', FALSE, 4, 1, 2),
+  (78, 1, 78, 0, '1,2,3,4,5,6,8,9,10,21,22,23,24,25|false|false|false|false|false|false|0|false|1', TRUE, 4, 1, 2),
   (79, 1, 79, 0, '', FALSE, 4, 1, 2),
   (80, 1, 80, 0, '', FALSE, 4, 1, 2),
   (81, 1, 81, 0, '', FALSE, 4, 1, 2),
@@ -386,8 +409,82 @@ INSERT INTO empresa_parametro (record_id, empresa_id, item, campo_valor, campo_s
   (100, 1, 100, 0, '', FALSE, 4, 1, 2),
   (101, 1, 101, 2, '', FALSE, 4, 1, 2);
 
--- Menus: the groups (menu_mestre, sistema 0) and one menu_item for every screen of the first commit (programa = screen code; a code that two parts share:
--- the second by its full name, requisicao.Re_04_00)
+-- Label layouts (Co_01_20): the row named '' gives the layout in use (valor 7000, the A4251 sheet); each label of a layout is a row
+-- (marca = the layout) whose etq is 100 + its row followed by its column and whose editar is the caption the range boxes take
+INSERT INTO ca_co_01_20 (campo, nome, etq, marca, editar, ranking, valor) VALUES
+  ('NOME', '', '', 7000, '', 1, 7000),
+  ('ETQ', '', '1011', 7000, '1', 0, 0),
+  ('ETQ', '', '1012', 7000, '2', 0, 0),
+  ('ETQ', '', '1013', 7000, '3', 0, 0),
+  ('ETQ', '', '1014', 7000, '4', 0, 0),
+  ('ETQ', '', '1015', 7000, '5', 0, 0),
+  ('ETQ', '', '1021', 7000, '6', 0, 0),
+  ('ETQ', '', '1022', 7000, '7', 0, 0),
+  ('ETQ', '', '1023', 7000, '8', 0, 0),
+  ('ETQ', '', '1024', 7000, '9', 0, 0),
+  ('ETQ', '', '1025', 7000, '10', 0, 0),
+  ('ETQ', '', '1031', 7000, '11', 0, 0),
+  ('ETQ', '', '1032', 7000, '12', 0, 0),
+  ('ETQ', '', '1033', 7000, '13', 0, 0),
+  ('ETQ', '', '1034', 7000, '14', 0, 0),
+  ('ETQ', '', '1035', 7000, '15', 0, 0),
+  ('ETQ', '', '1041', 7000, '16', 0, 0),
+  ('ETQ', '', '1042', 7000, '17', 0, 0),
+  ('ETQ', '', '1043', 7000, '18', 0, 0),
+  ('ETQ', '', '1044', 7000, '19', 0, 0),
+  ('ETQ', '', '1045', 7000, '20', 0, 0),
+  ('ETQ', '', '1051', 7000, '21', 0, 0),
+  ('ETQ', '', '1052', 7000, '22', 0, 0),
+  ('ETQ', '', '1053', 7000, '23', 0, 0),
+  ('ETQ', '', '1054', 7000, '24', 0, 0),
+  ('ETQ', '', '1055', 7000, '25', 0, 0),
+  ('ETQ', '', '1061', 7000, '26', 0, 0),
+  ('ETQ', '', '1062', 7000, '27', 0, 0),
+  ('ETQ', '', '1063', 7000, '28', 0, 0),
+  ('ETQ', '', '1064', 7000, '29', 0, 0),
+  ('ETQ', '', '1065', 7000, '30', 0, 0),
+  ('ETQ', '', '1071', 7000, '31', 0, 0),
+  ('ETQ', '', '1072', 7000, '32', 0, 0),
+  ('ETQ', '', '1073', 7000, '33', 0, 0),
+  ('ETQ', '', '1074', 7000, '34', 0, 0),
+  ('ETQ', '', '1075', 7000, '35', 0, 0),
+  ('ETQ', '', '1081', 7000, '36', 0, 0),
+  ('ETQ', '', '1082', 7000, '37', 0, 0),
+  ('ETQ', '', '1083', 7000, '38', 0, 0),
+  ('ETQ', '', '1084', 7000, '39', 0, 0),
+  ('ETQ', '', '1085', 7000, '40', 0, 0),
+  ('ETQ', '', '1091', 7000, '41', 0, 0),
+  ('ETQ', '', '1092', 7000, '42', 0, 0),
+  ('ETQ', '', '1093', 7000, '43', 0, 0),
+  ('ETQ', '', '1094', 7000, '44', 0, 0),
+  ('ETQ', '', '1095', 7000, '45', 0, 0),
+  ('ETQ', '', '1101', 7000, '46', 0, 0),
+  ('ETQ', '', '1102', 7000, '47', 0, 0),
+  ('ETQ', '', '1103', 7000, '48', 0, 0),
+  ('ETQ', '', '1104', 7000, '49', 0, 0),
+  ('ETQ', '', '1105', 7000, '50', 0, 0),
+  ('ETQ', '', '1111', 7000, '51', 0, 0),
+  ('ETQ', '', '1112', 7000, '52', 0, 0),
+  ('ETQ', '', '1113', 7000, '53', 0, 0),
+  ('ETQ', '', '1114', 7000, '54', 0, 0),
+  ('ETQ', '', '1115', 7000, '55', 0, 0),
+  ('ETQ', '', '1121', 7000, '56', 0, 0),
+  ('ETQ', '', '1122', 7000, '57', 0, 0),
+  ('ETQ', '', '1123', 7000, '58', 0, 0),
+  ('ETQ', '', '1124', 7000, '59', 0, 0),
+  ('ETQ', '', '1125', 7000, '60', 0, 0),
+  ('ETQ', '', '1131', 7000, '61', 0, 0),
+  ('ETQ', '', '1132', 7000, '62', 0, 0),
+  ('ETQ', '', '1133', 7000, '63', 0, 0),
+  ('ETQ', '', '1134', 7000, '64', 0, 0),
+  ('ETQ', '', '1135', 7000, '65', 0, 0);
+-- Contract clauses (Cn_02_00, Pa_15_00, Pa_17_00): one document the contracts point at
+INSERT INTO clausuras_contratuais (record_id, descricao, empresa_id, logotipo, nome_documento, tipo_documento) VALUES
+  (1, 'CLÁUSULA PRIMEIRA - DO OBJETO: prestação dos serviços descritos no pedido, nas condições nele acordadas.', 1, FALSE, 'CONTRATO DE PRESTAÇÃO DE SERVIÇOS', 'CONTRATO');
+
+-- Menus: the groups (menu_mestre, sistema 0) and one menu_item for every screen of the first commit that opens alone (programa = screen code; a code
+-- that two parts share: the second by its full name, requisicao.Re_04_00); a screen that reads the screen that opens it has no row (tests/Telas.cs
+-- AbertasPorOutraTela), and the screens that open those have one in the group of their kind
 
 INSERT INTO menu_mestre (record_id, descricao, sistema) VALUES
   (1, 'CADASTROS', 0),
@@ -399,31 +496,24 @@ INSERT INTO menu_mestre (record_id, descricao, sistema) VALUES
 
 INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo, status) VALUES
   (1, 4, 'ETIQUETAS', 'Co_01_20', 0, 0, TRUE),
-  (2, 1, 'CONDIÇÕES DE PAGAMENTO', 'Co_05_00', 0, 0, TRUE),
-  (3, 2, 'DUPLICATAS', 'Co_05_06', 0, 0, TRUE),
   (4, 2, 'COMPRA DE MERCADORIA', 'Co_06_00', 0, 0, TRUE),
-  (5, 2, 'COMPRAS Co_07_10', 'Co_07_10', 0, 0, TRUE),
   (6, 2, 'DESPESAS E CENTROS DE CUSTO', 'Co_07_17', 0, 0, TRUE),
   (7, 2, 'CÁLCULO CUSTO DA MERCADORIA', 'Co_07_18', 0, 0, TRUE),
   (8, 2, 'DOWNLOAD E MANIFESTAÇÃO DE NF-E / CT-E', 'Co_10_00', 0, 0, TRUE),
   (9, 2, 'COMPRAS Ct_06_00', 'Ct_06_00', 0, 0, TRUE),
   (10, 2, 'LISTA DE E-MAILS', 'Ct_06_10', 0, 0, TRUE),
   (11, 4, 'RELATÓRIO DE COTAÇÃO DE MATERIAIS', 'Ct_08_00', 0, 0, TRUE),
-  (12, 2, 'ITENS DO PEDIDO', 'Oc_01_00', 0, 0, TRUE),
   (13, 2, 'COMPRAS Oc_02_00', 'Oc_02_00', 0, 0, TRUE),
   (14, 2, 'PEDIDOS MATRIZ/FILIAL', 'Oc_02_10', 0, 0, TRUE),
   (15, 4, 'RELATÓRIOS DE PEDIDO DE COMPRAS', 'Oc_04_00', 0, 0, TRUE),
   (16, 2, 'PEDIDO DE COMPRAS', 'Oc_05_00', 0, 0, TRUE),
   (17, 2, 'ESTOQUE MÁXIMO E MÍNIMO', 'Et_03_00', 0, 0, TRUE),
-  (18, 2, 'ESTOQUE Et_04_10', 'Et_04_10', 0, 0, TRUE),
   (19, 2, 'MOVIMENTAÇÃO POR PRODUTO', 'Et_05_00', 0, 0, TRUE),
-  (20, 4, 'RELATÓRIO MOVIMENTAÇÃO POR PERÍODO', 'Et_05_10', 0, 0, TRUE),
   (21, 2, 'MOVIMENTAÇÃO NO ESTOQUE', 'Et_08_00', 0, 0, TRUE),
   (22, 2, 'ATUALIZAÇÃO DE CUSTOS', 'Et_16_00', 0, 0, TRUE),
   (23, 2, 'ACERTO DE SALDO DA NOTA', 'Et_20_00', 0, 0, TRUE),
   (24, 4, 'RELATÓRIO DE CONSUMO DE FORNO', 'Et_21_00', 0, 0, TRUE),
   (25, 2, 'ORDEM DE PRODUÇÃO', 'Op_06_00', 0, 0, TRUE),
-  (26, 2, 'ESCOLHER OS DADOS', 'Op_06_01', 0, 0, TRUE),
   (27, 2, 'ESTOQUE Op_08_00', 'Op_08_00', 0, 0, TRUE),
   (28, 3, 'LOCALIZAR ORDEM DE PRODUÇÃO', 'Op_08_01', 0, 0, TRUE),
   (29, 2, 'FINANCEIRO Fi_18_00', 'Fi_18_00', 0, 0, TRUE),
@@ -431,8 +521,6 @@ INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo,
   (31, 2, 'FINANCEIRO DO PEDIDO', 'Fa_10_10', 0, 0, TRUE),
   (32, 2, 'FINANCEIRO Fa_10_11_1', 'Fa_10_11_1', 0, 0, TRUE),
   (33, 2, 'ABERTURA DO CAIXA', 'Fa_11_00', 0, 0, TRUE),
-  (34, 2, 'CONSIGNAÇÃO', 'Fa_12_00', 0, 0, TRUE),
-  (35, 2, 'FINANCEIRO Fa_17_00', 'Fa_17_00', 0, 0, TRUE),
   (36, 4, 'COMISSÃO DE VENDEDORES', 'Fa_17_03', 0, 0, TRUE),
   (37, 2, 'ESTORNO DE VENDA/COMPRA', 'Fa_21_00', 0, 0, TRUE),
   (38, 4, 'GERAÇÃO DE BOLETOS', 'Fa_24_00', 0, 0, TRUE),
@@ -440,20 +528,16 @@ INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo,
   (40, 1, 'PLANOS DE PAGAMENTO', 'Fa_30_00', 0, 0, TRUE),
   (41, 2, 'RELATÓRIO DE VENDAS', 'Fa_33_00', 0, 0, TRUE),
   (42, 3, 'PESQUISA CLIENTE', 'Fa_35_00', 0, 0, TRUE),
-  (43, 2, 'FINANCEIRO Fa_35_10', 'Fa_35_10', 0, 0, TRUE),
   (44, 4, 'VENDAS POR MARCA', 'Fa_36_00', 0, 0, TRUE),
   (45, 4, 'VENDAS FATURADAS POR DEPARTAMENTO', 'Fa_37_00', 0, 0, TRUE),
   (46, 3, 'CONSULTA DE TÍTULOS', 'Fi_01_00', 0, 0, TRUE),
   (47, 2, 'BAIXA DE TÍTULOS', 'Fi_02_00', 0, 0, TRUE),
-  (48, 2, 'FINANCEIRO Fi_02_01', 'Fi_02_01', 0, 0, TRUE),
-  (49, 2, 'CONFIGURAÇÕES', 'Fi_02_04', 0, 0, TRUE),
   (50, 2, 'BAIXA DE TÍTULOS -', 'Fi_02_10', 0, 0, TRUE),
   (51, 2, 'BAIXA PARA O CAIXA', 'Fi_02_20', 0, 0, TRUE),
   (52, 3, 'PESQUISA DE TITULAR', 'Fi_03_01', 0, 0, TRUE),
   (53, 2, 'ESTORNO DE BAIXAS/TÍTULOS', 'Fi_04_00', 0, 0, TRUE),
   (54, 2, 'LANÇAMENTOS NO CAIXA', 'Fi_06_00', 0, 0, TRUE),
   (55, 3, 'PESQUISA LANÇAMENTOS NO CAIXA', 'Fi_06_01', 0, 0, TRUE),
-  (56, 2, 'FINANCEIRO Fi_11_14', 'Fi_11_14', 0, 0, TRUE),
   (57, 1, 'CADASTRO CONTA X TÍTULO', 'Fi_12_00', 0, 0, TRUE),
   (58, 4, 'RELATÓRIO DE TÍTULOS', 'Fi_13_00', 0, 0, TRUE),
   (59, 4, 'RELATÓRIO DE BAIXAS DE TÍTULOS', 'Fi_14_00', 0, 0, TRUE),
@@ -464,15 +548,10 @@ INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo,
   (64, 2, 'SISCOB - ARQUIVO RETORNO (COBRANÇA)', 'Fi_20_00', 0, 0, TRUE),
   (65, 2, 'FORMA DE PAGAMENTO', 'Fi_26_00', 0, 0, TRUE),
   (66, 4, 'RELATÓRIO DE COMISSÕES AGENTE/REPRESENTANTE', 'Fi_27_00', 0, 0, TRUE),
-  (67, 4, 'RELATÓRIO DE COMISSÕES DE AGENTE/REPRESENTANTE', 'Fi_27_10', 0, 0, TRUE),
   (68, 3, 'PESQUISA PEDIDO', 'Ge_18_00', 0, 0, TRUE),
   (69, 2, 'ITENS DO PEDIDO', 'Ge_18_01', 0, 0, TRUE),
   (70, 2, 'AGRUPAMENTO DE PEDIDOS/NOTA', 'Ge_22_00', 0, 0, TRUE),
   (71, 2, 'FINANCEIRO Ge_23_23', 'Ge_23_23', 0, 0, TRUE),
-  (72, 2, 'FINANCEIRO Ge_23_02', 'Ge_23_02', 0, 0, TRUE),
-  (73, 2, 'TROCA DE MERCADORIAS', 'Ge_23_05', 0, 0, TRUE),
-  (74, 2, 'ORÇAMENTO', 'Ge_23_10', 0, 0, TRUE),
-  (75, 3, 'PESQUISA PRODUTOS', 'Ge_23_24', 0, 0, TRUE),
   (76, 2, 'CENTRO DE CUSTO', 'Ge_23_25', 0, 0, TRUE),
   (77, 1, 'PLANO DE CONTAS SINTÉTICO', 'Ge_38_00', 0, 0, TRUE),
   (78, 4, 'BALANCETE DE PLANO DE CONTAS', 'Ge_39_30', 0, 0, TRUE),
@@ -480,14 +559,12 @@ INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo,
   (80, 2, 'LANÇAMENTOS DE PARTIDA DUPLA', 'Ge_44_00', 0, 0, TRUE),
   (81, 4, 'EXTRATO DA CONTA', 'Ge_46_00', 0, 0, TRUE),
   (82, 2, 'PREÇO DE VENDA', 'Ge_56_00', 0, 0, TRUE),
-  (83, 2, 'ALTERA PREÇO DE VENDA / CUSTO', 'Ge_56_10', 0, 0, TRUE),
   (84, 3, 'PESQUISA CONTA', 'Ge_64_00', 0, 0, TRUE),
   (85, 4, 'IMPRESSORA FISCAL', 'Ge_70_02', 0, 0, TRUE),
   (86, 6, 'BEMATECH', 'Ge_71_00', 0, 0, TRUE),
   (87, 4, 'VÍNCULO IMPRESSORA FORMA DE PGTO', 'Ge_71_01', 0, 0, TRUE),
   (88, 2, 'FINANCEIRO Ge_92_00', 'Ge_92_00', 0, 0, TRUE),
   (89, 2, 'CENTROS DE CUSTO', 'Fi_03_30', 0, 0, TRUE),
-  (90, 4, 'CÓPIA CHEQUE', 'Fi_11_17', 0, 0, TRUE),
   (91, 6, 'DARUMA', 'Ge_70_00', 0, 0, TRUE),
   (92, 2, 'CONTAS IMPOSTOS', 'Fn_02_00', 0, 0, TRUE),
   (93, 2, 'CURVA ABC', 'Fn_04_00', 0, 0, TRUE),
@@ -499,36 +576,24 @@ INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo,
   (99, 2, 'LANÇAMENTO DE CENTRO DE CUSTO PREVISTO', 'Fn_17_00', 0, 0, TRUE),
   (100, 2, 'GERAR CARNÊ', 'Fn_18_00', 0, 0, TRUE),
   (101, 2, 'PDV', 'Fn_19_00', 0, 0, TRUE),
-  (102, 2, 'CONFIGURAÇÕES', 'Fn_19_20', 0, 0, TRUE),
   (103, 2, 'LANÇAMENTO PREVISTO CENTRO DE CUSTO', 'Fn_19_30', 0, 0, TRUE),
   (104, 2, 'DRE(DEMONSTRAÇÃO DE RESULTADO DE EXERCÍCIO)', 'Fn_20_00', 0, 0, TRUE),
   (105, 5, 'NOTA FISCAL Cp_01_00', 'Cp_01_00', 0, 0, TRUE),
-  (106, 5, 'OUTROS DADOS', 'Cp_01_30', 0, 0, TRUE),
   (107, 5, 'MENSAGEM DE JUSTIFICATIVA DA NOTA(MÍNIMO 15 CARACTERES)', 'Cp_02_00', 0, 0, TRUE),
   (108, 5, 'CARTA DE CORREÇÃO ELETRONICA DO CT-E', 'Cp_03_00', 0, 0, TRUE),
   (109, 5, 'ENTRADA DE CT-E', 'Cp_04_00', 0, 0, TRUE),
   (110, 5, 'GERENCIADOR DE NF-E', 'Df_01_00', 0, 0, TRUE),
-  (111, 5, 'NOTA FISCAL Df_01_30', 'Df_01_30', 0, 0, TRUE),
   (112, 5, 'PLANO DE PAGAMENTO', 'Fa_10_11', 0, 0, TRUE),
   (113, 4, 'IMPRESSÃO NOTA FISCAL', 'Ge_76_00', 0, 0, TRUE),
-  (114, 4, 'ESPELHO DO CONTEÚDO DA NOTA', 'Ge_76_10', 0, 0, TRUE),
-  (115, 5, 'CÁLCULO DOS TOTAIS DOS IMPOSTOS (MANUAL)', 'Ge_76_20', 0, 0, TRUE),
   (116, 5, 'NOTA FISCAL PAULISTA - MODELO 1 OU 1A', 'Ge_77_00', 0, 0, TRUE),
-  (117, 4, 'DANFE', 'Ge_79_10', 0, 0, TRUE),
-  (118, 4, 'DANFE PAISAGEM', 'Ge_79_20', 0, 0, TRUE),
   (119, 4, 'IMPRESSÃO DO DANFE', 'Ge_79_22', 0, 0, TRUE),
   (120, 5, 'FORMAÇÃO DE PREÇO E REGRAS DE CÁLCULO', 'Ge_79_50', 0, 0, TRUE),
-  (121, 5, 'DIFAL - ICMS DE DESTINO', 'Ge_79_60', 0, 0, TRUE),
   (122, 5, 'NOTA FISCAL ELETRÔNICA - MONITOR', 'Ge_81_00', 0, 0, TRUE),
   (123, 3, 'PESQUISA CONDUTORES', 'Md_01_00', 0, 0, TRUE),
   (124, 5, 'MENSAGEM DE JUSTIFICATIVA DA NOTA(MÍNIMO 15 CARACTERES)', 'Md_02_00', 0, 0, TRUE),
-  (125, 5, 'DADOS ADICIONAIS DA NF-E', 'Nt_02_10', 0, 0, TRUE),
   (126, 5, 'EMISSÃO NOTA FISCAL DE SERVIÇOS - RPS', 'Ns_01_00', 0, 0, TRUE),
-  (127, 5, 'CONFIGURAÇÕES DA NOTA DE SERVIÇO', 'Ns_01_20', 0, 0, TRUE),
   (128, 4, 'RELATÓRIO DE NFS-E', 'Ns_03_00', 0, 0, TRUE),
-  (129, 5, 'NOTAS DE SERVIÇO', 'Ns_03_10', 0, 0, TRUE),
   (130, 3, 'PESQUISA TOMADOR', 'Ns_04_20', 0, 0, TRUE),
-  (131, 3, 'PESQUISA TOMADOR', 'Ns_04_50', 0, 0, TRUE),
   (132, 5, 'SERVIÇOS PRESTADOS', 'Ns_04_51', 0, 0, TRUE),
   (133, 3, 'PESQUISA PRESTADOR', 'Ns_05_00', 0, 0, TRUE),
   (134, 3, 'PESQUISA PRESTADOR', 'Ns_05_10', 0, 0, TRUE),
@@ -540,19 +605,14 @@ INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo,
   (140, 5, 'NOTA FATURA', 'Nt_06_00', 0, 0, TRUE),
   (141, 3, 'PESQUISAR PEDIDO DE PRORROGAÇÃO', 'Nt_07_01', 0, 0, TRUE),
   (142, 3, 'PESQUISA NOTA', 'Nt_07_10', 0, 0, TRUE),
-  (143, 5, 'NOTA FISCAL Nt_08_20', 'Nt_08_20', 0, 0, TRUE),
   (144, 2, 'ORDEM DE SERVIÇO OS_01_00', 'OS_01_00', 0, 0, TRUE),
   (145, 3, 'PESQUISAR O.S.', 'OS_02_00', 0, 0, TRUE),
   (146, 2, 'FATURAMENTO DO CLIENTE', 'Fa_02_00', 0, 0, TRUE),
   (147, 4, 'FRENTE BOLETO BANCARIO', 'Fa_06_10', 0, 0, TRUE),
-  (148, 4, 'VERSO BOLETO BANCARIO', 'Fa_06_20', 0, 0, TRUE),
-  (149, 4, 'FATURAMENTO POR PLANO', 'Fa_07_10', 0, 0, TRUE),
-  (150, 2, 'PADRÃO Fa_09_20', 'Fa_09_20', 0, 0, TRUE),
   (151, 4, 'EMISSÃO BOLETO PARA CARTÓRIO', 'Fa_23_00', 0, 0, TRUE),
   (152, 4, 'IMPRESSÃO BOLETO - PAGAMENTO WELNOZO', 'Fa_29_00', 0, 0, TRUE),
   (153, 2, 'INTEGRAÇÃO DE SISTEMAS EM XML', 'Fi_25_00', 0, 0, TRUE),
   (154, 1, 'CADASTRO CLIENTE, FORNECEDOR \\ DIVERSOS', 'Ge_04_00', 0, 0, TRUE),
-  (155, 2, 'TOP 10 PRODUTOS', 'Ge_04_10', 0, 0, TRUE),
   (156, 1, 'CADASTRO DE FILIAIS', 'Ge_04_40', 0, 0, TRUE),
   (157, 2, 'VISUALIZAÇÃO DE ESTOQUES', 'Ge_04_50', 0, 0, TRUE),
   (158, 2, 'CLONAR DADOS DE CLIENTES', 'Ge_04_70', 0, 0, TRUE),
@@ -563,7 +623,6 @@ INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo,
   (163, 2, 'IMPORTAR PRODUTO EXCEL', 'Ge_31_30', 0, 0, TRUE),
   (164, 3, 'CONSULTAR NCM', 'Ge_31_40', 0, 0, TRUE),
   (165, 2, 'CONTAS PADRÕES DA EMPRESA', 'Ge_47_00', 0, 0, TRUE),
-  (166, 2, 'GRUPO FILHO', 'Ge_53_10', 0, 0, TRUE),
   (167, 1, 'CADASTRO CENTRO DE CUSTO', 'Ge_57_00', 0, 0, TRUE),
   (168, 2, 'CLIENTES/FORNECEDORES/DIVERSOS', 'Ge_65_00', 0, 0, TRUE),
   (169, 1, 'CADASTRO CFO', 'Ge_74_00', 0, 0, TRUE),
@@ -577,13 +636,11 @@ INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo,
   (177, 1, 'LOGS DA EMPRESA', 'Pa_07_00', 0, 0, TRUE),
   (178, 1, 'SELECIONAR CAIXA', 'Pa_08_00', 0, 0, TRUE),
   (179, 1, 'MINUTA DE DESPACHO ELETRÔNICA', 'Pa_09_00', 0, 0, TRUE),
-  (180, 1, 'MINUTA DE DESPACHO', 'Pa_09_10', 0, 0, TRUE),
   (181, 4, 'VENDAS POR LUCRO LÍQUIDO', 'Pa_10_00', 0, 0, TRUE),
   (182, 1, 'PRODUTOS - LOJA VIRTUAL', 'Pa_11_00', 0, 0, TRUE),
   (183, 1, 'RELAÇÃO DE PRODUTOS POR CENTRO DE CUSTO', 'Pa_12_00', 0, 0, TRUE),
   (184, 1, 'LIBERA MENUS DE USUÁRIO', 'Pa_14_00', 0, 0, TRUE),
   (185, 1, 'CRIAR DOCUMENTOS - EDITANDO', 'Pa_15_00', 0, 0, TRUE),
-  (186, 1, 'IMPRIMIR', 'Pa_16_00', 0, 0, TRUE),
   (187, 4, 'IMPRESSÃO DE DOCUMENTOS', 'Pa_17_00', 0, 0, TRUE),
   (188, 4, 'RELATÓRIO DE CHEQUES', 'Pa_21_00', 0, 0, TRUE),
   (189, 4, 'RELATÓRIO DE ESTRUTURA DE PRODUTOS', 'Pa_23_00', 0, 0, TRUE),
@@ -622,7 +679,16 @@ INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo,
   (222, 2, 'SOLICITAÇÃO DE ALMOXARIFADO', 'Re_02_00', 0, 0, TRUE),
   (223, 3, 'PESQUISA DE REQUISIÇÕES', 'Re_03_00', 0, 0, TRUE),
   (224, 4, 'RELATÓRIO DE REQUISIÇÃO DE MATERIAIS', 'requisicao.Re_04_00', 0, 0, TRUE),
-  (225, 5, 'EMISSÃO DE RPS / NFS-E', 'Ns_04_00', 0, 0, TRUE);
+  (225, 5, 'EMISSÃO DE RPS / NFS-E', 'Ns_04_00', 0, 0, TRUE),
+  (226, 2, 'BOLETO BANCÁRIO', 'Fa_06_00', 0, 0, TRUE),
+  (227, 2, 'FATURAMENTO POR PLANO', 'Fa_07_00', 0, 0, TRUE),
+  (228, 4, 'NOTAS FISCAIS DO PERÍODO', 'Fa_09_00', 0, 0, TRUE),
+  (229, 4, 'POSIÇÃO DO ESTOQUE', 'Et_04_00', 0, 0, TRUE),
+  (230, 5, 'NOTA FISCAL ELETRÔNICA', 'Ge_79_00', 0, 0, TRUE),
+  (231, 5, 'NOTA FISCAL DE CONSUMIDOR ELETRÔNICA (NFC-E)', 'Nt_08_00', 0, 0, TRUE),
+  (232, 3, 'CONSULTA DAS NOTAS DE ENTRADA', 'Df_01_20', 0, 0, TRUE),
+  (233, 2, 'FECHAMENTO DO PEDIDO', 'Ge_23_01', 0, 0, TRUE),
+  (234, 2, 'ENTRADA DE NOTA FISCAL DE COMPRA', 'Co_07_00', 0, 0, TRUE);
 
 -- The user ADMIN of company 1 gets every group and every item
 
