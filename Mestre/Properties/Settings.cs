@@ -54,15 +54,19 @@ namespace Mestre.Properties
         [UserScopedSetting, DefaultSettingValue("")]
         public string SettingEmailAvisos { get { return (string)this["SettingEmailAvisos"]; } set { this["SettingEmailAvisos"] = value; } }
 
+        private static string conexao_lida;
+
         [ApplicationScopedSetting, SpecialSetting(SpecialSetting.ConnectionString)]
         [DefaultSettingValue("Host=localhost;Port=5432;Database=mestre;Username=mestre;Password=mestre")]
         public string Conexao
         {
             get
             {
-                // Mono's settings provider leaves connectionStrings unread: take it from the config file first.
+                // Mono's settings provider leaves connectionStrings unread: take it from the config file first, once (a SOAP
+                // client made later swaps Mono's configuration system for one without the program's connectionStrings).
+                if (conexao_lida != null) return conexao_lida;
                 ConnectionStringSettings conexao = ConfigurationManager.ConnectionStrings["Mestre.Properties.Settings.Conexao"];
-                return conexao != null ? conexao.ConnectionString : (string)this["Conexao"];
+                return conexao_lida = conexao != null ? conexao.ConnectionString : (string)this["Conexao"];
             }
         }
     }
