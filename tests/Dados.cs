@@ -1,0 +1,148 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Npgsql;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The data layer under the screens (db/, dataset/, comandos_sql, sql_padrao1), each through a screen that once stopped on it:
+    /// new typed rows' keys, types that follow the code's casts, columns with defaults, and SQL that PostgreSQL 15 reads.
+    /// </summary>
+    [Collection("Banco")]
+    public class Dados
+    {
+        private static int Empresa { get { return Mestre.Properties.Settings.Default.SettingEmpresa; } }
+
+        private static NpgsqlParameter E { get { return new NpgsqlParameter("e", Empresa); } }
+
+        /// <summary>
+        /// A new typed row counts its record_id down from -1, and Pa_15_00 writes the rows whose key is below zero:
+        /// saving a new document inserts it.
+        /// </summary>
+        [Fact]
+        public void NovoDocumentoDeContratoEGravado()
+        {
+            Action limpa = () => Compras.Consulta("DELETE FROM clausuras_contratuais WHERE nome_documento = 'TERMO DE TESTE' RETURNING record_id");
+            limpa();
+            Form tela = Compras.Abre("Pa_15_00");
+            try
+            {
+                Compras.Campo<TextBox>(tela, "txtNome").Text = "TERMO DE TESTE";
+                Compras.Campo<TextBox>(tela, "txtTipoDoc").Text = "CONTRATO";
+                Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnSalvaConfig_Click", tela, EventArgs.Empty));
+
+                DataTable gravado = Compras.Consulta("SELECT tipo_documento, empresa_id FROM clausuras_contratuais WHERE nome_documento = 'TERMO DE TESTE'");
+                Assert.Equal(1, gravado.Rows.Count);
+                Assert.Equal("CONTRATO", gravado.Rows[0]["tipo_documento"].ToString());
+                Assert.Equal(Empresa, Convert.ToInt32(gravado.Rows[0]["empresa_id"]));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                limpa();
+            }
+        }
+
+        /// <summary>
+        /// The sales order (Ge_23_23) reads the default client's price table and payment plan as smallint (its casts): on
+        /// opening it takes them from the client of parameter 11, and its start logs no error.
+        /// </summary>
+        [Fact]
+        public void PedidoDeVendaAbreComATabelaEOPlanoDoClientePadrao()
+        {
+            int erros = Convert.ToInt32(Compras.Consulta("SELECT COUNT(*) AS n FROM log_erros").Rows[0]["n"]);
+            DataRow padrao = Compras.Consulta("SELECT ec.cliente_id, ec.tabela, ec.plano_pagamento FROM empresa_clientes ec, empresa_parametro ep " +
+                "WHERE ep.empresa_id = @e AND ep.item = 11 AND ec.empresa_id = ep.empresa_id AND ec.cliente_id = ep.campo_valor AND ec.tipo_cadastro != 7", E).Rows[0];
+            Form tela = Compras.Abre("Ge_23_23");
+            try
+            {
+                Assert.Equal(Convert.ToInt32(padrao["cliente_id"]), Compras.Campo<int>(tela, "Cliente_id"));
+                Assert.Equal(Convert.ToInt16(padrao["tabela"]), Compras.Campo<short>(tela, "TabelaCliente"));
+                Assert.Equal(Convert.ToDouble(padrao["plano_pagamento"]), Compras.Campo<double>(tela, "plano_pagamento_id"));
+                DataTable novos = Compras.Consulta("SELECT formulario, mensagem FROM log_erros ORDER BY record_id OFFSET @n", new NpgsqlParameter("n", erros));
+                Assert.True(novos.Rows.Count == 0, string.Join("\n", novos.Rows.Cast<DataRow>().Select(r => r["formulario"] + ": " + r["mensagem"])));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// A note saved without the e-mail flag has it false (the column's default), which the e-mail screen (Ge_92_00) reads as
+        /// a bool: its search for the notes not yet e-mailed (nota.email = false) lists the note.
+        /// </summary>
+        [Fact]
+        public void NotaSemMarcaDeEmailApareceNaTelaDeEnvio()
+        {
+            Action limpa = () => Compras.Consulta("DELETE FROM nota WHERE empresa_id = @e AND uso = 6 AND nota = 96621 RETURNING record_id", E);
+            limpa();
+            int cliente = Convert.ToInt32(Compras.Consulta("SELECT empresa_id FROM diversos_contatos WHERE tipo = 3 AND local = 1 AND empresa_id <> @e AND descricao <> '' ORDER BY empresa_id LIMIT 1", E).Rows[0]["empresa_id"]);
+            Compras.Consulta("INSERT INTO nota (empresa_id, uso, nota, cliente_id, status, protocolo_nfe, data_emissao, modelo_nota) VALUES (@e, 6, 96621, @c, TRUE, '135000000000001', @d, 55) RETURNING record_id",
+                E, new NpgsqlParameter("c", cliente), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            Form tela = Compras.Abre("Ge_92_00");
+            try
+            {
+                Compras.Campo<DateTimePicker>(tela, "dateTimePicker_inicial").Value = DateTime.Today;
+                Compras.Campo<DateTimePicker>(tela, "dateTimePicker_final").Value = DateTime.Today;
+                Compras.Campo<RadioButton>(tela, "radioButton_nao_email").PerformClick();
+                System.Collections.Generic.List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btn_filtrar_Click", tela, EventArgs.Empty));
+
+                DataRow[] notas = ((DataSet)Compras.Campo<dataset.dts3>(tela, "dts3")).Tables["nota"].Select("nota = 96621");
+                Assert.True(notas.Length == 1, string.Join("\n", avisos));
+                Assert.Equal(cliente, Convert.ToInt32(notas[0]["cliente_id"]));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                limpa();
+            }
+        }
+
+        /// <summary>
+        /// The ABC curve by client and quantity (Fn_04_00) glues the order kind to its next filter ("p.uso = 1AND ..."), which
+        /// PostgreSQL 15 refuses; comandos_sql spaces it as older servers read it, so the client's consumption is listed.
+        /// </summary>
+        [Fact]
+        public void CurvaAbcPorClienteSomaAQuantidadeVendida()
+        {
+            Action limpa = () => Compras.Consulta("DELETE FROM pedido_item WHERE empresa_id = @e AND uso = 1 AND pedido = 96631 RETURNING record_id", E);
+            Action limpaPedido = () => Compras.Consulta("DELETE FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = 96631 RETURNING record_id", E);
+            limpa();
+            limpaPedido();
+            DataRow cliente = Compras.Consulta("SELECT d.record_id, d.nome FROM diversos d, empresa_clientes ec WHERE ec.empresa_id = @e AND ec.cliente_id = d.record_id AND ec.tipo_cadastro = 1 ORDER BY d.record_id LIMIT 1", E).Rows[0];
+            string produto = Compras.Consulta("SELECT e.codigo FROM estoque e, estoque_venda ev WHERE e.empresa_id = @e AND ev.empresa_id = e.empresa_id AND ev.codigo = e.codigo AND ev.tabela = 1 ORDER BY e.codigo LIMIT 1", E).Rows[0]["codigo"].ToString();
+            Compras.Consulta("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, situacao, emissao) VALUES (@e, 1, 96631, @c, TRUE, @d) RETURNING record_id",
+                E, new NpgsqlParameter("c", cliente["record_id"]), new NpgsqlParameter("d", DateTime.Today));
+            Compras.Consulta("INSERT INTO pedido_item (empresa_id, uso, pedido, codigo, quantidade, unitario, cfo, atualizou_estoque, operacao) VALUES (@e, 1, 96631, @p, 7, 2, '5102', TRUE, FALSE) RETURNING record_id",
+                E, new NpgsqlParameter("p", produto));
+            Form tela = Compras.Abre("Fn_04_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "rbClientes").PerformClick();
+                Compras.Campo<RadioButton>(tela, "rbQtde").PerformClick();
+                Compras.Campo<RadioButton>(tela, "rbExibir").PerformClick();
+                Compras.Campo<ComboBox>(tela, "cbTipoCliente").SelectedIndex = 0;
+                ListBox cfops = Compras.Campo<ListBox>(tela, "lstFiltroCFOP");
+                cfops.Items.Clear();
+                cfops.Items.Add("5102");
+                Compras.Campo<DateTimePicker>(tela, "dtInicio").Value = DateTime.Today;
+                Compras.Campo<DateTimePicker>(tela, "dtFim").Value = DateTime.Today;
+                System.Collections.Generic.List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+
+                DataRow[] linhas = ((DataSet)Compras.Campo<dataset.dts3>(tela, "dts3")).Tables["nota_item"].Select("dado2 = '" + cliente["nome"].ToString().Replace("'", "''") + "'");
+                Assert.True(linhas.Length == 1, string.Join("\n", avisos));
+                Assert.Equal(7.0, Convert.ToDouble(linhas[0]["pis"]), 2);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                limpa();
+                limpaPedido();
+            }
+        }
+    }
+}
