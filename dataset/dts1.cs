@@ -1104,7 +1104,7 @@ namespace dataset
                 this.Columns.Add(this.columnagencia);
                 this.columnauxiliar = new global::System.Data.DataColumn("auxiliar", typeof(long), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnauxiliar);
-                this.columnbaixas = new global::System.Data.DataColumn("baixas", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnbaixas = new global::System.Data.DataColumn("baixas", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnbaixas);
                 this.columnbanco = new global::System.Data.DataColumn("banco", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnbanco);
@@ -1256,11 +1256,11 @@ namespace dataset
                 set { this[this.tablecaixa_movimento.auxiliarColumn] = value; }
             }
 
-            public int baixas
+            public short baixas
             {
                 get
                 {
-                    try { return (int)this[this.tablecaixa_movimento.baixasColumn]; }
+                    try { return (short)this[this.tablecaixa_movimento.baixasColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'baixas' da tabela 'caixa_movimento' é DBNull.", e);

@@ -4098,7 +4098,6 @@ namespace dataset
             private global::System.Data.DataColumn columnposicao;
             private global::System.Data.DataColumn columnredespacho;
             private global::System.Data.DataColumn columnsaldo;
-            private global::System.Data.DataColumn columnsaldo_soma;
             private global::System.Data.DataColumn columnselecionado;
             private global::System.Data.DataColumn columnsequencia_duplicata;
             private global::System.Data.DataColumn columnsispag;
@@ -4165,7 +4164,6 @@ namespace dataset
             public global::System.Data.DataColumn posicaoColumn { get { return this.columnposicao; } }
             public global::System.Data.DataColumn redespachoColumn { get { return this.columnredespacho; } }
             public global::System.Data.DataColumn saldoColumn { get { return this.columnsaldo; } }
-            public global::System.Data.DataColumn saldo_somaColumn { get { return this.columnsaldo_soma; } }
             public global::System.Data.DataColumn selecionadoColumn { get { return this.columnselecionado; } }
             public global::System.Data.DataColumn sequencia_duplicataColumn { get { return this.columnsequencia_duplicata; } }
             public global::System.Data.DataColumn sispagColumn { get { return this.columnsispag; } }
@@ -4242,7 +4240,6 @@ namespace dataset
                 this.columnposicao = this.Columns["posicao"];
                 this.columnredespacho = this.Columns["redespacho"];
                 this.columnsaldo = this.Columns["saldo"];
-                this.columnsaldo_soma = this.Columns["saldo_soma"];
                 this.columnselecionado = this.Columns["selecionado"];
                 this.columnsequencia_duplicata = this.Columns["sequencia_duplicata"];
                 this.columnsispag = this.Columns["sispag"];
@@ -4345,8 +4342,6 @@ namespace dataset
                 this.Columns.Add(this.columnredespacho);
                 this.columnsaldo = new global::System.Data.DataColumn("saldo", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnsaldo);
-                this.columnsaldo_soma = new global::System.Data.DataColumn("saldo_soma", typeof(double), null, global::System.Data.MappingType.Element);
-                this.Columns.Add(this.columnsaldo_soma);
                 this.columnselecionado = new global::System.Data.DataColumn("selecionado", typeof(bool), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnselecionado);
                 this.columnsequencia_duplicata = new global::System.Data.DataColumn("sequencia_duplicata", typeof(int), null, global::System.Data.MappingType.Element);
@@ -4933,19 +4928,6 @@ namespace dataset
                     }
                 }
                 set { this[this.tabletitulos.saldoColumn] = value; }
-            }
-
-            public double saldo_soma
-            {
-                get
-                {
-                    try { return (double)this[this.tabletitulos.saldo_somaColumn]; }
-                    catch (global::System.InvalidCastException e)
-                    {
-                        throw new global::System.Data.StrongTypingException("O valor da coluna 'saldo_soma' da tabela 'titulos' é DBNull.", e);
-                    }
-                }
-                set { this[this.tabletitulos.saldo_somaColumn] = value; }
             }
 
             public bool selecionado

@@ -66,7 +66,7 @@ CREATE TABLE caixa_movimento (
     record_id serial PRIMARY KEY,
     agencia text,
     auxiliar bigint,
-    baixas integer,
+    baixas smallint,
     banco text,
     caixa_id integer,
     cfo text,
