@@ -403,7 +403,7 @@ namespace compras
             valorStyle.Format = "N2";
             this.valorDataGridViewTextBoxColumn.DefaultCellStyle = valorStyle;
             this.valorDataGridViewTextBoxColumn.HeaderText = "Valor";
-            this.valorDataGridViewTextBoxColumn.Name = "valorDataGridViewTextBoxColumn";
+            this.valorDataGridViewTextBoxColumn.Name = "valor";
             // 
             // Co_05_06
             // 

@@ -1,4 +1,4 @@
-namespace requisicao
+﻿namespace requisicao
 {
     partial class Re_08_00
     {
@@ -149,6 +149,23 @@ namespace requisicao
             this.dtUnidade.TableName = "dtUnidade";
             this.dtDepartamento.TableName = "dtDepartamento";
             this.ds.Tables.AddRange(new System.Data.DataTable[] { this.dsPlano, this.dtRequisicaoItens, this.dtRequisicao, this.dtUnidade, this.dtDepartamento });
+            // the columns the code reads and the grid binds (pedido_item's, unidade's and the departments' mensagens')
+            this.dtRequisicaoItens.Columns.AddRange(new System.Data.DataColumn[] {
+                new System.Data.DataColumn("record_id", typeof(long)), new System.Data.DataColumn("item", typeof(short)),
+                new System.Data.DataColumn("codigo"), new System.Data.DataColumn("produto"), new System.Data.DataColumn("unidade"),
+                new System.Data.DataColumn("marca"), new System.Data.DataColumn("quantidade", typeof(double)),
+                new System.Data.DataColumn("estoque_id", typeof(int)), new System.Data.DataColumn("tipo_produto", typeof(int)),
+                new System.Data.DataColumn("unidade_nro", typeof(int)), new System.Data.DataColumn("observacao") });
+            this.dtUnidade.Columns.AddRange(new System.Data.DataColumn[] {
+                new System.Data.DataColumn("record_id", typeof(int)), new System.Data.DataColumn("abreviado"), new System.Data.DataColumn("descricao") });
+            this.dtDepartamento.Columns.AddRange(new System.Data.DataColumn[] {
+                new System.Data.DataColumn("record_id", typeof(int)), new System.Data.DataColumn("descricao") });
+            this.cbDepartamento.DataSource = this.dtDepartamento;
+            this.cbDepartamento.DisplayMember = "descricao";
+            this.cbDepartamento.ValueMember = "record_id";
+            this.unidade.DataSource = this.dtUnidade;
+            this.unidade.DisplayMember = "abreviado";
+            this.unidade.ValueMember = "abreviado";
             this.bsItens.DataSource = this.dtRequisicaoItens;
             this.mnRelatorios.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnSimples, this.mnDetalhado });
             this.colExcluir.Name = "colExcluir";
@@ -262,7 +279,7 @@ namespace requisicao
             this.gridItens.Name = "gridItens";
             this.gridItens.Size = new System.Drawing.Size(900, 220);
             this.lblTotal.Name = "lblTotal";
-            this.lblTotal.Text = "lblTotal";
+            this.lblTotal.Text = "0,00";
             this.lblTotal.AutoSize = true;
             this.txtAutorizante.Name = "txtAutorizante";
             this.label14.Name = "label14";
