@@ -103,7 +103,7 @@ CREATE TABLE caixa_movimento (
     serie text,
     status boolean,
     teto double precision,
-    tipo smallint,
+    tipo integer,
     titulo bigint,
     unitario double precision,
     uso smallint,
@@ -261,7 +261,7 @@ CREATE TABLE corrente (
     status boolean,
     tipo integer,
     titulo bigint,
-    uso integer,
+    uso integer DEFAULT 0,
     valor double precision
 );
 
@@ -311,7 +311,8 @@ CREATE TABLE diversos (
     rua text,
     status boolean,
     tipo_cliente integer,
-    uf text
+    uf text,
+    tipo integer DEFAULT 1
 );
 
 CREATE TABLE diversos_bancos (
@@ -365,7 +366,8 @@ CREATE TABLE diversos_enderecos (
     numero_imovel text,
     telefone_cliente text,
     tipo_endereco integer,
-    uf text
+    uf text,
+    pais text DEFAULT 'BRASIL'
 );
 
 CREATE TABLE diversos_fisica (
@@ -373,7 +375,7 @@ CREATE TABLE diversos_fisica (
     carteira_profissional text,
     cns text,
     crc text,
-    data_falecimento date,
+    data_falecimento text,
     empresa_id integer,
     estado_civil text,
     graduacao_policial text,
@@ -456,7 +458,7 @@ CREATE TABLE empresa_clientes (
     emite_nota boolean,
     empresa_id integer,
     endereco_nota integer,
-    entrega date,
+    entrega integer,
     faturamento integer,
     horario_entrega text,
     id_departamento integer,
@@ -469,13 +471,13 @@ CREATE TABLE empresa_clientes (
     numero integer,
     observacao text,
     observacao2 text,
-    plano_pagamento integer,
+    plano_pagamento smallint,
     possui_nota boolean,
     redespacho text,
     regime text,
     situacao_cliente text,
     status boolean,
-    tabela integer,
+    tabela smallint,
     tipo_cadastro integer,
     titular integer,
     transportadora integer,
@@ -691,7 +693,7 @@ CREATE TABLE estoque (
     local text,
     maquinas text,
     marca text,
-    marckup double precision,
+    marckup double precision DEFAULT 0,
     maximo integer,
     medida_entrada integer,
     medida_saida integer,
@@ -836,7 +838,7 @@ CREATE TABLE nota (
     destino boolean,
     di text,
     duplicata boolean,
-    email boolean,
+    email boolean DEFAULT false,
     empresa_id integer,
     especie text,
     estornada boolean,
@@ -1093,9 +1095,9 @@ CREATE TABLE pais (
 );
 
 CREATE TABLE pedido (
-    record_id serial PRIMARY KEY,
+    record_id bigserial PRIMARY KEY,
     atualizou_estoque boolean,
-    caixa boolean,
+    caixa boolean DEFAULT false,
     caixa_id integer,
     cambio integer,
     cambio_dia double precision,
@@ -1112,7 +1114,7 @@ CREATE TABLE pedido (
     empresa_id integer,
     entrega date,
     entregue boolean,
-    frete_por_conta integer,
+    frete_por_conta integer DEFAULT 9,
     hora text,
     itens smallint,
     lancamento date,
@@ -1124,7 +1126,7 @@ CREATE TABLE pedido (
     nrocomum bigint,
     numero_mesa text,
     observacao text,
-    ordem_producao integer,
+    ordem_producao text,
     pagto_loja text,
     pedido integer,
     pedido_original text,
@@ -1142,7 +1144,7 @@ CREATE TABLE pedido (
     transferencia integer,
     transporte_id integer,
     unidade text,
-    uso smallint,
+    uso integer,
     valor_troco double precision,
     venda_dia smallint,
     vendedor integer
@@ -1152,7 +1154,7 @@ CREATE TABLE pedido_item (
     record_id bigserial PRIMARY KEY,
     atualizou_estoque boolean,
     centro text,
-    centro_custo integer,
+    centro_custo smallint,
     cfo text,
     codigo text,
     cofins double precision,
@@ -1162,7 +1164,7 @@ CREATE TABLE pedido_item (
     custo_estocagem double precision,
     decimaisq smallint,
     decimaisu smallint,
-    desconto double precision,
+    desconto double precision DEFAULT 0,
     despesa double precision,
     empresa_id integer,
     estoque_id integer,
@@ -1180,7 +1182,7 @@ CREATE TABLE pedido_item (
     n_os integer,
     nome text,
     observacao text,
-    operacao boolean,
+    operacao boolean DEFAULT false,
     outras_despesas double precision,
     pedido integer,
     peso double precision,
@@ -1204,7 +1206,8 @@ CREATE TABLE pedido_item (
     unidade_nro integer,
     unitario double precision,
     uso integer,
-    valor double precision
+    valor double precision,
+    situacao boolean DEFAULT true
 );
 
 CREATE TABLE pedido_item_entrega (
@@ -1264,7 +1267,7 @@ CREATE TABLE produtos_receita (
     observacao text,
     quantidade double precision,
     tipo integer,
-    unidade integer
+    unidade text
 );
 
 CREATE TABLE produtos_similar (
@@ -1320,7 +1323,7 @@ CREATE TABLE tabelasitens (
 
 CREATE TABLE titulos (
     record_id bigserial PRIMARY KEY,
-    baixas integer,
+    baixas smallint,
     banco_conciliacao text,
     cliente_id integer,
     col_desp_rec_centro_custo text,
@@ -1332,16 +1335,16 @@ CREATE TABLE titulos (
     diversos_id integer,
     emissao date,
     empresa_id integer,
-    id_conciliacao integer,
-    modelo_nota smallint,
+    id_conciliacao text,
+    modelo_nota integer,
     nome text,
     nota integer,
-    nrocomum integer,
+    nrocomum bigint,
     numero_duplicata bigint,
     observacao text,
     origem bigint,
     parcela integer,
-    parcelas integer,
+    parcelas text,
     pedido integer,
     pedido1 integer,
     posicao boolean,
@@ -1350,7 +1353,7 @@ CREATE TABLE titulos (
     sispag boolean,
     situacao boolean,
     tipo integer,
-    titulo integer,
+    titulo bigint,
     uso integer,
     valor double precision,
     valor_baixa double precision,
