@@ -1,4 +1,4 @@
-﻿namespace requisicao
+namespace requisicao
 {
     partial class Re_08_00
     {
