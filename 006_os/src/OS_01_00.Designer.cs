@@ -563,6 +563,8 @@ namespace os
             this.label43.Text = "label43";
             this.label43.AutoSize = true;
             this.dtEntrada.Name = "dtEntrada";
+            this.dtEntrada.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtEntrada.CustomFormat = "dd/MM/yyyy HH:mm";
             this.label42.Name = "label42";
             this.label42.Text = "label42";
             this.label42.AutoSize = true;
