@@ -106,6 +106,8 @@ namespace compras
             this.btnImportarXML = new Meus_Controles.Button_2();
             this.btnContasPagar = new Meus_Controles.Button_2();
             this.btnFechar = new Meus_Controles.Button_2();
+            this.btnDespesas = new Meus_Controles.Button_2();
+            this.btnConfiguracoes = new Meus_Controles.Button_2();
             this.item = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.codigo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.produto = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -659,6 +661,20 @@ namespace compras
             this.btnFechar.Text = "Fechar";
             this.btnFechar.Click += new System.EventHandler(this.btnFechar_Click);
             this.panelRodape.Controls.Add(this.btnFechar);
+            this.btnDespesas.Location = new System.Drawing.Point(528, 62);
+            this.btnDespesas.Name = "btnDespesas";
+            this.btnDespesas.Size = new System.Drawing.Size(150, 28);
+            this.btnDespesas.TabIndex = 84;
+            this.btnDespesas.Text = "Despesas / Centros";
+            this.btnDespesas.Click += new System.EventHandler(this.btnDespesas_Click);
+            this.panelRodape.Controls.Add(this.btnDespesas);
+            this.btnConfiguracoes.Location = new System.Drawing.Point(688, 62);
+            this.btnConfiguracoes.Name = "btnConfiguracoes";
+            this.btnConfiguracoes.Size = new System.Drawing.Size(150, 28);
+            this.btnConfiguracoes.TabIndex = 85;
+            this.btnConfiguracoes.Text = "Cálculo do Custo";
+            this.btnConfiguracoes.Click += new System.EventHandler(this.btnConfiguracoes_Click);
+            this.panelRodape.Controls.Add(this.btnConfiguracoes);
             // Co_07_00
             this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Controls.Add(this.grid31);
@@ -768,6 +784,8 @@ namespace compras
         public Meus_Controles.Button_2 btnImportarXML;
         public Meus_Controles.Button_2 btnContasPagar;
         public Meus_Controles.Button_2 btnFechar;
+        public Meus_Controles.Button_2 btnDespesas;
+        public Meus_Controles.Button_2 btnConfiguracoes;
         public System.Windows.Forms.DataGridViewTextBoxColumn item;
         public System.Windows.Forms.DataGridViewTextBoxColumn codigo;
         public System.Windows.Forms.DataGridViewTextBoxColumn produto;

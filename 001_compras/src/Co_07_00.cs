@@ -838,6 +838,22 @@ namespace compras
             contas.ShowDialog();
         }
 
+        /// <summary>Despesas e centros de custo: Co_07_17 (modo 1) over this invoice's items; its OK writes the items'
+        /// expense accounts and the cost-centre split (dtCentrosCusto) back here.</summary>
+        private void btnDespesas_Click(object sender, EventArgs e)
+        {
+            grid31.EndEdit();
+            Co_07_17 despesas = new Co_07_17(Name, 1);
+            despesas.ShowDialog();
+        }
+
+        /// <summary>Cálculo do custo da mercadoria: Co_07_18 saves the purchase settings (parameter 53) and sets them here.</summary>
+        private void btnConfiguracoes_Click(object sender, EventArgs e)
+        {
+            Co_07_18 configuracoes = new Co_07_18();
+            configuracoes.ShowDialog();
+        }
+
         #endregion
 
         /// <summary>Clears the screen for a new invoice.</summary>
