@@ -509,7 +509,7 @@ namespace compras
                 // ***********************************************************************************
                 // MOSTRAS OS DADOS DA TRANSPORTADORA NO PDF CASO TENHA SIDO PREENCHIDO.
 
-                if (Oc_02_00.oc_02_00.drTranportadora.Length != 0)
+                if (Oc_02_00.oc_02_00.drTranportadora != null && Oc_02_00.oc_02_00.drTranportadora.Length != 0)
                 {
                     // The carrier block prints only when the order form has a selected carrier
                     // row. Only the first row of that array is used.
