@@ -45,5 +45,88 @@ namespace Tests
                 Fecha(tela);
             }
         }
+    
+        /// <summary>
+        /// Purchase requisition (Re_08_00): a product typed by its code with its quantity and the requester found by CPF/CNPJ
+        /// (an employee, tipo_cadastro 3) save as a requisition (pedido uso 18) with its item.
+        /// </summary>
+        [Fact]
+        public void RequisicaoDeCompraGravaORequisitanteEOItem()
+        {
+            Form tela = Abre("Re_08_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbCodigo").Checked = true;
+                Campo<TextBox>(tela, "txtCodigoBarras").Text = "0001";
+                Campo<TextBox>(tela, "txtQntdBarra").Text = "3";
+                Respondendo(DialogResult.OK, () => Chama(tela, "txtCodigoBarras_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Return)));
+                Campo<Control>(tela, "txtCgcReq").Text = "01027058000191";
+                Respondendo(DialogResult.Cancel, () => Chama(tela, "txtCgcComp_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Return)));
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnSalvarRequisicao_Click", tela, EventArgs.Empty));
+
+                int numero;
+                Assert.True(int.TryParse(Campo<Control>(tela, "txtNumero").Text, out numero), string.Join("\n", avisos));
+                DataTable salva = Consulta("SELECT p.vendedor, i.codigo, i.quantidade, i.unidade FROM pedido p JOIN pedido_item i ON i.empresa_id = p.empresa_id " +
+                    " AND i.uso = p.uso AND i.pedido = p.pedido WHERE p.empresa_id = @e AND p.uso = 18 AND p.pedido = @p",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Assert.Equal(1, salva.Rows.Count);
+                Assert.Equal(9, Convert.ToInt32(salva.Rows[0]["vendedor"]));
+                Assert.Equal("0001", salva.Rows[0]["codigo"]);
+                Assert.Equal(3.0, Convert.ToDouble(salva.Rows[0]["quantidade"]));
+                Assert.Equal("UN", salva.Rows[0]["unidade"]);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// Service order (OS_01_00): a new order for a client, saved, takes a product from the product search with its
+        /// quantity; the item goes into the order's sale (pedido uso 9, the order's n_os) and the stock is lowered.
+        /// </summary>
+        [Fact]
+        public void OrdemDeServicoGravaEIncluiOProdutoBaixandoOEstoque()
+        {
+            double estoque = Convert.ToDouble(Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @e AND codigo = '0001'", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+            Form tela = Abre("OS_01_00");
+            try
+            {
+                // New: the client search opens; the user picks the client
+                NoDialogo("Ge_63_00", d => d.BeginInvoke((Action)(() =>
+                {
+                    ((padrao.Ge_63_00)d).drRetorno = Consulta("SELECT * FROM diversos WHERE record_id = 4").Rows[0];
+                    d.Close();
+                })), () => Chama(tela, "tbrNovo_Click", tela, EventArgs.Empty));
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "tbrSalvar_Click", tela, EventArgs.Empty));
+                int os = Convert.ToInt32(Campo<Control>(tela, "txt_numeroOS").Text);
+                Assert.True(os > 0, string.Join("\n", avisos));
+
+                // Add product: the search, the product's row, its quantity and OK
+                avisos = NoDialogo("Re_05_00", d => d.BeginInvoke((Action)(() =>
+                {
+                    var busca = (padrao.Re_05_00)d;
+                    busca.radioCodigo.Checked = true;
+                    busca.txtPesquisa.Text = "0001";
+                    busca.btnFiltrar.PerformClick();
+                    busca.grid31.CurrentCell = busca.grid31.Rows[0].Cells[0];
+                    Chama(tela, "gridbusca_DoubleClick", busca.grid31, EventArgs.Empty);
+                    busca.txtQuantidade.Text = "2";
+                    busca.btnOk.PerformClick();
+                    busca.Close();
+                })), () => Chama(tela, "btnAddProduto_Click", tela, EventArgs.Empty));
+
+                DataTable item = Consulta("SELECT i.codigo, i.quantidade FROM pedido p JOIN pedido_item i ON i.empresa_id = p.empresa_id AND i.uso = p.uso " +
+                    " AND i.pedido = p.pedido WHERE p.empresa_id = @e AND p.uso = 9 AND p.n_os = @os", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("os", os));
+                Assert.True(item.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("0001", item.Rows[0]["codigo"]);
+                Assert.Equal(2.0, Convert.ToDouble(item.Rows[0]["quantidade"]));
+                Assert.Equal(estoque - 2, Convert.ToDouble(Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @e AND codigo = '0001'", new NpgsqlParameter("e", Empresa)).Rows[0][0]), 3);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
     }
 }
