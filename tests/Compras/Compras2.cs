@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -81,6 +82,75 @@ namespace Tests
             {
                 Fecha(tela);
                 limpa();
+            }
+        }
+    
+        /// <summary>
+        /// Purchase invoice (Co_07_00) from a purchase order: its cost settings (Co_07_18) are saved in parameter 53 and
+        /// taken by the invoice, and the expense chosen for an item in Co_07_17 comes back to the invoice's item.
+        /// </summary>
+        [Fact]
+        public void NotaDeCompraTomaAsConfiguracoesDeCustoEADespesaDoItem()
+        {
+            var banco = new comandos_sql();
+            string parametro53 = Consulta("SELECT campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 53", new NpgsqlParameter("e", Empresa)).Rows[0][0].ToString();
+            Action limpa = () => banco.RetornaUpdate(new System.Collections.Generic.List<string>
+            {
+                "DELETE FROM pedido_item WHERE uso = 7 AND pedido = 96607", "DELETE FROM pedido WHERE uso = 7 AND pedido = 96607"
+            });
+            limpa();
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, vendedor, emissao, entrega, situacao, caixa, n_os, itens, transferencia, pedido_original, nrocomum) " +
+                "VALUES (@e, 7, 96607, 5, 7, @d, @d, FALSE, FALSE, 0, 1, 0, '', 0)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today)));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, unidade, quantidade, unitario, desconto, ipi, n_os, estoque_id) " +
+                "VALUES (@e, 7, 96607, 1, '0001', 'PARAFUSO SEXTAVADO 1/4', 'UN', 3, 10, 0, 0, 0, 1)", new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Co_07_00");
+            try
+            {
+                Campo<Control>(tela, "txtPedido").Text = "96607";
+                Respondendo(DialogResult.OK, () => Chama(tela, "txtPedido_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Enter)));
+                Campo<Control>(tela, "txtNumeroNota").Text = "5501";
+
+                NoDialogo("Co_07_18", d => d.BeginInvoke((Action)(() =>
+                {
+                    Application.DoEvents();
+                    try
+                    {
+                        Campo<Control>(d, "txtCFOPCabecaPadrao").Text = "2102";
+                        Chama(d, "btnOK_Click", d, EventArgs.Empty);
+                    }
+                    finally
+                    {
+                        if (!d.IsDisposed) d.Close();
+                    }
+                })), () => Chama(tela, "btnConfiguracoes_Click", tela, EventArgs.Empty));
+                Assert.Equal("2102", Consulta("SELECT campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 53", new NpgsqlParameter("e", Empresa)).Rows[0][0].ToString().Split(';')[29]);
+                Assert.Equal("2102", Campo<string[]>(tela, "a_custo_mercadoria")[29]);
+
+                NoDialogo("Co_07_17", d => d.BeginInvoke((Action)(() =>
+                {
+                    Application.DoEvents();
+                    TreeView despesas = Campo<TreeView>(d, "tvDespesas");
+                    Func<TreeNodeCollection, IEnumerable<TreeNode>> nos = null;
+                    nos = lista => lista.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(nos(n.Nodes)));
+                    TreeNode conta = nos(despesas.Nodes).FirstOrDefault(n => n.Text.Contains("CLIENTES A RECEBER"));
+                    try
+                    {
+                        Chama(d, "tvDespesas_NodeMouseDoubleClick", despesas, new TreeNodeMouseClickEventArgs(conta, MouseButtons.Left, 2, 0, 0));
+                        Chama(d, "tbrSalvar_Click", d, EventArgs.Empty);
+                    }
+                    finally
+                    {
+                        if (!d.IsDisposed) d.Close();
+                    }
+                })), () => Chama(tela, "btnDespesas_Click", tela, EventArgs.Empty));
+                Assert.Equal("13", Campo<DataGridView>(tela, "grid31").Rows[0].Cells["conta_despesa"].Value.ToString());
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+                banco.RetornaUpdate(comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 53",
+                    new NpgsqlParameter("s", parametro53), new NpgsqlParameter("e", Empresa)));
             }
         }
     }
