@@ -784,7 +784,7 @@ namespace compras
             }
         }
 
-        private void txtPedido_Validating(object sender, CancelEventArgs e)
+        public void txtPedido_Validating(object sender, CancelEventArgs e)
         {
             if(txtPedido.Text.Length >0 )
             {

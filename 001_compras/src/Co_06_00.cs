@@ -466,6 +466,15 @@ namespace compras
                             btnAdiciona.Enabled = false;
                             btnFechaPedido.Enabled = false;
                             MessageBox.Show("Estoque atualizado com sucesso !", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            // The order's payment conditions (Co_05_00) follow: they read the order from the items screen
+                            // (padrao.Ge_14_00.Vendas, set when it is shown) and, once saved, clear this screen (co_06_00).
+                            co_06_00 = this;
+                            Mestre.Ge_00_00.mestre.AbrirPrograma("Ge_14_00", 0);
+                            Application.DoEvents();
+                            Co_05_00 condicoes = (Co_05_00)Mestre.Ge_00_00.mestre.AbrirPrograma("Co_05_00", 0);
+                            Application.DoEvents();
+                            condicoes.txtPedido.Text = PedidoNovo.ToString();
+                            condicoes.txtPedido_Validating(condicoes.txtPedido, new System.ComponentModel.CancelEventArgs());
                         }
                         else
                         {

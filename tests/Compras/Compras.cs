@@ -233,5 +233,64 @@ namespace Tests
                 Fecha(tela);
             }
         }
+    
+        /// <summary>
+        /// Payment conditions (Co_05_00), opened by the purchase of goods (Co_06_00) for the order it closed: paid in cash
+        /// (Co_05_01) for its whole value, the close writes the order's payment (caixa_movimento uso 2), marks the order's
+        /// financial part closed and clears the purchase screen for the next one.
+        /// </summary>
+        [Fact]
+        public void CondicoesDePagamentoGravamOPagamentoDaCompra()
+        {
+            new comandos_sql().RetornaUpdate(comandos_sql.ComParametros(
+                "INSERT INTO empresa_grupo (empresa_id, descricao, numero, tipo, grupo, sequencia, filho) SELECT @e, 'ARRUELAS', 77, true, 1, 9, 2 " +
+                "WHERE NOT EXISTS (SELECT 1 FROM empresa_grupo WHERE empresa_id = @e AND numero = 77)", new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Co_06_00");
+            try
+            {
+                Campo<ComboBox>(tela, "comboProdutos").SelectedValue = 77;
+                Campo<RadioButton>(tela, "radioNova").PerformClick();
+                Campo<TextBox>(tela, "txtMarca").Text = "GENÉRICA";
+                Campo<TextBox>(tela, "txtUnitario").Text = "2,50";
+                Campo<TextBox>(tela, "txtVenda").Text = "4,90";
+                Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btnInserir").PerformClick());
+                Respondendo(DialogResult.OK, () => Campo<ToolStripButton>(tela, "btnFechaPedido").PerformClick());
+                int pedido = Convert.ToInt32(Campo<TextBox>(tela, "txtPedido").Text);
+
+                compras.Co_05_00 condicoes = compras.Co_05_00.Condicoes;
+                Assert.Equal(pedido.ToString(), condicoes.txtPedido.Text);
+                Assert.Equal("2,50", condicoes.lblValorDiferenca.Text);
+                // the cash row (payment type 1) opens Co_05_01, where the user gives the amount
+                DataGridViewRow dinheiro = condicoes.grid31.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[0].Value) == 1);
+                condicoes.grid31.CurrentCell = dinheiro.Cells[1];
+                NoDialogo("Co_05_01", d => d.BeginInvoke((Action)(() =>
+                {
+                    try
+                    {
+                        Campo<TextBox>(d, "txtValor").Text = "2,50";
+                        Chama(d, "btnAtualiza_Click", d, EventArgs.Empty);
+                    }
+                    finally
+                    {
+                        if (!d.IsDisposed) d.Close();
+                    }
+                })), () => Chama(condicoes, "grid31_CellContentClick", condicoes.grid31, new DataGridViewCellEventArgs(1, dinheiro.Index)));
+                Assert.Equal("0,00", condicoes.lblValorDiferenca.Text);
+                var avisos = Respondendo(DialogResult.OK, () => condicoes.btnFecha.PerformClick());
+
+                DataTable pagamento = Consulta("SELECT tipo, valor FROM caixa_movimento WHERE empresa_id = @e AND uso = 2 AND pedido = @p",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", pedido));
+                Assert.True(pagamento.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(1, Convert.ToInt32(pagamento.Rows[0]["tipo"]));
+                Assert.Equal(2.50, Convert.ToDouble(pagamento.Rows[0]["valor"]), 2);
+                Assert.True(Convert.ToBoolean(Consulta("SELECT caixa FROM pedido WHERE empresa_id = @e AND uso = 2 AND pedido = @p",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", pedido)).Rows[0][0]));
+                Assert.Equal("", Campo<TextBox>(tela, "txtUnitario").Text);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
     }
 }
