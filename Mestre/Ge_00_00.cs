@@ -46,6 +46,15 @@ namespace Mestre
             Controls.Add(menuPrincipal);
             Load += Ge_00_00_Load;
             FormClosing += (s, e) => Fechar = true;
+            // A screen that fails (e.g. in its Load) shows the error and the program goes on, as under .NET;
+            // without a handler Mono ends the application's forms and the main window opens no more screens.
+            Application.ThreadException -= ErroNaTela;
+            Application.ThreadException += ErroNaTela;
+        }
+
+        private static void ErroNaTela(object sender, System.Threading.ThreadExceptionEventArgs e)
+        {
+            MessageBox.Show(e.Exception.Message, "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         private void Ge_00_00_Load(object sender, EventArgs e)

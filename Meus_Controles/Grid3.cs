@@ -23,6 +23,115 @@ namespace Meus_Controles
         public Grid3()
         {
             DoubleBuffered = true;
+            // as telas só ligam a linha nova onde a querem (AllowUserToAddRows = true)
+            AllowUserToAddRows = false;
+        }
+
+        private CurrencyManager lista;
+        private IBindingList listaAvisos;
+        private string colunasDaLista = "";
+        private bool religando;
+
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            LigaLista();
+        }
+
+        protected override void OnDataMemberChanged(EventArgs e)
+        {
+            base.OnDataMemberChanged(e);
+            LigaLista();
+        }
+
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            base.OnBindingContextChanged(e);
+            LigaLista();
+        }
+
+        private void LigaLista()
+        {
+            CurrencyManager cm = null;
+            try { cm = DataSource != null && BindingContext != null ? BindingContext[DataSource, DataMember] as CurrencyManager : null; }
+            catch (ArgumentException) { }
+            if (cm != lista)
+            {
+                // os avisos vêm da própria lista, depois dos da grade (que então já tem as linhas)
+                if (lista != null) { if (listaAvisos != null) listaAvisos.ListChanged -= ListaMudou; lista.PositionChanged -= PosicaoMudou; }
+                lista = cm;
+                listaAvisos = cm != null ? cm.List as IBindingList : null;
+                if (lista != null) { if (listaAvisos != null) listaAvisos.ListChanged += ListaMudou; lista.PositionChanged += PosicaoMudou; }
+            }
+            colunasDaLista = ColunasDa(lista);
+        }
+
+        private static string ColunasDa(CurrencyManager cm)
+        {
+            if (cm == null) return "";
+            List<string> nomes = new List<string>();
+            foreach (PropertyDescriptor p in cm.GetItemProperties()) nomes.Add(p.Name);
+            return string.Join("|", nomes.ToArray());
+        }
+
+        /// <summary>
+        /// Quando a lista da grade muda de colunas (o BindingSource recebe outra tabela, a tabela ganha colunas num
+        /// Merge), o Mono mantém o mapeamento antigo das colunas; o .NET liga a grade de novo. Aqui também.
+        /// </summary>
+        private void ListaMudou(object sender, ListChangedEventArgs e)
+        {
+            if (religando) return;
+            bool colunas = e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.PropertyDescriptorAdded
+                || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted || e.ListChangedType == ListChangedType.PropertyDescriptorChanged;
+            {
+                // também quando a grade ficou com outro número de linhas que a lista (o Mono repete uma linha ao
+                // fechar a linha nova de um AddNew com outro AddNew)
+                if ((colunas && ColunasDa(lista) != colunasDaLista) || (e.ListChangedType == ListChangedType.ItemAdded && Rows.Count - (AllowUserToAddRows ? 1 : 0) > lista.Count))
+                {
+                    religando = true;
+                    try
+                    {
+                        object fonte = DataSource;
+                        DataSource = null;
+                        DataSource = fonte;
+                    }
+                    finally { religando = false; }
+                }
+            }
+            // a linha nova de BindingSource.AddNew passa a ser a corrente, como no .NET (o Mono deixa a posição onde estava)
+            if (e.ListChangedType == ListChangedType.ItemAdded && e.NewIndex >= 0 && e.NewIndex < lista.Count && lista.Position != e.NewIndex)
+            {
+                System.Data.DataRowView nova = lista.List[e.NewIndex] as System.Data.DataRowView;
+                if (nova != null && nova.IsNew) lista.Position = e.NewIndex;
+            }
+            SeguePosicao();
+        }
+
+        protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
+        {
+            base.OnRowsAdded(e);
+            SeguePosicao();
+        }
+
+        private void PosicaoMudou(object sender, EventArgs e)
+        {
+            SeguePosicao();
+        }
+
+        /// <summary>
+        /// A linha corrente segue a posição da lista (BindingSource.AddNew, a primeira linha que chega), como no .NET;
+        /// o Mono deixa a grade sem CurrentRow.
+        /// </summary>
+        private void SeguePosicao()
+        {
+            if (religando || lista == null || lista.Position < 0 || lista.Position >= Rows.Count || IsCurrentCellInEditMode) return;
+            if (CurrentCell != null && CurrentCell.RowIndex == lista.Position) return;
+            foreach (DataGridViewColumn c in Columns)
+                if (c.Visible)
+                {
+                    CurrentCell = Rows[lista.Position].Cells[c.Index];
+                    return;
+                }
         }
 
         public Color AlternateRowColor { get { return alternateRowColor; } set { alternateRowColor = value; Invalidate(); } }

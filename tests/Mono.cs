@@ -1,0 +1,152 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Mestre.classes;
+using Npgsql;
+using Xunit;
+using static Tests.Compras;
+
+namespace Tests
+{
+    /// <summary>
+    /// Where Mono's Windows Forms does not do what .NET does, mended once in the ground every screen passes through
+    /// (the base forms, Grid3, the main window, the settings); each through a screen that showed it.
+    /// </summary>
+    [Collection("Banco")]
+    public class Mono
+    {
+        private static int Empresa { get { return Mestre.Properties.Settings.Default.SettingEmpresa; } }
+
+        /// <summary>
+        /// Bound combo boxes take the first row (Oc_04_00, no saved preference): the report groups by the first
+        /// grouping ("hora" gets that column) and the search orders by the first ordering.
+        /// </summary>
+        [Fact]
+        public void ComboLigadoComecaNaPrimeiraLinha()
+        {
+            var banco = new comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new System.Collections.Generic.List<string>
+            {
+                "DELETE FROM pedido_item WHERE uso = 7 AND pedido = 96701", "DELETE FROM pedido WHERE uso = 7 AND pedido = 96701"
+            });
+            limpa();
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, vendedor, emissao, entrega, situacao, caixa, n_os, itens, transferencia, pedido_original) " +
+                "VALUES (@e, 7, 96701, 5, 7, @d, @d, FALSE, FALSE, 0, 1, 0, '')", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today)));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, codigo, produto, quantidade, unitario, desconto, ipi, n_os) " +
+                "VALUES (@e, 7, 96701, '0001', 'PARAFUSO SEXTAVADO 1/4', 3, 10, 1, 10, 0)", new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Oc_04_00");
+            try
+            {
+                ComboBox agrupar = Campo<ComboBox>(tela, "cbAgrupar");
+                Assert.Equal(0, Campo<ComboBox>(tela, "cbOrdem").SelectedIndex);
+                Assert.Equal(0, agrupar.SelectedIndex);
+                Campo<RadioButton>(tela, "rbPedido").Checked = true;
+                Campo<TextBox>(tela, "txtPedido").Text = "96701";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Assert.True(Campo<DataTable>(tela, "dtPedido").Rows.Count == 1, string.Join("\n", avisos));
+                DataRow pedido = Campo<DataTable>(tela, "dtPedido").Rows[0];
+                Assert.True(pedido["hora"].ToString() == pedido[agrupar.SelectedValue.ToString()].ToString(), string.Join("\n", avisos));
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+
+        /// <summary>
+        /// A BindingSource whose designer sets DataMember before the table is in the DataSet (Re_03_00): the search by
+        /// number shows the requisition in the grid.
+        /// </summary>
+        [Fact]
+        public void BindingSourceGuardaODataMemberDoDesigner()
+        {
+            var banco = new comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(comandos_sql.ComParametros("DELETE FROM pedido WHERE empresa_id = @e AND uso = 3 AND pedido = 88701", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(comandos_sql.ComParametros(
+                "INSERT INTO pedido (empresa_id, uso, pedido, emissao, entrega, cliente_id, itens, situacao, pedido_original) VALUES (@e, 3, 88701, @hoje, @hoje, 3, 0, false, 0)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today)));
+            Form tela = Abre("Re_03_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbNumero").Checked = true;
+                Campo<TextBox>(tela, "txtRequisicao").Text = "88701";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                DataGridView grade = Campo<DataGridView>(tela, "grid1");
+                Assert.True(grade.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(88701, Convert.ToInt32(((DataRowView)grade.Rows[0].DataBoundItem)["pedido"]));
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+
+        /// <summary>
+        /// Grid3 rows (Fi_12_00): no blank new row is read as data, and the row of the navigator's "new" is the grid's
+        /// current row, which the screen fills with the company and tipo 1.
+        /// </summary>
+        [Fact]
+        public void LinhaNovaDaGradeEAAtual()
+        {
+            Form tela = Abre("Fi_12_00");
+            try
+            {
+                BindingSource bs = Campo<BindingSource>(tela, "contatitulosBindingSource");
+                DataGridView grade = Campo<DataGridView>(tela, "grid31");
+                var avisos = Respondendo(DialogResult.OK, () => Campo<ToolStripButton>(tela, "bindingNavigatorAddNewItem").PerformClick());
+                Assert.True(bs.Position == bs.Count - 1, string.Join("\n", avisos));
+                Assert.Equal(bs.Count, grade.Rows.Count);
+                Assert.Equal(bs.Position, grade.CurrentRow.Index);
+                Assert.Equal(Empresa, Convert.ToInt32(((DataRowView)bs.Current)["empresa"]));
+                Assert.Equal(1, Convert.ToInt32(((DataRowView)bs.Current)["tipo"]));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>Settings (Co_10_00, the NF-e download): the company's CNPJ is app.config's, though Mono reads no userSettings.</summary>
+        [Fact]
+        public void ConfiguracaoTemOValorDoAppConfig()
+        {
+            Form tela = null;
+            var avisos = Respondendo(DialogResult.OK, () => tela = Janelas.Principal().AbrirPrograma("Co_10_00", 0));
+            try
+            {
+                Assert.True(Campo<TextBox>(tela, "txtCNPJ").Text == "11222333000181", string.Join("\n", avisos));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>The main window after a screen fails in its Load (Fi_12_00 without its table): the next screen still opens.</summary>
+        [Fact]
+        public void TelaQueFalhaNoLoadNaoTravaAJanelaPrincipal()
+        {
+            var banco = new comandos_sql();
+            Mestre.Ge_00_00 principal = Janelas.Principal();
+            Form segunda = null;
+            try
+            {
+                banco.RetornaUpdate("ALTER TABLE contatitulos RENAME TO contatitulos_falta");
+                var avisos = Respondendo(DialogResult.OK, () => principal.AbrirPrograma("Fi_12_00", 0));
+                Assert.Contains(avisos, a => a.Contains("contatitulos"));
+            }
+            finally
+            {
+                banco.RetornaUpdate("ALTER TABLE contatitulos_falta RENAME TO contatitulos");
+            }
+            Janelas.FechandoDialogos(() => segunda = principal.AbrirPrograma("Fi_20_00", 0));
+            Assert.False(segunda.IsDisposed);
+            Assert.Contains(segunda, principal.MdiChildren);
+            Fecha(segunda);
+        }
+    }
+}
