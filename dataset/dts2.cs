@@ -303,6 +303,9 @@ namespace dataset
                 this.Columns.Add(this.columnunidade);
                 this.columnvalor = new global::System.Data.DataColumn("valor", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnvalor);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(cotacaoRow); }
@@ -540,6 +543,7 @@ namespace dataset
             private global::System.Data.DataColumn columnrazao;
             private global::System.Data.DataColumn columnrntrc;
             private global::System.Data.DataColumn columntipo_cliente;
+            private global::System.Data.DataColumn columntipo;
 
             public diversosDataTable()
             {
@@ -580,6 +584,7 @@ namespace dataset
             public global::System.Data.DataColumn razaoColumn { get { return this.columnrazao; } }
             public global::System.Data.DataColumn rntrcColumn { get { return this.columnrntrc; } }
             public global::System.Data.DataColumn tipo_clienteColumn { get { return this.columntipo_cliente; } }
+            public global::System.Data.DataColumn tipoColumn { get { return this.columntipo; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -630,6 +635,7 @@ namespace dataset
                 this.columnrazao = this.Columns["razao"];
                 this.columnrntrc = this.Columns["rntrc"];
                 this.columntipo_cliente = this.Columns["tipo_cliente"];
+                this.columntipo = this.Columns["tipo"];
             }
 
             private void InitClass()
@@ -696,6 +702,11 @@ namespace dataset
                 this.Columns.Add(this.columnrntrc);
                 this.columntipo_cliente = new global::System.Data.DataColumn("tipo_cliente", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo_cliente);
+                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columntipo);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(diversosRow); }
@@ -1118,6 +1129,19 @@ namespace dataset
                 }
                 set { this[this.tablediversos.tipo_clienteColumn] = value; }
             }
+
+            public int tipo
+            {
+                get
+                {
+                    try { return (int)this[this.tablediversos.tipoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'tipo' da tabela 'diversos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos.tipoColumn] = value; }
+            }
         }
 
         /// <summary>Typed table "diversos_bancos".</summary>
@@ -1215,6 +1239,9 @@ namespace dataset
                 this.Columns.Add(this.columntipo);
                 this.columntipo_chave_pix = new global::System.Data.DataColumn("tipo_chave_pix", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo_chave_pix);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(diversos_bancosRow); }
@@ -1462,6 +1489,9 @@ namespace dataset
                 this.Columns.Add(this.columnhora_atendimento);
                 this.columnstatus = new global::System.Data.DataColumn("status", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatus);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(diversos_cartaoRow); }
@@ -1649,6 +1679,9 @@ namespace dataset
                 this.Columns.Add(this.columnlocal);
                 this.columntipo = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(diversos_contatosRow); }
@@ -1785,6 +1818,7 @@ namespace dataset
             private global::System.Data.DataColumn columncomplemento;
             private global::System.Data.DataColumn columnemail;
             private global::System.Data.DataColumn columnemail_cliente;
+            private global::System.Data.DataColumn columnpais;
             private global::System.Data.DataColumn columnendereco;
             private global::System.Data.DataColumn columnestado;
             private global::System.Data.DataColumn columnfone;
@@ -1812,6 +1846,7 @@ namespace dataset
             public global::System.Data.DataColumn complementoColumn { get { return this.columncomplemento; } }
             public global::System.Data.DataColumn emailColumn { get { return this.columnemail; } }
             public global::System.Data.DataColumn email_clienteColumn { get { return this.columnemail_cliente; } }
+            public global::System.Data.DataColumn paisColumn { get { return this.columnpais; } }
             public global::System.Data.DataColumn enderecoColumn { get { return this.columnendereco; } }
             public global::System.Data.DataColumn estadoColumn { get { return this.columnestado; } }
             public global::System.Data.DataColumn foneColumn { get { return this.columnfone; } }
@@ -1849,6 +1884,7 @@ namespace dataset
                 this.columncomplemento = this.Columns["complemento"];
                 this.columnemail = this.Columns["email"];
                 this.columnemail_cliente = this.Columns["email_cliente"];
+                this.columnpais = this.Columns["pais"];
                 this.columnendereco = this.Columns["endereco"];
                 this.columnestado = this.Columns["estado"];
                 this.columnfone = this.Columns["fone"];
@@ -1879,6 +1915,8 @@ namespace dataset
                 this.Columns.Add(this.columnemail);
                 this.columnemail_cliente = new global::System.Data.DataColumn("email_cliente", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnemail_cliente);
+                this.columnpais = new global::System.Data.DataColumn("pais", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnpais);
                 this.columnendereco = new global::System.Data.DataColumn("endereco", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnendereco);
                 this.columnestado = new global::System.Data.DataColumn("estado", typeof(string), null, global::System.Data.MappingType.Element);
@@ -1899,6 +1937,9 @@ namespace dataset
                 this.Columns.Add(this.columnitem);
                 this.columnuf = new global::System.Data.DataColumn("uf", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnuf);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(diversos_enderecosRow); }
@@ -2021,6 +2062,19 @@ namespace dataset
                     }
                 }
                 set { this[this.tablediversos_enderecos.email_clienteColumn] = value; }
+            }
+
+            public string pais
+            {
+                get
+                {
+                    try { return (string)this[this.tablediversos_enderecos.paisColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'pais' da tabela 'diversos_enderecos' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablediversos_enderecos.paisColumn] = value; }
             }
 
             public string endereco
@@ -2251,7 +2305,7 @@ namespace dataset
                 this.Columns.Add(this.columncns);
                 this.columncrc = new global::System.Data.DataColumn("crc", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncrc);
-                this.columndata_falecimento = new global::System.Data.DataColumn("data_falecimento", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.columndata_falecimento = new global::System.Data.DataColumn("data_falecimento", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columndata_falecimento);
                 this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnempresa_id);
@@ -2279,6 +2333,9 @@ namespace dataset
                 this.Columns.Add(this.columnre_militar);
                 this.columnrg = new global::System.Data.DataColumn("rg", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnrg);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(diversos_fisicaRow); }
@@ -2351,11 +2408,11 @@ namespace dataset
                 set { this[this.tablediversos_fisica.crcColumn] = value; }
             }
 
-            public global::System.DateTime data_falecimento
+            public string data_falecimento
             {
                 get
                 {
-                    try { return (global::System.DateTime)this[this.tablediversos_fisica.data_falecimentoColumn]; }
+                    try { return (string)this[this.tablediversos_fisica.data_falecimentoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'data_falecimento' da tabela 'diversos_fisica' é DBNull.", e);
@@ -2624,6 +2681,9 @@ namespace dataset
                 this.Columns.Add(this.columnsuframa);
                 this.columntipo_empresa = new global::System.Data.DataColumn("tipo_empresa", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo_empresa);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(diversos_juridicaRow); }
@@ -2938,6 +2998,9 @@ namespace dataset
                 this.Columns.Add(this.columnempresa_id);
                 this.columnlocal = new global::System.Data.DataColumn("local", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnlocal);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_bancosRow); }
@@ -3529,7 +3592,7 @@ namespace dataset
                 this.Columns.Add(this.columnempresa_id);
                 this.columnendereco_nota = new global::System.Data.DataColumn("endereco_nota", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnendereco_nota);
-                this.columnentrega = new global::System.Data.DataColumn("entrega", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.columnentrega = new global::System.Data.DataColumn("entrega", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnentrega);
                 this.columnfaturamento = new global::System.Data.DataColumn("faturamento", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnfaturamento);
@@ -3549,7 +3612,7 @@ namespace dataset
                 this.Columns.Add(this.columnobservacao);
                 this.columnobservacao2 = new global::System.Data.DataColumn("observacao2", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnobservacao2);
-                this.columnplano_pagamento = new global::System.Data.DataColumn("plano_pagamento", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnplano_pagamento = new global::System.Data.DataColumn("plano_pagamento", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnplano_pagamento);
                 this.columnpossui_nota = new global::System.Data.DataColumn("possui_nota", typeof(bool), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnpossui_nota);
@@ -3559,7 +3622,7 @@ namespace dataset
                 this.Columns.Add(this.columnsituacao_cliente);
                 this.columnstatus = new global::System.Data.DataColumn("status", typeof(bool), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatus);
-                this.columntabela = new global::System.Data.DataColumn("tabela", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columntabela = new global::System.Data.DataColumn("tabela", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntabela);
                 this.columntitular = new global::System.Data.DataColumn("titular", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntitular);
@@ -3573,6 +3636,9 @@ namespace dataset
                 this.Columns.Add(this.columnvencimento);
                 this.columnvendedor_ativo = new global::System.Data.DataColumn("vendedor_ativo", typeof(bool), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnvendedor_ativo);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_clientesRow); }
@@ -4035,11 +4101,11 @@ namespace dataset
                 set { this[this.tableempresa_clientes.endereco_notaColumn] = value; }
             }
 
-            public global::System.DateTime entrega
+            public int entrega
             {
                 get
                 {
-                    try { return (global::System.DateTime)this[this.tableempresa_clientes.entregaColumn]; }
+                    try { return (int)this[this.tableempresa_clientes.entregaColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'entrega' da tabela 'empresa_clientes' é DBNull.", e);
@@ -4165,11 +4231,11 @@ namespace dataset
                 set { this[this.tableempresa_clientes.observacao2Column] = value; }
             }
 
-            public int plano_pagamento
+            public short plano_pagamento
             {
                 get
                 {
-                    try { return (int)this[this.tableempresa_clientes.plano_pagamentoColumn]; }
+                    try { return (short)this[this.tableempresa_clientes.plano_pagamentoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'plano_pagamento' da tabela 'empresa_clientes' é DBNull.", e);
@@ -4230,11 +4296,11 @@ namespace dataset
                 set { this[this.tableempresa_clientes.statusColumn] = value; }
             }
 
-            public int tabela
+            public short tabela
             {
                 get
                 {
-                    try { return (int)this[this.tableempresa_clientes.tabelaColumn]; }
+                    try { return (short)this[this.tableempresa_clientes.tabelaColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'tabela' da tabela 'empresa_clientes' é DBNull.", e);
@@ -4407,6 +4473,9 @@ namespace dataset
                 this.Columns.Add(this.columnobservacao);
                 this.columnresponsavel = new global::System.Data.DataColumn("responsavel", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnresponsavel);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_contratosRow); }
@@ -4633,6 +4702,9 @@ namespace dataset
                 this.Columns.Add(this.columnempresa_id);
                 this.columntipo = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_grade_itensRow); }
@@ -4833,6 +4905,9 @@ namespace dataset
                 this.Columns.Add(this.columnempresa_id);
                 this.columngrupo = new global::System.Data.DataColumn("grupo", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columngrupo);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_grupoRow); }
@@ -5003,6 +5078,9 @@ namespace dataset
                 this.Columns.Add(this.columnrecord_id);
                 this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnempresa_id);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_menu_inicialRow); }
@@ -5150,6 +5228,9 @@ namespace dataset
                 this.Columns.Add(this.columnusuario);
                 this.columnmestre = new global::System.Data.DataColumn("mestre", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnmestre);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_menu_itemRow); }
@@ -5405,6 +5486,9 @@ namespace dataset
                 this.Columns.Add(this.columnstatus);
                 this.columnusuario = new global::System.Data.DataColumn("usuario", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnusuario);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_menu_mestreRow); }
@@ -5549,6 +5633,9 @@ namespace dataset
                 this.Columns.Add(this.columnrecord_id);
                 this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnempresa_id);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_orcamentoRow); }
@@ -5641,6 +5728,9 @@ namespace dataset
                 this.Columns.Add(this.columnrecord_id);
                 this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnempresa_id);
+                this.columnrecord_id.AutoIncrement = true;
+                this.columnrecord_id.AutoIncrementSeed = -1;
+                this.columnrecord_id.AutoIncrementStep = -1;
             }
 
             protected override global::System.Type GetRowType() { return typeof(empresa_osRow); }
