@@ -133,6 +133,25 @@ namespace Meus_Controles
                 cb.SelectedIndex = cm.Position;
         }
 
+        private bool redimensionando;
+
+        /// <summary>
+        /// Uma tela cujo Resize dá o próprio tamanho (Pa_15_00, OS_01_00): no .NET o novo Resize logo vê o mesmo
+        /// tamanho e para; no Mono o gerenciador de janelas (filha maximizada, tamanho da janela principal) muda o
+        /// tamanho de novo e o laço estoura a pilha. O Resize que nasce dentro de outro só refaz o layout.
+        /// </summary>
+        protected override void OnResize(EventArgs e)
+        {
+            if (redimensionando)
+            {
+                PerformLayout();
+                return;
+            }
+            redimensionando = true;
+            try { base.OnResize(e); }
+            finally { redimensionando = false; }
+        }
+
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);

@@ -107,6 +107,20 @@ namespace Meus_Controles
             SeguePosicao();
         }
 
+        private bool validando;
+
+        /// <summary>
+        /// EndEdit() dentro de CellValidating: o .NET não valida a célula de novo; o Mono valida, e a tela, que chama
+        /// EndEdit outra vez, entra em laço até estourar a pilha. A validação que já corre não começa de novo.
+        /// </summary>
+        protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
+        {
+            if (validando) return;
+            validando = true;
+            try { base.OnCellValidating(e); }
+            finally { validando = false; }
+        }
+
         protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
         {
             base.OnRowsAdded(e);

@@ -148,5 +148,52 @@ namespace Tests
             Assert.Contains(segunda, principal.MdiChildren);
             Fecha(segunda);
         }
+
+        /// <summary>
+        /// Re-entrance (Ge_43_00): the city grid's CellValidating calls EndEdit; the code typed in a cell is still
+        /// validated once and saved.
+        /// </summary>
+        [Fact]
+        public void EndEditNaValidacaoDaGradeValidaUmaVez()
+        {
+            var banco = new comandos_sql();
+            banco.RetornaUpdate("DELETE FROM cidades WHERE nome_cidade = 'BERTIOGA'");
+            banco.RetornaUpdate("INSERT INTO cidades (nome_cidade, codigo_municipio, estado_id) SELECT 'BERTIOGA', '3506350', record_id FROM estados WHERE uf = 'SP'");
+            Form tela = Abre("Ge_43_00");
+            try
+            {
+                object[] argumentos = { tela, 0 };
+                DataGridView grade = (DataGridView)typeof(Welnozo).GetMethod("AbreCidadesDeSP", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, argumentos);
+                grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["colNomeCidade"].Value) == "BERTIOGA").Cells["codigo_municipio"];
+                var avisos = Respondendo(DialogResult.OK, () =>
+                {
+                    grade.BeginEdit(true);
+                    grade.EditingControl.Text = "3506359";
+                    grade.EndEdit();
+                });
+                Assert.True(Consulta("SELECT codigo_municipio FROM cidades WHERE nome_cidade = 'BERTIOGA'").Rows[0][0].ToString().Trim() == "3506359", string.Join("\n", avisos));
+            }
+            finally
+            {
+                Fecha(tela);
+                banco.RetornaUpdate("DELETE FROM cidades WHERE nome_cidade = 'BERTIOGA'");
+            }
+        }
+
+        /// <summary>Re-entrance (Pa_15_00): a screen whose Resize sets its own size opens while another screen is maximized.</summary>
+        [Fact]
+        public void TelaQueSeRedimensionaAbreComOutraMaximizada()
+        {
+            Mestre.Ge_00_00 principal = Janelas.Principal();
+            Form maximizada = null, tela = null;
+            Janelas.FechandoDialogos(() => maximizada = principal.AbrirPrograma("Oc_04_00", 0));
+            maximizada.WindowState = FormWindowState.Maximized;
+            Application.DoEvents();
+            var avisos = Respondendo(DialogResult.OK, () => tela = principal.AbrirPrograma("Pa_15_00", 0));
+            Assert.True(tela != null && !tela.IsDisposed, string.Join("\n", avisos));
+            Assert.Contains(tela, principal.MdiChildren);
+            Fecha(tela);
+            Fecha(maximizada);
+        }
     }
 }
