@@ -50,6 +50,25 @@ namespace Meus_Controles
             LigaLista();
         }
 
+        /// <summary>AutoGenerateColumns ligado depois de DataSource: o .NET gera as colunas da lista nessa hora; o Mono não.</summary>
+        protected override void OnAutoGenerateColumnsChanged(EventArgs e)
+        {
+            base.OnAutoGenerateColumnsChanged(e);
+            if (AutoGenerateColumns && DataSource != null && !religando) Religa();
+        }
+
+        private void Religa()
+        {
+            religando = true;
+            try
+            {
+                object fonte = DataSource;
+                DataSource = null;
+                DataSource = fonte;
+            }
+            finally { religando = false; }
+        }
+
         private void LigaLista()
         {
             CurrencyManager cm = null;
@@ -83,21 +102,11 @@ namespace Meus_Controles
             if (religando) return;
             bool colunas = e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.PropertyDescriptorAdded
                 || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted || e.ListChangedType == ListChangedType.PropertyDescriptorChanged;
-            {
-                // também quando a grade ficou com outro número de linhas que a lista (o Mono repete uma linha ao
-                // fechar a linha nova de um AddNew com outro AddNew)
-                if ((colunas && ColunasDa(lista) != colunasDaLista) || (e.ListChangedType == ListChangedType.ItemAdded && Rows.Count - (AllowUserToAddRows ? 1 : 0) > lista.Count))
-                {
-                    religando = true;
-                    try
-                    {
-                        object fonte = DataSource;
-                        DataSource = null;
-                        DataSource = fonte;
-                    }
-                    finally { religando = false; }
-                }
-            }
+            // também quando a grade ficou com mais linhas que a lista (o Mono repete uma linha ao fechar a linha
+            // nova de um AddNew com outro AddNew)
+            if ((colunas && ColunasDa(lista) != colunasDaLista)
+                || (e.ListChangedType == ListChangedType.ItemAdded && Rows.Count - (AllowUserToAddRows ? 1 : 0) > lista.Count))
+                Religa();
             // a linha nova de BindingSource.AddNew passa a ser a corrente, como no .NET (o Mono deixa a posição onde estava)
             if (e.ListChangedType == ListChangedType.ItemAdded && e.NewIndex >= 0 && e.NewIndex < lista.Count && lista.Position != e.NewIndex)
             {

@@ -110,6 +110,32 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// A grid whose table is rebuilt with other columns (Ge_04_50, stock by branch, AutoGenerateColumns set after
+        /// the rebinding): the grid shows the new columns, the product and its total stock.
+        /// </summary>
+        [Fact]
+        public void GradeReligadaMostraAsColunasNovas()
+        {
+            Form tela = Abre("Ge_04_50");
+            try
+            {
+                foreach (DataRow filial in Campo<DataTable>(tela, "dtFiltraFiliais").Rows) filial["opcao"] = true;
+                Campo<RadioButton>(tela, "rd_codigoProduto").Checked = true;
+                Campo<TextBox>(tela, "txt_filtroProdutos").Text = "0001";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btn_filtraProdutos_Click", tela, EventArgs.Empty));
+                DataGridView grade = Campo<DataGridView>(tela, "gridFiltroProdutos");
+                Assert.True(grade.Columns.Contains("Total") && grade.Rows.Count > 0, string.Join("\n", avisos));
+                DataGridViewRow linha = grade.Rows.Cast<DataGridViewRow>().First(r => r.Cells["codigo"].Value.ToString() == "0001");
+                double estoque = Convert.ToDouble(Consulta("SELECT COALESCE(SUM(quantidade), 0) FROM estoque WHERE codigo = '0001'").Rows[0][0]);
+                Assert.Equal(estoque, Convert.ToDouble(linha.Cells["Total"].Value), 2);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
         /// <summary>Settings (Co_10_00, the NF-e download): the company's CNPJ is app.config's, though Mono reads no userSettings.</summary>
         [Fact]
         public void ConfiguracaoTemOValorDoAppConfig()

@@ -185,7 +185,7 @@ namespace padrao
             // 
             // dataColumn1
             // 
-            dataColumn1.ColumnName = "NCM";
+            dataColumn1.ColumnName = "ncm";
             // 
             // bsNcm
             // 
@@ -306,7 +306,7 @@ namespace padrao
             // 
             // nCMDataGridViewTextBoxColumn
             // 
-            nCMDataGridViewTextBoxColumn.DataPropertyName = "NCM";
+            nCMDataGridViewTextBoxColumn.DataPropertyName = "ncm";
             nCMDataGridViewTextBoxColumn.HeaderText = "NCM";
             nCMDataGridViewTextBoxColumn.Name = "nCMDataGridViewTextBoxColumn";
             nCMDataGridViewTextBoxColumn.ReadOnly = true;
