@@ -228,7 +228,7 @@ namespace financeiro2
             // The whole description is rebuilt as RTF on every call, so manual edits to
             // txtDescricao are lost the next time any hooked field validates. The *** marks set
             // off the date and the amount in words inside the printed text.
-            txtDescricao.Rtf = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\nouicompat\\deflang1046{\\fonttbl{\\f0\\fnil\\fcharset0 Verdana;}{\\f1\\fnil\\fcharset0 Verdana;}} {\\*\\generator Riched20 6.3.9600}\\viewkind4\\uc1 \\pard\\sa200\\sl276\\slmult1\\fs24 Aos " + dtVencimento.Value.Day + " dia" + plural + " do mês de " + utilitarios.PegaNomeMes(dtVencimento.Value.Month, false) + " de " + dtVencimento.Value.Year + "*** pagarei por esta única via de \\ul\\b Nota Promissória \\ulnone\\b0 a " + txtRazaoNomeCredor.Text + " - CPF/CNPJ: " + txtCNPJCredor.Text + " ou a sua ordem a quantia de ***" + valorExtenso + "*** em moeda corrente nacional. \\f1\\fs22\\lang22\\par}";
+            txtDescricao.Rtf = utilitarios.TextoRtf("{\\rtf1\\ansi\\ansicpg1252\\deff0\\nouicompat\\deflang1046{\\fonttbl{\\f0\\fnil\\fcharset0 Verdana;}{\\f1\\fnil\\fcharset0 Verdana;}} {\\*\\generator Riched20 6.3.9600}\\viewkind4\\uc1 \\pard\\sa200\\sl276\\slmult1\\fs24 Aos " + dtVencimento.Value.Day + " dia" + plural + " do mês de " + utilitarios.PegaNomeMes(dtVencimento.Value.Month, false) + " de " + dtVencimento.Value.Year + "*** pagarei por esta única via de \\ul\\b Nota Promissória \\ulnone\\b0 a " + txtRazaoNomeCredor.Text + " - CPF/CNPJ: " + txtCNPJCredor.Text + " ou a sua ordem a quantia de ***" + valorExtenso + "*** em moeda corrente nacional. \\f1\\fs22\\lang22\\par}");
         }
 
         private void btnPesquisa_Click(object sender, EventArgs e)

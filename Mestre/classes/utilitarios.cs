@@ -126,6 +126,19 @@ namespace Mestre.classes
         #region Datas
 
         /// <summary>Nome do mês (1 a 12) em português, em maiúsculas ou como nome próprio ("Janeiro").</summary>
+        /// <summary>
+        /// O texto RTF com cada caractere fora do ASCII escrito como \uN? (o RichTextBox do Mono não lê acentos crus
+        /// num RTF: "mês" sai "m?s"; o do .NET os lê pela página de código).
+        /// </summary>
+        public static string TextoRtf(string rtf)
+        {
+            StringBuilder texto = new StringBuilder(rtf.Length);
+            foreach (char c in rtf)
+                if (c > 127) texto.Append("\\u").Append((int)(short)c).Append('?');
+                else texto.Append(c);
+            return texto.ToString();
+        }
+
         public static string PegaNomeMes(int mes, bool maiusculas = true, CultureInfo cultura = null)
         {
             CultureInfo ci = cultura ?? ptBR;
