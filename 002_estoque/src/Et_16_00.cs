@@ -68,6 +68,7 @@ namespace estoque
             // dtComponentes/dtComponentesBk), so the later steps must not start before both
             // finish; Parallel.Invoke blocks until they do.
             Parallel.Invoke(() => CarregaParametros(), () => CarregarEstrutura());
+            CarregaTabVenda();
            
             for (int i = 0; i < dtTbPreco.Rows.Count; i++)
             {

@@ -230,6 +230,9 @@ namespace estoque
                     this.txtCodProdPesquisa.Tag = (object)table.Rows[0]["record_id"].ToString();
                     this.referencia_produto = table.Rows[0]["referencia"].ToString();
                     this.peso_produto = Convert.ToDouble(table.Rows[0]["peso"]);
+                    // the product row that Enviar hands to Op_06_00.PesquisaCodigo, as the search sets it (its quantity is set there)
+                    table.Columns.Add("quantidade", typeof(decimal));
+                    this.drProdutoPrincipal = table.Rows[0];
                     this.PesquisaEstrutura();
                 }
             }

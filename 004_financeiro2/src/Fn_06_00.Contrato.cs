@@ -82,7 +82,7 @@ namespace financeiro2
             dtsPedidos.pedido.Clear();
             dtsPedidos.pedido_item.Clear();
             dts1.caixa_movimento.Clear();
-            btnPedidoFatura.Enabled = btnPedidoDevolucao.Enabled = btnImprimir.Enabled = btnFinalizarContrato.Enabled = false;
+            btnSalvarContrato.Enabled = btnPedidoFatura.Enabled = btnPedidoDevolucao.Enabled = btnImprimir.Enabled = btnFinalizarContrato.Enabled = false;
         }
 
         /// <summary>Enter on the contract number loads the contract.</summary>
@@ -129,7 +129,7 @@ namespace financeiro2
             if (dts4.pedido.Rows.Count == 0)
             {
                 lblCliente.Text = lblCPFCliente.Text = lblVendedor.Text = lblCPFVendedor.Text = "";
-                btnPedidoFatura.Enabled = btnPedidoDevolucao.Enabled = false;
+                btnSalvarContrato.Enabled = btnPedidoFatura.Enabled = btnPedidoDevolucao.Enabled = false;
                 return;
             }
             DataRow p = dts4.pedido.Rows[0];
@@ -150,7 +150,7 @@ namespace financeiro2
             lblCPFVendedor.Text = vendedor.Rows.Count > 0 ? vendedor.Rows[0]["cgc_cic"].ToString() : "";
             lblQtde.Text = dts4.pedido_item.Rows.Count.ToString();
             lblTotal.Text = dts4.pedido_item.Rows.Cast<DataRow>().Sum(r => r["valor"] == DBNull.Value ? 0 : Convert.ToDouble(r["valor"])).ToString("n2");
-            btnPedidoFatura.Enabled = btnPedidoDevolucao.Enabled = true;
+            btnSalvarContrato.Enabled = btnPedidoFatura.Enabled = btnPedidoDevolucao.Enabled = true;
         }
 
         /// <summary>Orders made from the contract (pedido_original "CT" + number) and their movements.</summary>
