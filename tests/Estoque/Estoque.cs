@@ -41,20 +41,25 @@ namespace Tests
             Form tela = Abre("Op_06_00");
             try
             {
-                // what Op_06_01 sends for a new order: the client, its invoice and the product with its quantity
-                Campo<TextBox>(tela, "txtCNPJCliente").Tag = "4";
-                Campo<TextBox>(tela, "txtCNPJCliente").Text = "45997418000153";
-                Campo<TextBox>(tela, "txtCliente").Text = "COMERCIAL CLIENTE LTDA";
+                // Nova OP opens Op_06_01 with the product search on top: the search is closed, then the client, the
+                // product code typed with Enter, the quantity, and Enviar
+                var escolha = NoDialogo("Op_06_01", op =>
+                {
+                    op.BeginInvoke((Action)(() =>
+                    {
+                        Campo<TextBox>(op, "txtCNPJCliente").Tag = "4";
+                        Campo<TextBox>(op, "txtCNPJCliente").Text = "45997418000153";
+                        Campo<TextBox>(op, "txtCliente").Text = "COMERCIAL CLIENTE LTDA";
+                        Campo<TextBox>(op, "txtQtdeProduto").Text = "10";
+                        TextBox codigo = Campo<TextBox>(op, "txtCodProdPesquisa");
+                        codigo.Text = "0004";
+                        Chama(op, "txtCodProdPesquisa_PreviewKeyDown", codigo, new PreviewKeyDownEventArgs(Keys.Return));
+                        Campo<Button>(op, "btnEnviarProduto").PerformClick();
+                        if (!op.IsDisposed && op.Visible) op.Close();
+                    }));
+                }, () => Campo<Button>(tela, "btnNovaOrdem").PerformClick());
+                Assert.True(Campo<TextBox>(tela, "txtCodigoProduto").Text == "0004", string.Join("\n", escolha));
                 Campo<TextBox>(tela, "txtNota").Text = "123";
-                Campo<TextBox>(tela, "txtCodigoProduto").Text = "0004";
-                Campo<TextBox>(tela, "txtCodigoProduto").Tag = "4";
-                Campo<TextBox>(tela, "txtNomeProduto").Text = "CAIXA DE FERRAMENTAS";
-                Campo<TextBox>(tela, "txtQtdeProduto").Text = "10";
-                DataTable produto = new DataTable();
-                produto.Columns.Add("codigo", typeof(string));
-                produto.Columns.Add("quantidade", typeof(decimal));
-                produto.Rows.Add("0004", 10m);
-                Chama(tela, "PesquisaCodigo", produto.Rows[0], 10m);
                 // the order's accounts (Configurações)
                 Campo<TextBox>(tela, "txtAuxDebito").Text = "41";
                 Campo<TextBox>(tela, "txtAuxCred").Text = "21";

@@ -84,5 +84,44 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>
+        /// Industrialisation order (Op_08_00): the client found by its CNPJ, a product to produce picked in the product
+        /// search (Re_05_00) and its quantity typed; Salvar writes the order (pedido uso 27) with the product as item.
+        /// </summary>
+        [Fact]
+        public void OrdemDeIndustrializacaoSalvaClienteEProduto()
+        {
+            Form tela = Abre("Op_08_00");
+            try
+            {
+                Respondendo(DialogResult.OK, () => Chama(tela, "Novo"));
+                TextBox cnpj = Campo<TextBox>(tela, "txtCNPJForn");
+                cnpj.Text = "45997418000153";
+                Chama(tela, "txtCNPJForn_PreviewKeyDown", cnpj, new PreviewKeyDownEventArgs(Keys.Return));
+                var avisos = NoDialogo("Re_05_00", busca =>
+                {
+                    BindingSource produtos = (BindingSource)busca.GetType().GetField("estoqueBindingSource").GetValue(busca);
+                    produtos.Position = produtos.Find("codigo", "0004");
+                    Chama(tela, "gridPrincipais_DoubleClick", busca, EventArgs.Empty);
+                    busca.Close();
+                }, () => Campo<Button>(tela, "btnAddItensProd").PerformClick());
+                DataTable itens = Campo<DataTable>(tela, "dtItensProduzir");
+                Assert.True(itens.Rows.Count == 1, string.Join("\n", avisos));
+                DataGridView grade = Campo<DataGridView>(tela, "gridItensProduzir");
+                Assert.Equal("0004", grade.Rows[0].Cells["colCodIP"].Value);
+                itens.Rows[0]["quantidade"] = 6m;
+
+                avisos = Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btnSalvar").PerformClick());
+                DataTable ordem = Consulta("SELECT p.pedido, pi.codigo, pi.quantidade FROM pedido p JOIN pedido_item pi ON pi.empresa_id = p.empresa_id AND pi.uso = p.uso AND pi.pedido = p.pedido " +
+                    " WHERE p.empresa_id = @e AND p.uso = 27 AND p.cliente_id = 4 AND pi.teto = 1 ORDER BY p.pedido DESC", new NpgsqlParameter("e", Empresa));
+                Assert.True(ordem.Rows.Count > 0, string.Join("\n", avisos));
+                Assert.Equal("0004", ordem.Rows[0]["codigo"]);
+                Assert.Equal(6.0, Convert.ToDouble(ordem.Rows[0]["quantidade"]), 3);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
     }
 }
