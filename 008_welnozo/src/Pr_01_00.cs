@@ -410,8 +410,8 @@ namespace welnozo
         /// Runs the copy for each checked group. Within a group, only rows whose "Zerar" flag is
         /// true are copied, and each row's "valor" picks one source table. Every table is read by
         /// EspelhoId, the mirror company. Each row's empresa_id is set to ClienteId before it is
-        /// merged into a typed dataset. Only the Cadastros group builds SQL and sends it to the
-        /// database here; Financeiro and Pedidos only merge into dts1, dts3 and dts4.
+        /// merged into a typed dataset. The merged rows of every group are sent to the
+        /// database in one call at the end.
         /// </summary>
         private void btnAtualizar_Click(object sender, EventArgs e)
         {
@@ -553,8 +553,8 @@ namespace welnozo
                         }
                     }
 
-                    // Reaching this message means only that the merges ran; nothing has been saved
-                    // to the database by this point.
+                    // Reaching this message means only that the merges ran; the rows are saved with
+                    // the Cadastros statements below.
                     MessageBox.Show("financeiro OK");
                 }
 
@@ -632,6 +632,9 @@ namespace welnozo
                 // ----------------------------------------
 
                 List<string> strsql_ = new List<string>();
+                // the Financeiro and Pedidos rows merged above are written with the Cadastros statements
+                foreach (DataTable merged in new DataTable[] { dts1.caixa, dts1.caixa_movimento, dts1.contrapartida, dts1.corrente, dts4.titulos, dts3.nota, dts3.nota_item, dts3.nota_pedido, dts1.comissao, dts4.pedido, dts4.pedido_item, dts4.pedido_item_entrega, dts3.ordem_servico })
+                    strsql_.AddRange(sqlPadrao_.UpdateTabela(merged, merged.TableName));
 
                 if (ckCadastros.Checked == true)
                 {
@@ -726,21 +729,20 @@ namespace welnozo
                             }
                         }
                     }
+                }
 
-                    // All statements gathered from the Cadastros tables go out in one call. A
-                    // result above zero counts as success, and zero or less shows the error
-                    // message. The call runs even when the list is empty, for example when no
-                    // Cadastros row is flagged.
-                    long Id = sql_.RetornaUpdate(strsql_);
-                    if (Id > 0)
-                    {
-                        MessageBox.Show("Cadatros OK");
-                    }
-                    else
-                    {
-                        MessageBox.Show("Erro ao salvar dados", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    }
-
+                // All statements gathered (Financeiro, Pedidos and Cadastros) go out in one call. A
+                // result above zero counts as success, and zero or less shows the error
+                // message. The call runs even when the list is empty, for example when no
+                // row is flagged.
+                long Id = sql_.RetornaUpdate(strsql_);
+                if (Id > 0)
+                {
+                    MessageBox.Show("Cadatros OK");
+                }
+                else
+                {
+                    MessageBox.Show("Erro ao salvar dados", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
         }

@@ -76,5 +76,42 @@ namespace Tests
                 if (!tela.IsDisposed) Fecha(tela);
             }
         }
+        /// <summary>
+        /// Data transfer (Pr_01_00): the mirror company's rows (a product of Cadastros, an order of Pedidos, a title of
+        /// Financeiro) are written for the client company.
+        /// </summary>
+        [Fact]
+        public void TransferenciaDeDadosGravaAsLinhasDoEspelhoParaOCliente()
+        {
+            Mestre.classes.comandos_sql sql_ = new Mestre.classes.comandos_sql();
+            Action limpa = () => sql_.RetornaUpdate(new System.Collections.Generic.List<string> {
+                "DELETE FROM estoque WHERE codigo = 'T0101'", "DELETE FROM pedido WHERE pedido = 90101 AND uso = 1", "DELETE FROM titulos WHERE titulo = 90101" });
+            limpa();
+            sql_.RetornaUpdate(new System.Collections.Generic.List<string> {
+                "INSERT INTO estoque (empresa_id, codigo, nome, unidade, quantidade, situacao) VALUES (4, 'T0101', 'PRODUTO DO ESPELHO', 1, 3, TRUE)",
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao) VALUES (4, 1, 90101, 2, now())",
+                "INSERT INTO titulos (empresa_id, titulo, cliente_id, valor, vencimento) VALUES (4, 90101, 2, 10, now())" });
+            Form tela = Abre("Pr_01_00");
+            try
+            {
+                Control cliente = Campo<Control>(tela, "txtCnpjCpf");
+                cliente.Text = "52998224725";
+                Chama(tela, "txtCnpjCpf_Validating", cliente, new System.ComponentModel.CancelEventArgs());
+                Control espelho = Campo<Control>(tela, "txtCnpjCpfEspelho");
+                espelho.Text = "45997418000153";
+                Chama(tela, "txtnpjCpfEspelho_Validating", espelho, new System.ComponentModel.CancelEventArgs());
+                var avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "btnAtualizar_Click", tela, EventArgs.Empty));
+                string texto = string.Join("\n", avisos);
+                Assert.DoesNotContain("Erro", texto);
+                Assert.True(Convert.ToInt32(Consulta("SELECT empresa_id FROM estoque WHERE codigo = 'T0101'").Rows[0][0]) == 3, texto);
+                Assert.Equal(3, Convert.ToInt32(Consulta("SELECT empresa_id FROM pedido WHERE pedido = 90101 AND uso = 1").Rows[0][0]));
+                Assert.Equal(3, Convert.ToInt32(Consulta("SELECT empresa_id FROM titulos WHERE titulo = 90101").Rows[0][0]));
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
