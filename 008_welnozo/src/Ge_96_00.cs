@@ -503,9 +503,10 @@ namespace welnozo
                     ListaSql.AddRange(sqlPadrao_.UpdateEmpresaParametro(dts3.empresa_parametro));
                     long retorno = sql_.RetornaUpdate(ListaSql);
 
-                    // Success is judged only by this final parameter update. The earlier DELETE
+                    // Success is judged only by this final parameter update (none is needed when no
+                    // parameter changed, e.g. a company with no parameters). The earlier DELETE
                     // results are not checked.
-                    if (retorno > 0)
+                    if (retorno > 0 || ListaSql.Count == 0)
                     {
                         MessageBox.Show("Banco de dados, atualizado com sucesso !", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         this.Close();

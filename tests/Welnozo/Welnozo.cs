@@ -113,5 +113,27 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>Wiping a client company's data (Ge_96_00): a company with no parameters loses its orders and the wipe ends in success.</summary>
+        [Fact]
+        public void ZerarBancoApagaOsDadosDaEmpresaSemParametros()
+        {
+            Mestre.classes.comandos_sql sql_ = new Mestre.classes.comandos_sql();
+            sql_.RetornaUpdate("DELETE FROM empresa_parametro WHERE empresa_id = 3");
+            sql_.RetornaUpdate("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao) VALUES (3, 1, 99601, 2, now())");
+            Form tela = Abre("Ge_96_00");
+            try
+            {
+                Control cnpj = Campo<Control>(tela, "txtCgcCic");
+                cnpj.Text = "52998224725";
+                Chama(tela, "txtCgcCic_Validating", cnpj, new System.ComponentModel.CancelEventArgs());
+                var avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "toolStripButton2_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("atualizado com sucesso"));
+                Assert.Equal(0, Consulta("SELECT * FROM pedido WHERE empresa_id = 3").Rows.Count);
+            }
+            finally
+            {
+                if (!tela.IsDisposed) Fecha(tela);
+            }
+        }
     }
 }
