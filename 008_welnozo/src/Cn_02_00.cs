@@ -737,11 +737,13 @@ namespace welnozo
         {
             grid31.EndEdit();
             empresaservicosBindingSource.EndEdit();
-            // New service rows get record_id -1, which is used to tell inserts from updates when
-            // saving. The client's record_id comes from dts2.diversos, so a client must already be
-            // loaded.
+            // New service rows get record_id -1, -2, ..., which tells inserts from updates when
+            // saving (each its own, so that the merge by record_id keeps them all). The client's
+            // record_id comes from dts2.diversos, so a client must already be loaded.
             empresaservicosBindingSource.AddNew();
-            ((System.Data.DataRowView)(empresaservicosBindingSource.Current))["record_id"] = -1;
+            // the new row is the current one (Mono's AddNew leaves the position where it was)
+            empresaservicosBindingSource.Position = empresaservicosBindingSource.Count - 1;
+            ((System.Data.DataRowView)(empresaservicosBindingSource.Current))["record_id"] = -1 - dsServicos.Select("record_id < 0").Length;
             ((System.Data.DataRowView)(empresaservicosBindingSource.Current))["empresa_id"] = Empresa;
             ((System.Data.DataRowView)(empresaservicosBindingSource.Current))["cliente_id"] = (int)dts2.diversos.Rows[0]["record_id"];
             ((System.Data.DataRowView)(empresaservicosBindingSource.Current))["Tipo_faturamento"] = 1;

@@ -135,5 +135,41 @@ namespace Tests
                 if (!tela.IsDisposed) Fecha(tela);
             }
         }
+        /// <summary>Contracts and services (Cn_02_00): the client's service is shown, and two services added are both saved.</summary>
+        [Fact]
+        public void ContratoMostraOServicoDoClienteEGravaOsDoisAcrescentados()
+        {
+            Mestre.classes.comandos_sql sql_ = new Mestre.classes.comandos_sql();
+            Action limpa = () => sql_.RetornaUpdate("DELETE FROM empresa_servicos WHERE servico LIKE 'SERVIÇO DE TESTE%'");
+            limpa();
+            // the contract's template (clausuras_contratuais): the screen takes the first one for a client without a contract
+            if (Consulta("SELECT * FROM clausuras_contratuais").Rows.Count == 0)
+                sql_.RetornaUpdate("INSERT INTO clausuras_contratuais (empresa_id, nome_documento, descricao, logotipo) VALUES (1, 'CONTRATO PADRÃO', 'CONTRATO DE PRESTAÇÃO DE SERVIÇOS', FALSE)");
+            Form tela = Abre("Cn_02_00");
+            try
+            {
+                Control cnpj = Campo<Control>(tela, "MaskCgc");
+                cnpj.Text = "45997418000153";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "MaskCgc_Validating", cnpj, new System.ComponentModel.CancelEventArgs()));
+                DataGridView grade = Campo<DataGridView>(tela, "grid31");
+                Assert.True(grade.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow) == 1, string.Join("\n", avisos));
+                BindingSource servicos = Campo<BindingSource>(tela, "empresaservicosBindingSource");
+                foreach (string servico in new[] { "SERVIÇO DE TESTE 1", "SERVIÇO DE TESTE 2" })
+                {
+                    Chama(tela, "btnAdd_Click", tela, EventArgs.Empty);
+                    ((DataRowView)servicos.Current)["servico"] = servico;
+                    ((DataRowView)servicos.Current)["valor"] = 100.0;
+                    servicos.EndEdit();
+                }
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnSalvar_Click", tela, EventArgs.Empty));
+                Assert.True(Consulta("SELECT * FROM empresa_servicos WHERE cliente_id = 4 AND servico LIKE 'SERVIÇO DE TESTE%'").Rows.Count == 2, string.Join("\n", avisos));
+                Assert.Equal(1, Consulta("SELECT * FROM empresa_servicos WHERE cliente_id = 4 AND servico = 'MANUTENÇÃO MENSAL DE EQUIPAMENTOS'").Rows.Count);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
