@@ -122,7 +122,7 @@ namespace Tests
                 Compras.Campo<Control>(tela, "txtDescricao").Text = "LOCAÇÃO DE EQUIPAMENTOS";
                 Compras.Campo<DateTimePicker>(tela, "dtEntrada").Value = new DateTime(2026, 6, 1);
                 Compras.Campo<DateTimePicker>(tela, "dtFinal").Value = new DateTime(2027, 5, 31);
-                avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnSalvarContrato_Click", tela, EventArgs.Empty));
+                avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Campo<Button>(tela, "btnSalvarContrato").PerformClick());
 
                 DataTable contrato = Compras.Consulta("SELECT numero, nome, cgc_cic, observacao, implantacao FROM empresa_contratos WHERE empresa_id = @e AND cliente_id = 90601",
                     new NpgsqlParameter("e", Empresa));
