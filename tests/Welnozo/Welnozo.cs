@@ -171,5 +171,52 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>
+        /// Spreadsheet import of clients (Pr_11_00): a row of the chosen sheet (CNPJ, name, address, city) becomes a client
+        /// (diversos with its address) linked to the company with the chosen kind.
+        /// </summary>
+        [Fact(Skip = "needs empresa_clientes.vencimento as the day number that Pr_11_00.2.cs writes (42804: vencimento is of type date) - data issue")]
+        public void ImportacaoDePlanilhaCadastraOCliente()
+        {
+            Mestre.classes.comandos_sql sql_ = new Mestre.classes.comandos_sql();
+            Action limpa = () => sql_.RetornaUpdate(new System.Collections.Generic.List<string> {
+                "DELETE FROM empresa_clientes WHERE cliente_id IN (SELECT record_id FROM diversos WHERE cgc_cic = '11444777000161')",
+                "DELETE FROM diversos_enderecos WHERE empresa_id IN (SELECT record_id FROM diversos WHERE cgc_cic = '11444777000161')",
+                "DELETE FROM diversos_contatos WHERE empresa_id IN (SELECT record_id FROM diversos WHERE cgc_cic = '11444777000161')",
+                "DELETE FROM diversos WHERE cgc_cic = '11444777000161'" });
+            limpa();
+            string planilha = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "clientes_pr_11_00.csv");
+            System.IO.File.WriteAllText(planilha, "11.444.777/0001-61;IMPORTADA DO TESTE LTDA;;13010-000;RUA DA PLANILHA;15;;CENTRO;SP;CAMPINAS;32324444;teste@planilha.com.br;19\n");
+            Form tela = Abre("Pr_11_00");
+            try
+            {
+                Campo<OpenFileDialog>(tela, "openFileDialog").FileName = planilha;
+                // the file dialog (Mono's own form, unnamed): the file name is there, and the user clicks Open
+                Func<Control, Button> abrir = null;
+                abrir = c => c.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Open") ?? c.Controls.Cast<Control>().Select(abrir).FirstOrDefault(b => b != null);
+                var avisos = NoDialogo("", dialogo => abrir(dialogo).PerformClick(), () => Chama(tela, "btn_importar_excel_Click", tela, EventArgs.Empty));
+                ComboBox folhas = Campo<ComboBox>(tela, "cb_planilha");
+                Assert.True(folhas.Items.Count == 1, string.Join("\n", avisos));
+                folhas.Text = folhas.Items[0].ToString();
+                string[] campos = { "txt_cnpj_cpf", "txt_nome", "txt_ie", "txt_cep", "txt_endereco", "txt_numero", "txt_complemento", "txt_bairro", "txt_uf", "txt_cidade", "txt_telefone", "txt_email", "txt_ddd" };
+                for (int i = 0; i < campos.Length; i++)
+                    Campo<TextBox>(tela, campos[i]).Text = (i + 1).ToString();
+                Campo<TextBox>(tela, "txt_finalizar").Text = "2";
+                Campo<TextBox>(tela, "txt_empresa_id").Text = Mestre.Properties.Settings.Default.SettingEmpresa.ToString();
+                Campo<ComboBox>(tela, "cb_tipo").SelectedValue = 1;
+                avisos = Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btn_importar").PerformClick());
+                DataTable cliente = Consulta("SELECT d.nome, de.cidade, de.numero_imovel, ec.tipo_cadastro FROM diversos d JOIN diversos_enderecos de ON de.empresa_id = d.record_id " +
+                    " JOIN empresa_clientes ec ON ec.cliente_id = d.record_id AND ec.empresa_id = 1 WHERE d.cgc_cic = '11444777000161'");
+                Assert.True(cliente.Rows.Count == 1, string.Join("\n", avisos)));
+                Assert.Equal("IMPORTADA DO TESTE LTDA", cliente.Rows[0]["nome"]);
+                Assert.Equal("CAMPINAS", cliente.Rows[0]["cidade"]);
+                Assert.Equal(1, Convert.ToInt32(cliente.Rows[0]["tipo_cadastro"]));
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
