@@ -207,7 +207,7 @@ namespace Tests
                 avisos = Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btn_importar").PerformClick());
                 DataTable cliente = Consulta("SELECT d.nome, de.cidade, de.numero_imovel, ec.tipo_cadastro FROM diversos d JOIN diversos_enderecos de ON de.empresa_id = d.record_id " +
                     " JOIN empresa_clientes ec ON ec.cliente_id = d.record_id AND ec.empresa_id = 1 WHERE d.cgc_cic = '11444777000161'");
-                Assert.True(cliente.Rows.Count == 1, string.Join("\n", avisos)));
+                Assert.True(cliente.Rows.Count == 1, string.Join("\n", avisos));
                 Assert.Equal("IMPORTADA DO TESTE LTDA", cliente.Rows[0]["nome"]);
                 Assert.Equal("CAMPINAS", cliente.Rows[0]["cidade"]);
                 Assert.Equal(1, Convert.ToInt32(cliente.Rows[0]["tipo_cadastro"]));
