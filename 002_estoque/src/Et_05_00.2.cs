@@ -348,6 +348,8 @@ namespace estoque
                     // so the last day is fully included. The dates are formatted with the current
                     // culture, which must match how DataView parses date literals.
                     movimentacaoBindingSource.Filter = " lancamento >= '" + data_inicial.Value.Date.ToString() + "' AND lancamento <='" + data_final.Value.Date.AddDays(1).AddSeconds(-1).ToString() + "'" + situacao;
+                    // the grid takes the new table's columns (Mono keeps the old mapping when the source stays the same object)
+                    grid31.DataSource = null;
                     grid31.DataSource = movimentacaoBindingSource;
                     // Setting Position to Rows.Count is past the last index, so the binding source
                     // clamps it to the last row, which moves the grid to the latest movement.

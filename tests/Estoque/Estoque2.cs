@@ -163,5 +163,65 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>Stock position (Et_04_00 → Et_04_10): Imprimir lists the company's products with their stock in the report.</summary>
+        [Fact]
+        public void PosicaoDoEstoqueListaOsProdutosNoRelatorio()
+        {
+            Form tela = Abre("Et_04_00");
+            Form relatorio = null;
+            try
+            {
+                var avisos = Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btnImprimir").PerformClick());
+                relatorio = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Name == "Et_04_10");
+                Assert.True(relatorio != null, string.Join("\n", avisos));
+                object documento = Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(relatorio, "rptEstoqueCusto").ReportSource;
+                string listagem = (string)documento.GetType().GetMethod("Listagem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(documento, null);
+                Assert.Contains("PARAFUSO SEXTAVADO 1/4", listagem);
+                Assert.Contains("CAIXA DE FERRAMENTAS", listagem);
+            }
+            finally
+            {
+                if (relatorio != null) relatorio.Close();
+                Fecha(tela);
+            }
+        }
+        /// <summary>Movements per product (Et_05_00): a product's purchase and sale of the period are listed with their signed quantities.</summary>
+        [Fact]
+        public void MovimentacaoPorProdutoListaEntradaESaida()
+        {
+            var banco = new comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new System.Collections.Generic.List<string>
+            {
+                "DELETE FROM pedido_item WHERE pedido IN (96502, 96503) AND uso IN (1, 7)", "DELETE FROM pedido WHERE pedido IN (96502, 96503) AND uso IN (1, 7)",
+                "DELETE FROM estoque WHERE codigo = 'T0501'"
+            });
+            limpa();
+            NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today) };
+            Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO estoque (empresa_id, codigo, codigo1, nome, marca, unidade, quantidade, custo_mercadoria, custo_medio, situacao) VALUES (@e, 'T0501', '1', 'BUCHA DE TESTE', 'GENÉRICA', 1, 12, 0.5, 0.5, TRUE)", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, situacao) VALUES (@e, 7, 96502, 5, @d, TRUE), (@e, 1, 96503, 2, @d, TRUE)", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, valor, operacao, atualizou_estoque) VALUES " +
+                "(@e, 7, 96502, 1, 'T0501', 'BUCHA DE TESTE', 20, 0.5, 10, TRUE, TRUE), (@e, 1, 96503, 1, 'T0501', 'BUCHA DE TESTE', 8, 1.0, 8, FALSE, TRUE)", p()));
+            Form tela = Abre("Et_05_00");
+            try
+            {
+                TextBox codigo = Campo<TextBox>(tela, "txtCodigo");
+                codigo.Text = "T0501";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "txtCodigo_Validating", codigo, new System.ComponentModel.CancelEventArgs()));
+                Campo<DateTimePicker>(tela, "data_inicial").Value = DateTime.Today.AddDays(-1);
+                Campo<DateTimePicker>(tela, "data_final").Value = DateTime.Today;
+                avisos.AddRange(Respondendo(DialogResult.OK, () => Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty)));
+                DataGridView grade = Campo<DataGridView>(tela, "grid31");
+                var quantidades = grade.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToDouble(((DataRowView)r.DataBoundItem)["quantidade_pedido"])).ToList();
+                Assert.True(quantidades.Count == 2, string.Join("\n", avisos));
+                Assert.Contains(20.0, quantidades);
+                Assert.Contains(-8.0, quantidades);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
