@@ -223,5 +223,46 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>Movement report for a period (Et_05_10, opened by Et_05_00's Imprimir): a product's purchase and sale go to the report stand-in.</summary>
+        [Fact]
+        public void RelatorioDeMovimentacaoListaAsMovimentacoesDoProduto()
+        {
+            var banco = new comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new System.Collections.Generic.List<string>
+            {
+                "DELETE FROM pedido_item WHERE pedido IN (96512, 96513) AND uso IN (1, 7)", "DELETE FROM pedido WHERE pedido IN (96512, 96513) AND uso IN (1, 7)",
+                "DELETE FROM estoque WHERE codigo = 'T0511'"
+            });
+            limpa();
+            NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today) };
+            Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO estoque (empresa_id, codigo, codigo1, nome, marca, unidade, quantidade, custo_mercadoria, custo_medio, situacao) VALUES (@e, 'T0511', '1', 'ARRUELA DO RELATORIO', 'GENÉRICA', 1, 12, 0.5, 0.5, TRUE)", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, situacao) VALUES (@e, 7, 96512, 5, @d, TRUE), (@e, 1, 96513, 2, @d, TRUE)", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, valor, operacao, atualizou_estoque) VALUES " +
+                "(@e, 7, 96512, 1, 'T0511', 'ARRUELA DO RELATORIO', 20, 0.5, 10, TRUE, TRUE), (@e, 1, 96513, 1, 'T0511', 'ARRUELA DO RELATORIO', 8, 1.0, 8, FALSE, TRUE)", p()));
+            Form tela = Abre("Et_05_00");
+            try
+            {
+                TextBox codigo = Campo<TextBox>(tela, "txtCodigo");
+                codigo.Text = "T0511";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "txtCodigo_Validating", codigo, new System.ComponentModel.CancelEventArgs()));
+                string listagem = null;
+                // Imprimir opens Et_05_10 with the product; its Relatório opens the report
+                avisos.AddRange(NoDialogo("Et_05_10", relatorio =>
+                {
+                    Chama(relatorio, "btnRelatorio_Click", relatorio, EventArgs.Empty);
+                    listagem = Financeiro2.RelatorioAberto(avisos);
+                    relatorio.Close();
+                }, () => Chama(tela, "btn_imprimir_Click", tela, EventArgs.Empty)));
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                Assert.Contains("96512", listagem);
+                Assert.Contains("96513", listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
