@@ -264,5 +264,35 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>Furnace consumption (Et_21_00): a furnace run of an order (item teto 4: start and end) goes to the report with its hours.</summary>
+        [Fact]
+        public void ConsumoDeFornoListaAsQueimasComOTempo()
+        {
+            var banco = new comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new System.Collections.Generic.List<string> {
+                "DELETE FROM pedido_item WHERE pedido = 96521 AND uso = 23", "DELETE FROM pedido WHERE pedido = 96521 AND uso = 23" });
+            limpa();
+            NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today), new NpgsqlParameter("h", DateTime.Today.ToString("dd/MM/yyyy")) };
+            Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, destino, situacao) VALUES (@e, 23, 96521, 4, @d, 2, TRUE)", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, teto, codigo, produto, marca, cfo, quantidade, n_os) VALUES " +
+                "(@e, 23, 96521, 1, 1, '0004', 'CAIXA DE FERRAMENTAS', '', '', 10, 0), (@e, 23, 96521, 2, 4, @h, '08:00', @h, '11:30', 10, 2)", p()));
+            Form tela = Abre("Et_21_00");
+            try
+            {
+                Campo<DateTimePicker>(tela, "dtInicial").Value = DateTime.Today.AddDays(-1);
+                Campo<DateTimePicker>(tela, "dtFinal").Value = DateTime.Today;
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnImprimir_Click", tela, EventArgs.Empty));
+                string listagem = Financeiro2.RelatorioAberto(avisos);
+                Assert.Contains("96521", listagem);
+                Assert.Contains("03:30:00", listagem);
+                Assert.Contains("0004-CAIXA DE FERRAMENTAS", listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
