@@ -315,7 +315,7 @@ namespace estoque
             this.dataColumn57.ColumnName = "pedido"; this.dataColumn57.DataType = typeof(int);
             this.dataColumn58.ColumnName = "emissao"; this.dataColumn58.DataType = typeof(System.DateTime);
             this.dataColumn59.ColumnName = "nota"; this.dataColumn59.DataType = typeof(int);
-            this.dataColumn60.ColumnName = "valor"; this.dataColumn60.DataType = typeof(decimal);
+            this.dataColumn60.ColumnName = "valor"; this.dataColumn60.DataType = typeof(double);
             this.dataColumn9.ColumnName = "caixa_id"; this.dataColumn9.DataType = typeof(int);
             this.dataColumn10.ColumnName = "situacao"; this.dataColumn10.DataType = typeof(bool);
             this.dataColumn11.ColumnName = "situacao_pedido"; this.dataColumn11.DataType = typeof(string);

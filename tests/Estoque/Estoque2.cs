@@ -86,7 +86,8 @@ namespace Tests
         }
         /// <summary>
         /// Industrialisation order (Op_08_00): the client found by its CNPJ, a product to produce picked in the product
-        /// search (Re_05_00) and its quantity typed; Salvar writes the order (pedido uso 27) with the product as item.
+        /// search (Re_05_00) and its quantity typed; Salvar writes the order (pedido uso 27) with the product as item, and the
+        /// order search (Op_08_01) finds it and brings it back.
         /// </summary>
         [Fact]
         public void OrdemDeIndustrializacaoSalvaClienteEProduto()
@@ -117,6 +118,18 @@ namespace Tests
                 Assert.True(ordem.Rows.Count > 0, string.Join("\n", avisos));
                 Assert.Equal("0004", ordem.Rows[0]["codigo"]);
                 Assert.Equal(6.0, Convert.ToDouble(ordem.Rows[0]["quantidade"]), 3);
+
+                // its search (Op_08_01, the Localizar button): the orders of the period; a click brings the order back
+                Respondendo(DialogResult.OK, () => Chama(tela, "Novo"));
+                avisos = NoDialogo("Op_08_01", busca =>
+                {
+                    Chama(busca, "btnFiltrar_Click", busca, EventArgs.Empty);
+                    DataGridView ordens = Campo<DataGridView>(busca, "gridOrdens");
+                    ordens.CurrentCell = ordens.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["pedidoDataGridViewTextBoxColumn"].Value) == ordem.Rows[0]["pedido"].ToString()).Cells["pedidoDataGridViewTextBoxColumn"];
+                    Chama(busca, "gridOrdens_CellClick", ordens, new DataGridViewCellEventArgs(ordens.CurrentCell.ColumnIndex, ordens.CurrentCell.RowIndex));
+                }, () => Campo<Button>(tela, "btnLocOP").PerformClick());
+                Assert.True(Campo<TextBox>(tela, "txtNumero").Text == ordem.Rows[0]["pedido"].ToString(), string.Join("\n", avisos));
+                Assert.Equal("0004", itens.Rows.Cast<DataRow>().Single()["codigo"]);
             }
             finally
             {
