@@ -405,6 +405,8 @@ namespace financeiro
             // Clear() keeps the columns. Merge then adds rows only for payment types enabled for
             // this company, where opcao = 'true'.
             dt_TipoPagto.Clear();
+            if (!dt_TipoPagto.Columns.Contains("st"))
+                dt_TipoPagto.Columns.Add("st", typeof(bool)).DefaultValue = true;
             string sql = "SELECT e.item, e.opcao, t.descricao " +
              "FROM empresa_pagamentos e, tabelasitens t " +
              "WHERE e.item = t.item AND t.tabela_id = 25 AND e.empresa_id = " + Empresa_id.ToString() + " AND e.opcao = 'true'";

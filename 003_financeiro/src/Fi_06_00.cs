@@ -289,7 +289,7 @@ namespace financeiro
                         corn.status = true;
                         corn.complemento = txtHistorico.Text;
                         corn.caixa_id = (int)dts1.caixa.Rows[0]["record_id"];
-                        corn.auxiliar_conta = Convert.ToInt64(dts3.empresa_parametro.Rows[1]["campo_valor"]);
+                        corn.auxiliar_conta = Convert.ToInt64(dts3.empresa_parametro.Select("item = 26")[0]["campo_valor"]);
 
                         corn.diversos_id = 0;
                         corn.auxiliar_centrocusto = 0;

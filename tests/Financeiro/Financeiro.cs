@@ -89,7 +89,7 @@ namespace Tests
         /// movement (caixa_movimento) and the double entry in corrente: + on the cash account (parameter 26), − on the
         /// chosen account, tied by contrapartida.
         /// </summary>
-        [Fact(Skip = "fails since the seed was regenerated at the end of session 1 (the rows it picks by id moved); mend next session")]
+        [Fact]
         public void LancamentoDeCaixaGravaMovimentoEPartidaDobrada()
         {
             DateTime dia = new DateTime(2026, 3, 10);
@@ -271,7 +271,7 @@ namespace Tests
         /// Bills (Fi_02_00): a search of the receivables by title number lists the open title of the holder with its
         /// balance, and the screen counts it and shows the total to receive.
         /// </summary>
-        [Fact(Skip = "fails since the seed was regenerated at the end of session 1 (the rows it picks by id moved); mend next session")]
+        [Fact]
         public void TitulosAReceberPeloNumeroListaOTituloComSaldo()
         {
             Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status) VALUES (@e, 1, 90901, 90901, 4, 31, 5, @d, @d, 250, TRUE, TRUE) RETURNING record_id",
