@@ -221,7 +221,7 @@ namespace financeiro
 
                 if (lin3.Length != 0)
                 {
-                    cb_vendedores.SelectedValue = dts4.pedido.Rows[0]["vendedor"].ToString();
+                    cb_vendedores.SelectedValue = dts4.pedido.Rows[0]["vendedor"]; // the number itself: Mono matches SelectedValue by type
                 }
                 else
                 {
@@ -235,7 +235,7 @@ namespace financeiro
                         novo["vendedor_ativo"] = lin5[0]["vendedor_ativo"];
                         Vendedores.Rows.Add(novo);
 
-                        cb_vendedores.SelectedValue = dts4.pedido.Rows[0]["vendedor"].ToString();
+                        cb_vendedores.SelectedValue = dts4.pedido.Rows[0]["vendedor"];
                     }
                 }
 

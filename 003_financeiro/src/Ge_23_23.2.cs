@@ -737,7 +737,7 @@ namespace financeiro
                 DataRow[] cliente_temp = dts3.empresa_parametro.Select("item = 9");
                 if (cliente_temp.Count() > 0)
                 {
-                    cb_vendedores.SelectedValue = cliente_temp[0]["campo_valor"];
+                    cb_vendedores.SelectedValue = Convert.ToInt32(cliente_temp[0]["campo_valor"]); // numero is an integer: Mono matches SelectedValue by type
                     // The vendor fields are filled only when the item 9 value matches an entry in
                     // the combo.
                     if (cb_vendedores.SelectedIndex > -1)

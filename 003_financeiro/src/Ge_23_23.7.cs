@@ -562,6 +562,7 @@ namespace financeiro
                     dts4.pedido_item.Columns.Add("cf_codigo", typeof(string));
                     dts4.pedido_item.Columns.Add("situacao", typeof(Boolean)).DefaultValue = true;
                     dts4.pedido_item.Columns.Add("qtd_estoque", typeof(Double));
+                    grid1.DataSource = null; grid1.DataSource = pedido_itemBindingSource; // Mono's grid maps its columns only when bound: bound again to see these four
 
                     cb_clientesBindingSource.DataSource = dtClientes;
                     cb_clientes.DataSource = cb_clientesBindingSource;

@@ -337,7 +337,7 @@ namespace financeiro
                         DataRow[] rows = dts3.empresa_parametro.Select("item = 9");
                         if (rows.Count() > 0)
                         {
-                            cb_vendedores.SelectedValue = rows[0]["campo_valor"];
+                            cb_vendedores.SelectedValue = Convert.ToInt32(rows[0]["campo_valor"]);
                             cb_vendedores_SelectedIndexChanged(sender, e);
                         }
                     }
@@ -357,7 +357,7 @@ namespace financeiro
                         DataRow[] rows = dts3.empresa_parametro.Select("item = 9");
                         if (rows.Count() > 0)
                         {
-                            cb_vendedores.SelectedValue = rows[0]["campo_valor"];
+                            cb_vendedores.SelectedValue = Convert.ToInt32(rows[0]["campo_valor"]);
                             cb_vendedores_SelectedIndexChanged(sender, e);
                         }
                     }

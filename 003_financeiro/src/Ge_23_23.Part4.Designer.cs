@@ -41,6 +41,10 @@ namespace financeiro
             this.ckBalanca, this.ckEntrada
             });
             this.painel_com_bordas4.Controls.Add(this.btnMudaIntCod);
+            // the delivery hour: the code writes it as "HH:mm:ss" text (Ge_23.Pesquisa.cs) and reads its Value's time
+            this.dtHoraEntrega.Format = System.Windows.Forms.DateTimePickerFormat.Time;
+            this.dtHoraEntrega.Name = "dtHoraEntrega";
+            this.dtHoraEntrega.ShowUpDown = true;
         }
 
         /// <summary>

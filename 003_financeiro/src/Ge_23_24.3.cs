@@ -350,6 +350,8 @@ namespace financeiro
                     CriaDadosNFRef(((DataRowView)estoqueBindingSource.Current)["codigo"].ToString(), Convert.ToDouble(txtQuantidade.Text), Convert.ToInt32(dtPisqNfRed.Rows[0]["nota"]), Convert.ToInt64(dtPisqNfRed.Rows[0]["record_id"]));
                 }
             }
+            // .NET drops a DataMember ("estoque") that the new source lacks; Mono keeps it and binds to nothing
+            estoqueBindingSource.DataMember = "";
             estoqueBindingSource.DataSource = dts3.estoque;
             // Pending edits are committed before totalpedido so the new item counts in the total.
             Ge_23_23.ge_23_00.pedido_itemBindingSource.EndEdit();

@@ -347,6 +347,7 @@ namespace financeiro
 						// The edit is committed before both grids are recoloured, so the colouring
 						// sees the new line.
 						Ge_23_23.ge_23_00.pedido_itemBindingSource.EndEdit();
+						Ge_23_23.ge_23_00.pedido_itemBindingSource.ResetBindings(false); // Mono's grid keeps a blank row after AddNew + EndEdit
 						Ge_23_23.ge_23_00.colorir_grid();
                         ColorirGrid();
                         panelQuantidade.Visible = false;
