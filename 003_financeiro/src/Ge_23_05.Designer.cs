@@ -238,10 +238,10 @@ namespace financeiro
             // 
             this.colSelecionar.Name = "colSelecionar";
             this.colSelecionar.HeaderText = "Sel.";
-            this.codigoProduto.Name = "codigoProduto";
+            this.codigoProduto.Name = "codigo";
             this.codigoProduto.HeaderText = "Código";
             this.codigoProduto.DataPropertyName = "codigo";
-            this.produtoPedido.Name = "produtoPedido";
+            this.produtoPedido.Name = "produto";
             this.produtoPedido.HeaderText = "Produto";
             this.produtoPedido.DataPropertyName = "produto";
             this.unidade.Name = "unidade";
