@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Npgsql;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The fiscal-printer screens that talk to ACBrMonitor by files (Ge_70_02, Ge_71_01), with its stand-in answering.</summary>
+    [Collection("Banco")]
+    public class ImpressoraFiscal
+    {
+        /// <summary>Stops the stand-in and removes its folder and files (under Mono, names in the working directory starting "C:").</summary>
+        private static void Para(ACBrMonitor.MonitorArquivos monitor)
+        {
+            monitor.Parar();
+            foreach (System.IO.FileSystemInfo f in new System.IO.DirectoryInfo(".").GetFileSystemInfos("C:*"))
+            {
+                if (f is System.IO.DirectoryInfo) ((System.IO.DirectoryInfo)f).Delete(true);
+                else f.Delete();
+            }
+        }
+
+        private static int Empresa { get { return Mestre.Properties.Settings.Default.SettingEmpresa; } }
+
+        /// <summary>
+        /// Printer × payment form (Ge_71_01): on opening, the printer is activated and its payment forms are read
+        /// (ECF.FormasPagamento); the form linked to a payment type of the program is saved in contatitulos (tipo 3).
+        /// </summary>
+        [Fact]
+        public void VinculoDaFormaDaImpressoraAoTipoDePagamentoEGravado()
+        {
+            ACBrMonitor.MonitorArquivos monitor = ACBrMonitor.MonitorArquivos.Iniciar();
+            Form tela = null;
+            try
+            {
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => tela = Compras.Abre("Ge_71_01"));
+                DataTable formas = Compras.Campo<DataTable>(tela, "dsPagtoImp");
+                Assert.True(formas.Rows.Count == 3, string.Join("\n", avisos));
+                DataRow dinheiro = formas.Rows.Cast<DataRow>().Single(r => r["item"].ToString() == "DINHEIRO");
+                Assert.Equal("01", dinheiro["valor"].ToString());
+                DataTable tipos = Compras.Campo<DataTable>(tela, "dsFormas");
+                int tipo = Convert.ToInt32(tipos.Select("descricao = 'DINHEIRO'")[0]["item"]);
+                dinheiro["forma"] = tipo;
+                avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnSalvar_Click", tela, EventArgs.Empty));
+
+                DataTable vinculo = Compras.Consulta("SELECT conta FROM contatitulos WHERE empresa = @e AND tipo = 3 AND titulos = 1", new NpgsqlParameter("e", Empresa));
+                Assert.True(vinculo.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(tipo, Convert.ToInt32(vinculo.Rows[0]["conta"]));
+                Assert.Equal(new[] { "ECF.Ativar", "ECF.NumCupom", "ECF.FormasPagamento" }, monitor.Recebidos.ToArray());
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+                Para(monitor);
+                Compras.Consulta("DELETE FROM contatitulos WHERE empresa = @e AND tipo = 3 RETURNING conta", new NpgsqlParameter("e", Empresa));
+            }
+        }
+
+        /// <summary>Fiscal printer (Ge_70_02): the X reading activates the printer, checks it answers, then sends ECF.LeituraX, with no warning.</summary>
+        [Fact]
+        public void LeituraXAtivaAImpressoraEEnviaOComando()
+        {
+            ACBrMonitor.MonitorArquivos monitor = ACBrMonitor.MonitorArquivos.Iniciar();
+            Form tela = null;
+            try
+            {
+                tela = Compras.Abre("Ge_70_02");
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnLeitura_x_Click", tela, EventArgs.Empty));
+                Assert.True(avisos.Count == 0, string.Join("\n", avisos));
+                Assert.Equal(new[] { "ECF.Ativar", "ECF.NumCupom", "ECF.LeituraX" }, monitor.Recebidos.ToArray());
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+                Para(monitor);
+            }
+        }
+    }
+}
