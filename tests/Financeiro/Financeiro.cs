@@ -93,6 +93,8 @@ namespace Tests
         public void LancamentoDeCaixaGravaMovimentoEPartidaDobrada()
         {
             DateTime dia = new DateTime(2026, 3, 10);
+            long contaCaixa = Convert.ToInt64(Compras.Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 26", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+            long contaVendas = Convert.ToInt64(Compras.Consulta("SELECT auxiliar FROM contas WHERE empresa_id = @e AND descricao = 'VENDAS DE MERCADORIAS'", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
             int caixa = Convert.ToInt32(Compras.Consulta("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) VALUES (@e, 'CAIXA 1', @d, TRUE, 'CAIXA 1') RETURNING record_id",
                 new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = dia }).Rows[0][0]);
 
@@ -112,7 +114,7 @@ namespace Tests
                 DataSet dts4 = Compras.Campo<DataSet>(tela, "dts4");
                 Assert.True(dts1.Tables["caixa"].Rows.Count == 1, string.Join("\n", avisos));
                 Compras.Campo<ComboBox>(tela, "comboHistorico").SelectedIndex = dts4.Tables["tabelasitens"].Rows.IndexOf(dts4.Tables["tabelasitens"].Select("item = 3")[0]);
-                Compras.Campo<ComboBox>(tela, "comboContra").SelectedIndex = dts1.Tables["contas"].Rows.IndexOf(dts1.Tables["contas"].Select("auxiliar = 31")[0]);
+                Compras.Campo<ComboBox>(tela, "comboContra").SelectedIndex = dts1.Tables["contas"].Rows.IndexOf(dts1.Tables["contas"].Select("auxiliar = " + contaVendas)[0]);
                 Compras.Campo<ComboBox>(tela, "descricaoComboBox").SelectedIndex = 0;
                 Compras.Campo<RadioButton>(tela, "radioButton2").Checked = true;
                 Compras.Campo<TextBox>(tela, "txtValor").Text = "150,00";
@@ -122,16 +124,16 @@ namespace Tests
                 DataTable corrente = Compras.Consulta("SELECT auxiliar_conta, valor, contra, nrocomum, numero FROM corrente WHERE empresa_id = @e AND caixa_id = @c ORDER BY valor DESC",
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", caixa));
                 Assert.True(corrente.Rows.Count == 2, string.Join("\n", avisos));
-                Assert.Equal(11L, Convert.ToInt64(corrente.Rows[0]["auxiliar_conta"]));
+                Assert.Equal(contaCaixa, Convert.ToInt64(corrente.Rows[0]["auxiliar_conta"]));
                 Assert.Equal(150.0, Convert.ToDouble(corrente.Rows[0]["valor"]), 2);
-                Assert.Equal(31L, Convert.ToInt64(corrente.Rows[1]["auxiliar_conta"]));
+                Assert.Equal(contaVendas, Convert.ToInt64(corrente.Rows[1]["auxiliar_conta"]));
                 Assert.Equal(-150.0, Convert.ToDouble(corrente.Rows[1]["valor"]), 2);
                 long comum = Convert.ToInt64(corrente.Rows[0]["nrocomum"]);
                 DataTable movimento = Compras.Consulta("SELECT valor, auxiliar, tipo, historico FROM caixa_movimento WHERE empresa_id = @e AND caixa_id = @c",
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", caixa));
                 Assert.Equal(1, movimento.Rows.Count);
                 Assert.Equal(150.0, Convert.ToDouble(movimento.Rows[0]["valor"]), 2);
-                Assert.Equal(31L, Convert.ToInt64(movimento.Rows[0]["auxiliar"]));
+                Assert.Equal(contaVendas, Convert.ToInt64(movimento.Rows[0]["auxiliar"]));
                 Assert.Equal(3, Convert.ToInt32(movimento.Rows[0]["historico"]));
                 Assert.Equal(2, Compras.Consulta("SELECT * FROM contrapartida WHERE empresa_id = @e AND nrocomum = @n",
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", comum)).Rows.Count);
@@ -274,11 +276,13 @@ namespace Tests
         [Fact]
         public void TitulosAReceberPeloNumeroListaOTituloComSaldo()
         {
-            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status) VALUES (@e, 1, 90901, 90901, 4, 31, 5, @d, @d, 250, TRUE, TRUE) RETURNING record_id",
-                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'COMERCIAL CLIENTE LTDA'").Rows[0][0]);
+            long contaVendas = Convert.ToInt64(Compras.Consulta("SELECT auxiliar FROM contas WHERE empresa_id = @e AND descricao = 'VENDAS DE MERCADORIAS'", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status) VALUES (@e, 1, 90901, 90901, @t, @c, 5, @d, @d, 250, TRUE, TRUE) RETURNING record_id",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("t", titular), new NpgsqlParameter("c", contaVendas), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
             Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
-                "VALUES (@e, 90901, 90901, 909011, 250, 250, 0, 'DUPLICATA DO TESTE', @d, TRUE, TRUE, 4, 1) RETURNING record_id",
-                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(30) });
+                "VALUES (@e, 90901, 90901, 909011, 250, 250, 0, 'DUPLICATA DO TESTE', @d, TRUE, TRUE, @t, 1) RETURNING record_id",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("t", titular), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(30) });
 
             Form tela = Compras.Abre("Fi_02_00");
             try
