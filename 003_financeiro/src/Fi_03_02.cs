@@ -13,7 +13,7 @@ namespace financeiro
     /// difference) come from Fi_03_01 through fi_03_02; Confirmar hands both tables back to
     /// Fi_03_01.fi_03_01 once the accounts add up to the title.
     /// </summary>
-    public class Fi_03_02 : Meus_Controles.Form_pai2
+    public partial class Fi_03_02 : Meus_Controles.Form_pai2
     {
         public static Fi_03_02 fi_03_02;
         private int Empresa = Mestre.Properties.Settings.Default.SettingEmpresa;
@@ -52,6 +52,7 @@ namespace financeiro
             dtGridCentroCusto.Columns.Add("data", typeof(DateTime));
             InitializeComponent();
             fi_03_02 = this;
+            CriaTabelasCentroCusto();
         }
 
         private void Fi_03_02_Shown(object sender, EventArgs e)
@@ -227,6 +228,7 @@ namespace financeiro
             this.gridReceitaDespesa.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.gridReceitaDespesa.Size = new System.Drawing.Size(526, 130);
             this.gridReceitaDespesa.UserDeletedRow += new DataGridViewRowEventHandler(this.gridReceitaDespesa_UserDeletedRow);
+            this.gridReceitaDespesa.CellDoubleClick += new DataGridViewCellEventHandler(this.gridReceitaDespesa_CellDoubleClick);
 
             Rotulo("Centros de custo da conta selecionada", 12, 238);
             this.cbCentro.DropDownStyle = ComboBoxStyle.DropDownList;

@@ -75,10 +75,11 @@ namespace financeiro
             {
                 monta_treeview();
 
-                centro_custoBindingSource.DataSource = Fi_03_00.titulos.ds.Tables["dsCentroCusto"];
+                centro_custoBindingSource.DataMember = ""; // the designer's member names no column of this table (Mono keeps it)
+                centro_custoBindingSource.DataSource = Fi_03_02.fi_03_02.ds.Tables["dsCentroCusto"];
                 // Snapshot of the shared table taken before any edit. On close it is the source
                 // used to roll the table back if the user declines to save.
-                dsProvisorio.Merge(Fi_03_00.titulos.ds.Tables["dsCentroCusto"]);
+                dsProvisorio.Merge(Fi_03_02.fi_03_02.ds.Tables["dsCentroCusto"]);
 
                 label7.Text = SomaCentro.ToString("n2");
 
@@ -229,7 +230,7 @@ namespace financeiro
                 DataRow[] fh;
                 // Looks for the chosen center across every expense in the shared table, not just
                 // this one.
-                fh = Fi_03_00.titulos.ds.Tables["dsCentroCusto"].Select("numero=" + foundRows[0]["auxiliar"].ToString());
+                fh = Fi_03_02.fi_03_02.ds.Tables["dsCentroCusto"].Select("numero=" + foundRows[0]["auxiliar"].ToString());
 
                 if (DialogResult.Yes == MessageBox.Show("Deseja inserir o centro de custo: " + foundRows[0]["descricao"].ToString() + " ?", "Atenção...", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
@@ -292,19 +293,19 @@ namespace financeiro
 
             SomaAqui = 0;
 
-            for (int i = 0; i < Fi_03_00.titulos.ds.Tables["dsCentroCusto"].Rows.Count; i++)
+            for (int i = 0; i < Fi_03_02.fi_03_02.ds.Tables["dsCentroCusto"].Rows.Count; i++)
             {
-                if (Fi_03_00.titulos.ds.Tables["dsCentroCusto"].Rows[i].RowState.ToString() != "Deleted")
+                if (Fi_03_02.fi_03_02.ds.Tables["dsCentroCusto"].Rows[i].RowState.ToString() != "Deleted")
                 {
-                    if (Fi_03_00.titulos.ds.Tables["dsCentroCusto"].Rows[i]["valor"].ToString().Trim().Length != 0)
+                    if (Fi_03_02.fi_03_02.ds.Tables["dsCentroCusto"].Rows[i]["valor"].ToString().Trim().Length != 0)
                     {
-                        if ((int)Fi_03_00.titulos.ds.Tables["dsCentroCusto"].Rows[i]["NumeroDespesa"] == Despesa)
+                        if ((int)Fi_03_02.fi_03_02.ds.Tables["dsCentroCusto"].Rows[i]["NumeroDespesa"] == Despesa)
                         {
-                            if ((int)Fi_03_00.titulos.ds.Tables["dsCentroCusto"].Rows[i]["linha"] == linha)
+                            if ((int)Fi_03_02.fi_03_02.ds.Tables["dsCentroCusto"].Rows[i]["linha"] == linha)
                             {
-                                SomaAqui = SomaAqui + (double)Fi_03_00.titulos.ds.Tables["dsCentroCusto"].Rows[i]["valor"];
+                                SomaAqui = SomaAqui + (double)Fi_03_02.fi_03_02.ds.Tables["dsCentroCusto"].Rows[i]["valor"];
 
-                                DataRow[] row = ((DataTable)dts1.centro_custo).Select("auxiliar=" + Fi_03_00.titulos.ds.Tables["dsCentroCusto"].Rows[i]["numero"].ToString());
+                                DataRow[] row = ((DataTable)dts1.centro_custo).Select("auxiliar=" + Fi_03_02.fi_03_02.ds.Tables["dsCentroCusto"].Rows[i]["numero"].ToString());
                                 // Throws if the center number has no matching row in
                                 // dts1.centro_custo.
                                 Centros = Centros + row[0]["descricao"].ToString().Trim() + "/";
@@ -317,7 +318,7 @@ namespace financeiro
 
         protected override void WndProc(ref Message m)
         {
-            if (m.Msg == (int)WinProc.WM_CLOSE)
+            if (m.Msg == 0x0010) // WM_CLOSE
             {
                 if (((DataTable)dts1.centro_custo).Rows.Count != 0)
                 {
@@ -345,18 +346,18 @@ namespace financeiro
                             if (grid1.RowCount > 0)
                             {
                                 DataRow[] ml;
-                                ml = Fi_03_00.titulos.ds.Tables["dsContraPartida"].Select("auxiliar=" + Despesa.ToString() + " and linha="+linha.ToString());
+                                ml = Fi_03_02.fi_03_02.ds.Tables["dsContraPartida"].Select("auxiliar=" + Despesa.ToString() + " and linha="+linha.ToString());
 
                                 if (ml.Length != 0)
                                     ml[0]["CentroCusto"] = grid1.CurrentRow.Cells[0].EditedFormattedValue.ToString();
 
-                                ((DataRowView)Fi_03_10.fi_03_10.bindingSource.Current)["CentroCusto"] = Centros.Substring(0, Centros.Length - 1);
+                                ((DataRowView)Fi_03_02.fi_03_02.bindingSource.Current)["CentroCusto"] = Centros.Substring(0, Centros.Length - 1);
                             }
                         }
                         else
                         {
-                            Fi_03_00.titulos.ds.Tables["dsCentroCusto"].Clear();
-                            Fi_03_00.titulos.ds.Tables["dsCentroCusto"].Merge(dsProvisorio);
+                            Fi_03_02.fi_03_02.ds.Tables["dsCentroCusto"].Clear();
+                            Fi_03_02.fi_03_02.ds.Tables["dsCentroCusto"].Merge(dsProvisorio);
                         }
                         flag = false;
                     }
