@@ -236,7 +236,6 @@ namespace financeiro
             Campo(item, "frete", 0d);
             Campo(item, "despesa", 0d);
             Campo(item, "imp_vii", 0d);
-            Campo(item, "total", 0d);
             Campo(item, "status", true);
             Campo(item, "operacao", true);
             Campo(item, "custo", false);
@@ -245,6 +244,7 @@ namespace financeiro
             ajuste.NumeroIndice++;
             Campo(item, "produto_id", ajuste.NumeroIndice);
             ajuste.pedido_itemBindingSource.EndEdit();
+            ajuste.pedido_itemBindingSource.ResetBindings(false); // Mono's grid keeps a second row for the added one until the list is reread
 
             // the unbound columns the adjustment reads on saving: the signed quantity to add and the cost
             DataGridViewRow linha = null;

@@ -1,4 +1,4 @@
-namespace padrao
+﻿namespace padrao
 {
     using System;
     using System.Collections.Generic;
@@ -229,11 +229,11 @@ namespace padrao
 
                     if (Convert.ToInt32(dtServicos.Rows[i]["record_id"]) > 0)
                     {
-                        sql.Add("UPDATE empresa_servicos SET servico = '" + serv + "', status = " + dtServicos.Rows[i]["status"]?.ToString() + ",  tipo_faturamento = " + faturamento.ToString() + ", numero_parcelas = " + dtServicos.Rows[i]["numero_parcelas"]?.ToString() + ",  data = '" + dtServicos.Rows[i]["data"]?.ToString() + "', valor = " + dtServicos.Rows[i]["valor"]?.ToString() + " WHERE record_id = " + dtServicos.Rows[i]["record_id"]?.ToString());
+                        sql.Add("UPDATE empresa_servicos SET servico = '" + serv + "', status = " + dtServicos.Rows[i]["status"]?.ToString() + ",  tipo_faturamento = " + faturamento.ToString() + ", numero_parcelas = " + dtServicos.Rows[i]["numero_parcelas"]?.ToString() + ",  data = '" + dtServicos.Rows[i]["data"]?.ToString() + "', valor = " + Convert.ToDecimal(dtServicos.Rows[i]["valor"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " WHERE record_id = " + dtServicos.Rows[i]["record_id"]?.ToString());
                     }
                     else
                     {
-                        sql.Add("INSERT INTO empresa_servicos (empresa_id, cliente_id, servico, status, tipo_faturamento, numero_parcelas, data, valor, corrige)  values( " + Empresa.ToString() + ", " + txtCNPJ.Tag?.ToString() + ", '" + serv + "'," + dtServicos.Rows[i]["status"]?.ToString() + ", " + faturamento.ToString() + "," + dtServicos.Rows[i]["numero_parcelas"]?.ToString() + ",'" + dtServicos.Rows[i]["data"]?.ToString() + "'," + dtServicos.Rows[i]["valor"]?.ToString() + ",false)");
+                        sql.Add("INSERT INTO empresa_servicos (empresa_id, cliente_id, servico, status, tipo_faturamento, numero_parcelas, data, valor, corrige)  values( " + Empresa.ToString() + ", " + txtCNPJ.Tag?.ToString() + ", '" + serv + "'," + dtServicos.Rows[i]["status"]?.ToString() + ", " + faturamento.ToString() + "," + dtServicos.Rows[i]["numero_parcelas"]?.ToString() + ",'" + dtServicos.Rows[i]["data"]?.ToString() + "'," + Convert.ToDecimal(dtServicos.Rows[i]["valor"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + ",false)");
                     }
 
                 }

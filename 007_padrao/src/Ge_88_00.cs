@@ -841,12 +841,12 @@ namespace padrao
 
         private void comboBox2_SelectedIndexChanged(object sender, EventArgs e)
         {
+            dts3.empresa_parametro.Clear();
+            // This loads item 9 (the seller of the transfer orders) for the configured branch; with
+            // ckNovo checked, ckNovo_Click below reloads it for the destination branch.
+            dts3.empresa_parametro.Merge(sql_.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + (int)Empresa + "  AND  item=9").Tables[0]);
             if (ckNovo.Checked)
             {
-                dts3.empresa_parametro.Clear();
-                // This loads item 9 for the configured branch, but ckNovo_Click below reloads it
-                // for the destination branch. The destination's value is therefore the one kept.
-                dts3.empresa_parametro.Merge(sql_.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + (int)Empresa + "  AND  item=9").Tables[0]);
                 // Selecting another destination while ckNovo is checked rebuilds the group list
                 // for that branch.
                 ckNovo_Click(sender, e);

@@ -142,6 +142,7 @@ namespace padrao
             // 
             // comboBox2
             // 
+            this.comboBox2.DataSource = this.dts2;
             this.comboBox2.DisplayMember = "diversos.nome";
             this.comboBox2.ForeColor = System.Drawing.Color.Navy;
             this.comboBox2.FormattingEnabled = true;

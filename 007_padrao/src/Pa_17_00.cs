@@ -1326,6 +1326,7 @@ namespace padrao
 
 		private void Pa_17_01_Shown(object sender, EventArgs e)
 		{
+			CarregaClausuras();
 			var taskScheduler = new System.Threading.Tasks.ParallelOptions();
 			taskScheduler.TaskScheduler = System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext();
 			// The two queries run in parallel. Each writes a different field, so the code after

@@ -158,7 +158,7 @@ namespace padrao
                 txtCPF.Tag = (int)tela.drRetorno["record_id"];
                 txtCPF.Text = (string)tela.drRetorno["cgc_cic"];
                 txtNomePesquisa.Text = (string)tela.drRetorno["nome"];
-                cbVinculo.SelectedValue = tela.drRetorno["tipo_cadastro"].ToString();
+                cbVinculo.SelectedValue = Convert.ToInt32(tela.drRetorno["tipo_cadastro"]);
 
                 // When data_implantacao does not convert (for example DBNull), the exception is
                 // swallowed and the picker keeps the date of the previous client. The expiry check
@@ -403,7 +403,7 @@ namespace padrao
                         txtCPF.Tag = dtRes.Rows[0]["record_id"].ToString();
                         txtCPF.Text = dtRes.Rows[0]["cgc_cic"].ToString();
                         txtNomePesquisa.Text = dtRes.Rows[0]["nome"].ToString();
-                        cbVinculo.SelectedValue = dtRes.Rows[0]["tipo_cadastro"].ToString();
+                        cbVinculo.SelectedValue = Convert.ToInt32(dtRes.Rows[0]["tipo_cadastro"]);
 
                         // A failed conversion leaves the previous client's date in the picker, and
                         // the auto-cancel check below relies on that date.

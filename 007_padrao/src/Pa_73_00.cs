@@ -84,7 +84,7 @@ namespace padrao
             if (rbEscolherProdutos.Checked)
             {
                 // Choosing a product without picking one from the search dialog stops here,
-                // because an empty code would filter on a blank barcode.
+                // because an empty code would filter on a blank product code.
                 if (txtCodigo.Text == "")
                 {
                     MessageBox.Show("Selecione um produto!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -92,7 +92,7 @@ namespace padrao
                 }
                 else
                 {
-                    where = " AND e.codigo_barra = '" + txtCodigo.Text.Replace("'", "''") + "'";
+                    where = " AND e.codigo = '" + txtCodigo.Text.Replace("'", "''") + "'";
                 }
             }
 

@@ -200,7 +200,7 @@ namespace Tests
             }
         }
 
-        /// <summary>Client services (Fa_02_00): for the client found by its CNPJ, a new monthly service is saved with its value and instalments and listed with the client's others.</summary>
+        /// <summary>Client services (Fa_02_00): for the client found by its CNPJ, a new monthly service is saved with its value (with cents) and instalments and listed with the client's others.</summary>
         [Fact]
         public void ServicosDoClienteGravaONovoServico()
         {
@@ -219,13 +219,13 @@ namespace Tests
                 Campo<Button>(tela, "btnNovoServico").PerformClick();
                 DataRow novo = servicos.Rows[servicos.Rows.Count - 1];
                 novo["servico"] = "suporte técnico remoto";
-                novo["valor"] = 250;
+                novo["valor"] = 99.9;
                 novo["numero_parcelas"] = 12;
                 var avisos = Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btnSalvar").PerformClick());
                 Assert.Contains(avisos, a => a.Contains("salvos com sucesso"));
                 DataTable gravado = Consulta("SELECT valor, numero_parcelas, tipo_faturamento, status FROM empresa_servicos WHERE cliente_id = 4 AND servico = 'SUPORTE TÉCNICO REMOTO'");
                 Assert.Equal(1, gravado.Rows.Count);
-                Assert.Equal(250.0, Convert.ToDouble(gravado.Rows[0]["valor"]), 2);
+                Assert.Equal(99.9, Convert.ToDouble(gravado.Rows[0]["valor"]), 2);
                 Assert.Equal(12, Convert.ToInt32(gravado.Rows[0]["numero_parcelas"]));
                 Assert.Equal(1, Convert.ToInt32(gravado.Rows[0]["tipo_faturamento"]));
                 Assert.Equal(antes + 1, servicos.Rows.Count);
