@@ -142,15 +142,16 @@ namespace padrao
             // 
             // comboBox2
             // 
-            this.comboBox2.DataSource = this.dts2;
-            this.comboBox2.DisplayMember = "diversos.nome";
+            // its own list of dts2.diversos (Mono reads no "table.column" member), apart from comboBox1's
+            this.comboBox2.DataSource = new System.Windows.Forms.BindingSource(this.dts2, "diversos");
+            this.comboBox2.DisplayMember = "nome";
             this.comboBox2.ForeColor = System.Drawing.Color.Navy;
             this.comboBox2.FormattingEnabled = true;
             this.comboBox2.Location = new System.Drawing.Point(543, 74);
             this.comboBox2.Name = "comboBox2";
             this.comboBox2.Size = new System.Drawing.Size(353, 21);
             this.comboBox2.TabIndex = 3;
-            this.comboBox2.ValueMember = "diversos.record_id";
+            this.comboBox2.ValueMember = "record_id";
             this.comboBox2.SelectedIndexChanged += new System.EventHandler(this.comboBox2_SelectedIndexChanged);
             // 
             // txtDescricao

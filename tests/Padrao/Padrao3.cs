@@ -91,5 +91,55 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>Transfer between branches (Ge_88_00): moving units of a product to a branch that has it writes a transfer order (uso 4) in each branch and moves the stock.</summary>
+        [Fact]
+        public void TransferenciaLevaOEstoqueParaAFilial()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            int filial = Convert.ToInt32(banco.RetornaScalar(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO diversos (nome, cgc_cic, status, tipo_cliente, matriz) SELECT 'FILIAL DE TRANSFERÊNCIA', '11222333000262', TRUE, 0, matriz FROM diversos WHERE record_id = @e RETURNING record_id", new NpgsqlParameter("e", Empresa))));
+            double antes = Convert.ToDouble(Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @e AND codigo = '0003'", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM pedido_item WHERE uso = 4 AND empresa_id IN (@e, @f); DELETE FROM pedido WHERE uso = 4 AND empresa_id IN (@e, @f); DELETE FROM estoque WHERE empresa_id = @f; DELETE FROM estoque_venda WHERE empresa_id = @f;" +
+                "DELETE FROM empresa_parametro WHERE empresa_id = @f; DELETE FROM diversos_enderecos WHERE empresa_id = @f; DELETE FROM diversos WHERE record_id = @f; UPDATE estoque SET quantidade = @q WHERE empresa_id = @e AND codigo = '0003'",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("f", filial), new NpgsqlParameter("q", antes)));
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO diversos_enderecos (empresa_id, tipo_endereco, item, endereco, cidade, uf) VALUES (@f, 1, 1, 'RUA DA FILIAL', 'SÃO PAULO', 'SP');" +
+                "INSERT INTO empresa_parametro (empresa_id, item, campo_valor) VALUES (@f, 49, 0), (@f, 9, 1);" +
+                "CREATE TEMP TABLE produto_filial AS SELECT * FROM estoque WHERE empresa_id = @e AND codigo = '0003';" +
+                "UPDATE produto_filial SET empresa_id = @f, quantidade = 2, record_id = nextval(pg_get_serial_sequence('estoque', 'record_id'));" +
+                "INSERT INTO estoque SELECT * FROM produto_filial; DROP TABLE produto_filial;" +
+                "INSERT INTO estoque_venda (empresa_id, codigo, tabela, valor) VALUES (@f, '0003', 1, 22.9)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("f", filial)));
+            Form tela = null;
+            try
+            {
+                tela = Abre("Ge_88_00");
+                Campo<ComboBox>(tela, "comboBox2").SelectedValue = filial;
+                Campo<TextBox>(tela, "txtCodigo").Text = "0003";
+                Chama(tela, "txtCodigo_Validating", tela, new System.ComponentModel.CancelEventArgs());
+                NoDialogo("Re_05_00", f =>
+                {
+                    Campo<RadioButton>(f, "radioCodigo").Checked = true;
+                    Campo<TextBox>(f, "txtPesquisa").Text = "0003";
+                    Campo<Button>(f, "btnFiltrar").PerformClick();
+                    DataGridView achados = Campo<DataGridView>(f, "grid31");
+                    achados.CurrentCell = achados.Rows[0].Cells[0];
+                    Chama(tela, "gridbusca_DoubleClick", achados, EventArgs.Empty);
+                }, () => Chama(tela, "btnPesquisa2_Click", tela, EventArgs.Empty));
+                Chama(tela, "txtCodigo2_Validating", tela, new System.ComponentModel.CancelEventArgs());
+                Campo<TextBox>(tela, "txtQntdTransf").Text = "3";
+                var avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "btnTransferir_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("atualizado com sucesso"));
+                Assert.Equal(antes - 3, Convert.ToDouble(Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @e AND codigo = '0003'", new NpgsqlParameter("e", Empresa)).Rows[0][0]), 3);
+                Assert.Equal(5.0, Convert.ToDouble(Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @f AND codigo = '0003'", new NpgsqlParameter("f", filial)).Rows[0][0]), 3);
+                Assert.Equal(2, Consulta("SELECT * FROM pedido_item WHERE uso = 4 AND codigo = '0003' AND empresa_id IN (@e, @f)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("f", filial)).Rows.Count);
+            }
+            finally
+            {
+                if (tela != null) Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
