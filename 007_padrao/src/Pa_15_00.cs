@@ -206,7 +206,7 @@ namespace padrao
                                     string CommandText_ = " INSERT INTO clausuras_contratuais (descricao, nome_documento, tipo_documento, empresa_id, logotipo) " +
                                                                      " VALUES (" + (string.Join(",",
                                                  string.IsNullOrEmpty(dts1.clausuras_contratuais.Rows[i]["descricao"].ToString()) ? "''" : "'" + dts1.clausuras_contratuais.Rows[i]["descricao"].ToString().Replace("'", "\"") + "'",
-                                                 string.IsNullOrEmpty(dts1.clausuras_contratuais.Rows[i]["nome_documento"].ToString()) ? "''" : "'" + TextoSql(dts1.clausuras_contratuais.Rows[i]["descricao"]) + "'",
+                                                 string.IsNullOrEmpty(dts1.clausuras_contratuais.Rows[i]["nome_documento"].ToString()) ? "''" : "'" + TextoSql(dts1.clausuras_contratuais.Rows[i]["nome_documento"]) + "'",
                                                  string.IsNullOrEmpty(dts1.clausuras_contratuais.Rows[i]["tipo_documento"].ToString()) ? "''" : "'" + TextoSql(dts1.clausuras_contratuais.Rows[i]["tipo_documento"]) + "'",
                                                  string.IsNullOrEmpty(dts1.clausuras_contratuais.Rows[i]["empresa_id"].ToString()) ? "0" : dts1.clausuras_contratuais.Rows[i]["empresa_id"].ToString(),
                                                  string.IsNullOrEmpty(dts1.clausuras_contratuais.Rows[i]["logotipo"].ToString()) ? "FALSE" : dts1.clausuras_contratuais.Rows[i]["logotipo"].ToString()

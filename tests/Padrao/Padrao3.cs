@@ -141,5 +141,49 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>Contracts (Pa_15_00, Pa_17_00): a template written in Pa_15_00 is saved; Pa_17_00 prints it for the chosen client with the client's name filled in.</summary>
+        [Fact]
+        public void ContratoCriadoEImpressoParaOCliente()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM clausuras_contratuais WHERE empresa_id = @e AND tipo_documento = 'LOCAÇÃO'", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            Form modelos = Abre("Pa_15_00");
+            Form impressao = null;
+            try
+            {
+                Chama(modelos, "tbrNovo_Click", modelos, EventArgs.Empty);
+                Campo<TextBox>(modelos, "txtNome").Text = "Contrato Locacao";
+                Campo<TextBox>(modelos, "txtTipoDoc").Text = "LOCAÇÃO";
+                Respondendo(DialogResult.OK, () => Chama(modelos, "btnSalvaConfig_Click", modelos, EventArgs.Empty));
+                Campo<RichTextBox>(modelos, "txt").Text = "CONTRATO DE LOCACAO COM #nome_cliente_fornecedor";
+                Respondendo(DialogResult.OK, () => Chama(modelos, "tbrSalvar_Click", modelos, EventArgs.Empty));
+                DataTable gravado = Consulta("SELECT nome_documento, descricao FROM clausuras_contratuais WHERE empresa_id = @e AND tipo_documento = 'LOCAÇÃO'", new NpgsqlParameter("e", Empresa));
+                Assert.Equal(1, gravado.Rows.Count);
+                Assert.Equal("Contrato Locacao", gravado.Rows[0]["nome_documento"].ToString());
+                Assert.Contains("#nome_cliente_fornecedor", gravado.Rows[0]["descricao"].ToString());
+
+                impressao = Abre("Pa_17_00");
+                NoDialogo("Ge_63_00", d =>
+                {
+                    Campo<TextBox>(d, "txtPesquisa").Text = "COMERCIAL CLIENTE";
+                    Chama(d, "Filtrar");
+                    Chama(impressao, "gridbusca_DoubleClick", d, EventArgs.Empty);
+                    d.Close();
+                }, () => Chama(impressao, "btnLocCliente_Click", impressao, EventArgs.Empty));
+                DataGridView clientes = Campo<DataGridView>(impressao, "grid");
+                Assert.Equal(1, clientes.Rows.Count);
+                clientes.Rows[0].Cells["colDoc"].Value = "Contrato Locacao";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(impressao, "tbrImprimir_Click", impressao, EventArgs.Empty));
+                string listagem = Financeiro2.RelatorioAberto(avisos);
+                Assert.Contains("CONTRATO DE LOCACAO COM COMERCIAL CLIENTE LTDA", listagem);
+            }
+            finally
+            {
+                Fecha(modelos);
+                if (impressao != null) Fecha(impressao);
+                limpa();
+            }
+        }
     }
 }
