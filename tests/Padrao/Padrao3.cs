@@ -185,5 +185,39 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>Responsible person (Pa_70_00): for the client chosen as responsible, a person added as dependant is linked to it (titular) and listed among its dependants.</summary>
+        [Fact]
+        public void ResponsavelListaODependenteIncluido()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            DataTable antes = Consulta("SELECT record_id, tipo_cadastro, titular FROM empresa_clientes WHERE empresa_id = @e AND cliente_id = 7", new NpgsqlParameter("e", Empresa));
+            Form tela = Abre("Pa_70_00");
+            try
+            {
+                NoDialogo("Ge_63_00", d =>
+                {
+                    Campo<TextBox>(d, "txtPesquisa").Text = "JOÃO DA SILVA";
+                    Chama(d, "Escolher");
+                }, () => Campo<Button>(tela, "btnLocalizarCliente").PerformClick());
+                Assert.Equal(1, Convert.ToInt32(Campo<ComboBox>(tela, "cbVinculo").SelectedValue));
+                NoDialogo("Ge_63_00", d =>
+                {
+                    Campo<TextBox>(d, "txtPesquisa").Text = "MARIA VENDEDORA";
+                    Chama(d, "Escolher");
+                    d.Close();
+                }, () => Campo<Button>(tela, "btnAddDep").PerformClick());
+                Respondendo(DialogResult.Yes, () => Chama(tela, "grid31_DoubleClick", tela, EventArgs.Empty));
+                Assert.Equal(3, Convert.ToInt32(Consulta("SELECT titular FROM empresa_clientes WHERE empresa_id = @e AND cliente_id = 7", new NpgsqlParameter("e", Empresa)).Rows[0][0]));
+                DataGridView dependentes = Campo<DataGridView>(tela, "grid31");
+                Assert.Contains(dependentes.Rows.Cast<DataGridViewRow>(), r => r.Cells["nomeDataGridViewTextBoxColumn"].Value?.ToString() == "MARIA VENDEDORA");
+            }
+            finally
+            {
+                Fecha(tela);
+                foreach (DataRow r in antes.Rows)
+                    banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_clientes SET tipo_cadastro = @t, titular = @ti WHERE record_id = @r",
+                        new NpgsqlParameter("t", r["tipo_cadastro"]), new NpgsqlParameter("ti", r["titular"]), new NpgsqlParameter("r", r["record_id"])));
+            }
+        }
     }
 }
