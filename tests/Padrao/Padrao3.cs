@@ -219,5 +219,69 @@ namespace Tests
                         new NpgsqlParameter("t", r["tipo_cadastro"]), new NpgsqlParameter("ti", r["titular"]), new NpgsqlParameter("r", r["record_id"])));
             }
         }
+        /// <summary>The listing of the report shown by the report screen "nome" that the program opened (its own viewer, crv); the screen is closed.</summary>
+        private static string RelatorioDaTela(string nome, System.Collections.Generic.IEnumerable<string> avisos)
+        {
+            Form janela = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Name == nome);
+            Assert.True(janela != null, nome + " não abriu: " + string.Join("\n", avisos));
+            object relatorio = Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(janela, "crv").ReportSource;
+            string listagem = (string)relatorio.GetType().GetMethod("Listagem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(relatorio, null);
+            Janelas.FechandoDialogos(() => janela.Close());
+            return listagem;
+        }
+
+        /// <summary>
+        /// Billing reports of a period: the bank slips front and back (Fa_06_00 → Fa_06_10/Fa_06_20) list the order's instalment
+        /// with the client's bank account; billing by plan (Fa_07_00 → Fa_07_10) lists the day's movements; the invoices of the
+        /// period (Fa_09_00 → Fa_09_20) list the invoice's items with their due dates.
+        /// </summary>
+        [Fact]
+        public void RelatoriosDeFaturamentoListamOMovimentoDoPeriodo()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            DateTime dia = new DateTime(2025, 3, 14);
+            NpgsqlParameter[] p() => new[] { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", dia) };
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM pedido WHERE empresa_id = @e AND pedido = 97701; DELETE FROM pedido_item WHERE empresa_id = @e AND pedido = 97701; DELETE FROM caixa_movimento WHERE empresa_id = @e AND pedido = 97701;" +
+                "DELETE FROM nota WHERE empresa_id = @e AND nota = 97701; DELETE FROM nota_item WHERE empresa_id = @e AND nota = 97701; UPDATE empresa_clientes SET conta_banco_id = NULL WHERE empresa_id = @e AND cliente_id = 4", p()));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao) VALUES (@e, 1, 97701, 4, @d);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario) VALUES (@e, 1, 97701, 1, '0004', 'CAIXA DE FERRAMENTAS', 2, 149.9);" +
+                "INSERT INTO caixa_movimento (empresa_id, uso, pedido, nota, parcela, valor, vencimento, data, tipo, diversos_id) VALUES (@e, 1, 97701, 97701, 1, 299.8, @d, @d, 1, 4);" +
+                "INSERT INTO nota (empresa_id, uso, nota, pedido, cliente_id, data_emissao) VALUES (@e, 1, 97701, 97701, 4, @d);" +
+                "INSERT INTO nota_item (empresa_id, uso, nota, item, codigo, produto, quantidade, unitario) VALUES (@e, 1, 97701, 1, '0004', 'CAIXA DE FERRAMENTAS', 2, 149.9);" +
+                "UPDATE empresa_clientes SET conta_banco_id = (SELECT min(record_id) FROM empresa_bancos) WHERE empresa_id = @e AND cliente_id = 4", p()));
+            Form boletos = null, titulos = null, notas = null;
+            try
+            {
+                boletos = Abre("Fa_06_00");
+                Campo<DateTimePicker>(boletos, "dateTimePicker1").Value = dia;
+                Campo<DateTimePicker>(boletos, "dateTimePicker2").Value = dia;
+                var avisos = Respondendo(DialogResult.OK, () => Chama(boletos, "btnFrente_Click", boletos, EventArgs.Empty));
+                Assert.Contains("299,8", RelatorioDaTela("Fa_06_10", avisos));
+                avisos = Respondendo(DialogResult.OK, () => Chama(boletos, "btnVerso_Click", boletos, EventArgs.Empty));
+                Assert.Contains("COMERCIAL CLIENTE LTDA", RelatorioDaTela("Fa_06_20", avisos));
+
+                titulos = Abre("Fa_07_00");
+                Campo<DateTimePicker>(titulos, "dateTimePicker1").Value = dia;
+                avisos = Respondendo(DialogResult.OK, () => Chama(titulos, "btnImprimir_Click", titulos, EventArgs.Empty));
+                Assert.Contains("97701", RelatorioDaTela("Fa_07_10", avisos));
+
+                notas = Abre("Fa_09_00");
+                Campo<DateTimePicker>(notas, "dateTimePicker1").Value = dia;
+                Campo<DateTimePicker>(notas, "dateTimePicker2").Value = dia;
+                avisos = Respondendo(DialogResult.OK, () => Chama(notas, "btnImprimir_Click", notas, EventArgs.Empty));
+                string listagem = RelatorioDaTela("Fa_09_20", avisos);
+                Assert.Contains("CAIXA DE FERRAMENTAS", listagem);
+                Assert.Contains("COMERCIAL CLIENTE LTDA", listagem);
+            }
+            finally
+            {
+                foreach (Form f in new[] { boletos, titulos, notas })
+                    if (f != null) Fecha(f);
+                limpa();
+            }
+        }
     }
 }
