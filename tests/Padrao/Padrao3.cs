@@ -283,5 +283,72 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>
+        /// Runs the action; each modal dialog named in "nosDialogos" is worked once as the user would (a dialog it opens in turn
+        /// is watched by a timer of its own, since a timer does not tick inside its own handler), any other is closed with the answer.
+        /// </summary>
+        private static void NosDialogos(System.Collections.Generic.Dictionary<string, Action<Form>> nosDialogos, DialogResult resposta, Action acao, System.Collections.Generic.HashSet<Form> feitos = null)
+        {
+            feitos = feitos ?? new System.Collections.Generic.HashSet<Form>();
+            Timer vigia = new Timer { Interval = 150 };
+            vigia.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !feitos.Contains(f)).ToList())
+                {
+                    feitos.Add(f);
+                    if (nosDialogos.ContainsKey(f.Name))
+                        NosDialogos(nosDialogos, resposta, () => nosDialogos[f.Name](f), feitos);
+                    else
+                    {
+                        f.DialogResult = resposta;
+                        f.Close();
+                    }
+                }
+            };
+            vigia.Start();
+            try { acao(); Application.DoEvents(); }
+            finally { vigia.Stop(); vigia.Dispose(); }
+        }
+
+        /// <summary>Product structure (Ge_86_00 → Ge_86_10): a component chosen in the search with its quantity is saved in the product's structure.</summary>
+        [Fact]
+        public void EstruturaDoProdutoGravaOComponente()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM produtos_receita WHERE empresa_id = @e AND codigo = '0004'", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            Form tela = Abre("Ge_86_00");
+            try
+            {
+                Campo<TextBox>(tela, "txtCodigo").Text = "0004";
+                Campo<TextBox>(tela, "txtNome").Text = "CAIXA DE FERRAMENTAS";
+                NosDialogos(new System.Collections.Generic.Dictionary<string, Action<Form>>
+                {
+                    ["Ge_86_10"] = estrutura =>
+                    {
+                        Chama(estrutura, "tbrAdicionar_Click", estrutura, EventArgs.Empty);
+                        Chama(estrutura, "tbrSalvar_Click", estrutura, EventArgs.Empty);
+                        estrutura.Close();
+                    },
+                    ["Re_05_00"] = busca =>
+                    {
+                        Campo<RadioButton>(busca, "radioCodigo").Checked = true;
+                        Campo<TextBox>(busca, "txtPesquisa").Text = "0001";
+                        Campo<Button>(busca, "btnFiltrar").PerformClick();
+                        Campo<TextBox>(busca, "txtQuantidade").Text = "4";
+                        Campo<Button>(busca, "btnOk").PerformClick();
+                    },
+                }, DialogResult.OK, () => Chama(tela, "toolStripButton1_Click", tela, EventArgs.Empty));
+                DataTable gravado = Consulta("SELECT componente, quantidade FROM produtos_receita WHERE empresa_id = @e AND codigo = '0004'", new NpgsqlParameter("e", Empresa));
+                Assert.Equal(1, gravado.Rows.Count);
+                Assert.Equal("0001", gravado.Rows[0]["componente"].ToString());
+                Assert.Equal(4.0, Convert.ToDouble(gravado.Rows[0]["quantidade"]), 3);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
