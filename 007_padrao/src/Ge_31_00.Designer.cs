@@ -42,6 +42,8 @@ namespace padrao
             this.btnNovo = new Meus_Controles.Button_2();
             this.btnSalvar = new Meus_Controles.Button_2();
             this.btnFechar = new Meus_Controles.Button_2();
+            this.btnTop10 = new Meus_Controles.Button_2();
+            this.btnImportar = new Meus_Controles.Button_2();
             this.SuspendLayout();
             this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(12, 54);
@@ -190,6 +192,20 @@ namespace padrao
             this.btnFechar.Text = "Fechar";
             this.btnFechar.Click += new System.EventHandler(this.btnFechar_Click);
             this.Controls.Add(this.btnFechar);
+            this.btnTop10.Location = new System.Drawing.Point(342, 390);
+            this.btnTop10.Name = "btnTop10";
+            this.btnTop10.Size = new System.Drawing.Size(100, 28);
+            this.btnTop10.TabIndex = 23;
+            this.btnTop10.Text = "TOP 10";
+            this.btnTop10.Click += new System.EventHandler(this.btnTop10_Click);
+            this.Controls.Add(this.btnTop10);
+            this.btnImportar.Location = new System.Drawing.Point(452, 390);
+            this.btnImportar.Name = "btnImportar";
+            this.btnImportar.Size = new System.Drawing.Size(100, 28);
+            this.btnImportar.TabIndex = 24;
+            this.btnImportar.Text = "Importar";
+            this.btnImportar.Click += new System.EventHandler(this.btnImportar_Click);
+            this.Controls.Add(this.btnImportar);
             this.ClientSize = new System.Drawing.Size(560, 430);
             this.label_Controles.Text = "CADASTRO DE PRODUTOS";
             this.Name = "Ge_31_00";
@@ -227,5 +243,7 @@ namespace padrao
         public Meus_Controles.Button_2 btnNovo;
         public Meus_Controles.Button_2 btnSalvar;
         public Meus_Controles.Button_2 btnFechar;
+        public Meus_Controles.Button_2 btnTop10;
+        public Meus_Controles.Button_2 btnImportar;
     }
 }

@@ -136,6 +136,20 @@ namespace padrao
             ncm.ShowDialog();
         }
 
+        /// <summary>The TOP 10 clients of the product on screen (Ge_31_10, sales first).</summary>
+        private void btnTop10_Click(object sender, EventArgs e)
+        {
+            Ge_31_10 top10 = new Ge_31_10(txtCodigo.Text, "0");
+            top10.ShowDialog();
+        }
+
+        /// <summary>The import of products from a spreadsheet (Ge_31_30).</summary>
+        private void btnImportar_Click(object sender, EventArgs e)
+        {
+            Ge_31_30 importar = new Ge_31_30();
+            importar.ShowDialog();
+        }
+
         private static double Numero(string texto)
         {
             double valor;

@@ -350,5 +350,35 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>TOP 10 of a product (Ge_31_00 → Ge_31_10): the product's best clients, ranked by the value they bought.</summary>
+        [Fact]
+        public void Top10DoProdutoOrdenaOsClientesPeloValor()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM pedido WHERE empresa_id = @e AND pedido IN (97711, 97712); DELETE FROM pedido_item WHERE empresa_id = @e AND pedido IN (97711, 97712)", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, situacao) VALUES (@e, 1, 97711, 3, '2025-02-01', TRUE), (@e, 1, 97712, 4, '2025-02-03', TRUE);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, cfo) VALUES (@e, 1, 97711, 1, '0003', 'ÓLEO', 2, 22.9, '5102'), (@e, 1, 97712, 1, '0003', 'ÓLEO', 10, 22.9, '5102')",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Ge_31_00");
+            try
+            {
+                TextBox codigo = Campo<TextBox>(tela, "txtCodigo");
+                codigo.Text = "0003";
+                Respondendo(DialogResult.OK, () => Chama(tela, "txtCodigo_PreviewKeyDown", codigo, new PreviewKeyDownEventArgs(Keys.Enter)));
+                DataTable top = null;
+                NoDialogo("Ge_31_10", d => { top = Campo<DataTable>(d, "dt").Copy(); d.Close(); }, () => Campo<Button>(tela, "btnTop10").PerformClick());
+                Assert.Equal(new[] { "COMERCIAL CLIENTE LTDA", "JOÃO DA SILVA" }, top.Rows.Cast<DataRow>().Select(r => r["cliente"].ToString()).ToArray());
+                Assert.Equal(229.0, Convert.ToDouble(top.Rows[0]["total"]), 2);
+                Assert.Equal(1, Convert.ToInt32(top.Rows[0]["item"]));
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
