@@ -380,5 +380,46 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>Bank reconciliation (Pa_33_00 → Pa_33_10): a statement line read from an OFX file finds the open title of its value and due date, and the title chosen is linked to the line.</summary>
+        [Fact]
+        public void ConciliacaoLigaOTituloALinhaDoExtrato()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM titulos WHERE empresa_id = @e AND titulo = 97721; DELETE FROM corrente WHERE empresa_id = @e AND numero = 97721", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO corrente (empresa_id, numero, nome_conta) VALUES (@e, 97721, 'ALUGUEL RECEBIDO');" +
+                "INSERT INTO titulos (empresa_id, titulo, valor, vencimento, complemento, baixas, origem, situacao, posicao) VALUES (@e, 97721, 150, '2025-04-10', 'ALUGUEL ABRIL', 0, 97721, TRUE, TRUE)",
+                new NpgsqlParameter("e", Empresa)));
+            string arquivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "extrato_97721.ofx");
+            System.IO.File.WriteAllText(arquivo, "<OFX><BANKACCTFROM><BANKID>001<ACCTID>12345</BANKACCTFROM><BANKTRANLIST>" +
+                "<STMTTRN><TRNTYPE>CREDIT<DTPOSTED>20250410120000<TRNAMT>150.00<FITID>F97721<MEMO>DEPOSITO ALUGUEL</STMTTRN></BANKTRANLIST></OFX>");
+            Form tela = Abre("Pa_33_00");
+            try
+            {
+                Campo<TextBox>(tela, "txtArqOFX").Text = arquivo;
+                Chama(tela, "ImportarOFX", arquivo);
+                DataTable extrato = Campo<DataTable>(tela, "dtExtrato");
+                Assert.Equal(1, extrato.Rows.Count);
+                NoDialogo("Pa_33_10", conciliacao =>
+                {
+                    DataTable titulos = Campo<DataTable>(conciliacao, "dtTitulos");
+                    Assert.Equal("97721", titulos.Rows.Cast<DataRow>().Single()["titulo"].ToString());
+                    titulos.Rows[0]["selecionado"] = true;
+                    Chama(conciliacao, "btnSelecionar_Click", conciliacao, EventArgs.Empty);
+                    conciliacao.Close();
+                }, () => Chama(tela, "gridExtrato_CellDoubleClick", tela, new DataGridViewCellEventArgs(0, 0)));
+                Assert.Equal("97721", extrato.Rows[0]["titulo"].ToString());
+                Assert.Equal(1, Convert.ToInt32(extrato.Rows[0]["conflito"]));
+                Assert.Equal("ALUGUEL RECEBIDO", extrato.Rows[0]["nome_conta"].ToString());
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+                System.IO.File.Delete(arquivo);
+            }
+        }
     }
 }
