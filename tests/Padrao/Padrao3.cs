@@ -421,5 +421,38 @@ namespace Tests
                 System.IO.File.Delete(arquivo);
             }
         }
+        /// <summary>Product groups (Ge_53_00 → Ge_53_10): a subgroup added to the group double-clicked in the tree is saved under it.</summary>
+        [Fact]
+        public void GrupoDeProdutosGravaOSubgrupoNoGrupoEscolhido()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM empresa_grupo WHERE empresa_id = @e AND descricao = 'PARAFUSOS E PORCAS'", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            int geral = Convert.ToInt32(Consulta("SELECT record_id FROM empresa_grupo WHERE empresa_id = @e AND descricao = 'GERAL'", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+            Form tela = Abre("Ge_53_00");
+            try
+            {
+                TreeView arvore = Campo<TreeView>(tela, "treeView_estrutura");
+                TreeNode no = arvore.Nodes.Cast<TreeNode>().Single(n => n.Tag.ToString() == geral.ToString());
+                var clique = new TreeNodeMouseClickEventArgs(no, MouseButtons.Left, 2, 0, 0);
+                Chama(tela, "treeView_estrutura_NodeMouseClick", arvore, clique);
+                NoDialogo("Ge_53_10", subgrupos =>
+                {
+                    Chama(subgrupos, "tbrAdicionar_Click", subgrupos, EventArgs.Empty);
+                    DataTable grupos = Campo<DataTable>(subgrupos, "dtEmpresa_Grupo");
+                    grupos.Rows[grupos.Rows.Count - 1]["descricao"] = "PARAFUSOS E PORCAS";
+                    Chama(subgrupos, "tbrSalvar_Click", subgrupos, EventArgs.Empty);
+                    subgrupos.Close();
+                }, () => Chama(tela, "treeView_estrutura_NodeMouseDoubleClick", arvore, clique));
+                DataTable gravado = Consulta("SELECT filho, tipo FROM empresa_grupo WHERE empresa_id = @e AND descricao = 'PARAFUSOS E PORCAS'", new NpgsqlParameter("e", Empresa));
+                Assert.Equal(1, gravado.Rows.Count);
+                Assert.Equal(geral, Convert.ToInt32(gravado.Rows[0]["filho"]));
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
