@@ -472,21 +472,21 @@ namespace nota
                     }
                 }
 
-                // Order matters. The list is rebuilt first, so moved files drop out of it. EndEdit
-                // then commits the last pending nota row before the changes in dts3.nota are
-                // turned into SQL.
+                // Order matters. EndEdit commits the last pending nota row before the changes in
+                // dts3.nota are turned into SQL; the list is rebuilt afterwards (it reloads
+                // dts3.nota), so moved files drop out of it.
                 if (sim)
                 {
-                    // Cleared because carrega_xml_entrada only appends rows.
-                    ds.Tables["entrada"].Clear();
-                    carrega_xml_entrada();
-
                     notaBindingSource.EndEdit();
 
                     List<string> teste_sql = new List<string>();
                     teste_sql.AddRange(sqlPadrao_.UpdateNota(dts3.nota));
 
                     long teste_update = sql_.RetornaUpdate(teste_sql);
+
+                    // Cleared because carrega_xml_entrada only appends rows.
+                    ds.Tables["entrada"].Clear();
+                    carrega_xml_entrada();
 
                     // Success is judged only by RetornaUpdate returning more than zero.
                     if (teste_update > 0)

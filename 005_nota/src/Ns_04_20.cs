@@ -2317,7 +2317,7 @@ namespace nota
             // 
             this.serie.Caption = "serie";
             this.serie.ColumnName = "serie";
-            this.serie.DataType = typeof(int);
+            this.serie.DataType = typeof(string);
             // 
             // tipo
             // 

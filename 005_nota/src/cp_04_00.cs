@@ -245,9 +245,7 @@ namespace nota
                             cbCidadeTermino.Text = ele2.GetElementsByTagName("xMunFim")[0].InnerText;
                             #endregion
 
-                            // The raw dhEmi text is assigned to the date control without
-                            // conversion.
-                            dtEmissao.Text = ele2.GetElementsByTagName("dhEmi")[0].InnerText.ToString();
+                            dtEmissao.Value = DateTime.Parse(ele2.GetElementsByTagName("dhEmi")[0].InnerText.ToString());
                             txtCFOP.Text = ele2.GetElementsByTagName("CFOP")[0].InnerText;
                             txtDescricaoCFOP.Text = ele2.GetElementsByTagName("natOp")[0].InnerText;
                         }
@@ -425,6 +423,15 @@ namespace nota
                             txtRecebedor.Text = "";
                         }
                         #endregion
+
+                        // toma3: the tomador is one of the parties read above (0 remetente, 1 expedidor, 2 recebedor, 3 destinatário).
+                        switch (cnpjToma)
+                        {
+                            case "0": txtCgcCicTomador.Text = txtCgcCicRemetente.Text; txtTomador.Text = txtRemetente.Text; break;
+                            case "1": txtCgcCicTomador.Text = txtCgcCicExpedidor.Text; txtTomador.Text = txtExpedidor.Text; break;
+                            case "2": txtCgcCicTomador.Text = txtCgcCicRecebedor.Text; txtTomador.Text = txtRecebedor.Text; break;
+                            case "3": txtCgcCicTomador.Text = txtCgcCicDestinatario.Text; txtTomador.Text = txtDestinatario.Text; break;
+                        }
 
                         // Only parties actually found in the file have a document in this list, so
                         // one query fetches the registered records for all of them at once.
@@ -959,14 +966,15 @@ namespace nota
                                     // The SelectedIndex values 0 to 2 assume that cbTipoDoc lists
                                     // NF-e, paper NF and other documents in that order.
                                     cbTipoDoc.SelectedIndex = 0;
-                                    DataRow linhaNFE = dtNotas.NewRow();
-
-                                    // Only the first chave under infDoc is read. The note number
-                                    // is the 9 characters starting at index 26 of the key, so a
-                                    // key shorter than 35 characters throws and aborts the import.
-                                    linhaNFE["nota"] = ele2.GetElementsByTagName("chave")[0].InnerText.Substring(26, 9);
-                                    linhaNFE["chave_acesso"] = ele2.GetElementsByTagName("chave")[0].InnerText;
-                                    dtNotas.Rows.Add(linhaNFE);
+                                    // Every chave under infDoc is read. The note number (nNF) is
+                                    // the 9 characters starting at index 25 of the key.
+                                    foreach (System.Xml.XmlNode chave in ele2.GetElementsByTagName("chave"))
+                                    {
+                                        DataRow linhaNFE = dtNotas.NewRow();
+                                        linhaNFE["nota"] = chave.InnerText.Substring(25, 9);
+                                        linhaNFE["chave_acesso"] = chave.InnerText;
+                                        dtNotas.Rows.Add(linhaNFE);
+                                    }
                                     break;
                                 case "infNF":
                                     cbTipoDoc.SelectedIndex = 1;

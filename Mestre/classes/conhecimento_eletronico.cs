@@ -42,7 +42,7 @@ namespace Mestre.classes
         public conhecimento_eletronico()
         {
             foreach (string c in new[] { "grupo", "campo", "tag", "atual", "alterar", "item", "tagGrupo" })
-                dtItensCorrecao.Columns.Add(c, typeof(string));
+                dtItensCorrecao.Columns.Add(c, c == "item" ? typeof(int) : typeof(string));
         }
 
         /// <summary>Prepara o certificado, o ambiente (configuração do CT-e) e a UF do emitente.</summary>
