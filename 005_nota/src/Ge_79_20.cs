@@ -218,7 +218,7 @@ namespace nota
                 catch (Exception)
                 {
                     dtPedido.Rows.Clear();
-                    dtPedido.Merge(ft.RetornaDataSet("SELECT pi.observacao, pi.codigo, pi.produto  FROM pedido_item pi, caixa_movimento cx  WHERE pi.pedido = cx.pedido AND pi.empresa_id = cx.empresa_id AND pi.uso = cx.uso  AND pi.empresa_id = " + Mestre.Properties.Settings.Default.SettingEmpresa.ToString() + "  AND cx.nota= " + Numero_Nota + " AND cx.modelo_nota = 9 AND pi.uso = 1 AND cx.parcela = 1   ORDER BY pi.item").Tables[0], true, MissingSchemaAction.Add);
+                    dtPedido.Merge(ft.RetornaDataSet("SELECT pi.observacao, pi.codigo, pi.produto, pi.lotes  FROM pedido_item pi, caixa_movimento cx  WHERE pi.pedido = cx.pedido AND pi.empresa_id = cx.empresa_id AND pi.uso = cx.uso  AND pi.empresa_id = " + Mestre.Properties.Settings.Default.SettingEmpresa.ToString() + "  AND cx.nota= " + Numero_Nota + " AND cx.modelo_nota = 9 AND pi.uso = 1 AND cx.parcela = 1   ORDER BY pi.item").Tables[0], true, MissingSchemaAction.Add);
                 }
                 // The loaders write to separate tables. Each one builds its own comandos_sql,
                 // except CarregaLogoTipo, which uses the shared sql_.
@@ -257,7 +257,7 @@ namespace nota
                 catch (Exception)
                 {
                     dt.Rows.Clear();
-                    dt.Merge(ft.RetornaDataSet("SELECT pi.observacao, pi.codigo, pi.produto  FROM pedido_item pi, caixa_movimento cx  WHERE pi.pedido = cx.pedido AND pi.empresa_id = cx.empresa_id AND pi.uso = cx.uso  AND pi.empresa_id = " + Mestre.Properties.Settings.Default.SettingEmpresa.ToString() + "  AND cx.nota= " + Numero_Nota + " AND cx.modelo_nota = 9 AND pi.uso = 1 AND cx.parcela = 1   ORDER BY pi.item").Tables[0], true, MissingSchemaAction.Add);
+                    dt.Merge(ft.RetornaDataSet("SELECT pi.observacao, pi.codigo, pi.produto, pi.lotes  FROM pedido_item pi, caixa_movimento cx  WHERE pi.pedido = cx.pedido AND pi.empresa_id = cx.empresa_id AND pi.uso = cx.uso  AND pi.empresa_id = " + Mestre.Properties.Settings.Default.SettingEmpresa.ToString() + "  AND cx.nota= " + Numero_Nota + " AND cx.modelo_nota = 9 AND pi.uso = 1 AND cx.parcela = 1   ORDER BY pi.item").Tables[0], true, MissingSchemaAction.Add);
                 }
                 // This fills ds.cabeca and ds.corpo from the XML files and copies them into
                 // dts3.nota and dts3.nota_item, so the lot and observation loop below sees the

@@ -368,6 +368,7 @@ namespace nota
             combo_tributacao.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             combo_tributacao.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             combo_tributacao.FormattingEnabled = true;
+            combo_tributacao.Items.AddRange(new object[] { "0 - Nenhum", "1 - Microempresa Municipal", "2 - Estimativa", "3 - Sociedade de Profissionais", "4 - Cooperativa", "5 - MEI - Simples Nacional", "6 - ME EPP - Simples Nacional" });
             combo_tributacao.Location = new System.Drawing.Point(77, 171);
             combo_tributacao.Name = "combo_tributacao";
             combo_tributacao.Size = new System.Drawing.Size(190, 20);
@@ -381,6 +382,7 @@ namespace nota
             combo_operacao.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             combo_operacao.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             combo_operacao.FormattingEnabled = true;
+            combo_operacao.Items.AddRange(new object[] { "1 - Tributação no município", "2 - Tributação fora do município", "3 - Isenção", "4 - Imune", "5 - Exigibilidade suspensa por decisão judicial", "6 - Exigibilidade suspensa por procedimento administrativo" });
             combo_operacao.Location = new System.Drawing.Point(77, 199);
             combo_operacao.Name = "combo_operacao";
             combo_operacao.Size = new System.Drawing.Size(190, 20);
@@ -406,6 +408,7 @@ namespace nota
             combo_tipo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             combo_tipo.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             combo_tipo.FormattingEnabled = true;
+            combo_tipo.Items.AddRange(new object[] { "1 - RPS", "2 - Nota Fiscal Conjugada (Mista)", "3 - Cupom" });
             combo_tipo.Location = new System.Drawing.Point(380, 171);
             combo_tipo.Name = "combo_tipo";
             combo_tipo.Size = new System.Drawing.Size(210, 20);
@@ -1135,6 +1138,7 @@ namespace nota
             combo_opcao_simples.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             combo_opcao_simples.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             combo_opcao_simples.FormattingEnabled = true;
+            combo_opcao_simples.Items.AddRange(new object[] { "1 - Sim", "2 - Não" });
             combo_opcao_simples.Location = new System.Drawing.Point(380, 199);
             combo_opcao_simples.Name = "combo_opcao_simples";
             combo_opcao_simples.Size = new System.Drawing.Size(210, 20);
@@ -1284,6 +1288,7 @@ namespace nota
             combo_incentivador_cultural.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             combo_incentivador_cultural.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             combo_incentivador_cultural.FormattingEnabled = true;
+            combo_incentivador_cultural.Items.AddRange(new object[] { "1 - Sim", "2 - Não" });
             combo_incentivador_cultural.Location = new System.Drawing.Point(717, 171);
             combo_incentivador_cultural.Name = "combo_incentivador_cultural";
             combo_incentivador_cultural.Size = new System.Drawing.Size(118, 20);

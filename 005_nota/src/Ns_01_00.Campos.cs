@@ -106,6 +106,21 @@ namespace nota
                 carrega_servicos();
                 carrega_todos_servicos_empresa();
                 carregaART();
+                // The RPS settings (parameter 66, saved by Ns_01_20): the index of each combo and the
+                // "don't e-mail" flag; a combo without a saved index starts on its first item.
+                DtParametros = sql_.RetornaDataSet(comandos_sql.ComParametros("SELECT * FROM empresa_parametro WHERE item = 66 AND empresa_id = @empresa",
+                    new NpgsqlParameter("@empresa", Empresa))).Tables[0];
+                string[] salvos = DtParametros.Rows.Count > 0 ? DtParametros.Rows[0]["campo_string"].ToString().Split(',') : new string[0];
+                System.Windows.Forms.ComboBox[] combos = { combo_tributacao, combo_operacao, combo_incentivador_cultural, combo_tipo, combo_servico_municipio, combo_iss_retido, combo_opcao_simples };
+                for (int i = 0; i < combos.Length; i++)
+                {
+                    int indice;
+                    if (!(i < salvos.Length && int.TryParse(salvos[i], out indice) && indice >= 0 && indice < combos[i].Items.Count))
+                        indice = combos[i].Items.Count > 0 ? 0 : -1;
+                    combos[i].SelectedIndex = indice;
+                }
+                bool nao_envia;
+                if (salvos.Length > 7 && bool.TryParse(salvos[7], out nao_envia)) envia_email = !nao_envia;
                 nova_nota();
             }
             catch (Exception ex)

@@ -134,6 +134,8 @@ namespace nota
             this.txtDesconto.Validating += new CancelEventHandler(this.ChamandoValidacao_Validating);
             this.txtOutrasDespesas.Validating += new CancelEventHandler(this.ChamandoValidacao_Validating);
             this.txtTotalNota.ReadOnly = true;
+            // Nt_08_20 reads these as numbers: they start at zero.
+            this.txtDesconto.Text = this.txtOutrasDespesas.Text = this.txtTotalNota.Text = 0m.ToString("n2");
             this.btnGerarNFe.Text = "Gerar NFe";
             this.btnGerarNFe.AutoSize = true;
             this.btnGerarNFe.Enabled = false;

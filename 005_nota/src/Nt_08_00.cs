@@ -47,6 +47,7 @@ namespace nota
             ckGerarFinanceiro.Text = "Gerar financeiro";
             ckGerarFinanceiro.AutoSize = true;
             ckGerarFinanceiro.Checked = true;
+            txtFrete.Text = txtSeguro.Text = 0m.ToString("n2");
             txtFrete.Validating += new CancelEventHandler(this.ChamandoValidacao_Validating);
             txtSeguro.Validating += new CancelEventHandler(this.ChamandoValidacao_Validating);
 
