@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
+using Mestre.classes;
+using Npgsql;
 
 namespace nota
 {
@@ -110,6 +114,122 @@ namespace nota
                 DataRow dr = tabela.NewRow();
                 dr[coluna] = v.Trim();
                 tabela.Rows.Add(dr);
+            }
+        }
+
+        /// <summary>Inclui a CFOP digitada na lista de CFOPs da regra (como a exclusão, btnExcluiCFOP_Click).</summary>
+        private void btnIncluirCFOP_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                int codigo;
+                if (!int.TryParse(txtCFOPInclui.Text.Trim(), out codigo)) throw new Exception("Digite uma CFOP válida!");
+                DataTable dtConsCFOP = ConsultaSQL.RetornaDataSet(comandos_sql.ComParametros("SELECT codigo FROM cfo WHERE codigo = @codigo",
+                    new NpgsqlParameter("codigo", codigo))).Tables[0];
+                if (dtConsCFOP.Rows.Count == 0) throw new Exception("CFOP não existente!");
+                if (dtCFOPInclui.Select("cfop = '" + txtCFOPInclui.Text.Trim().Replace("'", "''") + "'").Length != 0) throw new Exception("CFOP já incluída!");
+                DataRow nova = dtCFOPInclui.NewRow();
+                nova["cfop"] = txtCFOPInclui.Text.Trim();
+                dtCFOPInclui.Rows.Add(nova);
+                txtCFOPInclui.Clear();
+                txtCFOPInclui.Focus();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            }
+        }
+
+        /// <summary>Inclui o NCM digitado (8 dígitos) na lista de NCMs da regra (como btnExcluirNCM_Click).</summary>
+        private void btnIncluiNCM_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!(txtNCMInclui.Text.Length == 8)) throw new Exception("NCM incorreta!");
+                if (dtNCMInclui.Select("ncm = '" + txtNCMInclui.Text.Trim().Replace("'", "''") + "'").Length != 0) throw new Exception("NCM já incluída!");
+                DataRow nova = dtNCMInclui.NewRow();
+                nova["ncm"] = txtNCMInclui.Text.Trim();
+                dtNCMInclui.Rows.Add(nova);
+                txtNCMInclui.Clear();
+                txtNCMInclui.Focus();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            }
+        }
+
+        /// <summary>Uma regra nova: o número seguinte ao maior de dtTabela, campos e listas em branco.</summary>
+        private void btnNovaRegra_Click(object sender, EventArgs e)
+        {
+            int maior = dtTabela.Rows.Cast<DataRow>().Select(r => r["numero"] == DBNull.Value ? 0 : Convert.ToInt32(r["numero"])).DefaultIfEmpty(0).Max();
+            txtNumeroRegra.Text = (maior + 1).ToString();
+            txtNumeroRegra.Tag = null;
+            txtNomeRegra.Clear();
+            txtMensagem.Clear();
+            foreach (Meus_Controles.TextBox_Monetario t in new[] { txtIPI, txtRedBaseICMS, txtICMS, txtPis, txtCOFINS, txtMVA, txtAliqInterna })
+                t.Text = Valor(DBNull.Value);
+            foreach (DataTable t in new[] { dtCFOPInclui, dtCFOPExclui, dtNCMInclui, dtNCMExclui, dtEstados })
+                t.Rows.Clear();
+            txtNomeRegra.Focus();
+        }
+
+        /// <summary>Código do item escolhido no combo (o texto até o primeiro espaço ou '-').</summary>
+        private static string Codigo(ComboBox combo)
+        {
+            return combo.Text.Trim().Split(new[] { ' ', '-' }, StringSplitOptions.RemoveEmptyEntries).FirstOrDefault() ?? string.Empty;
+        }
+
+        private static string Numero(TextBox t)
+        {
+            double d;
+            return double.TryParse(t.Text.Trim(), out d) ? d.ToString() : "0";
+        }
+
+        /// <summary>
+        /// Grava a regra em nota_calculos (tipo_nota 16): descricao leva os campos na ordem que
+        /// CarregarRegras lê (número, nome, CSTs, alíquotas, listas de CFOP/NCM/estados separadas
+        /// por '|', mensagem, opções de frete/seguro/outras, estrutura de custo, cEnq e markup).
+        /// </summary>
+        private void btnSalvar_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                int numero;
+                if (!int.TryParse(txtNumeroRegra.Text.Trim(), out numero)) throw new Exception("Digite o número da regra!");
+                if (String.IsNullOrEmpty(txtNomeRegra.Text.Trim())) throw new Exception("Digite o nome da regra!");
+                Func<DataTable, string> lista = t => string.Join("|", t.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).Select(r => r[0].ToString().Trim()));
+                List<string> campos = new List<string> { numero.ToString(), txtNomeRegra.Text.Trim(),
+                    Codigo(cbOrigMercadoria), Codigo(cbSTICMS), Codigo(cbCST_IPI), Codigo(cbCST_PIS), Codigo(cbCST_Cofins),
+                    Numero(txtIPI), Numero(txtRedBaseICMS), Numero(txtICMS), Numero(txtPis), Numero(txtCOFINS), Numero(txtMVA), Numero(txtAliqInterna),
+                    lista(dtCFOPInclui), lista(dtCFOPExclui), lista(dtNCMInclui), lista(dtNCMExclui), txtMensagem.Text.Trim(), lista(dtEstados) };
+                foreach (CheckBox c in new[] { ckICMSIPIbASEicms, ckFreteICMS, ckSeguroICMS, ckOutrasICMS, ckFreteIPI, ckSeguroIPI, ckOutrasIPI,
+                    ckFretePis, ckSeguroPis, ckOutrasPis, ckFreteCofins, ckSeguroCofins, ckOutraCofins })
+                    campos.Add(c.Checked.ToString());
+                foreach (TextBox t in new TextBox[] { txtIRPJ, txtContrSocial, txtINSS, txtComissoes, txtFinanceiro, txtCustoFixo, txtLucro, txtISS, txtIndice })
+                    campos.Add(Numero(t));
+                campos.Add(cbCodEnq.Text.Trim());
+                foreach (TextBox t in new TextBox[] { txtPercSN, txtPercComInt, txtPercDA, txtPercDespFin, txtPercFrete, txtPercMargem })
+                    campos.Add(Numero(t));
+                string descricao = string.Join(";", campos.Select(c => c.Replace(";", ",")));
+
+                int id_regra;
+                string sql = int.TryParse(Convert.ToString(txtNumeroRegra.Tag), out id_regra) && id_regra > 0
+                    ? "UPDATE nota_calculos SET nome_calculo = @nome, numero = @numero, descricao = @descricao WHERE record_id = @id AND empresa_id = @empresa"
+                    : "INSERT INTO nota_calculos(empresa_id, tipo_nota, nome_calculo, ativo, percentual, numero, selecionado, descricao) VALUES (@empresa, 16, @nome, true, 0, @numero, true, @descricao)";
+                if (id_regra <= 0 && dtTabela.Select("numero = " + numero).Length > 0) throw new Exception("Já existe uma regra com este número!");
+                long gravou = ConsultaSQL.RetornaUpdate(comandos_sql.ComParametros(sql, new NpgsqlParameter("empresa", Empresa),
+                    new NpgsqlParameter("nome", txtNomeRegra.Text.Trim()), new NpgsqlParameter("numero", numero),
+                    new NpgsqlParameter("descricao", descricao), new NpgsqlParameter("id", id_regra)));
+                if (gravou <= 0) throw new Exception("Erro ao salvar a regra!");
+                CarregarRegras();
+                DataRow[] salva = dtTabela.Select("numero = " + numero);
+                if (salva.Length > 0) txtNumeroRegra.Tag = salva[0]["id_regra"].ToString();
+                MessageBox.Show("Regra salva com sucesso!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
         }
     }

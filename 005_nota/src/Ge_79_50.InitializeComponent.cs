@@ -680,6 +680,10 @@ namespace nota
             this.gridNCMsInclui.CellClick += this.gridNCMsInclui_CellClick;
             this.gridNCMsExclui.CellClick += this.gridNCMsExclui_CellClick;
             this.btnExcluiCFOP.Click += this.btnExcluiCFOP_Click;
+            this.btnIncluirCFOP.Click += this.btnIncluirCFOP_Click;
+            this.btnIncluiNCM.Click += this.btnIncluiNCM_Click;
+            this.btnNovaRegra.Click += this.btnNovaRegra_Click;
+            this.btnSalvar.Click += this.btnSalvar_Click;
             this.btnExcluirNCM.Click += this.btnExcluirNCM_Click;
             this.btnEstados.Click += this.btnEstados_Click;
             this.gridEstados.CellClick += this.gridEstados_CellClick;
