@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.Xml;
@@ -126,6 +127,89 @@ namespace Tests
                 Respondendo(DialogResult.Yes, () => Campo<ToolStripButton>(tela, "tbrEstornarRPS").PerformClick());
                 Assert.True(Convert.ToBoolean(Consulta("SELECT estornada FROM nota WHERE empresa_id = @e AND uso = 12 AND nota = @n",
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", rps)).Rows[0]["estornada"]));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// Price formation rules (Ge_79_50): a new rule with its ICMS CST, rate and the NCM and CFOP it applies to is written to
+        /// nota_calculos (tipo 16) and read back as a rule; a CFOP that is not registered is refused.
+        /// </summary>
+        [Fact]
+        public void RegraDeFormacaoDePrecoEGravadaELidaDeVolta()
+        {
+            Executa("DELETE FROM nota_calculos WHERE empresa_id = @e AND tipo_nota = 16", new NpgsqlParameter("e", Empresa));
+            Form tela = Abre("Ge_79_50");
+            try
+            {
+                var avisos = Respondendo(DialogResult.OK, () =>
+                {
+                    Campo<Button>(tela, "btnNovaRegra").PerformClick();
+                    Campo<TextBox>(tela, "txtNomeRegra").Text = "REVENDA SP";
+                    Campo<ComboBox>(tela, "cbSTICMS").SelectedIndex = 0;
+                    Campo<TextBox>(tela, "txtICMS").Text = 18.ToString("n2");
+                    Campo<TextBox>(tela, "txtNCMInclui").Text = "73181500";
+                    Campo<Button>(tela, "btnIncluiNCM").PerformClick();
+                    Campo<TextBox>(tela, "txtCFOPInclui").Text = "9999";
+                    Campo<Button>(tela, "btnIncluirCFOP").PerformClick();
+                    Campo<TextBox>(tela, "txtCFOPInclui").Text = "5102";
+                    Campo<Button>(tela, "btnIncluirCFOP").PerformClick();
+                    Campo<Button>(tela, "btnSalvar").PerformClick();
+                });
+                Assert.Contains(avisos, a => a.Contains("CFOP não existente"));
+                Assert.Contains(avisos, a => a.Contains("Regra salva com sucesso"));
+                DataTable salvas = Consulta("SELECT numero, nome_calculo FROM nota_calculos WHERE empresa_id = @e AND tipo_nota = 16", new NpgsqlParameter("e", Empresa));
+                Assert.Equal(1, salvas.Rows.Count);
+                Assert.Equal(1, Convert.ToInt32(salvas.Rows[0]["numero"]));
+                DataRow regra = Campo<DataTable>(tela, "dtTabela").Rows[0];
+                Assert.Equal("REVENDA SP", regra["nome"]);
+                Assert.Equal("00", regra["cst_icms"]);
+                Assert.Equal(18.0, Convert.ToDouble(regra["icms"]));
+                Assert.Equal("73181500", regra["NCM_incluir"]);
+                Assert.Equal("5102", regra["CFOP_incluir"]);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// NFS-e settings (Ns_01_00 → Ns_01_20): the tax combos offer their codes; what is chosen is saved in parameter 66
+        /// and taken back by the emission screen, which starts from it when opened again.
+        /// </summary>
+        [Fact]
+        public void ConfiguracaoDaNFSeEGravadaEVoltaParaAEmissao()
+        {
+            Executa("UPDATE empresa_parametro SET campo_string = '' WHERE empresa_id = @e AND item = 66", new NpgsqlParameter("e", Empresa));
+            Form tela = Abre("Ns_01_00");
+            try
+            {
+                Assert.Equal("1 - Tributação no município", Campo<ComboBox>(tela, "combo_operacao").Text);
+                List<string> avisos = null;
+                NoDialogo("Ns_01_20", d =>
+                {
+                    Campo<ComboBox>(d, "combo_operacao").SelectedIndex = 2;
+                    Campo<ComboBox>(d, "combo_opcao_simples").SelectedIndex = 0;
+                    avisos = Respondendo(DialogResult.OK, () => Chama(d, "btnSalvar_Click", d, EventArgs.Empty));
+                    if (!d.IsDisposed) d.Close();
+                }, () => Chama(tela, "imgConfig_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("Dados salvos com sucesso"));
+                Assert.Equal("3 - Isenção", Campo<ComboBox>(tela, "combo_operacao").Text);
+                Assert.StartsWith("0,2,0,0,", Consulta("SELECT campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 66", new NpgsqlParameter("e", Empresa)).Rows[0][0].ToString());
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+            tela = Abre("Ns_01_00");
+            try
+            {
+                Assert.Equal("3 - Isenção", Campo<ComboBox>(tela, "combo_operacao").Text);
+                Assert.Equal("1 - Sim", Campo<ComboBox>(tela, "combo_opcao_simples").Text);
             }
             finally
             {
