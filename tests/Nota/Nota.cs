@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using Npgsql;
@@ -210,6 +211,38 @@ namespace Tests
             {
                 Assert.Equal("3 - Isenção", Campo<ComboBox>(tela, "combo_operacao").Text);
                 Assert.Equal("1 - Sim", Campo<ComboBox>(tela, "combo_opcao_simples").Text);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// CT-e entry (Cp_04_00): importing a CT-e's XML takes its emission date, the tomador of toma3 (here the recipient)
+        /// and every NF-e key it carries, each with the note number that the key holds (nNF, 9 digits from position 25).
+        /// </summary>
+        [Fact]
+        public void EntradaDeCTeImportaDataTomadorEAsNotasDoXML()
+        {
+            string chave1 = "35261211222333000181550010000012341000012345", chave2 = "35261211222333000181550010000056781000056789";
+            string xml = "<cteProc xmlns=\"http://www.portalfiscal.inf.br/cte\"><CTe><infCte versao=\"3.00\" Id=\"CTe35261260701190000104570010000004561000004567\"><ide><cUF>35</cUF><CFOP>5353</CFOP><natOp>PRESTACAO DE SERVICO</natOp><mod>57</mod><serie>1</serie><nCT>456</nCT><dhEmi>2026-12-10T09:30:00-03:00</dhEmi><tpCTe>0</tpCTe><tpServ>0</tpServ><UFIni>SP</UFIni><xMunIni>SAO PAULO</xMunIni><UFFim>SP</UFFim><xMunFim>CAMPINAS</xMunFim><toma3><toma>3</toma></toma3></ide>" +
+                "<emit><CNPJ>60701190000104</CNPJ><xNome>FORNECEDORA DE PECAS LTDA</xNome></emit><rem><CNPJ>11222333000181</CNPJ><xNome>EMPRESA MODELO LTDA</xNome></rem><dest><CPF>52998224725</CPF><xNome>JOAO DA SILVA</xNome></dest>" +
+                "<vPrest><vTPrest>150.00</vTPrest><vRec>150.00</vRec></vPrest><imp><ICMS><ICMS00><CST>00</CST><vBC>150.00</vBC><pICMS>12.00</pICMS><vICMS>18.00</vICMS></ICMS00></ICMS></imp>" +
+                "<infCTeNorm><infCarga><vCarga>1000.00</vCarga><proPred>PECAS</proPred><infQ><cUnid>01</cUnid><tpMed>PESO</tpMed><qCarga>50.0000</qCarga></infQ></infCarga><infDoc><infNFe><chave>" + chave1 + "</chave></infNFe><infNFe><chave>" + chave2 + "</chave></infNFe></infDoc><infModal versaoModal=\"3.00\"><rodo><RNTRC>12345678</RNTRC></rodo></infModal></infCTeNorm></infCte></CTe><protCTe><infProt><nProt>135260000000001</nProt></infProt></protCTe></cteProc>";
+            string arq = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cte456.xml");
+            System.IO.File.WriteAllText(arq, xml);
+            Form tela = Abre("Cp_04_00");
+            try
+            {
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "ImportarXML", arq));
+                Assert.Empty(avisos);
+                Assert.Equal(new DateTime(2026, 12, 10), Campo<DateTimePicker>(tela, "dtEmissao").Value.Date);
+                Assert.Equal("52998224725", Campo<TextBox>(tela, "txtCgcCicTomador").Text);
+                Assert.Equal("JOAO DA SILVA", Campo<TextBox>(tela, "txtTomador").Text);
+                DataTable notas = Campo<DataTable>(tela, "dtNotas");
+                Assert.Equal(new[] { 1234, 5678 }, notas.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["nota"])).ToArray());
+                Assert.Equal(chave2, notas.Rows[1]["chave_acesso"]);
             }
             finally
             {
