@@ -250,6 +250,54 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// DANFE (Ge_79_22 → Ge_79_10): the portrait DANFE of an authorized NF-e is built with the note's item and the
+        /// client's data, and its print is offered (the report stand-in's listing holds them).
+        /// </summary>
+        [Fact]
+        public void DanfeRetratoDaNotaAutorizada()
+        {
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND nota = 77001 AND uso = 6; DELETE FROM nota_item WHERE empresa_id = @e AND nota = 77001 AND uso = 6; " +
+                    "DELETE FROM caixa_movimento WHERE empresa_id = @e AND nota = 77001 AND modelo_nota = 9", new NpgsqlParameter("e", Empresa));
+            Executa("INSERT INTO nota (empresa_id, transportadora, frete_por_conta, nota, uso, modelo_nota, data_emissao, data_saida, hora_saida, cliente_id, nfe_chave_acesso, " +
+                    " protocolo_nfe, tipo_notapaulista, duplicata, status, estornada, total, mercadoria, cfop, descricao_cfop, serie) VALUES (@e, 0, 0, 77001, 6, 9, @hoje, @hoje, '10:00', 3, " +
+                    " '35261211222333000181550010000770011000770012', '135260000000001', 0, true, true, false, 100, 100, 5102, 'VENDA', '1')",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
+            Executa("INSERT INTO caixa_movimento (empresa_id, nota, modelo_nota, uso, pedido, parcela, tipo, valor, vencimento, auxiliar) VALUES (@e, 77001, 9, 1, 0, 1, 1, 100, @hoje, 0)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
+            Executa("INSERT INTO nota_item (empresa_id, nota, uso, modelo_nota, item, codigo, produto, quantidade, unitario, total, cfo, unidade, ncm, situacao_tributaria, cst_pis, cst_cofins, cst_ipi) " +
+                    "VALUES (@e, 77001, 6, 9, 1, '0001', 'PARAFUSO SEXTAVADO 1/4', 10, 10, 100, '5102', 'UN', '73181500', '000', 1, 1, '99')", new NpgsqlParameter("e", Empresa));
+            Form tela = Abre("Ge_79_22");
+            try
+            {
+                tela.GetType().GetField("Nota", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).SetValue(tela, 77001);
+                string listagem = null;
+                bool imprime = false;
+                string arquivo = System.IO.Path.GetTempFileName();
+                var avisos = NoDialogo("Ge_79_10", d =>
+                {
+                    Application.DoEvents();
+                    var crv = Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "crv");
+                    imprime = crv.ShowPrintButton;
+                    var relatorio = crv.ReportSource as CrystalDecisions.CrystalReports.Engine.ReportDocument;
+                    if (relatorio != null)
+                    {
+                        relatorio.ExportToDisk(CrystalDecisions.Shared.ExportFormatType.PortableDocFormat, arquivo);
+                        listagem = System.IO.File.ReadAllText(arquivo);
+                    }
+                    d.Close();
+                }, () => Chama(tela, "btn_retrato_Click", tela, EventArgs.Empty));
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                Assert.True(imprime);
+                Assert.Contains("PARAFUSO SEXTAVADO 1/4", listagem);
+                Assert.Contains("JOÃO DA SILVA", listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
         private static XmlDocument Rps(nota.classes.monta_xml_municipio m, int gerador, string cpf_cnpj_tomador, string iss_retido, string tributacao)
         {
             DataTable itens = new DataTable();
