@@ -291,7 +291,7 @@ namespace nota
             // serie
             // 
             this.serie.ColumnName = "serie";
-            this.serie.DataType = typeof(int);
+            this.serie.DataType = typeof(string);
             // 
             // natureza_operacao
             // 

@@ -251,11 +251,11 @@ namespace Tests
         }
 
         /// <summary>
-        /// DANFE (Ge_79_22 → Ge_79_10): the portrait DANFE of an authorized NF-e is built with the note's item and the
-        /// client's data, and its print is offered (the report stand-in's listing holds them).
+        /// DANFE (Ge_79_22 → Ge_79_10 portrait, Ge_79_20 landscape): the DANFE of an authorized NF-e is built with the note's
+        /// item and the client's data, and its print is offered (the report stand-in's listing holds them).
         /// </summary>
         [Fact]
-        public void DanfeRetratoDaNotaAutorizada()
+        public void DanfeRetratoEPaisagemDaNotaAutorizada()
         {
             Executa("DELETE FROM nota WHERE empresa_id = @e AND nota = 77001 AND uso = 6; DELETE FROM nota_item WHERE empresa_id = @e AND nota = 77001 AND uso = 6; " +
                     "DELETE FROM caixa_movimento WHERE empresa_id = @e AND nota = 77001 AND modelo_nota = 9", new NpgsqlParameter("e", Empresa));
@@ -271,26 +271,29 @@ namespace Tests
             try
             {
                 tela.GetType().GetField("Nota", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).SetValue(tela, 77001);
-                string listagem = null;
-                bool imprime = false;
-                string arquivo = System.IO.Path.GetTempFileName();
-                var avisos = NoDialogo("Ge_79_10", d =>
+                foreach (var danfe in new[] { new[] { "Ge_79_10", "btn_retrato_Click" }, new[] { "Ge_79_20", "btn_paisagem_Click" } })
                 {
-                    Application.DoEvents();
-                    var crv = Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "crv");
-                    imprime = crv.ShowPrintButton;
-                    var relatorio = crv.ReportSource as CrystalDecisions.CrystalReports.Engine.ReportDocument;
-                    if (relatorio != null)
+                    string listagem = null;
+                    bool imprime = false;
+                    string arquivo = System.IO.Path.GetTempFileName();
+                    var avisos = NoDialogo(danfe[0], d =>
                     {
-                        relatorio.ExportToDisk(CrystalDecisions.Shared.ExportFormatType.PortableDocFormat, arquivo);
-                        listagem = System.IO.File.ReadAllText(arquivo);
-                    }
-                    d.Close();
-                }, () => Chama(tela, "btn_retrato_Click", tela, EventArgs.Empty));
-                Assert.True(listagem != null, string.Join("\n", avisos));
-                Assert.True(imprime);
-                Assert.Contains("PARAFUSO SEXTAVADO 1/4", listagem);
-                Assert.Contains("JOÃO DA SILVA", listagem);
+                        Application.DoEvents();
+                        var crv = Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "crv");
+                        imprime = crv.ShowPrintButton;
+                        var relatorio = crv.ReportSource as CrystalDecisions.CrystalReports.Engine.ReportDocument;
+                        if (relatorio != null)
+                        {
+                            relatorio.ExportToDisk(CrystalDecisions.Shared.ExportFormatType.PortableDocFormat, arquivo);
+                            listagem = System.IO.File.ReadAllText(arquivo);
+                        }
+                        d.Close();
+                    }, () => Chama(tela, danfe[1], tela, EventArgs.Empty));
+                    Assert.True(listagem != null, danfe[0] + ": " + string.Join("\n", avisos));
+                    Assert.True(imprime);
+                    Assert.Contains("PARAFUSO SEXTAVADO 1/4", listagem);
+                    Assert.Contains("JOÃO DA SILVA", listagem);
+                }
             }
             finally
             {
