@@ -57,3 +57,15 @@ psql_pg -d postgres -c "ALTER DATABASE $db SET datestyle TO 'ISO, DMY'"
 { echo "SET ROLE mestre;"; cat "$here/schema.sql"; } | psql_pg -d "$db"
 { echo "SET ROLE mestre;"; cat "$here/seed.sql"; } | psql_pg -d "$db"
 echo "db/create.sh: database $db created and loaded"
+
+# The accounting database that the NF-e monitor writes each authorized note to (setting SettingConexaoContabilidade):
+# prosolnfe, table notas with the columns nota_eletronica.InsereNotaContabilidade names; kept when it exists.
+if [ "$(psql_pg -d postgres -tAc "SELECT 1 FROM pg_database WHERE datname = 'prosolnfe'")" != "1" ]; then
+    psql_pg -d postgres -c "CREATE DATABASE prosolnfe OWNER mestre ENCODING 'UTF8' TEMPLATE template0"
+    psql_pg -d postgres -c "ALTER DATABASE prosolnfe SET datestyle TO 'ISO, DMY'"
+fi
+{ echo "SET ROLE mestre;"; echo "CREATE TABLE IF NOT EXISTS notas (record_id serial PRIMARY KEY, nome text, tipo integer, nota integer, xml text,
+    data timestamp, chavenfe text, tempo integer, cnpjdest text, nomedest text, valornfe numeric(15,2), numeronfe integer, emissao timestamp, versao text);"; } |
+    psql_pg -d prosolnfe
+# The company's test certificate in the current user's store (stands in for its A1 certificate; see stubs/certificado/)
+bash "$here/../stubs/certificado/certificado.sh"

@@ -75,7 +75,7 @@ namespace nota
             // instead of throwing.
             DataRow[] Row = dtEnderecoWebService.Select("uf = '" + uf + "' and ambiente = '" + ambiente + "' and versao = '" + versao + "' AND tipo = '" + tipo + "'");
 
-            return Row.Length == 0 ? "" : Row[0]["endereco"].ToString();
+            return EnderecoSefaz(Row.Length == 0 ? "" : Row[0]["endereco"].ToString());
 
         }
 
@@ -352,8 +352,22 @@ namespace nota
             // RetornaWebService. The first match wins if duplicates were added.
             DataRow[] Row = dtEnderecoWebServiceScan.Select("uf = '" + uf + "' and ambiente = '" + ambiente + "' and versao = '" + versao + "' AND tipo = '" + tipo + "' AND tipo_cont ='" + tipo_contingencia + "'");
 
-            return Row.Length == 0 ? "" : Row[0]["endereco"].ToString();
+            return EnderecoSefaz(Row.Length == 0 ? "" : Row[0]["endereco"].ToString());
 
+        }
+
+        /// <summary>
+        /// O mesmo serviço no endereço da configuração SettingUrlSefaz, quando ela está preenchida:
+        /// "https://nfe.fazenda.sp.gov.br/ws/nfestatusservico4.asmx" vira SettingUrlSefaz + "ws/nfestatusservico4.asmx".
+        /// </summary>
+        public static string EnderecoSefaz(string endereco)
+        {
+            string base_ = Mestre.Properties.Settings.Default.SettingUrlSefaz;
+            if (string.IsNullOrEmpty(base_) || string.IsNullOrEmpty(endereco))
+                return endereco;
+            Uri uri;
+            string caminho = Uri.TryCreate(endereco.Trim(), UriKind.Absolute, out uri) ? uri.AbsolutePath : endereco;
+            return base_.TrimEnd('/') + "/" + caminho.TrimStart('/');
         }
 
 

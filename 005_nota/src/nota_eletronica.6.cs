@@ -611,7 +611,7 @@ namespace nota
         /// </summary>
         public void InsereNotaContabilidade(string cnpj, string nome, int nota, string xml, DateTime data, string chavenfe, string datahora, string cnpjdest, string nomedest, double valornfe, int numeronfe, DateTime emissao)
         {
-            using (NpgsqlConnection db = new NpgsqlConnection("database=prosolnfe;server=203.0.113.10;port=5432;uid=usuario_nfe;pwd=<senha>;sslmode=Require;"))
+            using (NpgsqlConnection db = new NpgsqlConnection(Mestre.Properties.Settings.Default.SettingConexaoContabilidade))
             {
                 try
                 {

@@ -27,7 +27,7 @@ namespace nota
             // several matches the first row added wins.
             DataRow[] linhas = dtEnderecoWebService.Select("uf = '" + uf + "' and ambiente = '" + ambiente + "' and versao = '" + versao + "' AND tipo = '" + tipo + "'");
             if (linhas.Length > 0)
-                return linhas[0]["endereco"].ToString();
+                return nota_eletronica.EnderecoSefaz(linhas[0]["endereco"].ToString());
             else
                 return "";
         }
@@ -93,7 +93,7 @@ namespace nota
             // ambiente column is an int, so the quoted text is converted when it is compared.
             DataRow[] linhas = dtEnderecoWebServiceScan.Select("uf = '" + uf + "' and ambiente = '" + ambiente + "' and versao = '" + versao + "' AND tipo = '" + tipo + "' AND tipo_cont ='" + tipo_contingencia + "'");
             if (linhas.Length > 0)
-                return linhas[0]["endereco"].ToString();
+                return nota_eletronica.EnderecoSefaz(linhas[0]["endereco"].ToString());
             else
                 return "";
         }

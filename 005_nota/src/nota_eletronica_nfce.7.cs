@@ -415,7 +415,7 @@ namespace nota
             {
 
 
-                Npgsql.NpgsqlConnection conn = new Npgsql.NpgsqlConnection("database=prosolnfe;server=203.0.113.10;port=5432;uid=usuario_nfe;pwd=<password>;sslmode=disable;");
+                Npgsql.NpgsqlConnection conn = new Npgsql.NpgsqlConnection(Mestre.Properties.Settings.Default.SettingConexaoContabilidade);
 
                 try
                 {

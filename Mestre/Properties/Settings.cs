@@ -21,7 +21,7 @@ namespace Mestre.Properties
         [UserScopedSetting, DefaultSettingValue("1")]
         public int SettingTipo { get { return (int)this["SettingTipo"]; } set { this["SettingTipo"] = value; } }
 
-        [UserScopedSetting, DefaultSettingValue("")]
+        [UserScopedSetting, DefaultSettingValue("CN=EMPRESA MODELO LTDA:11222333000181")]
         public string certificado_nfe { get { return (string)this["certificado_nfe"]; } set { this["certificado_nfe"] = value; } }
 
         [UserScopedSetting, DefaultSettingValue("http://localhost:8089/PefService")]
@@ -53,6 +53,10 @@ namespace Mestre.Properties
 
         [UserScopedSetting, DefaultSettingValue("")]
         public string SettingEmailAvisos { get { return (string)this["SettingEmailAvisos"]; } set { this["SettingEmailAvisos"] = value; } }
+
+        // the accounting database that receives each authorized NF-e (nota_eletronica.InsereNotaContabilidade)
+        [UserScopedSetting, DefaultSettingValue("Host=localhost;Port=5432;Database=prosolnfe;Username=mestre;Password=mestre")]
+        public string SettingConexaoContabilidade { get { return (string)this["SettingConexaoContabilidade"]; } set { this["SettingConexaoContabilidade"] = value; } }
 
         [ApplicationScopedSetting, SpecialSetting(SpecialSetting.ConnectionString)]
         [DefaultSettingValue("Host=localhost;Port=5432;Database=mestre;Username=mestre;Password=mestre")]

@@ -386,9 +386,9 @@ namespace nota.classes
 
                     case 2: //gerador prefeitura sampa
                         if (vAmbiente == 1)
-                            wsNfeSP.Url = "https://nfe.prefeitura.sp.gov.br/ws/lotenfe.asmx?WSDL.";
+                            wsNfeSP.Url = nota_eletronica.EnderecoSefaz("https://nfe.prefeitura.sp.gov.br/ws/lotenfe.asmx?WSDL.");
                         else
-                            wsNfeSP.Url = "https://testenfe.prefeitura.sp.gov.br/ws/lotenfe.asmx";
+                            wsNfeSP.Url = nota_eletronica.EnderecoSefaz("https://testenfe.prefeitura.sp.gov.br/ws/lotenfe.asmx");
                         
                         wsNfeSP.Proxy = wp;
 
