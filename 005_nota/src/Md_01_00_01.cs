@@ -457,12 +457,20 @@ namespace nota
             List<string> sSql = new List<string>();
             try
             {
+                // A new manifest takes the next number of the company's MDF-e sequence (parameter 1),
+                // which the insert below advances.
+                if (dtMDFe.Rows.Count == 0)
+                    numero_mdfe = Convert.ToInt32(ConsultaSQL.RetornaDataSet(Mestre.classes.comandos_sql.ComParametros(
+                        "SELECT COALESCE(MAX(campo_valor), 0) + 1 FROM empresa_parametro WHERE item = 1 AND empresa_id = @empresa",
+                        new Npgsql.NpgsqlParameter("empresa", Empresa))).Tables[0].Rows[0][0]);
                 // Prevalidation and XML generation both fill dtErrosXML, and the XML is only
                 // generated when prevalidation left no errors. If any error remains, nothing is
-                // written and the method still returns true.
+                // written and the method returns false.
                 PrevalidacaoNFe();
                 if (dtErrosXML.Rows.Count == 0)
                     GeraValidaXML(true);                
+                if (dtErrosXML.Rows.Count > 0)
+                    return false;
                 if (dtErrosXML.Rows.Count == 0)                
                 {
                     Int64 nRegistro = 0;

@@ -33,6 +33,8 @@ namespace nota
         public Md_02_00() 
         {            
             InitializeComponent();
+            // Mono drops the designer's DataMember while dsManual's tables wait for its EndInit; it is set again here
+            bsArquivos.DataMember = "dtArquivos";
             
             md_02_00 = this;
 

@@ -15,7 +15,7 @@ namespace Mestre.Properties
         [UserScopedSetting, DefaultSettingValue("ADMIN")]
         public string SettingUsuario { get { return (string)this["SettingUsuario"]; } set { this["SettingUsuario"] = value; } }
 
-        [UserScopedSetting, DefaultSettingValue("")]
+        [UserScopedSetting, DefaultSettingValue("11222333000181")]
         public string SettingCnpj { get { return (string)this["SettingCnpj"]; } set { this["SettingCnpj"] = value; } }
 
         [UserScopedSetting, DefaultSettingValue("1")]

@@ -69,6 +69,18 @@ namespace Mestre.classes
             return "";
         }
 
+        /// <summary>O código de um item de combo "01 - Truck" (os dois primeiros caracteres), ou o padrão.</summary>
+        private static string Codigo(string item, string padrao)
+        {
+            return (item ?? "").Trim().Length >= 2 ? item.Trim().Substring(0, 2) : padrao;
+        }
+
+        private static string Inteiro(string texto)
+        {
+            double d;
+            return double.TryParse((texto ?? "").Trim(), out d) ? Math.Round(d).ToString("0") : "0";
+        }
+
         private static string Esc(string s)
         {
             return System.Security.SecurityElement.Escape(s ?? "");
@@ -128,10 +140,16 @@ namespace Mestre.classes
                 foreach (DataRow r in tela.dtCiot.Rows)
                     x.Append("<infANTT><infCIOT><CIOT>" + Esc(Campo(r, "ciot")) + "</CIOT><CNPJ>" + Esc(utilitarios.RetornaNumeros(Campo(r, "cnpj"))) + "</CNPJ></infCIOT></infANTT>");
                 x.Append("<veicTracao>");
+                if (tela.txtCodIntRodo.Text.Trim().Length > 0)
+                    x.Append("<cInt>" + Esc(tela.txtCodIntRodo.Text.Trim()) + "</cInt>");
+                x.Append("<placa>" + Esc(tela.txtPlacaRodo.Text.Trim().ToUpper()) + "</placa><tara>" + Inteiro(tela.txtTaraRodo.Text) + "</tara><capKG>" + Inteiro(tela.txtCapRodo.Text) +
+                         "</capKG><capM3>" + Inteiro(tela.txtCapm3Rodo.Text) + "</capM3>");
                 foreach (DataRow r in tela.dtCondutor.Rows)
                     x.Append("<condutor><xNome>" + Esc(Campo(r, "xNome", "xnome")) + "</xNome><CPF>" + Esc(utilitarios.RetornaNumeros(Campo(r, "CPF", "cpf"))) + "</CPF></condutor>");
                 if (tela.dtCondutor.Rows.Count == 0)
                     tela.InserirErro("Informe o condutor do veículo.", null, null, null, null);
+                x.Append("<tpRod>" + Esc(Codigo(tela.cbTipoRodado.Text, "01")) + "</tpRod><tpCar>" + Esc(Codigo(tela.cbTipoCarroceria.Text, "00")) + "</tpCar><UF>" +
+                         Esc(tela.cbUFVeiculo.Text.Trim().Length == 2 ? tela.cbUFVeiculo.Text.Trim() : uf) + "</UF>");
                 x.Append("</veicTracao>");
                 foreach (DataRow r in tela.dtReboque.Rows)
                     x.Append("<veicReboque><cInt>" + Esc(Campo(r, "cInt")) + "</cInt><placa>" + Esc(Campo(r, "placa")) + "</placa><tara>" + Esc(Campo(r, "tara")) +
@@ -235,6 +253,14 @@ namespace Mestre.classes
                 return false;
             }
             AtualizaSituacao(mdfe_gerando, 3);
+            // o manifesto autorizado (mdfeProc: MDF-e assinado e protocolo) fica com o manifesto e na pasta que o monitor lista
+            string proc = "<mdfeProc xmlns=\"" + NS + "\" versao=\"" + VERSAO + "\">" + doc.DocumentElement.OuterXml + retorno.GetElementsByTagName("protMDFe")[0].OuterXml + "</mdfeProc>";
+            string pasta = Path.Combine(Pasta("enviados"), DateTime.Now.ToString("yyyyMM"));
+            Directory.CreateDirectory(pasta);
+            File.WriteAllText(Path.Combine(pasta, chave_acesso + "-procMDFe.xml"), "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + proc);
+            new comandos_sql().RetornaUpdate(comandos_sql.ComParametros(
+                "UPDATE nota_calculos SET descricao = @proc WHERE empresa_id = @empresa AND tipo_nota = 12 AND numero = @numero",
+                new NpgsqlParameter("proc", proc), new NpgsqlParameter("empresa", Empresa), new NpgsqlParameter("numero", mdfe_gerando)));
             return true;
         }
 

@@ -165,6 +165,7 @@ namespace Stubs.Sefaz
             }
             catch (Exception ex)
             {
+                Console.Error.WriteLine("ServidorSefaz: " + ex);
                 try
                 {
                     byte[] b = Encoding.UTF8.GetBytes(ex.Message);
@@ -289,7 +290,8 @@ namespace Stubs.Sefaz
         string NovoNumero(string prefixo)
         {
             sequencia++;
-            return (prefixo + DateTime.Now.ToString("yy") + sequencia.ToString().PadLeft(10, '0')).Substring(0, 15);
+            string n = prefixo + DateTime.Now.ToString("yy") + sequencia.ToString().PadLeft(13 - prefixo.Length, '0');
+            return n.Substring(n.Length - 15).Length == 15 ? prefixo + n.Substring(n.Length - 15 + prefixo.Length) : n;
         }
 
         /// <summary>
