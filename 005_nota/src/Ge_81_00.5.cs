@@ -34,17 +34,19 @@ namespace nota
         }
 
         /// <summary>
-        /// Lotes enviados que aguardam o retorno: arquivos "lote-rec.xml" da pasta de lotes
-        /// (número do lote e recibo).
+        /// Lotes enviados que aguardam o retorno: as respostas "lote-rec.xml" que a recepção grava
+        /// na pasta de retorno (número do lote e recibo).
         /// </summary>
         private void monta_grid_recibo()
         {
             Table_recibo.Clear();
-            string pasta = AppDomain.CurrentDomain.BaseDirectory + "nota_eletronica\\lotes";
+            string pasta = AppDomain.CurrentDomain.BaseDirectory + "nota_eletronica\\retorno";
             if (Directory.Exists(pasta))
             {
                 foreach (string arquivo in Directory.GetFiles(pasta, "*-rec.xml"))
                 {
+                    if (arquivo.EndsWith("-pro-rec.xml"))
+                        continue;
                     DataSet ds = new DataSet();
                     try { ds.ReadXml(arquivo); } catch { continue; }
                     DataRow dr = Table_recibo.NewRow();

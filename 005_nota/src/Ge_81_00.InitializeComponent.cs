@@ -248,15 +248,15 @@ namespace nota
             this.tabControl1.TabPages.Add(this.tabCCe);
             this.tabTransp.Text = "tabTransp";
             this.tabControl1.TabPages.Add(this.tabTransp);
-            this.btn_enviarLote.Text = "btn_enviarLote";
+            this.btn_enviarLote.Text = "Enviar lote";
             this.btn_enviarLote.AutoSize = true;
             this.label2.Text = "label2";
             this.label2.AutoSize = true;
             this.button_21.Text = "button_21";
             this.button_21.AutoSize = true;
-            this.btn_status.Text = "btn_status";
+            this.btn_status.Text = "Status";
             this.btn_status.AutoSize = true;
-            this.btn_consultar_proc_lotes.Text = "btn_consultar_proc_lotes";
+            this.btn_consultar_proc_lotes.Text = "Consultar lotes";
             this.btn_consultar_proc_lotes.AutoSize = true;
             this.grid_recibo.Size = new System.Drawing.Size(700, 200);
             this.label3.Text = "label3";
@@ -399,7 +399,7 @@ namespace nota
             this.grid_arqLote.AllowUserToAddRows = false;
             this.label41.Text = "label41";
             this.label41.AutoSize = true;
-            this.btn_status_scan.Text = "btn_status_scan";
+            this.btn_status_scan.Text = "Status SCAN";
             this.btn_status_scan.AutoSize = true;
             this.label44.Text = "label44";
             this.label44.AutoSize = true;
@@ -641,6 +641,10 @@ namespace nota
             this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Controls.Add(this.tabControl1);
             this.btn_buscarNota.Click += this.btn_buscarNota_Click;
+            this.btn_enviarLote.Click += this.btn_enviarLote_Click;
+            this.btn_status.Click += this.btn_status_Click;
+            this.btn_consultar_proc_lotes.Click += this.btn_consultar_proc_lotes_Click;
+            this.btn_status_scan.Click += this.btn_status_scan_Click;
             this.Load += this.Ge_81_00_Load;
             this.grid_arqLote.RowPrePaint += this.grid_arqLote_RowPrePaint;
             this.grid_arqLote.CellContentClick += this.grid_arqLote_CellContentClick;

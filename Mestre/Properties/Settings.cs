@@ -58,15 +58,20 @@ namespace Mestre.Properties
         [UserScopedSetting, DefaultSettingValue("Host=localhost;Port=5432;Database=prosolnfe;Username=mestre;Password=mestre")]
         public string SettingConexaoContabilidade { get { return (string)this["SettingConexaoContabilidade"]; } set { this["SettingConexaoContabilidade"] = value; } }
 
+        private static string conexao_arquivo;
+
         [ApplicationScopedSetting, SpecialSetting(SpecialSetting.ConnectionString)]
         [DefaultSettingValue("Host=localhost;Port=5432;Database=mestre;Username=mestre;Password=mestre")]
         public string Conexao
         {
             get
             {
-                // Mono's settings provider leaves connectionStrings unread: take it from the config file first.
-                ConnectionStringSettings conexao = ConfigurationManager.ConnectionStrings["Mestre.Properties.Settings.Conexao"];
-                return conexao != null ? conexao.ConnectionString : (string)this["Conexao"];
+                // Mono's settings provider leaves connectionStrings unread: take it from the config file first. The first
+                // reading is kept: once a SOAP client is made, Mono's System.Web answers ConfigurationManager without the program's file.
+                ConnectionStringSettings conexao = conexao_arquivo == null ? ConfigurationManager.ConnectionStrings["Mestre.Properties.Settings.Conexao"] : null;
+                if (conexao != null)
+                    conexao_arquivo = conexao.ConnectionString;
+                return conexao_arquivo ?? (string)this["Conexao"];
             }
         }
     }

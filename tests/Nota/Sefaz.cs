@@ -20,6 +20,11 @@ namespace Tests
     {
         private static int Empresa { get { return Mestre.Properties.Settings.Default.SettingEmpresa; } }
 
+        private static void Executa(string sql, params NpgsqlParameter[] p)
+        {
+            new Mestre.classes.comandos_sql().RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(sql, p));
+        }
+
         /// <summary>The certificate in this run's (empty) home folder and the stand-in at SettingUrlSefaz, once per run.</summary>
         internal static void Prepara()
         {
@@ -86,6 +91,88 @@ namespace Tests
                 Respondendo(DialogResult.OK, () => Chama(monitor, "tvMesAno_NodeMouseClick", meses, new TreeNodeMouseClickEventArgs(mes, MouseButtons.Left, 1, 0, 0)));
                 DataTable listados = Campo<DataTable>(monitor, "dtArquivos");
                 Assert.Contains(listados.Rows.Cast<DataRow>(), r => r["chave"].ToString() == md.chave_mdfe && r["protocolo"].ToString() == autorizado.Protocolo);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>An NF-e (4.00) of the company to the client 4, signed with the test certificate, as the invoice screens leave it in the send folder.</summary>
+        private static string NFeAssinada(int numero, double total, out string chave)
+        {
+            string c43 = "35" + DateTime.Now.ToString("yyMM") + "11222333000181" + "55" + "001" + numero.ToString("000000000") + "1" + (numero % 100000000).ToString("00000000");
+            int soma = 0, peso = 2;
+            for (int i = c43.Length - 1; i >= 0; i--) { soma += (c43[i] - '0') * peso; peso = peso == 9 ? 2 : peso + 1; }
+            chave = c43 + (soma % 11 < 2 ? 0 : 11 - soma % 11);
+            string vNF = total.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
+            var doc = new System.Xml.XmlDocument { PreserveWhitespace = true };
+            doc.LoadXml("<NFe xmlns=\"http://www.portalfiscal.inf.br/nfe\"><infNFe versao=\"4.00\" Id=\"NFe" + chave + "\"><ide><cUF>35</cUF><cNF>" + chave.Substring(35, 8) +
+                "</cNF><natOp>VENDA</natOp><mod>55</mod><serie>1</serie><nNF>" + numero + "</nNF><dhEmi>" + DateTime.Now.ToString("yyyy-MM-ddTHH:mm:sszzz") +
+                "</dhEmi><tpNF>1</tpNF><idDest>1</idDest><cMunFG>3550308</cMunFG><tpImp>1</tpImp><tpEmis>1</tpEmis><cDV>" + chave.Substring(43) +
+                "</cDV><tpAmb>2</tpAmb><finNFe>1</finNFe><indFinal>0</indFinal><indPres>1</indPres><procEmi>0</procEmi><verProc>Mestre</verProc></ide>" +
+                "<emit><CNPJ>11222333000181</CNPJ><xNome>EMPRESA MODELO LTDA</xNome><IE>110042490114</IE></emit>" +
+                "<dest><CNPJ>45997418000153</CNPJ><xNome>COMERCIAL CLIENTE LTDA</xNome><enderDest><xLgr>AVENIDA B</xLgr><nro>200</nro><xMun>CAMPINAS</xMun><UF>SP</UF><xPais>BRASIL</xPais></enderDest></dest>" +
+                "<det nItem=\"1\"><prod><cProd>0001</cProd><xProd>PARAFUSO</xProd><qCom>1.0000</qCom><vProd>" + vNF + "</vProd></prod></det>" +
+                "<total><ICMSTot><vProd>" + vNF + "</vProd><vNF>" + vNF + "</vNF></ICMSTot></total></infNFe></NFe>");
+            Mestre.classes.servico_sefaz.Assinar(doc, "infNFe", new Mestre.classes.monta_nfe().pega_certificado());
+            return "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + doc.DocumentElement.OuterXml;
+        }
+
+        /// <summary>
+        /// NF-e monitor (Ge_81_00): the service status; a signed note of the send folder goes in a lot, the lot's receipt
+        /// is consulted and the note gets the protocol the stand-in gave (stored in the note, the procNFe written); the note
+        /// is consulted by key, cancelled, and the next numbers are voided.
+        /// </summary>
+        [Fact]
+        public void MonitorDaNFeEnviaConsultaCancelaEInutiliza()
+        {
+            Prepara();
+            int numero = 700000 + (int)(DateTime.Now.Ticks / 10000000 % 100000);
+            string chave;
+            string xml = NFeAssinada(numero, 100, out chave);
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 6 AND nota BETWEEN @n AND @n + 2", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, serie, data_emissao, cliente_id, nfe_chave_acesso, total, status, estornada) " +
+                    "VALUES (@e, @n, 6, 9, '1', @hoje, 4, @c, 100, true, false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero), new NpgsqlParameter("hoje", DateTime.Today), new NpgsqlParameter("c", chave));
+            string envio = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "nota_eletronica", "envio");
+            Directory.CreateDirectory(envio);
+            File.WriteAllText(Path.Combine(envio, chave + "-nfe.xml"), xml);
+
+            Form tela = Abre("Ge_81_00");
+            try
+            {
+                var monitor = (nota.Ge_81_00)tela;
+                Application.DoEvents();
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btn_status_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("Servico em Operacao"));
+
+                DataRow linha = monitor.Table_lote.Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["nota"]) == numero);
+                Assert.False((bool)linha["erro"]);
+                linha["integra"] = true;
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btn_enviarLote_Click", tela, EventArgs.Empty));
+                Assert.True(monitor.Table_recibo.Rows.Count > 0, string.Join(" / ", avisos));
+
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btn_consultar_proc_lotes_Click", tela, EventArgs.Empty));
+                var autorizada = Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave];
+                Assert.Equal(autorizada.Protocolo, Consulta("SELECT protocolo_nfe FROM nota WHERE empresa_id = @e AND uso = 6 AND nota = @n",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero)).Rows[0][0].ToString());
+                Assert.Contains(monitor.Table_retorno_recibo.Rows.Cast<DataRow>(), r => r["nota"].ToString() == numero.ToString() && r["motivo"].ToString().StartsWith("100"));
+                Assert.Empty(monitor.Table_recibo.Rows);
+
+                // consultation by key: the stand-in answers the authorized note with its protocol
+                Campo<Control>(tela, "txt_localizar_nota_consulta").Text = numero.ToString();
+                Respondendo(DialogResult.OK, () => Chama(tela, "btn_localizar_consulta_Click", tela, EventArgs.Empty));
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btn_enviar_consulta_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("Nota homologada"));
+
+                // the next two numbers are voided
+                Campo<Control>(tela, "txt_inutilizar_inicio").Text = (numero + 1).ToString();
+                Campo<Control>(tela, "txt_inutilizar_final").Text = (numero + 2).ToString();
+                Respondendo(DialogResult.Yes, () => Chama(tela, "btn_justificar_Click", tela, EventArgs.Empty));
+                Campo<TextBox>(tela, "txt_justificativa2").Text = "NUMERACAO PULADA PELO SISTEMA";
+                avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "btn_enviar_inutilizacao_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("Inutilizacao de numero homologado"));
             }
             finally
             {
