@@ -24,6 +24,8 @@ namespace nota
         public Ns_04_20()
         {
             InitializeComponent(); cbTipoPesquisa.Text = "Todas";
+            // Mono drops the designer's DataMember while dts's tables wait for its EndInit; it is set again here
+            MonitoracaoBindingSource.DataMember = "monitoracao";
 
             monitoracao.Columns.Add("situacao", typeof(string));
             monitoracao.Columns.Add("recibo_nfe", typeof(string));
@@ -507,7 +509,7 @@ namespace nota
                                 foreach (XmlNode node in cabecalho)
                                 {
                                     XmlElement elemento2 = (XmlElement)node;
-                                    validos = Convert.ToBoolean(elemento2.GetElementsByTagName("sucesso")[0].InnerText);
+                                    validos = Convert.ToBoolean(elemento2.GetElementsByTagName("Sucesso")[0].InnerText);
                                 }
                                 if (validos)
                                 {
@@ -2305,7 +2307,7 @@ namespace nota
             // 
             this.lote.Caption = "lote_nfe";
             this.lote.ColumnName = "lote_nfe";
-            this.lote.DataType = typeof(int);
+            this.lote.DataType = typeof(string);
             // 
             // n_rps
             // 
@@ -2317,7 +2319,7 @@ namespace nota
             // 
             this.serie.Caption = "serie";
             this.serie.ColumnName = "serie";
-            this.serie.DataType = typeof(int);
+            this.serie.DataType = typeof(string);
             // 
             // tipo
             // 

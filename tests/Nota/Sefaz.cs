@@ -179,5 +179,43 @@ namespace Tests
                 Fecha(tela);
             }
         }
+
+        /// <summary>
+        /// RPS (Ns_04_00 → Ns_04_20): a service for a taker is saved as the next RPS in the São Paulo layout (the seeded
+        /// company's city), signed with the test certificate and sent; the stand-in turns it into an NFS-e, whose number
+        /// and verification code are stored in the RPS and shown in the monitor.
+        /// </summary>
+        [Fact]
+        public void RpsEnviadoVoltaComANFSe()
+        {
+            Prepara();
+            int rps = 1 + Convert.ToInt32(Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 39", new NpgsqlParameter("e", Empresa)).Rows[0]["campo_valor"]);
+            Form tela = Abre("Ns_04_00");
+            try
+            {
+                Assert.Equal(2, (int)tela.GetType().GetField("GeradorXML").GetValue(tela));
+                Chama(tela, "CarregaTomador", 3);
+                Campo<ComboBox>(tela, "cbCodServico").SelectedIndex = 0;
+                Campo<TextBox>(tela, "txtCodServicoPadrao").Text = "1";
+                Campo<TextBox>(tela, "txtDescServPadrao").Text = "SUPORTE TECNICO";
+                Campo<TabControl>(tela, "tabControl1").SelectedIndex = 1;
+                Application.DoEvents();
+                Campo<Button>(tela, "btnServico").PerformClick();
+                Campo<DataTable>(tela, "dtServicos").Rows[0]["valor"] = 1000.0;
+                Campo<TextBox>(tela, "txtAliquotaISS").Text = 5.ToString("n2");
+                Campo<ComboBox>(tela, "cbISSRetido").SelectedIndex = 1;
+                var avisos = Respondendo(DialogResult.Yes, () => Campo<ToolStripButton>(tela, "tbrEnviar").PerformClick());
+                DataTable rpsSalvo = Consulta("SELECT numero, protocolo_nfe FROM nota WHERE empresa_id = @e AND uso = 12 AND nota = @n",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", rps));
+                Assert.True(rpsSalvo.Rows.Count == 1 && Convert.ToInt64(rpsSalvo.Rows[0]["numero"]) > 0, rps + ": " + string.Join(" / ", avisos));
+                Assert.Equal(8, rpsSalvo.Rows[0]["protocolo_nfe"].ToString().Length);
+                DataTable monitor = Campo<DataTable>(nota.Ns_04_20.ns_04_20, "monitoracao");
+                Assert.Contains(monitor.Rows.Cast<DataRow>(), r => Convert.ToInt32(r["nota"]) == rps && r["situacao"].ToString() == "FECHADA");
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
     }
 }
