@@ -83,8 +83,8 @@ namespace Mestre
             Text = "Mestre - " + nome_empresa + " - " + Usuario;
 
             DataTable usuario = Consultar(
-                "SELECT s.tipo_usuario, s.caixa_id, s.vendedor, s.operador, s.nome_completo, s.cargo, s.email, c.descricao AS nome_caixa " +
-                "FROM empresa_senhas s LEFT JOIN caixa c ON c.record_id = s.caixa_id " +
+                "SELECT s.tipo_usuario, s.caixa_id, s.vendedor, s.operador, s.nome_completo, s.cargo, s.email, c.usuario AS nome_caixa " +
+                "FROM empresa_senhas s LEFT JOIN empresa_senhas c ON c.record_id = s.caixa_id " +
                 "WHERE s.empresa_id = @empresa AND s.usuario = @usuario",
                 new NpgsqlParameter("empresa", Empresa), new NpgsqlParameter("usuario", Usuario));
             if (usuario.Rows.Count == 0)

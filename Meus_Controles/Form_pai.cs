@@ -95,6 +95,20 @@ namespace Meus_Controles
                 ComboBox cb = c as ComboBox;
                 if (cb != null && !combos.ContainsKey(cb))
                 {
+                    // ligado pelo designer a uma tabela de um DataSet pelo caminho ("dtCampos.Campo"): o ComboBox do Mono
+                    // não segue o caminho e mostra os itens do próprio DataSet; liga-se à tabela do caminho
+                    System.Data.DataSet ds = cb.DataSource as System.Data.DataSet;
+                    int ponto = (cb.DisplayMember ?? "").IndexOf('.');
+                    if (ds != null && ponto > 0 && ds.Tables.Contains(cb.DisplayMember.Substring(0, ponto)))
+                    {
+                        string tabela = cb.DisplayMember.Substring(0, ponto);
+                        string mostra = cb.DisplayMember.Substring(ponto + 1), valor = cb.ValueMember ?? "";
+                        if (valor.StartsWith(tabela + ".", StringComparison.Ordinal)) valor = valor.Substring(ponto + 1);
+                        cb.DataSource = null;
+                        cb.DisplayMember = mostra;
+                        cb.ValueMember = valor;
+                        cb.DataSource = ds.Tables[tabela];
+                    }
                     combos[cb] = null;
                     cb.DataSourceChanged += (s, e) => LigaCombo(cb);
                     cb.DisplayMemberChanged += (s, e) => LigaCombo(cb);

@@ -86,6 +86,34 @@ namespace Tests
         }
 
         /// <summary>
+        /// A combo bound by the designer through a DataSet path ("dtCampos.Campo", OS_02_00): the search by an additional
+        /// field filters on the chosen field and finds the service order.
+        /// </summary>
+        [Fact]
+        public void ComboLigadoPeloCaminhoDoDataSetFiltraPeloCampo()
+        {
+            var banco = new comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(comandos_sql.ComParametros("DELETE FROM ordem_servico WHERE empresa_id = @e AND n_os = 97701", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO ordem_servico (empresa_id, n_os, cliente_id, data_entrada, situacao, adicional1) VALUES (@e, 97701, 3, @d, 0, 'CAMPO DO TESTE')",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today)));
+            Form tela = Abre("OS_02_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbCampos").Checked = true;
+                Campo<ComboBox>(tela, "cbItens").SelectedIndex = 0;
+                Campo<TextBox>(tela, "txtBuscaCampo").Text = "CAMPO DO";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btn_filtrar_Click", tela, EventArgs.Empty));
+                Assert.True(Campo<DataSet>(tela, "dts3").Tables["ordem_servico"].Select("n_os = 97701").Length == 1, string.Join("\n", avisos));
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+
+        /// <summary>
         /// Grid3 rows (Fi_12_00): no blank new row is read as data, and the row of the navigator's "new" is the grid's
         /// current row, which the screen fills with the company and tipo 1.
         /// </summary>
