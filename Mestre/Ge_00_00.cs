@@ -196,6 +196,9 @@ namespace Mestre
             if (!form.IsDisposed)
             {
                 form.MdiParent = this;
+                // as bases (Form_base) acertam as ligações que o Mono faz de outro modo; as telas feitas direto de Form, aqui
+                if (!(form is Meus_Controles.Form_base))
+                    Meus_Controles.LigacoesMono.Ajusta(form);
                 form.Show();
             }
             return form;
