@@ -9,8 +9,9 @@ using Npgsql;
 namespace financeiro2
 {
     /// <summary>
-    /// The contract itself (contratos): empresa_contratos keeps, per contract number, the base order
-    /// of the contract (cliente_id holds the order number, as the contract search Fn_06_20 reads it),
+    /// The contract itself (contratos): empresa_contratos keeps, per contract, the base order of the
+    /// contract (cliente_id holds the order number, which is the contract's number, as the contract
+    /// search Fn_06_20 reads and hands it on),
     /// the client, the template (clausula_id = clausuras_contratuais.record_id), the description
     /// (observacao), the period ("dd/MM/yyyy a dd/MM/yyyy" in implantacao) and the seller
     /// (responsavel). The orders made from the contract carry "CT" + number in pedido_original.
@@ -92,7 +93,7 @@ namespace financeiro2
             int numero;
             if (!int.TryParse(txtNumero.Text.Trim(), out numero) || numero <= 0) return;
             DataTable contrato = Consulta.RetornaDataSet(comandos_sql.ComParametros(
-                "SELECT * FROM empresa_contratos WHERE empresa_id = @empresa AND numero = @numero",
+                "SELECT * FROM empresa_contratos WHERE empresa_id = @empresa AND cliente_id = @numero",
                 new NpgsqlParameter("empresa", Empresa), new NpgsqlParameter("numero", numero))).Tables[0];
             if (contrato.Rows.Count == 0)
             {
@@ -228,7 +229,7 @@ namespace financeiro2
                 MessageBox.Show("Pedido não encontrado!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
-        /// <summary>Saves the contract; a new one takes the next contract number of the company.</summary>
+        /// <summary>Saves the contract; a new one takes its base order's number as its number.</summary>
         private void btnSalvarContrato_Click(object sender, EventArgs e)
         {
             if (Pedido <= 0 || dts4.pedido.Rows.Count == 0)
@@ -240,9 +241,8 @@ namespace financeiro2
             object modelo = cbModelo.SelectedValue == null ? (object)DBNull.Value : Convert.ToInt32(cbModelo.SelectedValue);
             if (Numero_Contrato == 0)
             {
-                Numero_Contrato = (int)Consulta.RetornaScalar(comandos_sql.ComParametros(
-                    "SELECT COALESCE(MAX(numero), 0) + 1 FROM empresa_contratos WHERE empresa_id = @empresa",
-                    new NpgsqlParameter("empresa", Empresa)));
+                // the contract is known by its base order (cliente_id), as the contract search Fn_06_20 hands it on
+                Numero_Contrato = Pedido;
                 Consulta.RetornaUpdate(comandos_sql.ComParametros(
                     "INSERT INTO empresa_contratos (empresa_id, numero, cliente_id, nome, cgc_cic, clausula_id, observacao, implantacao, responsavel) " +
                     "VALUES (@empresa, @numero, @pedido, @nome, @cgc, @modelo, @obs, @periodo, @resp)",

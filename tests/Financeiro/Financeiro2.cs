@@ -108,6 +108,8 @@ namespace Tests
         [Fact]
         public void ContratoSalvoDoPedidoGravaClienteEPeriodo()
         {
+            new Mestre.classes.comandos_sql().RetornaUpdate(new List<string> { "DELETE FROM empresa_contratos WHERE cliente_id = 90601",
+                "DELETE FROM pedido_item WHERE pedido = 90601 AND uso = 1", "DELETE FROM pedido WHERE pedido = 90601 AND uso = 1" });
             Compras.Consulta("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, vendedor, situacao, emissao) VALUES (@e, 1, 90601, 4, 1, TRUE, now()) RETURNING record_id",
                 new NpgsqlParameter("e", Empresa));
             Compras.Consulta("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, quantidade, unitario, valor) VALUES (@e, 1, 90601, 1, '0001', 12, 100, 1200) RETURNING record_id",
@@ -132,6 +134,20 @@ namespace Tests
                 Assert.Equal("45997418000153", contrato.Rows[0]["cgc_cic"]);
                 Assert.Equal("LOCAÇÃO DE EQUIPAMENTOS", contrato.Rows[0]["observacao"]);
                 Assert.Equal("01/06/2026 a 31/05/2027", contrato.Rows[0]["implantacao"]);
+
+                // the contract search (Fn_06_20, Localizar): found by its period, a double click loads it back
+                Compras.Chama(tela, "Novo");
+                avisos = Compras.NoDialogo("Fn_06_20", busca =>
+                {
+                    Compras.Campo<DateTimePicker>(busca, "dtInicio").Value = new DateTime(2026, 6, 1);
+                    Compras.Campo<DateTimePicker>(busca, "dtFim").Value = new DateTime(2026, 6, 2);
+                    Compras.Chama(busca, "btnFiltrar_Click", busca, EventArgs.Empty);
+                    DataGridView contratos = Compras.Campo<DataGridView>(busca, "grid1");
+                    contratos.CurrentCell = contratos.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["colContrato"].Value) == contrato.Rows[0]["numero"].ToString()).Cells["colContrato"];
+                    Compras.Chama(busca, "grid1_DoubleClick", contratos, EventArgs.Empty);
+                }, () => Compras.Chama(tela, "btnLocContrato_Click", tela, EventArgs.Empty));
+                Assert.True(Compras.Campo<Control>(tela, "lblCliente").Text == "COMERCIAL CLIENTE LTDA", string.Join("\n", avisos));
+                Assert.Equal("LOCAÇÃO DE EQUIPAMENTOS", Compras.Campo<Control>(tela, "txtDescricao").Text);
             }
             finally
             {
