@@ -238,7 +238,7 @@ namespace financeiro
                     {
                         centro_custoBindingSource.AddNew();
                         ((DataRowView)centro_custoBindingSource.Current)["NumeroDespesa"] = Despesa;
-                        ((DataRowView)centro_custoBindingSource.Current)["numero"] = (Int16)foundRows[0]["auxiliar"];
+                        ((DataRowView)centro_custoBindingSource.Current)["numero"] = Convert.ToInt16(foundRows[0]["auxiliar"]);
                         ((DataRowView)centro_custoBindingSource.Current)["valor"] = SomaCentro - SomaAqui;
                         ((DataRowView)centro_custoBindingSource.Current)["linha"] = linha;
                         centro_custoBindingSource.EndEdit();
@@ -253,7 +253,7 @@ namespace financeiro
                         {
                             centro_custoBindingSource.AddNew();
                             ((DataRowView)centro_custoBindingSource.Current)["NumeroDespesa"] = Despesa;
-                            ((DataRowView)centro_custoBindingSource.Current)["numero"] = (Int16)foundRows[0]["auxiliar"];
+                            ((DataRowView)centro_custoBindingSource.Current)["numero"] = Convert.ToInt16(foundRows[0]["auxiliar"]);
                             ((DataRowView)centro_custoBindingSource.Current)["valor"] = SomaCentro - SomaAqui;
                             ((DataRowView)centro_custoBindingSource.Current)["linha"] = linha;
                             centro_custoBindingSource.EndEdit();

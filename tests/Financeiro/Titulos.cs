@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The titles' screens of 003_financeiro, through the screens as the program opens them.</summary>
+    [Collection("Banco")]
+    public class Titulos
+    {
+        /// <summary>
+        /// Cost-centre split of an expense line (Fi_03_01 → Fi_03_02 → Fi_03_30): in a title's apportionment (a receivable here: the seed has no payable-titles account yet), a
+        /// double click on the account line opens the centres' tree; a double click on a centre puts the line's whole
+        /// value on it, and, saved on closing, it comes back as the line's cost centre, which the title will save.
+        /// </summary>
+        [Fact]
+        public void RateioPorCentroDeCustoDaLinhaDeDespesaVoltaAoTitulo()
+        {
+            Form tela = Compras.Abre("Fi_03_01");
+            try
+            {
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    Compras.Campo<RadioButton>(tela, "rbCondicaoAReceber").Checked = true;
+                    Compras.Campo<RadioButton>(tela, "rbIntervaloDia").Checked = true;
+                    Compras.Campo<Control>(tela, "txtValorParcela").Text = "300,00";
+                    Compras.Chama(tela, "btnGerarParcela_Click", tela, EventArgs.Empty);
+                });
+                Assert.True(Compras.Campo<DataTable>(tela, "dtGridGeral").Rows.Count == 1, string.Join("\n", avisos));
+
+                bool contaIncluida = false, centroEscolhido = false;
+                Timer vigia = new Timer { Interval = 150 };
+                vigia.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        if (f.Name == "Fi_03_02" && !contaIncluida)
+                        {
+                            contaIncluida = true;
+                            // run outside the timer's tick: the screens it opens are modal, and Mono's timer does not tick inside its own tick
+                            f.BeginInvoke((Action)(() =>
+                            {
+                                Compras.Campo<ComboBox>(f, "cbConta").SelectedIndex = 0;
+                                Compras.Campo<Control>(f, "txtValorConta").Text = "300,00";
+                                Compras.Chama(f, "btnIncluirConta_Click", f, EventArgs.Empty);
+                                Compras.Chama(f, "gridReceitaDespesa_CellDoubleClick", f, new DataGridViewCellEventArgs(0, 0));
+                                Compras.Chama(f, "btnConfirmar_Click", f, EventArgs.Empty);
+                            }));
+                        }
+                        else if (f.Name == "Fi_03_30" && !centroEscolhido)
+                        {
+                            centroEscolhido = true;
+                            f.BeginInvoke((Action)(() =>
+                            {
+                                TreeView arvore = Compras.Campo<TreeView>(f, "treeView_estrutura");
+                                Compras.Chama(f, "treeView_estrutura_NodeMouseDoubleClick", arvore, new TreeNodeMouseClickEventArgs(arvore.Nodes[0], MouseButtons.Left, 2, 0, 0));
+                                f.Close();
+                            }));
+                        }
+                        else if (f.Name != "Fi_03_02" && f.Name != "Fi_03_30")
+                        {
+                            FieldInfo texto = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                            avisos.Add(f.Text + ": " + (texto != null ? texto.GetValue(f) : ""));
+                            f.DialogResult = DialogResult.Yes;
+                            f.Close();
+                        }
+                    }
+                };
+                vigia.Start();
+                try { Compras.Chama(tela, "btnRatear_Click", tela, EventArgs.Empty); Application.DoEvents(); }
+                finally { vigia.Stop(); vigia.Dispose(); }
+
+                DataTable centros = Compras.Campo<DataTable>(tela, "dtGridCentroCusto");
+                Assert.True(centros.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("ADMINISTRATIVO", centros.Rows[0]["descricao"].ToString().Trim());
+                Assert.Equal(300.0, Convert.ToDouble(centros.Rows[0]["valor"]), 2);
+                Assert.Equal(2, Convert.ToInt32(centros.Rows[0]["tipo"]));
+                Assert.Equal(Convert.ToInt64(Compras.Campo<DataTable>(tela, "dtGridReceitaDespesa").Rows[0]["auxiliar"]), Convert.ToInt64(centros.Rows[0]["auxiliar_c"]));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+    }
+}
