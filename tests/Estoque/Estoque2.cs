@@ -84,5 +84,228 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>
+        /// Industrialisation order (Op_08_00): the client found by its CNPJ, a product to produce picked in the product
+        /// search (Re_05_00) and its quantity typed; Salvar writes the order (pedido uso 27) with the product as item, and the
+        /// order search (Op_08_01) finds it and brings it back.
+        /// </summary>
+        [Fact]
+        public void OrdemDeIndustrializacaoSalvaClienteEProduto()
+        {
+            Form tela = Abre("Op_08_00");
+            try
+            {
+                Respondendo(DialogResult.OK, () => Chama(tela, "Novo"));
+                TextBox cnpj = Campo<TextBox>(tela, "txtCNPJForn");
+                cnpj.Text = "45997418000153";
+                Chama(tela, "txtCNPJForn_PreviewKeyDown", cnpj, new PreviewKeyDownEventArgs(Keys.Return));
+                var avisos = NoDialogo("Re_05_00", busca =>
+                {
+                    BindingSource produtos = (BindingSource)busca.GetType().GetField("estoqueBindingSource").GetValue(busca);
+                    produtos.Position = produtos.Find("codigo", "0004");
+                    Chama(tela, "gridPrincipais_DoubleClick", busca, EventArgs.Empty);
+                    busca.Close();
+                }, () => Campo<Button>(tela, "btnAddItensProd").PerformClick());
+                DataTable itens = Campo<DataTable>(tela, "dtItensProduzir");
+                Assert.True(itens.Rows.Count == 1, string.Join("\n", avisos));
+                DataGridView grade = Campo<DataGridView>(tela, "gridItensProduzir");
+                Assert.Equal("0004", grade.Rows[0].Cells["colCodIP"].Value);
+                itens.Rows[0]["quantidade"] = 6m;
+
+                avisos = Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btnSalvar").PerformClick());
+                DataTable ordem = Consulta("SELECT p.pedido, pi.codigo, pi.quantidade FROM pedido p JOIN pedido_item pi ON pi.empresa_id = p.empresa_id AND pi.uso = p.uso AND pi.pedido = p.pedido " +
+                    " WHERE p.empresa_id = @e AND p.uso = 27 AND p.cliente_id = 4 AND pi.teto = 1 ORDER BY p.pedido DESC", new NpgsqlParameter("e", Empresa));
+                Assert.True(ordem.Rows.Count > 0, string.Join("\n", avisos));
+                Assert.Equal("0004", ordem.Rows[0]["codigo"]);
+                Assert.Equal(6.0, Convert.ToDouble(ordem.Rows[0]["quantidade"]), 3);
+
+                // its search (Op_08_01, the Localizar button): the orders of the period; a click brings the order back
+                Respondendo(DialogResult.OK, () => Chama(tela, "Novo"));
+                avisos = NoDialogo("Op_08_01", busca =>
+                {
+                    Chama(busca, "btnFiltrar_Click", busca, EventArgs.Empty);
+                    DataGridView ordens = Campo<DataGridView>(busca, "gridOrdens");
+                    ordens.CurrentCell = ordens.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["pedidoDataGridViewTextBoxColumn"].Value) == ordem.Rows[0]["pedido"].ToString()).Cells["pedidoDataGridViewTextBoxColumn"];
+                    Chama(busca, "gridOrdens_CellClick", ordens, new DataGridViewCellEventArgs(ordens.CurrentCell.ColumnIndex, ordens.CurrentCell.RowIndex));
+                }, () => Campo<Button>(tela, "btnLocOP").PerformClick());
+                Assert.True(Campo<TextBox>(tela, "txtNumero").Text == ordem.Rows[0]["pedido"].ToString(), string.Join("\n", avisos));
+                Assert.Equal("0004", itens.Rows.Cast<DataRow>().Single()["codigo"]);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+        /// <summary>
+        /// Cost update through the bill of materials (Et_16_00): a component's new cost, typed after its code, is rolled up
+        /// to the product made of it (3 units each) and saved to both.
+        /// </summary>
+        [Fact]
+        public void AtualizacaoDeCustosLevaOCustoDoComponenteAoProduto()
+        {
+            var banco = new comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new System.Collections.Generic.List<string> {
+                "DELETE FROM produtos_receita WHERE codigo = 'T1601'", "DELETE FROM estoque_venda WHERE codigo = 'T1601'", "DELETE FROM estoque WHERE codigo IN ('T1601', 'T1602')" });
+            limpa();
+            NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa) };
+            Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO estoque (empresa_id, codigo, nome, unidade, quantidade, custo_mercadoria, marckup, situacao, abc, tipo, qtd_estocagem) VALUES " +
+                "(@e, 'T1601', 'CONJUNTO DE TESTE', 1, 0, 6, 0, TRUE, '1', 1, 1), (@e, 'T1602', 'PEÇA DE TESTE', 1, 0, 2, 0, TRUE, '2', 1, 1)", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO produtos_receita (empresa_id, codigo, componente, quantidade, unidade) VALUES (@e, 'T1601', 'T1602', 3, '1')", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO estoque_venda (empresa_id, codigo, tabela, valor) VALUES (@e, 'T1601', 1, 10)", p()));
+            Form tela = Abre("Et_16_00");
+            try
+            {
+                Assert.NotEqual(0, Campo<ComboBox>(tela, "cbTabPreco").Items.Count);
+                TextBox codigo = Campo<TextBox>(tela, "txtCodProdPesquisa");
+                codigo.Text = "T1602";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "txtCodProdPesquisa_PreviewKeyDown", codigo, new PreviewKeyDownEventArgs(Keys.Return)));
+                Campo<TextBox>(tela, "txtCusto").Text = "5,00";
+                avisos.AddRange(Respondendo(DialogResult.OK, () => Chama(tela, "txtCusto_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Return))));
+                DataRow conjunto = Campo<System.Data.DataSet>(tela, "dts3").Tables["estoque"].Select("codigo = 'T1601'").Single();
+                Assert.True(15.0 == Convert.ToDouble(conjunto["custo_mercadoria"]), string.Join("\n", avisos));
+
+                avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "tbrSalvar_Click", tela, EventArgs.Empty));
+                DataTable custos = Consulta("SELECT codigo, custo_mercadoria FROM estoque WHERE codigo IN ('T1601', 'T1602') ORDER BY codigo");
+                Assert.True(15.0 == Convert.ToDouble(custos.Rows[0]["custo_mercadoria"]), string.Join("\n", avisos));
+                Assert.Equal(5.0, Convert.ToDouble(custos.Rows[1]["custo_mercadoria"]), 3);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+        /// <summary>Stock position (Et_04_00 → Et_04_10): Imprimir lists the company's products with their stock in the report.</summary>
+        [Fact]
+        public void PosicaoDoEstoqueListaOsProdutosNoRelatorio()
+        {
+            Form tela = Abre("Et_04_00");
+            Form relatorio = null;
+            try
+            {
+                var avisos = Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btnImprimir").PerformClick());
+                relatorio = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Name == "Et_04_10");
+                Assert.True(relatorio != null, string.Join("\n", avisos));
+                object documento = Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(relatorio, "rptEstoqueCusto").ReportSource;
+                string listagem = (string)documento.GetType().GetMethod("Listagem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(documento, null);
+                Assert.Contains("PARAFUSO SEXTAVADO 1/4", listagem);
+                Assert.Contains("CAIXA DE FERRAMENTAS", listagem);
+            }
+            finally
+            {
+                if (relatorio != null) relatorio.Close();
+                Fecha(tela);
+            }
+        }
+        /// <summary>Movements per product (Et_05_00): a product's purchase and sale of the period are listed with their signed quantities.</summary>
+        [Fact]
+        public void MovimentacaoPorProdutoListaEntradaESaida()
+        {
+            var banco = new comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new System.Collections.Generic.List<string>
+            {
+                "DELETE FROM pedido_item WHERE pedido IN (96502, 96503) AND uso IN (1, 7)", "DELETE FROM pedido WHERE pedido IN (96502, 96503) AND uso IN (1, 7)",
+                "DELETE FROM estoque WHERE codigo = 'T0501'"
+            });
+            limpa();
+            NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today) };
+            Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO estoque (empresa_id, codigo, codigo1, nome, marca, unidade, quantidade, custo_mercadoria, custo_medio, situacao) VALUES (@e, 'T0501', '1', 'BUCHA DE TESTE', 'GENÉRICA', 1, 12, 0.5, 0.5, TRUE)", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, situacao) VALUES (@e, 7, 96502, 5, @d, TRUE), (@e, 1, 96503, 2, @d, TRUE)", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, valor, operacao, atualizou_estoque) VALUES " +
+                "(@e, 7, 96502, 1, 'T0501', 'BUCHA DE TESTE', 20, 0.5, 10, TRUE, TRUE), (@e, 1, 96503, 1, 'T0501', 'BUCHA DE TESTE', 8, 1.0, 8, FALSE, TRUE)", p()));
+            Form tela = Abre("Et_05_00");
+            try
+            {
+                TextBox codigo = Campo<TextBox>(tela, "txtCodigo");
+                codigo.Text = "T0501";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "txtCodigo_Validating", codigo, new System.ComponentModel.CancelEventArgs()));
+                Campo<DateTimePicker>(tela, "data_inicial").Value = DateTime.Today.AddDays(-1);
+                Campo<DateTimePicker>(tela, "data_final").Value = DateTime.Today;
+                avisos.AddRange(Respondendo(DialogResult.OK, () => Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty)));
+                DataGridView grade = Campo<DataGridView>(tela, "grid31");
+                var quantidades = grade.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToDouble(((DataRowView)r.DataBoundItem)["quantidade_pedido"])).ToList();
+                Assert.True(quantidades.Count == 2, string.Join("\n", avisos));
+                Assert.Contains(20.0, quantidades);
+                Assert.Contains(-8.0, quantidades);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+        /// <summary>Movement report for a period (Et_05_10, opened by Et_05_00's Imprimir): a product's purchase and sale go to the report stand-in.</summary>
+        [Fact]
+        public void RelatorioDeMovimentacaoListaAsMovimentacoesDoProduto()
+        {
+            var banco = new comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new System.Collections.Generic.List<string>
+            {
+                "DELETE FROM pedido_item WHERE pedido IN (96512, 96513) AND uso IN (1, 7)", "DELETE FROM pedido WHERE pedido IN (96512, 96513) AND uso IN (1, 7)",
+                "DELETE FROM estoque WHERE codigo = 'T0511'"
+            });
+            limpa();
+            NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today) };
+            Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO estoque (empresa_id, codigo, codigo1, nome, marca, unidade, quantidade, custo_mercadoria, custo_medio, situacao) VALUES (@e, 'T0511', '1', 'ARRUELA DO RELATORIO', 'GENÉRICA', 1, 12, 0.5, 0.5, TRUE)", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, situacao) VALUES (@e, 7, 96512, 5, @d, TRUE), (@e, 1, 96513, 2, @d, TRUE)", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, valor, operacao, atualizou_estoque) VALUES " +
+                "(@e, 7, 96512, 1, 'T0511', 'ARRUELA DO RELATORIO', 20, 0.5, 10, TRUE, TRUE), (@e, 1, 96513, 1, 'T0511', 'ARRUELA DO RELATORIO', 8, 1.0, 8, FALSE, TRUE)", p()));
+            Form tela = Abre("Et_05_00");
+            try
+            {
+                TextBox codigo = Campo<TextBox>(tela, "txtCodigo");
+                codigo.Text = "T0511";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "txtCodigo_Validating", codigo, new System.ComponentModel.CancelEventArgs()));
+                string listagem = null;
+                // Imprimir opens Et_05_10 with the product; its Relatório opens the report
+                avisos.AddRange(NoDialogo("Et_05_10", relatorio =>
+                {
+                    Chama(relatorio, "btnRelatorio_Click", relatorio, EventArgs.Empty);
+                    listagem = Financeiro2.RelatorioAberto(avisos);
+                    relatorio.Close();
+                }, () => Chama(tela, "btn_imprimir_Click", tela, EventArgs.Empty)));
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                Assert.Contains("96512", listagem);
+                Assert.Contains("96513", listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+        /// <summary>Furnace consumption (Et_21_00): a furnace run of an order (item teto 4: start and end) goes to the report with its hours.</summary>
+        [Fact]
+        public void ConsumoDeFornoListaAsQueimasComOTempo()
+        {
+            var banco = new comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new System.Collections.Generic.List<string> {
+                "DELETE FROM pedido_item WHERE pedido = 96521 AND uso = 23", "DELETE FROM pedido WHERE pedido = 96521 AND uso = 23" });
+            limpa();
+            NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today), new NpgsqlParameter("h", DateTime.Today.ToString("dd/MM/yyyy")) };
+            Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, destino, situacao) VALUES (@e, 23, 96521, 4, @d, 2, TRUE)", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, teto, codigo, produto, marca, cfo, quantidade, n_os) VALUES " +
+                "(@e, 23, 96521, 1, 1, '0004', 'CAIXA DE FERRAMENTAS', '', '', 10, 0), (@e, 23, 96521, 2, 4, @h, '08:00', @h, '11:30', 10, 2)", p()));
+            Form tela = Abre("Et_21_00");
+            try
+            {
+                Campo<DateTimePicker>(tela, "dtInicial").Value = DateTime.Today.AddDays(-1);
+                Campo<DateTimePicker>(tela, "dtFinal").Value = DateTime.Today;
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnImprimir_Click", tela, EventArgs.Empty));
+                string listagem = Financeiro2.RelatorioAberto(avisos);
+                Assert.Contains("96521", listagem);
+                Assert.Contains("03:30:00", listagem);
+                Assert.Contains("0004-CAIXA DE FERRAMENTAS", listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
