@@ -14,7 +14,7 @@ namespace Tests
     {
         /// <summary>
         /// Cost-centre split of an expense line (Fi_03_01 → Fi_03_02 → Fi_03_30): in a title's apportionment (a receivable here: the seed has no payable-titles account yet), a
-        /// double click on the account line opens the centres' tree; a double click on a centre puts the line's whole
+        /// double click on the account line opens the centres' tree; a double click on a centre (ADMINISTRATIVO) puts the line's whole
         /// value on it, and, saved on closing, it comes back as the line's cost centre, which the title will save.
         /// </summary>
         [Fact]
@@ -57,7 +57,7 @@ namespace Tests
                             f.BeginInvoke((Action)(() =>
                             {
                                 TreeView arvore = Compras.Campo<TreeView>(f, "treeView_estrutura");
-                                Compras.Chama(f, "treeView_estrutura_NodeMouseDoubleClick", arvore, new TreeNodeMouseClickEventArgs(arvore.Nodes[0], MouseButtons.Left, 2, 0, 0));
+                                Compras.Chama(f, "treeView_estrutura_NodeMouseDoubleClick", arvore, new TreeNodeMouseClickEventArgs(arvore.Nodes.Find("ADMINISTRATIVO", true)[0], MouseButtons.Left, 2, 0, 0));
                                 f.Close();
                             }));
                         }
