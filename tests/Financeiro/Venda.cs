@@ -81,5 +81,62 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// The order's financials (Fa_10_10, from the menu, after the order is closed in Ge_23_23): with a till opened
+        /// today, the order's payments (the DINHEIRO movement of the sale) match its total; closing it writes the double
+        /// entry (the cash account, parameter 26, + the total; the product's sales account − the total), marks the order
+        /// as through the till, and prints it (Fa_17_00) with its item.
+        /// </summary>
+        [Fact]
+        public void FinanceiroDoPedidoLancaOCaixaEImprimeOPedido()
+        {
+            Form busca;
+            Form tela = AbrePedidoNovo(out busca);
+            try
+            {
+                InsereProduto(busca, "0003", "2");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty));
+                int numero = Convert.ToInt32(Compras.Campo<Control>(tela, "txtPedido").Text);
+                Compras.Consulta("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) VALUES (@e, 'CAIXA 1', @d, TRUE, 'CAIXA 1') RETURNING record_id",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+
+                Form financeiro = null;
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => financeiro = Mestre.Ge_00_00.mestre.AbrirPrograma("Fa_10_10", 0));
+                Control caixas = Compras.Campo<Control>(financeiro, "group_caixas");
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    Compras.Chama(financeiro, "btn_caixa_Click", caixas.Controls.Cast<Control>().First(b => b.Text == "CAIXA 1"), EventArgs.Empty);
+                    Compras.Campo<Control>(financeiro, "txt_pedido").Text = numero.ToString();
+                    Compras.Chama(financeiro, "pesquisa_pedido");
+                }));
+                Assert.True(Compras.Campo<Control>(financeiro, "lblValorTotal").Text == "45,80", string.Join("\n", avisos));
+                Assert.Equal("0,00", Compras.Campo<Control>(financeiro, "lblValorDiferenca").Text);
+                Compras.Campo<CheckBox>(financeiro, "ck_imprimir").Checked = true;
+                string listagem = null;
+                avisos = Compras.NoDialogo("Fa_17_00", d =>
+                {
+                    object relatorio = Compras.Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "rptViewerPedido").ReportSource;
+                    listagem = (string)relatorio.GetType().GetMethod("Listagem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(relatorio, null);
+                    d.Close();
+                }, () => Compras.Chama(financeiro, "btn_fecha_pedido_Click", financeiro, EventArgs.Empty));
+
+                long contaCaixa = Convert.ToInt64(Compras.Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 26", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+                DataTable lancamentos = Compras.Consulta("SELECT c.auxiliar_conta, c.valor FROM corrente c JOIN caixa_movimento m ON m.empresa_id = c.empresa_id AND m.nrocomum = c.nrocomum " +
+                    "WHERE c.empresa_id = @e AND m.pedido = @p AND m.uso = 1 ORDER BY c.valor DESC", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Assert.True(lancamentos.Rows.Count == 2, string.Join("\n", avisos));
+                Assert.Equal(contaCaixa, Convert.ToInt64(lancamentos.Rows[0]["auxiliar_conta"]));
+                Assert.Equal(45.8, Convert.ToDouble(lancamentos.Rows[0]["valor"]), 2);
+                Assert.Equal(-45.8, Convert.ToDouble(lancamentos.Rows[1]["valor"]), 2);
+                Assert.True(Convert.ToBoolean(Compras.Consulta("SELECT caixa FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = @p",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero)).Rows[0][0]));
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                Assert.Contains("Tabela pedido_item (1 linhas)", listagem);
+                Assert.Contains("ÓLEO LUBRIFICANTE 1L", listagem);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
