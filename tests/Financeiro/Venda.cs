@@ -138,5 +138,56 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// Exchange (Ge_23_05, from the order screen): a sold order is loaded by its number, one unit of its item is taken
+        /// back, and the new order it makes in Ge_23_23 carries the returned unit (tipo 2); with a new product added the order
+        /// closes for the difference, and the returned unit goes back into stock.
+        /// </summary>
+        [Fact]
+        public void TrocaDevolveOItemVendidoNoNovoPedidoPelaDiferenca()
+        {
+            Form busca;
+            Form tela = AbrePedidoNovo(out busca);
+            try
+            {
+                InsereProduto(busca, "0003", "2");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty));
+                string vendido = Compras.Campo<Control>(tela, "txtPedido").Text;
+                double estoque = Convert.ToDouble(Compras.Consulta("SELECT quantidade FROM estoque WHERE codigo = '0003'").Rows[0][0]);
+
+                List<string> noDialogo = new List<string>();
+                List<string> avisos = Compras.NoDialogo("Ge_23_05", d => d.BeginInvoke((Action)(() =>
+                {
+                    noDialogo.AddRange(Compras.Respondendo(DialogResult.Yes, () =>
+                    {
+                        Compras.Campo<Control>(d, "txtNumeroPedido").Text = vendido;
+                        Compras.Chama(d, "txtNumeroPedido_PreviewKeyDown", d, new PreviewKeyDownEventArgs(Keys.Enter));
+                        DataGridView itens = Compras.Campo<DataGridView>(d, "gridProdutoPedido");
+                        itens.CurrentCell = itens.Rows[0].Cells["qtd_troca"];
+                        Compras.Chama(d, "gridProdutoPedido_CellClick", itens, new DataGridViewCellEventArgs(itens.Columns["btn_troca"].Index, 0));
+                        Compras.Chama(d, "btnGerarPedido_Click", d, EventArgs.Empty);
+                    }));
+                    d.Close();
+                })), () => Compras.Chama(tela, "btnTrocar_Click", tela, EventArgs.Empty));
+                DataTable novos = Compras.Campo<DataSet>(tela, "dts4").Tables["pedido_item"];
+                Assert.True(novos.Rows.Count == 1, string.Join("\n", avisos.Concat(noDialogo)));
+                Assert.Equal(2, Convert.ToInt32(novos.Rows[0]["tipo"]));
+
+                InsereProduto(busca, "0004", "1");
+                avisos = Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty));
+                int troca = Convert.ToInt32(Compras.Campo<Control>(tela, "txtPedido").Text);
+                DataTable pedido = Compras.Consulta("SELECT total_pedido FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = @p", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", troca));
+                Assert.True(pedido.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(127.0, Convert.ToDouble(pedido.Rows[0]["total_pedido"]), 2);
+                DataTable devolvido = Compras.Consulta("SELECT quantidade FROM pedido_item WHERE empresa_id = @e AND uso = 1 AND pedido = @p AND codigo = '0003' AND tipo = 2",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", troca));
+                Assert.Equal(1.0, Convert.ToDouble(devolvido.Rows[0]["quantidade"]), 4);
+                Assert.Equal(estoque + 1, Convert.ToDouble(Compras.Consulta("SELECT quantidade FROM estoque WHERE codigo = '0003'").Rows[0][0]), 4);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
