@@ -244,7 +244,6 @@ namespace financeiro
             ajuste.NumeroIndice++;
             Campo(item, "produto_id", ajuste.NumeroIndice);
             ajuste.pedido_itemBindingSource.EndEdit();
-            ajuste.pedido_itemBindingSource.ResetBindings(false); // Mono's grid keeps a second row for the added one until the list is reread
 
             // the unbound columns the adjustment reads on saving: the signed quantity to add and the cost
             DataGridViewRow linha = null;

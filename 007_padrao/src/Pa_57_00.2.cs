@@ -17,7 +17,6 @@ namespace padrao
 
 
             PreencheServicos();
-            cbServicos.SelectedIndex = 0; // the first entry ("000 – Todos"), which Mono leaves unselected when the rows come after the binding
 
             List<string> Campos = new List<string>();
             Campos.Add("SELECT * FROM unidade ORDER BY abreviado");

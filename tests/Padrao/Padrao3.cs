@@ -436,14 +436,16 @@ namespace Tests
                 TreeNode no = arvore.Nodes.Cast<TreeNode>().Single(n => n.Tag.ToString() == geral.ToString());
                 var clique = new TreeNodeMouseClickEventArgs(no, MouseButtons.Left, 2, 0, 0);
                 Chama(tela, "treeView_estrutura_NodeMouseClick", arvore, clique);
-                NoDialogo("Ge_53_10", subgrupos =>
+                NosDialogos(new System.Collections.Generic.Dictionary<string, Action<Form>>
                 {
-                    Chama(subgrupos, "tbrAdicionar_Click", subgrupos, EventArgs.Empty);
-                    DataTable grupos = Campo<DataTable>(subgrupos, "dtEmpresa_Grupo");
-                    grupos.Rows[grupos.Rows.Count - 1]["descricao"] = "PARAFUSOS E PORCAS";
-                    Chama(subgrupos, "tbrSalvar_Click", subgrupos, EventArgs.Empty);
-                    subgrupos.Close();
-                }, () => Chama(tela, "treeView_estrutura_NodeMouseDoubleClick", arvore, clique));
+                    ["Ge_53_10"] = subgrupos =>
+                    {
+                        Chama(subgrupos, "tbrAdicionar_Click", subgrupos, EventArgs.Empty);
+                        ((DataRowView)Campo<BindingSource>(subgrupos, "empresa_grupoBindingSource").Current)["descricao"] = "PARAFUSOS E PORCAS";
+                        Chama(subgrupos, "tbrSalvar_Click", subgrupos, EventArgs.Empty);
+                        subgrupos.Close();
+                    },
+                }, DialogResult.OK, () => Chama(tela, "treeView_estrutura_NodeMouseDoubleClick", arvore, clique));
                 DataTable gravado = Consulta("SELECT filho, tipo FROM empresa_grupo WHERE empresa_id = @e AND descricao = 'PARAFUSOS E PORCAS'", new NpgsqlParameter("e", Empresa));
                 Assert.Equal(1, gravado.Rows.Count);
                 Assert.Equal(geral, Convert.ToInt32(gravado.Rows[0]["filho"]));
