@@ -456,5 +456,40 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>Products by supplier (Ge_87_00): a product chosen for the supplier found in the search is saved as that supplier's product.</summary>
+        [Fact]
+        public void ProdutosDoFornecedorGravaOProdutoEscolhido()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM produtos_clientes WHERE empresa_id = @e AND cliente_id = 5 AND codigo = '0002'", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            Form tela = Abre("Ge_87_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbFornecedor").Checked = true;
+                NoDialogo("Ge_63_00", d =>
+                {
+                    Campo<TextBox>(d, "txtPesquisa").Text = "FORNECEDORA DE PEÇAS";
+                    Chama(d, "Escolher");
+                }, () => Chama(tela, "btnLocCliProd_Click", tela, EventArgs.Empty));
+                NoDialogo("Re_05_00", busca =>
+                {
+                    Campo<RadioButton>(busca, "radioCodigo").Checked = true;
+                    Campo<TextBox>(busca, "txtPesquisa").Text = "0002";
+                    Campo<Button>(busca, "btnFiltrar").PerformClick();
+                    DataGridView achados = Campo<DataGridView>(busca, "grid31");
+                    achados.CurrentCell = achados.Rows[0].Cells[0];
+                    Chama(tela, "gridbusca2_DoubleClick", achados, EventArgs.Empty);
+                }, () => Chama(tela, "tbrAdicionar_Click", tela, EventArgs.Empty));
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "tbrSalvar_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("salvos com sucesso"));
+                Assert.Equal(1, Consulta("SELECT * FROM produtos_clientes WHERE empresa_id = @e AND cliente_id = 5 AND codigo = '0002'", new NpgsqlParameter("e", Empresa)).Rows.Count);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
