@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using Npgsql;
@@ -126,6 +128,172 @@ namespace Tests
                 Respondendo(DialogResult.Yes, () => Campo<ToolStripButton>(tela, "tbrEstornarRPS").PerformClick());
                 Assert.True(Convert.ToBoolean(Consulta("SELECT estornada FROM nota WHERE empresa_id = @e AND uso = 12 AND nota = @n",
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", rps)).Rows[0]["estornada"]));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// Price formation rules (Ge_79_50): a new rule with its ICMS CST, rate and the NCM and CFOP it applies to is written to
+        /// nota_calculos (tipo 16) and read back as a rule; a CFOP that is not registered is refused.
+        /// </summary>
+        [Fact]
+        public void RegraDeFormacaoDePrecoEGravadaELidaDeVolta()
+        {
+            Executa("DELETE FROM nota_calculos WHERE empresa_id = @e AND tipo_nota = 16", new NpgsqlParameter("e", Empresa));
+            Form tela = Abre("Ge_79_50");
+            try
+            {
+                var avisos = Respondendo(DialogResult.OK, () =>
+                {
+                    Campo<Button>(tela, "btnNovaRegra").PerformClick();
+                    Campo<TextBox>(tela, "txtNomeRegra").Text = "REVENDA SP";
+                    Campo<ComboBox>(tela, "cbSTICMS").SelectedIndex = 0;
+                    Campo<TextBox>(tela, "txtICMS").Text = 18.ToString("n2");
+                    Campo<TextBox>(tela, "txtNCMInclui").Text = "73181500";
+                    Campo<Button>(tela, "btnIncluiNCM").PerformClick();
+                    Campo<TextBox>(tela, "txtCFOPInclui").Text = "9999";
+                    Campo<Button>(tela, "btnIncluirCFOP").PerformClick();
+                    Campo<TextBox>(tela, "txtCFOPInclui").Text = "5102";
+                    Campo<Button>(tela, "btnIncluirCFOP").PerformClick();
+                    Campo<Button>(tela, "btnSalvar").PerformClick();
+                });
+                Assert.Contains(avisos, a => a.Contains("CFOP não existente"));
+                Assert.Contains(avisos, a => a.Contains("Regra salva com sucesso"));
+                DataTable salvas = Consulta("SELECT numero, nome_calculo FROM nota_calculos WHERE empresa_id = @e AND tipo_nota = 16", new NpgsqlParameter("e", Empresa));
+                Assert.Equal(1, salvas.Rows.Count);
+                Assert.Equal(1, Convert.ToInt32(salvas.Rows[0]["numero"]));
+                DataRow regra = Campo<DataTable>(tela, "dtTabela").Rows[0];
+                Assert.Equal("REVENDA SP", regra["nome"]);
+                Assert.Equal("00", regra["cst_icms"]);
+                Assert.Equal(18.0, Convert.ToDouble(regra["icms"]));
+                Assert.Equal("73181500", regra["NCM_incluir"]);
+                Assert.Equal("5102", regra["CFOP_incluir"]);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// NFS-e settings (Ns_01_00 → Ns_01_20): the tax combos offer their codes; what is chosen is saved in parameter 66
+        /// and taken back by the emission screen, which starts from it when opened again.
+        /// </summary>
+        [Fact]
+        public void ConfiguracaoDaNFSeEGravadaEVoltaParaAEmissao()
+        {
+            Executa("UPDATE empresa_parametro SET campo_string = '' WHERE empresa_id = @e AND item = 66", new NpgsqlParameter("e", Empresa));
+            Form tela = Abre("Ns_01_00");
+            try
+            {
+                Assert.Equal("1 - Tributação no município", Campo<ComboBox>(tela, "combo_operacao").Text);
+                List<string> avisos = null;
+                NoDialogo("Ns_01_20", d =>
+                {
+                    Campo<ComboBox>(d, "combo_operacao").SelectedIndex = 2;
+                    Campo<ComboBox>(d, "combo_opcao_simples").SelectedIndex = 0;
+                    avisos = Respondendo(DialogResult.OK, () => Chama(d, "btnSalvar_Click", d, EventArgs.Empty));
+                    if (!d.IsDisposed) d.Close();
+                }, () => Chama(tela, "imgConfig_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("Dados salvos com sucesso"));
+                Assert.Equal("3 - Isenção", Campo<ComboBox>(tela, "combo_operacao").Text);
+                Assert.StartsWith("0,2,0,0,", Consulta("SELECT campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 66", new NpgsqlParameter("e", Empresa)).Rows[0][0].ToString());
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+            tela = Abre("Ns_01_00");
+            try
+            {
+                Assert.Equal("3 - Isenção", Campo<ComboBox>(tela, "combo_operacao").Text);
+                Assert.Equal("1 - Sim", Campo<ComboBox>(tela, "combo_opcao_simples").Text);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// CT-e entry (Cp_04_00): importing a CT-e's XML takes its emission date, the tomador of toma3 (here the recipient)
+        /// and every NF-e key it carries, each with the note number that the key holds (nNF, 9 digits from position 25).
+        /// </summary>
+        [Fact]
+        public void EntradaDeCTeImportaDataTomadorEAsNotasDoXML()
+        {
+            string chave1 = "35261211222333000181550010000012341000012345", chave2 = "35261211222333000181550010000056781000056789";
+            string xml = "<cteProc xmlns=\"http://www.portalfiscal.inf.br/cte\"><CTe><infCte versao=\"3.00\" Id=\"CTe35261260701190000104570010000004561000004567\"><ide><cUF>35</cUF><CFOP>5353</CFOP><natOp>PRESTACAO DE SERVICO</natOp><mod>57</mod><serie>1</serie><nCT>456</nCT><dhEmi>2026-12-10T09:30:00-03:00</dhEmi><tpCTe>0</tpCTe><tpServ>0</tpServ><UFIni>SP</UFIni><xMunIni>SAO PAULO</xMunIni><UFFim>SP</UFFim><xMunFim>CAMPINAS</xMunFim><toma3><toma>3</toma></toma3></ide>" +
+                "<emit><CNPJ>60701190000104</CNPJ><xNome>FORNECEDORA DE PECAS LTDA</xNome></emit><rem><CNPJ>11222333000181</CNPJ><xNome>EMPRESA MODELO LTDA</xNome></rem><dest><CPF>52998224725</CPF><xNome>JOAO DA SILVA</xNome></dest>" +
+                "<vPrest><vTPrest>150.00</vTPrest><vRec>150.00</vRec></vPrest><imp><ICMS><ICMS00><CST>00</CST><vBC>150.00</vBC><pICMS>12.00</pICMS><vICMS>18.00</vICMS></ICMS00></ICMS></imp>" +
+                "<infCTeNorm><infCarga><vCarga>1000.00</vCarga><proPred>PECAS</proPred><infQ><cUnid>01</cUnid><tpMed>PESO</tpMed><qCarga>50.0000</qCarga></infQ></infCarga><infDoc><infNFe><chave>" + chave1 + "</chave></infNFe><infNFe><chave>" + chave2 + "</chave></infNFe></infDoc><infModal versaoModal=\"3.00\"><rodo><RNTRC>12345678</RNTRC></rodo></infModal></infCTeNorm></infCte></CTe><protCTe><infProt><nProt>135260000000001</nProt></infProt></protCTe></cteProc>";
+            string arq = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cte456.xml");
+            System.IO.File.WriteAllText(arq, xml);
+            Form tela = Abre("Cp_04_00");
+            try
+            {
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "ImportarXML", arq));
+                Assert.Empty(avisos);
+                Assert.Equal(new DateTime(2026, 12, 10), Campo<DateTimePicker>(tela, "dtEmissao").Value.Date);
+                Assert.Equal("52998224725", Campo<TextBox>(tela, "txtCgcCicTomador").Text);
+                Assert.Equal("JOAO DA SILVA", Campo<TextBox>(tela, "txtTomador").Text);
+                DataTable notas = Campo<DataTable>(tela, "dtNotas");
+                Assert.Equal(new[] { 1234, 5678 }, notas.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["nota"])).ToArray());
+                Assert.Equal(chave2, notas.Rows[1]["chave_acesso"]);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// DANFE (Ge_79_22 → Ge_79_10 portrait, Ge_79_20 landscape): the DANFE of an authorized NF-e is built with the note's
+        /// item and the client's data, and its print is offered (the report stand-in's listing holds them).
+        /// </summary>
+        [Fact]
+        public void DanfeRetratoEPaisagemDaNotaAutorizada()
+        {
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND nota = 77001 AND uso = 6; DELETE FROM nota_item WHERE empresa_id = @e AND nota = 77001 AND uso = 6; " +
+                    "DELETE FROM caixa_movimento WHERE empresa_id = @e AND nota = 77001 AND modelo_nota = 9", new NpgsqlParameter("e", Empresa));
+            Executa("INSERT INTO nota (empresa_id, transportadora, frete_por_conta, nota, uso, modelo_nota, data_emissao, data_saida, hora_saida, cliente_id, nfe_chave_acesso, " +
+                    " protocolo_nfe, tipo_notapaulista, duplicata, status, estornada, total, mercadoria, cfop, descricao_cfop, serie) VALUES (@e, 0, 0, 77001, 6, 9, @hoje, @hoje, '10:00', 3, " +
+                    " '35261211222333000181550010000770011000770012', '135260000000001', 0, true, true, false, 100, 100, 5102, 'VENDA', '1')",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
+            Executa("INSERT INTO caixa_movimento (empresa_id, nota, modelo_nota, uso, pedido, parcela, tipo, valor, vencimento, auxiliar) VALUES (@e, 77001, 9, 1, 0, 1, 1, 100, @hoje, 0)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
+            Executa("INSERT INTO nota_item (empresa_id, nota, uso, modelo_nota, item, codigo, produto, quantidade, unitario, total, cfo, unidade, ncm, situacao_tributaria, cst_pis, cst_cofins, cst_ipi) " +
+                    "VALUES (@e, 77001, 6, 9, 1, '0001', 'PARAFUSO SEXTAVADO 1/4', 10, 10, 100, '5102', 'UN', '73181500', '000', 1, 1, '99')", new NpgsqlParameter("e", Empresa));
+            Form tela = Abre("Ge_79_22");
+            try
+            {
+                tela.GetType().GetField("Nota", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).SetValue(tela, 77001);
+                foreach (var danfe in new[] { new[] { "Ge_79_10", "btn_retrato_Click" }, new[] { "Ge_79_20", "btn_paisagem_Click" } })
+                {
+                    string listagem = null;
+                    bool imprime = false;
+                    string arquivo = System.IO.Path.GetTempFileName();
+                    var avisos = NoDialogo(danfe[0], d =>
+                    {
+                        Application.DoEvents();
+                        var crv = Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "crv");
+                        imprime = crv.ShowPrintButton;
+                        var relatorio = crv.ReportSource as CrystalDecisions.CrystalReports.Engine.ReportDocument;
+                        if (relatorio != null)
+                        {
+                            relatorio.ExportToDisk(CrystalDecisions.Shared.ExportFormatType.PortableDocFormat, arquivo);
+                            listagem = System.IO.File.ReadAllText(arquivo);
+                        }
+                        d.Close();
+                    }, () => Chama(tela, danfe[1], tela, EventArgs.Empty));
+                    Assert.True(listagem != null, danfe[0] + ": " + string.Join("\n", avisos));
+                    Assert.True(imprime);
+                    Assert.Contains("PARAFUSO SEXTAVADO 1/4", listagem);
+                    Assert.Contains("JOÃO DA SILVA", listagem);
+                }
             }
             finally
             {
