@@ -6089,7 +6089,7 @@ namespace dataset
                 this.Columns.Add(this.columncfop);
                 this.columncgc_cic = new global::System.Data.DataColumn("cgc_cic", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncgc_cic);
-                this.columncliente = new global::System.Data.DataColumn("cliente", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columncliente = new global::System.Data.DataColumn("cliente", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncliente);
                 this.columncliente_id = new global::System.Data.DataColumn("cliente_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncliente_id);
@@ -6419,11 +6419,11 @@ namespace dataset
                 set { this[this.tablenota_item.cgc_cicColumn] = value; }
             }
 
-            public int cliente
+            public string cliente
             {
                 get
                 {
-                    try { return (int)this[this.tablenota_item.clienteColumn]; }
+                    try { return (string)this[this.tablenota_item.clienteColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'cliente' da tabela 'nota_item' é DBNull.", e);

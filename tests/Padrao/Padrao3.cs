@@ -491,5 +491,49 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>Dispatch note (Pa_09_00 → Pa_09_10): after the carrier's note is typed, the period's notes are found and the dispatch note printed lists their items for its addressee.</summary>
+        [Fact]
+        public void MinutaDeDespachoListaOsItensDasNotasDoPeriodo()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            DateTime dia = new DateTime(2025, 5, 20);
+            NpgsqlParameter[] p() => new[] { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", dia) };
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM nota WHERE empresa_id = @e AND nota IN (97731, 97732); DELETE FROM nota_item WHERE empresa_id = @e AND nota IN (97731, 97732);" +
+                "DELETE FROM caixa_movimento WHERE empresa_id = @e AND nota IN (97731, 97732); DELETE FROM pedido WHERE empresa_id = @e AND pedido IN (97731, 97732);" +
+                "DELETE FROM diversos_contatos WHERE empresa_id = 8 AND descricao = 'expedicao@rapida.com.br'", p()));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO nota (empresa_id, uso, nota, modelo_nota, pedido, cliente_id, data_emissao, quantidade) VALUES (@e, 6, 97731, 55, 97731, 4, @d, 3);" +
+                "INSERT INTO nota_item (empresa_id, uso, nota, modelo_nota, item, codigo, produto, quantidade, unitario) VALUES (@e, 6, 97731, 55, 1, '0004', 'CAIXA DE FERRAMENTAS', 3, 149.9);" +
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao) VALUES (@e, 6, 97731, 4, @d);" +
+                "INSERT INTO caixa_movimento (empresa_id, uso, pedido, nota, modelo_nota, parcela, valor, vencimento, data, tipo, diversos_id) VALUES (@e, 6, 97731, 97731, 55, 1, 449.7, @d, @d, 1, 4);" +
+                // the carrier's own note (modelo 9), typed first: it gives the addressee, the carrier and the representative
+                "INSERT INTO nota (empresa_id, uso, nota, modelo_nota, pedido, cliente_id, data_emissao, quantidade, transportadora, total) VALUES (@e, 6, 97732, 9, 97732, 4, @d, 3, 8, 60);" +
+                "INSERT INTO nota_item (empresa_id, uso, nota, modelo_nota, item, codigo, produto, quantidade, unitario) VALUES (@e, 6, 97732, 9, 1, '0005', 'FRETE', 1, 60);" +
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, vendedor) VALUES (@e, 6, 97732, 4, @d, (SELECT numero FROM empresa_clientes WHERE empresa_id = @e AND tipo_cadastro = 4 LIMIT 1));" +
+                "INSERT INTO caixa_movimento (empresa_id, uso, pedido, nota, modelo_nota, parcela, valor, vencimento, data, tipo, diversos_id) VALUES (@e, 6, 97732, 97732, 9, 1, 60, @d, @d, 1, 4);" +
+                "INSERT INTO diversos_contatos (empresa_id, tipo, local, descricao, complemento) VALUES (8, 3, 1, 'expedicao@rapida.com.br', '')", p()));
+            Form tela = Abre("Pa_09_00");
+            try
+            {
+                TextBox transporte = Campo<TextBox>(tela, "txtNotaTransp");
+                transporte.Text = "97732";
+                Respondendo(DialogResult.OK, () => Chama(tela, "txtNotaTransp_PreviewKeyDown", transporte, new PreviewKeyDownEventArgs(Keys.Enter)));
+                Campo<RadioButton>(tela, "rbPeriodo").Checked = true;
+                Campo<DateTimePicker>(tela, "dtInicio").Value = dia;
+                Campo<DateTimePicker>(tela, "dtFim").Value = dia;
+                Respondendo(DialogResult.Yes, () => Chama(tela, "btnPesquisar_Click", tela, EventArgs.Empty));
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnImprimir_Click", tela, EventArgs.Empty));
+                string listagem = RelatorioDaTela("Pa_09_10", avisos);
+                Assert.Contains("CAIXA DE FERRAMENTAS", listagem);
+                Assert.Contains("TRANSPORTADORA RÁPIDA LTDA", listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
