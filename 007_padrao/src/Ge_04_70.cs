@@ -89,7 +89,7 @@ namespace padrao
                     Ge_04_00.ge_04_00.possui_cadastro = false;
                     Ge_04_00.ge_04_00.txtCgcCic.Text = dtClientes.Rows[i]["cnpj"].ToString();
                     Ge_04_00.ge_04_00.txtNome.Text = dtClientes.Rows[i]["nome"].ToString();
-                    Ge_04_00.ge_04_00.cbVinculo.SelectedValue = dtClientes.Rows[i]["vinculo"].ToString();
+                    Ge_04_00.ge_04_00.cbVinculo.SelectedValue = dtClientes.Rows[i]["vinculo"];
                     Ge_04_00.ge_04_00.txtCRC.Text = dtClientes.Rows[i]["crc"].ToString();
 
                     for (int ii = 0; ii < dtDiversosContatos.Rows.Count; ii++)

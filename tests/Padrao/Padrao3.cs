@@ -535,5 +535,35 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>TOP 10 of a client (Ge_04_00 → Ge_04_10): for the client found by its CNPJ, the products it bought most, with their amount and value.</summary>
+        [Fact]
+        public void Top10DoClienteListaOsProdutosMaisComprados()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM pedido WHERE empresa_id = @e AND pedido IN (97741, 97742); DELETE FROM pedido_item WHERE empresa_id = @e AND pedido IN (97741, 97742)", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, situacao) VALUES (@e, 1, 97741, 4, '2025-02-01', TRUE), (@e, 1, 97742, 4, '2025-02-03', TRUE);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario) VALUES (@e, 1, 97741, 1, '0001', 'PARAFUSO SEXTAVADO 1/4', 40, 0.6), (@e, 1, 97742, 1, '0001', 'PARAFUSO SEXTAVADO 1/4', 60, 0.6), (@e, 1, 97742, 2, '0004', 'CAIXA DE FERRAMENTAS', 1, 149.9)",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Ge_04_00");
+            try
+            {
+                Control documento = Campo<Control>(tela, "txtCgcCic");
+                documento.Text = "45997418000153";
+                Respondendo(DialogResult.OK, () => Chama(tela, "txtCgcCic_Validating", documento, new System.ComponentModel.CancelEventArgs()));
+                DataTable top = null;
+                NoDialogo("Ge_04_10", d => { top = Campo<DataTable>(d, "dtProdutos").Copy(); d.Close(); }, () => Chama(tela, "btnTOP10_Click", Campo<Button>(tela, "btnTOP10"), EventArgs.Empty));
+                Assert.Equal(new[] { "0001", "0004" }, top.Rows.Cast<DataRow>().Select(r => r["codigo"].ToString()).ToArray());
+                Assert.Equal(100.0, Convert.ToDouble(top.Rows[0]["quantidade"]), 3);
+                Assert.Equal(60.0, Convert.ToDouble(top.Rows[0]["valor"]), 2);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
