@@ -565,5 +565,41 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>The company's accounts (Ge_47_00): for the company chosen, the account picked in the chart for a tax is saved in its parameter 2.</summary>
+        [Fact]
+        public void ContasDaEmpresaGravaAContaEscolhidaParaOImposto()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            object antes = Consulta("SELECT campo_string FROM empresa_parametro WHERE item = 2 AND empresa_id = @e", new NpgsqlParameter("e", Empresa)).Rows[0][0];
+            Form tela = Abre("Ge_47_00");
+            try
+            {
+                NoDialogo("Ge_63_00", d =>
+                {
+                    Campo<TextBox>(d, "txtPesquisa").Text = "EMPRESA MODELO";
+                    Chama(d, "Escolher");
+                }, () => Chama(tela, "btnLocCliente_Click", tela, EventArgs.Empty));
+                DataGridView impostos = Campo<DataGridView>(tela, "gridImpostos");
+                impostos.CurrentCell = impostos.Rows[0].Cells[2];
+                Chama(tela, "gridImpostos_CellContentClick", impostos, new DataGridViewCellEventArgs(2, 0));
+                int ultimo = Campo<int>(tela, "ultimoauxiliar");
+                TreeNode conta = null;
+                foreach (TreeNode raiz in Campo<TreeView>(tela, "tvDespesas").Nodes)
+                    foreach (TreeNode no in raiz.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())))
+                        if (conta == null && Convert.ToInt32(no.Tag) > ultimo) conta = no;
+                Assert.NotNull(conta);
+                Respondendo(DialogResult.OK, () => Chama(tela, "tvDespesas_NodeMouseDoubleClick", tela, new TreeNodeMouseClickEventArgs(conta, MouseButtons.Left, 2, 0, 0)));
+                string auxiliar = Consulta("SELECT auxiliar FROM contas WHERE record_id = @r", new NpgsqlParameter("r", Convert.ToInt32(conta.Tag) - ultimo)).Rows[0][0].ToString();
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "tbrSalvar_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("atualizado com sucesso"));
+                string gravado = Consulta("SELECT campo_string FROM empresa_parametro WHERE item = 2 AND empresa_id = @e", new NpgsqlParameter("e", Empresa)).Rows[0][0].ToString();
+                Assert.StartsWith(auxiliar + "|", gravado);
+            }
+            finally
+            {
+                Fecha(tela);
+                banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_string = @s WHERE item = 2 AND empresa_id = @e", new NpgsqlParameter("s", antes), new NpgsqlParameter("e", Empresa)));
+            }
+        }
     }
 }
