@@ -601,5 +601,35 @@ namespace Tests
                 banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_string = @s WHERE item = 2 AND empresa_id = @e", new NpgsqlParameter("s", antes), new NpgsqlParameter("e", Empresa)));
             }
         }
+        /// <summary>The cash register choice (Pa_08_00): the till chosen, with its password, is taken when it was opened for the day; a wrong password is refused.</summary>
+        [Fact]
+        public void EscolhaDoCaixaAceitaOCaixaAbertoComASenha()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM caixa WHERE empresa_id = @e AND usuario = 'CAIXA 1' AND abertura_dia = @d",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today)));
+            limpa();
+            int aberto = Convert.ToInt32(banco.RetornaScalar(Mestre.classes.comandos_sql.ComParametros("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) VALUES (@e, 'CAIXA 1', @d, TRUE, '') RETURNING record_id",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today))));
+            Form tela = Abre("Pa_08_00");
+            try
+            {
+                ComboBox caixas = Campo<ComboBox>(tela, "comboCaixa");
+                caixas.SelectedIndex = caixas.FindStringExact("CAIXA 1");
+                TextBox senha = Campo<TextBox>(tela, "txtSenha");
+                senha.Text = "999";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnConfirmaCaixa_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("Senha Incorreta"));
+                senha.Text = "123";
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnConfirmaCaixa_Click", tela, EventArgs.Empty));
+                Assert.Equal(aberto, Campo<int>(tela, "caixa_id"));
+                Assert.StartsWith("CAIXA 1|", Mestre.Ge_00_00.mestre.primeira_entrada_caixa);
+            }
+            finally
+            {
+                if (!tela.IsDisposed) Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
