@@ -631,5 +631,39 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>Copying to a branch (Pa_32_00): the products the branch lacks are compared and copied to it, with no stock and with their sale prices.</summary>
+        [Fact]
+        public void CopiaParaAFilialCadastraOsProdutosQueFaltam()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            int filial = Convert.ToInt32(banco.RetornaScalar(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO diversos (nome, cgc_cic, status, tipo_cliente, matriz) SELECT 'FILIAL DE CÓPIA', '11222333000343', TRUE, 0, CASE WHEN matriz = 0 THEN record_id ELSE matriz END FROM diversos WHERE record_id = @e RETURNING record_id",
+                new NpgsqlParameter("e", Empresa))));
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM estoque WHERE empresa_id = @f; DELETE FROM estoque_venda WHERE empresa_id = @f; DELETE FROM diversos WHERE record_id = @f", new NpgsqlParameter("f", filial)));
+            Form tela = null;
+            try
+            {
+                tela = Abre("Pa_32_00");
+                Campo<ComboBox>(tela, "combOrigem").SelectedValue = Empresa;
+                Campo<ComboBox>(tela, "combDestino").SelectedValue = filial;
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnComparar_Click", tela, EventArgs.Empty));
+                DataTable faltam = Campo<DataTable>(tela, "dtProdutos");
+                int produtos = Consulta("SELECT * FROM estoque WHERE empresa_id = @e", new NpgsqlParameter("e", Empresa)).Rows.Count;
+                Assert.Equal(produtos, faltam.Rows.Count);
+                foreach (DataRow linha in faltam.Rows)
+                    linha["selecionar"] = linha["codigo"].ToString() == "0003";
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnCadastrarProduto_Click", tela, EventArgs.Empty));
+                DataTable copiado = Consulta("SELECT e.quantidade, v.valor FROM estoque e LEFT JOIN estoque_venda v ON v.empresa_id = e.empresa_id AND v.codigo = e.codigo AND v.tabela = 1 WHERE e.empresa_id = @f", new NpgsqlParameter("f", filial));
+                Assert.Equal(1, copiado.Rows.Count);
+                Assert.Equal(0.0, Convert.ToDouble(copiado.Rows[0]["quantidade"]), 3);
+                Assert.Equal(22.9, Convert.ToDouble(copiado.Rows[0]["valor"]), 2);
+            }
+            finally
+            {
+                if (tela != null) Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
