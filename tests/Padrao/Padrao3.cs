@@ -665,5 +665,50 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>The listing of a report shown in the modal window "nome" (its viewer "crv" or the report window's viewer).</summary>
+        private static string ListagemDoDialogo(Form janela)
+        {
+            var visor = janela.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().FirstOrDefault()
+                ?? Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(janela, "crv");
+            object relatorio = visor.ReportSource;
+            return (string)relatorio.GetType().GetMethod("Listagem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(relatorio, null);
+        }
+
+        /// <summary>
+        /// Registration reports: the logs of the period (Pa_07_00 → Pa_07_10) list a change with its screen's menu name;
+        /// the clients and suppliers listing (Ge_65_00) lists the company's partners with their contacts.
+        /// </summary>
+        [Fact]
+        public void RelatoriosDeLogsEDeClientesListamOsRegistros()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM logs WHERE empresa_id = @e AND campo_principal = 'P97751'", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO logs (empresa_id, formulario, usuario, data_hora, campo_principal, campos_alterados, tabela) VALUES (@e, 'Ge_74_00-0', 'ADMIN', @d, 'P97751', 'descricao', 'cfo')",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today.AddHours(10))));
+            Form logs = null, cadastros = null;
+            try
+            {
+                logs = Abre("Pa_07_00");
+                string listagem = null;
+                Campo<RadioButton>(logs, "radioButton_todos").Checked = true;
+                NoDialogo("Pa_07_10", d => { listagem = ListagemDoDialogo(d); d.Close(); }, () => Chama(logs, "btnRelatorio_Click", logs, EventArgs.Empty));
+                Assert.Contains("P97751", listagem);
+                Assert.Contains("CADASTRO CFO", listagem);
+
+                cadastros = Abre("Ge_65_00");
+                listagem = null;
+                NoDialogo("relatorios_crystal", d => { listagem = ListagemDoDialogo(d); d.Close(); }, () => Chama(cadastros, "btnMostraRel_Click", cadastros, EventArgs.Empty));
+                Assert.Contains("COMERCIAL CLIENTE LTDA", listagem);
+                Assert.Contains("compras@cliente.com.br", listagem);
+            }
+            finally
+            {
+                foreach (Form f in new[] { logs, cadastros })
+                    if (f != null) Fecha(f);
+                limpa();
+            }
+        }
     }
 }
