@@ -928,7 +928,7 @@ CREATE TABLE nota_item (
     cf text,
     cfo text,
     cfop integer,
-    cliente integer,
+    cliente text,
     cliente_id integer,
     cnpj_cpf_agente_vendedor text,
     codigo text,
