@@ -436,14 +436,16 @@ namespace Tests
                 TreeNode no = arvore.Nodes.Cast<TreeNode>().Single(n => n.Tag.ToString() == geral.ToString());
                 var clique = new TreeNodeMouseClickEventArgs(no, MouseButtons.Left, 2, 0, 0);
                 Chama(tela, "treeView_estrutura_NodeMouseClick", arvore, clique);
-                NoDialogo("Ge_53_10", subgrupos =>
+                NosDialogos(new System.Collections.Generic.Dictionary<string, Action<Form>>
                 {
-                    Chama(subgrupos, "tbrAdicionar_Click", subgrupos, EventArgs.Empty);
-                    DataTable grupos = Campo<DataTable>(subgrupos, "dtEmpresa_Grupo");
-                    grupos.Rows[grupos.Rows.Count - 1]["descricao"] = "PARAFUSOS E PORCAS";
-                    Chama(subgrupos, "tbrSalvar_Click", subgrupos, EventArgs.Empty);
-                    subgrupos.Close();
-                }, () => Chama(tela, "treeView_estrutura_NodeMouseDoubleClick", arvore, clique));
+                    ["Ge_53_10"] = subgrupos =>
+                    {
+                        Chama(subgrupos, "tbrAdicionar_Click", subgrupos, EventArgs.Empty);
+                        ((DataRowView)Campo<BindingSource>(subgrupos, "empresa_grupoBindingSource").Current)["descricao"] = "PARAFUSOS E PORCAS";
+                        Chama(subgrupos, "tbrSalvar_Click", subgrupos, EventArgs.Empty);
+                        subgrupos.Close();
+                    },
+                }, DialogResult.OK, () => Chama(tela, "treeView_estrutura_NodeMouseDoubleClick", arvore, clique));
                 DataTable gravado = Consulta("SELECT filho, tipo FROM empresa_grupo WHERE empresa_id = @e AND descricao = 'PARAFUSOS E PORCAS'", new NpgsqlParameter("e", Empresa));
                 Assert.Equal(1, gravado.Rows.Count);
                 Assert.Equal(geral, Convert.ToInt32(gravado.Rows[0]["filho"]));
@@ -451,6 +453,260 @@ namespace Tests
             finally
             {
                 Fecha(tela);
+                limpa();
+            }
+        }
+        /// <summary>Products by supplier (Ge_87_00): a product chosen for the supplier found in the search is saved as that supplier's product.</summary>
+        [Fact]
+        public void ProdutosDoFornecedorGravaOProdutoEscolhido()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM produtos_clientes WHERE empresa_id = @e AND cliente_id = 5 AND codigo = '0002'", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            Form tela = Abre("Ge_87_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbFornecedor").Checked = true;
+                NoDialogo("Ge_63_00", d =>
+                {
+                    Campo<TextBox>(d, "txtPesquisa").Text = "FORNECEDORA DE PEÇAS";
+                    Chama(d, "Escolher");
+                }, () => Chama(tela, "btnLocCliProd_Click", tela, EventArgs.Empty));
+                NoDialogo("Re_05_00", busca =>
+                {
+                    Campo<RadioButton>(busca, "radioCodigo").Checked = true;
+                    Campo<TextBox>(busca, "txtPesquisa").Text = "0002";
+                    Campo<Button>(busca, "btnFiltrar").PerformClick();
+                    DataGridView achados = Campo<DataGridView>(busca, "grid31");
+                    achados.CurrentCell = achados.Rows[0].Cells[0];
+                    Chama(tela, "gridbusca2_DoubleClick", achados, EventArgs.Empty);
+                }, () => Chama(tela, "tbrAdicionar_Click", tela, EventArgs.Empty));
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "tbrSalvar_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("salvos com sucesso"));
+                Assert.Equal(1, Consulta("SELECT * FROM produtos_clientes WHERE empresa_id = @e AND cliente_id = 5 AND codigo = '0002'", new NpgsqlParameter("e", Empresa)).Rows.Count);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+        /// <summary>Dispatch note (Pa_09_00 → Pa_09_10): after the carrier's note is typed, the period's notes are found and the dispatch note printed lists their items for its addressee.</summary>
+        [Fact]
+        public void MinutaDeDespachoListaOsItensDasNotasDoPeriodo()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            DateTime dia = new DateTime(2025, 5, 20);
+            NpgsqlParameter[] p() => new[] { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", dia) };
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM nota WHERE empresa_id = @e AND nota IN (97731, 97732); DELETE FROM nota_item WHERE empresa_id = @e AND nota IN (97731, 97732);" +
+                "DELETE FROM caixa_movimento WHERE empresa_id = @e AND nota IN (97731, 97732); DELETE FROM pedido WHERE empresa_id = @e AND pedido IN (97731, 97732);" +
+                "DELETE FROM diversos_contatos WHERE empresa_id = 8 AND descricao = 'expedicao@rapida.com.br'", p()));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO nota (empresa_id, uso, nota, modelo_nota, pedido, cliente_id, data_emissao, quantidade) VALUES (@e, 6, 97731, 55, 97731, 4, @d, 3);" +
+                "INSERT INTO nota_item (empresa_id, uso, nota, modelo_nota, item, codigo, produto, quantidade, unitario) VALUES (@e, 6, 97731, 55, 1, '0004', 'CAIXA DE FERRAMENTAS', 3, 149.9);" +
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao) VALUES (@e, 6, 97731, 4, @d);" +
+                "INSERT INTO caixa_movimento (empresa_id, uso, pedido, nota, modelo_nota, parcela, valor, vencimento, data, tipo, diversos_id) VALUES (@e, 6, 97731, 97731, 55, 1, 449.7, @d, @d, 1, 4);" +
+                // the carrier's own note (modelo 9), typed first: it gives the addressee, the carrier and the representative
+                "INSERT INTO nota (empresa_id, uso, nota, modelo_nota, pedido, cliente_id, data_emissao, quantidade, transportadora, total) VALUES (@e, 6, 97732, 9, 97732, 4, @d, 3, 8, 60);" +
+                "INSERT INTO nota_item (empresa_id, uso, nota, modelo_nota, item, codigo, produto, quantidade, unitario) VALUES (@e, 6, 97732, 9, 1, '0005', 'FRETE', 1, 60);" +
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, vendedor) VALUES (@e, 6, 97732, 4, @d, (SELECT numero FROM empresa_clientes WHERE empresa_id = @e AND tipo_cadastro = 4 LIMIT 1));" +
+                "INSERT INTO caixa_movimento (empresa_id, uso, pedido, nota, modelo_nota, parcela, valor, vencimento, data, tipo, diversos_id) VALUES (@e, 6, 97732, 97732, 9, 1, 60, @d, @d, 1, 4);" +
+                "INSERT INTO diversos_contatos (empresa_id, tipo, local, descricao, complemento) VALUES (8, 3, 1, 'expedicao@rapida.com.br', '')", p()));
+            Form tela = Abre("Pa_09_00");
+            try
+            {
+                TextBox transporte = Campo<TextBox>(tela, "txtNotaTransp");
+                transporte.Text = "97732";
+                Respondendo(DialogResult.OK, () => Chama(tela, "txtNotaTransp_PreviewKeyDown", transporte, new PreviewKeyDownEventArgs(Keys.Enter)));
+                Campo<RadioButton>(tela, "rbPeriodo").Checked = true;
+                Campo<DateTimePicker>(tela, "dtInicio").Value = dia;
+                Campo<DateTimePicker>(tela, "dtFim").Value = dia;
+                Respondendo(DialogResult.Yes, () => Chama(tela, "btnPesquisar_Click", tela, EventArgs.Empty));
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnImprimir_Click", tela, EventArgs.Empty));
+                string listagem = RelatorioDaTela("Pa_09_10", avisos);
+                Assert.Contains("CAIXA DE FERRAMENTAS", listagem);
+                Assert.Contains("TRANSPORTADORA RÁPIDA LTDA", listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+        /// <summary>TOP 10 of a client (Ge_04_00 → Ge_04_10): for the client found by its CNPJ, the products it bought most, with their amount and value.</summary>
+        [Fact]
+        public void Top10DoClienteListaOsProdutosMaisComprados()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM pedido WHERE empresa_id = @e AND pedido IN (97741, 97742); DELETE FROM pedido_item WHERE empresa_id = @e AND pedido IN (97741, 97742)", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, situacao) VALUES (@e, 1, 97741, 4, '2025-02-01', TRUE), (@e, 1, 97742, 4, '2025-02-03', TRUE);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario) VALUES (@e, 1, 97741, 1, '0001', 'PARAFUSO SEXTAVADO 1/4', 40, 0.6), (@e, 1, 97742, 1, '0001', 'PARAFUSO SEXTAVADO 1/4', 60, 0.6), (@e, 1, 97742, 2, '0004', 'CAIXA DE FERRAMENTAS', 1, 149.9)",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Ge_04_00");
+            try
+            {
+                Control documento = Campo<Control>(tela, "txtCgcCic");
+                documento.Text = "45997418000153";
+                Respondendo(DialogResult.OK, () => Chama(tela, "txtCgcCic_Validating", documento, new System.ComponentModel.CancelEventArgs()));
+                DataTable top = null;
+                NoDialogo("Ge_04_10", d => { top = Campo<DataTable>(d, "dtProdutos").Copy(); d.Close(); }, () => Chama(tela, "btnTOP10_Click", Campo<Button>(tela, "btnTOP10"), EventArgs.Empty));
+                Assert.Equal(new[] { "0001", "0004" }, top.Rows.Cast<DataRow>().Select(r => r["codigo"].ToString()).ToArray());
+                Assert.Equal(100.0, Convert.ToDouble(top.Rows[0]["quantidade"]), 3);
+                Assert.Equal(60.0, Convert.ToDouble(top.Rows[0]["valor"]), 2);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+        /// <summary>The company's accounts (Ge_47_00): for the company chosen, the account picked in the chart for a tax is saved in its parameter 2.</summary>
+        [Fact]
+        public void ContasDaEmpresaGravaAContaEscolhidaParaOImposto()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            object antes = Consulta("SELECT campo_string FROM empresa_parametro WHERE item = 2 AND empresa_id = @e", new NpgsqlParameter("e", Empresa)).Rows[0][0];
+            Form tela = Abre("Ge_47_00");
+            try
+            {
+                NoDialogo("Ge_63_00", d =>
+                {
+                    Campo<TextBox>(d, "txtPesquisa").Text = "EMPRESA MODELO";
+                    Chama(d, "Escolher");
+                }, () => Chama(tela, "btnLocCliente_Click", tela, EventArgs.Empty));
+                DataGridView impostos = Campo<DataGridView>(tela, "gridImpostos");
+                impostos.CurrentCell = impostos.Rows[0].Cells[2];
+                Chama(tela, "gridImpostos_CellContentClick", impostos, new DataGridViewCellEventArgs(2, 0));
+                int ultimo = Campo<int>(tela, "ultimoauxiliar");
+                TreeNode conta = null;
+                foreach (TreeNode raiz in Campo<TreeView>(tela, "tvDespesas").Nodes)
+                    foreach (TreeNode no in raiz.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())))
+                        if (conta == null && Convert.ToInt32(no.Tag) > ultimo) conta = no;
+                Assert.NotNull(conta);
+                Respondendo(DialogResult.OK, () => Chama(tela, "tvDespesas_NodeMouseDoubleClick", tela, new TreeNodeMouseClickEventArgs(conta, MouseButtons.Left, 2, 0, 0)));
+                string auxiliar = Consulta("SELECT auxiliar FROM contas WHERE record_id = @r", new NpgsqlParameter("r", Convert.ToInt32(conta.Tag) - ultimo)).Rows[0][0].ToString();
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "tbrSalvar_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("atualizado com sucesso"));
+                string gravado = Consulta("SELECT campo_string FROM empresa_parametro WHERE item = 2 AND empresa_id = @e", new NpgsqlParameter("e", Empresa)).Rows[0][0].ToString();
+                Assert.StartsWith(auxiliar + "|", gravado);
+            }
+            finally
+            {
+                Fecha(tela);
+                banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_string = @s WHERE item = 2 AND empresa_id = @e", new NpgsqlParameter("s", antes), new NpgsqlParameter("e", Empresa)));
+            }
+        }
+        /// <summary>The cash register choice (Pa_08_00): the till chosen, with its password, is taken when it was opened for the day; a wrong password is refused.</summary>
+        [Fact]
+        public void EscolhaDoCaixaAceitaOCaixaAbertoComASenha()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM caixa WHERE empresa_id = @e AND usuario = 'CAIXA 1' AND abertura_dia = @d",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today)));
+            limpa();
+            int aberto = Convert.ToInt32(banco.RetornaScalar(Mestre.classes.comandos_sql.ComParametros("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) VALUES (@e, 'CAIXA 1', @d, TRUE, '') RETURNING record_id",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today))));
+            Form tela = Abre("Pa_08_00");
+            try
+            {
+                ComboBox caixas = Campo<ComboBox>(tela, "comboCaixa");
+                caixas.SelectedIndex = caixas.FindStringExact("CAIXA 1");
+                TextBox senha = Campo<TextBox>(tela, "txtSenha");
+                senha.Text = "999";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnConfirmaCaixa_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("Senha Incorreta"));
+                senha.Text = "123";
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnConfirmaCaixa_Click", tela, EventArgs.Empty));
+                Assert.Equal(aberto, Campo<int>(tela, "caixa_id"));
+                Assert.StartsWith("CAIXA 1|", Mestre.Ge_00_00.mestre.primeira_entrada_caixa);
+            }
+            finally
+            {
+                if (!tela.IsDisposed) Fecha(tela);
+                limpa();
+            }
+        }
+        /// <summary>Copying to a branch (Pa_32_00): the products the branch lacks are compared and copied to it, with no stock and with their sale prices.</summary>
+        [Fact]
+        public void CopiaParaAFilialCadastraOsProdutosQueFaltam()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            int filial = Convert.ToInt32(banco.RetornaScalar(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO diversos (nome, cgc_cic, status, tipo_cliente, matriz) SELECT 'FILIAL DE CÓPIA', '11222333000343', TRUE, 0, CASE WHEN matriz = 0 THEN record_id ELSE matriz END FROM diversos WHERE record_id = @e RETURNING record_id",
+                new NpgsqlParameter("e", Empresa))));
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM estoque WHERE empresa_id = @f; DELETE FROM estoque_venda WHERE empresa_id = @f; DELETE FROM diversos WHERE record_id = @f", new NpgsqlParameter("f", filial)));
+            Form tela = null;
+            try
+            {
+                tela = Abre("Pa_32_00");
+                Campo<ComboBox>(tela, "combOrigem").SelectedValue = Empresa;
+                Campo<ComboBox>(tela, "combDestino").SelectedValue = filial;
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnComparar_Click", tela, EventArgs.Empty));
+                DataTable faltam = Campo<DataTable>(tela, "dtProdutos");
+                int produtos = Consulta("SELECT * FROM estoque WHERE empresa_id = @e", new NpgsqlParameter("e", Empresa)).Rows.Count;
+                Assert.Equal(produtos, faltam.Rows.Count);
+                foreach (DataRow linha in faltam.Rows)
+                    linha["selecionar"] = linha["codigo"].ToString() == "0003";
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnCadastrarProduto_Click", tela, EventArgs.Empty));
+                DataTable copiado = Consulta("SELECT e.quantidade, v.valor FROM estoque e LEFT JOIN estoque_venda v ON v.empresa_id = e.empresa_id AND v.codigo = e.codigo AND v.tabela = 1 WHERE e.empresa_id = @f", new NpgsqlParameter("f", filial));
+                Assert.Equal(1, copiado.Rows.Count);
+                Assert.Equal(0.0, Convert.ToDouble(copiado.Rows[0]["quantidade"]), 3);
+                Assert.Equal(22.9, Convert.ToDouble(copiado.Rows[0]["valor"]), 2);
+            }
+            finally
+            {
+                if (tela != null) Fecha(tela);
+                limpa();
+            }
+        }
+        /// <summary>The listing of a report shown in the modal window "nome" (its viewer "crv" or the report window's viewer).</summary>
+        private static string ListagemDoDialogo(Form janela)
+        {
+            var visor = janela.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().FirstOrDefault()
+                ?? Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(janela, "crv");
+            object relatorio = visor.ReportSource;
+            return (string)relatorio.GetType().GetMethod("Listagem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(relatorio, null);
+        }
+
+        /// <summary>
+        /// Registration reports: the logs of the period (Pa_07_00 → Pa_07_10) list a change with its screen's menu name;
+        /// the clients and suppliers listing (Ge_65_00) lists the company's partners with their contacts.
+        /// </summary>
+        [Fact]
+        public void RelatoriosDeLogsEDeClientesListamOsRegistros()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM logs WHERE empresa_id = @e AND campo_principal = 'P97751'", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO logs (empresa_id, formulario, usuario, data_hora, campo_principal, campos_alterados, tabela) VALUES (@e, 'Ge_74_00-0', 'ADMIN', @d, 'P97751', 'descricao', 'cfo')",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today.AddHours(10))));
+            Form logs = null, cadastros = null;
+            try
+            {
+                logs = Abre("Pa_07_00");
+                string listagem = null;
+                Campo<RadioButton>(logs, "radioButton_todos").Checked = true;
+                NoDialogo("Pa_07_10", d => { listagem = ListagemDoDialogo(d); d.Close(); }, () => Chama(logs, "btnRelatorio_Click", logs, EventArgs.Empty));
+                Assert.Contains("P97751", listagem);
+                Assert.Contains("CADASTRO CFO", listagem);
+
+                cadastros = Abre("Ge_65_00");
+                listagem = null;
+                NoDialogo("relatorios_crystal", d => { listagem = ListagemDoDialogo(d); d.Close(); }, () => Chama(cadastros, "btnMostraRel_Click", cadastros, EventArgs.Empty));
+                Assert.Contains("COMERCIAL CLIENTE LTDA", listagem);
+                Assert.Contains("compras@cliente.com.br", listagem);
+            }
+            finally
+            {
+                foreach (Form f in new[] { logs, cadastros })
+                    if (f != null) Fecha(f);
                 limpa();
             }
         }
