@@ -301,6 +301,50 @@ namespace Tests
             }
         }
 
+        private static string NFeEntrada(int numero, string chave)
+        {
+            return "<nfeProc xmlns=\"http://www.portalfiscal.inf.br/nfe\"><NFe><infNFe versao=\"4.00\" Id=\"NFe" + chave + "\"><ide><serie>1</serie><nNF>" + numero + "</nNF><dEmi>2026-12-10</dEmi></ide>" +
+                "<emit><CNPJ>60701190000104</CNPJ><xNome>Fornecedora de Pecas Ltda</xNome></emit><dest><CNPJ>11222333000181</CNPJ><xNome>EMPRESA MODELO LTDA</xNome></dest>" +
+                "<total><ICMSTot><vNF>250.50</vNF></ICMSTot></total></infNFe></NFe><protNFe><infProt><nProt>135260000000" + numero + "</nProt></infProt></protNFe></nfeProc>";
+        }
+
+        /// <summary>
+        /// NF-e entry manager (Df_01_00): of the entry folder's XMLs (parameter 45), the chosen one is moved away and recorded
+        /// as an entry note (uso 10) with its key, protocol and value; the one left unchosen stays in the folder and the list.
+        /// </summary>
+        [Fact]
+        public void GerenciadorDeEntradaIntegraSoAsNotasEscolhidas()
+        {
+            string pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "entrada_nfe_" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(pasta);
+            const string chave1 = "35261260701190000104550010000043211000043217", chave2 = "35261260701190000104550010000043221000043222";
+            System.IO.File.WriteAllText(System.IO.Path.Combine(pasta, "nfe4321.xml"), NFeEntrada(4321, chave1));
+            System.IO.File.WriteAllText(System.IO.Path.Combine(pasta, "nfe4322.xml"), NFeEntrada(4322, chave2));
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 10", new NpgsqlParameter("e", Empresa));
+            Executa("UPDATE empresa_parametro SET campo_string = @p WHERE empresa_id = @e AND item = 45", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", pasta));
+            Form tela = Abre("Df_01_00");
+            try
+            {
+                DataTable entrada = Campo<DataSet>(tela, "ds").Tables["entrada"];
+                Assert.Equal(2, entrada.Rows.Count);
+                entrada.Select("numero = '4322'")[0]["integra"] = false;
+                var avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "btn_integrar_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("Notas integradas com sucesso"));
+                DataTable notas = Consulta("SELECT nota, nfe_chave_acesso, protocolo_nfe, total, cliente_id FROM nota WHERE empresa_id = @e AND uso = 10", new NpgsqlParameter("e", Empresa));
+                Assert.Equal(1, notas.Rows.Count);
+                Assert.Equal(4321, Convert.ToInt32(notas.Rows[0]["nota"]));
+                Assert.Equal(chave1, notas.Rows[0]["nfe_chave_acesso"].ToString().Trim());
+                Assert.Equal("1352600000004321", notas.Rows[0]["protocolo_nfe"].ToString().Trim());
+                Assert.Equal(250.5, Convert.ToDouble(notas.Rows[0]["total"]), 2);
+                Assert.Equal(new[] { "nfe4322.xml" }, System.IO.Directory.GetFiles(pasta).Select(System.IO.Path.GetFileName).ToArray());
+                Assert.Single(entrada.Rows);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
         private static XmlDocument Rps(nota.classes.monta_xml_municipio m, int gerador, string cpf_cnpj_tomador, string iss_retido, string tributacao)
         {
             DataTable itens = new DataTable();
