@@ -315,11 +315,12 @@ namespace Tests
         [Fact]
         public void GerenciadorDeEntradaIntegraSoAsNotasEscolhidas()
         {
-            string pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "entrada_nfe_" + Guid.NewGuid().ToString("N"));
+            string lote = Guid.NewGuid().ToString("N");
+            string pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "entrada_nfe_" + lote);
             System.IO.Directory.CreateDirectory(pasta);
             const string chave1 = "35261260701190000104550010000043211000043217", chave2 = "35261260701190000104550010000043221000043222";
-            System.IO.File.WriteAllText(System.IO.Path.Combine(pasta, "nfe4321.xml"), NFeEntrada(4321, chave1));
-            System.IO.File.WriteAllText(System.IO.Path.Combine(pasta, "nfe4322.xml"), NFeEntrada(4322, chave2));
+            System.IO.File.WriteAllText(System.IO.Path.Combine(pasta, "nfe4321_" + lote + ".xml"), NFeEntrada(4321, chave1));
+            System.IO.File.WriteAllText(System.IO.Path.Combine(pasta, "nfe4322_" + lote + ".xml"), NFeEntrada(4322, chave2));
             Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 10", new NpgsqlParameter("e", Empresa));
             Executa("UPDATE empresa_parametro SET campo_string = @p WHERE empresa_id = @e AND item = 45", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", pasta));
             Form tela = Abre("Df_01_00");
@@ -336,7 +337,7 @@ namespace Tests
                 Assert.Equal(chave1, notas.Rows[0]["nfe_chave_acesso"].ToString().Trim());
                 Assert.Equal("1352600000004321", notas.Rows[0]["protocolo_nfe"].ToString().Trim());
                 Assert.Equal(250.5, Convert.ToDouble(notas.Rows[0]["total"]), 2);
-                Assert.Equal(new[] { "nfe4322.xml" }, System.IO.Directory.GetFiles(pasta).Select(System.IO.Path.GetFileName).ToArray());
+                Assert.Equal(new[] { "nfe4322_" + lote + ".xml" }, System.IO.Directory.GetFiles(pasta).Select(System.IO.Path.GetFileName).ToArray());
                 Assert.Single(entrada.Rows);
             }
             finally
