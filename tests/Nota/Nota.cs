@@ -346,6 +346,49 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// File monitor (Nt_04_00): the company's NF-e XMLs waiting in the sending folder are listed with their number, key,
+        /// client and value, highest number first; a note of another issuer is not listed.
+        /// </summary>
+        [Fact]
+        public void MonitorDeArquivosListaAsNFeAEnviarDaEmpresa()
+        {
+            Form tela = Abre("Nt_04_00");
+            string envio = Campo<string>(tela, "envio_nfe");
+            System.IO.Directory.CreateDirectory(envio);
+            var arquivos = new List<string>();
+            Func<int, string, string> nfe = (numero, cnpj) =>
+            {
+                string chave = "352612" + cnpj + "55001" + numero.ToString("D9") + "1" + numero.ToString("D8") + "0";
+                string arquivo = System.IO.Path.Combine(envio, chave + "-nfe.xml");
+                System.IO.File.WriteAllText(arquivo, "<NFe xmlns=\"http://www.portalfiscal.inf.br/nfe\"><infNFe versao=\"4.00\" Id=\"NFe" + chave + "\"><ide><nNF>" + numero +
+                    "</nNF><dhEmi>2026-12-10T09:00:00-03:00</dhEmi></ide><emit><CNPJ>" + cnpj + "</CNPJ></emit><dest><CPF>52998224725</CPF><xNome>JOAO DA SILVA</xNome></dest>" +
+                    "<total><ICMSTot><vNF>" + numero + ".00</vNF></ICMSTot></total></infNFe></NFe>");
+                arquivos.Add(arquivo);
+                return chave;
+            };
+            try
+            {
+                nfe(990001, "11222333000181");
+                string maior = nfe(990002, "11222333000181");
+                nfe(990003, "60701190000104");
+                Respondendo(DialogResult.OK, () =>
+                {
+                    Campo<ToolStripComboBox>(tela, "cbModelo").SelectedIndex = 0;
+                    Campo<ToolStripComboBox>(tela, "cbTipoMonitoracao").SelectedIndex = 0;
+                });
+                var lista = Campo<BindingSource>(tela, "bsArquivos").List.Cast<DataRowView>().Where(r => r["nota"].ToString().StartsWith("99000")).ToList();
+                Assert.Equal(new[] { "990002", "990001" }, lista.Select(r => r["nota"].ToString()).ToArray());
+                Assert.Equal(maior, lista[0]["chave"].ToString());
+                Assert.Equal("JOAO DA SILVA", lista[0]["cliente"].ToString());
+            }
+            finally
+            {
+                arquivos.ForEach(System.IO.File.Delete);
+                Fecha(tela);
+            }
+        }
+
         private static XmlDocument Rps(nota.classes.monta_xml_municipio m, int gerador, string cpf_cnpj_tomador, string iss_retido, string tributacao)
         {
             DataTable itens = new DataTable();
