@@ -1181,6 +1181,30 @@ namespace nota
             pnCampos.Controls.Add(this.label70);
             pnCampos.Controls.Add(this.rbFinSomaFrete);
             pnCampos.Controls.Add(this.ckImprimirPedAgrup);
+            // Each set of options is a radio group of its own (in one panel they would uncheck each other).
+            foreach (System.Windows.Forms.RadioButton[] grupo in new System.Windows.Forms.RadioButton[][] {
+                new[] { this.rbSimples, this.rbSimples2, this.rbLucroReal },
+                new[] { this.rbSimPerm, this.rbNaoPerm },
+                new[] { this.rbNCalcIPI, this.rbCalcProd, this.rbIPIPers },
+                new[] { this.rbICMSNCalc, this.rbICMSCalcProd, this.rbICMSTabInt, this.rbICMSCalcCFO, this.rbICMSPers },
+                new[] { this.rbISSQNNC, this.rbISSQNCalc },
+                new[] { this.rbNCINSS, this.rbCalcINSS },
+                new[] { this.rbNCIRRF, this.rbCalcIRRF },
+                new[] { this.rbNCCSLL, this.rbCalcCSLL },
+                new[] { this.rbSubstNCalc, this.rbSubstCalcProd, this.rbSubstCalcPers },
+                new[] { this.ckFinNada, this.rbFinParcImp, this.rbValImp, this.rbFinSomaFrete },
+                new[] { this.rbParValNota, this.rbParcPP, this.rbParcOF },
+                new[] { this.rbFPPreAVista, this.rbFPPreCrediario },
+                new[] { this.rbNaoCalcPIS, this.rbCalcPIS },
+                new[] { this.rbNaoCalcCofins, this.rbCalcCofins } })
+            {
+                System.Windows.Forms.FlowLayoutPanel pnGrupo = new System.Windows.Forms.FlowLayoutPanel();
+                pnGrupo.AutoSize = true;
+                int posicao = pnCampos.Controls.GetChildIndex(grupo[0]);
+                pnGrupo.Controls.AddRange(grupo);
+                pnCampos.Controls.Add(pnGrupo);
+                pnCampos.Controls.SetChildIndex(pnGrupo, posicao);
+            }
             this.tabNFe.Controls.Add(pnCampos);
             this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Controls.Add(this.tabControl1);

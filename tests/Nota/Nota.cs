@@ -389,6 +389,46 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Fiscal settings (Nt_03_00): on a fresh database the NF-e settings are filled in and saved (nota_calculos tipo 10,
+        /// number 50); opened again, the screen shows them, each choice in its own group (regime, PIS, COFINS).
+        /// </summary>
+        [Fact]
+        public void ConfiguracaoFiscalEGravadaEVoltaAoAbrir()
+        {
+            Executa("DELETE FROM nota_calculos WHERE empresa_id = @e AND tipo_nota = 10 AND numero = 50", new NpgsqlParameter("e", Empresa));
+            Form tela = Abre("Nt_03_00");
+            try
+            {
+                Campo<TextBox>(tela, "txtSerie").Text = "1";
+                Campo<TextBox>(tela, "txtSerieNFCe").Text = "1";
+                Campo<TextBox>(tela, "txtCFOP").Text = "5102";
+                foreach (string t in new[] { "txtPercICMSPF", "txtAliquotaICMS", "txtPercISSQN", "txtPercINSS", "txtPercCSLL", "txtIRRF" })
+                    Campo<TextBox>(tela, t).Text = 0.ToString("n2");
+                Campo<RadioButton>(tela, "rbSimples").Checked = true;
+                Campo<RadioButton>(tela, "rbCalcPIS").Checked = true;
+                Campo<RadioButton>(tela, "rbNaoCalcCofins").Checked = true;
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnSalvaConfig_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("salvas com sucesso"));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+            tela = Abre("Nt_03_00");
+            try
+            {
+                Assert.Equal("5102", Campo<TextBox>(tela, "txtCFOP").Text);
+                Assert.True(Campo<RadioButton>(tela, "rbSimples").Checked);
+                Assert.True(Campo<RadioButton>(tela, "rbCalcPIS").Checked);
+                Assert.True(Campo<RadioButton>(tela, "rbNaoCalcCofins").Checked);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
         private static XmlDocument Rps(nota.classes.monta_xml_municipio m, int gerador, string cpf_cnpj_tomador, string iss_retido, string tributacao)
         {
             DataTable itens = new DataTable();
