@@ -159,10 +159,13 @@ namespace nota
             }
         }
 
-        /// <summary>Uma regra nova: o número seguinte ao maior de dtTabela, campos e listas em branco.</summary>
+        /// <summary>
+        /// Uma regra nova: o número seguinte ao maior de dtTabela (o 1 é "1-NENHUMA" dos combos de regra),
+        /// campos e listas em branco.
+        /// </summary>
         private void btnNovaRegra_Click(object sender, EventArgs e)
         {
-            int maior = dtTabela.Rows.Cast<DataRow>().Select(r => r["numero"] == DBNull.Value ? 0 : Convert.ToInt32(r["numero"])).DefaultIfEmpty(0).Max();
+            int maior = dtTabela.Rows.Cast<DataRow>().Select(r => r["numero"] == DBNull.Value ? 0 : Convert.ToInt32(r["numero"])).DefaultIfEmpty(1).Max();
             txtNumeroRegra.Text = (maior + 1).ToString();
             txtNumeroRegra.Tag = null;
             txtNomeRegra.Clear();
@@ -198,6 +201,8 @@ namespace nota
                 int numero;
                 if (!int.TryParse(txtNumeroRegra.Text.Trim(), out numero)) throw new Exception("Digite o número da regra!");
                 if (String.IsNullOrEmpty(txtNomeRegra.Text.Trim())) throw new Exception("Digite o nome da regra!");
+                // O índice da regra (estrutura de custo) é o dos seus percentuais.
+                CalculaIndice();
                 Func<DataTable, string> lista = t => string.Join("|", t.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).Select(r => r[0].ToString().Trim()));
                 List<string> campos = new List<string> { numero.ToString(), txtNomeRegra.Text.Trim(),
                     Codigo(cbOrigMercadoria), Codigo(cbSTICMS), Codigo(cbCST_IPI), Codigo(cbCST_PIS), Codigo(cbCST_Cofins),

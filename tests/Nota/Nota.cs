@@ -136,8 +136,9 @@ namespace Tests
         }
 
         /// <summary>
-        /// Price formation rules (Ge_79_50): a new rule with its ICMS CST, rate and the NCM and CFOP it applies to is written to
-        /// nota_calculos (tipo 16) and read back as a rule; a CFOP that is not registered is refused.
+        /// Price formation rules (Ge_79_50): a new rule (number 2; 1 is "1-NENHUMA") with its ICMS CST, rate and the NCM and
+        /// CFOP it applies to is written to nota_calculos (tipo 16) with the index of its percentages and read back as a rule;
+        /// a CFOP that is not registered is refused; the screen opens again over the saved rule.
         /// </summary>
         [Fact]
         public void RegraDeFormacaoDePrecoEGravadaELidaDeVolta()
@@ -164,18 +165,24 @@ namespace Tests
                 Assert.Contains(avisos, a => a.Contains("Regra salva com sucesso"));
                 DataTable salvas = Consulta("SELECT numero, nome_calculo FROM nota_calculos WHERE empresa_id = @e AND tipo_nota = 16", new NpgsqlParameter("e", Empresa));
                 Assert.Equal(1, salvas.Rows.Count);
-                Assert.Equal(1, Convert.ToInt32(salvas.Rows[0]["numero"]));
+                Assert.Equal(2, Convert.ToInt32(salvas.Rows[0]["numero"]));
                 DataRow regra = Campo<DataTable>(tela, "dtTabela").Rows[0];
                 Assert.Equal("REVENDA SP", regra["nome"]);
                 Assert.Equal("00", regra["cst_icms"]);
                 Assert.Equal(18.0, Convert.ToDouble(regra["icms"]));
                 Assert.Equal("73181500", regra["NCM_incluir"]);
                 Assert.Equal("5102", regra["CFOP_incluir"]);
+                Assert.Equal(0.82, Convert.ToDouble(regra["indice"]), 4);
             }
             finally
             {
                 Fecha(tela);
             }
+            // the screen opens again over the saved rule
+            tela = null;
+            Assert.Empty(Respondendo(DialogResult.OK, () => tela = Janelas.Principal().AbrirPrograma("Ge_79_50", 0)));
+            Assert.Equal(1, Campo<DataTable>(tela, "dtTabela").Rows.Count);
+            Fecha(tela);
         }
 
         /// <summary>
