@@ -567,7 +567,7 @@ namespace nota
             textBox_quantidadeTransportadora.Text = "0,00";
             textBox_especieTransportadora.Text = null;
             textBox_marcaTransportadora.Text = null;
-            masked_numeroTransportadora.Text = null;
+            masked_numeroTransportadora.Text = string.Empty; // Mono's MaskedTextBox takes no null Text
             textBox_pesobrutoTransportadora.Text = "0,00";
             textBox_pesoliquidotransportadora.Text = "0,00";
         }
