@@ -15,7 +15,8 @@ namespace nota
         public conhecimento_eletronico cte_funcoes = new conhecimento_eletronico();
 
         private System.Data.DataSet dsCTe = new System.Data.DataSet();
-        public DataTable dtCTe = new DataTable();
+        // tipo_calculo (the recipient's address) is read back by name by CarregarCTe; nota has no such column yet.
+        public DataTable dtCTe = new DataTable { Columns = { { "tipo_calculo", typeof(string) } } };
         private DataTable dtCTeXML = new DataTable();
         private DataTable dtCaixaSalvo = new DataTable();
 

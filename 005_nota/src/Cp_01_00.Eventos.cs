@@ -877,16 +877,19 @@ namespace nota
                     new NpgsqlParameter("chave", chave), new NpgsqlParameter("total", Num(txtValReceber)), new NpgsqlParameter("servico", Num(txtTotalPrestServico)),
                     new NpgsqlParameter("cfop", ToInt(txtCFOP.Text)), new NpgsqlParameter("natop", Corta(txtDescricaoCFOP.Text, 40)),
                     new NpgsqlParameter("icms", Num(txtValICMS)), new NpgsqlParameter("base", Num(txtBase)), new NpgsqlParameter("financeiro", dtFinanceiro.Rows.Count > 0),
-                    new NpgsqlParameter("xml", xml)
+                    new NpgsqlParameter("xml", xml), new NpgsqlParameter("tipo_tomador", Math.Max(0, cbTomador.SelectedIndex)),
+                    // what the reload (CarregarCTe) reads back from the header: "DIVERSOS" parties, the taxes' total
+                    new NpgsqlParameter("dest_diversos", ckDiversos.Checked), new NpgsqlParameter("rem_diversos", ckDiversosRem.Checked ? 1 : 0),
+                    new NpgsqlParameter("tributos", Num(txtValTotTributos))
                 };
                 if (dtCTe.Rows.Count == 0)
                 {
                     sql.Add(comandos_sql.ComParametros(
                         "INSERT INTO nota (empresa_id, nota, serie, uso, modelo_nota, data_emissao, lancamento, hora_saida, cliente_id, transportadora, csll, " +
                         " sequencia_duplicata, ii, telefone, local_embarque, nfe_chave_acesso, total, servico, cfop, descricao_cfop, icms, base_icms, status, estornada, " +
-                        " gerou_financeiro, numero, recibo_nfe, protocolo_nfe, lote_nfe, motivo_erro_retorno_nfe) VALUES (@empresa, @nota, @serie, 11, @modelo, @emissao, " +
+                        " gerou_financeiro, numero, recibo_nfe, protocolo_nfe, lote_nfe, motivo_erro_retorno_nfe, iss, nota_paulista, tipo_notapaulista, outras) VALUES (@empresa, @nota, @serie, 11, @modelo, @emissao, " +
                         " @emissao, @hora, @dest, @rem, @toma, CAST(@receb AS text), @exped, @obs, @msg, @chave, @total, @servico, @cfop, @natop, @icms, @base, true, false, " +
-                        " @financeiro, @nota, '', '', '', '')", p.ToArray()));
+                        " @financeiro, @nota, '', '', '', '', @tipo_tomador, @dest_diversos, @rem_diversos, @tributos)", p.ToArray()));
                     sql.Add(comandos_sql.ComParametros(
                         "INSERT INTO nota_calculos (empresa_id, tipo_nota, nome_calculo, ativo, percentual, numero, selecionado, descricao) VALUES (@empresa, 14, '', true, 1, @nota, true, @xml)",
                         p.ToArray()));
@@ -896,7 +899,8 @@ namespace nota
                     sql.Add(comandos_sql.ComParametros(
                         "UPDATE nota SET serie = @serie, modelo_nota = @modelo, data_emissao = @emissao, cliente_id = @dest, transportadora = @rem, csll = @toma, " +
                         " sequencia_duplicata = CAST(@receb AS text), ii = @exped, telefone = @obs, local_embarque = @msg, nfe_chave_acesso = @chave, total = @total, " +
-                        " servico = @servico, cfop = @cfop, descricao_cfop = @natop, icms = @icms, base_icms = @base, gerou_financeiro = @financeiro, estornada = false " +
+                        " servico = @servico, cfop = @cfop, descricao_cfop = @natop, icms = @icms, base_icms = @base, gerou_financeiro = @financeiro, estornada = false, iss = @tipo_tomador, " +
+                        " nota_paulista = @dest_diversos, tipo_notapaulista = @rem_diversos, outras = @tributos " +
                         " WHERE empresa_id = @empresa AND uso = 11 AND nota = @nota", p.ToArray()));
                     sql.Add(comandos_sql.ComParametros(
                         "UPDATE nota_calculos SET descricao = @xml, percentual = 1 WHERE empresa_id = @empresa AND tipo_nota = 14 AND numero = @nota", p.ToArray()));
@@ -912,9 +916,9 @@ namespace nota
                         parcela++;
                         sql.Add(comandos_sql.ComParametros(
                             "INSERT INTO caixa_movimento (empresa_id, uso, modelo_nota, pedido, nota, parcela, parcelas, tipo, vencimento, valor, saldo, auxiliar, " +
-                            " nome_conta, diversos_id, cnpj_cic, banco, agencia, conta, cheque, data, status, historico) VALUES (@empresa, 11, @modelo, @nota, @nota, " +
+                            " nome_conta, diversos_id, cnpj_cic, banco, agencia, conta, cheque, data, status) VALUES (@empresa, 11, @modelo, @nota, @nota, " +
                             " @parcela, @parcelas, @tipo, @vencimento, @valor, @valor, @auxiliar, @nome_conta, @toma, @cnpj, @banco, @agencia, @conta, @cheque, " +
-                            " @data, false, 'CONHECIMENTO DE TRANSPORTE')",
+                            " @data, false)",
                             new NpgsqlParameter("empresa", Empresa), new NpgsqlParameter("modelo", cbModeloCTe.Text.StartsWith("67") ? 67 : 57),
                             new NpgsqlParameter("nota", numero), new NpgsqlParameter("parcela", parcela), new NpgsqlParameter("parcelas", dtFinanceiro.Rows.Count),
                             new NpgsqlParameter("tipo", ToInt(f["tipo"].ToString())), new NpgsqlParameter("vencimento", Convert.ToDateTime(f["vencimento"])),

@@ -436,6 +436,85 @@ namespace Tests
             }
         }
 
+        /// <summary>The party picker (Ge_63_00) opened by one of Cp_01_00's search buttons: the registration named is chosen.</summary>
+        private static void Participante(Form tela, string botao, string nome)
+        {
+            NoDialogo("Ge_63_00", d =>
+            {
+                Campo<TextBox>(d, "txtPesquisa").Text = nome;
+                Chama(d, "Escolher");
+            }, () => Chama(tela, "btnLocRemetente_Click", Campo<Control>(tela, botao), EventArgs.Empty));
+        }
+
+        /// <summary>
+        /// CT-e emission (Cp_01_00): a CT-e with its parties, route, service value, the NF-e it carries and one payment is
+        /// saved as the next CT-e (nota uso 11) with its XML (nota_calculos tipo 14) and its receivable (caixa_movimento
+        /// uso 11); typed again, it loads back with its payment.
+        /// </summary>
+        [Fact]
+        public void EmissaoDeCTeGravaEVoltaComOFinanceiro()
+        {
+            Form tela = Abre("Cp_01_00");
+            try
+            {
+                Participante(tela, "btnLocRemetente", "FORNECEDORA");
+                Participante(tela, "btnLocDest", "JOÃO DA SILVA");
+                Respondendo(DialogResult.OK, () =>
+                {
+                    Campo<TextBox>(tela, "txtSerie").Text = "1";
+                    Campo<TextBox>(tela, "txtCFOP").Text = "5353";
+                    foreach (string lado in new[] { "Inicio", "Termino" })
+                    {
+                        Campo<ComboBox>(tela, "cbUF" + (lado == "Inicio" ? "InicioPrest" : "Termino")).Text = "SP";
+                        ComboBox cidade = Campo<ComboBox>(tela, "cbCidade" + lado);
+                        Chama(tela, "cbCidade" + lado + "_Click", cidade, EventArgs.Empty);
+                        cidade.SelectedIndex = cidade.Items.IndexOf(lado == "Inicio" ? "SÃO PAULO" : "CAMPINAS");
+                    }
+                    Campo<TextBox>(tela, "txtTotalPrestServico").Text = 150.ToString("n2");
+                    Campo<TextBox>(tela, "txtValReceber").Text = 150.ToString("n2");
+                    Campo<ToolStripTextBox>(tela, "txtNotaAdd").Text = "35261260701190000104550010000043211000043217";
+                    Chama(tela, "tbrAddNota_Click", tela, EventArgs.Empty);
+                    Campo<TextBox>(tela, "txtProdutoPred").Text = "PECAS";
+                    Campo<TextBox>(tela, "txtRNTRC").Text = "12345678";
+                    DataTable financeiro = Campo<DataTable>(tela, "dtFinanceiro");
+                    DataRow parcela = financeiro.NewRow();
+                    parcela["parcela"] = 1;
+                    parcela["vencimento"] = DateTime.Today.AddDays(30);
+                    parcela["valor"] = 150.0;
+                    parcela["tipo"] = 8;
+                    parcela["tipo_string"] = "DUPLICATAS";
+                    parcela["auxiliar"] = 0;
+                    financeiro.Rows.Add(parcela);
+                });
+                int numero = 1 + Convert.ToInt32(Consulta("SELECT COALESCE(MAX(nota), 0) FROM nota WHERE empresa_id = @e AND uso = 11", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+                var avisos = Respondendo(DialogResult.OK, () => Campo<ToolStripItem>(tela, "tbrSalvarCTe").PerformClick());
+                DataTable cte = Consulta("SELECT nota, cliente_id, transportadora FROM nota WHERE empresa_id = @e AND uso = 11 AND nota = @n",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+                Assert.True(cte.Rows.Count == 1, string.Join("\n", avisos) + "\n" + string.Join("\n", Campo<DataTable>(tela, "dtErros").Rows.Cast<DataRow>().Select(r => r["descricao"])));
+                Assert.Equal(3, Convert.ToInt32(cte.Rows[0]["cliente_id"]));
+                Assert.Equal(5, Convert.ToInt32(cte.Rows[0]["transportadora"]));
+                Assert.Equal(1, Consulta("SELECT * FROM nota_calculos WHERE empresa_id = @e AND tipo_nota = 14 AND numero = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero)).Rows.Count);
+                DataTable receber = Consulta("SELECT valor, tipo FROM caixa_movimento WHERE empresa_id = @e AND uso = 11 AND pedido = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+                Assert.Equal(1, receber.Rows.Count);
+                Assert.Equal(150.0, Convert.ToDouble(receber.Rows[0]["valor"]), 2);
+
+                avisos = Respondendo(DialogResult.OK, () =>
+                {
+                    Chama(tela, "Novo");
+                    Campo<TextBox>(tela, "txtCTe").Text = numero.ToString();
+                    Chama(tela, "CarregarCTe");
+                });
+                Assert.Equal("JOÃO DA SILVA", Campo<TextBox>(tela, "txtDestinatario").Text.Trim());
+                DataTable recarregado = Campo<DataTable>(tela, "dtFinanceiro");
+                Assert.True(recarregado.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(150.0, Convert.ToDouble(recarregado.Rows[0]["valor"]), 2);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
         private static XmlDocument Rps(nota.classes.monta_xml_municipio m, int gerador, string cpf_cnpj_tomador, string iss_retido, string tributacao)
         {
             DataTable itens = new DataTable();
