@@ -515,6 +515,39 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// NFS-e search (Ns_05_10): the services taken (nota uso 28) of the provider chosen in the picker, in the period,
+        /// are listed with their situation (closed, cancelled); another provider's are not.
+        /// </summary>
+        [Fact]
+        public void PesquisaDeNFSeTomadaPorPrestador()
+        {
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 28", new NpgsqlParameter("e", Empresa));
+            foreach (var n in new[] { new object[] { 5, 501, true }, new object[] { 5, 502, false }, new object[] { 8, 503, true } })
+                Executa("INSERT INTO nota (empresa_id, nota, numero, uso, modelo_nota, data_emissao, cliente_id, total, status, estornada) VALUES (@e, @n, @n, 28, 28, @hoje, @c, 100, @s, false)",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", n[1]), new NpgsqlParameter("hoje", DateTime.Today),
+                    new NpgsqlParameter("c", n[0]), new NpgsqlParameter("s", n[2]));
+            Form tela = Abre("Ns_05_10");
+            try
+            {
+                Campo<RadioButton>(tela, "rbPrestador").Checked = true;
+                NoDialogo("Ge_63_00", d =>
+                {
+                    Campo<TextBox>(d, "txtPesquisa").Text = "FORNECEDORA";
+                    Chama(d, "Escolher");
+                }, () => Chama(tela, "btnPesquisarPrestador_Click", tela, EventArgs.Empty));
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnPesquisar_Click", tela, EventArgs.Empty));
+                var lista = Campo<BindingSource>(tela, "bsPesquisa").List.Cast<DataRowView>().ToList();
+                Assert.True(lista.Count == 2, string.Join("\n", avisos));
+                Assert.Equal("FECHADA", lista.Single(r => Convert.ToInt32(r["RPS"]) == 501)["Situação"]);
+                Assert.Equal("CANCELADA", lista.Single(r => Convert.ToInt32(r["RPS"]) == 502)["Situação"]);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
         private static XmlDocument Rps(nota.classes.monta_xml_municipio m, int gerador, string cpf_cnpj_tomador, string iss_retido, string tributacao)
         {
             DataTable itens = new DataTable();
