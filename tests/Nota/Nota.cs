@@ -548,6 +548,35 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Extension requests (Nt_07_01): the requests of the period (nota uso 26) of the kind chosen (1st term, event 111500)
+        /// are listed with their situation; the 2nd-term request is left out.
+        /// </summary>
+        [Fact]
+        public void PedidosDeProrrogacaoDoPeriodoPorTipo()
+        {
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 26", new NpgsqlParameter("e", Empresa));
+            foreach (var n in new[] { new object[] { 601, "111500", true }, new object[] { 602, "111500", false }, new object[] { 603, "111501", true } })
+                Executa("INSERT INTO nota (empresa_id, nota, numero, uso, modelo_nota, data_emissao, cliente_id, especie, status, estornada) VALUES (@e, @n, @n, 26, 26, @hoje, 3, @ev, @s, false)",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", n[0]), new NpgsqlParameter("hoje", DateTime.Today),
+                    new NpgsqlParameter("ev", n[1]), new NpgsqlParameter("s", n[2]));
+            Form tela = Abre("Nt_07_01");
+            try
+            {
+                Campo<RadioButton>(tela, "rbPeriodo").Checked = true;
+                Campo<ComboBox>(tela, "cbSituacao").SelectedIndex = 1;
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                var lista = Campo<BindingSource>(tela, "bsNotas").List.Cast<DataRowView>().ToList();
+                Assert.True(lista.Count == 2, string.Join("\n", avisos));
+                Assert.Equal("Fechada", lista.Single(r => Convert.ToInt32(r["nota"]) == 601)["situacao"]);
+                Assert.Equal("Cancelada", lista.Single(r => Convert.ToInt32(r["nota"]) == 602)["situacao"]);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
         private static XmlDocument Rps(nota.classes.monta_xml_municipio m, int gerador, string cpf_cnpj_tomador, string iss_retido, string tributacao)
         {
             DataTable itens = new DataTable();
