@@ -577,6 +577,35 @@ namespace Tests
             }
         }
 
+        /// <summary>Help centre (Nt_01_00): a new question with its answer is saved (mensagens tipo 6) after the existing ones.</summary>
+        [Fact]
+        public void CentralDeAjudaGravaPerguntaEResposta()
+        {
+            Executa("DELETE FROM mensagens WHERE empresa_id = 1 AND tipo = '6' AND descricao LIKE 'TESTE %'");
+            int ultima = Convert.ToInt32(Consulta("SELECT COALESCE(MAX(sequencia), 0) FROM mensagens WHERE empresa_id = 1 AND tipo = '6'").Rows[0][0]);
+            Form tela = Abre("Nt_01_00");
+            try
+            {
+                var avisos = Respondendo(DialogResult.OK, () =>
+                {
+                    Chama(tela, "btn_add_cabecalho_Click", tela, EventArgs.Empty);
+                    DataTable cabecalho = Campo<DataSet>(tela, "ds").Tables["cabecalho"];
+                    cabecalho.Rows[cabecalho.Rows.Count - 1]["descricao"] = "TESTE COMO EMITIR A NFS-E?";
+                    DataTable respostas = Campo<DataSet>(tela, "ds").Tables["respostas"];
+                    respostas.Rows[respostas.Rows.Count - 1]["descricao_r"] = "TESTE PELO MENU NOTA DE SERVICO.";
+                    Chama(tela, "btn_salvar_Click", tela, EventArgs.Empty);
+                });
+                Assert.Contains(avisos, a => a.Contains("Dados salvos com sucesso"));
+                DataTable salvas = Consulta("SELECT numero, descricao FROM mensagens WHERE empresa_id = 1 AND tipo = '6' AND sequencia = @s ORDER BY numero",
+                    new NpgsqlParameter("s", ultima + 1));
+                Assert.Equal(new[] { "TESTE COMO EMITIR A NFS-E?", "TESTE PELO MENU NOTA DE SERVICO." }, salvas.Rows.Cast<DataRow>().Select(r => r["descricao"].ToString()).ToArray());
+            }
+            finally
+            {
+                if (!tela.IsDisposed) Fecha(tela);
+            }
+        }
+
         private static XmlDocument Rps(nota.classes.monta_xml_municipio m, int gerador, string cpf_cnpj_tomador, string iss_retido, string tributacao)
         {
             DataTable itens = new DataTable();
