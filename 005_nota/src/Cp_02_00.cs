@@ -36,8 +36,6 @@ namespace nota
         public Cp_02_00()
         {
             InitializeComponent();
-            // Mono drops the DataMember the designer gives before the table is in the DataSet: given again.
-            bsArquivos.DataMember = "dtArquivos";
             cp_02_00 = this;
             toolStrip2.Visible = false;
             // Lists years from the current year down to 2006. In 2024 that is 19 entries.

@@ -68,8 +68,6 @@ namespace nota
         public Ns_05_10()
         {
             InitializeComponent();
-            // Mono drops the DataMember the designer gives before the table is in the DataSet: given again.
-            bsPesquisa.DataMember = "dtRpsNFSe";
             // Tag carries the selected provider's record_id for the cliente_id filter. It starts
             // as 0 and is reset to an empty string whenever the selection is cleared.
             txtCnpjPrestador.Tag = 0;

@@ -76,8 +76,6 @@ namespace nota
         public Nt_04_00()
         {
             InitializeComponent();
-            // Mono drops the DataMember the designer gives before the table is in the DataSet: given again.
-            bsArquivos.DataMember = "dtArquivos";
 
             // The value column is right-aligned.
             this.valor.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
