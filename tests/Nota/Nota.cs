@@ -606,6 +606,46 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// NFC-e (Nt_08_00 → Nt_08_20): a note typed by its number loads with its item and client, and its payment plan
+        /// opens over the note's totals (no discount, freight, insurance or other costs typed: zero).
+        /// </summary>
+        [Fact]
+        public void NFCeAbreOPlanoDePagamentoComOsTotaisDaNota()
+        {
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND nota = 77065; DELETE FROM nota_item WHERE empresa_id = @e AND nota = 77065", new NpgsqlParameter("e", Empresa));
+            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, data_emissao, cliente_id, total, status, estornada) VALUES (@e, 77065, 22, 65, @hoje, 3, 45.8, true, false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
+            Executa("INSERT INTO nota_item (empresa_id, nota, uso, item, codigo, produto, quantidade, unitario, total, cfo) VALUES (@e, 77065, 22, 1, '0003', 'ÓLEO LUBRIFICANTE 1L', 2, 22.9, 45.8, '5102')",
+                new NpgsqlParameter("e", Empresa));
+            Form tela = Abre("Nt_08_00");
+            try
+            {
+                Respondendo(DialogResult.OK, () =>
+                {
+                    Campo<TextBox>(tela, "txtNota").Text = "77065";
+                    Chama(tela, "txtNota_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Enter));
+                });
+                Assert.Equal("JOÃO DA SILVA", Campo<TextBox>(tela, "txtRazaoDestinatario").Text);
+                string produtos = null, outros = null, final = null;
+                var avisos = NoDialogo("Nt_08_20", d =>
+                {
+                    produtos = Campo<Label>(d, "lblTotalProdutos").Text;
+                    outros = Campo<Label>(d, "lblOutrosCustos").Text;
+                    final = Campo<Label>(d, "lblTotalFinal").Text;
+                    d.Close();
+                }, () => Campo<Button>(tela, "btnFinanceiro").PerformClick());
+                Assert.True(final != null, string.Join("\n", avisos));
+                Assert.Equal(45.8m.ToString("n2"), produtos);
+                Assert.Equal(0m.ToString("n2"), outros);
+                Assert.Equal(45.8m.ToString("n2"), final);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
         private static XmlDocument Rps(nota.classes.monta_xml_municipio m, int gerador, string cpf_cnpj_tomador, string iss_retido, string tributacao)
         {
             DataTable itens = new DataTable();
