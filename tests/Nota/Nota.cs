@@ -646,6 +646,30 @@ namespace Tests
             }
         }
 
+        /// <summary>NFS-e monitor (Ns_04_20): an RPS searched by its number is listed with its series and situation.</summary>
+        [Fact]
+        public void MonitorDeNFSeAchaORpsPeloNumero()
+        {
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 12 AND nota = 9201", new NpgsqlParameter("e", Empresa));
+            Executa("INSERT INTO nota (empresa_id, nota, numero, serie, uso, modelo_nota, data_emissao, cliente_id, total, status, estornada) VALUES (@e, 9201, 0, '1', 12, 12, @hoje, 3, 950, true, false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
+            Form tela = Abre("Ns_04_20");
+            try
+            {
+                Campo<ToolStripComboBox>(tela, "cbTipoPesquisa").SelectedIndex = 1;
+                Campo<ToolStripTextBox>(tela, "txtBusca").Text = "9201";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnPesquisar_Click", tela, EventArgs.Empty));
+                DataTable monitor = Campo<DataTable>(tela, "monitoracao");
+                Assert.True(monitor.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("1", monitor.Rows[0]["serie"].ToString());
+                Assert.Equal("FECHADA", monitor.Rows[0]["situacao"]);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
         private static XmlDocument Rps(nota.classes.monta_xml_municipio m, int gerador, string cpf_cnpj_tomador, string iss_retido, string tributacao)
         {
             DataTable itens = new DataTable();
