@@ -136,8 +136,9 @@ namespace Tests
         }
 
         /// <summary>
-        /// Price formation rules (Ge_79_50): a new rule with its ICMS CST, rate and the NCM and CFOP it applies to is written to
-        /// nota_calculos (tipo 16) and read back as a rule; a CFOP that is not registered is refused.
+        /// Price formation rules (Ge_79_50): a new rule (number 2; 1 is "1-NENHUMA") with its ICMS CST, rate and the NCM and
+        /// CFOP it applies to is written to nota_calculos (tipo 16) with the index of its percentages and read back as a rule;
+        /// a CFOP that is not registered is refused; the screen opens again over the saved rule.
         /// </summary>
         [Fact]
         public void RegraDeFormacaoDePrecoEGravadaELidaDeVolta()
@@ -164,18 +165,24 @@ namespace Tests
                 Assert.Contains(avisos, a => a.Contains("Regra salva com sucesso"));
                 DataTable salvas = Consulta("SELECT numero, nome_calculo FROM nota_calculos WHERE empresa_id = @e AND tipo_nota = 16", new NpgsqlParameter("e", Empresa));
                 Assert.Equal(1, salvas.Rows.Count);
-                Assert.Equal(1, Convert.ToInt32(salvas.Rows[0]["numero"]));
+                Assert.Equal(2, Convert.ToInt32(salvas.Rows[0]["numero"]));
                 DataRow regra = Campo<DataTable>(tela, "dtTabela").Rows[0];
                 Assert.Equal("REVENDA SP", regra["nome"]);
                 Assert.Equal("00", regra["cst_icms"]);
                 Assert.Equal(18.0, Convert.ToDouble(regra["icms"]));
                 Assert.Equal("73181500", regra["NCM_incluir"]);
                 Assert.Equal("5102", regra["CFOP_incluir"]);
+                Assert.Equal(0.82, Convert.ToDouble(regra["indice"]), 4);
             }
             finally
             {
                 Fecha(tela);
             }
+            // the screen opens again over the saved rule
+            tela = null;
+            Assert.Empty(Respondendo(DialogResult.OK, () => tela = Janelas.Principal().AbrirPrograma("Ge_79_50", 0)));
+            Assert.Equal(1, Campo<DataTable>(tela, "dtTabela").Rows.Count);
+            Fecha(tela);
         }
 
         /// <summary>
@@ -294,6 +301,368 @@ namespace Tests
                     Assert.Contains("PARAFUSO SEXTAVADO 1/4", listagem);
                     Assert.Contains("JOÃO DA SILVA", listagem);
                 }
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        private static string NFeEntrada(int numero, string chave)
+        {
+            return "<nfeProc xmlns=\"http://www.portalfiscal.inf.br/nfe\"><NFe><infNFe versao=\"4.00\" Id=\"NFe" + chave + "\"><ide><serie>1</serie><nNF>" + numero + "</nNF><dEmi>2026-12-10</dEmi></ide>" +
+                "<emit><CNPJ>60701190000104</CNPJ><xNome>Fornecedora de Pecas Ltda</xNome></emit><dest><CNPJ>11222333000181</CNPJ><xNome>EMPRESA MODELO LTDA</xNome></dest>" +
+                "<total><ICMSTot><vNF>250.50</vNF></ICMSTot></total></infNFe></NFe><protNFe><infProt><nProt>135260000000" + numero + "</nProt></infProt></protNFe></nfeProc>";
+        }
+
+        /// <summary>
+        /// NF-e entry manager (Df_01_00): of the entry folder's XMLs (parameter 45), the chosen one is moved away and recorded
+        /// as an entry note (uso 10) with its key, protocol and value; the one left unchosen stays in the folder and the list.
+        /// </summary>
+        [Fact]
+        public void GerenciadorDeEntradaIntegraSoAsNotasEscolhidas()
+        {
+            string lote = Guid.NewGuid().ToString("N");
+            string pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "entrada_nfe_" + lote);
+            System.IO.Directory.CreateDirectory(pasta);
+            const string chave1 = "35261260701190000104550010000043211000043217", chave2 = "35261260701190000104550010000043221000043222";
+            System.IO.File.WriteAllText(System.IO.Path.Combine(pasta, "nfe4321_" + lote + ".xml"), NFeEntrada(4321, chave1));
+            System.IO.File.WriteAllText(System.IO.Path.Combine(pasta, "nfe4322_" + lote + ".xml"), NFeEntrada(4322, chave2));
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 10", new NpgsqlParameter("e", Empresa));
+            Executa("UPDATE empresa_parametro SET campo_string = @p WHERE empresa_id = @e AND item = 45", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", pasta));
+            Form tela = Abre("Df_01_00");
+            try
+            {
+                DataTable entrada = Campo<DataSet>(tela, "ds").Tables["entrada"];
+                Assert.Equal(2, entrada.Rows.Count);
+                entrada.Select("numero = '4322'")[0]["integra"] = false;
+                var avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "btn_integrar_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("Notas integradas com sucesso"));
+                DataTable notas = Consulta("SELECT nota, nfe_chave_acesso, protocolo_nfe, total, cliente_id FROM nota WHERE empresa_id = @e AND uso = 10", new NpgsqlParameter("e", Empresa));
+                Assert.Equal(1, notas.Rows.Count);
+                Assert.Equal(4321, Convert.ToInt32(notas.Rows[0]["nota"]));
+                Assert.Equal(chave1, notas.Rows[0]["nfe_chave_acesso"].ToString().Trim());
+                Assert.Equal("1352600000004321", notas.Rows[0]["protocolo_nfe"].ToString().Trim());
+                Assert.Equal(250.5, Convert.ToDouble(notas.Rows[0]["total"]), 2);
+                Assert.Equal(new[] { "nfe4322_" + lote + ".xml" }, System.IO.Directory.GetFiles(pasta).Select(System.IO.Path.GetFileName).ToArray());
+                Assert.Single(entrada.Rows);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// File monitor (Nt_04_00): the company's NF-e XMLs waiting in the sending folder are listed with their number, key,
+        /// client and value, highest number first; a note of another issuer is not listed.
+        /// </summary>
+        [Fact]
+        public void MonitorDeArquivosListaAsNFeAEnviarDaEmpresa()
+        {
+            Form tela = Abre("Nt_04_00");
+            string envio = Campo<string>(tela, "envio_nfe");
+            System.IO.Directory.CreateDirectory(envio);
+            var arquivos = new List<string>();
+            Func<int, string, string> nfe = (numero, cnpj) =>
+            {
+                string chave = "352612" + cnpj + "55001" + numero.ToString("D9") + "1" + numero.ToString("D8") + "0";
+                string arquivo = System.IO.Path.Combine(envio, chave + "-nfe.xml");
+                System.IO.File.WriteAllText(arquivo, "<NFe xmlns=\"http://www.portalfiscal.inf.br/nfe\"><infNFe versao=\"4.00\" Id=\"NFe" + chave + "\"><ide><nNF>" + numero +
+                    "</nNF><dhEmi>2026-12-10T09:00:00-03:00</dhEmi></ide><emit><CNPJ>" + cnpj + "</CNPJ></emit><dest><CPF>52998224725</CPF><xNome>JOAO DA SILVA</xNome></dest>" +
+                    "<total><ICMSTot><vNF>" + numero + ".00</vNF></ICMSTot></total></infNFe></NFe>");
+                arquivos.Add(arquivo);
+                return chave;
+            };
+            try
+            {
+                nfe(990001, "11222333000181");
+                string maior = nfe(990002, "11222333000181");
+                nfe(990003, "60701190000104");
+                Respondendo(DialogResult.OK, () =>
+                {
+                    Campo<ToolStripComboBox>(tela, "cbModelo").SelectedIndex = 0;
+                    Campo<ToolStripComboBox>(tela, "cbTipoMonitoracao").SelectedIndex = 0;
+                });
+                var lista = Campo<BindingSource>(tela, "bsArquivos").List.Cast<DataRowView>().Where(r => r["nota"].ToString().StartsWith("99000")).ToList();
+                Assert.Equal(new[] { "990002", "990001" }, lista.Select(r => r["nota"].ToString()).ToArray());
+                Assert.Equal(maior, lista[0]["chave"].ToString());
+                Assert.Equal("JOAO DA SILVA", lista[0]["cliente"].ToString());
+            }
+            finally
+            {
+                arquivos.ForEach(System.IO.File.Delete);
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// Fiscal settings (Nt_03_00): on a fresh database the NF-e settings are filled in and saved (nota_calculos tipo 10,
+        /// number 50); opened again, the screen shows them, each choice in its own group (regime, PIS, COFINS).
+        /// </summary>
+        [Fact]
+        public void ConfiguracaoFiscalEGravadaEVoltaAoAbrir()
+        {
+            Executa("DELETE FROM nota_calculos WHERE empresa_id = @e AND tipo_nota = 10 AND numero = 50", new NpgsqlParameter("e", Empresa));
+            Form tela = Abre("Nt_03_00");
+            try
+            {
+                Campo<TextBox>(tela, "txtSerie").Text = "1";
+                Campo<TextBox>(tela, "txtSerieNFCe").Text = "1";
+                Campo<TextBox>(tela, "txtCFOP").Text = "5102";
+                foreach (string t in new[] { "txtPercICMSPF", "txtAliquotaICMS", "txtPercISSQN", "txtPercINSS", "txtPercCSLL", "txtIRRF" })
+                    Campo<TextBox>(tela, t).Text = 0.ToString("n2");
+                Campo<RadioButton>(tela, "rbSimples").Checked = true;
+                Campo<RadioButton>(tela, "rbCalcPIS").Checked = true;
+                Campo<RadioButton>(tela, "rbNaoCalcCofins").Checked = true;
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnSalvaConfig_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("salvas com sucesso"));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+            tela = Abre("Nt_03_00");
+            try
+            {
+                Assert.Equal("5102", Campo<TextBox>(tela, "txtCFOP").Text);
+                Assert.True(Campo<RadioButton>(tela, "rbSimples").Checked);
+                Assert.True(Campo<RadioButton>(tela, "rbCalcPIS").Checked);
+                Assert.True(Campo<RadioButton>(tela, "rbNaoCalcCofins").Checked);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>The party picker (Ge_63_00) opened by one of Cp_01_00's search buttons: the registration named is chosen.</summary>
+        private static void Participante(Form tela, string botao, string nome)
+        {
+            NoDialogo("Ge_63_00", d =>
+            {
+                Campo<TextBox>(d, "txtPesquisa").Text = nome;
+                Chama(d, "Escolher");
+            }, () => Chama(tela, "btnLocRemetente_Click", Campo<Control>(tela, botao), EventArgs.Empty));
+        }
+
+        /// <summary>
+        /// CT-e emission (Cp_01_00): a CT-e with its parties, route, service value, the NF-e it carries and one payment is
+        /// saved as the next CT-e (nota uso 11) with its XML (nota_calculos tipo 14) and its receivable (caixa_movimento
+        /// uso 11); typed again, it loads back with its payment.
+        /// </summary>
+        [Fact]
+        public void EmissaoDeCTeGravaEVoltaComOFinanceiro()
+        {
+            Form tela = Abre("Cp_01_00");
+            try
+            {
+                Participante(tela, "btnLocRemetente", "FORNECEDORA");
+                Participante(tela, "btnLocDest", "JOÃO DA SILVA");
+                Respondendo(DialogResult.OK, () =>
+                {
+                    Campo<TextBox>(tela, "txtSerie").Text = "1";
+                    Campo<TextBox>(tela, "txtCFOP").Text = "5353";
+                    foreach (string lado in new[] { "Inicio", "Termino" })
+                    {
+                        Campo<ComboBox>(tela, "cbUF" + (lado == "Inicio" ? "InicioPrest" : "Termino")).Text = "SP";
+                        ComboBox cidade = Campo<ComboBox>(tela, "cbCidade" + lado);
+                        Chama(tela, "cbCidade" + lado + "_Click", cidade, EventArgs.Empty);
+                        cidade.SelectedIndex = cidade.Items.IndexOf(lado == "Inicio" ? "SÃO PAULO" : "CAMPINAS");
+                    }
+                    Campo<TextBox>(tela, "txtTotalPrestServico").Text = 150.ToString("n2");
+                    Campo<TextBox>(tela, "txtValReceber").Text = 150.ToString("n2");
+                    Campo<ToolStripTextBox>(tela, "txtNotaAdd").Text = "35261260701190000104550010000043211000043217";
+                    Chama(tela, "tbrAddNota_Click", tela, EventArgs.Empty);
+                    Campo<TextBox>(tela, "txtProdutoPred").Text = "PECAS";
+                    Campo<TextBox>(tela, "txtRNTRC").Text = "12345678";
+                    DataTable financeiro = Campo<DataTable>(tela, "dtFinanceiro");
+                    DataRow parcela = financeiro.NewRow();
+                    parcela["parcela"] = 1;
+                    parcela["vencimento"] = DateTime.Today.AddDays(30);
+                    parcela["valor"] = 150.0;
+                    parcela["tipo"] = 8;
+                    parcela["tipo_string"] = "DUPLICATAS";
+                    parcela["auxiliar"] = 0;
+                    financeiro.Rows.Add(parcela);
+                });
+                int numero = 1 + Convert.ToInt32(Consulta("SELECT COALESCE(MAX(nota), 0) FROM nota WHERE empresa_id = @e AND uso = 11", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+                var avisos = Respondendo(DialogResult.OK, () => Campo<ToolStripItem>(tela, "tbrSalvarCTe").PerformClick());
+                DataTable cte = Consulta("SELECT nota, cliente_id, transportadora FROM nota WHERE empresa_id = @e AND uso = 11 AND nota = @n",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+                Assert.True(cte.Rows.Count == 1, string.Join("\n", avisos) + "\n" + string.Join("\n", Campo<DataTable>(tela, "dtErros").Rows.Cast<DataRow>().Select(r => r["descricao"])));
+                Assert.Equal(3, Convert.ToInt32(cte.Rows[0]["cliente_id"]));
+                Assert.Equal(5, Convert.ToInt32(cte.Rows[0]["transportadora"]));
+                Assert.Equal(1, Consulta("SELECT * FROM nota_calculos WHERE empresa_id = @e AND tipo_nota = 14 AND numero = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero)).Rows.Count);
+                DataTable receber = Consulta("SELECT valor, tipo FROM caixa_movimento WHERE empresa_id = @e AND uso = 11 AND pedido = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+                Assert.Equal(1, receber.Rows.Count);
+                Assert.Equal(150.0, Convert.ToDouble(receber.Rows[0]["valor"]), 2);
+
+                avisos = Respondendo(DialogResult.OK, () =>
+                {
+                    Chama(tela, "Novo");
+                    Campo<TextBox>(tela, "txtCTe").Text = numero.ToString();
+                    Chama(tela, "CarregarCTe");
+                });
+                Assert.Equal("JOÃO DA SILVA", Campo<TextBox>(tela, "txtDestinatario").Text.Trim());
+                DataTable recarregado = Campo<DataTable>(tela, "dtFinanceiro");
+                Assert.True(recarregado.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(150.0, Convert.ToDouble(recarregado.Rows[0]["valor"]), 2);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// NFS-e search (Ns_05_10): the services taken (nota uso 28) of the provider chosen in the picker, in the period,
+        /// are listed with their situation (closed, cancelled); another provider's are not.
+        /// </summary>
+        [Fact]
+        public void PesquisaDeNFSeTomadaPorPrestador()
+        {
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 28", new NpgsqlParameter("e", Empresa));
+            foreach (var n in new[] { new object[] { 5, 501, true }, new object[] { 5, 502, false }, new object[] { 8, 503, true } })
+                Executa("INSERT INTO nota (empresa_id, nota, numero, uso, modelo_nota, data_emissao, cliente_id, total, status, estornada) VALUES (@e, @n, @n, 28, 28, @hoje, @c, 100, @s, false)",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", n[1]), new NpgsqlParameter("hoje", DateTime.Today),
+                    new NpgsqlParameter("c", n[0]), new NpgsqlParameter("s", n[2]));
+            Form tela = Abre("Ns_05_10");
+            try
+            {
+                Campo<RadioButton>(tela, "rbPrestador").Checked = true;
+                NoDialogo("Ge_63_00", d =>
+                {
+                    Campo<TextBox>(d, "txtPesquisa").Text = "FORNECEDORA";
+                    Chama(d, "Escolher");
+                }, () => Chama(tela, "btnPesquisarPrestador_Click", tela, EventArgs.Empty));
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnPesquisar_Click", tela, EventArgs.Empty));
+                var lista = Campo<BindingSource>(tela, "bsPesquisa").List.Cast<DataRowView>().ToList();
+                Assert.True(lista.Count == 2, string.Join("\n", avisos));
+                Assert.Equal("FECHADA", lista.Single(r => Convert.ToInt32(r["RPS"]) == 501)["Situação"]);
+                Assert.Equal("CANCELADA", lista.Single(r => Convert.ToInt32(r["RPS"]) == 502)["Situação"]);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// Extension requests (Nt_07_01): the requests of the period (nota uso 26) of the kind chosen (1st term, event 111500)
+        /// are listed with their situation; the 2nd-term request is left out.
+        /// </summary>
+        [Fact]
+        public void PedidosDeProrrogacaoDoPeriodoPorTipo()
+        {
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 26", new NpgsqlParameter("e", Empresa));
+            foreach (var n in new[] { new object[] { 601, "111500", true }, new object[] { 602, "111500", false }, new object[] { 603, "111501", true } })
+                Executa("INSERT INTO nota (empresa_id, nota, numero, uso, modelo_nota, data_emissao, cliente_id, especie, status, estornada) VALUES (@e, @n, @n, 26, 26, @hoje, 3, @ev, @s, false)",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", n[0]), new NpgsqlParameter("hoje", DateTime.Today),
+                    new NpgsqlParameter("ev", n[1]), new NpgsqlParameter("s", n[2]));
+            Form tela = Abre("Nt_07_01");
+            try
+            {
+                Campo<RadioButton>(tela, "rbPeriodo").Checked = true;
+                Campo<ComboBox>(tela, "cbSituacao").SelectedIndex = 1;
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                var lista = Campo<BindingSource>(tela, "bsNotas").List.Cast<DataRowView>().ToList();
+                Assert.True(lista.Count == 2, string.Join("\n", avisos));
+                Assert.Equal("Fechada", lista.Single(r => Convert.ToInt32(r["nota"]) == 601)["situacao"]);
+                Assert.Equal("Cancelada", lista.Single(r => Convert.ToInt32(r["nota"]) == 602)["situacao"]);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>Help centre (Nt_01_00): a new question with its answer is saved (mensagens tipo 6) after the existing ones.</summary>
+        [Fact]
+        public void CentralDeAjudaGravaPerguntaEResposta()
+        {
+            Executa("DELETE FROM mensagens WHERE empresa_id = 1 AND tipo = '6' AND descricao LIKE 'TESTE %'");
+            int ultima = Convert.ToInt32(Consulta("SELECT COALESCE(MAX(sequencia), 0) FROM mensagens WHERE empresa_id = 1 AND tipo = '6'").Rows[0][0]);
+            Form tela = Abre("Nt_01_00");
+            try
+            {
+                var avisos = Respondendo(DialogResult.OK, () =>
+                {
+                    Chama(tela, "btn_add_cabecalho_Click", tela, EventArgs.Empty);
+                    DataTable cabecalho = Campo<DataSet>(tela, "ds").Tables["cabecalho"];
+                    cabecalho.Rows[cabecalho.Rows.Count - 1]["descricao"] = "TESTE COMO EMITIR A NFS-E?";
+                    DataTable respostas = Campo<DataSet>(tela, "ds").Tables["respostas"];
+                    respostas.Rows[respostas.Rows.Count - 1]["descricao_r"] = "TESTE PELO MENU NOTA DE SERVICO.";
+                    Chama(tela, "btn_salvar_Click", tela, EventArgs.Empty);
+                });
+                Assert.Contains(avisos, a => a.Contains("Dados salvos com sucesso"));
+                DataTable salvas = Consulta("SELECT numero, descricao FROM mensagens WHERE empresa_id = 1 AND tipo = '6' AND sequencia = @s ORDER BY numero",
+                    new NpgsqlParameter("s", ultima + 1));
+                Assert.Equal(new[] { "TESTE COMO EMITIR A NFS-E?", "TESTE PELO MENU NOTA DE SERVICO." }, salvas.Rows.Cast<DataRow>().Select(r => r["descricao"].ToString()).ToArray());
+            }
+            finally
+            {
+                if (!tela.IsDisposed) Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// NFC-e (Nt_08_00 → Nt_08_20): a note typed by its number loads with its item and client, and its payment plan
+        /// opens over the note's totals (no discount, freight, insurance or other costs typed: zero).
+        /// </summary>
+        [Fact]
+        public void NFCeAbreOPlanoDePagamentoComOsTotaisDaNota()
+        {
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND nota = 77065; DELETE FROM nota_item WHERE empresa_id = @e AND nota = 77065", new NpgsqlParameter("e", Empresa));
+            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, data_emissao, cliente_id, total, status, estornada) VALUES (@e, 77065, 22, 65, @hoje, 3, 45.8, true, false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
+            Executa("INSERT INTO nota_item (empresa_id, nota, uso, item, codigo, produto, quantidade, unitario, total, cfo) VALUES (@e, 77065, 22, 1, '0003', 'ÓLEO LUBRIFICANTE 1L', 2, 22.9, 45.8, '5102')",
+                new NpgsqlParameter("e", Empresa));
+            Form tela = Abre("Nt_08_00");
+            try
+            {
+                Respondendo(DialogResult.OK, () =>
+                {
+                    Campo<TextBox>(tela, "txtNota").Text = "77065";
+                    Chama(tela, "txtNota_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Enter));
+                });
+                Assert.Equal("JOÃO DA SILVA", Campo<TextBox>(tela, "txtRazaoDestinatario").Text);
+                string produtos = null, outros = null, final = null;
+                var avisos = NoDialogo("Nt_08_20", d =>
+                {
+                    produtos = Campo<Label>(d, "lblTotalProdutos").Text;
+                    outros = Campo<Label>(d, "lblOutrosCustos").Text;
+                    final = Campo<Label>(d, "lblTotalFinal").Text;
+                    d.Close();
+                }, () => Campo<Button>(tela, "btnFinanceiro").PerformClick());
+                Assert.True(final != null, string.Join("\n", avisos));
+                Assert.Equal(45.8m.ToString("n2"), produtos);
+                Assert.Equal(0m.ToString("n2"), outros);
+                Assert.Equal(45.8m.ToString("n2"), final);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>NFS-e monitor (Ns_04_20): an RPS searched by its number is listed with its series and situation.</summary>
+        [Fact]
+        public void MonitorDeNFSeAchaORpsPeloNumero()
+        {
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 12 AND nota = 9201", new NpgsqlParameter("e", Empresa));
+            Executa("INSERT INTO nota (empresa_id, nota, numero, serie, uso, modelo_nota, data_emissao, cliente_id, total, status, estornada) VALUES (@e, 9201, 0, '1', 12, 12, @hoje, 3, 950, true, false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
+            Form tela = Abre("Ns_04_20");
+            try
+            {
+                Campo<ToolStripComboBox>(tela, "cbTipoPesquisa").SelectedIndex = 1;
+                Campo<ToolStripTextBox>(tela, "txtBusca").Text = "9201";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnPesquisar_Click", tela, EventArgs.Empty));
+                DataTable monitor = Campo<DataTable>(tela, "monitoracao");
+                Assert.True(monitor.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("1", monitor.Rows[0]["serie"].ToString());
+                Assert.Equal("FECHADA", monitor.Rows[0]["situacao"]);
             }
             finally
             {
