@@ -890,6 +890,7 @@ CREATE TABLE nota (
     status boolean,
     telefone text,
     tipo integer,
+    tipo_calculo text,
     tipo_nota text,
     tipo_notapaulista integer,
     total double precision,

@@ -877,16 +877,18 @@ namespace nota
                     new NpgsqlParameter("chave", chave), new NpgsqlParameter("total", Num(txtValReceber)), new NpgsqlParameter("servico", Num(txtTotalPrestServico)),
                     new NpgsqlParameter("cfop", ToInt(txtCFOP.Text)), new NpgsqlParameter("natop", Corta(txtDescricaoCFOP.Text, 40)),
                     new NpgsqlParameter("icms", Num(txtValICMS)), new NpgsqlParameter("base", Num(txtBase)), new NpgsqlParameter("financeiro", dtFinanceiro.Rows.Count > 0),
-                    new NpgsqlParameter("xml", xml)
+                    new NpgsqlParameter("xml", xml), new NpgsqlParameter("tomador", (double)Math.Max(0, cbTomador.SelectedIndex)),
+                    new NpgsqlParameter("diversos", ckDiversos.Checked), new NpgsqlParameter("diversosrem", ckDiversosRem.Checked ? 1 : 0),
+                    new NpgsqlParameter("tributos", Num(txtValTotTributos))
                 };
                 if (dtCTe.Rows.Count == 0)
                 {
                     sql.Add(comandos_sql.ComParametros(
                         "INSERT INTO nota (empresa_id, nota, serie, uso, modelo_nota, data_emissao, lancamento, hora_saida, cliente_id, transportadora, csll, " +
                         " sequencia_duplicata, ii, telefone, local_embarque, nfe_chave_acesso, total, servico, cfop, descricao_cfop, icms, base_icms, status, estornada, " +
-                        " gerou_financeiro, numero, recibo_nfe, protocolo_nfe, lote_nfe, motivo_erro_retorno_nfe) VALUES (@empresa, @nota, @serie, 11, @modelo, @emissao, " +
+                        " gerou_financeiro, numero, recibo_nfe, protocolo_nfe, lote_nfe, motivo_erro_retorno_nfe, iss, nota_paulista, tipo_notapaulista, outras) VALUES (@empresa, @nota, @serie, 11, @modelo, @emissao, " +
                         " @emissao, @hora, @dest, @rem, @toma, CAST(@receb AS text), @exped, @obs, @msg, @chave, @total, @servico, @cfop, @natop, @icms, @base, true, false, " +
-                        " @financeiro, @nota, '', '', '', '')", p.ToArray()));
+                        " @financeiro, @nota, '', '', '', '', @tomador, @diversos, @diversosrem, @tributos)", p.ToArray()));
                     sql.Add(comandos_sql.ComParametros(
                         "INSERT INTO nota_calculos (empresa_id, tipo_nota, nome_calculo, ativo, percentual, numero, selecionado, descricao) VALUES (@empresa, 14, '', true, 1, @nota, true, @xml)",
                         p.ToArray()));
@@ -896,7 +898,8 @@ namespace nota
                     sql.Add(comandos_sql.ComParametros(
                         "UPDATE nota SET serie = @serie, modelo_nota = @modelo, data_emissao = @emissao, cliente_id = @dest, transportadora = @rem, csll = @toma, " +
                         " sequencia_duplicata = CAST(@receb AS text), ii = @exped, telefone = @obs, local_embarque = @msg, nfe_chave_acesso = @chave, total = @total, " +
-                        " servico = @servico, cfop = @cfop, descricao_cfop = @natop, icms = @icms, base_icms = @base, gerou_financeiro = @financeiro, estornada = false " +
+                        " servico = @servico, cfop = @cfop, descricao_cfop = @natop, icms = @icms, base_icms = @base, gerou_financeiro = @financeiro, estornada = false, " +
+                        " iss = @tomador, nota_paulista = @diversos, tipo_notapaulista = @diversosrem, outras = @tributos " +
                         " WHERE empresa_id = @empresa AND uso = 11 AND nota = @nota", p.ToArray()));
                     sql.Add(comandos_sql.ComParametros(
                         "UPDATE nota_calculos SET descricao = @xml, percentual = 1 WHERE empresa_id = @empresa AND tipo_nota = 14 AND numero = @nota", p.ToArray()));

@@ -30,6 +30,10 @@ namespace Mestre.Properties
         [UserScopedSetting, DefaultSettingValue("http://localhost:8089/sefaz/")]
         public string SettingUrlSefaz { get { return (string)this["SettingUrlSefaz"]; } set { this["SettingUrlSefaz"] = value; } }
 
+        // the accounting database that receives each authorized NF-e (nota_eletronica.InsereNotaContabilidade)
+        [UserScopedSetting, DefaultSettingValue("Host=localhost;Port=5432;Database=prosolnfe;Username=mestre;Password=mestre")]
+        public string SettingConexaoContabilidade { get { return (string)this["SettingConexaoContabilidade"]; } set { this["SettingConexaoContabilidade"] = value; } }
+
         [UserScopedSetting, DefaultSettingValue("http://localhost:8090/imagens")]
         public string SettingServidorImagens { get { return (string)this["SettingServidorImagens"]; } set { this["SettingServidorImagens"] = value; } }
 
@@ -54,11 +58,7 @@ namespace Mestre.Properties
         [UserScopedSetting, DefaultSettingValue("")]
         public string SettingEmailAvisos { get { return (string)this["SettingEmailAvisos"]; } set { this["SettingEmailAvisos"] = value; } }
 
-        // the accounting database that receives each authorized NF-e (nota_eletronica.InsereNotaContabilidade)
-        [UserScopedSetting, DefaultSettingValue("Host=localhost;Port=5432;Database=prosolnfe;Username=mestre;Password=mestre")]
-        public string SettingConexaoContabilidade { get { return (string)this["SettingConexaoContabilidade"]; } set { this["SettingConexaoContabilidade"] = value; } }
-
-        private static string conexao_arquivo;
+        private static string conexao_lida;
 
         [ApplicationScopedSetting, SpecialSetting(SpecialSetting.ConnectionString)]
         [DefaultSettingValue("Host=localhost;Port=5432;Database=mestre;Username=mestre;Password=mestre")]
@@ -66,12 +66,11 @@ namespace Mestre.Properties
         {
             get
             {
-                // Mono's settings provider leaves connectionStrings unread: take it from the config file first. The first
-                // reading is kept: once a SOAP client is made, Mono's System.Web answers ConfigurationManager without the program's file.
-                ConnectionStringSettings conexao = conexao_arquivo == null ? ConfigurationManager.ConnectionStrings["Mestre.Properties.Settings.Conexao"] : null;
-                if (conexao != null)
-                    conexao_arquivo = conexao.ConnectionString;
-                return conexao_arquivo ?? (string)this["Conexao"];
+                // Mono's settings provider leaves connectionStrings unread: take it from the config file first, once (a SOAP
+                // client made later swaps Mono's configuration system for one without the program's connectionStrings).
+                if (conexao_lida != null) return conexao_lida;
+                ConnectionStringSettings conexao = ConfigurationManager.ConnectionStrings["Mestre.Properties.Settings.Conexao"];
+                return conexao_lida = conexao != null ? conexao.ConnectionString : (string)this["Conexao"];
             }
         }
     }

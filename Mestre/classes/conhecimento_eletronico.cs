@@ -219,8 +219,16 @@ namespace Mestre.classes
                     "UPDATE nota SET protocolo_nfe = @protocolo, status = true WHERE empresa_id = @empresa AND nfe_chave_acesso = @chave",
                     new NpgsqlParameter("protocolo", nProt), new NpgsqlParameter("empresa", Empresa), new NpgsqlParameter("chave", chave)));
                 string arquivo = Path.Combine(Pasta("envio"), chave + "-cte.xml");
-                string cteAssinado = File.Exists(arquivo) ? File.ReadAllText(arquivo).Replace("<?xml version=\"1.0\" encoding=\"utf-8\"?>", "") : "";
-                string pasta = Path.Combine(Pasta("enviados"), DateTime.Now.ToString("yyyyMM"));
+                string cteAssinado = "";
+                if (File.Exists(arquivo))
+                {
+                    // o CT-e assinado sem a sua declaração XML (que vem "UTF-8" ou "utf-8"), como está
+                    XmlDocument assinado = new XmlDocument { PreserveWhitespace = true };
+                    assinado.Load(arquivo);
+                    cteAssinado = assinado.DocumentElement.OuterXml;
+                }
+                // cte\enviados\<CNPJ da empresa>\aaaamm, a pasta que o monitor (Cp_02_00) lista
+                string pasta = Path.Combine(Pasta("enviados"), Mestre.Properties.Settings.Default.SettingCnpj, DateTime.Now.ToString("yyyyMM"));
                 Directory.CreateDirectory(pasta);
                 File.WriteAllText(Path.Combine(pasta, chave + "-procCTe.xml"),
                     "<?xml version=\"1.0\" encoding=\"UTF-8\"?><cteProc xmlns=\"http://www.portalfiscal.inf.br/cte\" versao=\"" + VERSAO + "\">" + cteAssinado + p.OuterXml + "</cteProc>");

@@ -217,5 +217,75 @@ namespace Tests
                 Fecha(tela);
             }
         }
+
+        private static void Escolhe(Form tela, string botao, int diversos)
+        {
+            NoDialogo("Ge_63_00", d =>
+            {
+                ((padrao.Ge_63_00)d).drRetorno = new Mestre.classes.sql_padrao1().CarregaDiversos(" AND d.record_id = " + diversos, new System.Collections.Generic.List<string> { "1" }).Rows[0];
+                d.Close();
+            }, () => Chama(tela, "btnLocRemetente_Click", Campo<Control>(tela, botao), EventArgs.Empty));
+        }
+
+        /// <summary>
+        /// CT-e (Cp_01_00 → Cp_02_00): a freight bill from the supplier to the client with an NF-e is saved, signed and sent
+        /// in a lot; the stand-in's receipt is kept, and when the bill is loaded the receipt is consulted and the protocol
+        /// stored and shown in the CT-e monitor.
+        /// </summary>
+        [Fact]
+        public void CTeEnviadoVoltaAutorizadoComProtocolo()
+        {
+            Prepara();
+            string chave;
+            Form tela = Abre("Cp_01_00");
+            try
+            {
+                Escolhe(tela, "btnLocRemetente", 5);
+                Escolhe(tela, "btnLocDest", 4);
+                Campo<Control>(tela, "txtSerie").Text = "1";
+                Campo<Control>(tela, "txtCFOP").Text = "5353";
+                Campo<ComboBox>(tela, "cbUFInicioPrest").Text = "SP";
+                Campo<ComboBox>(tela, "cbUFTermino").Text = "SP";
+                ComboBox inicio = Campo<ComboBox>(tela, "cbCidadeInicio"), fim = Campo<ComboBox>(tela, "cbCidadeTermino");
+                Chama(tela, "cbCidadeInicio_Click", inicio, EventArgs.Empty);
+                Chama(tela, "cbCidadeTermino_Click", fim, EventArgs.Empty);
+                inicio.SelectedItem = inicio.Items.Cast<object>().First(i => i.ToString() == "SÃO PAULO");
+                fim.SelectedItem = fim.Items.Cast<object>().First(i => i.ToString() == "CAMPINAS");
+                Campo<Control>(tela, "txtTotalPrestServico").Text = 500.ToString("n2");
+                Campo<Control>(tela, "txtValReceber").Text = 500.ToString("n2");
+                Campo<CheckBox>(tela, "ckNaoGerarFinanceiro").Checked = true;
+                Campo<Control>(tela, "txtProdutoPred").Text = "PECAS";
+                Campo<Control>(tela, "txtRNTRC").Text = "12345678";
+                Campo<ToolStripTextBox>(tela, "txtNotaAdd").Text = "35261211222333000181550010000881231000881234";
+                Chama(tela, "tbrAddNota_Click", tela, EventArgs.Empty);
+                var avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "tbrEnviarCTe_Click", tela, EventArgs.Empty));
+                chave = Campo<string>(tela, "chave_cte");
+                Assert.True(chave.Length == 44, string.Join(" / ", avisos) + " ERROS: " + string.Join(" | ", Campo<DataTable>(tela, "dtErros").Rows.Cast<DataRow>().Select(r => string.Join(";", r.ItemArray))));
+                var autorizado = Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave];
+                DataTable cte = Consulta("SELECT recibo_nfe, protocolo_nfe FROM nota WHERE empresa_id = @e AND uso = 11 AND nfe_chave_acesso = @c",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", chave));
+                Assert.NotEqual("", cte.Rows[0]["recibo_nfe"].ToString());
+                Assert.Equal(autorizado.Protocolo, cte.Rows[0]["protocolo_nfe"].ToString());
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+
+            // its monitor (Cp_02_00, "Enviados") lists it with that protocol
+            Form monitor = Abre("Cp_02_00");
+            try
+            {
+                Respondendo(DialogResult.OK, () => Campo<ToolStripComboBox>(monitor, "cbTipoMonitoracao").SelectedItem = "Enviados");
+                TreeView meses = Campo<TreeView>(monitor, "tvMesAno");
+                TreeNode mes = meses.Nodes[0].Nodes[0];
+                Respondendo(DialogResult.OK, () => Chama(monitor, "tvMesAno_NodeMouseClick", meses, new TreeNodeMouseClickEventArgs(mes, MouseButtons.Left, 1, 0, 0)));
+                Assert.Contains(Campo<DataTable>(monitor, "dtArquivos").Rows.Cast<DataRow>(), r => r["chave"].ToString() == chave && r["protocolo"].ToString() == Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave].Protocolo);
+            }
+            finally
+            {
+                Fecha(monitor);
+            }
+        }
     }
 }
