@@ -30,10 +30,6 @@ namespace Mestre.Properties
         [UserScopedSetting, DefaultSettingValue("http://localhost:8089/sefaz/")]
         public string SettingUrlSefaz { get { return (string)this["SettingUrlSefaz"]; } set { this["SettingUrlSefaz"] = value; } }
 
-        // the accounting database that receives each authorized NF-e (nota_eletronica.InsereNotaContabilidade)
-        [UserScopedSetting, DefaultSettingValue("Host=localhost;Port=5432;Database=prosolnfe;Username=mestre;Password=mestre")]
-        public string SettingConexaoContabilidade { get { return (string)this["SettingConexaoContabilidade"]; } set { this["SettingConexaoContabilidade"] = value; } }
-
         [UserScopedSetting, DefaultSettingValue("http://localhost:8090/imagens")]
         public string SettingServidorImagens { get { return (string)this["SettingServidorImagens"]; } set { this["SettingServidorImagens"] = value; } }
 
@@ -57,6 +53,10 @@ namespace Mestre.Properties
 
         [UserScopedSetting, DefaultSettingValue("")]
         public string SettingEmailAvisos { get { return (string)this["SettingEmailAvisos"]; } set { this["SettingEmailAvisos"] = value; } }
+
+        // the accounting database that receives each authorized NF-e (nota_eletronica.InsereNotaContabilidade)
+        [UserScopedSetting, DefaultSettingValue("Host=localhost;Port=5432;Database=prosolnfe;Username=mestre;Password=mestre")]
+        public string SettingConexaoContabilidade { get { return (string)this["SettingConexaoContabilidade"]; } set { this["SettingConexaoContabilidade"] = value; } }
 
         private static string conexao_lida;
 

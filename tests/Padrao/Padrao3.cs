@@ -1,0 +1,458 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Npgsql;
+using Xunit;
+using static Tests.Compras;
+
+namespace Tests
+{
+    /// <summary>The jobs of 007_padrao that stopped in the part's own code, each through its screen opened from the menu.</summary>
+    [Collection("Banco")]
+    public class Padrao3
+    {
+        private static int Empresa { get { return Mestre.Properties.Settings.Default.SettingEmpresa; } }
+
+        /// <summary>Stock adjustment (Ge_14_00 with Ge_55_00): a product found in the search is added to the adjustment; saving adds the typed quantity to its stock and keeps the item (uso 5).</summary>
+        [Fact]
+        public void AjusteDeEstoqueIncluiOProdutoESomaAQuantidade()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            double antes = Convert.ToDouble(Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @e AND codigo = '0003'", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+            Form tela = Abre("Ge_14_00");
+            Form pesquisa = null;
+            try
+            {
+                Janelas.FechandoDialogos(() => Chama(tela, "btnAdd_Click", tela, EventArgs.Empty));
+                pesquisa = Application.OpenForms.Cast<Form>().Single(f => f.Name == "Ge_55_00");
+                Campo<TextBox>(pesquisa, "txtPesquisa").Text = "0003";
+                DataGridView produtos = Campo<DataGridView>(pesquisa, "gridProdutos");
+                produtos.CurrentCell = produtos.Rows[0].Cells[0];
+                Respondendo(DialogResult.OK, () => Chama(pesquisa, "IncluirProduto"));
+                DataGridView itens = Campo<DataGridView>(tela, "grid1");
+                Assert.Equal(1, itens.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                itens.Rows[0].Cells["nova_quantidade"].Value = 5d;
+                itens.Rows[0].Cells["custo_mercadoria"].Value = 12d;
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnAtualiza_Click", tela, EventArgs.Empty));
+                Assert.Equal(antes + 5, Convert.ToDouble(Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @e AND codigo = '0003'", new NpgsqlParameter("e", Empresa)).Rows[0][0]), 3);
+                Assert.NotEqual(0, Consulta("SELECT * FROM pedido_item WHERE empresa_id = @e AND uso = 5 AND codigo = '0003' AND quantidade = 5", new NpgsqlParameter("e", Empresa)).Rows.Count);
+            }
+            finally
+            {
+                if (pesquisa != null) Janelas.FechandoDialogos(() => pesquisa.Close());
+                Fecha(tela);
+                banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE estoque SET quantidade = @q WHERE empresa_id = @e AND codigo = '0003'", new NpgsqlParameter("q", antes), new NpgsqlParameter("e", Empresa)));
+            }
+        }
+
+        /// <summary>
+        /// Product reports: the grade listing (Pa_73_00) of the product chosen in the search lists only that product's
+        /// variants; the product listing (Pa_57_00) with its default filters lists the company's active products.
+        /// </summary>
+        [Fact]
+        public void RelatoriosDeProdutosListamOEscolhidoEOsAtivos()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM estoque WHERE empresa_id = @e AND codigo IN ('P731', 'P732'); DELETE FROM estoque_venda WHERE empresa_id = @e AND codigo IN ('P731', 'P732')", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO estoque (empresa_id, codigo, codigo_barra, nome, unidade, medida_entrada, medida_saida, quantidade, situacao, tipo, grade, data) SELECT empresa_id, c, '789' || c, 'CAMISETA ' || c, unidade, medida_entrada, medida_saida, 3, TRUE, 1, 'X|AZUL ' || c, data FROM estoque, (VALUES ('P731'), ('P732')) AS v(c) WHERE empresa_id = @e AND codigo = '0001';" +
+                "INSERT INTO estoque_venda (empresa_id, codigo, tabela, valor) VALUES (@e, 'P731', 1, 39.9), (@e, 'P732', 1, 41.9)", new NpgsqlParameter("e", Empresa)));
+            Form grade = Abre("Pa_73_00");
+            Form produtos = null;
+            try
+            {
+                Campo<RadioButton>(grade, "rbEscolherProdutos").Checked = true;
+                NoDialogo("Re_05_00", f =>
+                {
+                    Campo<RadioButton>(f, "radioCodigo").Checked = true;
+                    Campo<TextBox>(f, "txtPesquisa").Text = "P731";
+                    Campo<Button>(f, "btnFiltrar").PerformClick();
+                    DataGridView achados = Campo<DataGridView>(f, "grid31");
+                    achados.CurrentCell = achados.Rows[0].Cells[0];
+                    Chama(grade, "gridbusca_DoubleClick", achados, EventArgs.Empty);
+                }, () => Chama(grade, "btn_busca_Click", grade, EventArgs.Empty));
+                var avisos = Respondendo(DialogResult.OK, () => Campo<Button>(grade, "btnRelatorio").PerformClick());
+                string listagem = Financeiro2.RelatorioAberto(avisos);
+                Assert.Contains("AZUL P731", listagem);
+                Assert.DoesNotContain("AZUL P732", listagem);
+
+                produtos = Abre("Pa_57_00");
+                avisos = Respondendo(DialogResult.OK, () => Campo<Button>(produtos, "btnRelatorio").PerformClick());
+                listagem = Financeiro2.RelatorioAberto(avisos);
+                Assert.Contains("PARAFUSO SEXTAVADO 1/4", listagem);
+                Assert.Contains("CAMISETA P732", listagem);
+            }
+            finally
+            {
+                Fecha(grade);
+                if (produtos != null) Fecha(produtos);
+                limpa();
+            }
+        }
+        /// <summary>Transfer between branches (Ge_88_00): moving units of a product to a branch that has it writes a transfer order (uso 4) in each branch and moves the stock.</summary>
+        [Fact]
+        public void TransferenciaLevaOEstoqueParaAFilial()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            int filial = Convert.ToInt32(banco.RetornaScalar(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO diversos (nome, cgc_cic, status, tipo_cliente, matriz) SELECT 'FILIAL DE TRANSFERÊNCIA', '11222333000262', TRUE, 0, matriz FROM diversos WHERE record_id = @e RETURNING record_id", new NpgsqlParameter("e", Empresa))));
+            double antes = Convert.ToDouble(Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @e AND codigo = '0003'", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM pedido_item WHERE uso = 4 AND empresa_id IN (@e, @f); DELETE FROM pedido WHERE uso = 4 AND empresa_id IN (@e, @f); DELETE FROM estoque WHERE empresa_id = @f; DELETE FROM estoque_venda WHERE empresa_id = @f;" +
+                "DELETE FROM empresa_parametro WHERE empresa_id = @f; DELETE FROM diversos_enderecos WHERE empresa_id = @f; DELETE FROM diversos WHERE record_id = @f; UPDATE estoque SET quantidade = @q WHERE empresa_id = @e AND codigo = '0003'",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("f", filial), new NpgsqlParameter("q", antes)));
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO diversos_enderecos (empresa_id, tipo_endereco, item, endereco, cidade, uf) VALUES (@f, 1, 1, 'RUA DA FILIAL', 'SÃO PAULO', 'SP');" +
+                "INSERT INTO empresa_parametro (empresa_id, item, campo_valor) VALUES (@f, 49, 0), (@f, 9, 1);" +
+                "CREATE TEMP TABLE produto_filial AS SELECT * FROM estoque WHERE empresa_id = @e AND codigo = '0003';" +
+                "UPDATE produto_filial SET empresa_id = @f, quantidade = 2, record_id = nextval(pg_get_serial_sequence('estoque', 'record_id'));" +
+                "INSERT INTO estoque SELECT * FROM produto_filial; DROP TABLE produto_filial;" +
+                "INSERT INTO estoque_venda (empresa_id, codigo, tabela, valor) VALUES (@f, '0003', 1, 22.9)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("f", filial)));
+            Form tela = null;
+            try
+            {
+                tela = Abre("Ge_88_00");
+                Campo<ComboBox>(tela, "comboBox2").SelectedValue = filial;
+                Campo<TextBox>(tela, "txtCodigo").Text = "0003";
+                Chama(tela, "txtCodigo_Validating", tela, new System.ComponentModel.CancelEventArgs());
+                NoDialogo("Re_05_00", f =>
+                {
+                    Campo<RadioButton>(f, "radioCodigo").Checked = true;
+                    Campo<TextBox>(f, "txtPesquisa").Text = "0003";
+                    Campo<Button>(f, "btnFiltrar").PerformClick();
+                    DataGridView achados = Campo<DataGridView>(f, "grid31");
+                    achados.CurrentCell = achados.Rows[0].Cells[0];
+                    Chama(tela, "gridbusca_DoubleClick", achados, EventArgs.Empty);
+                }, () => Chama(tela, "btnPesquisa2_Click", tela, EventArgs.Empty));
+                Chama(tela, "txtCodigo2_Validating", tela, new System.ComponentModel.CancelEventArgs());
+                Campo<TextBox>(tela, "txtQntdTransf").Text = "3";
+                var avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "btnTransferir_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("atualizado com sucesso"));
+                Assert.Equal(antes - 3, Convert.ToDouble(Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @e AND codigo = '0003'", new NpgsqlParameter("e", Empresa)).Rows[0][0]), 3);
+                Assert.Equal(5.0, Convert.ToDouble(Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @f AND codigo = '0003'", new NpgsqlParameter("f", filial)).Rows[0][0]), 3);
+                Assert.Equal(2, Consulta("SELECT * FROM pedido_item WHERE uso = 4 AND codigo = '0003' AND empresa_id IN (@e, @f)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("f", filial)).Rows.Count);
+            }
+            finally
+            {
+                if (tela != null) Fecha(tela);
+                limpa();
+            }
+        }
+        /// <summary>Contracts (Pa_15_00, Pa_17_00): a template written in Pa_15_00 is saved; Pa_17_00 prints it for the chosen client with the client's name filled in.</summary>
+        [Fact]
+        public void ContratoCriadoEImpressoParaOCliente()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM clausuras_contratuais WHERE empresa_id = @e AND tipo_documento = 'LOCAÇÃO'", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            Form modelos = Abre("Pa_15_00");
+            Form impressao = null;
+            try
+            {
+                Chama(modelos, "tbrNovo_Click", modelos, EventArgs.Empty);
+                Campo<TextBox>(modelos, "txtNome").Text = "Contrato Locacao";
+                Campo<TextBox>(modelos, "txtTipoDoc").Text = "LOCAÇÃO";
+                Respondendo(DialogResult.OK, () => Chama(modelos, "btnSalvaConfig_Click", modelos, EventArgs.Empty));
+                Campo<RichTextBox>(modelos, "txt").Text = "CONTRATO DE LOCACAO COM #nome_cliente_fornecedor";
+                Respondendo(DialogResult.OK, () => Chama(modelos, "tbrSalvar_Click", modelos, EventArgs.Empty));
+                DataTable gravado = Consulta("SELECT nome_documento, descricao FROM clausuras_contratuais WHERE empresa_id = @e AND tipo_documento = 'LOCAÇÃO'", new NpgsqlParameter("e", Empresa));
+                Assert.Equal(1, gravado.Rows.Count);
+                Assert.Equal("Contrato Locacao", gravado.Rows[0]["nome_documento"].ToString());
+                Assert.Contains("#nome_cliente_fornecedor", gravado.Rows[0]["descricao"].ToString());
+
+                impressao = Abre("Pa_17_00");
+                NoDialogo("Ge_63_00", d =>
+                {
+                    Campo<TextBox>(d, "txtPesquisa").Text = "COMERCIAL CLIENTE";
+                    Chama(d, "Filtrar");
+                    Chama(impressao, "gridbusca_DoubleClick", d, EventArgs.Empty);
+                    d.Close();
+                }, () => Chama(impressao, "btnLocCliente_Click", impressao, EventArgs.Empty));
+                DataGridView clientes = Campo<DataGridView>(impressao, "grid");
+                Assert.Equal(1, clientes.Rows.Count);
+                clientes.Rows[0].Cells["colDoc"].Value = "Contrato Locacao";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(impressao, "tbrImprimir_Click", impressao, EventArgs.Empty));
+                string listagem = Financeiro2.RelatorioAberto(avisos);
+                Assert.Contains("CONTRATO DE LOCACAO COM COMERCIAL CLIENTE LTDA", listagem);
+            }
+            finally
+            {
+                Fecha(modelos);
+                if (impressao != null) Fecha(impressao);
+                limpa();
+            }
+        }
+        /// <summary>Responsible person (Pa_70_00): for the client chosen as responsible, a person added as dependant is linked to it (titular) and listed among its dependants.</summary>
+        [Fact]
+        public void ResponsavelListaODependenteIncluido()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            DataTable antes = Consulta("SELECT record_id, tipo_cadastro, titular FROM empresa_clientes WHERE empresa_id = @e AND cliente_id = 7", new NpgsqlParameter("e", Empresa));
+            Form tela = Abre("Pa_70_00");
+            try
+            {
+                NoDialogo("Ge_63_00", d =>
+                {
+                    Campo<TextBox>(d, "txtPesquisa").Text = "JOÃO DA SILVA";
+                    Chama(d, "Escolher");
+                }, () => Campo<Button>(tela, "btnLocalizarCliente").PerformClick());
+                Assert.Equal(1, Convert.ToInt32(Campo<ComboBox>(tela, "cbVinculo").SelectedValue));
+                NoDialogo("Ge_63_00", d =>
+                {
+                    Campo<TextBox>(d, "txtPesquisa").Text = "MARIA VENDEDORA";
+                    Chama(d, "Escolher");
+                    d.Close();
+                }, () => Campo<Button>(tela, "btnAddDep").PerformClick());
+                Respondendo(DialogResult.Yes, () => Chama(tela, "grid31_DoubleClick", tela, EventArgs.Empty));
+                Assert.Equal(3, Convert.ToInt32(Consulta("SELECT titular FROM empresa_clientes WHERE empresa_id = @e AND cliente_id = 7", new NpgsqlParameter("e", Empresa)).Rows[0][0]));
+                DataGridView dependentes = Campo<DataGridView>(tela, "grid31");
+                Assert.Contains(dependentes.Rows.Cast<DataGridViewRow>(), r => r.Cells["nomeDataGridViewTextBoxColumn"].Value?.ToString() == "MARIA VENDEDORA");
+            }
+            finally
+            {
+                Fecha(tela);
+                foreach (DataRow r in antes.Rows)
+                    banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_clientes SET tipo_cadastro = @t, titular = @ti WHERE record_id = @r",
+                        new NpgsqlParameter("t", r["tipo_cadastro"]), new NpgsqlParameter("ti", r["titular"]), new NpgsqlParameter("r", r["record_id"])));
+            }
+        }
+        /// <summary>The listing of the report shown by the report screen "nome" that the program opened (its own viewer, crv); the screen is closed.</summary>
+        private static string RelatorioDaTela(string nome, System.Collections.Generic.IEnumerable<string> avisos)
+        {
+            Form janela = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Name == nome);
+            Assert.True(janela != null, nome + " não abriu: " + string.Join("\n", avisos));
+            object relatorio = Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(janela, "crv").ReportSource;
+            string listagem = (string)relatorio.GetType().GetMethod("Listagem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(relatorio, null);
+            Janelas.FechandoDialogos(() => janela.Close());
+            return listagem;
+        }
+
+        /// <summary>
+        /// Billing reports of a period: the bank slips front and back (Fa_06_00 → Fa_06_10/Fa_06_20) list the order's instalment
+        /// with the client's bank account; billing by plan (Fa_07_00 → Fa_07_10) lists the day's movements; the invoices of the
+        /// period (Fa_09_00 → Fa_09_20) list the invoice's items with their due dates.
+        /// </summary>
+        [Fact]
+        public void RelatoriosDeFaturamentoListamOMovimentoDoPeriodo()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            DateTime dia = new DateTime(2025, 3, 14);
+            NpgsqlParameter[] p() => new[] { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", dia) };
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM pedido WHERE empresa_id = @e AND pedido = 97701; DELETE FROM pedido_item WHERE empresa_id = @e AND pedido = 97701; DELETE FROM caixa_movimento WHERE empresa_id = @e AND pedido = 97701;" +
+                "DELETE FROM nota WHERE empresa_id = @e AND nota = 97701; DELETE FROM nota_item WHERE empresa_id = @e AND nota = 97701; UPDATE empresa_clientes SET conta_banco_id = NULL WHERE empresa_id = @e AND cliente_id = 4", p()));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao) VALUES (@e, 1, 97701, 4, @d);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario) VALUES (@e, 1, 97701, 1, '0004', 'CAIXA DE FERRAMENTAS', 2, 149.9);" +
+                "INSERT INTO caixa_movimento (empresa_id, uso, pedido, nota, parcela, valor, vencimento, data, tipo, diversos_id) VALUES (@e, 1, 97701, 97701, 1, 299.8, @d, @d, 1, 4);" +
+                "INSERT INTO nota (empresa_id, uso, nota, pedido, cliente_id, data_emissao) VALUES (@e, 1, 97701, 97701, 4, @d);" +
+                "INSERT INTO nota_item (empresa_id, uso, nota, item, codigo, produto, quantidade, unitario) VALUES (@e, 1, 97701, 1, '0004', 'CAIXA DE FERRAMENTAS', 2, 149.9);" +
+                "UPDATE empresa_clientes SET conta_banco_id = (SELECT min(record_id) FROM empresa_bancos) WHERE empresa_id = @e AND cliente_id = 4", p()));
+            Form boletos = null, titulos = null, notas = null;
+            try
+            {
+                boletos = Abre("Fa_06_00");
+                Campo<DateTimePicker>(boletos, "dateTimePicker1").Value = dia;
+                Campo<DateTimePicker>(boletos, "dateTimePicker2").Value = dia;
+                var avisos = Respondendo(DialogResult.OK, () => Chama(boletos, "btnFrente_Click", boletos, EventArgs.Empty));
+                Assert.Contains("299,8", RelatorioDaTela("Fa_06_10", avisos));
+                avisos = Respondendo(DialogResult.OK, () => Chama(boletos, "btnVerso_Click", boletos, EventArgs.Empty));
+                Assert.Contains("COMERCIAL CLIENTE LTDA", RelatorioDaTela("Fa_06_20", avisos));
+
+                titulos = Abre("Fa_07_00");
+                Campo<DateTimePicker>(titulos, "dateTimePicker1").Value = dia;
+                avisos = Respondendo(DialogResult.OK, () => Chama(titulos, "btnImprimir_Click", titulos, EventArgs.Empty));
+                Assert.Contains("97701", RelatorioDaTela("Fa_07_10", avisos));
+
+                notas = Abre("Fa_09_00");
+                Campo<DateTimePicker>(notas, "dateTimePicker1").Value = dia;
+                Campo<DateTimePicker>(notas, "dateTimePicker2").Value = dia;
+                avisos = Respondendo(DialogResult.OK, () => Chama(notas, "btnImprimir_Click", notas, EventArgs.Empty));
+                string listagem = RelatorioDaTela("Fa_09_20", avisos);
+                Assert.Contains("CAIXA DE FERRAMENTAS", listagem);
+                Assert.Contains("COMERCIAL CLIENTE LTDA", listagem);
+            }
+            finally
+            {
+                foreach (Form f in new[] { boletos, titulos, notas })
+                    if (f != null) Fecha(f);
+                limpa();
+            }
+        }
+        /// <summary>
+        /// Runs the action; each modal dialog named in "nosDialogos" is worked once as the user would (a dialog it opens in turn
+        /// is watched by a timer of its own, since a timer does not tick inside its own handler), any other is closed with the answer.
+        /// </summary>
+        private static void NosDialogos(System.Collections.Generic.Dictionary<string, Action<Form>> nosDialogos, DialogResult resposta, Action acao, System.Collections.Generic.HashSet<Form> feitos = null)
+        {
+            feitos = feitos ?? new System.Collections.Generic.HashSet<Form>();
+            Timer vigia = new Timer { Interval = 150 };
+            vigia.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !feitos.Contains(f)).ToList())
+                {
+                    feitos.Add(f);
+                    if (nosDialogos.ContainsKey(f.Name))
+                        NosDialogos(nosDialogos, resposta, () => nosDialogos[f.Name](f), feitos);
+                    else
+                    {
+                        f.DialogResult = resposta;
+                        f.Close();
+                    }
+                }
+            };
+            vigia.Start();
+            try { acao(); Application.DoEvents(); }
+            finally { vigia.Stop(); vigia.Dispose(); }
+        }
+
+        /// <summary>Product structure (Ge_86_00 → Ge_86_10): a component chosen in the search with its quantity is saved in the product's structure.</summary>
+        [Fact]
+        public void EstruturaDoProdutoGravaOComponente()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM produtos_receita WHERE empresa_id = @e AND codigo = '0004'", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            Form tela = Abre("Ge_86_00");
+            try
+            {
+                Campo<TextBox>(tela, "txtCodigo").Text = "0004";
+                Campo<TextBox>(tela, "txtNome").Text = "CAIXA DE FERRAMENTAS";
+                NosDialogos(new System.Collections.Generic.Dictionary<string, Action<Form>>
+                {
+                    ["Ge_86_10"] = estrutura =>
+                    {
+                        Chama(estrutura, "tbrAdicionar_Click", estrutura, EventArgs.Empty);
+                        Chama(estrutura, "tbrSalvar_Click", estrutura, EventArgs.Empty);
+                        estrutura.Close();
+                    },
+                    ["Re_05_00"] = busca =>
+                    {
+                        Campo<RadioButton>(busca, "radioCodigo").Checked = true;
+                        Campo<TextBox>(busca, "txtPesquisa").Text = "0001";
+                        Campo<Button>(busca, "btnFiltrar").PerformClick();
+                        Campo<TextBox>(busca, "txtQuantidade").Text = "4";
+                        Campo<Button>(busca, "btnOk").PerformClick();
+                    },
+                }, DialogResult.OK, () => Chama(tela, "toolStripButton1_Click", tela, EventArgs.Empty));
+                DataTable gravado = Consulta("SELECT componente, quantidade FROM produtos_receita WHERE empresa_id = @e AND codigo = '0004'", new NpgsqlParameter("e", Empresa));
+                Assert.Equal(1, gravado.Rows.Count);
+                Assert.Equal("0001", gravado.Rows[0]["componente"].ToString());
+                Assert.Equal(4.0, Convert.ToDouble(gravado.Rows[0]["quantidade"]), 3);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+        /// <summary>TOP 10 of a product (Ge_31_00 → Ge_31_10): the product's best clients, ranked by the value they bought.</summary>
+        [Fact]
+        public void Top10DoProdutoOrdenaOsClientesPeloValor()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM pedido WHERE empresa_id = @e AND pedido IN (97711, 97712); DELETE FROM pedido_item WHERE empresa_id = @e AND pedido IN (97711, 97712)", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, situacao) VALUES (@e, 1, 97711, 3, '2025-02-01', TRUE), (@e, 1, 97712, 4, '2025-02-03', TRUE);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, cfo) VALUES (@e, 1, 97711, 1, '0003', 'ÓLEO', 2, 22.9, '5102'), (@e, 1, 97712, 1, '0003', 'ÓLEO', 10, 22.9, '5102')",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Ge_31_00");
+            try
+            {
+                TextBox codigo = Campo<TextBox>(tela, "txtCodigo");
+                codigo.Text = "0003";
+                Respondendo(DialogResult.OK, () => Chama(tela, "txtCodigo_PreviewKeyDown", codigo, new PreviewKeyDownEventArgs(Keys.Enter)));
+                DataTable top = null;
+                NoDialogo("Ge_31_10", d => { top = Campo<DataTable>(d, "dt").Copy(); d.Close(); }, () => Campo<Button>(tela, "btnTop10").PerformClick());
+                Assert.Equal(new[] { "COMERCIAL CLIENTE LTDA", "JOÃO DA SILVA" }, top.Rows.Cast<DataRow>().Select(r => r["cliente"].ToString()).ToArray());
+                Assert.Equal(229.0, Convert.ToDouble(top.Rows[0]["total"]), 2);
+                Assert.Equal(1, Convert.ToInt32(top.Rows[0]["item"]));
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+        /// <summary>Bank reconciliation (Pa_33_00 → Pa_33_10): a statement line read from an OFX file finds the open title of its value and due date, and the title chosen is linked to the line.</summary>
+        [Fact]
+        public void ConciliacaoLigaOTituloALinhaDoExtrato()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM titulos WHERE empresa_id = @e AND titulo = 97721; DELETE FROM corrente WHERE empresa_id = @e AND numero = 97721", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO corrente (empresa_id, numero, nome_conta) VALUES (@e, 97721, 'ALUGUEL RECEBIDO');" +
+                "INSERT INTO titulos (empresa_id, titulo, valor, vencimento, complemento, baixas, origem, situacao, posicao) VALUES (@e, 97721, 150, '2025-04-10', 'ALUGUEL ABRIL', 0, 97721, TRUE, TRUE)",
+                new NpgsqlParameter("e", Empresa)));
+            string arquivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "extrato_97721.ofx");
+            System.IO.File.WriteAllText(arquivo, "<OFX><BANKACCTFROM><BANKID>001<ACCTID>12345</BANKACCTFROM><BANKTRANLIST>" +
+                "<STMTTRN><TRNTYPE>CREDIT<DTPOSTED>20250410120000<TRNAMT>150.00<FITID>F97721<MEMO>DEPOSITO ALUGUEL</STMTTRN></BANKTRANLIST></OFX>");
+            Form tela = Abre("Pa_33_00");
+            try
+            {
+                Campo<TextBox>(tela, "txtArqOFX").Text = arquivo;
+                Chama(tela, "ImportarOFX", arquivo);
+                DataTable extrato = Campo<DataTable>(tela, "dtExtrato");
+                Assert.Equal(1, extrato.Rows.Count);
+                NoDialogo("Pa_33_10", conciliacao =>
+                {
+                    DataTable titulos = Campo<DataTable>(conciliacao, "dtTitulos");
+                    Assert.Equal("97721", titulos.Rows.Cast<DataRow>().Single()["titulo"].ToString());
+                    titulos.Rows[0]["selecionado"] = true;
+                    Chama(conciliacao, "btnSelecionar_Click", conciliacao, EventArgs.Empty);
+                    conciliacao.Close();
+                }, () => Chama(tela, "gridExtrato_CellDoubleClick", tela, new DataGridViewCellEventArgs(0, 0)));
+                Assert.Equal("97721", extrato.Rows[0]["titulo"].ToString());
+                Assert.Equal(1, Convert.ToInt32(extrato.Rows[0]["conflito"]));
+                Assert.Equal("ALUGUEL RECEBIDO", extrato.Rows[0]["nome_conta"].ToString());
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+                System.IO.File.Delete(arquivo);
+            }
+        }
+        /// <summary>Product groups (Ge_53_00 → Ge_53_10): a subgroup added to the group double-clicked in the tree is saved under it.</summary>
+        [Fact]
+        public void GrupoDeProdutosGravaOSubgrupoNoGrupoEscolhido()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM empresa_grupo WHERE empresa_id = @e AND descricao = 'PARAFUSOS E PORCAS'", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            int geral = Convert.ToInt32(Consulta("SELECT record_id FROM empresa_grupo WHERE empresa_id = @e AND descricao = 'GERAL'", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+            Form tela = Abre("Ge_53_00");
+            try
+            {
+                TreeView arvore = Campo<TreeView>(tela, "treeView_estrutura");
+                TreeNode no = arvore.Nodes.Cast<TreeNode>().Single(n => n.Tag.ToString() == geral.ToString());
+                var clique = new TreeNodeMouseClickEventArgs(no, MouseButtons.Left, 2, 0, 0);
+                Chama(tela, "treeView_estrutura_NodeMouseClick", arvore, clique);
+                NoDialogo("Ge_53_10", subgrupos =>
+                {
+                    Chama(subgrupos, "tbrAdicionar_Click", subgrupos, EventArgs.Empty);
+                    DataTable grupos = Campo<DataTable>(subgrupos, "dtEmpresa_Grupo");
+                    grupos.Rows[grupos.Rows.Count - 1]["descricao"] = "PARAFUSOS E PORCAS";
+                    Chama(subgrupos, "tbrSalvar_Click", subgrupos, EventArgs.Empty);
+                    subgrupos.Close();
+                }, () => Chama(tela, "treeView_estrutura_NodeMouseDoubleClick", arvore, clique));
+                DataTable gravado = Consulta("SELECT filho, tipo FROM empresa_grupo WHERE empresa_id = @e AND descricao = 'PARAFUSOS E PORCAS'", new NpgsqlParameter("e", Empresa));
+                Assert.Equal(1, gravado.Rows.Count);
+                Assert.Equal(geral, Convert.ToInt32(gravado.Rows[0]["filho"]));
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+    }
+}
