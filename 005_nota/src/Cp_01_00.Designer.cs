@@ -100,7 +100,7 @@ namespace nota
             this.dataColumn57.DataType = typeof(long);
             this.dataColumn58.ColumnName = "nome_conta";
             this.dataColumn59.ColumnName = "tipo";
-            this.dataColumn59.DataType = typeof(short);
+            this.dataColumn59.DataType = typeof(int);
             this.dataColumn60.ColumnName = "tipo_string";
             this.dataColumn61.ColumnName = "record_id";
             this.dataColumn61.DataType = typeof(int);

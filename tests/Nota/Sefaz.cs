@@ -42,7 +42,18 @@ namespace Tests
                 p.WaitForExit();
                 Assert.Equal(0, p.ExitCode);
             }
-            Stubs.Sefaz.ServidorSefaz.Inicia(Mestre.Properties.Settings.Default.SettingUrlSefaz);
+            // The stand-in on a free port of this machine, where the setting points for this run (other runs on the
+            // machine keep their own).
+            if (Stubs.Sefaz.ServidorSefaz.Atual == null)
+            {
+                var livre = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+                livre.Start();
+                int porta = ((System.Net.IPEndPoint)livre.LocalEndpoint).Port;
+                livre.Stop();
+                string endereco = "http://localhost:" + porta + "/sefaz/";
+                Assert.NotNull(Stubs.Sefaz.ServidorSefaz.Inicia(endereco));
+                Mestre.Properties.Settings.Default["SettingUrlSefaz"] = endereco;
+            }
         }
 
         /// <summary>
