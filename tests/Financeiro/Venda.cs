@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Npgsql;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The sales order (Ge_23_23) and the screens it opens, each through the screen as the program opens it.</summary>
+    [Collection("Banco")]
+    public class Venda
+    {
+        private static int Empresa { get { return Mestre.Properties.Settings.Default.SettingEmpresa; } }
+
+        /// <summary>A new order opened from the menu, its product search (Ge_23_24) opened by "novo pedido".</summary>
+        internal static Form AbrePedidoNovo(out Form busca)
+        {
+            Form tela = Compras.Abre("Ge_23_23");
+            List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnNovoPedido_Click", tela, EventArgs.Empty));
+            busca = Mestre.Ge_00_00.mestre.MdiChildren.FirstOrDefault(f => f.Name == "Ge_23_24");
+            Assert.True(busca != null, string.Join("\n", avisos));
+            return tela;
+        }
+
+        /// <summary>In the product search: the product found by its exact code, double-clicked, with the quantity typed, is put on the order.</summary>
+        internal static List<string> InsereProduto(Form busca, string codigo, string quantidade)
+        {
+            return Compras.Respondendo(DialogResult.OK, () =>
+            {
+                Compras.Campo<RadioButton>(busca, "radioCodigo").Checked = true;
+                Compras.Campo<RadioButton>(busca, "radioExatamente").Checked = true;
+                Compras.Campo<TextBox>(busca, "txtPesquisa").Text = codigo;
+                Compras.Chama(busca, "btnFiltrar_Click", busca, EventArgs.Empty);
+                Compras.Chama(busca, "grid1_DoubleClick", busca, EventArgs.Empty);
+                Compras.Campo<Control>(busca, "txtQuantidade").Text = quantidade;
+                Compras.Chama(busca, "btnOk_Click", busca, EventArgs.Empty);
+            });
+        }
+
+        /// <summary>
+        /// Sales order (Ge_23_23 with Ge_23_24): a product found by code and inserted with its quantity is an item of
+        /// the order at the product's price; closing the order writes the order (pedido uso 1) for the default customer
+        /// and the user's seller with its total, the item, and the seller's commission on the total.
+        /// </summary>
+        [Fact]
+        public void PedidoDeVendaComItemFechaGravandoPedidoItemEComissao()
+        {
+            Form busca;
+            Form tela = AbrePedidoNovo(out busca);
+            try
+            {
+                List<string> avisos = InsereProduto(busca, "0003", "2");
+                DataTable itens = Compras.Campo<DataSet>(tela, "dts4").Tables["pedido_item"];
+                Assert.True(itens.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(1, Compras.Campo<DataGridView>(tela, "grid1").Rows.Count);
+                avisos = Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty));
+
+                int numero = Convert.ToInt32(Compras.Campo<Control>(tela, "txtPedido").Text);
+                DataTable pedido = Compras.Consulta("SELECT p.vendedor, p.total_pedido, d.nome FROM pedido p JOIN diversos d ON d.record_id = p.cliente_id WHERE p.empresa_id = @e AND p.uso = 1 AND p.pedido = @p",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Assert.True(pedido.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("CONSUMIDOR", pedido.Rows[0]["nome"].ToString().Trim());
+                Assert.Equal(45.8, Convert.ToDouble(pedido.Rows[0]["total_pedido"]), 2);
+                int vendedor = Convert.ToInt32(pedido.Rows[0]["vendedor"]);
+                Assert.True(vendedor > 0);
+                DataTable item = Compras.Consulta("SELECT codigo, quantidade, unitario FROM pedido_item WHERE empresa_id = @e AND uso = 1 AND pedido = @p",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Assert.Equal(1, item.Rows.Count);
+                Assert.Equal("0003", item.Rows[0]["codigo"]);
+                Assert.Equal(2.0, Convert.ToDouble(item.Rows[0]["quantidade"]), 4);
+                Assert.Equal(22.9, Convert.ToDouble(item.Rows[0]["unitario"]), 4);
+                DataTable comissao = Compras.Consulta("SELECT valor FROM comissao WHERE empresa_id = @e AND pedido = @p AND vendedor = @v",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero), new NpgsqlParameter("v", vendedor));
+                Assert.Equal(1, comissao.Rows.Count);
+                Assert.Equal(45.8, Convert.ToDouble(comissao.Rows[0]["valor"]), 2);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
+        /// The order's financials (Fa_10_10, from the menu, after the order is closed in Ge_23_23): with a till opened
+        /// today, the order's payments (the DINHEIRO movement of the sale) match its total; closing it writes the double
+        /// entry (the cash account, parameter 26, + the total; the product's sales account − the total), marks the order
+        /// as through the till, and prints it (Fa_17_00) with its item.
+        /// </summary>
+        [Fact]
+        public void FinanceiroDoPedidoLancaOCaixaEImprimeOPedido()
+        {
+            Form busca;
+            Form tela = AbrePedidoNovo(out busca);
+            try
+            {
+                InsereProduto(busca, "0003", "2");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty));
+                int numero = Convert.ToInt32(Compras.Campo<Control>(tela, "txtPedido").Text);
+                Compras.Consulta("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) VALUES (@e, 'CAIXA 1', @d, TRUE, 'CAIXA 1') RETURNING record_id",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+
+                Form financeiro = null;
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => financeiro = Mestre.Ge_00_00.mestre.AbrirPrograma("Fa_10_10", 0));
+                Control caixas = Compras.Campo<Control>(financeiro, "group_caixas");
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    Compras.Chama(financeiro, "btn_caixa_Click", caixas.Controls.Cast<Control>().First(b => b.Text == "CAIXA 1"), EventArgs.Empty);
+                    Compras.Campo<Control>(financeiro, "txt_pedido").Text = numero.ToString();
+                    Compras.Chama(financeiro, "pesquisa_pedido");
+                }));
+                Assert.True(Compras.Campo<Control>(financeiro, "lblValorTotal").Text == "45,80", string.Join("\n", avisos));
+                Assert.Equal("0,00", Compras.Campo<Control>(financeiro, "lblValorDiferenca").Text);
+                Compras.Campo<CheckBox>(financeiro, "ck_imprimir").Checked = true;
+                string listagem = null;
+                avisos = Compras.NoDialogo("Fa_17_00", d =>
+                {
+                    object relatorio = Compras.Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "rptViewerPedido").ReportSource;
+                    listagem = (string)relatorio.GetType().GetMethod("Listagem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(relatorio, null);
+                    d.Close();
+                }, () => Compras.Chama(financeiro, "btn_fecha_pedido_Click", financeiro, EventArgs.Empty));
+
+                long contaCaixa = Convert.ToInt64(Compras.Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 26", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+                DataTable lancamentos = Compras.Consulta("SELECT c.auxiliar_conta, c.valor FROM corrente c JOIN caixa_movimento m ON m.empresa_id = c.empresa_id AND m.nrocomum = c.nrocomum " +
+                    "WHERE c.empresa_id = @e AND m.pedido = @p AND m.uso = 1 ORDER BY c.valor DESC", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Assert.True(lancamentos.Rows.Count == 2, string.Join("\n", avisos));
+                Assert.Equal(contaCaixa, Convert.ToInt64(lancamentos.Rows[0]["auxiliar_conta"]));
+                Assert.Equal(45.8, Convert.ToDouble(lancamentos.Rows[0]["valor"]), 2);
+                Assert.Equal(-45.8, Convert.ToDouble(lancamentos.Rows[1]["valor"]), 2);
+                Assert.True(Convert.ToBoolean(Compras.Consulta("SELECT caixa FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = @p",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero)).Rows[0][0]));
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                Assert.Contains("Tabela pedido_item (1 linhas)", listagem);
+                Assert.Contains("ÓLEO LUBRIFICANTE 1L", listagem);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
+        /// Exchange (Ge_23_05, from the order screen): a sold order is loaded by its number, one unit of its item is taken
+        /// back, and the new order it makes in Ge_23_23 carries the returned unit (tipo 2); with a new product added the order
+        /// closes for the difference, and the returned unit goes back into stock.
+        /// </summary>
+        [Fact]
+        public void TrocaDevolveOItemVendidoNoNovoPedidoPelaDiferenca()
+        {
+            Form busca;
+            Form tela = AbrePedidoNovo(out busca);
+            try
+            {
+                InsereProduto(busca, "0003", "2");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty));
+                string vendido = Compras.Campo<Control>(tela, "txtPedido").Text;
+                double estoque = Convert.ToDouble(Compras.Consulta("SELECT quantidade FROM estoque WHERE codigo = '0003'").Rows[0][0]);
+
+                List<string> noDialogo = new List<string>();
+                List<string> avisos = Compras.NoDialogo("Ge_23_05", d => d.BeginInvoke((Action)(() =>
+                {
+                    noDialogo.AddRange(Compras.Respondendo(DialogResult.Yes, () =>
+                    {
+                        Compras.Campo<Control>(d, "txtNumeroPedido").Text = vendido;
+                        Compras.Chama(d, "txtNumeroPedido_PreviewKeyDown", d, new PreviewKeyDownEventArgs(Keys.Enter));
+                        DataGridView itens = Compras.Campo<DataGridView>(d, "gridProdutoPedido");
+                        itens.CurrentCell = itens.Rows[0].Cells["qtd_troca"];
+                        Compras.Chama(d, "gridProdutoPedido_CellClick", itens, new DataGridViewCellEventArgs(itens.Columns["btn_troca"].Index, 0));
+                        Compras.Chama(d, "btnGerarPedido_Click", d, EventArgs.Empty);
+                    }));
+                    d.Close();
+                })), () => Compras.Chama(tela, "btnTrocar_Click", tela, EventArgs.Empty));
+                DataTable novos = Compras.Campo<DataSet>(tela, "dts4").Tables["pedido_item"];
+                Assert.True(novos.Rows.Count == 1, string.Join("\n", avisos.Concat(noDialogo)));
+                Assert.Equal(2, Convert.ToInt32(novos.Rows[0]["tipo"]));
+
+                InsereProduto(busca, "0004", "1");
+                avisos = Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty));
+                int troca = Convert.ToInt32(Compras.Campo<Control>(tela, "txtPedido").Text);
+                DataTable pedido = Compras.Consulta("SELECT total_pedido FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = @p", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", troca));
+                Assert.True(pedido.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(127.0, Convert.ToDouble(pedido.Rows[0]["total_pedido"]), 2);
+                DataTable devolvido = Compras.Consulta("SELECT quantidade FROM pedido_item WHERE empresa_id = @e AND uso = 1 AND pedido = @p AND codigo = '0003' AND tipo = 2",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", troca));
+                Assert.Equal(1.0, Convert.ToDouble(devolvido.Rows[0]["quantidade"]), 4);
+                Assert.Equal(estoque + 1, Convert.ToDouble(Compras.Consulta("SELECT quantidade FROM estoque WHERE codigo = '0003'").Rows[0][0]), 4);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+    }
+}

@@ -1,0 +1,302 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Npgsql;
+using Xunit;
+using static Tests.Compras;
+
+namespace Tests
+{
+    /// <summary>
+    /// The 005_nota jobs that end at the tax authority: each document is built from the screen, signed with the company's
+    /// test certificate (stubs/certificado) and sent to the tax authority's stand-in (stubs/sefaz), and the protocol it
+    /// answers is stored and shown.
+    /// </summary>
+    [Collection("Banco")]
+    public class Sefaz
+    {
+        private static int Empresa { get { return Mestre.Properties.Settings.Default.SettingEmpresa; } }
+
+        private static void Executa(string sql, params NpgsqlParameter[] p)
+        {
+            new Mestre.classes.comandos_sql().RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(sql, p));
+        }
+
+        /// <summary>The certificate in this run's (empty) home folder and the stand-in at SettingUrlSefaz, once per run.</summary>
+        internal static void Prepara()
+        {
+            // The program's folder ends with "/" as Mono gives it to Mestre.exe, and the screens append "mdfe\\enviados\\" to it;
+            // the test runner's domain gives it without.
+            if (!AppDomain.CurrentDomain.BaseDirectory.EndsWith("/"))
+                ((AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .GetValue(AppDomain.CurrentDomain)).ApplicationBase = AppDomain.CurrentDomain.BaseDirectory + "/";
+            string raiz = AppDomain.CurrentDomain.BaseDirectory;
+            while (raiz != null && !File.Exists(Path.Combine(raiz, "stubs", "certificado", "certificado.sh")))
+                raiz = Path.GetDirectoryName(raiz.TrimEnd(Path.DirectorySeparatorChar));
+            Assert.NotNull(raiz);
+            using (Process p = Process.Start(new ProcessStartInfo("bash", "stubs/certificado/certificado.sh") { WorkingDirectory = raiz, UseShellExecute = false }))
+            {
+                p.WaitForExit();
+                Assert.Equal(0, p.ExitCode);
+            }
+            // The stand-in on a free port of this machine, where the setting points for this run (other runs on the
+            // machine keep their own).
+            if (Stubs.Sefaz.ServidorSefaz.Atual == null)
+            {
+                var livre = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+                livre.Start();
+                int porta = ((System.Net.IPEndPoint)livre.LocalEndpoint).Port;
+                livre.Stop();
+                string endereco = "http://localhost:" + porta + "/sefaz/";
+                Assert.NotNull(Stubs.Sefaz.ServidorSefaz.Inicia(endereco));
+                Mestre.Properties.Settings.Default["SettingUrlSefaz"] = endereco;
+            }
+        }
+
+        /// <summary>
+        /// MDF-e (Md_01_00): a new manifest with its loading and unloading cities, an NF-e and a driver is saved under the
+        /// next number, signed and sent; the stand-in authorizes it and the protocol is stored with the manifest and
+        /// listed in its monitor (Md_02_00).
+        /// </summary>
+        [Fact]
+        public void MDFeEnviadoVoltaAutorizadoComProtocolo()
+        {
+            Prepara();
+            Form tela = Abre("Md_01_00");
+            try
+            {
+                var md = (nota.Md_01_00)tela;
+                md.dtLocCarr.Rows.Add("3550308", "SP", "SÃO PAULO");
+                md.dtLocDesc.Rows.Add("3509502", "SP", "CAMPINAS");
+                DataRow c = md.dtCondutor.NewRow();
+                c["CPF"] = "52998224725"; c["xNome"] = "JOAO DA SILVA";
+                md.dtCondutor.Rows.Add(c);
+                DataRow nf = md.dtNF.NewRow();
+                nf["chNFe"] = "35261211222333000181550010000881231000881234";
+                md.dtNF.Rows.Add(nf);
+                // a plate of its own: a manifest not closed for the same plate and states blocks another
+                Campo<TextBox>(tela, "txtPlacaRodo").Text = "TST" + (DateTime.Now.Ticks % 10000).ToString("0000");
+                Respondendo(DialogResult.OK, () => md.ChamandoValidacao_Validating(tela, new System.ComponentModel.CancelEventArgs()));
+                Assert.True(md.dtErrosXML.Rows.Count == 0, string.Join(" | ", md.dtErrosXML.Rows.Cast<DataRow>().Select(r => string.Join(";", r.ItemArray))));
+                var avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "tbrEnviarMDFe_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("MDF-e Enviado com sucesso"));
+
+                // the manifest is stored under its number with the protocol the stand-in gave, and is sent (percentual 3)
+                DataTable salvo = Consulta("SELECT numero, percentual, descricao FROM nota_calculos WHERE empresa_id = @e AND tipo_nota = 12 AND numero = @n",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", md.numero_mdfe));
+                Assert.Single(salvo.Rows);
+                Assert.True(md.numero_mdfe > 0);
+                Assert.Equal(3, Convert.ToInt32(salvo.Rows[0]["percentual"]));
+                var autorizado = Stubs.Sefaz.ServidorSefaz.Atual.Documentos[md.chave_mdfe];
+                Assert.Contains("<nProt>" + autorizado.Protocolo + "</nProt>", salvo.Rows[0]["descricao"].ToString());
+                Assert.Equal(autorizado.Protocolo, md.protocolo_mdfe);
+
+                // its monitor (Md_02_00, "Enviados") lists it with that protocol
+                var monitor = Campo<Form>(tela, "md_02_00");
+                Respondendo(DialogResult.OK, () => Campo<ToolStripComboBox>(monitor, "cbTipoMonitoracao").SelectedItem = "Enviados");
+                TreeView meses = Campo<TreeView>(monitor, "tvMesAno");
+                TreeNode mes = meses.Nodes[0].Nodes[0];
+                Respondendo(DialogResult.OK, () => Chama(monitor, "tvMesAno_NodeMouseClick", meses, new TreeNodeMouseClickEventArgs(mes, MouseButtons.Left, 1, 0, 0)));
+                DataTable listados = Campo<DataTable>(monitor, "dtArquivos");
+                Assert.Contains(listados.Rows.Cast<DataRow>(), r => r["chave"].ToString() == md.chave_mdfe && r["protocolo"].ToString() == autorizado.Protocolo);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>An NF-e (4.00) of the company to the client 4, signed with the test certificate, as the invoice screens leave it in the send folder.</summary>
+        private static string NFeAssinada(int numero, double total, out string chave)
+        {
+            string c43 = "35" + DateTime.Now.ToString("yyMM") + "11222333000181" + "55" + "001" + numero.ToString("000000000") + "1" + (numero % 100000000).ToString("00000000");
+            int soma = 0, peso = 2;
+            for (int i = c43.Length - 1; i >= 0; i--) { soma += (c43[i] - '0') * peso; peso = peso == 9 ? 2 : peso + 1; }
+            chave = c43 + (soma % 11 < 2 ? 0 : 11 - soma % 11);
+            string vNF = total.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
+            var doc = new System.Xml.XmlDocument { PreserveWhitespace = true };
+            doc.LoadXml("<NFe xmlns=\"http://www.portalfiscal.inf.br/nfe\"><infNFe versao=\"4.00\" Id=\"NFe" + chave + "\"><ide><cUF>35</cUF><cNF>" + chave.Substring(35, 8) +
+                "</cNF><natOp>VENDA</natOp><mod>55</mod><serie>1</serie><nNF>" + numero + "</nNF><dhEmi>" + DateTime.Now.ToString("yyyy-MM-ddTHH:mm:sszzz") +
+                "</dhEmi><tpNF>1</tpNF><idDest>1</idDest><cMunFG>3550308</cMunFG><tpImp>1</tpImp><tpEmis>1</tpEmis><cDV>" + chave.Substring(43) +
+                "</cDV><tpAmb>2</tpAmb><finNFe>1</finNFe><indFinal>0</indFinal><indPres>1</indPres><procEmi>0</procEmi><verProc>Mestre</verProc></ide>" +
+                "<emit><CNPJ>11222333000181</CNPJ><xNome>EMPRESA MODELO LTDA</xNome><IE>110042490114</IE></emit>" +
+                "<dest><CNPJ>45997418000153</CNPJ><xNome>COMERCIAL CLIENTE LTDA</xNome><enderDest><xLgr>AVENIDA B</xLgr><nro>200</nro><xMun>CAMPINAS</xMun><UF>SP</UF><xPais>BRASIL</xPais></enderDest></dest>" +
+                "<det nItem=\"1\"><prod><cProd>0001</cProd><xProd>PARAFUSO</xProd><qCom>1.0000</qCom><vProd>" + vNF + "</vProd></prod></det>" +
+                "<total><ICMSTot><vProd>" + vNF + "</vProd><vNF>" + vNF + "</vNF></ICMSTot></total></infNFe></NFe>");
+            Mestre.classes.servico_sefaz.Assinar(doc, "infNFe", new Mestre.classes.monta_nfe().pega_certificado());
+            return "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + doc.DocumentElement.OuterXml;
+        }
+
+        /// <summary>
+        /// NF-e monitor (Ge_81_00): the service status; a signed note of the send folder goes in a lot, the lot's receipt
+        /// is consulted and the note gets the protocol the stand-in gave (stored in the note, the procNFe written); the note
+        /// is consulted by key, cancelled, and the next numbers are voided.
+        /// </summary>
+        [Fact]
+        public void MonitorDaNFeEnviaConsultaCancelaEInutiliza()
+        {
+            Prepara();
+            int numero = 700000 + (int)(DateTime.Now.Ticks / 10000000 % 100000);
+            string chave;
+            string xml = NFeAssinada(numero, 100, out chave);
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 6 AND nota BETWEEN @n AND @n + 2", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, serie, data_emissao, cliente_id, nfe_chave_acesso, total, status, estornada) " +
+                    "VALUES (@e, @n, 6, 9, '1', @hoje, 4, @c, 100, true, false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero), new NpgsqlParameter("hoje", DateTime.Today), new NpgsqlParameter("c", chave));
+            string envio = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "nota_eletronica", "envio");
+            Directory.CreateDirectory(envio);
+            File.WriteAllText(Path.Combine(envio, chave + "-nfe.xml"), xml);
+
+            Form tela = Abre("Ge_81_00");
+            try
+            {
+                var monitor = (nota.Ge_81_00)tela;
+                Application.DoEvents();
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btn_status_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("Servico em Operacao"));
+
+                DataRow linha = monitor.Table_lote.Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["nota"]) == numero);
+                Assert.False((bool)linha["erro"]);
+                linha["integra"] = true;
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btn_enviarLote_Click", tela, EventArgs.Empty));
+                Assert.True(monitor.Table_recibo.Rows.Count > 0, string.Join(" / ", avisos));
+
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btn_consultar_proc_lotes_Click", tela, EventArgs.Empty));
+                var autorizada = Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave];
+                Assert.Equal(autorizada.Protocolo, Consulta("SELECT protocolo_nfe FROM nota WHERE empresa_id = @e AND uso = 6 AND nota = @n",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero)).Rows[0][0].ToString());
+                Assert.Contains(monitor.Table_retorno_recibo.Rows.Cast<DataRow>(), r => r["nota"].ToString() == numero.ToString() && r["motivo"].ToString().StartsWith("100"));
+                Assert.Empty(monitor.Table_recibo.Rows);
+
+                // consultation by key: the stand-in answers the authorized note with its protocol
+                Campo<Control>(tela, "txt_localizar_nota_consulta").Text = numero.ToString();
+                Respondendo(DialogResult.OK, () => Chama(tela, "btn_localizar_consulta_Click", tela, EventArgs.Empty));
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btn_enviar_consulta_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("Nota homologada"));
+
+                // the next two numbers are voided
+                Campo<Control>(tela, "txt_inutilizar_inicio").Text = (numero + 1).ToString();
+                Campo<Control>(tela, "txt_inutilizar_final").Text = (numero + 2).ToString();
+                Respondendo(DialogResult.Yes, () => Chama(tela, "btn_justificar_Click", tela, EventArgs.Empty));
+                Campo<TextBox>(tela, "txt_justificativa2").Text = "NUMERACAO PULADA PELO SISTEMA";
+                avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "btn_enviar_inutilizacao_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("Inutilizacao de numero homologado"));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// RPS (Ns_04_00 → Ns_04_20): a service for a taker is saved as the next RPS in the São Paulo layout (the seeded
+        /// company's city), signed with the test certificate and sent; the stand-in turns it into an NFS-e, whose number
+        /// and verification code are stored in the RPS and shown in the monitor.
+        /// </summary>
+        [Fact]
+        public void RpsEnviadoVoltaComANFSe()
+        {
+            Prepara();
+            int rps = 1 + Convert.ToInt32(Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 39", new NpgsqlParameter("e", Empresa)).Rows[0]["campo_valor"]);
+            Form tela = Abre("Ns_04_00");
+            try
+            {
+                Assert.Equal(2, (int)tela.GetType().GetField("GeradorXML").GetValue(tela));
+                Chama(tela, "CarregaTomador", 3);
+                Campo<ComboBox>(tela, "cbCodServico").SelectedIndex = 0;
+                Campo<TextBox>(tela, "txtCodServicoPadrao").Text = "1";
+                Campo<TextBox>(tela, "txtDescServPadrao").Text = "SUPORTE TECNICO";
+                Campo<TabControl>(tela, "tabControl1").SelectedIndex = 1;
+                Application.DoEvents();
+                Campo<Button>(tela, "btnServico").PerformClick();
+                Campo<DataTable>(tela, "dtServicos").Rows[0]["valor"] = 1000.0;
+                Campo<TextBox>(tela, "txtAliquotaISS").Text = 5.ToString("n2");
+                Campo<ComboBox>(tela, "cbISSRetido").SelectedIndex = 1;
+                var avisos = Respondendo(DialogResult.Yes, () => Campo<ToolStripButton>(tela, "tbrEnviar").PerformClick());
+                DataTable rpsSalvo = Consulta("SELECT numero, protocolo_nfe FROM nota WHERE empresa_id = @e AND uso = 12 AND nota = @n",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", rps));
+                Assert.True(rpsSalvo.Rows.Count == 1 && Convert.ToInt64(rpsSalvo.Rows[0]["numero"]) > 0, rps + ": " + string.Join(" / ", avisos));
+                Assert.Equal(8, rpsSalvo.Rows[0]["protocolo_nfe"].ToString().Length);
+                DataTable monitor = Campo<DataTable>(nota.Ns_04_20.ns_04_20, "monitoracao");
+                Assert.Contains(monitor.Rows.Cast<DataRow>(), r => Convert.ToInt32(r["nota"]) == rps && r["situacao"].ToString() == "FECHADA");
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        private static void Escolhe(Form tela, string botao, int diversos)
+        {
+            NoDialogo("Ge_63_00", d =>
+            {
+                ((padrao.Ge_63_00)d).drRetorno = new Mestre.classes.sql_padrao1().CarregaDiversos(" AND d.record_id = " + diversos, new System.Collections.Generic.List<string> { "1" }).Rows[0];
+                d.Close();
+            }, () => Chama(tela, "btnLocRemetente_Click", Campo<Control>(tela, botao), EventArgs.Empty));
+        }
+
+        /// <summary>
+        /// CT-e (Cp_01_00 → Cp_02_00): a freight bill from the supplier to the client with an NF-e is saved, signed and sent
+        /// in a lot; the stand-in's receipt is kept, and when the bill is loaded the receipt is consulted and the protocol
+        /// stored and shown in the CT-e monitor.
+        /// </summary>
+        [Fact]
+        public void CTeEnviadoVoltaAutorizadoComProtocolo()
+        {
+            Prepara();
+            string chave;
+            Form tela = Abre("Cp_01_00");
+            try
+            {
+                Escolhe(tela, "btnLocRemetente", 5);
+                Escolhe(tela, "btnLocDest", 4);
+                Campo<Control>(tela, "txtSerie").Text = "1";
+                Campo<Control>(tela, "txtCFOP").Text = "5353";
+                Campo<ComboBox>(tela, "cbUFInicioPrest").Text = "SP";
+                Campo<ComboBox>(tela, "cbUFTermino").Text = "SP";
+                ComboBox inicio = Campo<ComboBox>(tela, "cbCidadeInicio"), fim = Campo<ComboBox>(tela, "cbCidadeTermino");
+                Chama(tela, "cbCidadeInicio_Click", inicio, EventArgs.Empty);
+                Chama(tela, "cbCidadeTermino_Click", fim, EventArgs.Empty);
+                inicio.SelectedItem = inicio.Items.Cast<object>().First(i => i.ToString() == "SÃO PAULO");
+                fim.SelectedItem = fim.Items.Cast<object>().First(i => i.ToString() == "CAMPINAS");
+                Campo<Control>(tela, "txtTotalPrestServico").Text = 500.ToString("n2");
+                Campo<Control>(tela, "txtValReceber").Text = 500.ToString("n2");
+                Campo<CheckBox>(tela, "ckNaoGerarFinanceiro").Checked = true;
+                Campo<Control>(tela, "txtProdutoPred").Text = "PECAS";
+                Campo<Control>(tela, "txtRNTRC").Text = "12345678";
+                Campo<ToolStripTextBox>(tela, "txtNotaAdd").Text = "35261211222333000181550010000881231000881234";
+                Chama(tela, "tbrAddNota_Click", tela, EventArgs.Empty);
+                var avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "tbrEnviarCTe_Click", tela, EventArgs.Empty));
+                chave = Campo<string>(tela, "chave_cte");
+                Assert.True(chave.Length == 44, string.Join(" / ", avisos) + " ERROS: " + string.Join(" | ", Campo<DataTable>(tela, "dtErros").Rows.Cast<DataRow>().Select(r => string.Join(";", r.ItemArray))));
+                var autorizado = Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave];
+                DataTable cte = Consulta("SELECT recibo_nfe, protocolo_nfe FROM nota WHERE empresa_id = @e AND uso = 11 AND nfe_chave_acesso = @c",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", chave));
+                Assert.NotEqual("", cte.Rows[0]["recibo_nfe"].ToString());
+                Assert.Equal(autorizado.Protocolo, cte.Rows[0]["protocolo_nfe"].ToString());
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+
+            // its monitor (Cp_02_00, "Enviados") lists it with that protocol
+            Form monitor = Abre("Cp_02_00");
+            try
+            {
+                Respondendo(DialogResult.OK, () => Campo<ToolStripComboBox>(monitor, "cbTipoMonitoracao").SelectedItem = "Enviados");
+                TreeView meses = Campo<TreeView>(monitor, "tvMesAno");
+                TreeNode mes = meses.Nodes[0].Nodes[0];
+                Respondendo(DialogResult.OK, () => Chama(monitor, "tvMesAno_NodeMouseClick", meses, new TreeNodeMouseClickEventArgs(mes, MouseButtons.Left, 1, 0, 0)));
+                Assert.Contains(Campo<DataTable>(monitor, "dtArquivos").Rows.Cast<DataRow>(), r => r["chave"].ToString() == chave && r["protocolo"].ToString() == Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave].Protocolo);
+            }
+            finally
+            {
+                Fecha(monitor);
+            }
+        }
+    }
+}
