@@ -1108,7 +1108,7 @@ CREATE TABLE pedido (
     codigo_rastreio text,
     comissao_vendedor double precision,
     custo_medio double precision,
-    data_servidor timestamp,
+    data_servidor timestamp DEFAULT now(),
     destino smallint,
     em_uso boolean,
     emissao date,
