@@ -153,5 +153,75 @@ namespace Tests
                     new NpgsqlParameter("s", parametro53), new NpgsqlParameter("e", Empresa)));
             }
         }
+    
+        /// <summary>
+        /// Purchase order (Oc_02_00 with its items screen Oc_01_00): a new order for a supplier, a product from the search
+        /// with its quantity and the unit price typed in the grid, closed (F10) is saved (pedido uso 7) and prints
+        /// (Oc_05_00, the report stand-in's listing) with its supplier and total.
+        /// </summary>
+        [Fact]
+        public void PedidoDeCompraGravaOItemEImprime()
+        {
+            Form tela = Abre("Oc_02_00");
+            Form itens = compras.Oc_01_00.oc_01_00;
+            try
+            {
+                NoDialogo("Ge_63_00", d => d.BeginInvoke((Action)(() =>
+                {
+                    ((padrao.Ge_63_00)d).drRetorno = Consulta("SELECT * FROM diversos WHERE record_id = 5").Rows[0];
+                    d.Close();
+                })), () => Chama(itens, "tbrNovo_Click", itens, EventArgs.Empty));
+                NoDialogo("Re_05_00", d => d.BeginInvoke((Action)(() =>
+                {
+                    var busca = (padrao.Re_05_00)d;
+                    try
+                    {
+                        busca.radioCodigo.Checked = true;
+                        busca.txtPesquisa.Text = "0001";
+                        busca.btnFiltrar.PerformClick();
+                        busca.grid31.CurrentCell = busca.grid31.Rows[0].Cells[0];
+                        Chama(itens, "gridbusca_DoubleClick", busca.grid31, EventArgs.Empty);
+                        busca.txtQuantidade.Text = "4";
+                        busca.btnOk.PerformClick();
+                    }
+                    finally
+                    {
+                        if (!busca.IsDisposed) busca.Close();
+                    }
+                })), () => Chama(itens, "tbrNovoProduto_Click", itens, EventArgs.Empty));
+                // the unit price typed in the item grid
+                DataGridView grade = Campo<DataGridView>(itens, "grid1");
+                int unitario = grade.Columns["unitario"].Index;
+                grade.CurrentCell = grade.Rows[0].Cells[unitario];
+                grade.Rows[0].Cells[unitario].Value = 2.5;
+                var validando = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
+                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, new object[] { unitario, 0, "2,50" }, null);
+                Chama(itens, "grid1_CellValidating", grade, validando);
+
+                var avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "tbrFechar_Click", tela, EventArgs.Empty));
+                int pedido;
+                Assert.True(int.TryParse(Campo<Control>(tela, "txtNumero").Text, out pedido), string.Join("\n", avisos));
+                DataTable salvo = Consulta("SELECT p.cliente_id, i.codigo, i.quantidade, i.unitario FROM pedido p JOIN pedido_item i ON i.empresa_id = p.empresa_id " +
+                    " AND i.uso = p.uso AND i.pedido = p.pedido WHERE p.empresa_id = @e AND p.uso = 7 AND p.pedido = @p",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", pedido));
+                Assert.Equal(1, salvo.Rows.Count);
+                Assert.Equal(5, Convert.ToInt32(salvo.Rows[0]["cliente_id"]));
+                Assert.Equal(4.0, Convert.ToDouble(salvo.Rows[0]["quantidade"]));
+                Assert.Equal(2.5, Convert.ToDouble(salvo.Rows[0]["unitario"]), 2);
+
+                Respondendo(DialogResult.OK, () => Chama(tela, "tbrRelatorio_ButtonClick", tela, EventArgs.Empty));
+                Form impressao = Application.OpenForms.Cast<Form>().Single(f => f.Name == "Oc_05_00");
+                object relatorio = Campo<object>(impressao, "rpt_pedido");
+                string listagem = relatorio.GetType().GetMethod("Listagem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null)
+                    .Invoke(relatorio, null).ToString();
+                Assert.Contains("FORNECEDORA DE PEÇAS LTDA", listagem);
+                Assert.Contains("; 10,00", listagem);
+                impressao.Close();
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
     }
 }
