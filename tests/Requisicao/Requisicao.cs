@@ -128,5 +128,40 @@ namespace Tests
                 Fecha(tela);
             }
         }
+    
+        /// <summary>
+        /// Stockroom requisition (Re_02_00): the requester found by CPF/CNPJ and a product typed by its code with its
+        /// quantity save as a requisition (pedido uso 3) with its item.
+        /// </summary>
+        [Fact]
+        public void RequisicaoDeAlmoxarifadoGravaORequisitanteEOItem()
+        {
+            Form tela = Abre("Re_02_00");
+            try
+            {
+                Campo<Control>(tela, "txtCgcCic").Text = "01027058000191";
+                // the requester found, the product search opens by itself; the user closes it and types the code
+                Respondendo(DialogResult.Cancel, () => Chama(tela, "txtCgcCic_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Return)));
+                Campo<RadioButton>(tela, "rbCodigo").Checked = true;
+                Campo<Control>(tela, "txtCodigoBarras").Text = "0001";
+                Campo<Control>(tela, "txtQntdBarra").Text = "5";
+                Respondendo(DialogResult.OK, () => Chama(tela, "txtCodigoBarras_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Return)));
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnSalvarRequisicao_Click", tela, EventArgs.Empty));
+
+                int numero;
+                Assert.True(int.TryParse(Campo<Control>(tela, "txtNumero").Text, out numero), string.Join("\n", avisos));
+                DataTable salva = Consulta("SELECT p.cliente_id, i.codigo, i.quantidade FROM pedido p JOIN pedido_item i ON i.empresa_id = p.empresa_id " +
+                    " AND i.uso = p.uso AND i.pedido = p.pedido WHERE p.empresa_id = @e AND p.uso = 3 AND p.pedido = @p",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Assert.Equal(1, salva.Rows.Count);
+                Assert.Equal(9, Convert.ToInt32(salva.Rows[0]["cliente_id"]));
+                Assert.Equal("0001", salva.Rows[0]["codigo"]);
+                Assert.Equal(5.0, Convert.ToDouble(salva.Rows[0]["quantidade"]));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
     }
 }
