@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Npgsql;
 using Xunit;
@@ -161,6 +162,73 @@ namespace Tests
             finally
             {
                 Fecha(tela);
+            }
+        }
+    
+        /// <summary>Requisition search (Re_03_00, from Re_02_00): searched by number, the requisition shows in the grid.</summary>
+        [Fact]
+        public void PesquisaDeRequisicoesMostraARequisicaoPeloNumero()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM pedido WHERE empresa_id = @e AND uso = 3 AND pedido = 88003", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO pedido (empresa_id, uso, pedido, emissao, entrega, cliente_id, itens, situacao, pedido_original) VALUES (@e, 3, 88003, @hoje, @hoje, 9, 1, false, 0)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today)));
+            Form tela = Abre("Re_02_00");
+            try
+            {
+                int achadas = -1;
+                object numero = null;
+                NoDialogo("Re_03_00", d => d.BeginInvoke((Action)(() =>
+                {
+                    try
+                    {
+                        Campo<RadioButton>(d, "rbNumero").Checked = true;
+                        Campo<Control>(d, "txtRequisicao").Text = "88003";
+                        Chama(d, "btnFiltrar_Click", d, EventArgs.Empty);
+                        DataGridView grade = Campo<DataGridView>(d, "grid1");
+                        achadas = grade.Rows.Count;
+                        numero = grade.Rows.Count > 0 ? grade.Rows[0].Cells[0].Value : null;
+                    }
+                    finally
+                    {
+                        d.Close();
+                    }
+                })), () => Chama(tela, "btnLocPedido_Click", tela, EventArgs.Empty));
+                Assert.Equal(1, achadas);
+                Assert.Equal(88003, Convert.ToInt32(numero));
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+
+        /// <summary>Service order search (OS_02_00): searched by client, the client's order shows in the grid.</summary>
+        [Fact]
+        public void PesquisaDeOrdensDeServicoMostraAOrdemDoCliente()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM ordem_servico WHERE empresa_id = @e AND n_os = 97001", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO ordem_servico (empresa_id, n_os, cliente_id, data_entrada, data_previsao, situacao, tecnico, em_uso) VALUES (@e, 97001, 4, @hoje, @hoje, 0, '', false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today)));
+            Form tela = Abre("OS_02_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbCliente").Checked = true;
+                Campo<Control>(tela, "txtCgcCic").Tag = 4;
+                Respondendo(DialogResult.OK, () => Chama(tela, "btn_filtrar_Click", tela, EventArgs.Empty));
+                DataGridView grade = Campo<DataGridView>(tela, "grid31");
+                Assert.Contains(grade.Rows.Cast<DataGridViewRow>(), r => Convert.ToInt32(((DataRowView)r.DataBoundItem)["n_os"]) == 97001);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
             }
         }
     }
