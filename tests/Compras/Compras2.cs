@@ -223,5 +223,33 @@ namespace Tests
                 Fecha(tela);
             }
         }
+    
+        /// <summary>
+        /// Label printing (Co_01_20): the positions 1 to 3 of the saved layout (A4251, ca_co_01_20) print through the report
+        /// stand-in with one row of the four columns' captions.
+        /// </summary>
+        [Fact]
+        public void EtiquetasImprimemAsPosicoesEscolhidas()
+        {
+            Form tela = Abre("Co_01_20");
+            Form visualizacao = null;
+            try
+            {
+                Campo<ComboBox>(tela, "cb_De").Text = "1";
+                Campo<ComboBox>(tela, "cb_Ate").Text = "3";
+                Respondendo(DialogResult.OK, () => Campo<Button>(tela, "bt_Imprime").PerformClick());
+                visualizacao = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "VisualizarImpressao");
+                object relatorio = ((CrystalDecisions.Windows.Forms.CrystalReportViewer)visualizacao.Controls["CR"]).ReportSource;
+                string listagem = relatorio.GetType().GetMethod("Listagem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null)
+                    .Invoke(relatorio, null).ToString();
+                Assert.Contains("A4251.rpt", listagem);
+                Assert.Contains("Tabela relEtq (1 linhas)", listagem);
+            }
+            finally
+            {
+                if (visualizacao != null) visualizacao.Close();
+                Fecha(tela);
+            }
+        }
     }
 }
