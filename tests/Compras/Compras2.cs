@@ -251,5 +251,60 @@ namespace Tests
                 Fecha(tela);
             }
         }
+    
+        /// <summary>
+        /// Branch orders (Oc_02_10, from Oc_02_00): a branch's sale to this company (pedido uso 1 of the branch) is listed,
+        /// taken into a new purchase order with its items and the branch as supplier, and closed as a purchase order
+        /// (uso 7) that keeps the branch's order number (pedido_original).
+        /// </summary>
+        [Fact]
+        public void PedidoDaFilialViraPedidoDeCompra()
+        {
+            var banco = new comandos_sql();
+            int filial = Convert.ToInt32(banco.RetornaScalar("INSERT INTO diversos (nome, cgc_cic, status, tipo_cliente, matriz) VALUES ('FILIAL NORTE', '11222333000343', TRUE, 0, " + Empresa + ") RETURNING record_id"));
+            NpgsqlParameter[] parametros = { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("f", filial) };
+            Action limpa = () => banco.RetornaUpdate(comandos_sql.ComParametros(
+                "DELETE FROM pedido_item WHERE empresa_id = @e AND uso = 7 AND pedido IN (SELECT pedido FROM pedido WHERE empresa_id = @e AND uso = 7 AND cliente_id = @f);" +
+                "DELETE FROM pedido WHERE empresa_id = @e AND uso = 7 AND cliente_id = @f; DELETE FROM pedido_item WHERE empresa_id = @f; DELETE FROM pedido WHERE empresa_id = @f;" +
+                "DELETE FROM estoque WHERE empresa_id = @f; DELETE FROM empresa_clientes WHERE cliente_id = @f; DELETE FROM diversos_enderecos WHERE empresa_id = @f; DELETE FROM diversos WHERE record_id = @f",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("f", filial)));
+            banco.RetornaUpdate(comandos_sql.ComParametros(
+                "CREATE TEMP TABLE produto_filial AS SELECT * FROM estoque WHERE empresa_id = @e AND codigo = '0001';" +
+                "UPDATE produto_filial SET empresa_id = @f, record_id = nextval(pg_get_serial_sequence('estoque', 'record_id'));" +
+                "INSERT INTO estoque SELECT * FROM produto_filial; DROP TABLE produto_filial;" +
+                "INSERT INTO empresa_clientes (empresa_id, cliente_id, tipo_cadastro, numero, situacao_cliente, status) VALUES (@e, @f, 2, @f, 'A', TRUE);" +
+                "INSERT INTO diversos_enderecos (empresa_id, tipo_endereco, item, endereco, cidade, uf, cep) VALUES (@f, 1, 1, 'RUA DA FILIAL', 'SÃO PAULO', 'SP', '01001000');" +
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, entrega, situacao, itens, total_pedido, pedido_original, n_os) VALUES (@f, 1, 555, @e, now(), now(), true, 1, 9, '', 0);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, unidade, unidade_nro, quantidade, unitario, n_os) VALUES (@f, 1, 555, 1, '0001', 'PARAFUSO SEXTAVADO 1/4', 'UN', 1, 6, 1.5, 0)",
+                parametros));
+            Form tela = null;
+            try
+            {
+                tela = Abre("Oc_02_00");
+                NoDialogo("Oc_02_10", d => d.BeginInvoke((Action)(() =>
+                {
+                    DataGridView pedidos = Campo<DataGridView>(d, "grid31");
+                    int linha = pedidos.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["colPedido"].Value) == 555).Index;
+                    pedidos.CurrentCell = pedidos.Rows[linha].Cells["colPedido"];
+                    Chama(d, "grid31_CellClick", pedidos, new DataGridViewCellEventArgs(Campo<DataGridViewColumn>(d, "colAdicionar").Index, linha));
+                    if (!d.IsDisposed) d.Close();
+                })), () => Chama(tela, "btnImportarPedidoFilial_Click", tela, EventArgs.Empty));
+                var avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "tbrFechar_Click", tela, EventArgs.Empty));
+
+                DataTable compra = Consulta("SELECT p.pedido_original, i.codigo, i.quantidade, i.unitario FROM pedido p JOIN pedido_item i ON i.empresa_id = p.empresa_id " +
+                    " AND i.uso = p.uso AND i.pedido = p.pedido WHERE p.empresa_id = @e AND p.uso = 7 AND p.cliente_id = @f",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("f", filial));
+                Assert.True(compra.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("555", compra.Rows[0]["pedido_original"].ToString());
+                Assert.Equal("0001", compra.Rows[0]["codigo"]);
+                Assert.Equal(6.0, Convert.ToDouble(compra.Rows[0]["quantidade"]));
+                Assert.Equal(1.5, Convert.ToDouble(compra.Rows[0]["unitario"]), 2);
+            }
+            finally
+            {
+                if (tela != null) Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
