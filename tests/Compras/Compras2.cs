@@ -306,5 +306,54 @@ namespace Tests
                 limpa();
             }
         }
+    
+        /// <summary>
+        /// Received NF-e (Co_10_00): an NF-e already downloaded into the received folder (by company and month) is listed
+        /// from its folder, and its entry opens the purchase invoice (Co_07_00) with the note's number, supplier, items and total.
+        /// </summary>
+        [Fact]
+        public void NFeRecebidaDaEntradaNaNotaDeCompra()
+        {
+            string chave = "35261260701190000104550010000012341000012345";
+            string raiz = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "entradaXML");
+            string pasta = System.IO.Path.Combine(raiz, "nfe", "recebidas", Mestre.Properties.Settings.Default.SettingCnpj, "122026", "60701190000104");
+            System.IO.Directory.CreateDirectory(pasta);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(pasta, chave + "-procNFe.xml"),
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><nfeProc xmlns=\"http://www.portalfiscal.inf.br/nfe\"><NFe><infNFe Id=\"NFe" + chave + "\" versao=\"4.00\">" +
+                "<ide><mod>55</mod><serie>1</serie><nNF>1234</nNF><dhEmi>2026-12-14T10:00:00-03:00</dhEmi></ide>" +
+                "<emit><CNPJ>60701190000104</CNPJ><xNome>FORNECEDORA DE PECAS LTDA</xNome></emit>" +
+                "<det nItem=\"1\"><prod><cProd>0001</cProd><cEAN>7891000100103</cEAN><xProd>PARAFUSO SEXTAVADO 1/4</xProd><NCM>73181500</NCM><CFOP>5102</CFOP>" +
+                "<uCom>UN</uCom><qCom>10.0000</qCom><vUnCom>0.2500</vUnCom><vProd>2.50</vProd></prod>" +
+                "<imposto><ICMS><ICMS00><orig>0</orig><CST>00</CST><vBC>2.50</vBC><pICMS>18.00</pICMS><vICMS>0.45</vICMS></ICMS00></ICMS></imposto></det>" +
+                "<total><ICMSTot><vBC>2.50</vBC><vICMS>0.45</vICMS><vProd>2.50</vProd><vNF>2.50</vNF></ICMSTot></total><transp><modFrete>9</modFrete></transp>" +
+                "</infNFe></NFe><protNFe><infProt><nProt>135260000012345</nProt></infProt></protNFe></nfeProc>");
+            Form tela = Abre("Co_10_00");
+            try
+            {
+                TreeView pastas = Campo<TreeView>(tela, "tvPastas");
+                Respondendo(DialogResult.OK, () => Chama(tela, "CarregarPastas"));
+                Func<TreeNodeCollection, IEnumerable<TreeNode>> nos = null;
+                nos = lista => lista.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(nos(n.Nodes)));
+                TreeNode fornecedor = nos(pastas.Nodes).Single(n => (string)n.Tag == pasta);
+                Respondendo(DialogResult.OK, () => Chama(tela, "tvPastas_NodeMouseClick", pastas, new TreeNodeMouseClickEventArgs(fornecedor, MouseButtons.Left, 1, 0, 0)));
+                DataGridView xmls = Campo<DataGridView>(tela, "gridXMLs");
+                Assert.Equal(1, xmls.Rows.Count);
+
+                int entrada = Campo<DataGridViewColumn>(tela, "colEntrada").Index;
+                xmls.CurrentCell = xmls.Rows[0].Cells[entrada];
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "gridXMLs_CellClick", xmls, new DataGridViewCellEventArgs(entrada, 0)));
+                compras.Co_07_00 nota = compras.Co_07_00.ComprasCompleto;
+                Assert.True(nota != null, string.Join("\n", avisos));
+                Assert.Equal("1234", nota.txtNumeroNota.Text);
+                Assert.Equal(5, nota.Fornecedor_id);
+                Assert.Equal("0001", nota.dsNotas.Rows.Cast<DataRow>().Single()["codigo"].ToString());
+                Assert.Equal("2,50", nota.txtTotal.Text);
+            }
+            finally
+            {
+                Fecha(tela);
+                System.IO.Directory.Delete(raiz, true);
+            }
+        }
     }
 }
