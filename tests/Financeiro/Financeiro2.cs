@@ -182,5 +182,29 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// PDV settings (Fn_19_20, from the PDV's configuration button): with none saved yet every payment form is offered
+        /// checked; Salvar writes them to parameter 78 and hands them to the open PDV.
+        /// </summary>
+        [Fact]
+        public void ConfiguracoesDoPdvGravamAsFormasDePagamento()
+        {
+            Form tela = Compras.Abre("Fn_19_00");
+            try
+            {
+                List<string> avisos = Compras.NoDialogo("Fn_19_20", configuracoes => configuracoes.BeginInvoke((Action)(() =>
+                    Compras.Chama(configuracoes, "btn_salvarAlteracoes_Click", configuracoes, EventArgs.Empty))),
+                    () => Compras.Chama(tela, "btn_config_Click", tela, EventArgs.Empty));
+                string formas = Compras.Consulta("SELECT campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 78", new NpgsqlParameter("e", Empresa)).Rows[0][0].ToString();
+                List<string> oferecidas = Compras.Consulta("SELECT e.item FROM empresa_pagamentos e, tabelasitens t WHERE e.item = t.item AND t.tabela_id = 25 AND e.empresa_id = @e AND e.opcao = 'true' " +
+                    " AND t.item NOT IN (7, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 20) ORDER BY e.item", new NpgsqlParameter("e", Empresa)).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToList();
+                Assert.True(oferecidas.Count > 0 && formas.Split('|')[0] == string.Join(",", oferecidas), string.Join("\n", avisos) + " " + formas);
+                Assert.Equal(oferecidas, (List<string>)tela.GetType().GetField("FormasDisponiveis").GetValue(tela));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
