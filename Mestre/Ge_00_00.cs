@@ -46,6 +46,15 @@ namespace Mestre
             Controls.Add(menuPrincipal);
             Load += Ge_00_00_Load;
             FormClosing += (s, e) => Fechar = true;
+            // A screen that fails (e.g. in its Load) shows the error and the program goes on, as under .NET;
+            // without a handler Mono ends the application's forms and the main window opens no more screens.
+            Application.ThreadException -= ErroNaTela;
+            Application.ThreadException += ErroNaTela;
+        }
+
+        private static void ErroNaTela(object sender, System.Threading.ThreadExceptionEventArgs e)
+        {
+            MessageBox.Show(e.Exception.Message, "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         private void Ge_00_00_Load(object sender, EventArgs e)
@@ -74,8 +83,8 @@ namespace Mestre
             Text = "Mestre - " + nome_empresa + " - " + Usuario;
 
             DataTable usuario = Consultar(
-                "SELECT s.tipo_usuario, s.caixa_id, s.vendedor, s.operador, s.nome_completo, s.cargo, s.email, c.descricao AS nome_caixa " +
-                "FROM empresa_senhas s LEFT JOIN caixa c ON c.record_id = s.caixa_id " +
+                "SELECT s.tipo_usuario, s.caixa_id, s.vendedor, s.operador, s.nome_completo, s.cargo, s.email, c.usuario AS nome_caixa " +
+                "FROM empresa_senhas s LEFT JOIN empresa_senhas c ON c.record_id = s.caixa_id " +
                 "WHERE s.empresa_id = @empresa AND s.usuario = @usuario",
                 new NpgsqlParameter("empresa", Empresa), new NpgsqlParameter("usuario", Usuario));
             if (usuario.Rows.Count == 0)
@@ -187,6 +196,9 @@ namespace Mestre
             if (!form.IsDisposed)
             {
                 form.MdiParent = this;
+                // as bases (Form_base) acertam as ligações que o Mono faz de outro modo; as telas feitas direto de Form, aqui
+                if (!(form is Meus_Controles.Form_base))
+                    Meus_Controles.LigacoesMono.Ajusta(form);
                 form.Show();
             }
             return form;

@@ -236,7 +236,6 @@ namespace financeiro
             Campo(item, "frete", 0d);
             Campo(item, "despesa", 0d);
             Campo(item, "imp_vii", 0d);
-            Campo(item, "total", 0d);
             Campo(item, "status", true);
             Campo(item, "operacao", true);
             Campo(item, "custo", false);

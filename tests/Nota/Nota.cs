@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using Npgsql;
@@ -126,6 +128,541 @@ namespace Tests
                 Respondendo(DialogResult.Yes, () => Campo<ToolStripButton>(tela, "tbrEstornarRPS").PerformClick());
                 Assert.True(Convert.ToBoolean(Consulta("SELECT estornada FROM nota WHERE empresa_id = @e AND uso = 12 AND nota = @n",
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", rps)).Rows[0]["estornada"]));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// Price formation rules (Ge_79_50): a new rule (number 2; 1 is "1-NENHUMA") with its ICMS CST, rate and the NCM and
+        /// CFOP it applies to is written to nota_calculos (tipo 16) with the index of its percentages and read back as a rule;
+        /// a CFOP that is not registered is refused; the screen opens again over the saved rule.
+        /// </summary>
+        [Fact]
+        public void RegraDeFormacaoDePrecoEGravadaELidaDeVolta()
+        {
+            Executa("DELETE FROM nota_calculos WHERE empresa_id = @e AND tipo_nota = 16", new NpgsqlParameter("e", Empresa));
+            Form tela = Abre("Ge_79_50");
+            try
+            {
+                var avisos = Respondendo(DialogResult.OK, () =>
+                {
+                    Campo<Button>(tela, "btnNovaRegra").PerformClick();
+                    Campo<TextBox>(tela, "txtNomeRegra").Text = "REVENDA SP";
+                    Campo<ComboBox>(tela, "cbSTICMS").SelectedIndex = 0;
+                    Campo<TextBox>(tela, "txtICMS").Text = 18.ToString("n2");
+                    Campo<TextBox>(tela, "txtNCMInclui").Text = "73181500";
+                    Campo<Button>(tela, "btnIncluiNCM").PerformClick();
+                    Campo<TextBox>(tela, "txtCFOPInclui").Text = "9999";
+                    Campo<Button>(tela, "btnIncluirCFOP").PerformClick();
+                    Campo<TextBox>(tela, "txtCFOPInclui").Text = "5102";
+                    Campo<Button>(tela, "btnIncluirCFOP").PerformClick();
+                    Campo<Button>(tela, "btnSalvar").PerformClick();
+                });
+                Assert.Contains(avisos, a => a.Contains("CFOP não existente"));
+                Assert.Contains(avisos, a => a.Contains("Regra salva com sucesso"));
+                DataTable salvas = Consulta("SELECT numero, nome_calculo FROM nota_calculos WHERE empresa_id = @e AND tipo_nota = 16", new NpgsqlParameter("e", Empresa));
+                Assert.Equal(1, salvas.Rows.Count);
+                Assert.Equal(2, Convert.ToInt32(salvas.Rows[0]["numero"]));
+                DataRow regra = Campo<DataTable>(tela, "dtTabela").Rows[0];
+                Assert.Equal("REVENDA SP", regra["nome"]);
+                Assert.Equal("00", regra["cst_icms"]);
+                Assert.Equal(18.0, Convert.ToDouble(regra["icms"]));
+                Assert.Equal("73181500", regra["NCM_incluir"]);
+                Assert.Equal("5102", regra["CFOP_incluir"]);
+                Assert.Equal(0.82, Convert.ToDouble(regra["indice"]), 4);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+            // the screen opens again over the saved rule
+            tela = null;
+            Assert.Empty(Respondendo(DialogResult.OK, () => tela = Janelas.Principal().AbrirPrograma("Ge_79_50", 0)));
+            Assert.Equal(1, Campo<DataTable>(tela, "dtTabela").Rows.Count);
+            Fecha(tela);
+        }
+
+        /// <summary>
+        /// NFS-e settings (Ns_01_00 → Ns_01_20): the tax combos offer their codes; what is chosen is saved in parameter 66
+        /// and taken back by the emission screen, which starts from it when opened again.
+        /// </summary>
+        [Fact]
+        public void ConfiguracaoDaNFSeEGravadaEVoltaParaAEmissao()
+        {
+            Executa("UPDATE empresa_parametro SET campo_string = '' WHERE empresa_id = @e AND item = 66", new NpgsqlParameter("e", Empresa));
+            Form tela = Abre("Ns_01_00");
+            try
+            {
+                Assert.Equal("1 - Tributação no município", Campo<ComboBox>(tela, "combo_operacao").Text);
+                List<string> avisos = null;
+                NoDialogo("Ns_01_20", d =>
+                {
+                    Campo<ComboBox>(d, "combo_operacao").SelectedIndex = 2;
+                    Campo<ComboBox>(d, "combo_opcao_simples").SelectedIndex = 0;
+                    avisos = Respondendo(DialogResult.OK, () => Chama(d, "btnSalvar_Click", d, EventArgs.Empty));
+                    if (!d.IsDisposed) d.Close();
+                }, () => Chama(tela, "imgConfig_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("Dados salvos com sucesso"));
+                Assert.Equal("3 - Isenção", Campo<ComboBox>(tela, "combo_operacao").Text);
+                Assert.StartsWith("0,2,0,0,", Consulta("SELECT campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 66", new NpgsqlParameter("e", Empresa)).Rows[0][0].ToString());
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+            tela = Abre("Ns_01_00");
+            try
+            {
+                Assert.Equal("3 - Isenção", Campo<ComboBox>(tela, "combo_operacao").Text);
+                Assert.Equal("1 - Sim", Campo<ComboBox>(tela, "combo_opcao_simples").Text);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// CT-e entry (Cp_04_00): importing a CT-e's XML takes its emission date, the tomador of toma3 (here the recipient)
+        /// and every NF-e key it carries, each with the note number that the key holds (nNF, 9 digits from position 25).
+        /// </summary>
+        [Fact]
+        public void EntradaDeCTeImportaDataTomadorEAsNotasDoXML()
+        {
+            string chave1 = "35261211222333000181550010000012341000012345", chave2 = "35261211222333000181550010000056781000056789";
+            string xml = "<cteProc xmlns=\"http://www.portalfiscal.inf.br/cte\"><CTe><infCte versao=\"3.00\" Id=\"CTe35261260701190000104570010000004561000004567\"><ide><cUF>35</cUF><CFOP>5353</CFOP><natOp>PRESTACAO DE SERVICO</natOp><mod>57</mod><serie>1</serie><nCT>456</nCT><dhEmi>2026-12-10T09:30:00-03:00</dhEmi><tpCTe>0</tpCTe><tpServ>0</tpServ><UFIni>SP</UFIni><xMunIni>SAO PAULO</xMunIni><UFFim>SP</UFFim><xMunFim>CAMPINAS</xMunFim><toma3><toma>3</toma></toma3></ide>" +
+                "<emit><CNPJ>60701190000104</CNPJ><xNome>FORNECEDORA DE PECAS LTDA</xNome></emit><rem><CNPJ>11222333000181</CNPJ><xNome>EMPRESA MODELO LTDA</xNome></rem><dest><CPF>52998224725</CPF><xNome>JOAO DA SILVA</xNome></dest>" +
+                "<vPrest><vTPrest>150.00</vTPrest><vRec>150.00</vRec></vPrest><imp><ICMS><ICMS00><CST>00</CST><vBC>150.00</vBC><pICMS>12.00</pICMS><vICMS>18.00</vICMS></ICMS00></ICMS></imp>" +
+                "<infCTeNorm><infCarga><vCarga>1000.00</vCarga><proPred>PECAS</proPred><infQ><cUnid>01</cUnid><tpMed>PESO</tpMed><qCarga>50.0000</qCarga></infQ></infCarga><infDoc><infNFe><chave>" + chave1 + "</chave></infNFe><infNFe><chave>" + chave2 + "</chave></infNFe></infDoc><infModal versaoModal=\"3.00\"><rodo><RNTRC>12345678</RNTRC></rodo></infModal></infCTeNorm></infCte></CTe><protCTe><infProt><nProt>135260000000001</nProt></infProt></protCTe></cteProc>";
+            string arq = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cte456.xml");
+            System.IO.File.WriteAllText(arq, xml);
+            Form tela = Abre("Cp_04_00");
+            try
+            {
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "ImportarXML", arq));
+                Assert.Empty(avisos);
+                Assert.Equal(new DateTime(2026, 12, 10), Campo<DateTimePicker>(tela, "dtEmissao").Value.Date);
+                Assert.Equal("52998224725", Campo<TextBox>(tela, "txtCgcCicTomador").Text);
+                Assert.Equal("JOAO DA SILVA", Campo<TextBox>(tela, "txtTomador").Text);
+                DataTable notas = Campo<DataTable>(tela, "dtNotas");
+                Assert.Equal(new[] { 1234, 5678 }, notas.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["nota"])).ToArray());
+                Assert.Equal(chave2, notas.Rows[1]["chave_acesso"]);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// DANFE (Ge_79_22 → Ge_79_10 portrait, Ge_79_20 landscape): the DANFE of an authorized NF-e is built with the note's
+        /// item and the client's data, and its print is offered (the report stand-in's listing holds them).
+        /// </summary>
+        [Fact]
+        public void DanfeRetratoEPaisagemDaNotaAutorizada()
+        {
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND nota = 77001 AND uso = 6; DELETE FROM nota_item WHERE empresa_id = @e AND nota = 77001 AND uso = 6; " +
+                    "DELETE FROM caixa_movimento WHERE empresa_id = @e AND nota = 77001 AND modelo_nota = 9", new NpgsqlParameter("e", Empresa));
+            Executa("INSERT INTO nota (empresa_id, transportadora, frete_por_conta, nota, uso, modelo_nota, data_emissao, data_saida, hora_saida, cliente_id, nfe_chave_acesso, " +
+                    " protocolo_nfe, tipo_notapaulista, duplicata, status, estornada, total, mercadoria, cfop, descricao_cfop, serie) VALUES (@e, 0, 0, 77001, 6, 9, @hoje, @hoje, '10:00', 3, " +
+                    " '35261211222333000181550010000770011000770012', '135260000000001', 0, true, true, false, 100, 100, 5102, 'VENDA', '1')",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
+            Executa("INSERT INTO caixa_movimento (empresa_id, nota, modelo_nota, uso, pedido, parcela, tipo, valor, vencimento, auxiliar) VALUES (@e, 77001, 9, 1, 0, 1, 1, 100, @hoje, 0)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
+            Executa("INSERT INTO nota_item (empresa_id, nota, uso, modelo_nota, item, codigo, produto, quantidade, unitario, total, cfo, unidade, ncm, situacao_tributaria, cst_pis, cst_cofins, cst_ipi) " +
+                    "VALUES (@e, 77001, 6, 9, 1, '0001', 'PARAFUSO SEXTAVADO 1/4', 10, 10, 100, '5102', 'UN', '73181500', '000', 1, 1, '99')", new NpgsqlParameter("e", Empresa));
+            Form tela = Abre("Ge_79_22");
+            try
+            {
+                tela.GetType().GetField("Nota", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).SetValue(tela, 77001);
+                foreach (var danfe in new[] { new[] { "Ge_79_10", "btn_retrato_Click" }, new[] { "Ge_79_20", "btn_paisagem_Click" } })
+                {
+                    string listagem = null;
+                    bool imprime = false;
+                    string arquivo = System.IO.Path.GetTempFileName();
+                    var avisos = NoDialogo(danfe[0], d =>
+                    {
+                        Application.DoEvents();
+                        var crv = Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "crv");
+                        imprime = crv.ShowPrintButton;
+                        var relatorio = crv.ReportSource as CrystalDecisions.CrystalReports.Engine.ReportDocument;
+                        if (relatorio != null)
+                        {
+                            relatorio.ExportToDisk(CrystalDecisions.Shared.ExportFormatType.PortableDocFormat, arquivo);
+                            listagem = System.IO.File.ReadAllText(arquivo);
+                        }
+                        d.Close();
+                    }, () => Chama(tela, danfe[1], tela, EventArgs.Empty));
+                    Assert.True(listagem != null, danfe[0] + ": " + string.Join("\n", avisos));
+                    Assert.True(imprime);
+                    Assert.Contains("PARAFUSO SEXTAVADO 1/4", listagem);
+                    Assert.Contains("JOÃO DA SILVA", listagem);
+                }
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        private static string NFeEntrada(int numero, string chave)
+        {
+            return "<nfeProc xmlns=\"http://www.portalfiscal.inf.br/nfe\"><NFe><infNFe versao=\"4.00\" Id=\"NFe" + chave + "\"><ide><serie>1</serie><nNF>" + numero + "</nNF><dEmi>2026-12-10</dEmi></ide>" +
+                "<emit><CNPJ>60701190000104</CNPJ><xNome>Fornecedora de Pecas Ltda</xNome></emit><dest><CNPJ>11222333000181</CNPJ><xNome>EMPRESA MODELO LTDA</xNome></dest>" +
+                "<total><ICMSTot><vNF>250.50</vNF></ICMSTot></total></infNFe></NFe><protNFe><infProt><nProt>135260000000" + numero + "</nProt></infProt></protNFe></nfeProc>";
+        }
+
+        /// <summary>
+        /// NF-e entry manager (Df_01_00): of the entry folder's XMLs (parameter 45), the chosen one is moved away and recorded
+        /// as an entry note (uso 10) with its key, protocol and value; the one left unchosen stays in the folder and the list.
+        /// </summary>
+        [Fact]
+        public void GerenciadorDeEntradaIntegraSoAsNotasEscolhidas()
+        {
+            string lote = Guid.NewGuid().ToString("N");
+            string pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "entrada_nfe_" + lote);
+            System.IO.Directory.CreateDirectory(pasta);
+            const string chave1 = "35261260701190000104550010000043211000043217", chave2 = "35261260701190000104550010000043221000043222";
+            System.IO.File.WriteAllText(System.IO.Path.Combine(pasta, "nfe4321_" + lote + ".xml"), NFeEntrada(4321, chave1));
+            System.IO.File.WriteAllText(System.IO.Path.Combine(pasta, "nfe4322_" + lote + ".xml"), NFeEntrada(4322, chave2));
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 10", new NpgsqlParameter("e", Empresa));
+            Executa("UPDATE empresa_parametro SET campo_string = @p WHERE empresa_id = @e AND item = 45", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", pasta));
+            Form tela = Abre("Df_01_00");
+            try
+            {
+                DataTable entrada = Campo<DataSet>(tela, "ds").Tables["entrada"];
+                Assert.Equal(2, entrada.Rows.Count);
+                entrada.Select("numero = '4322'")[0]["integra"] = false;
+                var avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "btn_integrar_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("Notas integradas com sucesso"));
+                DataTable notas = Consulta("SELECT nota, nfe_chave_acesso, protocolo_nfe, total, cliente_id FROM nota WHERE empresa_id = @e AND uso = 10", new NpgsqlParameter("e", Empresa));
+                Assert.Equal(1, notas.Rows.Count);
+                Assert.Equal(4321, Convert.ToInt32(notas.Rows[0]["nota"]));
+                Assert.Equal(chave1, notas.Rows[0]["nfe_chave_acesso"].ToString().Trim());
+                Assert.Equal("1352600000004321", notas.Rows[0]["protocolo_nfe"].ToString().Trim());
+                Assert.Equal(250.5, Convert.ToDouble(notas.Rows[0]["total"]), 2);
+                Assert.Equal(new[] { "nfe4322_" + lote + ".xml" }, System.IO.Directory.GetFiles(pasta).Select(System.IO.Path.GetFileName).ToArray());
+                Assert.Single(entrada.Rows);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// File monitor (Nt_04_00): the company's NF-e XMLs waiting in the sending folder are listed with their number, key,
+        /// client and value, highest number first; a note of another issuer is not listed.
+        /// </summary>
+        [Fact]
+        public void MonitorDeArquivosListaAsNFeAEnviarDaEmpresa()
+        {
+            Form tela = Abre("Nt_04_00");
+            string envio = Campo<string>(tela, "envio_nfe");
+            System.IO.Directory.CreateDirectory(envio);
+            var arquivos = new List<string>();
+            Func<int, string, string> nfe = (numero, cnpj) =>
+            {
+                string chave = "352612" + cnpj + "55001" + numero.ToString("D9") + "1" + numero.ToString("D8") + "0";
+                string arquivo = System.IO.Path.Combine(envio, chave + "-nfe.xml");
+                System.IO.File.WriteAllText(arquivo, "<NFe xmlns=\"http://www.portalfiscal.inf.br/nfe\"><infNFe versao=\"4.00\" Id=\"NFe" + chave + "\"><ide><nNF>" + numero +
+                    "</nNF><dhEmi>2026-12-10T09:00:00-03:00</dhEmi></ide><emit><CNPJ>" + cnpj + "</CNPJ></emit><dest><CPF>52998224725</CPF><xNome>JOAO DA SILVA</xNome></dest>" +
+                    "<total><ICMSTot><vNF>" + numero + ".00</vNF></ICMSTot></total></infNFe></NFe>");
+                arquivos.Add(arquivo);
+                return chave;
+            };
+            try
+            {
+                nfe(990001, "11222333000181");
+                string maior = nfe(990002, "11222333000181");
+                nfe(990003, "60701190000104");
+                Respondendo(DialogResult.OK, () =>
+                {
+                    Campo<ToolStripComboBox>(tela, "cbModelo").SelectedIndex = 0;
+                    Campo<ToolStripComboBox>(tela, "cbTipoMonitoracao").SelectedIndex = 0;
+                });
+                var lista = Campo<BindingSource>(tela, "bsArquivos").List.Cast<DataRowView>().Where(r => r["nota"].ToString().StartsWith("99000")).ToList();
+                Assert.Equal(new[] { "990002", "990001" }, lista.Select(r => r["nota"].ToString()).ToArray());
+                Assert.Equal(maior, lista[0]["chave"].ToString());
+                Assert.Equal("JOAO DA SILVA", lista[0]["cliente"].ToString());
+            }
+            finally
+            {
+                arquivos.ForEach(System.IO.File.Delete);
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// Fiscal settings (Nt_03_00): on a fresh database the NF-e settings are filled in and saved (nota_calculos tipo 10,
+        /// number 50); opened again, the screen shows them, each choice in its own group (regime, PIS, COFINS).
+        /// </summary>
+        [Fact]
+        public void ConfiguracaoFiscalEGravadaEVoltaAoAbrir()
+        {
+            Executa("DELETE FROM nota_calculos WHERE empresa_id = @e AND tipo_nota = 10 AND numero = 50", new NpgsqlParameter("e", Empresa));
+            Form tela = Abre("Nt_03_00");
+            try
+            {
+                Campo<TextBox>(tela, "txtSerie").Text = "1";
+                Campo<TextBox>(tela, "txtSerieNFCe").Text = "1";
+                Campo<TextBox>(tela, "txtCFOP").Text = "5102";
+                foreach (string t in new[] { "txtPercICMSPF", "txtAliquotaICMS", "txtPercISSQN", "txtPercINSS", "txtPercCSLL", "txtIRRF" })
+                    Campo<TextBox>(tela, t).Text = 0.ToString("n2");
+                Campo<RadioButton>(tela, "rbSimples").Checked = true;
+                Campo<RadioButton>(tela, "rbCalcPIS").Checked = true;
+                Campo<RadioButton>(tela, "rbNaoCalcCofins").Checked = true;
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnSalvaConfig_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("salvas com sucesso"));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+            tela = Abre("Nt_03_00");
+            try
+            {
+                Assert.Equal("5102", Campo<TextBox>(tela, "txtCFOP").Text);
+                Assert.True(Campo<RadioButton>(tela, "rbSimples").Checked);
+                Assert.True(Campo<RadioButton>(tela, "rbCalcPIS").Checked);
+                Assert.True(Campo<RadioButton>(tela, "rbNaoCalcCofins").Checked);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>The party picker (Ge_63_00) opened by one of Cp_01_00's search buttons: the registration named is chosen.</summary>
+        private static void Participante(Form tela, string botao, string nome)
+        {
+            NoDialogo("Ge_63_00", d =>
+            {
+                Campo<TextBox>(d, "txtPesquisa").Text = nome;
+                Chama(d, "Escolher");
+            }, () => Chama(tela, "btnLocRemetente_Click", Campo<Control>(tela, botao), EventArgs.Empty));
+        }
+
+        /// <summary>
+        /// CT-e emission (Cp_01_00): a CT-e with its parties, route, service value, the NF-e it carries and one payment is
+        /// saved as the next CT-e (nota uso 11) with its XML (nota_calculos tipo 14) and its receivable (caixa_movimento
+        /// uso 11); typed again, it loads back with its payment.
+        /// </summary>
+        [Fact]
+        public void EmissaoDeCTeGravaEVoltaComOFinanceiro()
+        {
+            Form tela = Abre("Cp_01_00");
+            try
+            {
+                Participante(tela, "btnLocRemetente", "FORNECEDORA");
+                Participante(tela, "btnLocDest", "JOÃO DA SILVA");
+                Respondendo(DialogResult.OK, () =>
+                {
+                    Campo<TextBox>(tela, "txtSerie").Text = "1";
+                    Campo<TextBox>(tela, "txtCFOP").Text = "5353";
+                    foreach (string lado in new[] { "Inicio", "Termino" })
+                    {
+                        Campo<ComboBox>(tela, "cbUF" + (lado == "Inicio" ? "InicioPrest" : "Termino")).Text = "SP";
+                        ComboBox cidade = Campo<ComboBox>(tela, "cbCidade" + lado);
+                        Chama(tela, "cbCidade" + lado + "_Click", cidade, EventArgs.Empty);
+                        cidade.SelectedIndex = cidade.Items.IndexOf(lado == "Inicio" ? "SÃO PAULO" : "CAMPINAS");
+                    }
+                    Campo<TextBox>(tela, "txtTotalPrestServico").Text = 150.ToString("n2");
+                    Campo<TextBox>(tela, "txtValReceber").Text = 150.ToString("n2");
+                    Campo<ToolStripTextBox>(tela, "txtNotaAdd").Text = "35261260701190000104550010000043211000043217";
+                    Chama(tela, "tbrAddNota_Click", tela, EventArgs.Empty);
+                    Campo<TextBox>(tela, "txtProdutoPred").Text = "PECAS";
+                    Campo<TextBox>(tela, "txtRNTRC").Text = "12345678";
+                    DataTable financeiro = Campo<DataTable>(tela, "dtFinanceiro");
+                    DataRow parcela = financeiro.NewRow();
+                    parcela["parcela"] = 1;
+                    parcela["vencimento"] = DateTime.Today.AddDays(30);
+                    parcela["valor"] = 150.0;
+                    parcela["tipo"] = 8;
+                    parcela["tipo_string"] = "DUPLICATAS";
+                    parcela["auxiliar"] = 0;
+                    financeiro.Rows.Add(parcela);
+                });
+                int numero = 1 + Convert.ToInt32(Consulta("SELECT COALESCE(MAX(nota), 0) FROM nota WHERE empresa_id = @e AND uso = 11", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+                var avisos = Respondendo(DialogResult.OK, () => Campo<ToolStripItem>(tela, "tbrSalvarCTe").PerformClick());
+                DataTable cte = Consulta("SELECT nota, cliente_id, transportadora FROM nota WHERE empresa_id = @e AND uso = 11 AND nota = @n",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+                Assert.True(cte.Rows.Count == 1, string.Join("\n", avisos) + "\n" + string.Join("\n", Campo<DataTable>(tela, "dtErros").Rows.Cast<DataRow>().Select(r => r["descricao"])));
+                Assert.Equal(3, Convert.ToInt32(cte.Rows[0]["cliente_id"]));
+                Assert.Equal(5, Convert.ToInt32(cte.Rows[0]["transportadora"]));
+                Assert.Equal(1, Consulta("SELECT * FROM nota_calculos WHERE empresa_id = @e AND tipo_nota = 14 AND numero = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero)).Rows.Count);
+                DataTable receber = Consulta("SELECT valor, tipo FROM caixa_movimento WHERE empresa_id = @e AND uso = 11 AND pedido = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+                Assert.Equal(1, receber.Rows.Count);
+                Assert.Equal(150.0, Convert.ToDouble(receber.Rows[0]["valor"]), 2);
+
+                avisos = Respondendo(DialogResult.OK, () =>
+                {
+                    Chama(tela, "Novo");
+                    Campo<TextBox>(tela, "txtCTe").Text = numero.ToString();
+                    Chama(tela, "CarregarCTe");
+                });
+                Assert.Equal("JOÃO DA SILVA", Campo<TextBox>(tela, "txtDestinatario").Text.Trim());
+                DataTable recarregado = Campo<DataTable>(tela, "dtFinanceiro");
+                Assert.True(recarregado.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(150.0, Convert.ToDouble(recarregado.Rows[0]["valor"]), 2);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// NFS-e search (Ns_05_10): the services taken (nota uso 28) of the provider chosen in the picker, in the period,
+        /// are listed with their situation (closed, cancelled); another provider's are not.
+        /// </summary>
+        [Fact]
+        public void PesquisaDeNFSeTomadaPorPrestador()
+        {
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 28", new NpgsqlParameter("e", Empresa));
+            foreach (var n in new[] { new object[] { 5, 501, true }, new object[] { 5, 502, false }, new object[] { 8, 503, true } })
+                Executa("INSERT INTO nota (empresa_id, nota, numero, uso, modelo_nota, data_emissao, cliente_id, total, status, estornada) VALUES (@e, @n, @n, 28, 28, @hoje, @c, 100, @s, false)",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", n[1]), new NpgsqlParameter("hoje", DateTime.Today),
+                    new NpgsqlParameter("c", n[0]), new NpgsqlParameter("s", n[2]));
+            Form tela = Abre("Ns_05_10");
+            try
+            {
+                Campo<RadioButton>(tela, "rbPrestador").Checked = true;
+                NoDialogo("Ge_63_00", d =>
+                {
+                    Campo<TextBox>(d, "txtPesquisa").Text = "FORNECEDORA";
+                    Chama(d, "Escolher");
+                }, () => Chama(tela, "btnPesquisarPrestador_Click", tela, EventArgs.Empty));
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnPesquisar_Click", tela, EventArgs.Empty));
+                var lista = Campo<BindingSource>(tela, "bsPesquisa").List.Cast<DataRowView>().ToList();
+                Assert.True(lista.Count == 2, string.Join("\n", avisos));
+                Assert.Equal("FECHADA", lista.Single(r => Convert.ToInt32(r["RPS"]) == 501)["Situação"]);
+                Assert.Equal("CANCELADA", lista.Single(r => Convert.ToInt32(r["RPS"]) == 502)["Situação"]);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// Extension requests (Nt_07_01): the requests of the period (nota uso 26) of the kind chosen (1st term, event 111500)
+        /// are listed with their situation; the 2nd-term request is left out.
+        /// </summary>
+        [Fact]
+        public void PedidosDeProrrogacaoDoPeriodoPorTipo()
+        {
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 26", new NpgsqlParameter("e", Empresa));
+            foreach (var n in new[] { new object[] { 601, "111500", true }, new object[] { 602, "111500", false }, new object[] { 603, "111501", true } })
+                Executa("INSERT INTO nota (empresa_id, nota, numero, uso, modelo_nota, data_emissao, cliente_id, especie, status, estornada) VALUES (@e, @n, @n, 26, 26, @hoje, 3, @ev, @s, false)",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", n[0]), new NpgsqlParameter("hoje", DateTime.Today),
+                    new NpgsqlParameter("ev", n[1]), new NpgsqlParameter("s", n[2]));
+            Form tela = Abre("Nt_07_01");
+            try
+            {
+                Campo<RadioButton>(tela, "rbPeriodo").Checked = true;
+                Campo<ComboBox>(tela, "cbSituacao").SelectedIndex = 1;
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                var lista = Campo<BindingSource>(tela, "bsNotas").List.Cast<DataRowView>().ToList();
+                Assert.True(lista.Count == 2, string.Join("\n", avisos));
+                Assert.Equal("Fechada", lista.Single(r => Convert.ToInt32(r["nota"]) == 601)["situacao"]);
+                Assert.Equal("Cancelada", lista.Single(r => Convert.ToInt32(r["nota"]) == 602)["situacao"]);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>Help centre (Nt_01_00): a new question with its answer is saved (mensagens tipo 6) after the existing ones.</summary>
+        [Fact]
+        public void CentralDeAjudaGravaPerguntaEResposta()
+        {
+            Executa("DELETE FROM mensagens WHERE empresa_id = 1 AND tipo = '6' AND descricao LIKE 'TESTE %'");
+            int ultima = Convert.ToInt32(Consulta("SELECT COALESCE(MAX(sequencia), 0) FROM mensagens WHERE empresa_id = 1 AND tipo = '6'").Rows[0][0]);
+            Form tela = Abre("Nt_01_00");
+            try
+            {
+                var avisos = Respondendo(DialogResult.OK, () =>
+                {
+                    Chama(tela, "btn_add_cabecalho_Click", tela, EventArgs.Empty);
+                    DataTable cabecalho = Campo<DataSet>(tela, "ds").Tables["cabecalho"];
+                    cabecalho.Rows[cabecalho.Rows.Count - 1]["descricao"] = "TESTE COMO EMITIR A NFS-E?";
+                    DataTable respostas = Campo<DataSet>(tela, "ds").Tables["respostas"];
+                    respostas.Rows[respostas.Rows.Count - 1]["descricao_r"] = "TESTE PELO MENU NOTA DE SERVICO.";
+                    Chama(tela, "btn_salvar_Click", tela, EventArgs.Empty);
+                });
+                Assert.Contains(avisos, a => a.Contains("Dados salvos com sucesso"));
+                DataTable salvas = Consulta("SELECT numero, descricao FROM mensagens WHERE empresa_id = 1 AND tipo = '6' AND sequencia = @s ORDER BY numero",
+                    new NpgsqlParameter("s", ultima + 1));
+                Assert.Equal(new[] { "TESTE COMO EMITIR A NFS-E?", "TESTE PELO MENU NOTA DE SERVICO." }, salvas.Rows.Cast<DataRow>().Select(r => r["descricao"].ToString()).ToArray());
+            }
+            finally
+            {
+                if (!tela.IsDisposed) Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// NFC-e (Nt_08_00 → Nt_08_20): a note typed by its number loads with its item and client, and its payment plan
+        /// opens over the note's totals (no discount, freight, insurance or other costs typed: zero).
+        /// </summary>
+        [Fact]
+        public void NFCeAbreOPlanoDePagamentoComOsTotaisDaNota()
+        {
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND nota = 77065; DELETE FROM nota_item WHERE empresa_id = @e AND nota = 77065", new NpgsqlParameter("e", Empresa));
+            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, data_emissao, cliente_id, total, status, estornada) VALUES (@e, 77065, 22, 65, @hoje, 3, 45.8, true, false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
+            Executa("INSERT INTO nota_item (empresa_id, nota, uso, item, codigo, produto, quantidade, unitario, total, cfo) VALUES (@e, 77065, 22, 1, '0003', 'ÓLEO LUBRIFICANTE 1L', 2, 22.9, 45.8, '5102')",
+                new NpgsqlParameter("e", Empresa));
+            Form tela = Abre("Nt_08_00");
+            try
+            {
+                Respondendo(DialogResult.OK, () =>
+                {
+                    Campo<TextBox>(tela, "txtNota").Text = "77065";
+                    Chama(tela, "txtNota_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Enter));
+                });
+                Assert.Equal("JOÃO DA SILVA", Campo<TextBox>(tela, "txtRazaoDestinatario").Text);
+                string produtos = null, outros = null, final = null;
+                var avisos = NoDialogo("Nt_08_20", d =>
+                {
+                    produtos = Campo<Label>(d, "lblTotalProdutos").Text;
+                    outros = Campo<Label>(d, "lblOutrosCustos").Text;
+                    final = Campo<Label>(d, "lblTotalFinal").Text;
+                    d.Close();
+                }, () => Campo<Button>(tela, "btnFinanceiro").PerformClick());
+                Assert.True(final != null, string.Join("\n", avisos));
+                Assert.Equal(45.8m.ToString("n2"), produtos);
+                Assert.Equal(0m.ToString("n2"), outros);
+                Assert.Equal(45.8m.ToString("n2"), final);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>NFS-e monitor (Ns_04_20): an RPS searched by its number is listed with its series and situation.</summary>
+        [Fact]
+        public void MonitorDeNFSeAchaORpsPeloNumero()
+        {
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 12 AND nota = 9201", new NpgsqlParameter("e", Empresa));
+            Executa("INSERT INTO nota (empresa_id, nota, numero, serie, uso, modelo_nota, data_emissao, cliente_id, total, status, estornada) VALUES (@e, 9201, 0, '1', 12, 12, @hoje, 3, 950, true, false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
+            Form tela = Abre("Ns_04_20");
+            try
+            {
+                Campo<ToolStripComboBox>(tela, "cbTipoPesquisa").SelectedIndex = 1;
+                Campo<ToolStripTextBox>(tela, "txtBusca").Text = "9201";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnPesquisar_Click", tela, EventArgs.Empty));
+                DataTable monitor = Campo<DataTable>(tela, "monitoracao");
+                Assert.True(monitor.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("1", monitor.Rows[0]["serie"].ToString());
+                Assert.Equal("FECHADA", monitor.Rows[0]["situacao"]);
             }
             finally
             {
