@@ -218,5 +218,44 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>Changing product codes (Pr_14_00): a sheet's row "old code; new code" (from line 2, columns 1 and 2) renames the client company's product and its prices.</summary>
+        [Fact]
+        public void AlteracaoDeCodigosTrocaOCodigoDoProdutoEDoPreco()
+        {
+            Mestre.classes.comandos_sql sql_ = new Mestre.classes.comandos_sql();
+            Action limpa = () => sql_.RetornaUpdate(new System.Collections.Generic.List<string> {
+                "DELETE FROM estoque_venda WHERE codigo IN ('T1401', 'T1402')", "DELETE FROM estoque WHERE codigo IN ('T1401', 'T1402')" });
+            limpa();
+            sql_.RetornaUpdate(new System.Collections.Generic.List<string> {
+                "INSERT INTO estoque (empresa_id, codigo, nome, unidade, quantidade, situacao) VALUES (3, 'T1401', 'PRODUTO A RENOMEAR', 1, 1, TRUE)",
+                "INSERT INTO estoque_venda (empresa_id, codigo, tabela, valor) VALUES (3, 'T1401', 1, 9.9)" });
+            string planilha = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "codigos_pr_14_00.csv");
+            System.IO.File.WriteAllText(planilha, "CODIGO;NOVO CODIGO\nT1401;T1402\n");
+            Form tela = Abre("Pr_14_00");
+            try
+            {
+                // the client company, as its search (Ge_63_00) gives it
+                Campo<TextBox>(tela, "txtCgcCic").Tag = 3;
+                Campo<TextBox>(tela, "txtCgcCic").Text = "52998224725";
+                // the file dialog: the file name typed, then Open
+                Func<Control, System.Collections.Generic.IEnumerable<Control>> todos = null;
+                todos = c => c.Controls.Cast<Control>().SelectMany(f => new[] { f }.Concat(todos(f)));
+                var avisos = NoDialogo("", dialogo =>
+                {
+                    foreach (ComboBox nome in todos(dialogo).OfType<ComboBox>().Where(c => c.DropDownStyle == ComboBoxStyle.DropDown))
+                        nome.Text = planilha;
+                    todos(dialogo).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                }, () => Chama(tela, "btn_importar_excel_Click", tela, EventArgs.Empty));
+                Assert.True(Campo<ComboBox>(tela, "cb_planilha").Items.Count == 1, string.Join("\n", avisos));
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btn_importar_Click", tela, EventArgs.Empty));
+                Assert.True(Consulta("SELECT * FROM estoque WHERE empresa_id = 3 AND codigo = 'T1402'").Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(1, Consulta("SELECT * FROM estoque_venda WHERE empresa_id = 3 AND codigo = 'T1402'").Rows.Count);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
