@@ -116,7 +116,11 @@ namespace welnozo
                     // to sort.
                     dsPrecoVenda.Merge(dtPrecoVenda);
                     dsProdutos.Merge(dtProdutosEspelho);
+                    // the grid takes the products' table (Mono keeps the designer's DataMember and the old mapping)
+                    grid31.DataSource = null;
                     dsProdutosBindingSource.DataSource = dsProdutos;
+                    dsProdutosBindingSource.DataMember = "";
+                    grid31.DataSource = dsProdutosBindingSource;
                     estoque_vendaBindingSource.DataSource = dsPrecoVenda;
                     // With no source products there is nothing to check, and btnEspelhar keeps its
                     // previous state.
@@ -233,7 +237,7 @@ namespace welnozo
                     for (int i = 0; i < dsProdutos.Rows.Count; i++)
                     {
                         dsProdutos.Rows[i]["empresa_id"] = EmpresaCliente_id;
-                        dsProdutos.Rows[i]["record_id"] = -1;
+                        dsProdutos.Rows[i]["record_id"] = -1 - i; // each new row its own key, so the merge keeps them all
                         dsProdutos.Rows[i]["quantidade"] = 0;
 
                     }
@@ -244,7 +248,7 @@ namespace welnozo
                     for (int i = 0; i < dsPrecoVenda.Rows.Count; i++)
                     {
                         dsPrecoVenda.Rows[i]["empresa_id"] = EmpresaCliente_id;
-                        dsPrecoVenda.Rows[i]["record_id"] = -1;
+                        dsPrecoVenda.Rows[i]["record_id"] = -1 - i;
                     }
                     dsProdutosBindingSource.EndEdit();
                     estoque_vendaBindingSource.EndEdit();

@@ -257,5 +257,38 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>Mirroring products (Pr_04_00): the mirror company's products and prices are written for the client company, with no stock.</summary>
+        [Fact]
+        public void EspelhamentoCopiaOsProdutosEPrecosParaOCliente()
+        {
+            Mestre.classes.comandos_sql sql_ = new Mestre.classes.comandos_sql();
+            Action limpa = () => sql_.RetornaUpdate(new System.Collections.Generic.List<string> {
+                "DELETE FROM estoque_venda WHERE codigo IN ('T0401', 'T0402')", "DELETE FROM estoque WHERE codigo IN ('T0401', 'T0402')" });
+            limpa();
+            sql_.RetornaUpdate(new System.Collections.Generic.List<string> {
+                "INSERT INTO estoque (empresa_id, codigo, nome, unidade, quantidade, situacao) VALUES (4, 'T0401', 'PRODUTO ESPELHO 1', 1, 7, TRUE), (4, 'T0402', 'PRODUTO ESPELHO 2', 1, 9, TRUE)",
+                "INSERT INTO estoque_venda (empresa_id, codigo, tabela, valor) VALUES (4, 'T0401', 1, 5.5), (4, 'T0402', 1, 6.5)" });
+            Form tela = Abre("Pr_04_00");
+            try
+            {
+                Control cliente = Campo<Control>(tela, "txtCgcCic");
+                cliente.Text = "52998224725";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "txtCgcCic_Validating", cliente, new System.ComponentModel.CancelEventArgs()));
+                Control espelho = Campo<Control>(tela, "txtCgcEspelho");
+                espelho.Text = "45997418000153";
+                avisos.AddRange(Respondendo(DialogResult.OK, () => Chama(tela, "txtCgcEspelho_Validating", espelho, new System.ComponentModel.CancelEventArgs())));
+                avisos.AddRange(Respondendo(DialogResult.Yes, () => Chama(tela, "btnEspelhar_Click", tela, EventArgs.Empty)));
+                DataTable copiados = Consulta("SELECT e.codigo, e.quantidade, v.valor FROM estoque e JOIN estoque_venda v ON v.empresa_id = e.empresa_id AND v.codigo = e.codigo " +
+                    " WHERE e.empresa_id = 3 AND e.codigo IN ('T0401', 'T0402') ORDER BY e.codigo");
+                Assert.True(copiados.Rows.Count == 2, string.Join("\n", avisos));
+                Assert.Equal(0.0, Convert.ToDouble(copiados.Rows[0]["quantidade"]));
+                Assert.Equal(6.5, Convert.ToDouble(copiados.Rows[1]["valor"]), 2);
+            }
+            finally
+            {
+                if (!tela.IsDisposed) Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
