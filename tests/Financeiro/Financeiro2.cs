@@ -206,5 +206,35 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>Billing by invoice (Fn_16_00): an authorised NF-e of a till sale in the period is listed, and the NF-e total sums it.</summary>
+        [Fact]
+        public void FaturamentoPorNotaSomaANotaDoPeriodo()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new List<string> { "DELETE FROM caixa_movimento WHERE pedido = 96161 AND uso = 1",
+                "DELETE FROM nota WHERE nota = 96161 AND uso = 1", "DELETE FROM pedido WHERE pedido = 96161 AND uso = 1" });
+            limpa();
+            NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today) };
+            Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, hora, caixa, situacao) VALUES (@e, 1, 96161, 4, @d, '10:00', TRUE, TRUE)", p()));
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO nota (empresa_id, uso, nota, numero, modelo_nota, cliente_id, data_emissao, total, cfop, status, estornada, protocolo_nfe) " +
+                " VALUES (@e, 1, 96161, 96161, 55, 4, @d, 150, 5102, TRUE, FALSE, '135260000000001')", p()));
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO caixa_movimento (empresa_id, uso, pedido, nota, modelo_nota, caixa_id, valor, parcela, vencimento) VALUES (@e, 1, 96161, 96161, 55, 1, 150, 1, @d)", p()));
+            Form tela = Compras.Abre("Fn_16_00");
+            try
+            {
+                Compras.Campo<DateTimePicker>(tela, "dataInicial").Value = DateTime.Today.AddDays(-1);
+                Compras.Campo<DateTimePicker>(tela, "dataFinal").Value = DateTime.Today.AddDays(1);
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btn_pesquisar_Click", tela, EventArgs.Empty));
+                DataGridView notas = Compras.Campo<DataGridView>(tela, "grid_notas");
+                Assert.True(notas.Rows.Cast<DataGridViewRow>().Count(r => Convert.ToString(r.Cells["nfe"].Value) == "96161") == 1, string.Join("\n", avisos));
+                Assert.Equal(150.0, double.Parse(Compras.Campo<Label>(tela, "lbl_tot_nfe").Text), 2);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
