@@ -236,5 +236,39 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>ABC curve (Fn_04_00): the products sold in the period, by value, ranked with their share in the report.</summary>
+        [Fact]
+        public void CurvaAbcClassificaOsProdutosVendidosPorValor()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new List<string> { "DELETE FROM pedido_item WHERE pedido = 96041 AND uso = 1", "DELETE FROM pedido WHERE pedido = 96041 AND uso = 1" });
+            limpa();
+            NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today) };
+            Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, situacao) VALUES (@e, 1, 96041, 4, @d, TRUE)", p()));
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, valor, operacao, atualizou_estoque, cfo) VALUES " +
+                "(@e, 1, 96041, 1, '0002', 'PORCA SEXTAVADA 1/4', 1000, 0.8, 800, FALSE, TRUE, '5102'), (@e, 1, 96041, 2, '0001', 'PARAFUSO SEXTAVADO 1/4', 100, 2, 200, FALSE, TRUE, '5102')", p()));
+            Form tela = Compras.Abre("Fn_04_00");
+            try
+            {
+                Compras.Campo<TabControl>(tela, "flatTabControl1").SelectedTab = Compras.Campo<TabPage>(tela, "tabCurva");
+                Compras.Campo<RadioButton>(tela, "rbValor").Checked = true;
+                Compras.Campo<DateTimePicker>(tela, "dtInicio").Value = DateTime.Today.AddDays(-1);
+                Compras.Campo<DateTimePicker>(tela, "dtFim").Value = DateTime.Today;
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Form relatorio = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Any());
+                Assert.True(relatorio != null, string.Join("\n", avisos));
+                relatorio.Close();
+                DataTable curva = Compras.Campo<System.Data.DataSet>(tela, "dts3").Tables["nota_item"];
+                Assert.Equal("0002", curva.Rows[0]["dado1"].ToString());
+                Assert.Equal(80.0, Convert.ToDouble(curva.Rows[0]["valor_ipi"]), 2);
+                Assert.Equal("0001", curva.Rows[1]["dado1"].ToString());
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
