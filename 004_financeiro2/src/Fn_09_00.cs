@@ -195,6 +195,8 @@ namespace financeiro2
                 }
                 // Tamanho is called before colouring and again at the end, so the grid is resized
                 // on both the success path and the empty-selection path.
+                // the grid's table (Mono drops the designer's DataMember, and drops it again when the merge adds columns)
+                this.gridEnderecos.DataMember = "dtDetalhes";
                 this.gridEnderecos.Tamanho();
                 if (this.dtDetalhes.Rows.Count == 0)
                 {

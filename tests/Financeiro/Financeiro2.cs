@@ -270,5 +270,35 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>Cost-centre search (Fn_09_00): the centre's postings of the period (tipo 2 in, tipo 3 out) are listed with their total.</summary>
+        [Fact]
+        public void PesquisaDoCentroDeCustoListaOsLancamentosDoPeriodo()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new List<string> { "DELETE FROM centro_custo_m WHERE auxiliar = 1909", "DELETE FROM centro_custo WHERE auxiliar = 1909",
+                "DELETE FROM corrente WHERE numero = 96091" });
+            limpa();
+            NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today) };
+            Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO centro_custo (empresa_id, auxiliar, descricao, grupo, filho, sequencia) VALUES (@e, 1909, 'OFICINA DO TESTE', 1, 1, 9)", p()));
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO corrente (empresa_id, numero, diversos_id, auxiliar_conta, valor, data) VALUES (@e, 96091, 4, 11, 300, @d)", p()));
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO centro_custo_m (empresa_id, auxiliar, auxiliar_c, data, nrocomum, tipo, valor, pedido, nota) VALUES " +
+                "(@e, 1909, 11, @d, 96091, 2, 300, 1, 0), (@e, 1909, 11, @d, 96091, 3, 120, 2, 0)", p()));
+            Form tela = Compras.Abre("Fn_09_00");
+            try
+            {
+                Compras.Campo<TextBox>(tela, "txtGrupo").Text = "1909 - OFICINA DO TESTE";
+                Compras.Campo<DateTimePicker>(tela, "dtInicio").Value = DateTime.Today.AddDays(-1);
+                Compras.Campo<DateTimePicker>(tela, "dtFim").Value = DateTime.Today;
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnPesquisar_Click", tela, EventArgs.Empty));
+                Assert.True(Compras.Campo<DataTable>(tela, "dtDetalhes").Rows.Count == 2, string.Join("\n", avisos));
+                Assert.Equal(420.0, double.Parse(Compras.Campo<Label>(tela, "lblTotal").Text), 2);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
