@@ -300,5 +300,36 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>Planned entry of a cost centre (Fn_17_00): the centre picked in its tree, the month and the amount are saved as a planned expense of the month's first day.</summary>
+        [Fact]
+        public void LancamentoPrevistoGravaOCentroNoMes()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new List<string> { "DELETE FROM centro_custo_m WHERE auxiliar = 1717", "DELETE FROM centro_custo WHERE auxiliar = 1717" });
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO centro_custo (empresa_id, auxiliar, descricao, grupo, filho, sequencia) VALUES (@e, 1717, 'FROTA DO TESTE', 1, 1, 7)",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Compras.Abre("Fn_17_00");
+            try
+            {
+                object centro = Compras.Campo<object>(tela, "cbCentro");
+                TreeView arvore = (TreeView)centro.GetType().GetProperty("Arvore").GetValue(centro);
+                Func<TreeNodeCollection, TreeNode> acha = null;
+                acha = nos => nos.Cast<TreeNode>().Select(n => n.Text.StartsWith("1717 - ") ? n : acha(n.Nodes)).FirstOrDefault(n => n != null);
+                Assert.NotNull(acha(arvore.Nodes));
+                ((Control)centro.GetType().GetProperty("CaixaTexto").GetValue(centro)).Text = acha(arvore.Nodes).Text.Trim();
+                Compras.Campo<TextBox>(tela, "txtValor").Text = "75,00";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnSalvarDados_Click", tela, EventArgs.Empty));
+                DataTable previsto = Compras.Consulta("SELECT tipo, valor, data FROM centro_custo_m WHERE empresa_id = @e AND auxiliar = 1717", new NpgsqlParameter("e", Empresa));
+                Assert.True(previsto.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(75.0, Convert.ToDouble(previsto.Rows[0]["valor"]), 2);
+                Assert.Equal(new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1), Convert.ToDateTime(previsto.Rows[0]["data"]));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
