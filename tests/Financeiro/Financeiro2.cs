@@ -331,5 +331,35 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>Income statement (Fn_20_00): a revenue (a credit) of the period on an account of a group of the plan is summed under that group, and is the period's profit.</summary>
+        [Fact]
+        public void DreSomaOLancamentoNoGrupoDoPlano()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new List<string> { "DELETE FROM corrente WHERE numero = 96201", "DELETE FROM contas WHERE auxiliar = 3901",
+                "DELETE FROM plano WHERE descricao = 'RECEITAS DO TESTE'" });
+            limpa();
+            int grupo = Convert.ToInt32(Compras.Consulta("INSERT INTO plano (empresa_id, descricao, grupo, filho, sequencia) VALUES (@e, 'RECEITAS DO TESTE', 2, 1, 9) RETURNING record_id",
+                new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO contas (empresa_id, auxiliar, descricao, grupo, filho, situacao, sub_conta, titulos, conta, financeiro) " +
+                " VALUES (@e, 3901, 'VENDAS DO TESTE', 3, @g, 1, TRUE, FALSE, '3901', TRUE)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("g", grupo)));
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO corrente (empresa_id, numero, auxiliar_conta, nome_conta, valor, data, historico_id, situacao, status) " +
+                " VALUES (@e, 96201, 3901, 'VENDAS DO TESTE', -543.21, @d, 2, TRUE, TRUE)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today)));
+            Form tela = Compras.Abre("Fn_20_00");
+            try
+            {
+                Compras.Campo<DateTimePicker>(tela, "dtInicio").Value = DateTime.Today.AddDays(-1);
+                Compras.Campo<DateTimePicker>(tela, "dtFim").Value = DateTime.Today;
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnImprimir_Click", tela, EventArgs.Empty));
+                string listagem = RelatorioAberto(avisos);
+                // a revenue is a credit (negative): it is summed under its group and is the period's profit
+                Assert.True(listagem.Contains("RECEITAS DO TESTE") && listagem.Contains("lucro_prejuizo = 543,21"), listagem);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
