@@ -361,5 +361,39 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>Payment booklet (Fn_18_00): the open titles of an order are found, and the chosen ones become the booklet (the report stand-in).</summary>
+        [Fact]
+        public void CarneDoPedidoImprimeOsTitulosEscolhidos()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new List<string> { "DELETE FROM caixa_movimento WHERE pedido = 96181 AND uso = 1", "DELETE FROM titulos WHERE titulo IN (961811, 961812)" });
+            limpa();
+            NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("v1", DateTime.Today.AddMonths(1)), new NpgsqlParameter("v2", DateTime.Today.AddMonths(2)), new NpgsqlParameter("d", DateTime.Today) };
+            Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO titulos (empresa_id, titulo, diversos_id, valor, vencimento, situacao, baixas, posicao, parcela, complemento) VALUES " +
+                "(@e, 961811, 4, 250, @v1, TRUE, 0, TRUE, 1, 'PEDIDO 96181 1/2'), (@e, 961812, 4, 250, @v2, TRUE, 0, TRUE, 2, 'PEDIDO 96181 2/2')", p()));
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO caixa_movimento (empresa_id, uso, pedido, titulo, diversos_id, valor, vencimento, data, parcela, parcelas, tipo) VALUES " +
+                "(@e, 1, 96181, 961811, 4, 250, @v1, @d, 1, 2, 4), (@e, 1, 96181, 961812, 4, 250, @v2, @d, 2, 2, 4)", p()));
+            Form tela = Compras.Abre("Fn_18_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "rbPedido").Checked = true;
+                Compras.Campo<TextBox>(tela, "txtPedido").Text = "96181";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnLocalizar_Click", tela, EventArgs.Empty));
+                DataTable titulos = Compras.Campo<System.Data.DataSet>(tela, "dts4").Tables["titulos"];
+                Assert.True(titulos.Rows.Count == 2, string.Join("\n", avisos));
+                foreach (DataRow titulo in titulos.Rows)
+                    titulo["selecionado"] = true;
+                avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "tbrGerarCarne_Click", tela, EventArgs.Empty));
+                string listagem = RelatorioAberto(avisos);
+                Assert.True(listagem.Contains("Tabela nota (2 linhas)") && listagem.Contains("/961811") && listagem.Contains("/961812"), listagem);
+                Assert.Contains("AVENIDA B, 200", listagem);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
