@@ -356,17 +356,19 @@ namespace Tests
         {
             var banco = new Mestre.classes.comandos_sql();
             Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
-                "DELETE FROM pedido WHERE empresa_id = @e AND pedido IN (97711, 97712); DELETE FROM pedido_item WHERE empresa_id = @e AND pedido IN (97711, 97712)", new NpgsqlParameter("e", Empresa)));
+                "DELETE FROM pedido WHERE empresa_id = @e AND pedido IN (97711, 97712); DELETE FROM pedido_item WHERE empresa_id = @e AND pedido IN (97711, 97712); DELETE FROM estoque WHERE empresa_id = @e AND codigo = '97711'", new NpgsqlParameter("e", Empresa)));
             limpa();
+            // A product of its own, so the orders of other tests (of the seed products) do not enter its TOP 10.
             banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO estoque (empresa_id, codigo, nome, valor) VALUES (@e, '97711', 'ÓLEO 97711', 22.9);" +
                 "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, situacao) VALUES (@e, 1, 97711, 3, '2025-02-01', TRUE), (@e, 1, 97712, 4, '2025-02-03', TRUE);" +
-                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, cfo) VALUES (@e, 1, 97711, 1, '0003', 'ÓLEO', 2, 22.9, '5102'), (@e, 1, 97712, 1, '0003', 'ÓLEO', 10, 22.9, '5102')",
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, cfo) VALUES (@e, 1, 97711, 1, '97711', 'ÓLEO 97711', 2, 22.9, '5102'), (@e, 1, 97712, 1, '97711', 'ÓLEO 97711', 10, 22.9, '5102')",
                 new NpgsqlParameter("e", Empresa)));
             Form tela = Abre("Ge_31_00");
             try
             {
                 TextBox codigo = Campo<TextBox>(tela, "txtCodigo");
-                codigo.Text = "0003";
+                codigo.Text = "97711";
                 Respondendo(DialogResult.OK, () => Chama(tela, "txtCodigo_PreviewKeyDown", codigo, new PreviewKeyDownEventArgs(Keys.Enter)));
                 DataTable top = null;
                 NoDialogo("Ge_31_10", d => { top = Campo<DataTable>(d, "dt").Copy(); d.Close(); }, () => Campo<Button>(tela, "btnTop10").PerformClick());
@@ -541,17 +543,19 @@ namespace Tests
         {
             var banco = new Mestre.classes.comandos_sql();
             Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
-                "DELETE FROM pedido WHERE empresa_id = @e AND pedido IN (97741, 97742); DELETE FROM pedido_item WHERE empresa_id = @e AND pedido IN (97741, 97742)", new NpgsqlParameter("e", Empresa)));
+                "DELETE FROM pedido WHERE empresa_id = @e AND pedido IN (97741, 97742); DELETE FROM pedido_item WHERE empresa_id = @e AND pedido IN (97741, 97742); DELETE FROM diversos WHERE cgc_cic = '97741000000141'", new NpgsqlParameter("e", Empresa)));
             limpa();
+            // A client of its own, so the orders other tests make for the seed clients do not enter its TOP 10.
+            int cliente = Convert.ToInt32(banco.RetornaDataSet("INSERT INTO diversos (nome, cgc_cic, razao) VALUES ('CLIENTE DO TOP 10', '97741000000141', 2) RETURNING record_id").Tables[0].Rows[0][0]);
             banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
-                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, situacao) VALUES (@e, 1, 97741, 4, '2025-02-01', TRUE), (@e, 1, 97742, 4, '2025-02-03', TRUE);" +
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, situacao) VALUES (@e, 1, 97741, @c, '2025-02-01', TRUE), (@e, 1, 97742, @c, '2025-02-03', TRUE);" +
                 "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario) VALUES (@e, 1, 97741, 1, '0001', 'PARAFUSO SEXTAVADO 1/4', 40, 0.6), (@e, 1, 97742, 1, '0001', 'PARAFUSO SEXTAVADO 1/4', 60, 0.6), (@e, 1, 97742, 2, '0004', 'CAIXA DE FERRAMENTAS', 1, 149.9)",
-                new NpgsqlParameter("e", Empresa)));
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", cliente)));
             Form tela = Abre("Ge_04_00");
             try
             {
                 Control documento = Campo<Control>(tela, "txtCgcCic");
-                documento.Text = "45997418000153";
+                documento.Text = "97741000000141";
                 Respondendo(DialogResult.OK, () => Chama(tela, "txtCgcCic_Validating", documento, new System.ComponentModel.CancelEventArgs()));
                 DataTable top = null;
                 NoDialogo("Ge_04_10", d => { top = Campo<DataTable>(d, "dtProdutos").Copy(); d.Close(); }, () => Chama(tela, "btnTOP10_Click", Campo<Button>(tela, "btnTOP10"), EventArgs.Empty));
