@@ -1,0 +1,48 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Npgsql;
+using Xunit;
+using static Tests.Compras;
+
+namespace Tests
+{
+    /// <summary>More jobs of 007_padrao followed from their screen with real data.</summary>
+    [Collection("Banco")]
+    public class Padrao4
+    {
+        private static int Empresa { get { return Mestre.Properties.Settings.Default.SettingEmpresa; } }
+
+        /// <summary>The notary slip (Fa_23_00): the order's first instalment is printed to the dot-matrix file with the client's name, address and value.</summary>
+        [Fact]
+        public void BoletoDeCartorioImprimeOClienteEOValorDoPedido()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM caixa_movimento WHERE empresa_id = @e AND uso = 1 AND pedido = 97771", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO caixa_movimento (empresa_id, uso, pedido, parcela, diversos_id, valor) VALUES (@e, 1, 97771, 1, 4, 1234.5), (@e, 1, 97771, 2, 4, 99)", new NpgsqlParameter("e", Empresa)));
+            string arquivo = AppDomain.CurrentDomain.BaseDirectory + "BoletoCartorio.txt";
+            System.IO.File.Delete(arquivo);
+            Form tela = Abre("Fa_23_00");
+            try
+            {
+                Campo<Control>(tela, "Pedido").Text = "97771";
+                Campo<Control>(tela, "vencimento").Text = "10/05/2025";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "button1_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                string boleto = System.IO.File.ReadAllText(arquivo, System.Text.Encoding.GetEncoding(850));
+                Assert.Contains("COMERCIAL CLIENTE LTDA", boleto);
+                Assert.Contains("AVENIDA B,200,JARDIM", boleto);
+                Assert.Contains((1234.5).ToString("n2"), boleto);
+                Assert.Contains("10/05/2025", boleto);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+    }
+}
