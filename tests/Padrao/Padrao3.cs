@@ -670,7 +670,7 @@ namespace Tests
             }
         }
         /// <summary>The listing of a report shown in the modal window "nome" (its viewer "crv" or the report window's viewer).</summary>
-        private static string ListagemDoDialogo(Form janela)
+        internal static string ListagemDoDialogo(Form janela)
         {
             var visor = janela.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().FirstOrDefault()
                 ?? Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(janela, "crv");

@@ -44,5 +44,34 @@ namespace Tests
                 limpa();
             }
         }
+            /// <summary>Receipts of the head office and branches (Pa_44_00): a day's cash movement is summed per kind of payment into the company's line.</summary>
+        [Fact]
+        public void RecebimentosDoDiaSomamCadaFormaDePagamento()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM caixa_movimento WHERE empresa_id = @e AND pedido = 97781", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO caixa_movimento (empresa_id, uso, pedido, caixa_id, parcela, tipo, valor, data) VALUES (@e, 1, 97781, 1, 1, 1, 100, @d), (@e, 1, 97781, 1, 2, 1, 20.5, @d), (@e, 1, 97781, 1, 3, 3, 50, @d)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", new DateTime(2019, 6, 10, 10, 0, 0))));
+            Form tela = Abre("Pa_44_00");
+            try
+            {
+                Campo<DateTimePicker>(tela, "dataInicio").Value = new DateTime(2019, 6, 10);
+                Campo<DateTimePicker>(tela, "dateFinal").Value = new DateTime(2019, 6, 10);
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                string listagem = Padrao3.ListagemDoDialogo(Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal"));
+                // valor1 is cash (kind 1), numero the credit card (kind 3)
+                Assert.Contains("EMPRESA MODELO LTDA | MATRIZ | 120,5 | 0 | 0 | 50 | 0 | 0", listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "relatorios_crystal").ToList())
+                    f.Close();
+                limpa();
+            }
+        }
     }
 }
