@@ -287,7 +287,7 @@ namespace Tests
         /// Runs the action; each modal dialog named in "nosDialogos" is worked once as the user would (a dialog it opens in turn
         /// is watched by a timer of its own, since a timer does not tick inside its own handler), any other is closed with the answer.
         /// </summary>
-        private static void NosDialogos(System.Collections.Generic.Dictionary<string, Action<Form>> nosDialogos, DialogResult resposta, Action acao, System.Collections.Generic.HashSet<Form> feitos = null)
+        internal static void NosDialogos(System.Collections.Generic.Dictionary<string, Action<Form>> nosDialogos, DialogResult resposta, Action acao, System.Collections.Generic.HashSet<Form> feitos = null)
         {
             feitos = feitos ?? new System.Collections.Generic.HashSet<Form>();
             Timer vigia = new Timer { Interval = 150 };

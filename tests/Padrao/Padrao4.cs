@@ -73,5 +73,51 @@ namespace Tests
                 limpa();
             }
         }
+            /// <summary>
+        /// Mail of a report (Pa_16_00, from the contract printing of Fn_06_00): the report is exported as PDF and sent through
+        /// the company's SMTP (parameter 58) to the address typed, with the subject and the file attached.
+        /// </summary>
+        [Fact]
+        public void EmailDoRelatorioEnviaOPdfAnexado()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            NpgsqlParameter empresa = new NpgsqlParameter("e", Empresa);
+            object smtpAntes = Consulta("SELECT campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 58", empresa).Rows[0][0];
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM clausuras_contratuais WHERE empresa_id = @e AND nome_documento = 'MODELO 97791'", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO clausuras_contratuais (empresa_id, nome_documento, descricao, logotipo) VALUES (@e, 'MODELO 97791', 'CONTRATO DE #nome_empresa', FALSE)", new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Fn_06_00");
+            using (var caixa = new CaixaSmtp())
+            try
+            {
+                // host|port|ssl|user|password: the sender is user@host
+                banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58",
+                    new NpgsqlParameter("s", "localhost|" + caixa.Porta + "|False|mestre|"), new NpgsqlParameter("e", Empresa)));
+                Campo<ComboBox>(tela, "cbModelo").Text = "MODELO 97791";
+                Padrao3.NosDialogos(new System.Collections.Generic.Dictionary<string, Action<Form>>
+                {
+                    ["Pa_16_00"] = envio =>
+                    {
+                        Campo<Control>(envio, "txtEmail").Text = "cliente@localhost";
+                        Campo<Control>(envio, "txtAssunto").Text = "Contrato 97791";
+                        Chama(envio, "tbrEmai_Click", envio, EventArgs.Empty);
+                        envio.Close();
+                    },
+                }, DialogResult.OK, () => Chama(tela, "btnImprimir_Click", tela, EventArgs.Empty));
+                for (int i = 0; i < 50 && caixa.Mensagem == null; i++) System.Threading.Thread.Sleep(100);
+                Assert.NotNull(caixa.Mensagem);
+                Assert.Contains("Subject: Contrato 97791", caixa.Mensagem);
+                Assert.Contains("To: cliente@localhost", caixa.Mensagem);
+                Assert.Contains("From: mestre@localhost", caixa.Mensagem);
+                Assert.Contains("Contrato 97791.pdf", caixa.Mensagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58",
+                    new NpgsqlParameter("s", smtpAntes), new NpgsqlParameter("e", Empresa)));
+                limpa();
+            }
+        }
     }
 }
