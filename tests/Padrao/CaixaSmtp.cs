@@ -7,13 +7,13 @@ using System.Threading;
 
 namespace Tests
 {
-    /// <summary>A small SMTP sink on a free local port for the mail tests: it takes one message and keeps its text.</summary>
+    /// <summary>A small SMTP sink on a free local port for the mail tests: it takes the messages sent and keeps their text.</summary>
     internal sealed class CaixaSmtp : IDisposable
     {
         private readonly TcpListener escuta = new TcpListener(IPAddress.Loopback, 0);
         private readonly Thread linha;
         public int Porta { get; private set; }
-        public string Mensagem { get; private set; }
+        public readonly System.Collections.Concurrent.ConcurrentQueue<string> Mensagens = new System.Collections.Concurrent.ConcurrentQueue<string>();
 
         public CaixaSmtp()
         {
@@ -27,6 +27,7 @@ namespace Tests
         {
             try
             {
+                while (true)
                 using (TcpClient cliente = escuta.AcceptTcpClient())
                 using (NetworkStream fluxo = cliente.GetStream())
                 {
@@ -43,7 +44,7 @@ namespace Tests
                             var texto = new StringBuilder();
                             while ((linhaLida = leitor.ReadLine()) != null && linhaLida != ".")
                                 texto.AppendLine(linhaLida);
-                            Mensagem = texto.ToString();
+                            Mensagens.Enqueue(texto.ToString());
                             escritor.WriteLine("250 ok");
                         }
                         else if (comando.StartsWith("QUIT"))

@@ -104,12 +104,11 @@ namespace Tests
                         envio.Close();
                     },
                 }, DialogResult.OK, () => Chama(tela, "btnImprimir_Click", tela, EventArgs.Empty));
-                for (int i = 0; i < 50 && caixa.Mensagem == null; i++) System.Threading.Thread.Sleep(100);
-                Assert.NotNull(caixa.Mensagem);
-                Assert.Contains("Subject: Contrato 97791", caixa.Mensagem);
-                Assert.Contains("To: cliente@localhost", caixa.Mensagem);
-                Assert.Contains("From: mestre@localhost", caixa.Mensagem);
-                Assert.Contains("Contrato 97791.pdf", caixa.Mensagem);
+                string mensagem = caixa.Mensagens.Single();
+                Assert.Contains("Subject: Contrato 97791", mensagem);
+                Assert.Contains("To: cliente@localhost", mensagem);
+                Assert.Contains("From: mestre@localhost", mensagem);
+                Assert.Contains("Contrato 97791.pdf", mensagem);
             }
             finally
             {
@@ -117,6 +116,31 @@ namespace Tests
                 banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58",
                     new NpgsqlParameter("s", smtpAntes), new NpgsqlParameter("e", Empresa)));
                 limpa();
+            }
+        }
+            /// <summary>Direct mail (Pa_27_00): the clients listed with their e-mail each get the message with the subject, through the SMTP of parameter 71 at the port typed.</summary>
+        [Fact]
+        public void MalaDiretaEnviaAMensagemACadaCliente()
+        {
+            Form tela = Abre("Pa_27_00");
+            using (var caixa = new CaixaSmtp())
+            try
+            {
+                Assert.Equal("localhost", Campo<Control>(tela, "txtSmtp").Text);
+                Campo<Control>(tela, "txtPorta").Text = caixa.Porta.ToString();
+                Campo<RadioButton>(tela, "rb_todos").Checked = true;
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnPesquisar_Click", tela, EventArgs.Empty));
+                Campo<Control>(tela, "txtAssunto").Text = "OFERTA 97792";
+                var avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "btnEnviar_Click", tela, EventArgs.Empty));
+                Assert.True(avisos.Any(a => a.Contains("enviado(s) com sucesso")), string.Join("\n", avisos));
+                string[] mensagens = caixa.Mensagens.ToArray();
+                Assert.Contains(mensagens, m => m.Contains("To: joao@exemplo.com.br"));
+                Assert.Contains(mensagens, m => m.Contains("To: compras@cliente.com.br"));
+                Assert.All(mensagens, m => { Assert.Contains("From: mestre@localhost", m); Assert.Contains("Subject: OFERTA 97792", m); });
+            }
+            finally
+            {
+                Fecha(tela);
             }
         }
     }
