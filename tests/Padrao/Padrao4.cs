@@ -143,5 +143,40 @@ namespace Tests
                 Fecha(tela);
             }
         }
+            /// <summary>Backup (Ge_95_00): after the confirmation, each table of the company is written as its own text file into the folder named in the save dialog.</summary>
+        [Fact]
+        public void CopiaDeSegurancaGravaCadaTabelaNaPastaEscolhida()
+        {
+            string pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "backup_97793_" + Guid.NewGuid().ToString("N"));
+            Form tela = Abre("Ge_95_00");
+            try
+            {
+                Campo<Control>(tela, "txt_idEmpresa").Text = Empresa.ToString();
+                Padrao3.NosDialogos(new System.Collections.Generic.Dictionary<string, Action<Form>>
+                {
+                    // the question and the closing notice (message boxes) and the save dialog have no name
+                    [""] = f =>
+                    {
+                        Button salvar = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save");
+                        if (salvar == null) { f.DialogResult = DialogResult.Yes; f.Close(); return; }
+                        f.Controls.OfType<ComboBox>().Single(c => c.Text.StartsWith("Backup_BD")).Text = pasta;
+                        salvar.PerformClick();
+                    },
+                }, DialogResult.Yes, () =>
+                {
+                    Chama(tela, "btn_salvar_Click", tela, EventArgs.Empty);
+                    for (int i = 0; i < 600 && !tela.IsDisposed; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                });
+                Assert.True(tela.IsDisposed, "the backup did not end");
+                Assert.Equal(52, System.IO.Directory.GetFiles(pasta, "*.txt").Length);
+                Assert.Contains("PARAFUSO SEXTAVADO 1/4", System.IO.File.ReadAllText(System.IO.Path.Combine(pasta, "estoque.txt")));
+                Assert.Contains("COMERCIAL CLIENTE LTDA", System.IO.File.ReadAllText(System.IO.Path.Combine(pasta, "diversos.txt")));
+            }
+            finally
+            {
+                if (!tela.IsDisposed) Fecha(tela);
+                if (System.IO.Directory.Exists(pasta)) System.IO.Directory.Delete(pasta, true);
+            }
+        }
     }
 }
