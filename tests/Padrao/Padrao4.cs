@@ -178,5 +178,39 @@ namespace Tests
                 if (System.IO.Directory.Exists(pasta)) System.IO.Directory.Delete(pasta, true);
             }
         }
+            /// <summary>Wiping a branch (Ge_94_00): the company found in the search shows its rows per table; with the password and the confirmation they are all deleted, and no other company's.</summary>
+        [Fact]
+        public void ExclusaoDaEmpresaApagaOsRegistrosSoDela()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate("DELETE FROM estoque WHERE codigo = '97794'; DELETE FROM diversos WHERE cgc_cic = '97794000000194'");
+            limpa();
+            int filial = Convert.ToInt32(banco.RetornaDataSet("INSERT INTO diversos (nome, cgc_cic, razao, matriz) VALUES ('FILIAL 97794 LTDA', '97794000000194', 2, 1) RETURNING record_id").Tables[0].Rows[0][0]);
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO estoque (empresa_id, codigo, nome) VALUES (@f, '97794', 'ITEM DA FILIAL'), (@e, '97794', 'ITEM DA MATRIZ')",
+                new NpgsqlParameter("f", filial), new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Ge_94_00");
+            try
+            {
+                NoDialogo("Ge_63_00", d =>
+                {
+                    Campo<TextBox>(d, "txtPesquisa").Text = "FILIAL 97794";
+                    Chama(d, "Escolher");
+                }, () => Chama(tela, "btn_localizar_Click", tela, EventArgs.Empty));
+                Assert.Equal(filial, Campo<int>(tela, "cliente_id"));
+                DataTable tabelas = Campo<DataSet>(tela, "ds").Tables["tabelas"];
+                Assert.Equal(1, Convert.ToInt32(tabelas.Select("tabela = 'estoque'").Single()["n_registros"]));
+                Chama(tela, "btnExcluir_Click", tela, EventArgs.Empty);
+                Campo<Control>(tela, "txt_senha").Text = "<SENHA_NIVEL_AVANCADO>";
+                var avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "txt_senha_KeyDown", tela, new KeyEventArgs(Keys.Return)));
+                Assert.Contains(avisos, a => a.Contains("Dados excluidos com sucesso"));
+                DataTable restam = Consulta("SELECT nome FROM estoque WHERE codigo = '97794'");
+                Assert.Equal(new[] { "ITEM DA MATRIZ" }, restam.Rows.Cast<DataRow>().Select(r => r["nome"].ToString()).ToArray());
+            }
+            finally
+            {
+                if (!tela.IsDisposed) Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
