@@ -212,5 +212,37 @@ namespace Tests
                 limpa();
             }
         }
+            /// <summary>Users' hierarchy (Pa_31_00): a user chosen under a supervisor's node and saved gets that supervisor (pai) and hangs under it in the tree.</summary>
+        [Fact]
+        public void HierarquiaGravaOSubordinadoSobOChefe()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM empresa_senhas WHERE empresa_id = @e AND usuario IN ('CHEFE97795', 'AUXILIAR97795')", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            DataTable ids = Consulta("INSERT INTO empresa_senhas (empresa_id, usuario, senha, tipo_usuario, pai) VALUES (@e, 'CHEFE97795', '1', 1, 0), (@e, 'AUXILIAR97795', '1', 1, 0) RETURNING record_id", new NpgsqlParameter("e", Empresa));
+            int chefe = Convert.ToInt32(ids.Rows[0][0]), auxiliar = Convert.ToInt32(ids.Rows[1][0]);
+            Form tela = Abre("Pa_31_00");
+            try
+            {
+                TreeView arvore = Campo<TreeView>(tela, "tvUsuarios");
+                arvore.SelectedNode = arvore.Nodes.Cast<TreeNode>().Single(n => n.Name == "CHEFE97795");
+                Chama(tela, "tvUsuarios_NodeMouseDoubleClick", arvore, new TreeNodeMouseClickEventArgs(arvore.SelectedNode, MouseButtons.Left, 2, 0, 0));
+                Campo<ComboBox>(tela, "cbUsuariosCad").SelectedValue = auxiliar;
+                Chama(tela, "btnAutCNPJAut_Click", tela, EventArgs.Empty);
+                DataGridView grade = Campo<DataGridView>(tela, "grid31");
+                int salvar = grade.Columns["colSalvar"].Index;
+                grade.CurrentCell = grade.Rows[0].Cells[salvar];
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "grid31_CellClick", grade, new DataGridViewCellEventArgs(salvar, 0)));
+                Assert.Empty(avisos);
+                Assert.Equal(chefe, Convert.ToInt32(Consulta("SELECT pai FROM empresa_senhas WHERE record_id = @r", new NpgsqlParameter("r", auxiliar)).Rows[0][0]));
+                TreeNode noChefe = arvore.Nodes.Cast<TreeNode>().Single(n => n.Name == "CHEFE97795");
+                Assert.Equal(new[] { "AUXILIAR97795" }, noChefe.Nodes.Cast<TreeNode>().Select(n => n.Name).ToArray());
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
