@@ -244,5 +244,35 @@ namespace Tests
                 limpa();
             }
         }
+            /// <summary>Products on the web (Pa_11_00): a product chosen in the search, priced and of a web group, is put on the web and listed.</summary>
+        [Fact]
+        public void ProdutosNaWebIncluiOProdutoEscolhido()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE estoque SET web = FALSE WHERE empresa_id = @e AND codigo = '0002'", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            Form tela = Abre("Pa_11_00");
+            try
+            {
+                var avisos = NoDialogo("Re_05_00", busca =>
+                {
+                    Campo<RadioButton>(busca, "radioCodigo").Checked = true;
+                    Campo<TextBox>(busca, "txtPesquisa").Text = "0002";
+                    Campo<Button>(busca, "btnFiltrar").PerformClick();
+                    DataGridView achados = Campo<DataGridView>(busca, "grid31");
+                    achados.CurrentCell = achados.Rows[0].Cells[0];
+                    Chama(tela, "gridbusca_DoubleClick", achados, EventArgs.Empty);
+                }, () => Chama(tela, "btnInsertProduto_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                Assert.True(Convert.ToBoolean(Consulta("SELECT web FROM estoque WHERE empresa_id = @e AND codigo = '0002'", new NpgsqlParameter("e", Empresa)).Rows[0][0]));
+                DataTable naWeb = Campo<DataSet>(tela, "dts3").Tables["estoque"];
+                Assert.Equal("PORCA SEXTAVADA 1/4", naWeb.Select("codigo = '0002'").Single()["nome"].ToString());
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
