@@ -447,6 +447,43 @@ namespace Tests
         }
 
         /// <summary>
+        /// Fills a CT-e in Cp_01_00 as a user would: remetente and destinatário from the picker, series, CFOP, the route
+        /// São Paulo → Campinas, a service of 150,00 to receive, the NF-e it carries, the cargo and one payment.
+        /// </summary>
+        private static void PreencheCTe(Form tela)
+        {
+            Participante(tela, "btnLocRemetente", "FORNECEDORA");
+            Participante(tela, "btnLocDest", "JOÃO DA SILVA");
+            Respondendo(DialogResult.OK, () =>
+            {
+                Campo<TextBox>(tela, "txtSerie").Text = "1";
+                Campo<TextBox>(tela, "txtCFOP").Text = "5353";
+                foreach (string lado in new[] { "Inicio", "Termino" })
+                {
+                    Campo<ComboBox>(tela, "cbUF" + (lado == "Inicio" ? "InicioPrest" : "Termino")).Text = "SP";
+                    ComboBox cidade = Campo<ComboBox>(tela, "cbCidade" + lado);
+                    Chama(tela, "cbCidade" + lado + "_Click", cidade, EventArgs.Empty);
+                    cidade.SelectedIndex = cidade.Items.IndexOf(lado == "Inicio" ? "SÃO PAULO" : "CAMPINAS");
+                }
+                Campo<TextBox>(tela, "txtTotalPrestServico").Text = 150.ToString("n2");
+                Campo<TextBox>(tela, "txtValReceber").Text = 150.ToString("n2");
+                Campo<ToolStripTextBox>(tela, "txtNotaAdd").Text = "35261260701190000104550010000043211000043217";
+                Chama(tela, "tbrAddNota_Click", tela, EventArgs.Empty);
+                Campo<TextBox>(tela, "txtProdutoPred").Text = "PECAS";
+                Campo<TextBox>(tela, "txtRNTRC").Text = "12345678";
+                DataTable financeiro = Campo<DataTable>(tela, "dtFinanceiro");
+                DataRow parcela = financeiro.NewRow();
+                parcela["parcela"] = 1;
+                parcela["vencimento"] = DateTime.Today.AddDays(30);
+                parcela["valor"] = 150.0;
+                parcela["tipo"] = 8;
+                parcela["tipo_string"] = "DUPLICATAS";
+                parcela["auxiliar"] = 0;
+                financeiro.Rows.Add(parcela);
+            });
+        }
+
+        /// <summary>
         /// CT-e emission (Cp_01_00): a CT-e with its parties, route, service value, the NF-e it carries and one payment is
         /// saved as the next CT-e (nota uso 11) with its XML (nota_calculos tipo 14) and its receivable (caixa_movimento
         /// uso 11); typed again, it loads back with its payment.
@@ -457,35 +494,7 @@ namespace Tests
             Form tela = Abre("Cp_01_00");
             try
             {
-                Participante(tela, "btnLocRemetente", "FORNECEDORA");
-                Participante(tela, "btnLocDest", "JOÃO DA SILVA");
-                Respondendo(DialogResult.OK, () =>
-                {
-                    Campo<TextBox>(tela, "txtSerie").Text = "1";
-                    Campo<TextBox>(tela, "txtCFOP").Text = "5353";
-                    foreach (string lado in new[] { "Inicio", "Termino" })
-                    {
-                        Campo<ComboBox>(tela, "cbUF" + (lado == "Inicio" ? "InicioPrest" : "Termino")).Text = "SP";
-                        ComboBox cidade = Campo<ComboBox>(tela, "cbCidade" + lado);
-                        Chama(tela, "cbCidade" + lado + "_Click", cidade, EventArgs.Empty);
-                        cidade.SelectedIndex = cidade.Items.IndexOf(lado == "Inicio" ? "SÃO PAULO" : "CAMPINAS");
-                    }
-                    Campo<TextBox>(tela, "txtTotalPrestServico").Text = 150.ToString("n2");
-                    Campo<TextBox>(tela, "txtValReceber").Text = 150.ToString("n2");
-                    Campo<ToolStripTextBox>(tela, "txtNotaAdd").Text = "35261260701190000104550010000043211000043217";
-                    Chama(tela, "tbrAddNota_Click", tela, EventArgs.Empty);
-                    Campo<TextBox>(tela, "txtProdutoPred").Text = "PECAS";
-                    Campo<TextBox>(tela, "txtRNTRC").Text = "12345678";
-                    DataTable financeiro = Campo<DataTable>(tela, "dtFinanceiro");
-                    DataRow parcela = financeiro.NewRow();
-                    parcela["parcela"] = 1;
-                    parcela["vencimento"] = DateTime.Today.AddDays(30);
-                    parcela["valor"] = 150.0;
-                    parcela["tipo"] = 8;
-                    parcela["tipo_string"] = "DUPLICATAS";
-                    parcela["auxiliar"] = 0;
-                    financeiro.Rows.Add(parcela);
-                });
+                PreencheCTe(tela);
                 int numero = 1 + Convert.ToInt32(Consulta("SELECT COALESCE(MAX(nota), 0) FROM nota WHERE empresa_id = @e AND uso = 11", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
                 var avisos = Respondendo(DialogResult.OK, () => Campo<ToolStripItem>(tela, "tbrSalvarCTe").PerformClick());
                 DataTable cte = Consulta("SELECT nota, cliente_id, transportadora FROM nota WHERE empresa_id = @e AND uso = 11 AND nota = @n",
@@ -667,6 +676,52 @@ namespace Tests
             finally
             {
                 Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// CT-e correction letter (Cp_03_00): for a CT-e saved and sent from Cp_01_00 (authorized by the stand-in), a new
+        /// value of one of its fields (ide/natOp) is sent as a correction event and accepted.
+        /// </summary>
+        [Fact]
+        public void CartaDeCorrecaoDoCTeAutorizado()
+        {
+            Sefaz.Prepara();
+            Form tela = Abre("Cp_01_00");
+            int numero;
+            try
+            {
+                PreencheCTe(tela);
+                Respondendo(DialogResult.OK, () => Campo<ToolStripItem>(tela, "tbrSalvarCTe").PerformClick());
+                Respondendo(DialogResult.OK, () => Chama(tela, "tbrEnviarCTe_Click", tela, EventArgs.Empty));
+                numero = Convert.ToInt32(Campo<TextBox>(tela, "txtCTe").Text);
+                Assert.NotEqual("", Consulta("SELECT protocolo_nfe FROM nota WHERE empresa_id = @e AND uso = 11 AND nota = @n",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero)).Rows[0][0].ToString());
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+            tela = Abre("Cp_03_00");
+            try
+            {
+                ComboBox grupo = Campo<ComboBox>(tela, "cbGrupo");
+                ComboBox campo = Campo<ComboBox>(tela, "cbCampo");
+                var avisos = Respondendo(DialogResult.OK, () =>
+                {
+                    Chama(tela, "CarregarPedido", numero);
+                    grupo.SelectedIndex = grupo.Items.IndexOf("ide");
+                    Chama(tela, "cbGrupo_SelectionChangeCommitted", grupo, EventArgs.Empty);
+                    campo.SelectedIndex = campo.Items.IndexOf("natOp");
+                    Campo<TextBox>(tela, "txtAlterar").Text = "TRANSPORTE DE CARGA";
+                    Chama(tela, "btnSalvaNCM_Click", tela, EventArgs.Empty);
+                    Chama(tela, "btnEnviar_Click", tela, EventArgs.Empty);
+                });
+                Assert.Contains(avisos, a => a.Contains("Carta de correção vinculada com sucesso"));
+            }
+            finally
+            {
+                if (!tela.IsDisposed) Fecha(tela);
             }
         }
 
