@@ -725,6 +725,46 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// NF-e entry report (Df_01_20 → Df_01_30): the entry notes (nota uso 10) of the period are consulted and their
+        /// report lists them with the company's name and the period.
+        /// </summary>
+        [Fact]
+        public void RelatorioDasNotasDeEntradaDoPeriodo()
+        {
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 10", new NpgsqlParameter("e", Empresa));
+            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, data_emissao, cliente_id, nfe_chave_acesso, total, status, estornada) VALUES (@e, 4321, 10, 0, @hoje, 5, @c, 250.5, true, false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today), new NpgsqlParameter("c", "35261260701190000104550010000043211000043217"));
+            Form tela = Abre("Df_01_20");
+            try
+            {
+                Campo<DateTimePicker>(tela, "dateTimePicker_inicial").Value = DateTime.Today;
+                Campo<DateTimePicker>(tela, "dateTimePicker_final").Value = DateTime.Today;
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnConsultar_Click", tela, EventArgs.Empty));
+                string listagem = null;
+                string arquivo = System.IO.Path.GetTempFileName();
+                var avisos = NoDialogo("Df_01_30", d =>
+                {
+                    Application.DoEvents();
+                    var relatorio = Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "crv").ReportSource as CrystalDecisions.CrystalReports.Engine.ReportDocument;
+                    if (relatorio != null)
+                    {
+                        relatorio.ExportToDisk(CrystalDecisions.Shared.ExportFormatType.PortableDocFormat, arquivo);
+                        listagem = System.IO.File.ReadAllText(arquivo);
+                    }
+                    d.Close();
+                }, () => Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                Assert.Contains("4321", listagem);
+                Assert.Contains("35261260701190000104550010000043211000043217", listagem);
+                Assert.Contains("EMPRESA MODELO LTDA", listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
         private static XmlDocument Rps(nota.classes.monta_xml_municipio m, int gerador, string cpf_cnpj_tomador, string iss_retido, string tributacao)
         {
             DataTable itens = new DataTable();
