@@ -765,6 +765,63 @@ namespace Tests
             }
         }
 
+        /// <summary>Runs the action answering the "Save As" dialog it opens with the file given (Mono's file dialog: name, then Save); other dialogs get OK.</summary>
+        private static List<string> SalvandoComo(string arquivo, Action acao)
+        {
+            Timer vigia = new Timer { Interval = 30 };
+            vigia.Tick += (s, e) =>
+            {
+                Form salvar = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Text == "Save As");
+                if (salvar == null) return;
+                vigia.Stop();
+                List<Control> controles = new List<Control>();
+                Action<Control> junta = null;
+                junta = c => { foreach (Control x in c.Controls) { controles.Add(x); junta(x); } };
+                junta(salvar);
+                controles.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList && !(c.Text.Contains("*"))).Text = arquivo;
+                controles.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            };
+            vigia.Start();
+            try { return Respondendo(DialogResult.OK, acao); }
+            finally { vigia.Stop(); vigia.Dispose(); }
+        }
+
+        /// <summary>
+        /// Nota Fiscal Paulista file (Ge_77_00): the cancellation file of the period carries the company (type 10), each
+        /// cancelled note with its reason, number and client (type 20) and the count of notes (type 90).
+        /// </summary>
+        [Fact]
+        public void ArquivoDaNotaFiscalPaulistaDeCancelamento()
+        {
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 1 AND status = false", new NpgsqlParameter("e", Empresa));
+            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, data_emissao, data_saida, hora_saida, serie, cfop, descricao_cfop, motivo_cancelamento, " +
+                    " cliente_id, total, mercadoria, status, estornada, nota_paulista, transportadora, tipo) VALUES (@e, 88801, 1, 1, @hoje, @hoje, '10:00', '1', 5102, 'VENDA', " +
+                    " 'DESISTENCIA DO CLIENTE', 3, 100, 100, false, false, false, 0, 2)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
+            string arquivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "nfp_" + Guid.NewGuid().ToString("N") + ".txt");
+            Form tela = Abre("Ge_77_00");
+            try
+            {
+                Campo<RadioButton>(tela, "radioButton_cancelamento").Checked = true;
+                Respondendo(DialogResult.OK, () =>
+                {
+                    Chama(tela, "btn_confirmar_Click", tela, EventArgs.Empty);
+                    Chama(tela, "button_Filtrar_Click", tela, EventArgs.Empty);
+                });
+                var avisos = SalvandoComo(arquivo, () => Chama(tela, "btn_gerar_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("ARQUIVO GERADO COM SUCESSO"));
+                string[] linhas = System.IO.File.ReadAllLines(arquivo);
+                Assert.StartsWith("10|1,00|11222333000181|", linhas[0]);
+                string[] nota = linhas.Single(l => l.StartsWith("20|")).Split('|');
+                Assert.Equal(new[] { "20", "C", "DESISTENCIA DO CLIENTE", "VENDA", "1", "88801" }, nota.Take(6).ToArray());
+                Assert.Equal("52998224725", nota[12]);
+                Assert.Equal("90|00001|00000|00000|00000|00000", linhas.Last());
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
         private static XmlDocument Rps(nota.classes.monta_xml_municipio m, int gerador, string cpf_cnpj_tomador, string iss_retido, string tributacao)
         {
             DataTable itens = new DataTable();
