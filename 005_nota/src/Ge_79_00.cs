@@ -139,6 +139,7 @@ namespace nota
         public ComboBox cbExigINSS;
         public Button btnSalvaAliquota;
         private Button btnFinanceiro;
+        public Button btnDifal;
         private DataGridView gridFaturamento;
 
         public MaskedTextBox masked_numeroTransportadora;
@@ -267,6 +268,7 @@ namespace nota
             this.cbExigINSS = Combo("1 - Exigível", "2 - Não incidência", "3 - Isenção", "4 - Exportação", "5 - Imunidade", "6 - Suspensa por decisão judicial", "7 - Suspensa por processo administrativo");
             this.btnSalvaAliquota = new Button();
             this.btnFinanceiro = new Button();
+            this.btnDifal = new Button();
             this.gridFaturamento = new DataGridView();
 
             this.masked_numeroTransportadora = new MaskedTextBox();
@@ -347,6 +349,9 @@ namespace nota
             this.btnFinanceiro.Text = "Plano de pagamento";
             this.btnFinanceiro.AutoSize = true;
             this.btnFinanceiro.Click += new EventHandler(this.btnFinanceiro_Click);
+            this.btnDifal.Text = "DIFAL (ICMS UF destino)";
+            this.btnDifal.AutoSize = true;
+            this.btnDifal.Click += new EventHandler(this.btnDifal_Click);
             this.gridFaturamento.Size = new Size(620, 120);
             this.gridFaturamento.ReadOnly = true;
             this.gridFaturamento.AllowUserToAddRows = false;
@@ -377,7 +382,8 @@ namespace nota
                 Linha("", checkBox_calculaIPI, ckCalculaPis, ckCalculaCofins),
                 Linha("", checkBox_calculaISS, label_percentualISS, masked_percentualISS),
                 Linha("Incentivo fiscal ISSQN", cbIndIncentivo),
-                Linha("Exigibilidade ISSQN", cbExigINSS)));
+                Linha("Exigibilidade ISSQN", cbExigINSS),
+                Linha("", btnDifal)));
             this.tabControl1.TabPages.Add(Pagina("Transportadora",
                 Linha("Transportadora", masked_numeroTransportadora, label_nomeTransportadora, label_ieTransportadora),
                 Linha("Frete por conta", comboBox_frete_por_conta),
@@ -612,6 +618,63 @@ namespace nota
             new Fa_10_12(this.Name).ShowDialog();
             gridFaturamento.DataSource = null;
             gridFaturamento.DataSource = dtFinanceiro;
+        }
+
+        /// <summary>
+        /// DIFAL da nota (Ge_79_60): a tela edita uma cópia de dtICMSUFDest e, ao salvar, devolve
+        /// as linhas e os totais (totalICMSPartUFDest, totalICMSPartUFRem, totalICMSCombPobre,
+        /// total_vFCP, TotalvICMSDeson) por frmGe_79_00.
+        /// </summary>
+        private void btnDifal_Click(object sender, EventArgs e)
+        {
+            PreencheICMSUFDest();
+            using (Ge_79_60 difal = new Ge_79_60(dtICMSUFDest))
+                difal.ShowDialog();
+        }
+
+        /// <summary>
+        /// Monta dtICMSUFDest com um item por item do pedido aberto (Ge_23_23), nas colunas que o
+        /// Ge_79_60 lê: código, descrição, CST/CSOSN (CRT 1: csosn do estoque; senão origem + CST),
+        /// base (total do item), alíquota interestadual e ICMS da venda (alíquota do item), partilha
+        /// de 100%. Já montada (voltou do Ge_79_60), fica como está.
+        /// </summary>
+        public void PreencheICMSUFDest()
+        {
+            if (dtICMSUFDest.Columns.Count > 0 && dtICMSUFDest.Rows.Count > 0) return;
+            dtICMSUFDest = new DataTable("dtICMSUFDest");
+            foreach (string c in new[] { "codigo", "descricao", "cst_csosn", "infAdProd", "motDesICMSST", "motDesICMS" })
+                dtICMSUFDest.Columns.Add(c, typeof(string));
+            foreach (string c in new[] { "vBCUFDest", "vBCFCPUFDest", "pFCPUFDest", "pICMSUFDest", "pICMSInter", "pICMSInterPart", "vFCPUFDest", "vICMSUFDest", "vICMSUFRemet",
+                "vBCFCP", "pFCP", "vFCP", "vBCFCPST", "pFCPST", "vFCPST", "vBCFCPSTRet", "pFCPSTRet", "vFCPSTRet", "icms_venda", "pst", "pRedBCEfet", "vBCEfet", "pICMSEfet", "vICMSEfet",
+                "vBCSTRet", "vICMSSubstituto", "vICMSSTRet", "vICMSSTDeson", "pFCPDif", "vFCPDif", "vFCPEfet", "vICMSDeson", "total" })
+                dtICMSUFDest.Columns.Add(c, typeof(decimal)).DefaultValue = 0m;
+            if (financeiro.Ge_23_23.ge_23_00 == null) return;
+
+            foreach (DataRow item in financeiro.Ge_23_23.ge_23_00.dts4.pedido_item.Rows)
+            {
+                if (item.RowState == DataRowState.Deleted) continue;
+                DataTable est = sql_.RetornaDataSet(comandos_sql.ComParametros(
+                    "SELECT csosn, origem_cst, st FROM estoque WHERE empresa_id = @empresa AND codigo = @codigo",
+                    new NpgsqlParameter("@empresa", Empresa), new NpgsqlParameter("@codigo", item["codigo"].ToString()))).Tables[0];
+                string cst = string.Empty;
+                if (est.Rows.Count > 0)
+                    cst = comboBox_crt.SelectedIndex == 0 ? est.Rows[0]["csosn"].ToString().Trim()
+                        : (est.Rows[0]["origem_cst"] == DBNull.Value ? "0" : est.Rows[0]["origem_cst"].ToString()) + est.Rows[0]["st"].ToString().Trim();
+                decimal total = item["total"] == DBNull.Value ? 0m : Convert.ToDecimal(item["total"]);
+                decimal aliquota = item["icms_percentual"] == DBNull.Value ? 0m : Convert.ToDecimal(item["icms_percentual"]);
+
+                DataRow dr = dtICMSUFDest.NewRow();
+                dr["codigo"] = item["codigo"].ToString();
+                dr["descricao"] = item["produto"].ToString();
+                dr["cst_csosn"] = cst;
+                dr["infAdProd"] = dr["motDesICMSST"] = dr["motDesICMS"] = string.Empty;
+                dr["vBCUFDest"] = total;
+                dr["pICMSInter"] = aliquota;
+                dr["pICMSInterPart"] = 100m;
+                dr["icms_venda"] = Math.Round(total * aliquota / 100m, 2);
+                dr["total"] = total;
+                dtICMSUFDest.Rows.Add(dr);
+            }
         }
 
         /// <summary>Busca a transportadora pelo código (cadastro diversos).</summary>

@@ -168,6 +168,37 @@ namespace nota
             this.motDesICMS = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.total = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.SuspendLayout();
+            // dtICMSUFDest: as colunas que a tela lê por nome; os valores são decimal (o filtro de
+            // digitação do grid testa Decimal), os textos são string.
+            this.ds.Tables.Add(this.dtICMSUFDest);
+            this.dtICMSUFDest.TableName = "dtICMSUFDest";
+            foreach (string c in new[] { "codigo", "descricao", "cst_csosn", "infAdProd", "motDesICMSST", "motDesICMS" })
+                this.dtICMSUFDest.Columns.Add(c, typeof(string));
+            foreach (string c in new[] { "vBCUFDest", "vBCFCPUFDest", "pFCPUFDest", "pICMSUFDest", "pICMSInter", "pICMSInterPart", "vFCPUFDest", "vICMSUFDest", "vICMSUFRemet",
+                "vBCFCP", "pFCP", "vFCP", "vBCFCPST", "pFCPST", "vFCPST", "vBCFCPSTRet", "pFCPSTRet", "vFCPSTRet", "icms_venda", "pst", "pRedBCEfet", "vBCEfet", "pICMSEfet", "vICMSEfet",
+                "vBCSTRet", "vICMSSubstituto", "vICMSSTRet", "vICMSSTDeson", "pFCPDif", "vFCPDif", "vFCPEfet", "vICMSDeson", "total" })
+                this.dtICMSUFDest.Columns.Add(c, typeof(decimal));
+            // Colunas do grid: o nome é o que o código lê em Cells[...], a propriedade é a coluna da tabela.
+            System.Windows.Forms.DataGridViewTextBoxColumn[] colunas = { this.colCodigo, this.colDescricao, this.cst_csosn, this.vBCUFDest, this.vBCFCPUFDest, this.pFCPUFDest, this.pICMSUFDest,
+                this.pICMSInter, this.pICMSInterPart, this.vFCPUFDest, this.vICMSUFDest, this.vICMSUFRemet, this.vBCFCP, this.pFCP, this.vFCP, this.vBCFCPST, this.pFCPST, this.vFCPST,
+                this.vBCFCPSTRet, this.pFCPSTRet, this.vFCPSTRet, this.icms_venda, this.pst, this.infAdProd, this.pRedBCEfet, this.vBCEfet, this.pICMSEfet, this.vICMSEfet, this.vBCSTRet,
+                this.vICMSSubstituto, this.vICMSSTRet, this.vICMSSTDeson, this.motDesICMSST, this.pFCPDif, this.vFCPDif, this.vFCPEfet, this.vICMSDeson, this.motDesICMS, this.total };
+            string[] propriedades = { "codigo", "descricao", "cst_csosn", "vBCUFDest", "vBCFCPUFDest", "pFCPUFDest", "pICMSUFDest", "pICMSInter", "pICMSInterPart", "vFCPUFDest", "vICMSUFDest",
+                "vICMSUFRemet", "vBCFCP", "pFCP", "vFCP", "vBCFCPST", "pFCPST", "vFCPST", "vBCFCPSTRet", "pFCPSTRet", "vFCPSTRet", "icms_venda", "pst", "infAdProd", "pRedBCEfet", "vBCEfet",
+                "pICMSEfet", "vICMSEfet", "vBCSTRet", "vICMSSubstituto", "vICMSSTRet", "vICMSSTDeson", "motDesICMSST", "pFCPDif", "vFCPDif", "vFCPEfet", "vICMSDeson", "motDesICMS", "total" };
+            for (int i = 0; i < colunas.Length; i++)
+            {
+                colunas[i].Name = i == 0 ? "colCodigo" : i == 1 ? "colDescricao" : propriedades[i];
+                colunas[i].DataPropertyName = propriedades[i];
+                colunas[i].HeaderText = propriedades[i];
+            }
+            this.colCodigo.HeaderText = "Código";
+            this.colDescricao.HeaderText = "Descrição";
+            this.colCodigo.ReadOnly = this.colDescricao.ReadOnly = this.cst_csosn.ReadOnly = true;
+            this.gridItens.AutoGenerateColumns = false;
+            this.gridItens.AllowUserToAddRows = false;
+            this.gridItens.Columns.AddRange(colunas);
+            this.gridItens.DataSource = this.bs;
             this.gridItens.Size = new System.Drawing.Size(700, 200);
             this.label13.Text = "label13";
             this.label13.AutoSize = true;
@@ -185,7 +216,7 @@ namespace nota
             this.lblInfAdPro.AutoSize = true;
             this.label6.Text = "label6";
             this.label6.AutoSize = true;
-            this.btnSalvar.Text = "btnSalvar";
+            this.btnSalvar.Text = "Salvar";
             this.btnSalvar.AutoSize = true;
             this.label5.Text = "label5";
             this.label5.AutoSize = true;
@@ -386,6 +417,23 @@ namespace nota
             pnCampos.Controls.Add(this.txtICMSDeson);
             pnCampos.Controls.Add(this.label51);
             this.Controls.Add(pnCampos);
+            // Os tratadores escolhem o campo pelo Name do controle que os chamou.
+            foreach (System.Reflection.FieldInfo campo in typeof(Ge_79_60).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+            {
+                System.Windows.Forms.Control controle = campo.GetValue(this) as System.Windows.Forms.Control;
+                if (controle != null) controle.Name = campo.Name;
+                Meus_Controles.TextBox_Monetario txt = controle as Meus_Controles.TextBox_Monetario;
+                if (txt == null) continue;
+                if (txt == this.txtPerComPob || txt == this.txtICMSInter || txt == this.txtProvIcms || txt == this.txtAliqInterna || txt == this.txtICMSDeson)
+                {
+                    if (txt != this.txtPerComPob) txt.PreviewKeyDown += this.txtPerComPob_PreviewKeyDown;
+                }
+                else if (txt != this.txtvBCUFDest)
+                {
+                    txt.Enter += this.txtvBCUFDest_Enter;
+                    txt.Validating += this.txtvBCUFDest_Validating;
+                }
+            }
             this.gridItens.CellClick += this.gridItens_CellClick;
             this.gridItens.EditingControlShowing += this.gridItens_EditingControlShowing;
             this.gridItens.KeyPress += this.gridItens_KeyPress;

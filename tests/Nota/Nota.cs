@@ -841,6 +841,54 @@ namespace Tests
             return doc;
         }
 
+        /// <summary>
+        /// NF-e of an order (Nt_02_50 "nfe" → Ge_79_00 → Ge_79_60): the closed order's item is the DIFAL row (code, base = item
+        /// total, interstate rate = item's rate); the destination's internal rate typed with Enter recalculates it, and Save hands
+        /// the rows and the destination's share back to the invoice.
+        /// </summary>
+        [Fact]
+        public void NFeDoPedidoCalculaODIFALDoItemNoGe_79_60()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            Form escolha = null, nfe = null;
+            try
+            {
+                Venda.InsereProduto(busca, "0003", "2");
+                Respondendo(DialogResult.Yes, () => Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                escolha = Abre("Nt_02_50");
+                ListView lista = Campo<ListView>(escolha, "lvItens");
+                ListViewItem item = lista.Items.Cast<ListViewItem>().First(i => i.Tag.ToString() == "nfe");
+                Respondendo(DialogResult.OK, () => Chama(escolha, "lvItens_MouseClick", lista, new MouseEventArgs(MouseButtons.Left, 1, item.Bounds.X + 2, item.Bounds.Y + 2, 0)));
+                nfe = Mestre.Ge_00_00.mestre.MdiChildren.First(f => f.Name == "Ge_79_00");
+                nota.Ge_79_00 ge_79_00 = (nota.Ge_79_00)nfe;
+
+                DataTable linhas = null;
+                List<string> avisos = NoDialogo("Ge_79_60", d =>
+                {
+                    linhas = Campo<DataTable>(d, "dtICMSUFDest").Copy();
+                    TextBox interna = Campo<TextBox>(d, "txtAliqInterna");
+                    interna.Text = "20";
+                    Chama(d, "txtPerComPob_PreviewKeyDown", interna, new PreviewKeyDownEventArgs(Keys.Return));
+                    Chama(d, "btnSalvar_Click", d, EventArgs.Empty);
+                }, () => Chama(nfe, "btnDifal_Click", nfe, EventArgs.Empty));
+
+                Assert.True(linhas != null && linhas.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("0003", linhas.Rows[0]["codigo"]);
+                Assert.Equal(45.8m, Convert.ToDecimal(linhas.Rows[0]["vBCUFDest"]));
+                decimal inter = Convert.ToDecimal(linhas.Rows[0]["pICMSInter"]);
+                Assert.Equal(1, ge_79_00.dtICMSUFDest.Rows.Count);
+                Assert.Equal(20m, Convert.ToDecimal(ge_79_00.dtICMSUFDest.Rows[0]["pICMSUFDest"]));
+                Assert.Equal(Math.Round(45.8m * (20m - inter) / 100m, 2), Math.Round(ge_79_00.totalICMSPartUFDest, 2));
+            }
+            finally
+            {
+                if (nfe != null) Fecha(nfe);
+                if (escolha != null && !escolha.IsDisposed) Fecha(escolha);
+                Fecha(pedido);
+            }
+        }
+
         private static string Valor(XmlDocument doc, string tag)
         {
             XmlNodeList l = doc.GetElementsByTagName(tag);
