@@ -16,7 +16,7 @@ namespace nota
     /// </summary>
     public class Nt_02_00 : Meus_Controles.Form_pai2
     {
-        /// <summary>A tela aberta; definida no Load.</summary>
+        /// <summary>A tela aberta; definida ao criar a tela (e de novo no Load).</summary>
         public static Nt_02_00 nt_02_00 = null;
 
         private comandos_sql ConsultaSQL = new comandos_sql();
@@ -84,6 +84,8 @@ namespace nota
             InitializeComponent();
             dtErros.Columns.Add("descricao", typeof(string));
             gridErros.DataSource = dtErros;
+            // Quem cria a tela (PDV Fn_19_00) usa nt_02_00 logo depois do CreateInstance, antes do Load.
+            RegistraInstancia();
         }
 
         private void InitializeComponent()

@@ -617,45 +617,77 @@ namespace nota
             this.tabGeral.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Controls.Add(this.tabGeral);
             this.btnAddAdicoes.Click += this.btnAddAdicoes_Click;
-            this.btnAddReboque.Click += this.btnAddReboque_Click;
-            this.gridReboques.CellClick += this.gridReboques_CellClick;
-            this.btnAddVolume.Click += this.btnAddVolume_Click;
-            this.btnAddLacre.Click += this.btnAddLacre_Click;
-            this.gridVolumes.CellClick += this.gridVolumes_CellClick;
-            this.gridLacres.CellClick += this.gridLacres_CellClick;
-            this.btnClonar.Click += this.btnClonar_Click;
-            this.ckValCondicao.Click += this.ckValCondicao_Click;
-            this.cbCampoClonar.SelectedIndexChanged += this.cbCampoClonar_SelectedIndexChanged;
-            this.cbCampoClonar.SelectionChangeCommitted += this.cbCampoClonar_SelectionChangeCommitted;
-            this.lstDestino.PreviewKeyDown += this.lstDestino_PreviewKeyDown;
-            this.txtNCMDestino.Click += this.txtNCMDestino_Click;
-            this.ckClonePadroes.Click += this.ckClonePadroes_Click;
-            this.gridCloneValores.DataError += this.gridCloneValores_DataError;
-            this.cbTipoConta.SelectedIndexChanged += this.cbTipoConta_SelectedIndexChanged;
             this.gridErros.CellContentClick += this.gridErros_CellContentClick;
-            this.btnSalvaDados.Click += this.btnSalvaDados_Click;
-            this.FormClosing += this.Nt_02_10_FormClosing;
-            this.Load += this.Nt_02_10_Load;
-            this.Shown += this.Nt_02_10_Shown;
-            this.btnAddCFOP.Click += this.btnAddCFOP_Click;
-            this.gridSomaCFOPs.CellClick += this.gridSomaCFOPs_CellClick;
-            this.btnLimpar.Click += this.btnLimpar_Click;
-            this.btnParenteses.Click += this.btnParenteses_Click;
-            this.txtFormula.TextChanged += this.txtFormula_TextChanged;
-            this.btnAddNCM.Click += this.btnAddNCM_Click;
-            this.btnAddUF.Click += this.btnAddUF_Click;
-            this.txtCFOPs.PreviewKeyDown += this.txtCFOPs_PreviewKeyDown;
-            this.txtSomaNCM.PreviewKeyDown += this.txtSomaNCM_PreviewKeyDown;
-            this.btnLocalizar.Click += this.btnLocalizar_Click;
-            this.groupBoxCustom3.Load += this.groupBoxCustom3_Load;
-            this.btnAddNCMDest.Click += this.btnAddNCMDest_Click;
-            this.txtNCMDestino.PreviewKeyDown += this.txtNCMDestino_PreviewKeyDown;
             this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Name = "Nt_02_10";
             this.Text = "DADOS ADICIONAIS DA NF-e";
             this.KeyPreview = true;
+            // As partes do designer da tela: cada uma põe os seus controles na sua aba e liga os
+            // seus eventos (por isso não são ligados acima).
+            this.InitializeComponentPart2();
             this.InitializeComponentPart3();
             this.InitializeComponentPart4();
+            // Veículos (tabVeiculos): os campos do veículo novo, que nenhuma parte põe na sua aba.
+            System.Windows.Forms.FlowLayoutPanel pnVeiculos = new System.Windows.Forms.FlowLayoutPanel();
+            pnVeiculos.Dock = System.Windows.Forms.DockStyle.Fill;
+            pnVeiculos.AutoScroll = true;
+            pnVeiculos.Controls.AddRange(new Control[] { this.Chassi, this.txtChassi, this.label_X, this.cbCondicaoVIN, this.label1, this.txtNumeroMotor, this.label2, this.txtMarcaModelo,
+                this.label3, this.cbTipoOperacao, this.label4, this.cbTipoCombustivel, this.label5, this.cbEspecie, this.label6, this.txtCodCor, this.label7, this.txtDescCorDenatram,
+                this.label8, this.cbCorDenatran, this.label9, this.txtPotenciaMotor, this.label10, this.txtCilindradas, this.label11, this.txtTipoPintura, this.label12, this.cbCondicaoVeiculo,
+                this.label13, this.txtDistanciaEixos, this.label14, this.txtPesoLiquido, this.label15, this.txtPesoBruto, this.label16, this.txtAnoModelo, this.label17, this.txtAnoFabricacao,
+                this.label18, this.txtCapacidadeMaxima, this.label19, this.txtSerial, this.label20, this.cbTipoVeiculo, this.label21, this.cbRestricao, this.label22, this.txtCMT });
+            this.tabVeiculos.Controls.Add(pnVeiculos);
+            // Adicionais de importação (tabAdicionaisImp): a grade ligada a dtAdicoesImp, com as
+            // colunas que Nt_02_30 troca com esta tela.
+            this.dtAdicoesImp.TableName = "dtAdicoesImp";
+            this.dataColumn68.ColumnName = "nAdicao";
+            this.dataColumn68.DataType = typeof(int);
+            this.dataColumn77.ColumnName = "nSeqAdicC";
+            this.dataColumn77.DataType = typeof(int);
+            this.dataColumn78.ColumnName = "cFabricante";
+            this.dataColumn79.ColumnName = "vDescDI";
+            this.dataColumn79.DataType = typeof(double);
+            this.dataColumn80.ColumnName = "nDraw";
+            this.dataColumn80.DataType = typeof(int);
+            this.dataColumn81.ColumnName = "item";
+            this.dataColumn81.DataType = typeof(int);
+            this.dtAdicoesImp.Columns.AddRange(new DataColumn[] { this.dataColumn68, this.dataColumn77, this.dataColumn78, this.dataColumn79, this.dataColumn80, this.dataColumn81 });
+            this.dsManual.Tables.Add(this.dtAdicoesImp);
+            this.bsAdicionais.DataSource = this.dsManual;
+            this.bsAdicionais.DataMember = "dtAdicoesImp";
+            this.colExcImp.Name = "colExcImp";
+            this.colExcImp.HeaderText = "";
+            this.colExcImp.Width = 24;
+            this.nAdicaoDataGridViewTextBoxColumn.Name = "nAdicaoDataGridViewTextBoxColumn";
+            this.nAdicaoDataGridViewTextBoxColumn.DataPropertyName = "nAdicao";
+            this.nAdicaoDataGridViewTextBoxColumn.HeaderText = "Nº Adição";
+            this.nSeqAdicCDataGridViewTextBoxColumn.Name = "nSeqAdicCDataGridViewTextBoxColumn";
+            this.nSeqAdicCDataGridViewTextBoxColumn.DataPropertyName = "nSeqAdicC";
+            this.nSeqAdicCDataGridViewTextBoxColumn.HeaderText = "Nº Sequencial";
+            this.cFabricanteDataGridViewTextBoxColumn.Name = "cFabricanteDataGridViewTextBoxColumn";
+            this.cFabricanteDataGridViewTextBoxColumn.DataPropertyName = "cFabricante";
+            this.cFabricanteDataGridViewTextBoxColumn.HeaderText = "Cód. Fabricante";
+            this.vDescDIDataGridViewTextBoxColumn.Name = "vDescDIDataGridViewTextBoxColumn";
+            this.vDescDIDataGridViewTextBoxColumn.DataPropertyName = "vDescDI";
+            this.vDescDIDataGridViewTextBoxColumn.HeaderText = "Desconto";
+            this.vDescDIDataGridViewTextBoxColumn.DefaultCellStyle.Format = "N2";
+            this.nDrawDataGridViewTextBoxColumn.Name = "nDrawDataGridViewTextBoxColumn";
+            this.nDrawDataGridViewTextBoxColumn.DataPropertyName = "nDraw";
+            this.nDrawDataGridViewTextBoxColumn.HeaderText = "Drawback";
+            this.codigo_produto.Name = "codigo_produto";
+            this.codigo_produto.DataPropertyName = "item";
+            this.codigo_produto.Visible = false;
+            this.gridImportacaoAdicioanis.Name = "gridImportacaoAdicioanis";
+            this.gridImportacaoAdicioanis.AutoGenerateColumns = false;
+            this.gridImportacaoAdicioanis.AllowUserToAddRows = false;
+            this.gridImportacaoAdicioanis.Columns.AddRange(new DataGridViewColumn[] { this.colExcImp, this.nAdicaoDataGridViewTextBoxColumn, this.nSeqAdicCDataGridViewTextBoxColumn,
+                this.cFabricanteDataGridViewTextBoxColumn, this.vDescDIDataGridViewTextBoxColumn, this.nDrawDataGridViewTextBoxColumn, this.codigo_produto });
+            this.gridImportacaoAdicioanis.DataSource = this.bsAdicionais;
+            this.gridImportacaoAdicioanis.CellClick += this.gridImportacao_CellClick;
+            this.gridImportacaoAdicioanis.EditingControlShowing += this.gridControlShowing_EditingControlShowing;
+            this.btnAddAdicoes.Text = "Adicionar";
+            // Salvar Dados fica na faixa de título (Dock à direita), fora das abas que a tela remove.
+            this.painelGradiente_Controles.Controls.Add(this.btnSalvaDados);
             this.ResumeLayout(false);
         }
 

@@ -889,6 +889,52 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Import additions (Nt_02_30 → Nt_02_10 "tabAdicionaisImp", beside the NF-e Nt_02_00): the additions icon of a DI opens
+        /// the additions tab; an addition added and filled there is handed back by Salvar Dados to the DI's additions in Nt_02_30.
+        /// </summary>
+        [Fact]
+        public void AdicaoDeImportacaoVoltaDoNt_02_10ParaONt_02_30()
+        {
+            Form nfe = Abre("Nt_02_00");
+            Form tela = null;
+            try
+            {
+                tela = Abre("Nt_02_30");
+                DataTable dis = Campo<DataTable>(tela, "dtImportacao");
+                DataRow di = dis.NewRow();
+                di["item"] = 1;
+                di["nDI"] = "2612345678";
+                dis.Rows.Add(di);
+                DataGridView grade = Campo<DataGridView>(tela, "gridImportacao");
+                grade.CurrentCell = grade.Rows[0].Cells[1];
+
+                bool salvarNaFaixa = false;
+                List<string> avisos = NoDialogo("Nt_02_10", d =>
+                {
+                    Chama(d, "btnAddAdicoes_Click", d, EventArgs.Empty);
+                    DataGridView adicoes = Campo<DataGridView>(d, "gridImportacaoAdicioanis");
+                    adicoes.Rows[0].Cells["nAdicaoDataGridViewTextBoxColumn"].Value = 1;
+                    adicoes.Rows[0].Cells["nSeqAdicCDataGridViewTextBoxColumn"].Value = 1;
+                    adicoes.Rows[0].Cells["cFabricanteDataGridViewTextBoxColumn"].Value = "FAB01";
+                    Control salvar = Campo<Control>(d, "btnSalvaDados");
+                    salvarNaFaixa = salvar.Parent == ((Meus_Controles.Form_pai2)d).painelGradiente_Controles;
+                    Chama(d, "btnSalvaDados_Click", salvar, EventArgs.Empty);
+                }, () => Chama(tela, "gridImportacao_CellClick", grade, new DataGridViewCellEventArgs(1, 0)));
+
+                Assert.True(salvarNaFaixa, string.Join("\n", avisos));
+                DataTable voltou = Campo<DataTable>(tela, "dtAdicoesImp");
+                Assert.True(voltou.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("FAB01", voltou.Rows[0]["cFabricante"]);
+                Assert.Equal(1, Convert.ToInt32(voltou.Rows[0]["item"]));
+            }
+            finally
+            {
+                if (tela != null) Fecha(tela);
+                Fecha(nfe);
+            }
+        }
+
         private static string Valor(XmlDocument doc, string tag)
         {
             XmlNodeList l = doc.GetElementsByTagName(tag);
