@@ -447,6 +447,43 @@ namespace Tests
         }
 
         /// <summary>
+        /// Fills a CT-e in Cp_01_00 as a user would: remetente and destinatário from the picker, series, CFOP, the route
+        /// São Paulo → Campinas, a service of 150,00 to receive, the NF-e it carries, the cargo and one payment.
+        /// </summary>
+        private static void PreencheCTe(Form tela)
+        {
+            Participante(tela, "btnLocRemetente", "FORNECEDORA");
+            Participante(tela, "btnLocDest", "JOÃO DA SILVA");
+            Respondendo(DialogResult.OK, () =>
+            {
+                Campo<TextBox>(tela, "txtSerie").Text = "1";
+                Campo<TextBox>(tela, "txtCFOP").Text = "5353";
+                foreach (string lado in new[] { "Inicio", "Termino" })
+                {
+                    Campo<ComboBox>(tela, "cbUF" + (lado == "Inicio" ? "InicioPrest" : "Termino")).Text = "SP";
+                    ComboBox cidade = Campo<ComboBox>(tela, "cbCidade" + lado);
+                    Chama(tela, "cbCidade" + lado + "_Click", cidade, EventArgs.Empty);
+                    cidade.SelectedIndex = cidade.Items.IndexOf(lado == "Inicio" ? "SÃO PAULO" : "CAMPINAS");
+                }
+                Campo<TextBox>(tela, "txtTotalPrestServico").Text = 150.ToString("n2");
+                Campo<TextBox>(tela, "txtValReceber").Text = 150.ToString("n2");
+                Campo<ToolStripTextBox>(tela, "txtNotaAdd").Text = "35261260701190000104550010000043211000043217";
+                Chama(tela, "tbrAddNota_Click", tela, EventArgs.Empty);
+                Campo<TextBox>(tela, "txtProdutoPred").Text = "PECAS";
+                Campo<TextBox>(tela, "txtRNTRC").Text = "12345678";
+                DataTable financeiro = Campo<DataTable>(tela, "dtFinanceiro");
+                DataRow parcela = financeiro.NewRow();
+                parcela["parcela"] = 1;
+                parcela["vencimento"] = DateTime.Today.AddDays(30);
+                parcela["valor"] = 150.0;
+                parcela["tipo"] = 8;
+                parcela["tipo_string"] = "DUPLICATAS";
+                parcela["auxiliar"] = 0;
+                financeiro.Rows.Add(parcela);
+            });
+        }
+
+        /// <summary>
         /// CT-e emission (Cp_01_00): a CT-e with its parties, route, service value, the NF-e it carries and one payment is
         /// saved as the next CT-e (nota uso 11) with its XML (nota_calculos tipo 14) and its receivable (caixa_movimento
         /// uso 11); typed again, it loads back with its payment.
@@ -457,35 +494,7 @@ namespace Tests
             Form tela = Abre("Cp_01_00");
             try
             {
-                Participante(tela, "btnLocRemetente", "FORNECEDORA");
-                Participante(tela, "btnLocDest", "JOÃO DA SILVA");
-                Respondendo(DialogResult.OK, () =>
-                {
-                    Campo<TextBox>(tela, "txtSerie").Text = "1";
-                    Campo<TextBox>(tela, "txtCFOP").Text = "5353";
-                    foreach (string lado in new[] { "Inicio", "Termino" })
-                    {
-                        Campo<ComboBox>(tela, "cbUF" + (lado == "Inicio" ? "InicioPrest" : "Termino")).Text = "SP";
-                        ComboBox cidade = Campo<ComboBox>(tela, "cbCidade" + lado);
-                        Chama(tela, "cbCidade" + lado + "_Click", cidade, EventArgs.Empty);
-                        cidade.SelectedIndex = cidade.Items.IndexOf(lado == "Inicio" ? "SÃO PAULO" : "CAMPINAS");
-                    }
-                    Campo<TextBox>(tela, "txtTotalPrestServico").Text = 150.ToString("n2");
-                    Campo<TextBox>(tela, "txtValReceber").Text = 150.ToString("n2");
-                    Campo<ToolStripTextBox>(tela, "txtNotaAdd").Text = "35261260701190000104550010000043211000043217";
-                    Chama(tela, "tbrAddNota_Click", tela, EventArgs.Empty);
-                    Campo<TextBox>(tela, "txtProdutoPred").Text = "PECAS";
-                    Campo<TextBox>(tela, "txtRNTRC").Text = "12345678";
-                    DataTable financeiro = Campo<DataTable>(tela, "dtFinanceiro");
-                    DataRow parcela = financeiro.NewRow();
-                    parcela["parcela"] = 1;
-                    parcela["vencimento"] = DateTime.Today.AddDays(30);
-                    parcela["valor"] = 150.0;
-                    parcela["tipo"] = 8;
-                    parcela["tipo_string"] = "DUPLICATAS";
-                    parcela["auxiliar"] = 0;
-                    financeiro.Rows.Add(parcela);
-                });
+                PreencheCTe(tela);
                 int numero = 1 + Convert.ToInt32(Consulta("SELECT COALESCE(MAX(nota), 0) FROM nota WHERE empresa_id = @e AND uso = 11", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
                 var avisos = Respondendo(DialogResult.OK, () => Campo<ToolStripItem>(tela, "tbrSalvarCTe").PerformClick());
                 DataTable cte = Consulta("SELECT nota, cliente_id, transportadora FROM nota WHERE empresa_id = @e AND uso = 11 AND nota = @n",
@@ -670,6 +679,149 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// CT-e correction letter (Cp_03_00): for a CT-e saved and sent from Cp_01_00 (authorized by the stand-in), a new
+        /// value of one of its fields (ide/natOp) is sent as a correction event and accepted.
+        /// </summary>
+        [Fact]
+        public void CartaDeCorrecaoDoCTeAutorizado()
+        {
+            Sefaz.Prepara();
+            Form tela = Abre("Cp_01_00");
+            int numero;
+            try
+            {
+                PreencheCTe(tela);
+                Respondendo(DialogResult.OK, () => Campo<ToolStripItem>(tela, "tbrSalvarCTe").PerformClick());
+                Respondendo(DialogResult.OK, () => Chama(tela, "tbrEnviarCTe_Click", tela, EventArgs.Empty));
+                numero = Convert.ToInt32(Campo<TextBox>(tela, "txtCTe").Text);
+                Assert.NotEqual("", Consulta("SELECT protocolo_nfe FROM nota WHERE empresa_id = @e AND uso = 11 AND nota = @n",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero)).Rows[0][0].ToString());
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+            tela = Abre("Cp_03_00");
+            try
+            {
+                ComboBox grupo = Campo<ComboBox>(tela, "cbGrupo");
+                ComboBox campo = Campo<ComboBox>(tela, "cbCampo");
+                var avisos = Respondendo(DialogResult.OK, () =>
+                {
+                    Chama(tela, "CarregarPedido", numero);
+                    grupo.SelectedIndex = grupo.Items.IndexOf("ide");
+                    Chama(tela, "cbGrupo_SelectionChangeCommitted", grupo, EventArgs.Empty);
+                    campo.SelectedIndex = campo.Items.IndexOf("natOp");
+                    Campo<TextBox>(tela, "txtAlterar").Text = "TRANSPORTE DE CARGA";
+                    Chama(tela, "btnSalvaNCM_Click", tela, EventArgs.Empty);
+                    Chama(tela, "btnEnviar_Click", tela, EventArgs.Empty);
+                });
+                Assert.Contains(avisos, a => a.Contains("Carta de correção vinculada com sucesso"));
+            }
+            finally
+            {
+                if (!tela.IsDisposed) Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// NF-e entry report (Df_01_20 → Df_01_30): the entry notes (nota uso 10) of the period are consulted and their
+        /// report lists them with the company's name and the period.
+        /// </summary>
+        [Fact]
+        public void RelatorioDasNotasDeEntradaDoPeriodo()
+        {
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 10", new NpgsqlParameter("e", Empresa));
+            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, data_emissao, cliente_id, nfe_chave_acesso, total, status, estornada) VALUES (@e, 4321, 10, 0, @hoje, 5, @c, 250.5, true, false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today), new NpgsqlParameter("c", "35261260701190000104550010000043211000043217"));
+            Form tela = Abre("Df_01_20");
+            try
+            {
+                Campo<DateTimePicker>(tela, "dateTimePicker_inicial").Value = DateTime.Today;
+                Campo<DateTimePicker>(tela, "dateTimePicker_final").Value = DateTime.Today;
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnConsultar_Click", tela, EventArgs.Empty));
+                string listagem = null;
+                string arquivo = System.IO.Path.GetTempFileName();
+                var avisos = NoDialogo("Df_01_30", d =>
+                {
+                    Application.DoEvents();
+                    var relatorio = Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "crv").ReportSource as CrystalDecisions.CrystalReports.Engine.ReportDocument;
+                    if (relatorio != null)
+                    {
+                        relatorio.ExportToDisk(CrystalDecisions.Shared.ExportFormatType.PortableDocFormat, arquivo);
+                        listagem = System.IO.File.ReadAllText(arquivo);
+                    }
+                    d.Close();
+                }, () => Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                Assert.Contains("4321", listagem);
+                Assert.Contains("35261260701190000104550010000043211000043217", listagem);
+                Assert.Contains("EMPRESA MODELO LTDA", listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>Runs the action answering the "Save As" dialog it opens with the file given (Mono's file dialog: name, then Save); other dialogs get OK.</summary>
+        private static List<string> SalvandoComo(string arquivo, Action acao)
+        {
+            Timer vigia = new Timer { Interval = 30 };
+            vigia.Tick += (s, e) =>
+            {
+                Form salvar = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Text == "Save As");
+                if (salvar == null) return;
+                vigia.Stop();
+                List<Control> controles = new List<Control>();
+                Action<Control> junta = null;
+                junta = c => { foreach (Control x in c.Controls) { controles.Add(x); junta(x); } };
+                junta(salvar);
+                controles.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList && !(c.Text.Contains("*"))).Text = arquivo;
+                controles.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            };
+            vigia.Start();
+            try { return Respondendo(DialogResult.OK, acao); }
+            finally { vigia.Stop(); vigia.Dispose(); }
+        }
+
+        /// <summary>
+        /// Nota Fiscal Paulista file (Ge_77_00): the cancellation file of the period carries the company (type 10), each
+        /// cancelled note with its reason, number and client (type 20) and the count of notes (type 90).
+        /// </summary>
+        [Fact]
+        public void ArquivoDaNotaFiscalPaulistaDeCancelamento()
+        {
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 1 AND status = false", new NpgsqlParameter("e", Empresa));
+            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, data_emissao, data_saida, hora_saida, serie, cfop, descricao_cfop, motivo_cancelamento, " +
+                    " cliente_id, total, mercadoria, status, estornada, nota_paulista, transportadora, tipo) VALUES (@e, 88801, 1, 1, @hoje, @hoje, '10:00', '1', 5102, 'VENDA', " +
+                    " 'DESISTENCIA DO CLIENTE', 3, 100, 100, false, false, false, 0, 2)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
+            string arquivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "nfp_" + Guid.NewGuid().ToString("N") + ".txt");
+            Form tela = Abre("Ge_77_00");
+            try
+            {
+                Campo<RadioButton>(tela, "radioButton_cancelamento").Checked = true;
+                Respondendo(DialogResult.OK, () =>
+                {
+                    Chama(tela, "btn_confirmar_Click", tela, EventArgs.Empty);
+                    Chama(tela, "button_Filtrar_Click", tela, EventArgs.Empty);
+                });
+                var avisos = SalvandoComo(arquivo, () => Chama(tela, "btn_gerar_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("ARQUIVO GERADO COM SUCESSO"));
+                string[] linhas = System.IO.File.ReadAllLines(arquivo);
+                Assert.StartsWith("10|1,00|11222333000181|", linhas[0]);
+                string[] nota = linhas.Single(l => l.StartsWith("20|")).Split('|');
+                Assert.Equal(new[] { "20", "C", "DESISTENCIA DO CLIENTE", "VENDA", "1", "88801" }, nota.Take(6).ToArray());
+                Assert.Equal("52998224725", nota[12]);
+                Assert.Equal("90|00001|00000|00000|00000|00000", linhas.Last());
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
         private static XmlDocument Rps(nota.classes.monta_xml_municipio m, int gerador, string cpf_cnpj_tomador, string iss_retido, string tributacao)
         {
             DataTable itens = new DataTable();
@@ -687,6 +839,100 @@ namespace Tests
             XmlDocument doc = new XmlDocument();
             doc.LoadXml(m.xml_assinado);
             return doc;
+        }
+
+        /// <summary>
+        /// NF-e of an order (Nt_02_50 "nfe" → Ge_79_00 → Ge_79_60): the closed order's item is the DIFAL row (code, base = item
+        /// total, interstate rate = item's rate); the destination's internal rate typed with Enter recalculates it, and Save hands
+        /// the rows and the destination's share back to the invoice.
+        /// </summary>
+        [Fact]
+        public void NFeDoPedidoCalculaODIFALDoItemNoGe_79_60()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            Form escolha = null, nfe = null;
+            try
+            {
+                Venda.InsereProduto(busca, "0003", "2");
+                Respondendo(DialogResult.Yes, () => Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                escolha = Abre("Nt_02_50");
+                ListView lista = Campo<ListView>(escolha, "lvItens");
+                ListViewItem item = lista.Items.Cast<ListViewItem>().First(i => i.Tag.ToString() == "nfe");
+                Respondendo(DialogResult.OK, () => Chama(escolha, "lvItens_MouseClick", lista, new MouseEventArgs(MouseButtons.Left, 1, item.Bounds.X + 2, item.Bounds.Y + 2, 0)));
+                nfe = Mestre.Ge_00_00.mestre.MdiChildren.First(f => f.Name == "Ge_79_00");
+                nota.Ge_79_00 ge_79_00 = (nota.Ge_79_00)nfe;
+
+                DataTable linhas = null;
+                List<string> avisos = NoDialogo("Ge_79_60", d =>
+                {
+                    linhas = Campo<DataTable>(d, "dtICMSUFDest").Copy();
+                    TextBox interna = Campo<TextBox>(d, "txtAliqInterna");
+                    interna.Text = "20";
+                    Chama(d, "txtPerComPob_PreviewKeyDown", interna, new PreviewKeyDownEventArgs(Keys.Return));
+                    Chama(d, "btnSalvar_Click", d, EventArgs.Empty);
+                }, () => Chama(nfe, "btnDifal_Click", nfe, EventArgs.Empty));
+
+                Assert.True(linhas != null && linhas.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("0003", linhas.Rows[0]["codigo"]);
+                Assert.Equal(45.8m, Convert.ToDecimal(linhas.Rows[0]["vBCUFDest"]));
+                decimal inter = Convert.ToDecimal(linhas.Rows[0]["pICMSInter"]);
+                Assert.Equal(1, ge_79_00.dtICMSUFDest.Rows.Count);
+                Assert.Equal(20m, Convert.ToDecimal(ge_79_00.dtICMSUFDest.Rows[0]["pICMSUFDest"]));
+                Assert.Equal(Math.Round(45.8m * (20m - inter) / 100m, 2), Math.Round(ge_79_00.totalICMSPartUFDest, 2));
+            }
+            finally
+            {
+                if (nfe != null) Fecha(nfe);
+                if (escolha != null && !escolha.IsDisposed) Fecha(escolha);
+                Fecha(pedido);
+            }
+        }
+
+        /// <summary>
+        /// Import additions (Nt_02_30 → Nt_02_10 "tabAdicionaisImp", beside the NF-e Nt_02_00): the additions icon of a DI opens
+        /// the additions tab; an addition added and filled there is handed back by Salvar Dados to the DI's additions in Nt_02_30.
+        /// </summary>
+        [Fact]
+        public void AdicaoDeImportacaoVoltaDoNt_02_10ParaONt_02_30()
+        {
+            Form nfe = Abre("Nt_02_00");
+            Form tela = null;
+            try
+            {
+                tela = Abre("Nt_02_30");
+                DataTable dis = Campo<DataTable>(tela, "dtImportacao");
+                DataRow di = dis.NewRow();
+                di["item"] = 1;
+                di["nDI"] = "2612345678";
+                dis.Rows.Add(di);
+                DataGridView grade = Campo<DataGridView>(tela, "gridImportacao");
+                grade.CurrentCell = grade.Rows[0].Cells[1];
+
+                bool salvarNaFaixa = false;
+                List<string> avisos = NoDialogo("Nt_02_10", d =>
+                {
+                    Chama(d, "btnAddAdicoes_Click", d, EventArgs.Empty);
+                    DataGridView adicoes = Campo<DataGridView>(d, "gridImportacaoAdicioanis");
+                    adicoes.Rows[0].Cells["nAdicaoDataGridViewTextBoxColumn"].Value = 1;
+                    adicoes.Rows[0].Cells["nSeqAdicCDataGridViewTextBoxColumn"].Value = 1;
+                    adicoes.Rows[0].Cells["cFabricanteDataGridViewTextBoxColumn"].Value = "FAB01";
+                    Control salvar = Campo<Control>(d, "btnSalvaDados");
+                    salvarNaFaixa = salvar.Parent == ((Meus_Controles.Form_pai2)d).painelGradiente_Controles;
+                    Chama(d, "btnSalvaDados_Click", salvar, EventArgs.Empty);
+                }, () => Chama(tela, "gridImportacao_CellClick", grade, new DataGridViewCellEventArgs(1, 0)));
+
+                Assert.True(salvarNaFaixa, string.Join("\n", avisos));
+                DataTable voltou = Campo<DataTable>(tela, "dtAdicoesImp");
+                Assert.True(voltou.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("FAB01", voltou.Rows[0]["cFabricante"]);
+                Assert.Equal(1, Convert.ToInt32(voltou.Rows[0]["item"]));
+            }
+            finally
+            {
+                if (tela != null) Fecha(tela);
+                Fecha(nfe);
+            }
         }
 
         private static string Valor(XmlDocument doc, string tag)
