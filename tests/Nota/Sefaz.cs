@@ -109,6 +109,34 @@ namespace Tests
             }
         }
 
+        /// <summary>Like Compras.NoDialogo, answering every other dialog (question or notice) with Yes.</summary>
+        private static System.Collections.Generic.List<string> NoDialogoRespondendo(string nome, Action<Form> noDialogo, Action acao)
+        {
+            var dialogos = new System.Collections.Generic.List<string>();
+            bool feito = false;
+            Timer vigia = new Timer { Interval = 150 };
+            vigia.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    if (f.Name == nome)
+                    {
+                        // its work runs after this tick, so that the dialogs it opens are answered too
+                        if (!feito) { feito = true; Form dialogo = f; f.BeginInvoke((Action)(() => noDialogo(dialogo))); }
+                        continue;
+                    }
+                    var texto = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    dialogos.Add(f.Text + ": " + (texto != null ? texto.GetValue(f) : ""));
+                    f.DialogResult = DialogResult.Yes;
+                    f.Close();
+                }
+            };
+            vigia.Start();
+            try { acao(); Application.DoEvents(); }
+            finally { vigia.Stop(); vigia.Dispose(); }
+            return dialogos;
+        }
+
         /// <summary>An NF-e (4.00) of the company to the client 4, signed with the test certificate, as the invoice screens leave it in the send folder.</summary>
         private static string NFeAssinada(int numero, double total, out string chave)
         {
@@ -143,9 +171,17 @@ namespace Tests
             string chave;
             string xml = NFeAssinada(numero, 100, out chave);
             Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 6 AND nota BETWEEN @n AND @n + 2", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
-            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, serie, data_emissao, cliente_id, nfe_chave_acesso, total, status, estornada) " +
-                    "VALUES (@e, @n, 6, 9, '1', @hoje, 4, @c, 100, true, false)",
+            Executa("DELETE FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+            Executa("DELETE FROM caixa_movimento WHERE empresa_id = @e AND uso = 1 AND pedido = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+            // the note of a closed sales order (its first instalment in caixa_movimento), and a till open today to cancel it in
+            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, serie, data_emissao, cliente_id, nfe_chave_acesso, total, status, estornada, pedido) " +
+                    "VALUES (@e, @n, 6, 9, '1', @hoje, 4, @c, 100, true, false, @n)",
                 new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero), new NpgsqlParameter("hoje", DateTime.Today), new NpgsqlParameter("c", chave));
+            Executa("INSERT INTO pedido (empresa_id, pedido, uso, em_uso, situacao) VALUES (@e, @n, 1, false, true)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+            Executa("INSERT INTO caixa_movimento (empresa_id, uso, pedido, nota, parcela, parcelas, valor, saldo, vencimento, data, status) VALUES (@e, 1, @n, @n, 1, 1, 100, 100, @hoje, @hoje, false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero), new NpgsqlParameter("hoje", DateTime.Today));
+            Executa("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) SELECT @e, 'CAIXA 1', @hoje, true, '' WHERE NOT EXISTS " +
+                    "(SELECT 1 FROM caixa WHERE empresa_id = @e AND usuario = 'CAIXA 1' AND abertura_dia = @hoje)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
             string envio = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "nota_eletronica", "envio");
             Directory.CreateDirectory(envio);
             File.WriteAllText(Path.Combine(envio, chave + "-nfe.xml"), xml);
@@ -184,6 +220,19 @@ namespace Tests
                 Campo<TextBox>(tela, "txt_justificativa2").Text = "NUMERACAO PULADA PELO SISTEMA";
                 avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "btn_enviar_inutilizacao_Click", tela, EventArgs.Empty));
                 Assert.Contains(avisos, a => a.Contains("Inutilizacao de numero homologado"));
+
+                // cancel: the note is found, justified and cancelled in today's till; the stand-in registers the event
+                Campo<Control>(tela, "masked_buscarnota").Text = numero.ToString();
+                Respondendo(DialogResult.OK, () => Chama(tela, "btn_buscarNota_Click", tela, EventArgs.Empty));
+                Campo<TextBox>(tela, "txt_justificativa").Text = "CLIENTE DESISTIU DA COMPRA";
+                avisos = NoDialogoRespondendo("Pa_08_00", d =>
+                {
+                    Campo<Control>(d, "txtSenha").Text = "123";
+                    Chama(d, "btnConfirmaCaixa_Click", d, EventArgs.Empty);
+                }, () => Chama(tela, "btn_cancelamento_envio_Click", tela, EventArgs.Empty));
+                Assert.Equal("cancelado", Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave].Situacao);
+                Assert.False(Convert.ToBoolean(Consulta("SELECT status FROM nota WHERE empresa_id = @e AND uso = 6 AND nota = @n",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero)).Rows[0][0]), string.Join(" / ", avisos));
             }
             finally
             {
