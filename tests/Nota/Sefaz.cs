@@ -138,7 +138,7 @@ namespace Tests
         }
 
         /// <summary>An NF-e (4.00) of the company to the client 4, signed with the test certificate, as the invoice screens leave it in the send folder.</summary>
-        private static string NFeAssinada(int numero, double total, out string chave)
+        private static string NFeAssinada(int numero, double total, out string chave, bool assinar = true)
         {
             string c43 = "35" + DateTime.Now.ToString("yyMM") + "11222333000181" + "55" + "001" + numero.ToString("000000000") + "1" + (numero % 100000000).ToString("00000000");
             int soma = 0, peso = 2;
@@ -154,7 +154,8 @@ namespace Tests
                 "<dest><CNPJ>45997418000153</CNPJ><xNome>COMERCIAL CLIENTE LTDA</xNome><enderDest><xLgr>AVENIDA B</xLgr><nro>200</nro><xMun>CAMPINAS</xMun><UF>SP</UF><xPais>BRASIL</xPais></enderDest></dest>" +
                 "<det nItem=\"1\"><prod><cProd>0001</cProd><xProd>PARAFUSO</xProd><qCom>1.0000</qCom><vProd>" + vNF + "</vProd></prod></det>" +
                 "<total><ICMSTot><vProd>" + vNF + "</vProd><vNF>" + vNF + "</vNF></ICMSTot></total></infNFe></NFe>");
-            Mestre.classes.servico_sefaz.Assinar(doc, "infNFe", new Mestre.classes.monta_nfe().pega_certificado());
+            if (assinar)
+                Mestre.classes.servico_sefaz.Assinar(doc, "infNFe", new Mestre.classes.monta_nfe().pega_certificado());
             return "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + doc.DocumentElement.OuterXml;
         }
 
@@ -345,6 +346,45 @@ namespace Tests
             finally
             {
                 Fecha(monitor);
+            }
+        }
+
+        /// <summary>
+        /// NF-e monitor (Ge_81_00): a note that reached the send folder without its signature is refused by the tax
+        /// authority (297); the lot's consultation stores the reason in the note and gives it no protocol.
+        /// </summary>
+        [Fact]
+        public void MonitorDaNFeGuardaARejeicaoDeNotaSemAssinatura()
+        {
+            Prepara();
+            int numero = 800000 + (int)(DateTime.Now.Ticks / 10000000 % 100000);
+            string chave;
+            string xml = NFeAssinada(numero, 50, out chave, false);
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 6 AND nota = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, serie, data_emissao, cliente_id, nfe_chave_acesso, total, status, estornada) " +
+                    "VALUES (@e, @n, 6, 9, '1', @hoje, 4, @c, 50, true, false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero), new NpgsqlParameter("hoje", DateTime.Today), new NpgsqlParameter("c", chave));
+            string envio = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "nota_eletronica", "envio");
+            Directory.CreateDirectory(envio);
+            File.WriteAllText(Path.Combine(envio, chave + "-nfe.xml"), xml);
+
+            Form tela = Abre("Ge_81_00");
+            try
+            {
+                var monitor = (nota.Ge_81_00)tela;
+                Application.DoEvents();
+                monitor.Table_lote.Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["nota"]) == numero)["integra"] = true;
+                Respondendo(DialogResult.OK, () => Chama(tela, "btn_enviarLote_Click", tela, EventArgs.Empty));
+                Respondendo(DialogResult.OK, () => Chama(tela, "btn_consultar_proc_lotes_Click", tela, EventArgs.Empty));
+                DataTable rejeitada = Consulta("SELECT protocolo_nfe, motivo_erro_retorno_nfe FROM nota WHERE empresa_id = @e AND uso = 6 AND nota = @n",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+                Assert.Equal("", rejeitada.Rows[0]["protocolo_nfe"].ToString());
+                Assert.StartsWith("297", rejeitada.Rows[0]["motivo_erro_retorno_nfe"].ToString());
+                Assert.False(Stubs.Sefaz.ServidorSefaz.Atual.Documentos.ContainsKey(chave));
+            }
+            finally
+            {
+                Fecha(tela);
             }
         }
     }
