@@ -238,6 +238,9 @@ namespace Tests
             finally
             {
                 Fecha(tela);
+                // the order made for the cancel leaves no half row for other screens' searches
+                Executa("DELETE FROM caixa_movimento WHERE empresa_id = @e AND uso = 1 AND pedido = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+                Executa("DELETE FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
             }
         }
 
