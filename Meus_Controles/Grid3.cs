@@ -257,6 +257,29 @@ namespace Meus_Controles
                 e.Handled = !char.IsDigit(e.KeyChar);
         }
 
+        /// <summary>
+        /// As barras de rolagem: o Mono decide cada barra pela outra como está (a horizontal visível pede a vertical e
+        /// vice-versa); numa grade em que as linhas e as colunas cabem só sem barras (Tamanho() ao fim de um AddNew),
+        /// as duas se revezam a cada pintura e a tela se repinta sem fim. O .NET não mostra nenhuma; aqui também.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (HorizontalScrollBar.Visible || VerticalScrollBar.Visible)
+            {
+                int largura = RowHeadersVisible ? RowHeadersWidth : 0, altura = ColumnHeadersVisible ? ColumnHeadersHeight : 0;
+                foreach (DataGridViewColumn c in Columns)
+                    if (c.Visible) largura += c.Width;
+                for (int i = 0; i < Rows.Count && altura <= Height; i++)
+                    if (Rows.SharedRow(i).Visible) altura += Rows.SharedRow(i).Height;
+                if (largura <= Width && altura <= Height)
+                {
+                    HorizontalScrollBar.Visible = false;
+                    VerticalScrollBar.Visible = false;
+                }
+            }
+            base.OnPaint(e);
+        }
+
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
             bool cabecalhoColuna = e.RowIndex == -1 && e.ColumnIndex >= 0;

@@ -115,7 +115,8 @@ namespace Tests
 
         /// <summary>
         /// Grid3 rows (Fi_12_00): no blank new row is read as data, and the row of the navigator's "new" is the grid's
-        /// current row, which the screen fills with the company and tipo 1.
+        /// current row, which the screen fills with the company and tipo 1; "new" pressed a second time (the grid grows to
+        /// fit its rows, where Mono's scroll bars took turns at every paint) does not freeze the screen.
         /// </summary>
         [Fact]
         public void LinhaNovaDaGradeEAAtual()
@@ -125,8 +126,10 @@ namespace Tests
             {
                 BindingSource bs = Campo<BindingSource>(tela, "contatitulosBindingSource");
                 DataGridView grade = Campo<DataGridView>(tela, "grid31");
+                int antes = bs.Count;
                 var avisos = Respondendo(DialogResult.OK, () => Campo<ToolStripButton>(tela, "bindingNavigatorAddNewItem").PerformClick());
-                Assert.True(bs.Position == bs.Count - 1, string.Join("\n", avisos));
+                avisos.AddRange(Respondendo(DialogResult.OK, () => Campo<ToolStripButton>(tela, "bindingNavigatorAddNewItem").PerformClick()));
+                Assert.True(bs.Count == antes + 2 && bs.Position == bs.Count - 1, string.Join("\n", avisos));
                 Assert.Equal(bs.Count, grade.Rows.Count);
                 Assert.Equal(bs.Position, grade.CurrentRow.Index);
                 Assert.Equal(Empresa, Convert.ToInt32(((DataRowView)bs.Current)["empresa"]));
