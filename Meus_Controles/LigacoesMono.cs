@@ -23,6 +23,32 @@ namespace Meus_Controles
             LigacoesMono ligacoes = new LigacoesMono(tela);
             ligacoes.RestauraDataMembers();
             ligacoes.SegueCombos(tela);
+            ligacoes.SegueLinhasNovas();
+        }
+
+        /// <summary>
+        /// BindingSource.AddNew: o .NET faz da linha nova a corrente; o Mono deixa a posição onde estava, e a tela, que
+        /// preenche bs.Current logo depois, escreve na linha anterior (Fa_30_00: a condição de 30 dias virava a nova, e
+        /// a nova se perdia). Cada BindingSource da tela vai à linha nova que a sua lista acrescenta.
+        /// </summary>
+        private void SegueLinhasNovas()
+        {
+            for (Type t = tela.GetType(); t != null && t != typeof(Form); t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
+                {
+                    BindingSource bs = typeof(BindingSource).IsAssignableFrom(f.FieldType) ? f.GetValue(tela) as BindingSource : null;
+                    if (bs == null) continue;
+                    bs.ListChanged -= LinhaNova;
+                    bs.ListChanged += LinhaNova;
+                }
+        }
+
+        private static void LinhaNova(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+            BindingSource bs = (BindingSource)sender;
+            if (e.ListChangedType != System.ComponentModel.ListChangedType.ItemAdded || e.NewIndex < 0 || e.NewIndex >= bs.Count || bs.Position == e.NewIndex) return;
+            System.Data.DataRowView nova = bs[e.NewIndex] as System.Data.DataRowView;
+            if (nova != null && nova.IsNew) bs.Position = e.NewIndex;
         }
 
         /// <summary>

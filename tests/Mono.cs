@@ -142,6 +142,51 @@ namespace Tests
         }
 
         /// <summary>
+        /// BindingSource.AddNew makes the new row the current one (Fa_30_00, a grid bound to the DataSet beside the
+        /// BindingSource): a new plan with the conditions 30 and 60 days keeps both when saved.
+        /// </summary>
+        [Fact]
+        public void LinhaNovaDoBindingSourceEAAtual()
+        {
+            Form tela = Abre("Fa_30_00");
+            int plano = -1;
+            try
+            {
+                DataGridView condicoes = Campo<DataGridView>(tela, "grid32");
+                Action<string> digitaDias = dias =>
+                {
+                    condicoes.CurrentCell = condicoes.Rows[condicoes.Rows.Count - 1].Cells["dias"];
+                    condicoes.BeginEdit(true);
+                    condicoes.EditingControl.Text = dias;
+                    condicoes.EndEdit();
+                };
+                var avisos = Respondendo(DialogResult.OK, () =>
+                {
+                    Campo<ToolStripButton>(tela, "btnNovoPlano").PerformClick();
+                    digitaDias("30");
+                    Campo<Button>(tela, "btnAdd").PerformClick();
+                    digitaDias("60");
+                    Campo<ToolStripButton>(tela, "btnSalvar").PerformClick();
+                });
+                DataGridView planos = Campo<DataGridView>(tela, "grid31");
+                plano = Convert.ToInt32(planos.Rows[planos.Rows.Count - 1].Cells["planos"].Value);
+                DataTable dias = Consulta("SELECT c.dias FROM planos_condicoes c JOIN planos_pagamento p ON p.record_id = c.plano_id WHERE p.empresa_id = @e AND p.plano = @p ORDER BY c.dias",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", plano));
+                Assert.True(dias.Rows.Count == 2, string.Join("\n", avisos));
+                Assert.Equal(30, Convert.ToInt32(dias.Rows[0][0]));
+                Assert.Equal(60, Convert.ToInt32(dias.Rows[1][0]));
+            }
+            finally
+            {
+                Fecha(tela);
+                var banco = new comandos_sql();
+                banco.RetornaUpdate(comandos_sql.ComParametros("DELETE FROM planos_condicoes WHERE plano_id IN (SELECT record_id FROM planos_pagamento WHERE empresa_id = @e AND plano = @p)",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", plano)));
+                banco.RetornaUpdate(comandos_sql.ComParametros("DELETE FROM planos_pagamento WHERE empresa_id = @e AND plano = @p", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", plano)));
+            }
+        }
+
+        /// <summary>
         /// A grid whose table is rebuilt with other columns (Ge_04_50, stock by branch, AutoGenerateColumns set after
         /// the rebinding): the grid shows the new columns, the product and its total stock.
         /// </summary>

@@ -330,6 +330,7 @@ namespace padrao
                                                 // whole tables, with every row present in them at
                                                 // this point.
                                                 listaComandos.AddRange(sqlPadrao_.UpdatePedido_item(dts4.pedido_item));
+                                                dts4.pedido.AcceptChanges(); dts4.pedido_item.AcceptChanges(); // as linhas da origem já estão nos comandos; a segunda leva só as do destino
                                             
                                                 // Transferência para o Destino
                                                 //Pedido
@@ -615,6 +616,7 @@ namespace padrao
                                 // Salva ordem no banco de dados    
                                 listaComandos.AddRange(sqlPadrao_.UpdatePedido(dts4.pedido));
                                 listaComandos.AddRange(sqlPadrao_.UpdatePedido_item(dts4.pedido_item));
+                                dts4.pedido.AcceptChanges(); dts4.pedido_item.AcceptChanges(); // as linhas da origem já estão nos comandos; a segunda leva só as do destino
 
                                 //transferência para o Destino
                                 //Pedido
