@@ -116,6 +116,8 @@ namespace welnozo
                     // to sort.
                     dsPrecoVenda.Merge(dtPrecoVenda);
                     dsProdutos.Merge(dtProdutosEspelho);
+                    // sem fonte o membro "estoque" do designer (tabela de dts3) cai; em dsProdutos ele seria a coluna estoque
+                    dsProdutosBindingSource.DataSource = null;
                     dsProdutosBindingSource.DataSource = dsProdutos;
                     estoque_vendaBindingSource.DataSource = dsPrecoVenda;
                     // With no source products there is nothing to check, and btnEspelhar keeps its
