@@ -16,7 +16,7 @@ namespace nota
     /// </summary>
     public class Nt_02_00 : Meus_Controles.Form_pai2
     {
-        /// <summary>A tela aberta; definida no Load.</summary>
+        /// <summary>A tela aberta; definida ao criar a tela (e de novo no Load).</summary>
         public static Nt_02_00 nt_02_00 = null;
 
         private comandos_sql ConsultaSQL = new comandos_sql();
@@ -84,6 +84,8 @@ namespace nota
             InitializeComponent();
             dtErros.Columns.Add("descricao", typeof(string));
             gridErros.DataSource = dtErros;
+            // Quem cria a tela (PDV Fn_19_00) usa nt_02_00 logo depois do CreateInstance, antes do Load.
+            RegistraInstancia();
         }
 
         private void InitializeComponent()
@@ -134,6 +136,8 @@ namespace nota
             this.txtDesconto.Validating += new CancelEventHandler(this.ChamandoValidacao_Validating);
             this.txtOutrasDespesas.Validating += new CancelEventHandler(this.ChamandoValidacao_Validating);
             this.txtTotalNota.ReadOnly = true;
+            // Nt_08_20 reads these as numbers: they start at zero.
+            this.txtDesconto.Text = this.txtOutrasDespesas.Text = this.txtTotalNota.Text = 0m.ToString("n2");
             this.btnGerarNFe.Text = "Gerar NFe";
             this.btnGerarNFe.AutoSize = true;
             this.btnGerarNFe.Enabled = false;

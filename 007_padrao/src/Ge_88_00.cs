@@ -330,6 +330,7 @@ namespace padrao
                                                 // whole tables, with every row present in them at
                                                 // this point.
                                                 listaComandos.AddRange(sqlPadrao_.UpdatePedido_item(dts4.pedido_item));
+                                                dts4.pedido.AcceptChanges(); dts4.pedido_item.AcceptChanges(); // as linhas da origem já estão nos comandos; a segunda leva só as do destino
                                             
                                                 // Transferência para o Destino
                                                 //Pedido
@@ -615,6 +616,7 @@ namespace padrao
                                 // Salva ordem no banco de dados    
                                 listaComandos.AddRange(sqlPadrao_.UpdatePedido(dts4.pedido));
                                 listaComandos.AddRange(sqlPadrao_.UpdatePedido_item(dts4.pedido_item));
+                                dts4.pedido.AcceptChanges(); dts4.pedido_item.AcceptChanges(); // as linhas da origem já estão nos comandos; a segunda leva só as do destino
 
                                 //transferência para o Destino
                                 //Pedido
@@ -841,12 +843,12 @@ namespace padrao
 
         private void comboBox2_SelectedIndexChanged(object sender, EventArgs e)
         {
+            dts3.empresa_parametro.Clear();
+            // This loads item 9 (the seller of the transfer orders) for the configured branch; with
+            // ckNovo checked, ckNovo_Click below reloads it for the destination branch.
+            dts3.empresa_parametro.Merge(sql_.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + (int)Empresa + "  AND  item=9").Tables[0]);
             if (ckNovo.Checked)
             {
-                dts3.empresa_parametro.Clear();
-                // This loads item 9 for the configured branch, but ckNovo_Click below reloads it
-                // for the destination branch. The destination's value is therefore the one kept.
-                dts3.empresa_parametro.Merge(sql_.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + (int)Empresa + "  AND  item=9").Tables[0]);
                 // Selecting another destination while ckNovo is checked rebuilds the group list
                 // for that branch.
                 ckNovo_Click(sender, e);

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Npgsql;
 using Xunit;
@@ -43,6 +44,191 @@ namespace Tests
             finally
             {
                 Fecha(tela);
+            }
+        }
+    
+        /// <summary>
+        /// Purchase requisition (Re_08_00): a product typed by its code with its quantity and the requester found by CPF/CNPJ
+        /// (an employee, tipo_cadastro 3) save as a requisition (pedido uso 18) with its item.
+        /// </summary>
+        [Fact]
+        public void RequisicaoDeCompraGravaORequisitanteEOItem()
+        {
+            Form tela = Abre("Re_08_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbCodigo").Checked = true;
+                Campo<TextBox>(tela, "txtCodigoBarras").Text = "0001";
+                Campo<TextBox>(tela, "txtQntdBarra").Text = "3";
+                Respondendo(DialogResult.OK, () => Chama(tela, "txtCodigoBarras_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Return)));
+                Campo<Control>(tela, "txtCgcReq").Text = "01027058000191";
+                Respondendo(DialogResult.Cancel, () => Chama(tela, "txtCgcComp_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Return)));
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnSalvarRequisicao_Click", tela, EventArgs.Empty));
+
+                int numero;
+                Assert.True(int.TryParse(Campo<Control>(tela, "txtNumero").Text, out numero), string.Join("\n", avisos));
+                DataTable salva = Consulta("SELECT p.vendedor, i.codigo, i.quantidade, i.unidade FROM pedido p JOIN pedido_item i ON i.empresa_id = p.empresa_id " +
+                    " AND i.uso = p.uso AND i.pedido = p.pedido WHERE p.empresa_id = @e AND p.uso = 18 AND p.pedido = @p",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Assert.Equal(1, salva.Rows.Count);
+                Assert.Equal(9, Convert.ToInt32(salva.Rows[0]["vendedor"]));
+                Assert.Equal("0001", salva.Rows[0]["codigo"]);
+                Assert.Equal(3.0, Convert.ToDouble(salva.Rows[0]["quantidade"]));
+                Assert.Equal("UN", salva.Rows[0]["unidade"]);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// Service order (OS_01_00): a new order for a client, saved, takes a product from the product search with its
+        /// quantity; the item goes into the order's sale (pedido uso 9, the order's n_os) and the stock is lowered.
+        /// </summary>
+        [Fact]
+        public void OrdemDeServicoGravaEIncluiOProdutoBaixandoOEstoque()
+        {
+            double estoque = Convert.ToDouble(Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @e AND codigo = '0001'", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+            Form tela = Abre("OS_01_00");
+            try
+            {
+                // New: the client search opens; the user picks the client
+                NoDialogo("Ge_63_00", d => d.BeginInvoke((Action)(() =>
+                {
+                    ((padrao.Ge_63_00)d).drRetorno = Consulta("SELECT * FROM diversos WHERE record_id = 4").Rows[0];
+                    d.Close();
+                })), () => Chama(tela, "tbrNovo_Click", tela, EventArgs.Empty));
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "tbrSalvar_Click", tela, EventArgs.Empty));
+                int os = Convert.ToInt32(Campo<Control>(tela, "txt_numeroOS").Text);
+                Assert.True(os > 0, string.Join("\n", avisos));
+
+                // Add product: the search, the product's row, its quantity and OK
+                avisos = NoDialogo("Re_05_00", d => d.BeginInvoke((Action)(() =>
+                {
+                    var busca = (padrao.Re_05_00)d;
+                    busca.radioCodigo.Checked = true;
+                    busca.txtPesquisa.Text = "0001";
+                    busca.btnFiltrar.PerformClick();
+                    busca.grid31.CurrentCell = busca.grid31.Rows[0].Cells[0];
+                    Chama(tela, "gridbusca_DoubleClick", busca.grid31, EventArgs.Empty);
+                    busca.txtQuantidade.Text = "2";
+                    busca.btnOk.PerformClick();
+                    busca.Close();
+                })), () => Chama(tela, "btnAddProduto_Click", tela, EventArgs.Empty));
+
+                DataTable item = Consulta("SELECT i.codigo, i.quantidade FROM pedido p JOIN pedido_item i ON i.empresa_id = p.empresa_id AND i.uso = p.uso " +
+                    " AND i.pedido = p.pedido WHERE p.empresa_id = @e AND p.uso = 9 AND p.n_os = @os", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("os", os));
+                Assert.True(item.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("0001", item.Rows[0]["codigo"]);
+                Assert.Equal(2.0, Convert.ToDouble(item.Rows[0]["quantidade"]));
+                Assert.Equal(estoque - 2, Convert.ToDouble(Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @e AND codigo = '0001'", new NpgsqlParameter("e", Empresa)).Rows[0][0]), 3);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+    
+        /// <summary>
+        /// Stockroom requisition (Re_02_00): the requester found by CPF/CNPJ and a product typed by its code with its
+        /// quantity save as a requisition (pedido uso 3) with its item.
+        /// </summary>
+        [Fact]
+        public void RequisicaoDeAlmoxarifadoGravaORequisitanteEOItem()
+        {
+            Form tela = Abre("Re_02_00");
+            try
+            {
+                Campo<Control>(tela, "txtCgcCic").Text = "01027058000191";
+                // the requester found, the product search opens by itself; the user closes it and types the code
+                Respondendo(DialogResult.Cancel, () => Chama(tela, "txtCgcCic_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Return)));
+                Campo<RadioButton>(tela, "rbCodigo").Checked = true;
+                Campo<Control>(tela, "txtCodigoBarras").Text = "0001";
+                Campo<Control>(tela, "txtQntdBarra").Text = "5";
+                Respondendo(DialogResult.OK, () => Chama(tela, "txtCodigoBarras_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Return)));
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnSalvarRequisicao_Click", tela, EventArgs.Empty));
+
+                int numero;
+                Assert.True(int.TryParse(Campo<Control>(tela, "txtNumero").Text, out numero), string.Join("\n", avisos));
+                DataTable salva = Consulta("SELECT p.cliente_id, i.codigo, i.quantidade FROM pedido p JOIN pedido_item i ON i.empresa_id = p.empresa_id " +
+                    " AND i.uso = p.uso AND i.pedido = p.pedido WHERE p.empresa_id = @e AND p.uso = 3 AND p.pedido = @p",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Assert.Equal(1, salva.Rows.Count);
+                Assert.Equal(9, Convert.ToInt32(salva.Rows[0]["cliente_id"]));
+                Assert.Equal("0001", salva.Rows[0]["codigo"]);
+                Assert.Equal(5.0, Convert.ToDouble(salva.Rows[0]["quantidade"]));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+    
+        /// <summary>Requisition search (Re_03_00, from Re_02_00): searched by number, the requisition shows in the grid.</summary>
+        [Fact]
+        public void PesquisaDeRequisicoesMostraARequisicaoPeloNumero()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM pedido WHERE empresa_id = @e AND uso = 3 AND pedido = 88003", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO pedido (empresa_id, uso, pedido, emissao, entrega, cliente_id, itens, situacao, pedido_original) VALUES (@e, 3, 88003, @hoje, @hoje, 9, 1, false, 0)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today)));
+            Form tela = Abre("Re_02_00");
+            try
+            {
+                int achadas = -1;
+                object numero = null;
+                NoDialogo("Re_03_00", d => d.BeginInvoke((Action)(() =>
+                {
+                    try
+                    {
+                        Campo<RadioButton>(d, "rbNumero").Checked = true;
+                        Campo<Control>(d, "txtRequisicao").Text = "88003";
+                        Chama(d, "btnFiltrar_Click", d, EventArgs.Empty);
+                        DataGridView grade = Campo<DataGridView>(d, "grid1");
+                        achadas = grade.Rows.Count;
+                        numero = grade.Rows.Count > 0 ? grade.Rows[0].Cells[0].Value : null;
+                    }
+                    finally
+                    {
+                        d.Close();
+                    }
+                })), () => Chama(tela, "btnLocPedido_Click", tela, EventArgs.Empty));
+                Assert.Equal(1, achadas);
+                Assert.Equal(88003, Convert.ToInt32(numero));
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+
+        /// <summary>Service order search (OS_02_00): searched by client, the client's order shows in the grid.</summary>
+        [Fact]
+        public void PesquisaDeOrdensDeServicoMostraAOrdemDoCliente()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM ordem_servico WHERE empresa_id = @e AND n_os = 97001", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO ordem_servico (empresa_id, n_os, cliente_id, data_entrada, data_previsao, situacao, tecnico, em_uso) VALUES (@e, 97001, 4, @hoje, @hoje, 0, '', false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today)));
+            Form tela = Abre("OS_02_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbCliente").Checked = true;
+                Campo<Control>(tela, "txtCgcCic").Tag = 4;
+                Respondendo(DialogResult.OK, () => Chama(tela, "btn_filtrar_Click", tela, EventArgs.Empty));
+                DataGridView grade = Campo<DataGridView>(tela, "grid31");
+                Assert.Contains(grade.Rows.Cast<DataGridViewRow>(), r => Convert.ToInt32(((DataRowView)r.DataBoundItem)["n_os"]) == 97001);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
             }
         }
     }
