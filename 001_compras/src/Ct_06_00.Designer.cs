@@ -458,7 +458,7 @@ namespace compras
             this.label21.Text = "label21";
             this.label21.AutoSize = true;
             this.lblTotCustos.Name = "lblTotCustos";
-            this.lblTotCustos.Text = "lblTotCustos";
+            this.lblTotCustos.Text = "0,00";
             this.lblTotCustos.AutoSize = true;
             this.label19.Name = "label19";
             this.label19.Text = "label19";
@@ -481,7 +481,7 @@ namespace compras
             this.panel16.Name = "panel16";
             this.panel16.Size = new System.Drawing.Size(1, 1);
             this.lblAutorizar.Name = "lblAutorizar";
-            this.lblAutorizar.Text = "lblAutorizar";
+            this.lblAutorizar.Text = "Autorizar";
             this.lblAutorizar.AutoSize = true;
             this.pnSenha.Name = "pnSenha";
             this.pnSenha.Size = new System.Drawing.Size(900, 220);
@@ -494,7 +494,7 @@ namespace compras
             this.label25.Text = "label25";
             this.label25.AutoSize = true;
             this.ckSituacao.Name = "ckSituacao";
-            this.ckSituacao.Text = "ckSituacao";
+            this.ckSituacao.Text = "Aberto";
             this.ckSituacao.AutoSize = true;
             this.label26.Name = "label26";
             this.label26.Text = "label26";

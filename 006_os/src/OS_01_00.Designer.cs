@@ -552,7 +552,7 @@ namespace os
             this.label17.Text = "label17";
             this.label17.AutoSize = true;
             this.lblTotalGeral.Name = "lblTotalGeral";
-            this.lblTotalGeral.Text = "lblTotalGeral";
+            this.lblTotalGeral.Text = "0,00";
             this.lblTotalGeral.AutoSize = true;
             this.panel_total_produtos.Name = "panel_total_produtos";
             this.panel_total_produtos.Size = new System.Drawing.Size(900, 220);
@@ -573,7 +573,7 @@ namespace os
             this.ckOrc.Text = "ckOrc";
             this.ckOrc.AutoSize = true;
             this.lblSituacaoOS.Name = "lblSituacaoOS";
-            this.lblSituacaoOS.Text = "lblSituacaoOS";
+            this.lblSituacaoOS.Text = "Em Andamento";
             this.lblSituacaoOS.AutoSize = true;
             this.panel2.Name = "panel2";
             this.panel2.Size = new System.Drawing.Size(900, 220);
