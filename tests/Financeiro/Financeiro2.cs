@@ -182,5 +182,218 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// PDV settings (Fn_19_20, from the PDV's configuration button): with none saved yet every payment form is offered
+        /// checked; Salvar writes them to parameter 78 and hands them to the open PDV.
+        /// </summary>
+        [Fact]
+        public void ConfiguracoesDoPdvGravamAsFormasDePagamento()
+        {
+            Form tela = Compras.Abre("Fn_19_00");
+            try
+            {
+                List<string> avisos = Compras.NoDialogo("Fn_19_20", configuracoes => configuracoes.BeginInvoke((Action)(() =>
+                    Compras.Chama(configuracoes, "btn_salvarAlteracoes_Click", configuracoes, EventArgs.Empty))),
+                    () => Compras.Chama(tela, "btn_config_Click", tela, EventArgs.Empty));
+                string formas = Compras.Consulta("SELECT campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 78", new NpgsqlParameter("e", Empresa)).Rows[0][0].ToString();
+                List<string> oferecidas = Compras.Consulta("SELECT e.item FROM empresa_pagamentos e, tabelasitens t WHERE e.item = t.item AND t.tabela_id = 25 AND e.empresa_id = @e AND e.opcao = 'true' " +
+                    " AND t.item NOT IN (7, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 20) ORDER BY e.item", new NpgsqlParameter("e", Empresa)).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToList();
+                Assert.True(oferecidas.Count > 0 && formas.Split('|')[0] == string.Join(",", oferecidas), string.Join("\n", avisos) + " " + formas);
+                Assert.Equal(oferecidas, (List<string>)tela.GetType().GetField("FormasDisponiveis").GetValue(tela));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>Billing by invoice (Fn_16_00): an authorised NF-e of a till sale in the period is listed, and the NF-e total sums it.</summary>
+        [Fact]
+        public void FaturamentoPorNotaSomaANotaDoPeriodo()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new List<string> { "DELETE FROM caixa_movimento WHERE pedido = 96161 AND uso = 1",
+                "DELETE FROM nota WHERE nota = 96161 AND uso = 1", "DELETE FROM pedido WHERE pedido = 96161 AND uso = 1" });
+            limpa();
+            NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today) };
+            Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, hora, caixa, situacao) VALUES (@e, 1, 96161, 4, @d, '10:00', TRUE, TRUE)", p()));
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO nota (empresa_id, uso, nota, numero, modelo_nota, cliente_id, data_emissao, total, cfop, status, estornada, protocolo_nfe) " +
+                " VALUES (@e, 1, 96161, 96161, 55, 4, @d, 150, 5102, TRUE, FALSE, '135260000000001')", p()));
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO caixa_movimento (empresa_id, uso, pedido, nota, modelo_nota, caixa_id, valor, parcela, vencimento) VALUES (@e, 1, 96161, 96161, 55, 1, 150, 1, @d)", p()));
+            Form tela = Compras.Abre("Fn_16_00");
+            try
+            {
+                Compras.Campo<DateTimePicker>(tela, "dataInicial").Value = DateTime.Today.AddDays(-1);
+                Compras.Campo<DateTimePicker>(tela, "dataFinal").Value = DateTime.Today.AddDays(1);
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btn_pesquisar_Click", tela, EventArgs.Empty));
+                DataGridView notas = Compras.Campo<DataGridView>(tela, "grid_notas");
+                Assert.True(notas.Rows.Cast<DataGridViewRow>().Count(r => Convert.ToString(r.Cells["nfe"].Value) == "96161") == 1, string.Join("\n", avisos));
+                Assert.Equal(150.0, double.Parse(Compras.Campo<Label>(tela, "lbl_tot_nfe").Text), 2);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                limpa();
+            }
+        }
+        /// <summary>ABC curve (Fn_04_00): the products sold in the period, by value, ranked with their share in the report.</summary>
+        [Fact]
+        public void CurvaAbcClassificaOsProdutosVendidosPorValor()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new List<string> { "DELETE FROM pedido_item WHERE pedido = 96041 AND uso = 1", "DELETE FROM pedido WHERE pedido = 96041 AND uso = 1" });
+            limpa();
+            NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today) };
+            Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, situacao) VALUES (@e, 1, 96041, 4, @d, TRUE)", p()));
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, valor, operacao, atualizou_estoque, cfo) VALUES " +
+                "(@e, 1, 96041, 1, '0002', 'PORCA SEXTAVADA 1/4', 1000, 0.8, 800, FALSE, TRUE, '5102'), (@e, 1, 96041, 2, '0001', 'PARAFUSO SEXTAVADO 1/4', 100, 2, 200, FALSE, TRUE, '5102')", p()));
+            Form tela = Compras.Abre("Fn_04_00");
+            try
+            {
+                Compras.Campo<TabControl>(tela, "flatTabControl1").SelectedTab = Compras.Campo<TabPage>(tela, "tabCurva");
+                Compras.Campo<RadioButton>(tela, "rbValor").Checked = true;
+                Compras.Campo<DateTimePicker>(tela, "dtInicio").Value = DateTime.Today.AddDays(-1);
+                Compras.Campo<DateTimePicker>(tela, "dtFim").Value = DateTime.Today;
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Form relatorio = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Any());
+                Assert.True(relatorio != null, string.Join("\n", avisos));
+                relatorio.Close();
+                DataTable curva = Compras.Campo<System.Data.DataSet>(tela, "dts3").Tables["nota_item"];
+                Assert.Equal("0002", curva.Rows[0]["dado1"].ToString());
+                Assert.Equal(80.0, Convert.ToDouble(curva.Rows[0]["valor_ipi"]), 2);
+                Assert.Equal("0001", curva.Rows[1]["dado1"].ToString());
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                limpa();
+            }
+        }
+        /// <summary>Cost-centre search (Fn_09_00): the centre's postings of the period (tipo 2 in, tipo 3 out) are listed with their total.</summary>
+        [Fact]
+        public void PesquisaDoCentroDeCustoListaOsLancamentosDoPeriodo()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new List<string> { "DELETE FROM centro_custo_m WHERE auxiliar = 1909", "DELETE FROM centro_custo WHERE auxiliar = 1909",
+                "DELETE FROM corrente WHERE numero = 96091" });
+            limpa();
+            NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today) };
+            Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO centro_custo (empresa_id, auxiliar, descricao, grupo, filho, sequencia) VALUES (@e, 1909, 'OFICINA DO TESTE', 1, 1, 9)", p()));
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO corrente (empresa_id, numero, diversos_id, auxiliar_conta, valor, data) VALUES (@e, 96091, 4, 11, 300, @d)", p()));
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO centro_custo_m (empresa_id, auxiliar, auxiliar_c, data, nrocomum, tipo, valor, pedido, nota) VALUES " +
+                "(@e, 1909, 11, @d, 96091, 2, 300, 1, 0), (@e, 1909, 11, @d, 96091, 3, 120, 2, 0)", p()));
+            Form tela = Compras.Abre("Fn_09_00");
+            try
+            {
+                Compras.Campo<TextBox>(tela, "txtGrupo").Text = "1909 - OFICINA DO TESTE";
+                Compras.Campo<DateTimePicker>(tela, "dtInicio").Value = DateTime.Today.AddDays(-1);
+                Compras.Campo<DateTimePicker>(tela, "dtFim").Value = DateTime.Today;
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnPesquisar_Click", tela, EventArgs.Empty));
+                Assert.True(Compras.Campo<DataTable>(tela, "dtDetalhes").Rows.Count == 2, string.Join("\n", avisos));
+                Assert.Equal(420.0, double.Parse(Compras.Campo<Label>(tela, "lblTotal").Text), 2);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                limpa();
+            }
+        }
+        /// <summary>Planned entry of a cost centre (Fn_17_00): the centre picked in its tree, the month and the amount are saved as a planned expense of the month's first day.</summary>
+        [Fact]
+        public void LancamentoPrevistoGravaOCentroNoMes()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new List<string> { "DELETE FROM centro_custo_m WHERE auxiliar = 1717", "DELETE FROM centro_custo WHERE auxiliar = 1717" });
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO centro_custo (empresa_id, auxiliar, descricao, grupo, filho, sequencia) VALUES (@e, 1717, 'FROTA DO TESTE', 1, 1, 7)",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Compras.Abre("Fn_17_00");
+            try
+            {
+                object centro = Compras.Campo<object>(tela, "cbCentro");
+                TreeView arvore = (TreeView)centro.GetType().GetProperty("Arvore").GetValue(centro);
+                Func<TreeNodeCollection, TreeNode> acha = null;
+                acha = nos => nos.Cast<TreeNode>().Select(n => n.Text.StartsWith("1717 - ") ? n : acha(n.Nodes)).FirstOrDefault(n => n != null);
+                Assert.NotNull(acha(arvore.Nodes));
+                ((Control)centro.GetType().GetProperty("CaixaTexto").GetValue(centro)).Text = acha(arvore.Nodes).Text.Trim();
+                Compras.Campo<TextBox>(tela, "txtValor").Text = "75,00";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnSalvarDados_Click", tela, EventArgs.Empty));
+                DataTable previsto = Compras.Consulta("SELECT tipo, valor, data FROM centro_custo_m WHERE empresa_id = @e AND auxiliar = 1717", new NpgsqlParameter("e", Empresa));
+                Assert.True(previsto.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(75.0, Convert.ToDouble(previsto.Rows[0]["valor"]), 2);
+                Assert.Equal(new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1), Convert.ToDateTime(previsto.Rows[0]["data"]));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                limpa();
+            }
+        }
+        /// <summary>Income statement (Fn_20_00): a revenue (a credit) of the period on an account of a group of the plan is summed under that group, and is the period's profit.</summary>
+        [Fact]
+        public void DreSomaOLancamentoNoGrupoDoPlano()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new List<string> { "DELETE FROM corrente WHERE numero = 96201", "DELETE FROM contas WHERE auxiliar = 3901",
+                "DELETE FROM plano WHERE descricao = 'RECEITAS DO TESTE'" });
+            limpa();
+            int grupo = Convert.ToInt32(Compras.Consulta("INSERT INTO plano (empresa_id, descricao, grupo, filho, sequencia) VALUES (@e, 'RECEITAS DO TESTE', 2, 1, 9) RETURNING record_id",
+                new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO contas (empresa_id, auxiliar, descricao, grupo, filho, situacao, sub_conta, titulos, conta, financeiro) " +
+                " VALUES (@e, 3901, 'VENDAS DO TESTE', 3, @g, 1, TRUE, FALSE, '3901', TRUE)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("g", grupo)));
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO corrente (empresa_id, numero, auxiliar_conta, nome_conta, valor, data, historico_id, situacao, status) " +
+                " VALUES (@e, 96201, 3901, 'VENDAS DO TESTE', -543.21, @d, 2, TRUE, TRUE)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today)));
+            Form tela = Compras.Abre("Fn_20_00");
+            try
+            {
+                Compras.Campo<DateTimePicker>(tela, "dtInicio").Value = DateTime.Today.AddDays(-1);
+                Compras.Campo<DateTimePicker>(tela, "dtFim").Value = DateTime.Today;
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnImprimir_Click", tela, EventArgs.Empty));
+                string listagem = RelatorioAberto(avisos);
+                // a revenue is a credit (negative): it is summed under its group and is the period's profit
+                Assert.True(listagem.Contains("RECEITAS DO TESTE") && listagem.Contains("lucro_prejuizo = 543,21"), listagem);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                limpa();
+            }
+        }
+        /// <summary>Payment booklet (Fn_18_00): the open titles of an order are found, and the chosen ones become the booklet (the report stand-in).</summary>
+        [Fact]
+        public void CarneDoPedidoImprimeOsTitulosEscolhidos()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new List<string> { "DELETE FROM caixa_movimento WHERE pedido = 96181 AND uso = 1", "DELETE FROM titulos WHERE titulo IN (961811, 961812)" });
+            limpa();
+            NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("v1", DateTime.Today.AddMonths(1)), new NpgsqlParameter("v2", DateTime.Today.AddMonths(2)), new NpgsqlParameter("d", DateTime.Today) };
+            Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO titulos (empresa_id, titulo, diversos_id, valor, vencimento, situacao, baixas, posicao, parcela, complemento) VALUES " +
+                "(@e, 961811, 4, 250, @v1, TRUE, 0, TRUE, 1, 'PEDIDO 96181 1/2'), (@e, 961812, 4, 250, @v2, TRUE, 0, TRUE, 2, 'PEDIDO 96181 2/2')", p()));
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO caixa_movimento (empresa_id, uso, pedido, titulo, diversos_id, valor, vencimento, data, parcela, parcelas, tipo) VALUES " +
+                "(@e, 1, 96181, 961811, 4, 250, @v1, @d, 1, 2, 4), (@e, 1, 96181, 961812, 4, 250, @v2, @d, 2, 2, 4)", p()));
+            Form tela = Compras.Abre("Fn_18_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "rbPedido").Checked = true;
+                Compras.Campo<TextBox>(tela, "txtPedido").Text = "96181";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnLocalizar_Click", tela, EventArgs.Empty));
+                DataTable titulos = Compras.Campo<System.Data.DataSet>(tela, "dts4").Tables["titulos"];
+                Assert.True(titulos.Rows.Count == 2, string.Join("\n", avisos));
+                foreach (DataRow titulo in titulos.Rows)
+                    titulo["selecionado"] = true;
+                avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "tbrGerarCarne_Click", tela, EventArgs.Empty));
+                string listagem = RelatorioAberto(avisos);
+                Assert.True(listagem.Contains("Tabela nota (2 linhas)") && listagem.Contains("/961811") && listagem.Contains("/961812"), listagem);
+                Assert.Contains("AVENIDA B, 200", listagem);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                limpa();
+            }
+        }
     }
 }

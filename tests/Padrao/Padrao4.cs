@@ -1,0 +1,278 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Npgsql;
+using Xunit;
+using static Tests.Compras;
+
+namespace Tests
+{
+    /// <summary>More jobs of 007_padrao followed from their screen with real data.</summary>
+    [Collection("Banco")]
+    public class Padrao4
+    {
+        private static int Empresa { get { return Mestre.Properties.Settings.Default.SettingEmpresa; } }
+
+        /// <summary>The notary slip (Fa_23_00): the order's first instalment is printed to the dot-matrix file with the client's name, address and value.</summary>
+        [Fact]
+        public void BoletoDeCartorioImprimeOClienteEOValorDoPedido()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM caixa_movimento WHERE empresa_id = @e AND uso = 1 AND pedido = 97771", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO caixa_movimento (empresa_id, uso, pedido, parcela, diversos_id, valor) VALUES (@e, 1, 97771, 1, 4, 1234.5), (@e, 1, 97771, 2, 4, 99)", new NpgsqlParameter("e", Empresa)));
+            string arquivo = AppDomain.CurrentDomain.BaseDirectory + "BoletoCartorio.txt";
+            System.IO.File.Delete(arquivo);
+            Form tela = Abre("Fa_23_00");
+            try
+            {
+                Campo<Control>(tela, "Pedido").Text = "97771";
+                Campo<Control>(tela, "vencimento").Text = "10/05/2025";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "button1_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                string boleto = System.IO.File.ReadAllText(arquivo, System.Text.Encoding.GetEncoding(850));
+                Assert.Contains("COMERCIAL CLIENTE LTDA", boleto);
+                Assert.Contains("AVENIDA B,200,JARDIM", boleto);
+                Assert.Contains((1234.5).ToString("n2"), boleto);
+                Assert.Contains("10/05/2025", boleto);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+            /// <summary>Receipts of the head office and branches (Pa_44_00): a day's cash movement is summed per kind of payment into the company's line.</summary>
+        [Fact]
+        public void RecebimentosDoDiaSomamCadaFormaDePagamento()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM caixa_movimento WHERE empresa_id = @e AND pedido = 97781", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO caixa_movimento (empresa_id, uso, pedido, caixa_id, parcela, tipo, valor, data) VALUES (@e, 1, 97781, 1, 1, 1, 100, @d), (@e, 1, 97781, 1, 2, 1, 20.5, @d), (@e, 1, 97781, 1, 3, 3, 50, @d)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", new DateTime(2019, 6, 10, 10, 0, 0))));
+            Form tela = Abre("Pa_44_00");
+            try
+            {
+                Campo<DateTimePicker>(tela, "dataInicio").Value = new DateTime(2019, 6, 10);
+                Campo<DateTimePicker>(tela, "dateFinal").Value = new DateTime(2019, 6, 10);
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                string listagem = Padrao3.ListagemDoDialogo(Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal"));
+                // valor1 is cash (kind 1), numero the credit card (kind 3)
+                Assert.Contains("EMPRESA MODELO LTDA | MATRIZ | 120,5 | 0 | 0 | 50 | 0 | 0", listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "relatorios_crystal").ToList())
+                    f.Close();
+                limpa();
+            }
+        }
+            /// <summary>
+        /// Mail of a report (Pa_16_00, from the contract printing of Fn_06_00): the report is exported as PDF and sent through
+        /// the company's SMTP (parameter 58) to the address typed, with the subject and the file attached.
+        /// </summary>
+        [Fact]
+        public void EmailDoRelatorioEnviaOPdfAnexado()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            NpgsqlParameter empresa = new NpgsqlParameter("e", Empresa);
+            object smtpAntes = Consulta("SELECT campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 58", empresa).Rows[0][0];
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM clausuras_contratuais WHERE empresa_id = @e AND nome_documento = 'MODELO 97791'", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO clausuras_contratuais (empresa_id, nome_documento, descricao, logotipo) VALUES (@e, 'MODELO 97791', 'CONTRATO DE #nome_empresa', FALSE)", new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Fn_06_00");
+            using (var caixa = new CaixaSmtp())
+            try
+            {
+                // host|port|ssl|user|password: the sender is user@host
+                banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58",
+                    new NpgsqlParameter("s", "localhost|" + caixa.Porta + "|False|mestre|"), new NpgsqlParameter("e", Empresa)));
+                Campo<ComboBox>(tela, "cbModelo").Text = "MODELO 97791";
+                Padrao3.NosDialogos(new System.Collections.Generic.Dictionary<string, Action<Form>>
+                {
+                    ["Pa_16_00"] = envio =>
+                    {
+                        Campo<Control>(envio, "txtEmail").Text = "cliente@localhost";
+                        Campo<Control>(envio, "txtAssunto").Text = "Contrato 97791";
+                        Chama(envio, "tbrEmai_Click", envio, EventArgs.Empty);
+                        envio.Close();
+                    },
+                }, DialogResult.OK, () => Chama(tela, "btnImprimir_Click", tela, EventArgs.Empty));
+                string mensagem = caixa.Mensagens.Single();
+                Assert.Contains("Subject: Contrato 97791", mensagem);
+                Assert.Contains("To: cliente@localhost", mensagem);
+                Assert.Contains("From: mestre@localhost", mensagem);
+                Assert.Contains("Contrato 97791.pdf", mensagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58",
+                    new NpgsqlParameter("s", smtpAntes), new NpgsqlParameter("e", Empresa)));
+                limpa();
+            }
+        }
+            /// <summary>Direct mail (Pa_27_00): the clients listed with their e-mail each get the message with the subject, through the SMTP of parameter 71 at the port typed.</summary>
+        [Fact]
+        public void MalaDiretaEnviaAMensagemACadaCliente()
+        {
+            Form tela = Abre("Pa_27_00");
+            using (var caixa = new CaixaSmtp())
+            try
+            {
+                Assert.Equal("localhost", Campo<Control>(tela, "txtSmtp").Text);
+                Campo<Control>(tela, "txtPorta").Text = caixa.Porta.ToString();
+                Campo<RadioButton>(tela, "rb_todos").Checked = true;
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnPesquisar_Click", tela, EventArgs.Empty));
+                Campo<Control>(tela, "txtAssunto").Text = "OFERTA 97792";
+                var avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "btnEnviar_Click", tela, EventArgs.Empty));
+                Assert.True(avisos.Any(a => a.Contains("enviado(s) com sucesso")), string.Join("\n", avisos));
+                string[] mensagens = caixa.Mensagens.ToArray();
+                Assert.Contains(mensagens, m => m.Contains("To: joao@exemplo.com.br"));
+                Assert.Contains(mensagens, m => m.Contains("To: compras@cliente.com.br"));
+                Assert.All(mensagens, m => { Assert.Contains("From: mestre@localhost", m); Assert.Contains("Subject: OFERTA 97792", m); });
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+            /// <summary>Backup (Ge_95_00): after the confirmation, each table of the company is written as its own text file into the folder named in the save dialog.</summary>
+        [Fact]
+        public void CopiaDeSegurancaGravaCadaTabelaNaPastaEscolhida()
+        {
+            string pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "backup_97793_" + Guid.NewGuid().ToString("N"));
+            Form tela = Abre("Ge_95_00");
+            try
+            {
+                Campo<Control>(tela, "txt_idEmpresa").Text = Empresa.ToString();
+                Padrao3.NosDialogos(new System.Collections.Generic.Dictionary<string, Action<Form>>
+                {
+                    // the question and the closing notice (message boxes) and the save dialog have no name
+                    [""] = f =>
+                    {
+                        Button salvar = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save");
+                        if (salvar == null) { f.DialogResult = DialogResult.Yes; f.Close(); return; }
+                        f.Controls.OfType<ComboBox>().Single(c => c.Text.StartsWith("Backup_BD")).Text = pasta;
+                        salvar.PerformClick();
+                    },
+                }, DialogResult.Yes, () =>
+                {
+                    Chama(tela, "btn_salvar_Click", tela, EventArgs.Empty);
+                    for (int i = 0; i < 600 && !tela.IsDisposed; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                });
+                Assert.True(tela.IsDisposed, "the backup did not end");
+                Assert.Equal(52, System.IO.Directory.GetFiles(pasta, "*.txt").Length);
+                Assert.Contains("PARAFUSO SEXTAVADO 1/4", System.IO.File.ReadAllText(System.IO.Path.Combine(pasta, "estoque.txt")));
+                Assert.Contains("COMERCIAL CLIENTE LTDA", System.IO.File.ReadAllText(System.IO.Path.Combine(pasta, "diversos.txt")));
+            }
+            finally
+            {
+                if (!tela.IsDisposed) Fecha(tela);
+                if (System.IO.Directory.Exists(pasta)) System.IO.Directory.Delete(pasta, true);
+            }
+        }
+            /// <summary>Wiping a branch (Ge_94_00): the company found in the search shows its rows per table; with the password and the confirmation they are all deleted, and no other company's.</summary>
+        [Fact]
+        public void ExclusaoDaEmpresaApagaOsRegistrosSoDela()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate("DELETE FROM estoque WHERE codigo = '97794'; DELETE FROM diversos WHERE cgc_cic = '97794000000194'");
+            limpa();
+            int filial = Convert.ToInt32(banco.RetornaDataSet("INSERT INTO diversos (nome, cgc_cic, razao, matriz) VALUES ('FILIAL 97794 LTDA', '97794000000194', 2, 1) RETURNING record_id").Tables[0].Rows[0][0]);
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO estoque (empresa_id, codigo, nome) VALUES (@f, '97794', 'ITEM DA FILIAL'), (@e, '97794', 'ITEM DA MATRIZ')",
+                new NpgsqlParameter("f", filial), new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Ge_94_00");
+            try
+            {
+                NoDialogo("Ge_63_00", d =>
+                {
+                    Campo<TextBox>(d, "txtPesquisa").Text = "FILIAL 97794";
+                    Chama(d, "Escolher");
+                }, () => Chama(tela, "btn_localizar_Click", tela, EventArgs.Empty));
+                Assert.Equal(filial, Campo<int>(tela, "cliente_id"));
+                DataTable tabelas = Campo<DataSet>(tela, "ds").Tables["tabelas"];
+                Assert.Equal(1, Convert.ToInt32(tabelas.Select("tabela = 'estoque'").Single()["n_registros"]));
+                Chama(tela, "btnExcluir_Click", tela, EventArgs.Empty);
+                Campo<Control>(tela, "txt_senha").Text = "<SENHA_NIVEL_AVANCADO>";
+                var avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "txt_senha_KeyDown", tela, new KeyEventArgs(Keys.Return)));
+                Assert.Contains(avisos, a => a.Contains("Dados excluidos com sucesso"));
+                DataTable restam = Consulta("SELECT nome FROM estoque WHERE codigo = '97794'");
+                Assert.Equal(new[] { "ITEM DA MATRIZ" }, restam.Rows.Cast<DataRow>().Select(r => r["nome"].ToString()).ToArray());
+            }
+            finally
+            {
+                if (!tela.IsDisposed) Fecha(tela);
+                limpa();
+            }
+        }
+            /// <summary>Users' hierarchy (Pa_31_00): a user chosen under a supervisor's node and saved gets that supervisor (pai) and hangs under it in the tree.</summary>
+        [Fact]
+        public void HierarquiaGravaOSubordinadoSobOChefe()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM empresa_senhas WHERE empresa_id = @e AND usuario IN ('CHEFE97795', 'AUXILIAR97795')", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            DataTable ids = Consulta("INSERT INTO empresa_senhas (empresa_id, usuario, senha, tipo_usuario, pai) VALUES (@e, 'CHEFE97795', '1', 1, 0), (@e, 'AUXILIAR97795', '1', 1, 0) RETURNING record_id", new NpgsqlParameter("e", Empresa));
+            int chefe = Convert.ToInt32(ids.Rows[0][0]), auxiliar = Convert.ToInt32(ids.Rows[1][0]);
+            Form tela = Abre("Pa_31_00");
+            try
+            {
+                TreeView arvore = Campo<TreeView>(tela, "tvUsuarios");
+                arvore.SelectedNode = arvore.Nodes.Cast<TreeNode>().Single(n => n.Name == "CHEFE97795");
+                Chama(tela, "tvUsuarios_NodeMouseDoubleClick", arvore, new TreeNodeMouseClickEventArgs(arvore.SelectedNode, MouseButtons.Left, 2, 0, 0));
+                Campo<ComboBox>(tela, "cbUsuariosCad").SelectedValue = auxiliar;
+                Chama(tela, "btnAutCNPJAut_Click", tela, EventArgs.Empty);
+                DataGridView grade = Campo<DataGridView>(tela, "grid31");
+                int salvar = grade.Columns["colSalvar"].Index;
+                grade.CurrentCell = grade.Rows[0].Cells[salvar];
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "grid31_CellClick", grade, new DataGridViewCellEventArgs(salvar, 0)));
+                Assert.Empty(avisos);
+                Assert.Equal(chefe, Convert.ToInt32(Consulta("SELECT pai FROM empresa_senhas WHERE record_id = @r", new NpgsqlParameter("r", auxiliar)).Rows[0][0]));
+                TreeNode noChefe = arvore.Nodes.Cast<TreeNode>().Single(n => n.Name == "CHEFE97795");
+                Assert.Equal(new[] { "AUXILIAR97795" }, noChefe.Nodes.Cast<TreeNode>().Select(n => n.Name).ToArray());
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+            /// <summary>Products on the web (Pa_11_00): a product chosen in the search, priced and of a web group, is put on the web and listed.</summary>
+        [Fact]
+        public void ProdutosNaWebIncluiOProdutoEscolhido()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE estoque SET web = FALSE WHERE empresa_id = @e AND codigo = '0002'", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            Form tela = Abre("Pa_11_00");
+            try
+            {
+                var avisos = NoDialogo("Re_05_00", busca =>
+                {
+                    Campo<RadioButton>(busca, "radioCodigo").Checked = true;
+                    Campo<TextBox>(busca, "txtPesquisa").Text = "0002";
+                    Campo<Button>(busca, "btnFiltrar").PerformClick();
+                    DataGridView achados = Campo<DataGridView>(busca, "grid31");
+                    achados.CurrentCell = achados.Rows[0].Cells[0];
+                    Chama(tela, "gridbusca_DoubleClick", achados, EventArgs.Empty);
+                }, () => Chama(tela, "btnInsertProduto_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                Assert.True(Convert.ToBoolean(Consulta("SELECT web FROM estoque WHERE empresa_id = @e AND codigo = '0002'", new NpgsqlParameter("e", Empresa)).Rows[0][0]));
+                DataTable naWeb = Campo<DataSet>(tela, "dts3").Tables["estoque"];
+                Assert.Equal("PORCA SEXTAVADA 1/4", naWeb.Select("codigo = '0002'").Single()["nome"].ToString());
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+    }
+}
