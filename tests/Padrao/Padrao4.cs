@@ -274,5 +274,58 @@ namespace Tests
                 limpa();
             }
         }
+            /// <summary>XML integration (Fi_25_00): an electronic sale (uso 6) of the period chosen is written as the note's XML, with the company's CNPJ (SettingCnpj), the client and the item, into the zip of the output folder.</summary>
+        [Fact]
+        public void IntegracaoXmlGeraOZipComANotaDoPeriodo()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            NpgsqlParameter empresa = new NpgsqlParameter("e", Empresa);
+            object caminhoAntes = Consulta("SELECT campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 5", empresa).Rows[0][0];
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM nota WHERE empresa_id = @e AND uso = 6 AND nota = 97796; DELETE FROM nota_item WHERE empresa_id = @e AND uso = 6 AND nota = 97796", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO nota (empresa_id, uso, nota, serie, modelo_nota, cliente_id, data_emissao, data_saida, status, estornada, mercadoria, total, total_desconto, base_icms, icms, base_icms_s, icms_s, ipi, ii, pis, cofins, csll, irrf, iss, aliquota_iss, servico, outras, frete, seguro, frete_por_conta, cidade, uf) " +
+                "VALUES (@e, 6, 97796, '1', 55, 4, '2019-07-15', '2019-07-15', TRUE, FALSE, 60, 60, 0, 60, 10.8, 0, 0, 0, 0, 0.99, 4.56, 0, 0, 0, 0, 0, 0, 0, 0, 1, 'CAMPINAS', 'SP');" +
+                "INSERT INTO nota_item (empresa_id, uso, nota, item, cliente_id, codigo, produto, unidade, cfo, quantidade, unitario, total, desconto, outras_despesas, status, modelo_nota, situacao_tributaria, tipo_produto, codigo_servico, " +
+                "icms_percentual, ipi_percentual, r_b_icms_per, r_b_icms_valor, r_b_icms_s_per, r_b_icms_s_valor, valor_icms_st, cst_pis, cst_cofins, aliquota_pis, aliquota_cofins) " +
+                "VALUES (@e, 6, 97796, 1, 4, '0001', 'PARAFUSO SEXTAVADO 1/4', 'UN', '5102', 100, 0.6, 60, 0, 0, TRUE, 55, '000', 1, 0, 18, 0, 0, 0, 0, 0, 0, 1, 1, 1.65, 7.6)",
+                new NpgsqlParameter("e", Empresa)));
+            string pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "xml_97796_" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(pasta);
+            Form tela = Abre("Fi_25_00");
+            try
+            {
+                Campo<RadioButton>(tela, "radio_saida_eletronica").Checked = true;
+                Campo<DateTimePicker>(tela, "dateTimePicker_inicial").Value = new DateTime(2019, 7, 15);
+                Campo<DateTimePicker>(tela, "dateTimePicker_final").Value = new DateTime(2019, 7, 15);
+                Campo<CheckBox>(tela, "checkBox_todas").Checked = true;
+                Chama(tela, "btn_filtrar_Click", tela, EventArgs.Empty);
+                Campo<Control>(tela, "txt_path_saida").Text = pasta;
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btn_gerar_Click", tela, EventArgs.Empty));
+                Assert.True(avisos.Any(a => a.Contains("gerados com sucesso")), string.Join("\n", avisos));
+                string zip = System.IO.Directory.GetFiles(pasta, "*.zip").Single();
+                using (var arquivo = Ionic.Zip.ZipFile.Read(zip))
+                {
+                    var xml = arquivo.Entries.Single(a => a.FileName.EndsWith(".xml"));
+                    var conteudo = new System.IO.MemoryStream();
+                    xml.Extract(conteudo);
+                    string texto = System.Text.Encoding.UTF8.GetString(conteudo.ToArray());
+                    Assert.Equal("S45997418000153_97796.xml", System.IO.Path.GetFileName(xml.FileName));
+                    Assert.Contains("<emit><CNPJ>11222333000181</CNPJ><xNome>EMPRESA MODELO LTDA</xNome>", texto);
+                    Assert.Contains("<dest><CNPJ>45997418000153</CNPJ><xNome>COMERCIAL CLIENTE LTDA</xNome>", texto);
+                    Assert.Contains("<xMun>CAMPINAS</xMun><UF>SP</UF>", texto);
+                    Assert.Contains("<cProd>0001</cProd>", texto);
+                    Assert.Contains("<vNF>60.00</vNF>", texto);
+                }
+            }
+            finally
+            {
+                Fecha(tela);
+                banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 5",
+                    new NpgsqlParameter("s", caminhoAntes), new NpgsqlParameter("e", Empresa)));
+                limpa();
+                System.IO.Directory.Delete(pasta, true);
+            }
+        }
     }
 }
