@@ -327,5 +327,33 @@ namespace Tests
                 System.IO.Directory.Delete(pasta, true);
             }
         }
+            /// <summary>The plan of cost centres (Pa_59_00): every centre is printed in its place in the tree, a subcentre under its centre and indented by its level.</summary>
+        [Fact]
+        public void PlanoDeCentrosDeCustoImprimeOSubcentroSobOCentro()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM centro_custo WHERE empresa_id = @e AND descricao = 'ALMOXARIFADO 97798'", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            int administrativo = Convert.ToInt32(Consulta("SELECT record_id FROM centro_custo WHERE empresa_id = @e AND descricao = 'ADMINISTRATIVO'", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO centro_custo (empresa_id, auxiliar, descricao, grupo, filho, sequencia) VALUES (@e, 97798, 'ALMOXARIFADO 97798', 1, @f, 1)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("f", administrativo)));
+            Form tela = Abre("Pa_59_00");
+            try
+            {
+                Campo<CheckBox>(tela, "ckImprimirTodos").Checked = true;
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnImprimir_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                string listagem = Padrao3.ListagemDoDialogo(Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal"));
+                int centro = listagem.IndexOf("| ADMINISTRATIVO |"), subcentro = listagem.IndexOf("|      ALMOXARIFADO 97798 |"), seguinte = listagem.IndexOf("| COMERCIAL |");
+                Assert.True(centro > 0 && subcentro > centro && seguinte > subcentro, listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "relatorios_crystal").ToList())
+                    f.Close();
+                limpa();
+            }
+        }
     }
 }
