@@ -355,5 +355,38 @@ namespace Tests
                 limpa();
             }
         }
+            /// <summary>Cheques (Pa_21_00): the cheques of the period, only those received, are listed with their bank, number and kind.</summary>
+        [Fact]
+        public void ChequesDoPeriodoListaOsRecebidos()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM caixa_movimento WHERE empresa_id = @e AND uso = 4 AND cheque IN ('977991', '977992')", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO caixa_movimento (empresa_id, uso, caixa_id, status, modelo_nota, historico, banco, agencia, conta, cheque, valor, nome_conta, vencimento) VALUES " +
+                "(@e, 4, -1, FALSE, 1, 2, '341', '0123', '45678', '977991', 350, 'COMERCIAL CLIENTE LTDA', '2019-08-10'), (@e, 4, -1, FALSE, 1, 3, '001', '0456', '98765', '977992', 120, 'FORNECEDORA DE PEÇAS LTDA', '2019-08-10')",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Pa_21_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbPeriodo").Checked = true;
+                Campo<RadioButton>(tela, "rbReceber").Checked = true;
+                Campo<DateTimePicker>(tela, "dtInicio").Value = new DateTime(2019, 8, 10);
+                Campo<DateTimePicker>(tela, "dtFim").Value = new DateTime(2019, 8, 10);
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                string listagem = Padrao3.ListagemDoDialogo(Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal"));
+                Assert.Contains("| 341 | 0123 | 45678 | 977991 | 350 |", listagem);
+                Assert.Contains("RECEBIMENTO", listagem);
+                Assert.DoesNotContain("977992", listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "relatorios_crystal").ToList())
+                    f.Close();
+                limpa();
+            }
+        }
     }
 }
