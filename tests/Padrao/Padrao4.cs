@@ -388,38 +388,54 @@ namespace Tests
                 limpa();
             }
         }
-            /// <summary>Horizontal analysis (Pa_37_00): an account ticked under its plan shows its sum per year and the change from one year to the next.</summary>
+            /// <summary>
+        /// Horizontal and vertical analysis (Pa_37_00, Pa_38_00): accounts ticked under their plan show their sum per year, with the
+        /// change from one year to the next (horizontal) or their share of the plan's year (vertical).
+        /// </summary>
         [Fact]
-        public void AnaliseHorizontalMostraASomaPorAnoEAVariacao()
+        public void AnalisesHorizontalEVerticalMostramASomaPorAno()
         {
             var banco = new Mestre.classes.comandos_sql();
-            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM corrente WHERE empresa_id = @e AND auxiliar_conta = 97799; DELETE FROM contas WHERE empresa_id = @e AND auxiliar = 97799", new NpgsqlParameter("e", Empresa)));
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM corrente WHERE empresa_id = @e AND auxiliar_conta IN (97799, 97800); DELETE FROM contas WHERE empresa_id = @e AND auxiliar IN (97799, 97800)", new NpgsqlParameter("e", Empresa)));
             limpa();
             banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
-                "INSERT INTO contas (empresa_id, auxiliar, descricao, grupo, filho, situacao, sub_conta, titulos, conta) VALUES (@e, 97799, 'ALUGUEIS 97799', 1, 1, 3, TRUE, FALSE, '97799');" +
-                "INSERT INTO corrente (empresa_id, auxiliar_conta, nome_conta, valor, data, situacao, contra, status) VALUES (@e, 97799, 'ALUGUEIS 97799', 120, '2016-03-10', TRUE, TRUE, TRUE), (@e, 97799, 'ALUGUEIS 97799', 80, '2016-09-10', TRUE, TRUE, TRUE), (@e, 97799, 'ALUGUEIS 97799', 300, '2017-05-10', TRUE, TRUE, TRUE)",
+                "INSERT INTO contas (empresa_id, auxiliar, descricao, grupo, filho, situacao, sub_conta, titulos, conta) VALUES (@e, 97799, 'ALUGUEIS 97799', 1, 1, 3, TRUE, FALSE, '97799'), (@e, 97800, 'JUROS 97800', 1, 1, 3, TRUE, FALSE, '97800');" +
+                "INSERT INTO corrente (empresa_id, auxiliar_conta, nome_conta, valor, data, situacao, contra, status) VALUES (@e, 97799, 'ALUGUEIS 97799', 120, '2016-03-10', TRUE, TRUE, TRUE), (@e, 97799, 'ALUGUEIS 97799', 80, '2016-09-10', TRUE, TRUE, TRUE), " +
+                "(@e, 97799, 'ALUGUEIS 97799', 300, '2017-05-10', TRUE, TRUE, TRUE), (@e, 97800, 'JUROS 97800', 600, '2016-05-10', TRUE, TRUE, TRUE), (@e, 97800, 'JUROS 97800', 100, '2017-05-10', TRUE, TRUE, TRUE)",
                 new NpgsqlParameter("e", Empresa)));
-            Form tela = Abre("Pa_37_00");
+            Func<string, string> analise = programa =>
+            {
+                Form tela = Abre(programa);
+                try
+                {
+                    Campo<TreeView>(tela, "treeView_planos").Nodes.Cast<TreeNode>().Single(n => n.Tag.ToString() == "1").Checked = true;
+                    foreach (DataGridViewRow conta in Campo<DataGridView>(tela, "gridContas").Rows)
+                        conta.Cells["ck_planos"].Value = new[] { "97799", "97800" }.Contains(conta.Cells["auxiliarDataGridViewTextBoxColumn"].Value.ToString());
+                    Campo<ComboBox>(tela, "cbAnoIni").SelectedItem = 2016;
+                    Campo<ComboBox>(tela, "cbAnoFim").SelectedItem = 2017;
+                    var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                    Assert.Empty(avisos);
+                    return Padrao3.ListagemDoDialogo(Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal"));
+                }
+                finally
+                {
+                    Fecha(tela);
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "relatorios_crystal").ToList())
+                        f.Close();
+                }
+            };
             try
             {
-                TreeView planos = Campo<TreeView>(tela, "treeView_planos");
-                planos.Nodes.Cast<TreeNode>().Single(n => n.Tag.ToString() == "1").Checked = true;
-                DataGridView contas = Campo<DataGridView>(tela, "gridContas");
-                contas.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["auxiliarDataGridViewTextBoxColumn"].Value.ToString() == "97799").Cells["ck_planos"].Value = true;
-                Campo<ComboBox>(tela, "cbAnoIni").SelectedItem = 2016;
-                Campo<ComboBox>(tela, "cbAnoFim").SelectedItem = 2017;
-                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
-                Assert.Empty(avisos);
-                string listagem = Padrao3.ListagemDoDialogo(Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal"));
-                Assert.Contains("ano1 = 2016", listagem);
-                Assert.Contains("ano2 = 2017", listagem);
-                Assert.Contains("ALUGUEIS 97799 | 200,00 | 50,00 | 300,00 |", listagem);
+                string horizontal = analise("Pa_37_00");
+                Assert.Contains("ano1 = 2016", horizontal);
+                Assert.Contains("ano2 = 2017", horizontal);
+                Assert.Contains("ALUGUEIS 97799 | 200,00 | 50,00 | 300,00 |", horizontal);
+                string vertical = analise("Pa_38_00");
+                // 200 of the plan's 800 in 2016, 300 of its 400 in 2017
+                Assert.Contains("ALUGUEIS 97799 | RECEITAS | 1.200,00 | 200,00 | 25,00 | 300,00 | 75,00 |", vertical);
             }
             finally
             {
-                Fecha(tela);
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "relatorios_crystal").ToList())
-                    f.Close();
                 limpa();
             }
         }
