@@ -439,5 +439,34 @@ namespace Tests
                 limpa();
             }
         }
+            /// <summary>Stock per branch (Ge_04_50): a product found by its code shows its stock in the head office and in each branch, with their total.</summary>
+        [Fact]
+        public void EstoquePorFilialSomaOEstoqueDeCadaEmpresa()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate("DELETE FROM estoque WHERE codigo = '97801'; DELETE FROM diversos WHERE cgc_cic = '97801000000101'");
+            limpa();
+            int filial = Convert.ToInt32(banco.RetornaDataSet("INSERT INTO diversos (nome, cgc_cic, razao, matriz) VALUES ('FILIAL 97801 LTDA', '97801000000101', 2, 1) RETURNING record_id").Tables[0].Rows[0][0]);
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO estoque (empresa_id, codigo, nome, quantidade) VALUES (@e, '97801', 'ARRUELA 97801', 5), (@f, '97801', 'ARRUELA 97801', 7)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("f", filial)));
+            Form tela = Abre("Ge_04_50");
+            try
+            {
+                Campo<RadioButton>(tela, "rd_codigoProduto").Checked = true;
+                Campo<Control>(tela, "txt_filtroProdutos").Text = "97801";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btn_filtraProdutos_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                DataRow produto = Campo<DataTable>(tela, "dtFiltraEstoque").Rows.Cast<DataRow>().Single();
+                Assert.Equal("ARRUELA 97801", produto["nome"]);
+                Assert.Equal(5, Convert.ToInt32(produto[Empresa.ToString()]));
+                Assert.Equal(7, Convert.ToInt32(produto[filial.ToString()]));
+                Assert.Equal(12.0, Convert.ToDouble(produto["Total"]));
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
