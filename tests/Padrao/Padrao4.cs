@@ -468,5 +468,39 @@ namespace Tests
                 limpa();
             }
         }
+            /// <summary>Movements of the period (Ge_25_00): the sales orders of the period are listed with their client, seller and items.</summary>
+        [Fact]
+        public void MovimentacaoDoPeriodoListaOsPedidosDeVenda()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = 97802; DELETE FROM pedido_item WHERE empresa_id = @e AND uso = 1 AND pedido = 97802", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, vendedor, emissao, situacao, caixa, entregue) VALUES (@e, 1, 97802, 4, 1, '2019-09-05', TRUE, FALSE, FALSE);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, tipo, cfo) VALUES (@e, 1, 97802, 1, '0002', 'PORCA SEXTAVADA 1/4', 30, 0.3, 1, '5102')",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Ge_25_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbSaidaP").Checked = true;
+                Campo<RadioButton>(tela, "rbTodosP").Checked = true;
+                Campo<DateTimePicker>(tela, "dataInicial").Value = new DateTime(2019, 9, 5);
+                Campo<DateTimePicker>(tela, "dataFinal").Value = new DateTime(2019, 9, 5, 23, 59, 0);
+                string listagem = null;
+                var avisos = NoDialogo("relatorios_crystal", d => { listagem = Padrao3.ListagemDoDialogo(d); d.Close(); }, () => Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                string pedido = listagem.Split('\n').Single(l => l.Contains("| 97802 |"));
+                Assert.StartsWith("  FECHADOS |", pedido);
+                Assert.Contains("| MARIA VENDEDORA | 1 |", pedido);
+                Assert.Contains("| 45997418000153 | COMERCIAL CLIENTE LTDA |", pedido);
+                Assert.Contains("| PORCA SEXTAVADA 1/4 |", pedido);
+                Assert.Contains("descricao_relat =  PEDIDOS(Saidas)", listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
