@@ -502,5 +502,35 @@ namespace Tests
                 limpa();
             }
         }
+            /// <summary>Sales map (Pa_68_00): the closed sales of the period are counted and summed per state of the client's address.</summary>
+        [Fact]
+        public void MapaDeVendasSomaOsPedidosPorEstado()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido IN (97803, 97804, 97805)", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, vendedor, emissao, situacao, total_pedido) VALUES (@e, 1, 97803, 4, 1, '2019-10-03', TRUE, 100), (@e, 1, 97804, 6, 1, '2019-10-03', TRUE, 250), (@e, 1, 97805, 4, 1, '2019-10-03', TRUE, 50)",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Pa_68_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbEstado").Checked = true;
+                Campo<DateTimePicker>(tela, "dtInicio").Value = new DateTime(2019, 10, 3);
+                Campo<DateTimePicker>(tela, "dtFim").Value = new DateTime(2019, 10, 3);
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                string listagem = Padrao3.ListagemDoDialogo(Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal"));
+                Assert.Contains("  1 | 250 | RJ |", listagem);
+                Assert.Contains("  2 | 150 | SP |", listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "relatorios_crystal").ToList())
+                    f.Close();
+                limpa();
+            }
+        }
     }
 }
