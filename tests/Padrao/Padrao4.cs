@@ -532,5 +532,41 @@ namespace Tests
                 limpa();
             }
         }
+            /// <summary>Sales by net profit (Pa_10_00): an order found by its number lists each item with its price, quantity and the product's cost, its client and seller.</summary>
+        [Fact]
+        public void VendasPorLucroListaOsItensDoPedidoComOCusto()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = 97806; DELETE FROM pedido_item WHERE empresa_id = @e AND uso = 1 AND pedido = 97806", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, vendedor, emissao, situacao, caixa) VALUES (@e, 1, 97806, 4, 1, '2019-11-12', TRUE, TRUE);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, desconto, frete) VALUES (@e, 1, 97806, 1, '0001', 'PARAFUSO SEXTAVADO 1/4', 10, 0.6, 0, 0)",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Pa_10_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbPedido").Checked = true;
+                Chama(tela, "rbPedido_Click", tela, EventArgs.Empty);
+                Campo<Control>(tela, "txtPedido").Text = "97806";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                string listagem = Padrao3.ListagemDoDialogo(Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal"));
+                string item = listagem.Split('\n').Single(l => l.Contains("| 97806 |"));
+                Assert.Contains("| PARAFUSO SEXTAVADO 1/4 |", item);
+                Assert.Contains("| 0,6 |", item);
+                Assert.Contains("| FATURADOS | True | True |  | MARIA VENDEDORA | 1 |", item);
+                Assert.Contains("| COMERCIAL CLIENTE LTDA |", item);
+                Assert.EndsWith("| 0,25", item.TrimEnd());
+                Assert.Contains("filtro = POR PEDIDO", listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "relatorios_crystal").ToList())
+                    f.Close();
+                limpa();
+            }
+        }
     }
 }
