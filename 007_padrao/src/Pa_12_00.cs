@@ -298,6 +298,7 @@ namespace padrao
                 // and the catch below shows the error.
                 rel.DataDefinition.ParameterFields["usuario"].ApplyCurrentValues(cur);
 
+                cur = new ParameterValues();
                 ParameterDiscreteValue parameterNomeEmp = new ParameterDiscreteValue();
                 parameterNomeEmp.Value = Mestre.Ge_00_00.mestre.nome_empresa;
                 cur.Add(parameterNomeEmp);

@@ -568,5 +568,36 @@ namespace Tests
                 limpa();
             }
         }
+            /// <summary>Products by cost centre (Pa_12_00): the material a centre took in and gave out in the period is listed per product, entries and exits side by side.</summary>
+        [Fact]
+        public void ProdutosPorCentroDeCustoSomaEntradasESaidas()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM centro_custo_m WHERE empresa_id = @e AND nrocomum = 97807; DELETE FROM pedido WHERE empresa_id = @e AND uso = 3 AND pedido = 97807; DELETE FROM pedido_item WHERE empresa_id = @e AND uso = 3 AND pedido = 97807", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO pedido (empresa_id, uso, pedido, nrocomum, emissao, situacao) VALUES (@e, 3, 97807, 97807, '2019-12-02', TRUE);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, estoque_id, atualizou_estoque) VALUES (@e, 3, 97807, 1, '0003', 'ÓLEO LUBRIFICANTE 1L', 4, 12, 97807, TRUE);" +
+                "INSERT INTO centro_custo_m (empresa_id, auxiliar, nrocomum, id_pedido, pedido, tipo, quantidade, valor, data) VALUES (@e, 2, 97807, 97807, 97807, 3, 4, 48, '2019-12-02'), (@e, 2, 97807, 97807, 97807, 2, 1, 12, '2019-12-02')",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Pa_12_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbTodos").Checked = true;
+                Campo<DateTimePicker>(tela, "dtInicio").Value = new DateTime(2019, 12, 2);
+                Campo<DateTimePicker>(tela, "dtFim").Value = new DateTime(2019, 12, 2);
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnImprimir_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                string listagem = Padrao3.ListagemDoDialogo(tela);
+                Assert.Contains("  2 | COMERCIAL | 0003 | ÓLEO LUBRIFICANTE 1L | 4 | 1 | 48 | 12", listagem);
+                Assert.Contains("nome_empresa = EMPRESA MODELO LTDA\n", listagem.Replace("\r", ""));
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
