@@ -599,5 +599,40 @@ namespace Tests
                 limpa();
             }
         }
+            /// <summary>Production analysis (Pa_64_00): for a production order, each material's planned quantity and cost stand beside what the requisitions of that order consumed, with the difference.</summary>
+        [Fact]
+        public void AnaliseDeProducaoComparaOPrevistoComOConsumido()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM pedido WHERE empresa_id = @e AND ((uso = 19 AND pedido = 97808) OR (uso = 3 AND pedido = 97809)); DELETE FROM pedido_item WHERE empresa_id = @e AND ((uso = 19 AND pedido = 97808) OR (uso = 3 AND pedido = 97809))", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO pedido (empresa_id, uso, pedido, emissao, situacao) VALUES (@e, 19, 97808, '2019-12-09', TRUE);" +
+                "INSERT INTO pedido (empresa_id, uso, pedido, n_os, emissao, situacao) VALUES (@e, 3, 97809, 97808, '2019-12-10', TRUE);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, unidade, quantidade, unitario, teto) VALUES (@e, 19, 97808, 1, '0003', 'ÓLEO LUBRIFICANTE 1L', 'LT', 5, 12, 1);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, unidade, unidade_nro, quantidade, unitario) VALUES (@e, 3, 97809, 1, '0003', 'ÓLEO LUBRIFICANTE 1L', 'LT', 5, 6, 12)",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Pa_64_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbPedido").Checked = true;
+                Campo<Control>(tela, "txtNumeroOP").Text = "97808";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                string listagem = Padrao3.ListagemDoDialogo(Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal"));
+                string material = listagem.Split('\n').Single(l => l.Contains("| 0003 |"));
+                Assert.Contains("| 97808 |", material);
+                // planned 5 at 60, consumed 6 at 72: one more, 12 dearer
+                Assert.EndsWith("| 5 | 6 | 60 | 72 | 1 | 12", material.TrimEnd());
+            }
+            finally
+            {
+                Fecha(tela);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "relatorios_crystal").ToList())
+                    f.Close();
+                limpa();
+            }
+        }
     }
 }
