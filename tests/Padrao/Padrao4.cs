@@ -634,5 +634,39 @@ namespace Tests
                 limpa();
             }
         }
+            /// <summary>Production cost (Pa_69_00): for a production order, the planned cost of its materials (at average cost) stands beside the cost its requisitions consumed, in the listing and the chart.</summary>
+        [Fact]
+        public void CustoDeProducaoComparaOPrevistoComOReal()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM pedido WHERE empresa_id = @e AND ((uso = 19 AND pedido = 97810) OR (uso = 3 AND pedido = 97811)); DELETE FROM pedido_item WHERE empresa_id = @e AND ((uso = 19 AND pedido = 97810) OR (uso = 3 AND pedido = 97811))", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO pedido (empresa_id, uso, pedido, emissao, situacao) VALUES (@e, 19, 97810, '2019-12-16', TRUE);" +
+                "INSERT INTO pedido (empresa_id, uso, pedido, n_os, emissao, situacao) VALUES (@e, 3, 97811, 97810, '2019-12-17', TRUE);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, unidade, quantidade, unitario, teto) VALUES (@e, 19, 97810, 1, '0004', 'CAIXA DE FERRAMENTAS', 'CX', 1, 149.9, 0), (@e, 19, 97810, 2, '0003', 'ÓLEO LUBRIFICANTE 1L', 'LT', 5, 12, 1);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, unidade, unidade_nro, quantidade, unitario) VALUES (@e, 3, 97811, 1, '0003', 'ÓLEO LUBRIFICANTE 1L', 'LT', 5, 6, 12)",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Pa_69_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbOrdemProducao").Checked = true;
+                Campo<Control>(tela, "txtNumeroOP").Text = "97810";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                string listagem = Padrao3.ListagemDoDialogo(Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal"));
+                Assert.Contains("  0003 | ÓLEO LUBRIFICANTE 1L | 5 | 6 | 60 | 72 | 1 | 12 | LT | 97810", listagem);
+                Assert.Contains("  Custo Previsto | 60 | 97810", listagem);
+                Assert.Contains("  Custo Real | 72 | 97810", listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "relatorios_crystal").ToList())
+                    f.Close();
+                limpa();
+            }
+        }
     }
 }
