@@ -668,5 +668,44 @@ namespace Tests
                 limpa();
             }
         }
+            /// <summary>Cost centre, expenses and income (Pa_74_00): a centre chosen in the tree prints its order's total, the centre's movements of the period and the balance left.</summary>
+        [Fact]
+        public void CentroDeCustoImprimeOPedidoEOsMovimentos()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM centro_custo_m WHERE empresa_id = @e AND auxiliar = 97812; DELETE FROM corrente WHERE empresa_id = @e AND nrocomum = 97812; DELETE FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = 97812; DELETE FROM centro_custo WHERE empresa_id = @e AND auxiliar = 97812",
+                new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO centro_custo (empresa_id, auxiliar, descricao, grupo, filho, sequencia) SELECT @e, 97812, 'OBRA 97812', 1, record_id, 9 FROM centro_custo WHERE empresa_id = @e AND filho = 0;" +
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, situacao, total_pedido) VALUES (@e, 1, 97812, 4, '2019-12-20', TRUE, 500);" +
+                "INSERT INTO corrente (empresa_id, auxiliar_conta, nrocomum, valor, data, situacao, complemento) VALUES (@e, 43, 97812, 40, '2019-12-20', TRUE, 'CIMENTO');" +
+                "INSERT INTO centro_custo_m (empresa_id, auxiliar, auxiliar_c, nrocomum, pedido, tipo, valor, data) VALUES (@e, 97812, 43, 97812, 97812, 2, 40, '2019-12-20')",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Pa_74_00");
+            try
+            {
+                Campo<DateTimePicker>(tela, "dtInicio").Value = new DateTime(2019, 12, 20);
+                Campo<DateTimePicker>(tela, "dtFim").Value = new DateTime(2019, 12, 20);
+                TreeView arvore = Campo<TreeView>(tela, "tvCentro");
+                TreeNode obra = arvore.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).Single(n => n.Text.Contains("OBRA 97812"));
+                Chama(tela, "tvCentro_NodeMouseClick", arvore, new TreeNodeMouseClickEventArgs(obra, MouseButtons.Left, 1, 0, 0));
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnImprimir_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                string listagem = Padrao3.ListagemDoDialogo(Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal"));
+                Assert.Contains("total_pedido = 500,00", listagem);
+                Assert.Contains("total_saldo = 500,00", listagem);
+                Assert.Contains("numero_pedido = 97812", listagem);
+                Assert.Contains("  20/12/2019 00:00:00 | 40 | CIMENTO | True | 0", listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "relatorios_crystal").ToList())
+                    f.Close();
+                limpa();
+            }
+        }
     }
 }
