@@ -707,5 +707,45 @@ namespace Tests
                 limpa();
             }
         }
+            /// <summary>
+        /// Statement of production orders (Pa_24_00): an invoiced order of the period names the orders it gathers; each one's
+        /// production order is listed with its product and quantity, the invoice that closed it, and its raw material with the purchase note.
+        /// </summary>
+        [Fact]
+        public void ExtratoDeOrdensDeProducaoListaAOrdemDoPedidoFaturado()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM pedido WHERE empresa_id = @e AND pedido IN (97813, 97814, 97815); DELETE FROM pedido_item WHERE empresa_id = @e AND uso = 23 AND pedido = 97815;" +
+                "DELETE FROM caixa_movimento WHERE empresa_id = @e AND uso = 1 AND pedido IN (97813, 97814); DELETE FROM mensagens WHERE empresa_id = @e AND tipo = 20 AND numero = 97813",
+                new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, entrega, situacao, total_pedido) VALUES (@e, 1, 97813, 4, '2019-12-23', '2019-12-23', TRUE, 300), (@e, 1, 97814, 4, '2019-12-02', '2019-12-20', TRUE, 300), (@e, 23, 97815, 4, '2019-12-03', '2019-12-18', TRUE, 2);" +
+                "INSERT INTO mensagens (empresa_id, tipo, numero, descricao) VALUES (@e, 20, 97813, '97814;');" +
+                "INSERT INTO caixa_movimento (empresa_id, uso, pedido, parcela, nota, nome_conta, convenio_id, valor) VALUES (@e, 1, 97813, 1, 97813, 'PRENSA 2', 0, 300), (@e, 1, 97814, 1, 0, '', 97815, 300);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, teto, tipo, decimaisq, n_os) VALUES " +
+                "(@e, 23, 97815, 1, '0004', 'CAIXA DE FERRAMENTAS', 2, 1, 1, 2, 0), (@e, 23, 97815, 2, '0003', 'ÓLEO LUBRIFICANTE 1L', 3, 9, 1, 4, 0), (@e, 23, 97815, 3, '0003', 'ÓLEO LUBRIFICANTE 1L', 3, 7, 1, 4, 4321)",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Pa_24_00");
+            try
+            {
+                Campo<DateTimePicker>(tela, "dtInicial").Value = new DateTime(2019, 12, 23);
+                Campo<DateTimePicker>(tela, "dtFinal").Value = new DateTime(2019, 12, 23);
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                string listagem = Padrao3.ListagemDoDialogo(Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal"));
+                Assert.Contains("  97815 | 97815 | 03/12/2019 00:00:00 | 18/12/2019 00:00:00 | 2 | 0004-CAIXA DE FERRAMENTAS | 97813 | PRENSA 2 | 97813 |", listagem);
+                Assert.Contains("  97815 | 0003 | ÓLEO LUBRIFICANTE 1L | 3 |", listagem);
+                Assert.Contains("| 97813 | 4321 |", listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "relatorios_crystal").ToList())
+                    f.Close();
+                limpa();
+            }
+        }
     }
 }
