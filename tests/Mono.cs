@@ -115,7 +115,8 @@ namespace Tests
 
         /// <summary>
         /// Grid3 rows (Fi_12_00): no blank new row is read as data, and the row of the navigator's "new" is the grid's
-        /// current row, which the screen fills with the company and tipo 1.
+        /// current row, which the screen fills with the company and tipo 1; "new" pressed a second time (the grid grows to
+        /// fit its rows, where Mono's scroll bars took turns at every paint) does not freeze the screen.
         /// </summary>
         [Fact]
         public void LinhaNovaDaGradeEAAtual()
@@ -125,8 +126,10 @@ namespace Tests
             {
                 BindingSource bs = Campo<BindingSource>(tela, "contatitulosBindingSource");
                 DataGridView grade = Campo<DataGridView>(tela, "grid31");
+                int antes = bs.Count;
                 var avisos = Respondendo(DialogResult.OK, () => Campo<ToolStripButton>(tela, "bindingNavigatorAddNewItem").PerformClick());
-                Assert.True(bs.Position == bs.Count - 1, string.Join("\n", avisos));
+                avisos.AddRange(Respondendo(DialogResult.OK, () => Campo<ToolStripButton>(tela, "bindingNavigatorAddNewItem").PerformClick()));
+                Assert.True(bs.Count == antes + 2 && bs.Position == bs.Count - 1, string.Join("\n", avisos));
                 Assert.Equal(bs.Count, grade.Rows.Count);
                 Assert.Equal(bs.Position, grade.CurrentRow.Index);
                 Assert.Equal(Empresa, Convert.ToInt32(((DataRowView)bs.Current)["empresa"]));
@@ -135,6 +138,86 @@ namespace Tests
             finally
             {
                 Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// BindingSource.AddNew makes the new row the current one (Fa_30_00, a grid bound to the DataSet beside the
+        /// BindingSource): a new plan with the conditions 30 and 60 days keeps both when saved.
+        /// </summary>
+        [Fact]
+        public void LinhaNovaDoBindingSourceEAAtual()
+        {
+            Form tela = Abre("Fa_30_00");
+            int plano = -1;
+            try
+            {
+                DataGridView condicoes = Campo<DataGridView>(tela, "grid32");
+                Action<string> digitaDias = dias =>
+                {
+                    condicoes.CurrentCell = condicoes.Rows[condicoes.Rows.Count - 1].Cells["dias"];
+                    condicoes.BeginEdit(true);
+                    condicoes.EditingControl.Text = dias;
+                    condicoes.EndEdit();
+                };
+                var avisos = Respondendo(DialogResult.OK, () =>
+                {
+                    Campo<ToolStripButton>(tela, "btnNovoPlano").PerformClick();
+                    digitaDias("30");
+                    Campo<Button>(tela, "btnAdd").PerformClick();
+                    digitaDias("60");
+                    Campo<ToolStripButton>(tela, "btnSalvar").PerformClick();
+                });
+                DataGridView planos = Campo<DataGridView>(tela, "grid31");
+                plano = Convert.ToInt32(planos.Rows[planos.Rows.Count - 1].Cells["planos"].Value);
+                DataTable dias = Consulta("SELECT c.dias FROM planos_condicoes c JOIN planos_pagamento p ON p.record_id = c.plano_id WHERE p.empresa_id = @e AND p.plano = @p ORDER BY c.dias",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", plano));
+                Assert.True(dias.Rows.Count == 2, string.Join("\n", avisos));
+                Assert.Equal(30, Convert.ToInt32(dias.Rows[0][0]));
+                Assert.Equal(60, Convert.ToInt32(dias.Rows[1][0]));
+            }
+            finally
+            {
+                Fecha(tela);
+                var banco = new comandos_sql();
+                banco.RetornaUpdate(comandos_sql.ComParametros("DELETE FROM planos_condicoes WHERE plano_id IN (SELECT record_id FROM planos_pagamento WHERE empresa_id = @e AND plano = @p)",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", plano)));
+                banco.RetornaUpdate(comandos_sql.ComParametros("DELETE FROM planos_pagamento WHERE empresa_id = @e AND plano = @p", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", plano)));
+            }
+        }
+
+        /// <summary>
+        /// A BindingSource given a table after the designer bound it to a DataSet member (Pr_04_00, whose member "estoque" is
+        /// also a column of the new table): the mirror company's products are listed and copied to the chosen company.
+        /// </summary>
+        [Fact]
+        public void BindingSourceDeixaOMembroDoDesignerAoTrocarDeFonte()
+        {
+            var banco = new comandos_sql();
+            int destino = Convert.ToInt32(banco.RetornaScalar(comandos_sql.ComParametros(
+                "INSERT INTO diversos (nome, cgc_cic, status, tipo_cliente) VALUES ('EMPRESA ESPELHADA', '33111222000130', TRUE, 0) RETURNING record_id")));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO empresa_clientes (empresa_id, cliente_id, tipo_cadastro) VALUES (@e, @d, 1)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", destino)));
+            Form tela = Abre("Pr_04_00");
+            try
+            {
+                var avisos = Respondendo(DialogResult.Yes, () =>
+                {
+                    Campo<Control>(tela, "txtCgcCic").Text = "33111222000130";
+                    Chama(tela, "txtCgcCic_Validating", tela, new System.ComponentModel.CancelEventArgs());
+                    Campo<Control>(tela, "txtCgcEspelho").Text = "11222333000181";
+                    Chama(tela, "txtCgcEspelho_Validating", tela, new System.ComponentModel.CancelEventArgs());
+                });
+                long produtos = Convert.ToInt64(Consulta("SELECT count(*) FROM estoque WHERE empresa_id = @e", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+                Assert.True(Campo<DataGridView>(tela, "grid31").Rows.Count == produtos, string.Join("\n", avisos));
+                Respondendo(DialogResult.Yes, () => Chama(tela, "btnEspelhar_Click", tela, EventArgs.Empty));
+                Assert.Equal(produtos, Convert.ToInt64(Consulta("SELECT count(*) FROM estoque WHERE empresa_id = @d", new NpgsqlParameter("d", destino)).Rows[0][0]));
+            }
+            finally
+            {
+                Fecha(tela);
+                banco.RetornaUpdate(comandos_sql.ComParametros("DELETE FROM estoque_venda WHERE empresa_id = @d; DELETE FROM estoque WHERE empresa_id = @d; " +
+                    "DELETE FROM empresa_clientes WHERE cliente_id = @d; DELETE FROM diversos WHERE record_id = @d", new NpgsqlParameter("d", destino)));
             }
         }
 

@@ -109,8 +109,36 @@ namespace Tests
             }
         }
 
+        /// <summary>Like Compras.NoDialogo, answering every other dialog (question or notice) with Yes.</summary>
+        private static System.Collections.Generic.List<string> NoDialogoRespondendo(string nome, Action<Form> noDialogo, Action acao)
+        {
+            var dialogos = new System.Collections.Generic.List<string>();
+            bool feito = false;
+            Timer vigia = new Timer { Interval = 150 };
+            vigia.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    if (f.Name == nome)
+                    {
+                        // its work runs after this tick, so that the dialogs it opens are answered too
+                        if (!feito) { feito = true; Form dialogo = f; f.BeginInvoke((Action)(() => noDialogo(dialogo))); }
+                        continue;
+                    }
+                    var texto = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    dialogos.Add(f.Text + ": " + (texto != null ? texto.GetValue(f) : ""));
+                    f.DialogResult = DialogResult.Yes;
+                    f.Close();
+                }
+            };
+            vigia.Start();
+            try { acao(); Application.DoEvents(); }
+            finally { vigia.Stop(); vigia.Dispose(); }
+            return dialogos;
+        }
+
         /// <summary>An NF-e (4.00) of the company to the client 4, signed with the test certificate, as the invoice screens leave it in the send folder.</summary>
-        private static string NFeAssinada(int numero, double total, out string chave)
+        private static string NFeAssinada(int numero, double total, out string chave, bool assinar = true)
         {
             string c43 = "35" + DateTime.Now.ToString("yyMM") + "11222333000181" + "55" + "001" + numero.ToString("000000000") + "1" + (numero % 100000000).ToString("00000000");
             int soma = 0, peso = 2;
@@ -126,7 +154,8 @@ namespace Tests
                 "<dest><CNPJ>45997418000153</CNPJ><xNome>COMERCIAL CLIENTE LTDA</xNome><enderDest><xLgr>AVENIDA B</xLgr><nro>200</nro><xMun>CAMPINAS</xMun><UF>SP</UF><xPais>BRASIL</xPais></enderDest></dest>" +
                 "<det nItem=\"1\"><prod><cProd>0001</cProd><xProd>PARAFUSO</xProd><qCom>1.0000</qCom><vProd>" + vNF + "</vProd></prod></det>" +
                 "<total><ICMSTot><vProd>" + vNF + "</vProd><vNF>" + vNF + "</vNF></ICMSTot></total></infNFe></NFe>");
-            Mestre.classes.servico_sefaz.Assinar(doc, "infNFe", new Mestre.classes.monta_nfe().pega_certificado());
+            if (assinar)
+                Mestre.classes.servico_sefaz.Assinar(doc, "infNFe", new Mestre.classes.monta_nfe().pega_certificado());
             return "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + doc.DocumentElement.OuterXml;
         }
 
@@ -143,9 +172,17 @@ namespace Tests
             string chave;
             string xml = NFeAssinada(numero, 100, out chave);
             Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 6 AND nota BETWEEN @n AND @n + 2", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
-            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, serie, data_emissao, cliente_id, nfe_chave_acesso, total, status, estornada) " +
-                    "VALUES (@e, @n, 6, 9, '1', @hoje, 4, @c, 100, true, false)",
+            Executa("DELETE FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+            Executa("DELETE FROM caixa_movimento WHERE empresa_id = @e AND uso = 1 AND pedido = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+            // the note of a closed sales order (its first instalment in caixa_movimento), and a till open today to cancel it in
+            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, serie, data_emissao, cliente_id, nfe_chave_acesso, total, status, estornada, pedido) " +
+                    "VALUES (@e, @n, 6, 9, '1', @hoje, 4, @c, 100, true, false, @n)",
                 new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero), new NpgsqlParameter("hoje", DateTime.Today), new NpgsqlParameter("c", chave));
+            Executa("INSERT INTO pedido (empresa_id, pedido, uso, em_uso, situacao) VALUES (@e, @n, 1, false, true)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+            Executa("INSERT INTO caixa_movimento (empresa_id, uso, pedido, nota, parcela, parcelas, valor, saldo, vencimento, data, status) VALUES (@e, 1, @n, @n, 1, 1, 100, 100, @hoje, @hoje, false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero), new NpgsqlParameter("hoje", DateTime.Today));
+            Executa("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) SELECT @e, 'CAIXA 1', @hoje, true, '' WHERE NOT EXISTS " +
+                    "(SELECT 1 FROM caixa WHERE empresa_id = @e AND usuario = 'CAIXA 1' AND abertura_dia = @hoje)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
             string envio = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "nota_eletronica", "envio");
             Directory.CreateDirectory(envio);
             File.WriteAllText(Path.Combine(envio, chave + "-nfe.xml"), xml);
@@ -184,10 +221,26 @@ namespace Tests
                 Campo<TextBox>(tela, "txt_justificativa2").Text = "NUMERACAO PULADA PELO SISTEMA";
                 avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "btn_enviar_inutilizacao_Click", tela, EventArgs.Empty));
                 Assert.Contains(avisos, a => a.Contains("Inutilizacao de numero homologado"));
+
+                // cancel: the note is found, justified and cancelled in today's till; the stand-in registers the event
+                Campo<Control>(tela, "masked_buscarnota").Text = numero.ToString();
+                Respondendo(DialogResult.OK, () => Chama(tela, "btn_buscarNota_Click", tela, EventArgs.Empty));
+                Campo<TextBox>(tela, "txt_justificativa").Text = "CLIENTE DESISTIU DA COMPRA";
+                avisos = NoDialogoRespondendo("Pa_08_00", d =>
+                {
+                    Campo<Control>(d, "txtSenha").Text = "123";
+                    Chama(d, "btnConfirmaCaixa_Click", d, EventArgs.Empty);
+                }, () => Chama(tela, "btn_cancelamento_envio_Click", tela, EventArgs.Empty));
+                Assert.Equal("cancelado", Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave].Situacao);
+                Assert.False(Convert.ToBoolean(Consulta("SELECT status FROM nota WHERE empresa_id = @e AND uso = 6 AND nota = @n",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero)).Rows[0][0]), string.Join(" / ", avisos));
             }
             finally
             {
                 Fecha(tela);
+                // the order made for the cancel leaves no half row for other screens' searches
+                Executa("DELETE FROM caixa_movimento WHERE empresa_id = @e AND uso = 1 AND pedido = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+                Executa("DELETE FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
             }
         }
 
@@ -296,6 +349,45 @@ namespace Tests
             finally
             {
                 Fecha(monitor);
+            }
+        }
+
+        /// <summary>
+        /// NF-e monitor (Ge_81_00): a note that reached the send folder without its signature is refused by the tax
+        /// authority (297); the lot's consultation stores the reason in the note and gives it no protocol.
+        /// </summary>
+        [Fact]
+        public void MonitorDaNFeGuardaARejeicaoDeNotaSemAssinatura()
+        {
+            Prepara();
+            int numero = 800000 + (int)(DateTime.Now.Ticks / 10000000 % 100000);
+            string chave;
+            string xml = NFeAssinada(numero, 50, out chave, false);
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 6 AND nota = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, serie, data_emissao, cliente_id, nfe_chave_acesso, total, status, estornada) " +
+                    "VALUES (@e, @n, 6, 9, '1', @hoje, 4, @c, 50, true, false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero), new NpgsqlParameter("hoje", DateTime.Today), new NpgsqlParameter("c", chave));
+            string envio = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "nota_eletronica", "envio");
+            Directory.CreateDirectory(envio);
+            File.WriteAllText(Path.Combine(envio, chave + "-nfe.xml"), xml);
+
+            Form tela = Abre("Ge_81_00");
+            try
+            {
+                var monitor = (nota.Ge_81_00)tela;
+                Application.DoEvents();
+                monitor.Table_lote.Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["nota"]) == numero)["integra"] = true;
+                Respondendo(DialogResult.OK, () => Chama(tela, "btn_enviarLote_Click", tela, EventArgs.Empty));
+                Respondendo(DialogResult.OK, () => Chama(tela, "btn_consultar_proc_lotes_Click", tela, EventArgs.Empty));
+                DataTable rejeitada = Consulta("SELECT protocolo_nfe, motivo_erro_retorno_nfe FROM nota WHERE empresa_id = @e AND uso = 6 AND nota = @n",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+                Assert.Equal("", rejeitada.Rows[0]["protocolo_nfe"].ToString());
+                Assert.StartsWith("297", rejeitada.Rows[0]["motivo_erro_retorno_nfe"].ToString());
+                Assert.False(Stubs.Sefaz.ServidorSefaz.Atual.Documentos.ContainsKey(chave));
+            }
+            finally
+            {
+                Fecha(tela);
             }
         }
     }
