@@ -274,5 +274,478 @@ namespace Tests
                 limpa();
             }
         }
+            /// <summary>XML integration (Fi_25_00): an electronic sale (uso 6) of the period chosen is written as the note's XML, with the company's CNPJ (SettingCnpj), the client and the item, into the zip of the output folder.</summary>
+        [Fact]
+        public void IntegracaoXmlGeraOZipComANotaDoPeriodo()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            NpgsqlParameter empresa = new NpgsqlParameter("e", Empresa);
+            object caminhoAntes = Consulta("SELECT campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 5", empresa).Rows[0][0];
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM nota WHERE empresa_id = @e AND uso = 6 AND nota = 97796; DELETE FROM nota_item WHERE empresa_id = @e AND uso = 6 AND nota = 97796", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO nota (empresa_id, uso, nota, serie, modelo_nota, cliente_id, data_emissao, data_saida, status, estornada, mercadoria, total, total_desconto, base_icms, icms, base_icms_s, icms_s, ipi, ii, pis, cofins, csll, irrf, iss, aliquota_iss, servico, outras, frete, seguro, frete_por_conta, cidade, uf) " +
+                "VALUES (@e, 6, 97796, '1', 55, 4, '2019-07-15', '2019-07-15', TRUE, FALSE, 60, 60, 0, 60, 10.8, 0, 0, 0, 0, 0.99, 4.56, 0, 0, 0, 0, 0, 0, 0, 0, 1, 'CAMPINAS', 'SP');" +
+                "INSERT INTO nota_item (empresa_id, uso, nota, item, cliente_id, codigo, produto, unidade, cfo, quantidade, unitario, total, desconto, outras_despesas, status, modelo_nota, situacao_tributaria, tipo_produto, codigo_servico, " +
+                "icms_percentual, ipi_percentual, r_b_icms_per, r_b_icms_valor, r_b_icms_s_per, r_b_icms_s_valor, valor_icms_st, cst_pis, cst_cofins, aliquota_pis, aliquota_cofins) " +
+                "VALUES (@e, 6, 97796, 1, 4, '0001', 'PARAFUSO SEXTAVADO 1/4', 'UN', '5102', 100, 0.6, 60, 0, 0, TRUE, 55, '000', 1, 0, 18, 0, 0, 0, 0, 0, 0, 1, 1, 1.65, 7.6)",
+                new NpgsqlParameter("e", Empresa)));
+            string pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "xml_97796_" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(pasta);
+            Form tela = Abre("Fi_25_00");
+            try
+            {
+                Campo<RadioButton>(tela, "radio_saida_eletronica").Checked = true;
+                Campo<DateTimePicker>(tela, "dateTimePicker_inicial").Value = new DateTime(2019, 7, 15);
+                Campo<DateTimePicker>(tela, "dateTimePicker_final").Value = new DateTime(2019, 7, 15);
+                Campo<CheckBox>(tela, "checkBox_todas").Checked = true;
+                Chama(tela, "btn_filtrar_Click", tela, EventArgs.Empty);
+                Campo<Control>(tela, "txt_path_saida").Text = pasta;
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btn_gerar_Click", tela, EventArgs.Empty));
+                Assert.True(avisos.Any(a => a.Contains("gerados com sucesso")), string.Join("\n", avisos));
+                string zip = System.IO.Directory.GetFiles(pasta, "*.zip").Single();
+                using (var arquivo = Ionic.Zip.ZipFile.Read(zip))
+                {
+                    var xml = arquivo.Entries.Single(a => a.FileName.EndsWith(".xml"));
+                    var conteudo = new System.IO.MemoryStream();
+                    xml.Extract(conteudo);
+                    string texto = System.Text.Encoding.UTF8.GetString(conteudo.ToArray());
+                    Assert.Equal("S45997418000153_97796.xml", System.IO.Path.GetFileName(xml.FileName));
+                    Assert.Contains("<emit><CNPJ>11222333000181</CNPJ><xNome>EMPRESA MODELO LTDA</xNome>", texto);
+                    Assert.Contains("<dest><CNPJ>45997418000153</CNPJ><xNome>COMERCIAL CLIENTE LTDA</xNome>", texto);
+                    Assert.Contains("<xMun>CAMPINAS</xMun><UF>SP</UF>", texto);
+                    Assert.Contains("<cProd>0001</cProd>", texto);
+                    Assert.Contains("<vNF>60.00</vNF>", texto);
+                }
+            }
+            finally
+            {
+                Fecha(tela);
+                banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 5",
+                    new NpgsqlParameter("s", caminhoAntes), new NpgsqlParameter("e", Empresa)));
+                limpa();
+                System.IO.Directory.Delete(pasta, true);
+            }
+        }
+            /// <summary>The plan of cost centres (Pa_59_00): every centre is printed in its place in the tree, a subcentre under its centre and indented by its level.</summary>
+        [Fact]
+        public void PlanoDeCentrosDeCustoImprimeOSubcentroSobOCentro()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM centro_custo WHERE empresa_id = @e AND descricao = 'ALMOXARIFADO 97798'", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            int administrativo = Convert.ToInt32(Consulta("SELECT record_id FROM centro_custo WHERE empresa_id = @e AND descricao = 'ADMINISTRATIVO'", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO centro_custo (empresa_id, auxiliar, descricao, grupo, filho, sequencia) VALUES (@e, 97798, 'ALMOXARIFADO 97798', 1, @f, 1)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("f", administrativo)));
+            Form tela = Abre("Pa_59_00");
+            try
+            {
+                Campo<CheckBox>(tela, "ckImprimirTodos").Checked = true;
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnImprimir_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                string listagem = Padrao3.ListagemDoDialogo(Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal"));
+                int centro = listagem.IndexOf("| ADMINISTRATIVO |"), subcentro = listagem.IndexOf("|      ALMOXARIFADO 97798 |"), seguinte = listagem.IndexOf("| COMERCIAL |");
+                Assert.True(centro > 0 && subcentro > centro && seguinte > subcentro, listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "relatorios_crystal").ToList())
+                    f.Close();
+                limpa();
+            }
+        }
+            /// <summary>Cheques (Pa_21_00): the cheques of the period, only those received, are listed with their bank, number and kind.</summary>
+        [Fact]
+        public void ChequesDoPeriodoListaOsRecebidos()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM caixa_movimento WHERE empresa_id = @e AND uso = 4 AND cheque IN ('977991', '977992')", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO caixa_movimento (empresa_id, uso, caixa_id, status, modelo_nota, historico, banco, agencia, conta, cheque, valor, nome_conta, vencimento) VALUES " +
+                "(@e, 4, -1, FALSE, 1, 2, '341', '0123', '45678', '977991', 350, 'COMERCIAL CLIENTE LTDA', '2019-08-10'), (@e, 4, -1, FALSE, 1, 3, '001', '0456', '98765', '977992', 120, 'FORNECEDORA DE PEÇAS LTDA', '2019-08-10')",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Pa_21_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbPeriodo").Checked = true;
+                Campo<RadioButton>(tela, "rbReceber").Checked = true;
+                Campo<DateTimePicker>(tela, "dtInicio").Value = new DateTime(2019, 8, 10);
+                Campo<DateTimePicker>(tela, "dtFim").Value = new DateTime(2019, 8, 10);
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                string listagem = Padrao3.ListagemDoDialogo(Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal"));
+                Assert.Contains("| 341 | 0123 | 45678 | 977991 | 350 |", listagem);
+                Assert.Contains("RECEBIMENTO", listagem);
+                Assert.DoesNotContain("977992", listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "relatorios_crystal").ToList())
+                    f.Close();
+                limpa();
+            }
+        }
+            /// <summary>
+        /// Horizontal and vertical analysis (Pa_37_00, Pa_38_00): accounts ticked under their plan show their sum per year, with the
+        /// change from one year to the next (horizontal) or their share of the plan's year (vertical).
+        /// </summary>
+        [Fact]
+        public void AnalisesHorizontalEVerticalMostramASomaPorAno()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM corrente WHERE empresa_id = @e AND auxiliar_conta IN (97799, 97800); DELETE FROM contas WHERE empresa_id = @e AND auxiliar IN (97799, 97800)", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO contas (empresa_id, auxiliar, descricao, grupo, filho, situacao, sub_conta, titulos, conta) VALUES (@e, 97799, 'ALUGUEIS 97799', 1, 1, 3, TRUE, FALSE, '97799'), (@e, 97800, 'JUROS 97800', 1, 1, 3, TRUE, FALSE, '97800');" +
+                "INSERT INTO corrente (empresa_id, auxiliar_conta, nome_conta, valor, data, situacao, contra, status) VALUES (@e, 97799, 'ALUGUEIS 97799', 120, '2016-03-10', TRUE, TRUE, TRUE), (@e, 97799, 'ALUGUEIS 97799', 80, '2016-09-10', TRUE, TRUE, TRUE), " +
+                "(@e, 97799, 'ALUGUEIS 97799', 300, '2017-05-10', TRUE, TRUE, TRUE), (@e, 97800, 'JUROS 97800', 600, '2016-05-10', TRUE, TRUE, TRUE), (@e, 97800, 'JUROS 97800', 100, '2017-05-10', TRUE, TRUE, TRUE)",
+                new NpgsqlParameter("e", Empresa)));
+            Func<string, string> analise = programa =>
+            {
+                Form tela = Abre(programa);
+                try
+                {
+                    Campo<TreeView>(tela, "treeView_planos").Nodes.Cast<TreeNode>().Single(n => n.Tag.ToString() == "1").Checked = true;
+                    foreach (DataGridViewRow conta in Campo<DataGridView>(tela, "gridContas").Rows)
+                        conta.Cells["ck_planos"].Value = new[] { "97799", "97800" }.Contains(conta.Cells["auxiliarDataGridViewTextBoxColumn"].Value.ToString());
+                    Campo<ComboBox>(tela, "cbAnoIni").SelectedItem = 2016;
+                    Campo<ComboBox>(tela, "cbAnoFim").SelectedItem = 2017;
+                    var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                    Assert.Empty(avisos);
+                    return Padrao3.ListagemDoDialogo(Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal"));
+                }
+                finally
+                {
+                    Fecha(tela);
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "relatorios_crystal").ToList())
+                        f.Close();
+                }
+            };
+            try
+            {
+                string horizontal = analise("Pa_37_00");
+                Assert.Contains("ano1 = 2016", horizontal);
+                Assert.Contains("ano2 = 2017", horizontal);
+                Assert.Contains("ALUGUEIS 97799 | 200,00 | 50,00 | 300,00 |", horizontal);
+                string vertical = analise("Pa_38_00");
+                // 200 of the plan's 800 in 2016, 300 of its 400 in 2017
+                Assert.Contains("ALUGUEIS 97799 | RECEITAS | 1.200,00 | 200,00 | 25,00 | 300,00 | 75,00 |", vertical);
+            }
+            finally
+            {
+                limpa();
+            }
+        }
+            /// <summary>Stock per branch (Ge_04_50): a product found by its code shows its stock in the head office and in each branch, with their total.</summary>
+        [Fact]
+        public void EstoquePorFilialSomaOEstoqueDeCadaEmpresa()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate("DELETE FROM estoque WHERE codigo = '97801'; DELETE FROM diversos WHERE cgc_cic = '97801000000101'");
+            limpa();
+            int filial = Convert.ToInt32(banco.RetornaDataSet("INSERT INTO diversos (nome, cgc_cic, razao, matriz) VALUES ('FILIAL 97801 LTDA', '97801000000101', 2, 1) RETURNING record_id").Tables[0].Rows[0][0]);
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO estoque (empresa_id, codigo, nome, quantidade) VALUES (@e, '97801', 'ARRUELA 97801', 5), (@f, '97801', 'ARRUELA 97801', 7)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("f", filial)));
+            Form tela = Abre("Ge_04_50");
+            try
+            {
+                Campo<RadioButton>(tela, "rd_codigoProduto").Checked = true;
+                Campo<Control>(tela, "txt_filtroProdutos").Text = "97801";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btn_filtraProdutos_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                DataRow produto = Campo<DataTable>(tela, "dtFiltraEstoque").Rows.Cast<DataRow>().Single();
+                Assert.Equal("ARRUELA 97801", produto["nome"]);
+                Assert.Equal(5, Convert.ToInt32(produto[Empresa.ToString()]));
+                Assert.Equal(7, Convert.ToInt32(produto[filial.ToString()]));
+                Assert.Equal(12.0, Convert.ToDouble(produto["Total"]));
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+            /// <summary>Movements of the period (Ge_25_00): the sales orders of the period are listed with their client, seller and items.</summary>
+        [Fact]
+        public void MovimentacaoDoPeriodoListaOsPedidosDeVenda()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = 97802; DELETE FROM pedido_item WHERE empresa_id = @e AND uso = 1 AND pedido = 97802", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, vendedor, emissao, situacao, caixa, entregue) VALUES (@e, 1, 97802, 4, 1, '2019-09-05', TRUE, FALSE, FALSE);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, tipo, cfo) VALUES (@e, 1, 97802, 1, '0002', 'PORCA SEXTAVADA 1/4', 30, 0.3, 1, '5102')",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Ge_25_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbSaidaP").Checked = true;
+                Campo<RadioButton>(tela, "rbTodosP").Checked = true;
+                Campo<DateTimePicker>(tela, "dataInicial").Value = new DateTime(2019, 9, 5);
+                Campo<DateTimePicker>(tela, "dataFinal").Value = new DateTime(2019, 9, 5, 23, 59, 0);
+                string listagem = null;
+                var avisos = NoDialogo("relatorios_crystal", d => { listagem = Padrao3.ListagemDoDialogo(d); d.Close(); }, () => Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                string pedido = listagem.Split('\n').Single(l => l.Contains("| 97802 |"));
+                Assert.StartsWith("  FECHADOS |", pedido);
+                Assert.Contains("| MARIA VENDEDORA | 1 |", pedido);
+                Assert.Contains("| 45997418000153 | COMERCIAL CLIENTE LTDA |", pedido);
+                Assert.Contains("| PORCA SEXTAVADA 1/4 |", pedido);
+                Assert.Contains("descricao_relat =  PEDIDOS(Saidas)", listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+            /// <summary>Sales map (Pa_68_00): the closed sales of the period are counted and summed per state of the client's address.</summary>
+        [Fact]
+        public void MapaDeVendasSomaOsPedidosPorEstado()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido IN (97803, 97804, 97805)", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, vendedor, emissao, situacao, total_pedido) VALUES (@e, 1, 97803, 4, 1, '2019-10-03', TRUE, 100), (@e, 1, 97804, 6, 1, '2019-10-03', TRUE, 250), (@e, 1, 97805, 4, 1, '2019-10-03', TRUE, 50)",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Pa_68_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbEstado").Checked = true;
+                Campo<DateTimePicker>(tela, "dtInicio").Value = new DateTime(2019, 10, 3);
+                Campo<DateTimePicker>(tela, "dtFim").Value = new DateTime(2019, 10, 3);
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                string listagem = Padrao3.ListagemDoDialogo(Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal"));
+                Assert.Contains("  1 | 250 | RJ |", listagem);
+                Assert.Contains("  2 | 150 | SP |", listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "relatorios_crystal").ToList())
+                    f.Close();
+                limpa();
+            }
+        }
+            /// <summary>Sales by net profit (Pa_10_00): an order found by its number lists each item with its price, quantity and the product's cost, its client and seller.</summary>
+        [Fact]
+        public void VendasPorLucroListaOsItensDoPedidoComOCusto()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = 97806; DELETE FROM pedido_item WHERE empresa_id = @e AND uso = 1 AND pedido = 97806", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, vendedor, emissao, situacao, caixa) VALUES (@e, 1, 97806, 4, 1, '2019-11-12', TRUE, TRUE);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, desconto, frete) VALUES (@e, 1, 97806, 1, '0001', 'PARAFUSO SEXTAVADO 1/4', 10, 0.6, 0, 0)",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Pa_10_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbPedido").Checked = true;
+                Chama(tela, "rbPedido_Click", tela, EventArgs.Empty);
+                Campo<Control>(tela, "txtPedido").Text = "97806";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                string listagem = Padrao3.ListagemDoDialogo(Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal"));
+                string item = listagem.Split('\n').Single(l => l.Contains("| 97806 |"));
+                Assert.Contains("| PARAFUSO SEXTAVADO 1/4 |", item);
+                Assert.Contains("| 0,6 |", item);
+                Assert.Contains("| FATURADOS | True | True |  | MARIA VENDEDORA | 1 |", item);
+                Assert.Contains("| COMERCIAL CLIENTE LTDA |", item);
+                Assert.EndsWith("| 0,25", item.TrimEnd());
+                Assert.Contains("filtro = POR PEDIDO", listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "relatorios_crystal").ToList())
+                    f.Close();
+                limpa();
+            }
+        }
+            /// <summary>Products by cost centre (Pa_12_00): the material a centre took in and gave out in the period is listed per product, entries and exits side by side.</summary>
+        [Fact]
+        public void ProdutosPorCentroDeCustoSomaEntradasESaidas()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM centro_custo_m WHERE empresa_id = @e AND nrocomum = 97807; DELETE FROM pedido WHERE empresa_id = @e AND uso = 3 AND pedido = 97807; DELETE FROM pedido_item WHERE empresa_id = @e AND uso = 3 AND pedido = 97807", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO pedido (empresa_id, uso, pedido, nrocomum, emissao, situacao) VALUES (@e, 3, 97807, 97807, '2019-12-02', TRUE);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, estoque_id, atualizou_estoque) VALUES (@e, 3, 97807, 1, '0003', 'ÓLEO LUBRIFICANTE 1L', 4, 12, 97807, TRUE);" +
+                "INSERT INTO centro_custo_m (empresa_id, auxiliar, nrocomum, id_pedido, pedido, tipo, quantidade, valor, data) VALUES (@e, 2, 97807, 97807, 97807, 3, 4, 48, '2019-12-02'), (@e, 2, 97807, 97807, 97807, 2, 1, 12, '2019-12-02')",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Pa_12_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbTodos").Checked = true;
+                Campo<DateTimePicker>(tela, "dtInicio").Value = new DateTime(2019, 12, 2);
+                Campo<DateTimePicker>(tela, "dtFim").Value = new DateTime(2019, 12, 2);
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnImprimir_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                string listagem = Padrao3.ListagemDoDialogo(tela);
+                Assert.Contains("  2 | COMERCIAL | 0003 | ÓLEO LUBRIFICANTE 1L | 4 | 1 | 48 | 12", listagem);
+                Assert.Contains("nome_empresa = EMPRESA MODELO LTDA\n", listagem.Replace("\r", ""));
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+            /// <summary>Production analysis (Pa_64_00): for a production order, each material's planned quantity and cost stand beside what the requisitions of that order consumed, with the difference.</summary>
+        [Fact]
+        public void AnaliseDeProducaoComparaOPrevistoComOConsumido()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM pedido WHERE empresa_id = @e AND ((uso = 19 AND pedido = 97808) OR (uso = 3 AND pedido = 97809)); DELETE FROM pedido_item WHERE empresa_id = @e AND ((uso = 19 AND pedido = 97808) OR (uso = 3 AND pedido = 97809))", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO pedido (empresa_id, uso, pedido, emissao, situacao) VALUES (@e, 19, 97808, '2019-12-09', TRUE);" +
+                "INSERT INTO pedido (empresa_id, uso, pedido, n_os, emissao, situacao) VALUES (@e, 3, 97809, 97808, '2019-12-10', TRUE);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, unidade, quantidade, unitario, teto) VALUES (@e, 19, 97808, 1, '0003', 'ÓLEO LUBRIFICANTE 1L', 'LT', 5, 12, 1);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, unidade, unidade_nro, quantidade, unitario) VALUES (@e, 3, 97809, 1, '0003', 'ÓLEO LUBRIFICANTE 1L', 'LT', 5, 6, 12)",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Pa_64_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbPedido").Checked = true;
+                Campo<Control>(tela, "txtNumeroOP").Text = "97808";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                string listagem = Padrao3.ListagemDoDialogo(Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal"));
+                string material = listagem.Split('\n').Single(l => l.Contains("| 0003 |"));
+                Assert.Contains("| 97808 |", material);
+                // planned 5 at 60, consumed 6 at 72: one more, 12 dearer
+                Assert.EndsWith("| 5 | 6 | 60 | 72 | 1 | 12", material.TrimEnd());
+            }
+            finally
+            {
+                Fecha(tela);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "relatorios_crystal").ToList())
+                    f.Close();
+                limpa();
+            }
+        }
+            /// <summary>Production cost (Pa_69_00): for a production order, the planned cost of its materials (at average cost) stands beside the cost its requisitions consumed, in the listing and the chart.</summary>
+        [Fact]
+        public void CustoDeProducaoComparaOPrevistoComOReal()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM pedido WHERE empresa_id = @e AND ((uso = 19 AND pedido = 97810) OR (uso = 3 AND pedido = 97811)); DELETE FROM pedido_item WHERE empresa_id = @e AND ((uso = 19 AND pedido = 97810) OR (uso = 3 AND pedido = 97811))", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO pedido (empresa_id, uso, pedido, emissao, situacao) VALUES (@e, 19, 97810, '2019-12-16', TRUE);" +
+                "INSERT INTO pedido (empresa_id, uso, pedido, n_os, emissao, situacao) VALUES (@e, 3, 97811, 97810, '2019-12-17', TRUE);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, unidade, quantidade, unitario, teto) VALUES (@e, 19, 97810, 1, '0004', 'CAIXA DE FERRAMENTAS', 'CX', 1, 149.9, 0), (@e, 19, 97810, 2, '0003', 'ÓLEO LUBRIFICANTE 1L', 'LT', 5, 12, 1);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, unidade, unidade_nro, quantidade, unitario) VALUES (@e, 3, 97811, 1, '0003', 'ÓLEO LUBRIFICANTE 1L', 'LT', 5, 6, 12)",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Pa_69_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbOrdemProducao").Checked = true;
+                Campo<Control>(tela, "txtNumeroOP").Text = "97810";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                string listagem = Padrao3.ListagemDoDialogo(Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal"));
+                Assert.Contains("  0003 | ÓLEO LUBRIFICANTE 1L | 5 | 6 | 60 | 72 | 1 | 12 | LT | 97810", listagem);
+                Assert.Contains("  Custo Previsto | 60 | 97810", listagem);
+                Assert.Contains("  Custo Real | 72 | 97810", listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "relatorios_crystal").ToList())
+                    f.Close();
+                limpa();
+            }
+        }
+            /// <summary>Cost centre, expenses and income (Pa_74_00): a centre chosen in the tree prints its order's total, the centre's movements of the period and the balance left.</summary>
+        [Fact]
+        public void CentroDeCustoImprimeOPedidoEOsMovimentos()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM centro_custo_m WHERE empresa_id = @e AND auxiliar = 97812; DELETE FROM corrente WHERE empresa_id = @e AND nrocomum = 97812; DELETE FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = 97812; DELETE FROM centro_custo WHERE empresa_id = @e AND auxiliar = 97812",
+                new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO centro_custo (empresa_id, auxiliar, descricao, grupo, filho, sequencia) SELECT @e, 97812, 'OBRA 97812', 1, record_id, 9 FROM centro_custo WHERE empresa_id = @e AND filho = 0;" +
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, situacao, total_pedido) VALUES (@e, 1, 97812, 4, '2019-12-20', TRUE, 500);" +
+                "INSERT INTO corrente (empresa_id, auxiliar_conta, nrocomum, valor, data, situacao, complemento) VALUES (@e, 43, 97812, 40, '2019-12-20', TRUE, 'CIMENTO');" +
+                "INSERT INTO centro_custo_m (empresa_id, auxiliar, auxiliar_c, nrocomum, pedido, tipo, valor, data) VALUES (@e, 97812, 43, 97812, 97812, 2, 40, '2019-12-20')",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Pa_74_00");
+            try
+            {
+                Campo<DateTimePicker>(tela, "dtInicio").Value = new DateTime(2019, 12, 20);
+                Campo<DateTimePicker>(tela, "dtFim").Value = new DateTime(2019, 12, 20);
+                TreeView arvore = Campo<TreeView>(tela, "tvCentro");
+                TreeNode obra = arvore.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).Single(n => n.Text.Contains("OBRA 97812"));
+                Chama(tela, "tvCentro_NodeMouseClick", arvore, new TreeNodeMouseClickEventArgs(obra, MouseButtons.Left, 1, 0, 0));
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnImprimir_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                string listagem = Padrao3.ListagemDoDialogo(Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal"));
+                Assert.Contains("total_pedido = 500,00", listagem);
+                Assert.Contains("total_saldo = 500,00", listagem);
+                Assert.Contains("numero_pedido = 97812", listagem);
+                Assert.Contains("  20/12/2019 00:00:00 | 40 | CIMENTO | True | 0", listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "relatorios_crystal").ToList())
+                    f.Close();
+                limpa();
+            }
+        }
+            /// <summary>
+        /// Statement of production orders (Pa_24_00): an invoiced order of the period names the orders it gathers; each one's
+        /// production order is listed with its product and quantity, the invoice that closed it, and its raw material with the purchase note.
+        /// </summary>
+        [Fact]
+        public void ExtratoDeOrdensDeProducaoListaAOrdemDoPedidoFaturado()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM pedido WHERE empresa_id = @e AND pedido IN (97813, 97814, 97815); DELETE FROM pedido_item WHERE empresa_id = @e AND uso = 23 AND pedido = 97815;" +
+                "DELETE FROM caixa_movimento WHERE empresa_id = @e AND uso = 1 AND pedido IN (97813, 97814); DELETE FROM mensagens WHERE empresa_id = @e AND tipo = 20 AND numero = 97813",
+                new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, entrega, situacao, total_pedido) VALUES (@e, 1, 97813, 4, '2019-12-23', '2019-12-23', TRUE, 300), (@e, 1, 97814, 4, '2019-12-02', '2019-12-20', TRUE, 300), (@e, 23, 97815, 4, '2019-12-03', '2019-12-18', TRUE, 2);" +
+                "INSERT INTO mensagens (empresa_id, tipo, numero, descricao) VALUES (@e, 20, 97813, '97814;');" +
+                "INSERT INTO caixa_movimento (empresa_id, uso, pedido, parcela, nota, nome_conta, convenio_id, valor) VALUES (@e, 1, 97813, 1, 97813, 'PRENSA 2', 0, 300), (@e, 1, 97814, 1, 0, '', 97815, 300);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, teto, tipo, decimaisq, n_os) VALUES " +
+                "(@e, 23, 97815, 1, '0004', 'CAIXA DE FERRAMENTAS', 2, 1, 1, 2, 0), (@e, 23, 97815, 2, '0003', 'ÓLEO LUBRIFICANTE 1L', 3, 9, 1, 4, 0), (@e, 23, 97815, 3, '0003', 'ÓLEO LUBRIFICANTE 1L', 3, 7, 1, 4, 4321)",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Pa_24_00");
+            try
+            {
+                Campo<DateTimePicker>(tela, "dtInicial").Value = new DateTime(2019, 12, 23);
+                Campo<DateTimePicker>(tela, "dtFinal").Value = new DateTime(2019, 12, 23);
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                string listagem = Padrao3.ListagemDoDialogo(Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal"));
+                Assert.Contains("  97815 | 97815 | 03/12/2019 00:00:00 | 18/12/2019 00:00:00 | 2 | 0004-CAIXA DE FERRAMENTAS | 97813 | PRENSA 2 | 97813 |", listagem);
+                Assert.Contains("  97815 | 0003 | ÓLEO LUBRIFICANTE 1L | 3 |", listagem);
+                Assert.Contains("| 97813 | 4321 |", listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "relatorios_crystal").ToList())
+                    f.Close();
+                limpa();
+            }
+        }
     }
 }
