@@ -252,6 +252,7 @@ namespace compras
             string versaoDados = "1.00";
 
             // Cria arquivo
+            Directory.CreateDirectory(envioNFe);
             string arquivo = Path.Combine(envioNFe, chave_acesso + "_envMan.xml");
             string strXmlCanc = GeraXMLManifestacao(chave_acesso, tipo_manifest.Substring(0,6), "1", justificativa);
             System.IO.StreamWriter fileSave = new System.IO.StreamWriter(arquivo);
@@ -327,6 +328,7 @@ namespace compras
                         Recepcao400.Url = "https://www.nfe.fazenda.gov.br/NFeRecepcaoEvento4/NFeRecepcaoEvento4.asmx";
                     else
                         Recepcao400.Url = "https://hom.nfe.fazenda.gov.br/NFeRecepcaoEvento4/NFeRecepcaoEvento4.asmx";
+                    Recepcao400.Url = nota.nota_eletronica.EnderecoSefaz(Recepcao400.Url);
                 }
 
                 /***** Envia o XML chegar o retorno ******/

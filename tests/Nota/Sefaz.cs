@@ -137,10 +137,10 @@ namespace Tests
             return dialogos;
         }
 
-        /// <summary>An NF-e (4.00) of the company to the client 4, signed with the test certificate, as the invoice screens leave it in the send folder.</summary>
-        private static string NFeAssinada(int numero, double total, out string chave, bool assinar = true)
+        /// <summary>An NF-e (4.00) of the company to the client 4 (or of emit to dest), signed with the test certificate, as the invoice screens leave it in the send folder.</summary>
+        private static string NFeAssinada(int numero, double total, out string chave, bool assinar = true, string emit = "11222333000181", string dest = "45997418000153")
         {
-            string c43 = "35" + DateTime.Now.ToString("yyMM") + "11222333000181" + "55" + "001" + numero.ToString("000000000") + "1" + (numero % 100000000).ToString("00000000");
+            string c43 = "35" + DateTime.Now.ToString("yyMM") + emit + "55" + "001" + numero.ToString("000000000") + "1" + (numero % 100000000).ToString("00000000");
             int soma = 0, peso = 2;
             for (int i = c43.Length - 1; i >= 0; i--) { soma += (c43[i] - '0') * peso; peso = peso == 9 ? 2 : peso + 1; }
             chave = c43 + (soma % 11 < 2 ? 0 : 11 - soma % 11);
@@ -150,8 +150,8 @@ namespace Tests
                 "</cNF><natOp>VENDA</natOp><mod>55</mod><serie>1</serie><nNF>" + numero + "</nNF><dhEmi>" + DateTime.Now.ToString("yyyy-MM-ddTHH:mm:sszzz") +
                 "</dhEmi><tpNF>1</tpNF><idDest>1</idDest><cMunFG>3550308</cMunFG><tpImp>1</tpImp><tpEmis>1</tpEmis><cDV>" + chave.Substring(43) +
                 "</cDV><tpAmb>2</tpAmb><finNFe>1</finNFe><indFinal>0</indFinal><indPres>1</indPres><procEmi>0</procEmi><verProc>Mestre</verProc></ide>" +
-                "<emit><CNPJ>11222333000181</CNPJ><xNome>EMPRESA MODELO LTDA</xNome><IE>110042490114</IE></emit>" +
-                "<dest><CNPJ>45997418000153</CNPJ><xNome>COMERCIAL CLIENTE LTDA</xNome><enderDest><xLgr>AVENIDA B</xLgr><nro>200</nro><xMun>CAMPINAS</xMun><UF>SP</UF><xPais>BRASIL</xPais></enderDest></dest>" +
+                "<emit><CNPJ>" + emit + "</CNPJ><xNome>EMPRESA MODELO LTDA</xNome><IE>110042490114</IE></emit>" +
+                "<dest><CNPJ>" + dest + "</CNPJ><xNome>COMERCIAL CLIENTE LTDA</xNome><enderDest><xLgr>AVENIDA B</xLgr><nro>200</nro><xMun>CAMPINAS</xMun><UF>SP</UF><xPais>BRASIL</xPais></enderDest></dest>" +
                 "<det nItem=\"1\"><prod><cProd>0001</cProd><xProd>PARAFUSO</xProd><qCom>1.0000</qCom><vProd>" + vNF + "</vProd></prod></det>" +
                 "<total><ICMSTot><vProd>" + vNF + "</vProd><vNF>" + vNF + "</vNF></ICMSTot></total></infNFe></NFe>");
             if (assinar)
@@ -388,6 +388,51 @@ namespace Tests
             finally
             {
                 Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// Received NF-e (Co_10_00): a supplier's note to the company, authorized by the stand-in, is found by its key in the
+        /// distribution (a summary to manifest), is manifested (210200, registered by the stand-in) and then downloaded:
+        /// the nfeProc with its protocol is saved in the company's received folder and listed.
+        /// </summary>
+        [Fact]
+        public void NFeRecebidaManifestadaEBaixada()
+        {
+            Prepara();
+            string chave;
+            string nfe = NFeAssinada(900000 + (int)(DateTime.Now.Ticks / 10000000 % 100000), 80, out chave, true, "60701190000104", Mestre.Properties.Settings.Default.SettingCnpj);
+            // the supplier's system sends it (synchronous lot)
+            Mestre.classes.servico_sefaz.EnviarCorpo(Mestre.classes.servico_sefaz.Endereco("NFeAutorizacao4"),
+                "<nfeDadosMsg xmlns=\"http://www.portalfiscal.inf.br/nfe/wsdl/NFeAutorizacao4\"><enviNFe xmlns=\"http://www.portalfiscal.inf.br/nfe\" versao=\"4.00\"><idLote>1</idLote><indSinc>1</indSinc>" +
+                nfe.Substring(nfe.IndexOf("<NFe")) + "</enviNFe></nfeDadosMsg>", null);
+            string protocolo = Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave].Protocolo;
+            string raiz = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "entradaXML");
+            Form tela = Abre("Co_10_00");
+            try
+            {
+                var co = (compras.Co_10_00)tela;
+                Campo<RadioButton>(tela, "rbChaveAcesso").Checked = true;
+                Campo<Control>(tela, "txtNSU").Text = chave;
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnConsultar_Click", tela, EventArgs.Empty));
+                DataTable xmls = Campo<DataTable>(tela, "dtXMLs");
+                DataRow resumo = xmls.Rows.Cast<DataRow>().Single(r => r["chave_acesso"].ToString() == chave);
+                Assert.True(Convert.ToInt32(resumo["situacao"]) == 0, string.Join(" / ", avisos));
+
+                resumo["selecionado"] = true;
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnSelecionarMan_Click", tela, EventArgs.Empty));
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnManifestar_Click", tela, EventArgs.Empty));
+                Assert.Contains(Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave].Eventos, e => e.Contains("<tpEvento>210200</tpEvento>"));
+                string arquivo = Path.Combine(raiz, "nfe", "recebidas", Mestre.Properties.Settings.Default.SettingCnpj, "20" + chave.Substring(2, 2), chave.Substring(4, 2), chave + "-procNFe.xml");
+                Assert.True(File.Exists(arquivo), string.Join(" / ", avisos));
+                Assert.Contains("<nProt>" + protocolo + "</nProt>", File.ReadAllText(arquivo));
+                Assert.Contains(xmls.Rows.Cast<DataRow>(), r => r["chave_acesso"].ToString() == chave && r["arquivo"].ToString() == arquivo);
+            }
+            finally
+            {
+                Fecha(tela);
+                if (Directory.Exists(raiz))
+                    Directory.Delete(raiz, true);
             }
         }
     }
