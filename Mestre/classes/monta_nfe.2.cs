@@ -111,10 +111,59 @@ namespace Mestre.classes
             nfe.vUF = UFEmitente();
             XmlDocument xml = MontaXMLNFe(nfe.vUF, nfe.vAmbiente);
             servico_sefaz.Assinar(xml, "infNFe", nfe.oCertificado);
+            if (chave_acesso.Substring(20, 2) == "65")
+            {
+                EnviarNFCe(xml, nfe.oCertificado, nfe.vAmbiente, nfe.vUF);
+                return;
+            }
             Directory.CreateDirectory(nfe.vPastaXMLEnvio);
             string arquivo = Path.Combine(nfe.vPastaXMLEnvio, chave_acesso + "-nfe.xml");
             xml.Save(arquivo);
             nfe.Recepcao(nfe.XmlToString(arquivo), nota_gerando, "Nt_02_00");
+        }
+
+        /// <summary>
+        /// NFC-e (modelo 65, da tela Nt_08_00): o lote vai pela nota_eletronica_nfce, o recibo é consultado em seguida e a
+        /// nota autorizada (100) recebe o protocolo (nota.protocolo_nfe) e vira nfeProc na pasta de enviadas, onde o monitor
+        /// (Nt_04_00) o lê; a rejeitada fica com o motivo.
+        /// </summary>
+        private void EnviarNFCe(XmlDocument xml, X509Certificate2 certificado, int ambiente, int uf)
+        {
+            nota.nota_eletronica_nfce nfce = new nota.nota_eletronica_nfce();
+            nfce.oCertificado = certificado;
+            nfce.vAmbiente = ambiente;
+            nfce.vUF = uf;
+            string arquivo = Path.Combine(nfce.vPastaXMLEnvio, chave_acesso + "-nfce.xml");
+            xml.Save(arquivo);
+            // Recepcao acha o arquivo pela chave da tela
+            nota.Nt_08_00.nt_08_00.chave_acesso = chave_acesso;
+            nfce.Recepcao(nfce.XmlToString(arquivo), nota_gerando, "Nt_08_00");
+            if (nfce.ErroRetorno != null)
+                throw new Exception(nfce.ErroRetorno);
+            XmlDocument ret = new XmlDocument();
+            ret.Load(nfce.vArqXMLRetorno);
+            string recibo = servico_sefaz.Valor(ret, "nRec");
+            if (recibo.Length == 0)
+                throw new Exception(servico_sefaz.Valor(ret, "cStat") + " - " + servico_sefaz.Valor(ret, "xMotivo"));
+            nfce.RetRecepcao(recibo);
+            ret.Load(nfce.vArqXMLRetorno);
+            XmlNode prot = ret.GetElementsByTagName("protNFe")[0];
+            if (prot == null)
+                throw new Exception(servico_sefaz.Valor(ret, "cStat") + " - " + servico_sefaz.Valor(ret, "xMotivo"));
+            XmlDocument p = new XmlDocument();
+            p.LoadXml(prot.OuterXml);
+            string cStat = servico_sefaz.Valor(p, "cStat");
+            if (cStat != "100")
+            {
+                sql_.RetornaUpdate(comandos_sql.ComParametros("UPDATE nota SET motivo_erro_retorno_nfe = @motivo WHERE empresa_id = @empresa AND nfe_chave_acesso = @chave",
+                    new NpgsqlParameter("motivo", cStat + " - " + servico_sefaz.Valor(p, "xMotivo")), new NpgsqlParameter("empresa", Empresa), new NpgsqlParameter("chave", chave_acesso)));
+                throw new Exception(cStat + " - " + servico_sefaz.Valor(p, "xMotivo"));
+            }
+            sql_.RetornaUpdate(comandos_sql.ComParametros("UPDATE nota SET protocolo_nfe = @protocolo, motivo_erro_retorno_nfe = '' WHERE empresa_id = @empresa AND nfe_chave_acesso = @chave",
+                new NpgsqlParameter("protocolo", servico_sefaz.Valor(p, "nProt")), new NpgsqlParameter("empresa", Empresa), new NpgsqlParameter("chave", chave_acesso)));
+            string enviado = Path.Combine(nfce.vPastaXMLEnviados, DateTime.Now.ToString("yyyyMM"), chave_acesso + "-nfce.xml");
+            File.WriteAllText(enviado, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><nfeProc xmlns=\"http://www.portalfiscal.inf.br/nfe\" versao=\"4.00\">" +
+                xml.DocumentElement.OuterXml + prot.OuterXml.Replace(" xmlns=\"http://www.portalfiscal.inf.br/nfe\"", "") + "</nfeProc>", new UTF8Encoding(false));
         }
 
         private static string N(object valor, int casas)
@@ -189,7 +238,7 @@ namespace Mestre.classes
             if (chave.Length != 44)
             {
                 string cNF = (Math.Abs((cnpj + nota_gerando).GetHashCode()) % 100000000).ToString().PadLeft(8, '0');
-                string c43 = cUF.ToString("00") + emissao.ToString("yyMM") + cnpj + "55" + serie.PadLeft(3, '0') + nota_gerando.ToString().PadLeft(9, '0') + "1" + cNF;
+                string c43 = cUF.ToString("00") + emissao.ToString("yyMM") + cnpj + (T(n, "modelo_nota") == "65" ? "65" : "55") + serie.PadLeft(3, '0') + nota_gerando.ToString().PadLeft(9, '0') + "1" + cNF;
                 chave = c43 + DigitoChave(c43);
             }
             chave_acesso = chave;
@@ -201,7 +250,7 @@ namespace Mestre.classes
             StringBuilder x = new StringBuilder();
             x.Append("<NFe xmlns=\"http://www.portalfiscal.inf.br/nfe\"><infNFe versao=\"4.00\" Id=\"NFe" + chave + "\">");
             x.Append("<ide><cUF>" + cUF + "</cUF><cNF>" + chave.Substring(35, 8) + "</cNF><natOp>" + X(T(n, "natureza_operacao").Length > 0 ? T(n, "natureza_operacao") : T(n, "descricao_cfop")) + "</natOp>");
-            x.Append("<mod>55</mod><serie>" + Convert.ToInt32(serie) + "</serie><nNF>" + nota_gerando + "</nNF><dhEmi>" + emissao.ToString("yyyy-MM-ddTHH:mm:sszzz") + "</dhEmi>");
+            x.Append("<mod>" + chave.Substring(20, 2) + "</mod><serie>" + Convert.ToInt32(serie) + "</serie><nNF>" + nota_gerando + "</nNF><dhEmi>" + emissao.ToString("yyyy-MM-ddTHH:mm:sszzz") + "</dhEmi>");
             x.Append("<tpNF>1</tpNF><idDest>" + (ufDest.Length == 0 || ufDest == ufEmit ? "1" : (ufDest == "EX" ? "3" : "2")) + "</idDest><cMunFG>" + T(emit, "codigo_municipio") + "</cMunFG>");
             x.Append("<tpImp>" + (configuracoes.Orientacao == 1 ? "2" : "1") + "</tpImp><tpEmis>1</tpEmis><cDV>" + chave.Substring(43) + "</cDV><tpAmb>" + ambiente + "</tpAmb>");
             x.Append("<finNFe>1</finNFe><indFinal>" + (docDest.Length == 11 ? "1" : "0") + "</indFinal><indPres>1</indPres><procEmi>0</procEmi><verProc>Mestre</verProc></ide>");

@@ -435,5 +435,46 @@ namespace Tests
                     Directory.Delete(raiz, true);
             }
         }
+
+        /// <summary>
+        /// NFC-e (Nt_08_00): a note of model 65 opened by its number is built as an NFC-e, signed and sent in a lot; its
+        /// receipt is consulted, the stand-in's protocol is stored in the note, the nfeProc is written to the sent folder,
+        /// and the screen shows the note as authorized.
+        /// </summary>
+        [Fact]
+        public void NFCeEnviadaVoltaAutorizadaComProtocolo()
+        {
+            Prepara();
+            int numero = 600000 + (int)(DateTime.Now.Ticks / 10000000 % 100000);
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND nota = @n; DELETE FROM nota_item WHERE empresa_id = @e AND nota = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, serie, data_emissao, cliente_id, total, status, estornada) VALUES (@e, @n, 22, 65, '1', @hoje, 3, 45.8, true, false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero), new NpgsqlParameter("hoje", DateTime.Today));
+            Executa("INSERT INTO nota_item (empresa_id, nota, uso, item, codigo, produto, quantidade, unitario, total, cfo) VALUES (@e, @n, 22, 1, '0003', 'ÓLEO LUBRIFICANTE 1L', 2, 22.9, 45.8, '5102')",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+            Form tela = Abre("Nt_08_00");
+            try
+            {
+                var nfce = (nota.Nt_08_00)tela;
+                Respondendo(DialogResult.OK, () =>
+                {
+                    nfce.txtNota.Text = numero.ToString();
+                    nfce.txtNota_PreviewKeyDown(tela, new PreviewKeyDownEventArgs(Keys.Enter));
+                });
+                var avisos = Respondendo(DialogResult.OK, () => nfce.btnGerarNFe_Click(tela, EventArgs.Empty));
+                DataTable salva = Consulta("SELECT nfe_chave_acesso, protocolo_nfe FROM nota WHERE empresa_id = @e AND nota = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+                string chave = salva.Rows[0]["nfe_chave_acesso"].ToString();
+                Assert.True(Stubs.Sefaz.ServidorSefaz.Atual.Documentos.ContainsKey(chave), string.Join(" / ", avisos.Concat(nfce.dtErros.Rows.Cast<DataRow>().Select(r => r[0].ToString()))));
+                var autorizada = Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave];
+                Assert.Equal("65", autorizada.Modelo);
+                Assert.Equal(autorizada.Protocolo, salva.Rows[0]["protocolo_nfe"].ToString());
+                Assert.Equal("Estornar NFe", nfce.btnGerarNFe.Text);
+                string enviado = Path.Combine(new nota.nota_eletronica_nfce().vPastaXMLEnviados.Replace('\\', '/'), DateTime.Now.ToString("yyyyMM"), chave + "-nfce.xml");
+                Assert.Contains("<nProt>" + autorizada.Protocolo + "</nProt>", File.ReadAllText(enviado));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
     }
 }
