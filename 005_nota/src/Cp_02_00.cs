@@ -36,8 +36,6 @@ namespace nota
         public Cp_02_00()
         {
             InitializeComponent();
-            // Mono drops the designer's DataMember while dsManual's tables wait for its EndInit; it is set again here
-            bsArquivos.DataMember = "dtArquivos";
             cp_02_00 = this;
             toolStrip2.Visible = false;
             // Lists years from the current year down to 2006. In 2024 that is 19 entries.
