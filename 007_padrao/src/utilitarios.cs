@@ -21,8 +21,10 @@ namespace padrao
         {
             get
             {
-                string endereco = ConfigurationManager.AppSettings["endereco_servidor"];
-                return string.IsNullOrEmpty(endereco) ? "http://localhost/" : endereco;
+                // read from the config file itself: under Mono a SOAP client made before swaps ConfigurationManager's system for one without the program's appSettings
+                KeyValueConfigurationElement endereco = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile },
+                    ConfigurationUserLevel.None).AppSettings.Settings["endereco_servidor"];
+                return endereco == null || string.IsNullOrEmpty(endereco.Value) ? "http://localhost/" : endereco.Value;
             }
         }
 
