@@ -3632,7 +3632,7 @@ namespace dataset
                 this.Columns.Add(this.columntransportadora_id);
                 this.columnusuario_web = new global::System.Data.DataColumn("usuario_web", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnusuario_web);
-                this.columnvencimento = new global::System.Data.DataColumn("vencimento", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.columnvencimento = new global::System.Data.DataColumn("vencimento", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnvencimento);
                 this.columnvendedor_ativo = new global::System.Data.DataColumn("vendedor_ativo", typeof(bool), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnvendedor_ativo);
@@ -4361,11 +4361,11 @@ namespace dataset
                 set { this[this.tableempresa_clientes.usuario_webColumn] = value; }
             }
 
-            public global::System.DateTime vencimento
+            public int vencimento
             {
                 get
                 {
-                    try { return (global::System.DateTime)this[this.tableempresa_clientes.vencimentoColumn]; }
+                    try { return (int)this[this.tableempresa_clientes.vencimentoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'vencimento' da tabela 'empresa_clientes' é DBNull.", e);

@@ -439,7 +439,7 @@ namespace dataset
                 this.Columns.Add(this.columnstatus);
                 this.columntabela = new global::System.Data.DataColumn("tabela", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntabela);
-                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo);
                 this.columntipo_endereco = new global::System.Data.DataColumn("tipo_endereco", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo_endereco);
@@ -1077,11 +1077,11 @@ namespace dataset
                 set { this[this.tablepedido.tabelaColumn] = value; }
             }
 
-            public short tipo
+            public int tipo
             {
                 get
                 {
-                    try { return (short)this[this.tablepedido.tipoColumn]; }
+                    try { return (int)this[this.tablepedido.tipoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'tipo' da tabela 'pedido' é DBNull.", e);
@@ -1575,7 +1575,7 @@ namespace dataset
                 this.Columns.Add(this.columnseguro);
                 this.columnstatus = new global::System.Data.DataColumn("status", typeof(bool), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatus);
-                this.columntabela = new global::System.Data.DataColumn("tabela", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columntabela = new global::System.Data.DataColumn("tabela", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntabela);
                 this.columnteto = new global::System.Data.DataColumn("teto", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnteto);
@@ -2211,11 +2211,11 @@ namespace dataset
                 set { this[this.tablepedido_item.statusColumn] = value; }
             }
 
-            public int tabela
+            public short tabela
             {
                 get
                 {
-                    try { return (int)this[this.tablepedido_item.tabelaColumn]; }
+                    try { return (short)this[this.tablepedido_item.tabelaColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'tabela' da tabela 'pedido_item' é DBNull.", e);

@@ -63,7 +63,7 @@ INSERT INTO diversos_contatos (record_id, empresa_id, tipo, local, descricao, co
   (8, 5, 3, 1, 'vendas@fornecedora.com.br', ''),
   (9, 7, 3, 1, 'maria@empresamodelo.com.br', ''),
   (10, 8, 1, 1, '1155556666', '');
--- what each is to the company: tipo_cadastro 1 client, 2 supplier, 4 seller (numero = seller number), 5 carrier, 10 card operator (Fi_02_04, Fi_02_20; 3 is the buyer, Oc_02_00);
+-- what each is to the company: tipo_cadastro 1 client, 2 supplier, 3 buyer or requester (Oc_02_00, Re_08_00), 4 seller (numero = seller number), 5 carrier (10 is the card operator of Fi_02_04, Fi_02_20);
 -- militar, cooperado, contratado, debito_automatico, bloqueado_web hold 'True'/'False' (the screens Convert.ToBoolean them)
 INSERT INTO empresa_clientes (record_id, empresa_id, cliente_id, tipo_cadastro, numero, situacao_cliente, plano_pagamento, tabela, cfo, data, data_implantacao, limite_credito, desconto, comissao_vendedor, bloqueio, vendedor_ativo, emite_nota, endereco_nota, status, observacao, observacao2, motivo_bloqueio, curva_abc, usuario_web, horario_entrega, militar, cooperado, contratado, debito_automatico, bloqueado_web, possui_nota) VALUES
   (1, 1, 2, 1, 2, 'A', 1, 1, '5102', '2020-01-01', '2020-01-01', 0, 0, 0, false, FALSE, TRUE, 1, TRUE, '', '', '', '', '', '', 'False', 'False', 'False', 'False', 'False', TRUE),
@@ -73,7 +73,7 @@ INSERT INTO empresa_clientes (record_id, empresa_id, cliente_id, tipo_cadastro, 
   (5, 1, 6, 2, 6, 'A', 1, 1, '1102', '2020-01-01', '2020-01-01', 0, 0, 0, false, FALSE, TRUE, 1, TRUE, '', '', '', '', '', '', 'False', 'False', 'False', 'False', 'False', TRUE),
   (6, 1, 7, 4, 1, 'A', 1, 1, '5102', '2020-01-01', '2020-01-01', 0, 0, 5, false, TRUE, TRUE, 1, TRUE, '', '', '', '', '', '', 'False', 'False', 'False', 'False', 'False', TRUE),
   (7, 1, 8, 5, 8, 'A', 1, 1, '5102', '2020-01-01', '2020-01-01', 0, 0, 0, false, FALSE, TRUE, 1, TRUE, '', '', '', '', '', '', 'False', 'False', 'False', 'False', 'False', TRUE),
-  (8, 1, 9, 10, 9, 'A', 1, 1, '5102', '2020-01-01', '2020-01-01', 0, 0, 0, false, FALSE, TRUE, 1, TRUE, '', '', '', '', '', '', 'False', 'False', 'False', 'False', 'False', TRUE);
+  (8, 1, 9, 3, 9, 'A', 1, 1, '5102', '2020-01-01', '2020-01-01', 0, 0, 0, false, FALSE, TRUE, 1, TRUE, '', '', '', '', '', '', 'False', 'False', 'False', 'False', 'False', TRUE);
 -- the company as its own client (tipo_cadastro 0, out of the searches): the bank remittance (Fi_18_00) reads its collection settings
 INSERT INTO empresa_clientes (record_id, empresa_id, cliente_id, tipo_cadastro, numero, situacao_cliente, plano_pagamento, tabela, data, status, codigo_desconto, codigo_juro, codigo_protesto, nro_dias_protesto, txa_mensal_desconto, txa_mensal_juro, iss, redespacho, militar, cooperado, contratado, debito_automatico, bloqueado_web) VALUES
   (9, 1, 1, 0, 0, 'A', 1, 1, '2020-01-01', TRUE, 0, 3, 3, 0, 0, 0, 0, '0', 'False', 'False', 'False', 'False', 'False');
