@@ -87,6 +87,13 @@ namespace compras
             dsNotas = dts3.nota_item;
             if (!dsNotas.Columns.Contains("qtd_entrada_estoque"))
                 dsNotas.Columns.Add("qtd_entrada_estoque", typeof(double));
+            // Contas a Pagar (Co_07_10) also reads each item's expense, stock unit and its id
+            if (!dsNotas.Columns.Contains("despesa"))
+                dsNotas.Columns.Add("despesa", typeof(double)).DefaultValue = 0d;
+            if (!dsNotas.Columns.Contains("unidade_estocagem"))
+                dsNotas.Columns.Add("unidade_estocagem", typeof(string));
+            if (!dsNotas.Columns.Contains("id_unid_est"))
+                dsNotas.Columns.Add("id_unid_est", typeof(int));
 
             dtDespesas.Columns.Add("auxiliar_conta", typeof(int));
             dtDespesas.Columns.Add("descricao", typeof(string));
@@ -388,8 +395,12 @@ namespace compras
                     nova["total"] = Numero(pi["quantidade"]) * Numero(pi["unitario"]);
                     nova["conta_despesa"] = pi["conta_despesa"] == DBNull.Value ? 0 : pi["conta_despesa"];
                     nova["centro_custo"] = pi["centro_custo"] == DBNull.Value ? (object)(short)0 : pi["centro_custo"];
+                    nova["desconto"] = Numero(pi["desconto"]);
+                    ProdutoDoItem(nova);
                     nova["cfo"] = cfop_padrao;
                     nova["ipi_percentual"] = 0d;
+                    nova["pis"] = 0d;
+                    nova["cofins"] = 0d;
                     dsNotas.Rows.Add(nova);
                 }
             }
@@ -565,8 +576,11 @@ namespace compras
                 nova["valor_ipi"] = Valor(imposto, "IPI/IPITrib/vIPI");
                 nova["aliquota_pis"] = Valor(imposto, "PIS/PISAliq/pPIS");
                 nova["aliquota_cofins"] = Valor(imposto, "COFINS/COFINSAliq/pCOFINS");
+                nova["pis"] = Valor(imposto, "PIS/PISAliq/vPIS");
+                nova["cofins"] = Valor(imposto, "COFINS/COFINSAliq/vCOFINS");
                 nova["conta_despesa"] = 0;
                 nova["centro_custo"] = (short)0;
+                ProdutoDoItem(nova);
                 dsNotas.Rows.Add(nova);
                 foreach (XmlNode rastro in prod.ChildNodes)
                     if (rastro.LocalName == "rastro")
@@ -608,6 +622,23 @@ namespace compras
             DataTable d = Consulta("SELECT codigo FROM estoque WHERE empresa_id = @empresa AND (codigo = @codigo OR (@ean <> '' AND codigo_barra = @ean)) LIMIT 1",
                 new NpgsqlParameter("empresa", Empresa), new NpgsqlParameter("codigo", codigo_fornecedor), new NpgsqlParameter("ean", ean ?? ""));
             return d.Rows.Count > 0 ? d.Rows[0]["codigo"].ToString().Trim() : codigo_fornecedor;
+        }
+
+        /// <summary>The company's product of an item (estoque by its code): id, kind, brand, units per package and stock
+        /// unit, as Contas a Pagar (Co_07_10) reads them from the item; nothing when the product is not registered.</summary>
+        private void ProdutoDoItem(DataRow item)
+        {
+            DataTable produto = Consulta("SELECT e.record_id, e.tipo, e.marca, e.qtd_estocagem, e.unidade, u.abreviado FROM estoque e LEFT JOIN unidade u ON u.record_id = e.unidade " +
+                "WHERE e.empresa_id = @empresa AND e.codigo = @codigo LIMIT 1", new NpgsqlParameter("empresa", Empresa), new NpgsqlParameter("codigo", item["codigo"].ToString()));
+            if (produto.Rows.Count == 0)
+                return;
+            item["estoque_id"] = Convert.ToInt32(produto.Rows[0]["record_id"]);
+            item["tipo_produto"] = Convert.ToInt32(Numero(produto.Rows[0]["tipo"]));
+            if (item["marca"] == DBNull.Value) item["marca"] = produto.Rows[0]["marca"].ToString();
+            item["qtd_estocagem"] = Numero(produto.Rows[0]["qtd_estocagem"]);
+            if (item["unidade_nro"] == DBNull.Value && produto.Rows[0]["unidade"] != DBNull.Value) item["unidade_nro"] = Convert.ToInt32(produto.Rows[0]["unidade"]);
+            if (produto.Rows[0]["unidade"] != DBNull.Value) item["id_unid_est"] = Convert.ToInt32(produto.Rows[0]["unidade"]);
+            item["unidade_estocagem"] = produto.Rows[0]["abreviado"].ToString();
         }
 
         /// <summary>The supplier's sale CFOP read as the purchase one (5xxx→1xxx, 6xxx→2xxx, 7xxx→3xxx).</summary>
