@@ -328,5 +328,60 @@ namespace Tests
                 Fecha(tela);
             }
         }
+    
+        /// <summary>
+        /// Trade bills (Co_05_06, payment type 8 of Co_05_00): the purchase's value in two monthly instalments from a
+        /// given day; the instalments are computed (their sum read back from the grid's value column) and saved as the
+        /// order's two type-8 payments.
+        /// </summary>
+        [Fact]
+        public void DuplicatasDaCompraGravamAsParcelas()
+        {
+            new comandos_sql().RetornaUpdate(comandos_sql.ComParametros(
+                "INSERT INTO empresa_grupo (empresa_id, descricao, numero, tipo, grupo, sequencia, filho) SELECT @e, 'ARRUELAS', 77, true, 1, 9, 2 " +
+                "WHERE NOT EXISTS (SELECT 1 FROM empresa_grupo WHERE empresa_id = @e AND numero = 77)", new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Co_06_00");
+            try
+            {
+                Campo<ComboBox>(tela, "comboProdutos").SelectedValue = 77;
+                Campo<RadioButton>(tela, "radioNova").PerformClick();
+                Campo<TextBox>(tela, "txtMarca").Text = "GENÉRICA";
+                Campo<TextBox>(tela, "txtUnitario").Text = "3,00";
+                Campo<TextBox>(tela, "txtVenda").Text = "5,00";
+                Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btnInserir").PerformClick());
+                Respondendo(DialogResult.OK, () => Campo<ToolStripButton>(tela, "btnFechaPedido").PerformClick());
+                int pedido = Convert.ToInt32(Campo<TextBox>(tela, "txtPedido").Text);
+
+                compras.Co_05_00 condicoes = compras.Co_05_00.Condicoes;
+                DataGridViewRow duplicata = condicoes.grid31.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[0].Value) == 8);
+                condicoes.grid31.CurrentCell = duplicata.Cells[1];
+                NoDialogo("Co_05_06", d => d.BeginInvoke((Action)(() =>
+                {
+                    try
+                    {
+                        Campo<Control>(d, "txtMes_").Text = DateTime.Today.Month.ToString("00");
+                        Campo<Control>(d, "txtDiaBom").Text = "10";
+                        Campo<Control>(d, "txtCondicao").Text = "2";
+                        Chama(d, "btnGerar_Click", d, EventArgs.Empty);
+                        Chama(d, "btnAtualiza_Click", d, EventArgs.Empty);
+                    }
+                    finally
+                    {
+                        if (!d.IsDisposed) d.Close();
+                    }
+                })), () => Chama(condicoes, "grid31_CellContentClick", condicoes.grid31, new DataGridViewCellEventArgs(1, duplicata.Index)));
+                Assert.Equal("0,00", condicoes.lblValorDiferenca.Text);
+                var avisos = Respondendo(DialogResult.OK, () => condicoes.btnFecha.PerformClick());
+
+                DataTable parcelas = Consulta("SELECT parcela, valor FROM caixa_movimento WHERE empresa_id = @e AND uso = 2 AND tipo = 8 AND pedido = @p ORDER BY parcela",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", pedido));
+                Assert.True(parcelas.Rows.Count == 2, string.Join("\n", avisos));
+                Assert.Equal(3.0, parcelas.Rows.Cast<DataRow>().Sum(r => Convert.ToDouble(r["valor"])), 2);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
     }
 }
