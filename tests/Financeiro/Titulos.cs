@@ -12,6 +12,38 @@ namespace Tests
     [Collection("Banco")]
     public class Titulos
     {
+        private static int Empresa { get { return Mestre.Properties.Settings.Default.SettingEmpresa; } }
+
+        /// <summary>
+        /// Account × payment type (Fi_12_00): a row added through the navigator, with a title account and a payment type,
+        /// is saved to contatitulos for the company with tipo 1.
+        /// </summary>
+        [Fact]
+        public void ContaPorTipoDePagamentoGravaALigacao()
+        {
+            Form tela = Compras.Abre("Fi_12_00");
+            try
+            {
+                DataGridView grade = Compras.Campo<DataGridView>(tela, "grid31");
+                long conta = Convert.ToInt64(Compras.Consulta("SELECT auxiliar FROM contas WHERE empresa_id = @e AND descricao = 'CONTAS A PAGAR'", new Npgsql.NpgsqlParameter("e", Empresa)).Rows[0][0]);
+                int tipo = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM tabelasitens WHERE tabela_id = 25 AND descricao = 'BOLETO'").Rows[0][0]);
+                Compras.Campo<ToolStripButton>(tela, "bindingNavigatorAddNewItem").PerformClick();
+                DataRowView atual = (DataRowView)Compras.Campo<BindingSource>(tela, "contatitulosBindingSource").Current;
+                atual["conta"] = conta;
+                atual["titulos"] = tipo;
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Campo<ToolStripButton>(tela, "contatitulosBindingNavigatorSaveItem").PerformClick());
+
+                DataTable salvo = Compras.Consulta("SELECT empresa, tipo FROM contatitulos WHERE conta = @c AND titulos = @t",
+                    new Npgsql.NpgsqlParameter("c", conta), new Npgsql.NpgsqlParameter("t", tipo));
+                Assert.True(salvo.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(Empresa, Convert.ToInt32(salvo.Rows[0]["empresa"]));
+                Assert.Equal(1, Convert.ToInt32(salvo.Rows[0]["tipo"]));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
         /// <summary>
         /// Cost-centre split of an expense line (Fi_03_01 → Fi_03_02 → Fi_03_30): in a title's apportionment (a receivable here: the seed has no payable-titles account yet), a
         /// double click on the account line opens the centres' tree; a double click on a centre (ADMINISTRATIVO) puts the line's whole
