@@ -118,5 +118,50 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// Postings (Ge_44_00): a posting from an account with sub-accounts (a client of the company) to one without is
+        /// written, on finishing, as the double entry in corrente: the debit leg + with the client as diversos_id, the
+        /// credit leg −, both sharing the debit's number (counter 19) as nrocomum, tied by two contrapartida rows.
+        /// </summary>
+        [Fact]
+        public void LancamentoContabilGravaAPartidaDobrada()
+        {
+            Form tela = Compras.Abre("Ge_44_00");
+            try
+            {
+                ComboBox debito = Compras.Campo<ComboBox>(tela, "combo_debitar"), credito = Compras.Campo<ComboBox>(tela, "combo_creditar");
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    debito.SelectedIndex = debito.FindStringExact("DESPESAS ADMINISTRATIVAS  (42)");
+                    credito.SelectedIndex = credito.FindStringExact("BANCO DO BRASIL C/C  (15)");
+                    ComboBox cliente = Compras.Campo<ComboBox>(tela, "combo_aux_debitar");
+                    cliente.SelectedIndex = 0;
+                    Compras.Campo<DateTimePicker>(tela, "date_inicio").Value = new DateTime(2026, 4, 7);
+                    Compras.Campo<TextBox>(tela, "Txt_Valor").Text = "250,00";
+                    Compras.Campo<TextBox>(tela, "Txt_Complemento").Text = "LANCAMENTO DO TESTE";
+                    Compras.Chama(tela, "btn_salvar_Click", tela, EventArgs.Empty);
+                    Compras.Chama(tela, "btn_finalizar_Click", tela, EventArgs.Empty);
+                });
+
+                DataTable corrente = Compras.Consulta("SELECT auxiliar_conta, valor, diversos_id, numero, nrocomum FROM corrente WHERE empresa_id = @e AND complemento = 'LANCAMENTO DO TESTE' ORDER BY valor DESC",
+                    new Npgsql.NpgsqlParameter("e", Empresa));
+                Assert.True(corrente.Rows.Count == 2, string.Join("\n", avisos));
+                Assert.Equal(42L, Convert.ToInt64(corrente.Rows[0]["auxiliar_conta"]));
+                Assert.Equal(250.0, Convert.ToDouble(corrente.Rows[0]["valor"]), 2);
+                Assert.True(Convert.ToInt64(corrente.Rows[0]["diversos_id"]) > 0);
+                Assert.Equal(15L, Convert.ToInt64(corrente.Rows[1]["auxiliar_conta"]));
+                Assert.Equal(-250.0, Convert.ToDouble(corrente.Rows[1]["valor"]), 2);
+                Assert.Equal(0L, Convert.ToInt64(corrente.Rows[1]["diversos_id"]));
+                long comum = Convert.ToInt64(corrente.Rows[0]["numero"]);
+                Assert.Equal(comum, Convert.ToInt64(corrente.Rows[1]["nrocomum"]));
+                Assert.Equal(comum + 1, Convert.ToInt64(corrente.Rows[1]["numero"]));
+                Assert.Equal(2, Compras.Consulta("SELECT * FROM contrapartida WHERE empresa_id = @e AND nrocomum = @n",
+                    new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("n", comum)).Rows.Count);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
