@@ -163,5 +163,54 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// Launching a payable title (Fi_03_01): the supplier found by its CNPJ, one instalment generated and its value
+        /// apportioned to an expense account (Fi_03_02); launched, the title is saved open (saldo = valor, posicao
+        /// false) against the payables account (situacao 2) with the supplier, and the expense line takes the other side.
+        /// </summary>
+        [Fact]
+        public void LancamentoDeTituloAPagarGravaTituloEPartidas()
+        {
+            Form tela = Compras.Abre("Fi_03_01");
+            try
+            {
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    RadioButton aPagar = Compras.Campo<RadioButton>(tela, "rbCondicaoAPagar");
+                    aPagar.Checked = true;
+                    Compras.Chama(tela, "rbCondicaoAPagar_Click", aPagar, EventArgs.Empty);
+                    Compras.Campo<Control>(tela, "txtCnpjCpf").Text = "60701190000104";
+                    Compras.Chama(tela, "PesquisaTitular", "60701190000104");
+                    Compras.Campo<RadioButton>(tela, "rbIntervaloDia").Checked = true;
+                    Compras.Campo<Control>(tela, "txtValorParcela").Text = "317,45";
+                    Compras.Chama(tela, "btnGerarParcela_Click", tela, EventArgs.Empty);
+                });
+                avisos.AddRange(Compras.NoDialogo("Fi_03_02", f => f.BeginInvoke((Action)(() =>
+                {
+                    ComboBox conta = Compras.Campo<ComboBox>(f, "cbConta");
+                    conta.SelectedIndex = conta.FindStringExact("DESPESAS ADMINISTRATIVAS");
+                    Compras.Campo<Control>(f, "txtValorConta").Text = "317,45";
+                    Compras.Chama(f, "btnIncluirConta_Click", f, EventArgs.Empty);
+                    Compras.Chama(f, "btnConfirmar_Click", f, EventArgs.Empty);
+                })), () => Compras.Chama(tela, "btnRatear_Click", tela, EventArgs.Empty)));
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnLancarTitulo_Click", tela, EventArgs.Empty)));
+
+                DataTable titulo = Compras.Consulta("SELECT t.saldo, t.posicao, t.situacao, c.auxiliar_conta, c.valor, c.nrocomum FROM titulos t JOIN corrente c ON c.empresa_id = t.empresa_id AND c.numero = t.origem " +
+                    "WHERE t.empresa_id = @e AND t.valor = 317.45 AND c.diversos_id = 5", new Npgsql.NpgsqlParameter("e", Empresa));
+                Assert.True(titulo.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(317.45, Convert.ToDouble(titulo.Rows[0]["saldo"]), 2);
+                Assert.False(Convert.ToBoolean(titulo.Rows[0]["posicao"]));
+                Assert.Equal(23L, Convert.ToInt64(titulo.Rows[0]["auxiliar_conta"]));
+                Assert.Equal(-317.45, Convert.ToDouble(titulo.Rows[0]["valor"]), 2);
+                DataTable despesa = Compras.Consulta("SELECT valor FROM corrente WHERE empresa_id = @e AND nrocomum = @n AND auxiliar_conta = 42",
+                    new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("n", titulo.Rows[0]["nrocomum"]));
+                Assert.Equal(1, despesa.Rows.Count);
+                Assert.Equal(317.45, Convert.ToDouble(despesa.Rows[0]["valor"]), 2);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
