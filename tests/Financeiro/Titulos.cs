@@ -212,5 +212,63 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// Settling (Fi_02_00 → Fi_02_10): an open receivable found by its number and ticked is settled in cash for its
+        /// whole balance into the bank account offered first; the title is left with no balance and one settlement,
+        /// and the receipt (historico 2) takes the client's account down by the title and puts the amount in the bank account, under one common number.
+        /// </summary>
+        [Fact]
+        public void BaixaDeTituloAReceberEmDinheiroZeraOSaldo()
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'JOÃO DA SILVA'").Rows[0][0]);
+            long contaClientes = Convert.ToInt64(Compras.Consulta("SELECT auxiliar FROM contas WHERE empresa_id = @e AND descricao = 'CLIENTES A RECEBER'", new Npgsql.NpgsqlParameter("e", Empresa)).Rows[0][0]);
+            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id, nome_conta) VALUES (@e, 1, 90915, 90915, @t, @c, 5, @d, @d, 180, TRUE, TRUE, 1, 'JOÃO DA SILVA') RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("c", contaClientes), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            long tituloId = Convert.ToInt64(Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
+                "VALUES (@e, 90915, 90915, 909151, 180, 180, 0, 'DUPLICATA A BAIXAR', @d, TRUE, TRUE, @t, 1) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(10) }).Rows[0][0]);
+
+            Form tela = Compras.Abre("Fi_02_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "radioReceber").Checked = true;
+                Compras.Campo<RadioButton>(tela, "rbNumeroTitulo").Checked = true;
+                Compras.Campo<Control>(tela, "txtNumeroTitulo").Text = "909151";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                DataTable titulos = Compras.Campo<DataTable>(tela, "dt_titulos");
+                Assert.True(titulos.Rows.Count == 1, titulos.Rows.Count + " títulos; " + string.Join("\n", avisos));
+                titulos.Rows[0]["opcao"] = true;
+
+                long conta = 0;
+                avisos.AddRange(Compras.NoDialogo("Fi_02_10", f => f.BeginInvoke((Action)(() =>
+                {
+                    conta = Convert.ToInt64(Compras.Campo<ComboBox>(f, "comboconta").SelectedValue);
+                    DataGridView pagamentos = Compras.Campo<DataGridView>(f, "gridPagamentos");
+                    DataTable tipos = Compras.Campo<DataSet>(f, "ds").Tables["TipoPagamentos"];
+                    pagamentos.CurrentCell = pagamentos.Rows[tipos.Rows.IndexOf(tipos.Select("item = 1")[0])].Cells[1];
+                    Compras.Chama(f, "gridPagamentos_CellContentClick", pagamentos, new DataGridViewCellEventArgs(1, pagamentos.CurrentCell.RowIndex));
+                    Compras.Chama(f, "btn_salva_lancamento_Click", f, EventArgs.Empty);
+                    Compras.Chama(f, "btn_baixar_Click", f, EventArgs.Empty);
+                    f.Close();
+                })), () => Compras.Chama(tela, "btn_baixar_Click", tela, EventArgs.Empty)));
+
+                DataTable titulo = Compras.Consulta("SELECT saldo, baixas FROM titulos WHERE record_id = @r", new Npgsql.NpgsqlParameter("r", tituloId));
+                Assert.True(Convert.ToDouble(titulo.Rows[0]["saldo"]) == 0, string.Join("\n", avisos));
+                Assert.Equal(1, Convert.ToInt32(titulo.Rows[0]["baixas"]));
+                DataTable baixa = Compras.Consulta("SELECT auxiliar_conta, valor, nrocomum FROM corrente WHERE empresa_id = @e AND titulo = @r AND historico_id = 2",
+                    new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("r", tituloId));
+                Assert.Equal(1, baixa.Rows.Count);
+                Assert.Equal(contaClientes, Convert.ToInt64(baixa.Rows[0]["auxiliar_conta"]));
+                Assert.Equal(-180.0, Convert.ToDouble(baixa.Rows[0]["valor"]), 2);
+                DataTable recebido = Compras.Consulta("SELECT valor FROM corrente WHERE empresa_id = @e AND nrocomum = @n AND auxiliar_conta = @c AND contra = TRUE AND historico_id = 2",
+                    new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("n", baixa.Rows[0]["nrocomum"]), new Npgsql.NpgsqlParameter("c", conta));
+                Assert.Equal(1, recebido.Rows.Count);
+                Assert.Equal(180.0, Convert.ToDouble(recebido.Rows[0]["valor"]), 2);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
