@@ -270,5 +270,38 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// Titles enquiry (Fi_01_00): a search by the title's description finds the holder's open receivable, marked
+        /// ABERTO with its balance to add up, and the holder is offered in the holders' filter.
+        /// </summary>
+        [Fact]
+        public void ConsultaDeTitulosPeloComplementoMostraOTituloAberto()
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'COMERCIAL CLIENTE LTDA'").Rows[0][0]);
+            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id) VALUES (@e, 1, 90921, 90921, @t, 13, 5, @d, @d, 420, TRUE, TRUE, 1) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
+                "VALUES (@e, 90921, 90921, 909211, 420, 300, 1, 'CONSULTA DO TESTE', @d, TRUE, TRUE, @t, 1) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(15) });
+
+            Form tela = Compras.Abre("Fi_01_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "rb_complemento").Checked = true;
+                Compras.Campo<Control>(tela, "txt_complemento").Text = "consulta do teste";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btn_pesquisar_Click", tela, EventArgs.Empty));
+
+                DataTable titulos = Compras.Campo<DataSet>(tela, "dts4").Tables["titulos"];
+                Assert.True(titulos.Rows.Count == 1, titulos.Rows.Count + " títulos; " + string.Join("\n", avisos));
+                Assert.Equal("ABERTO", titulos.Rows[0]["situacao_t"].ToString());
+                Assert.Equal(300.0, Convert.ToDouble(titulos.Rows[0]["saldo_soma"]), 2);
+                Assert.Equal("COMERCIAL CLIENTE LTDA", titulos.Rows[0]["nome"].ToString());
+                Assert.Contains("COMERCIAL CLIENTE LTDA", Compras.Campo<ComboBox>(tela, "cb_titulares").Items.Cast<object>().Select(o => o.ToString()));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
