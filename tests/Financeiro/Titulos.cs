@@ -303,5 +303,46 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// Sellers' commissions (Fi_17_00 → Fi_17_10): the commissions of the orders issued in the period are summed per
+        /// seller (sales and commission) and go to the summary report; an order outside the period is left out.
+        /// </summary>
+        [Fact]
+        public void ComissaoDeVendedoresSomaOPeriodoPorVendedor()
+        {
+            int vendedor = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'MARIA VENDEDORA'").Rows[0][0]);
+            foreach (object[] p in new[] { new object[] { 917001, new DateTime(2025, 6, 3), 1000.0, 50.0 }, new object[] { 917002, new DateTime(2025, 6, 20), 400.0, 20.0 }, new object[] { 917003, new DateTime(2025, 7, 2), 900.0, 45.0 } })
+            {
+                Compras.Consulta("INSERT INTO pedido (empresa_id, pedido, uso, emissao) VALUES (@e, @p, 1, @d) RETURNING record_id",
+                    new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("p", p[0]), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = p[1] });
+                Compras.Consulta("INSERT INTO comissao (empresa_id, pedido, vendedor, total, valor, uso) VALUES (@e, @p, @v, @t, @c, 1) RETURNING record_id",
+                    new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("p", p[0]), new Npgsql.NpgsqlParameter("v", vendedor), new Npgsql.NpgsqlParameter("t", p[2]), new Npgsql.NpgsqlParameter("c", p[3]));
+            }
+
+            Form tela = Compras.Abre("Fi_17_00");
+            try
+            {
+                Compras.Campo<DateTimePicker>(tela, "dateTimePicker1").Value = new DateTime(2025, 6, 1);
+                Compras.Campo<DateTimePicker>(tela, "dateTimePicker2").Value = new DateTime(2025, 6, 30);
+                string listagem = null;
+                List<string> avisos = Compras.NoDialogo("Fi_17_10", d =>
+                {
+                    object relatorio = Compras.Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "reportComissao").ReportSource;
+                    listagem = (string)relatorio.GetType().GetMethod("Listagem", BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(relatorio, null);
+                    d.Close();
+                }, () => Compras.Chama(tela, "btnVisualizar_Click", tela, EventArgs.Empty));
+
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                string linha = listagem.Split('\n').FirstOrDefault(l => l.Contains("MARIA VENDEDORA"));
+                Assert.True(linha != null, listagem);
+                Assert.Contains("1400", linha);
+                Assert.Contains("70", linha);
+                Assert.DoesNotContain("2300", listagem);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
