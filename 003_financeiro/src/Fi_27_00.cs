@@ -24,6 +24,8 @@ namespace financeiro
         void Fi_28_00_Shown(object sender, EventArgs e)
         {
             this.Empresa = Mestre.Properties.Settings.Default.SettingEmpresa;
+            // The titles' "nota" here is text (the title's complement, "-" or the note), where the shared typed table has a number.
+            this.dts4.titulos.notaColumn.DataType = typeof(string);
 
             DataTable dt = sql_.RetornaDataSet("SELECT d.nome,ec.cliente_id FROM empresa_clientes ec, diversos d "+
                                               " WHERE ec.empresa_id = "+this.Empresa.ToString() + " AND ec.tipo_cadastro in (4,12) "+

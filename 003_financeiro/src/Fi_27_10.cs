@@ -33,7 +33,8 @@ namespace financeiro
         /// </summary>
         private void Fi_28_10_Shown(object sender, EventArgs e)
         {
-            // Merge campos e valores e formatos
+            // Merge campos e valores e formatos ("nota" is text in Fi_27_00's titles)
+            dts4.titulos.notaColumn.DataType = typeof(string);
             dts4.Merge(Fi_27_00.fi_28_00.dts4);
 
             // Both reports get the same data, so whichever one is chosen at the end is already

@@ -344,5 +344,46 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// Agents' commissions (Fi_27_00 → Fi_27_10), receivables by issue date: the open receivables issued in the period
+        /// go to the full report with the client, the client's state and the balance.
+        /// </summary>
+        [Fact]
+        public void ComissaoDeAgentesListaOsTitulosAReceberDoPeriodo()
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'JOÃO DA SILVA'").Rows[0][0]);
+            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id, pedido) VALUES (@e, 1, 90931, 90931, @t, 13, 5, @d, @d, 640, TRUE, TRUE, 1, 927001) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = new DateTime(2025, 8, 12) });
+            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso, numero_duplicata, sequencia_duplicata) " +
+                "VALUES (@e, 90931, 90931, 909311, 640, 640, 0, 'AGENTE DO TESTE', @d, TRUE, TRUE, @t, 1, 0, 0) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = new DateTime(2025, 9, 12) });
+
+            Form tela = Compras.Abre("Fi_27_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "radioReceber").Checked = true;
+                Compras.Campo<RadioButton>(tela, "radioEmissao").Checked = true;
+                Compras.Campo<DateTimePicker>(tela, "dtInicio").Value = new DateTime(2025, 8, 1);
+                Compras.Campo<DateTimePicker>(tela, "dtFim").Value = new DateTime(2025, 8, 31);
+                string listagem = null;
+                List<string> avisos = Compras.NoDialogo("Fi_28_10", d =>
+                {
+                    object relatorio = Compras.Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "reportViewer").ReportSource;
+                    listagem = (string)relatorio.GetType().GetMethod("Listagem", BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(relatorio, null);
+                    d.Close();
+                }, () => Compras.Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                string linha = listagem.Split('\n').FirstOrDefault(l => l.Contains("909311"));
+                Assert.True(linha != null, listagem);
+                Assert.Contains("JOÃO DA SILVA", linha);
+                Assert.Contains("| SP |", linha);
+                Assert.Contains("640", linha);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
