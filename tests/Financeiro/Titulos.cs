@@ -385,5 +385,42 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// Titles report (Fi_13_00, portrait from the report button's menu): the open receivables issued in the period go to
+        /// the complete report with the holder and the balance; a receivable issued after the period is left out.
+        /// </summary>
+        [Fact]
+        public void RelatorioDeTitulosListaOsAbertosDoPeriodo()
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'JOÃO DA SILVA'").Rows[0][0]);
+            foreach (object[] t in new[] { new object[] { 90941L, new DateTime(2025, 10, 6), 515.0 }, new object[] { 90942L, new DateTime(2025, 11, 6), 733.0 } })
+            {
+                Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id) VALUES (@e, 1, @n, @n, @t, 13, 5, @d, @d, @v, TRUE, TRUE, 1) RETURNING record_id",
+                    new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("n", t[0]), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = t[1] }, new Npgsql.NpgsqlParameter("v", t[2]));
+                Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
+                    "VALUES (@e, @n, @n, @n * 10 + 1, @v, @v, 0, 'RELATORIO DO TESTE', @d, TRUE, TRUE, @t, 1) RETURNING record_id",
+                    new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("n", t[0]), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = ((DateTime)t[1]).AddDays(30) }, new Npgsql.NpgsqlParameter("v", t[2]));
+            }
+
+            Form tela = Compras.Abre("Fi_13_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "radioReceber").Checked = true;
+                Compras.Campo<RadioButton>(tela, "radioEmissao").Checked = true;
+                Compras.Campo<DateTimePicker>(tela, "dataInicial").Value = new DateTime(2025, 10, 1);
+                Compras.Campo<DateTimePicker>(tela, "dataFinal").Value = new DateTime(2025, 10, 31);
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btn_retrato_Click", tela, EventArgs.Empty));
+
+                string listagem = Financeiro2.RelatorioAberto(avisos);
+                Assert.Contains("909411", listagem);
+                Assert.Contains("JOÃO DA SILVA", listagem);
+                Assert.Contains("515", listagem);
+                Assert.DoesNotContain("909421", listagem);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
