@@ -422,5 +422,60 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// Customer billing parameters (Fi_19_00): the client found by its CNPJ shows its line; edited (monthly interest 2%,
+        /// 5% discount until the date, protest after 10 calendar days, write-off after 30 days, 2% fine) and saved, the
+        /// codes and rates are written to the client's empresa_clientes row.
+        /// </summary>
+        [Fact]
+        public void ParametrosDeCobrancaDoClienteGravamCodigosETaxas()
+        {
+            Form tela = Compras.Abre("Fi_19_00");
+            try
+            {
+                Control cnpj = Compras.Campo<Control>(tela, "txtCNPJ");
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    cnpj.Text = "45997418000153";
+                    Compras.Chama(tela, "txtCNPJ_PreviewKeyDown", cnpj, new PreviewKeyDownEventArgs(Keys.Enter));
+                });
+                DataGridView grade = Compras.Campo<DataGridView>(tela, "gridInfoBanco");
+                Assert.True(grade.Rows.Count == 1, string.Join("\n", avisos));
+                grade.CurrentCell = grade.Rows[0].Cells[0];
+                int editar = Compras.Campo<DataGridViewColumn>(tela, "colEditar1").Index;
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    Compras.Chama(tela, "gridInfoBanco_CellClick", grade, new DataGridViewCellEventArgs(editar, 0));
+                    Compras.Campo<ComboBox>(tela, "cbJuros").SelectedIndex = 1;
+                    Compras.Campo<Control>(tela, "txtJuros").Text = "2,00";
+                    Compras.Campo<ComboBox>(tela, "cbDesconto").SelectedIndex = 1;
+                    Compras.Campo<Control>(tela, "txtDesconto").Text = "5,00";
+                    Compras.Campo<ComboBox>(tela, "cbProtesto").SelectedIndex = 0;
+                    Compras.Campo<Control>(tela, "txtProtesto").Text = "10";
+                    Compras.Campo<ComboBox>(tela, "cbCodBaixa").SelectedIndex = 0;
+                    Compras.Campo<Control>(tela, "txtDiasBaixa").Text = "30";
+                    Compras.Campo<ComboBox>(tela, "cbMulta").SelectedIndex = 2;
+                    Compras.Campo<Control>(tela, "txtMulta").Text = "2,00";
+                    Compras.Chama(tela, "btnSalvar_Click", tela, EventArgs.Empty);
+                }));
+
+                DataTable cliente = Compras.Consulta("SELECT codigo_juro, txa_mensal_juro, codigo_desconto, txa_mensal_desconto, codigo_protesto, nro_dias_protesto, cod_dias_baixa, dias_baixa, redespacho, iss " +
+                    "FROM empresa_clientes ec JOIN diversos d ON d.record_id = ec.cliente_id WHERE ec.empresa_id = @e AND d.cgc_cic = '45997418000153'", new Npgsql.NpgsqlParameter("e", Empresa));
+                Assert.True(Convert.ToInt32(cliente.Rows[0]["codigo_juro"]) == 2, string.Join("\n", avisos));
+                Assert.Equal(2.0, Convert.ToDouble(cliente.Rows[0]["txa_mensal_juro"]), 2);
+                Assert.Equal(2, Convert.ToInt32(cliente.Rows[0]["codigo_desconto"]));
+                Assert.Equal(5.0, Convert.ToDouble(cliente.Rows[0]["txa_mensal_desconto"]), 2);
+                Assert.Equal(1, Convert.ToInt32(cliente.Rows[0]["codigo_protesto"]));
+                Assert.Equal(10, Convert.ToInt32(cliente.Rows[0]["nro_dias_protesto"]));
+                Assert.Equal(1, Convert.ToInt32(cliente.Rows[0]["cod_dias_baixa"]));
+                Assert.Equal(30, Convert.ToInt32(cliente.Rows[0]["dias_baixa"]));
+                Assert.Equal(2, Convert.ToInt32(cliente.Rows[0]["redespacho"]));
+                Assert.Equal(2.0, Convert.ToDouble(cliente.Rows[0]["iss"]), 2);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
