@@ -42,5 +42,45 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+            /// <summary>
+        /// Order search (Ge_18_00, from the menu) with its items (Ge_18_01): an order closed in Ge_23_23 is found among
+        /// all orders with its seller, and its items window shows the order's product.
+        /// </summary>
+        [Fact]
+        public void PesquisaPedidoAchaOPedidoFechadoEMostraSeusItens()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            Form tela = null;
+            try
+            {
+                Venda.InsereProduto(busca, "0003", "2");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                int numero = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
+
+                tela = Compras.Abre("Ge_18_00");
+                Compras.Campo<RadioButton>(tela, "rbTodos").Checked = true;
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnPesquisar_Click", tela, EventArgs.Empty));
+                DataGridView grade = Compras.Campo<DataGridView>(tela, "grid31");
+                DataGridViewRow linha = grade.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToInt32(r.Cells["pedido"].Value) == numero);
+                Assert.True(linha != null, string.Join("\n", avisos));
+                Assert.False(string.IsNullOrEmpty(Convert.ToString(linha.Cells["vendedor"].Value)));
+
+                grade.CurrentCell = linha.Cells[2];
+                DataTable itens = null;
+                avisos = Compras.NoDialogo("Ge_18_01", d =>
+                {
+                    itens = Compras.Campo<DataSet>(d, "dts4").Tables["pedido_item"].Copy();
+                    d.Close();
+                }, () => Compras.Chama(tela, "grid31_CellContentClick", grade, new DataGridViewCellEventArgs(2, linha.Index)));
+                Assert.True(itens != null && itens.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("0003", itens.Rows[0]["codigo"].ToString());
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+                Compras.Fecha(pedido);
+            }
+        }
     }
 }
