@@ -82,5 +82,62 @@ namespace Tests
                 Compras.Fecha(pedido);
             }
         }
+            /// <summary>The report stand-in's listing of the viewer's report (as the other report tests read it).</summary>
+        private static string Listagem(Form visor, string nomeVisor)
+        {
+            object relatorio = Compras.Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(visor, nomeVisor).ReportSource;
+            return (string)relatorio.GetType().GetMethod("Listagem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(relatorio, null);
+        }
+
+        /// <summary>
+        /// Sales report (Fa_33_00 → Fa_33_10, from the menu): today's period lists an order closed in Ge_23_23 today,
+        /// with its customer and seller.
+        /// </summary>
+        [Fact]
+        public void RelatorioDeVendasListaOPedidoDoDiaComClienteEVendedor()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            Form tela = null;
+            try
+            {
+                Venda.InsereProduto(busca, "0003", "2");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                int numero = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
+
+                tela = Compras.Abre("Fa_33_00");
+                string listagem = null;
+                List<string> avisos = Compras.NoDialogo("Fa_33_10", d => { listagem = Listagem(d, "crystalReportViewer1"); d.Close(); },
+                    () => Compras.Chama(tela, "btnVisualizar_Click", tela, EventArgs.Empty));
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                Assert.Contains("CONSUMIDOR", listagem);
+                Assert.Contains("MARIA VENDEDORA", listagem);
+                Assert.Contains(numero.ToString(), listagem);
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+                Compras.Fecha(pedido);
+            }
+        }
+
+        /// <summary>Account search (Ge_64_00, from the menu): the typed start of a description lists the company's accounts that begin with it.</summary>
+        [Fact]
+        public void PesquisaContaListaAsContasQueComecamPeloTexto()
+        {
+            Form tela = Compras.Abre("Ge_64_00");
+            try
+            {
+                Compras.Campo<TextBox>(tela, "txtNome").Text = "CAIXA";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "button_21_Click", tela, EventArgs.Empty));
+                DataGridView grade = Compras.Campo<DataGridView>(tela, "grid31");
+                Assert.True(grade.Rows.Count > 0, string.Join("\n", avisos));
+                Assert.All(grade.Rows.Cast<DataGridViewRow>(), r => Assert.StartsWith("CAIXA", r.Cells[0].Value.ToString()));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
