@@ -139,5 +139,50 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+            /// <summary>
+        /// Payment forms (Ge_23_01, opened by the order's "orçamento" in Ge_23_23) with the instalments (Ge_23_02): the
+        /// order's total on BOLETO in 2 instalments 30 days apart gives two instalments of half the total, 30 and 60
+        /// days ahead; confirming hands them to the order's cash movements.
+        /// </summary>
+        [Fact]
+        public void FormasDePagamentoParcelamOBoletoEEntregamAsParcelasAoPedido()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            try
+            {
+                Venda.InsereProduto(busca, "0003", "2");
+                DataTable parcelas = null;
+                string valorForma = null;
+                List<string> avisos2 = new List<string>();
+                List<string> avisos = Compras.NoDialogo("Ge_23_01", formas =>
+                {
+                    DataGridView grade = Compras.Campo<DataGridView>(formas, "grid31");
+                    int linha = grade.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[0].Value) == 5).Index;
+                    avisos2 = Compras.NoDialogo("Ge_23_02", d =>
+                    {
+                        Compras.Campo<RadioButton>(d, "radioParcelas").Checked = true;
+                        Compras.Chama(d, "radioDiaFixo_Click", d, EventArgs.Empty);
+                        Compras.Campo<Control>(d, "txtCondicao").Text = "2";
+                        Compras.Campo<Control>(d, "txtIntervalo").Text = "30";
+                        Compras.Chama(d, "btnGerar_Click", d, EventArgs.Empty);
+                        Compras.Chama(d, "btnSalvar_Click", d, EventArgs.Empty);
+                    }, () => Compras.Chama(formas, "grid31_CellDoubleClick", grade, new DataGridViewCellEventArgs(0, linha)));
+                    valorForma = Convert.ToString(grade.Rows[linha].Cells[2].Value);
+                    Compras.Chama(formas, "btnConfirmar_Click", formas, EventArgs.Empty);
+                    parcelas = Compras.Campo<DataSet>(pedido, "dts1").Tables["caixa_movimento"].Copy();
+                }, () => Compras.Chama(pedido, "btnOrcamento_Click", pedido, EventArgs.Empty));
+                Assert.True(parcelas != null && parcelas.Rows.Count == 2, string.Join("\n", avisos.Concat(avisos2)) + " valor=" + valorForma);
+                Assert.Equal(45.8, Convert.ToDouble(valorForma), 2);
+                Assert.All(parcelas.Rows.Cast<DataRow>(), r => Assert.Equal(22.9, Convert.ToDouble(r["valor"]), 2));
+                Assert.Equal(DateTime.Today.AddDays(30), Convert.ToDateTime(parcelas.Rows[0]["vencimento"]).Date);
+                Assert.Equal(DateTime.Today.AddDays(60), Convert.ToDateTime(parcelas.Rows[1]["vencimento"]).Date);
+                Assert.All(parcelas.Rows.Cast<DataRow>(), r => Assert.Equal(5, Convert.ToInt32(r["tipo"])));
+            }
+            finally
+            {
+                Compras.Fecha(pedido);
+            }
+        }
     }
 }
