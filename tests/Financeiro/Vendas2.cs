@@ -184,5 +184,50 @@ namespace Tests
                 Compras.Fecha(pedido);
             }
         }
+            /// <summary>
+        /// Grouping orders (Ge_22_00, from the menu, with the order screen open): two closed orders inserted and grouped
+        /// make a new order in Ge_23_23 holding their items, with both orders' total.
+        /// </summary>
+        [Fact(Skip = "waits on data mends (see the vendas report): the typed dts4.pedido_item.peso and .frete default 0 (Ge_22_00 leaves them unset on the items it adds, and Ge_23_23.totalpedido casts them)")]
+        public void AgrupamentoDePedidosCriaPedidoComOsItensDosDois()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            Form tela = null;
+            try
+            {
+                Venda.InsereProduto(busca, "0003", "2");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                int primeiro = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
+                Compras.Respondendo(DialogResult.OK, () => Compras.Chama(pedido, "btnNovoPedido_Click", pedido, EventArgs.Empty));
+                busca = Mestre.Ge_00_00.mestre.MdiChildren.First(f => f.Name == "Ge_23_24");
+                Venda.InsereProduto(busca, "0003", "1");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                int segundo = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
+                Assert.NotEqual(primeiro, segundo);
+
+                List<string> avisos = Compras.Respondendo(DialogResult.Yes, () =>
+                {
+                    tela = Mestre.Ge_00_00.mestre.AbrirPrograma("Ge_22_00", 0);
+                    foreach (int numero in new[] { primeiro, segundo })
+                    {
+                        Compras.Campo<Control>(tela, "txtPedido").Text = numero.ToString();
+                        Compras.Chama(tela, "btnInserir_Click", tela, EventArgs.Empty);
+                    }
+                    Compras.Chama(tela, "btnAgrupar_Click", tela, EventArgs.Empty);
+                });
+                DataTable itens = Compras.Campo<DataSet>(pedido, "dts4").Tables["pedido_item"];
+                List<DataRow> vivos = itens.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).ToList();
+                Assert.True(vivos.Count > 0, string.Join("\n", avisos));
+                Assert.All(vivos, r => Assert.Equal("0003", r["codigo"].ToString()));
+                Assert.True(Math.Abs(vivos.Sum(r => Convert.ToDouble(r["quantidade"])) - 3) < 1e-6, string.Join("\n", avisos));
+                Assert.Equal("68,70", Compras.Campo<Control>(pedido, "label7").Text);
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+                Compras.Fecha(pedido);
+            }
+        }
     }
 }
