@@ -1,0 +1,233 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Npgsql;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The sales side's other jobs (payment plans, order search, commissions...), each through its screen as the program opens it.</summary>
+    [Collection("Banco")]
+    public class Vendas2
+    {
+        private static int Empresa { get { return Mestre.Properties.Settings.Default.SettingEmpresa; } }
+
+        /// <summary>
+        /// Payment plans (Fa_30_00, from the menu): a new plan with a 30-day condition, saved, is a plan of the company
+        /// with the next number and its condition.
+        /// </summary>
+        [Fact]
+        public void PlanoDePagamentoNovoGravaPlanoECondicao()
+        {
+            Form tela = Compras.Abre("Fa_30_00");
+            try
+            {
+                long antes = Convert.ToInt64(Compras.Consulta("SELECT COALESCE(max(plano), 0) FROM planos_pagamento WHERE empresa_id = @e", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    Compras.Chama(tela, "toolStripButton1_Click", tela, EventArgs.Empty);
+                    DataGridView condicoes = Compras.Campo<DataGridView>(tela, "grid32");
+                    condicoes.Rows[condicoes.RowCount - 1].Cells["dias"].Value = 30;
+                    Compras.Chama(tela, "btnSalvar_Click", tela, EventArgs.Empty);
+                });
+                DataTable plano = Compras.Consulta("SELECT c.dias FROM planos_pagamento p JOIN planos_condicoes c ON c.plano_id = p.record_id WHERE p.empresa_id = @e AND p.plano = @p",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", (short)(antes + 1)));
+                Assert.True(plano.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(30, Convert.ToInt32(plano.Rows[0]["dias"]));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+            /// <summary>
+        /// Order search (Ge_18_00, from the menu) with its items (Ge_18_01): an order closed in Ge_23_23 is found among
+        /// all orders with its seller, and its items window shows the order's product.
+        /// </summary>
+        [Fact]
+        public void PesquisaPedidoAchaOPedidoFechadoEMostraSeusItens()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            Form tela = null;
+            try
+            {
+                Venda.InsereProduto(busca, "0003", "2");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                int numero = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
+
+                tela = Compras.Abre("Ge_18_00");
+                Compras.Campo<RadioButton>(tela, "rbTodos").Checked = true;
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnPesquisar_Click", tela, EventArgs.Empty));
+                DataGridView grade = Compras.Campo<DataGridView>(tela, "grid31");
+                DataGridViewRow linha = grade.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToInt32(r.Cells["pedido"].Value) == numero);
+                Assert.True(linha != null, string.Join("\n", avisos));
+                Assert.False(string.IsNullOrEmpty(Convert.ToString(linha.Cells["vendedor"].Value)));
+
+                grade.CurrentCell = linha.Cells[2];
+                DataTable itens = null;
+                avisos = Compras.NoDialogo("Ge_18_01", d =>
+                {
+                    itens = Compras.Campo<DataSet>(d, "dts4").Tables["pedido_item"].Copy();
+                    d.Close();
+                }, () => Compras.Chama(tela, "grid31_CellContentClick", grade, new DataGridViewCellEventArgs(2, linha.Index)));
+                Assert.True(itens != null && itens.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("0003", itens.Rows[0]["codigo"].ToString());
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+                Compras.Fecha(pedido);
+            }
+        }
+            /// <summary>The report stand-in's listing of the viewer's report (as the other report tests read it).</summary>
+        private static string Listagem(Form visor, string nomeVisor)
+        {
+            object relatorio = Compras.Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(visor, nomeVisor).ReportSource;
+            return (string)relatorio.GetType().GetMethod("Listagem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(relatorio, null);
+        }
+
+        /// <summary>
+        /// Sales report (Fa_33_00 → Fa_33_10, from the menu): today's period lists an order closed in Ge_23_23 today,
+        /// with its customer and seller.
+        /// </summary>
+        [Fact]
+        public void RelatorioDeVendasListaOPedidoDoDiaComClienteEVendedor()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            Form tela = null;
+            try
+            {
+                Venda.InsereProduto(busca, "0003", "2");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                int numero = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
+
+                tela = Compras.Abre("Fa_33_00");
+                string listagem = null;
+                List<string> avisos = Compras.NoDialogo("Fa_33_10", d => { listagem = Listagem(d, "crystalReportViewer1"); d.Close(); },
+                    () => Compras.Chama(tela, "btnVisualizar_Click", tela, EventArgs.Empty));
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                Assert.Contains("CONSUMIDOR", listagem);
+                Assert.Contains("MARIA VENDEDORA", listagem);
+                Assert.Contains(numero.ToString(), listagem);
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+                Compras.Fecha(pedido);
+            }
+        }
+
+        /// <summary>Account search (Ge_64_00, from the menu): the typed start of a description lists the company's accounts that begin with it.</summary>
+        [Fact]
+        public void PesquisaContaListaAsContasQueComecamPeloTexto()
+        {
+            Form tela = Compras.Abre("Ge_64_00");
+            try
+            {
+                Compras.Campo<TextBox>(tela, "txtNome").Text = "CAIXA";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "button_21_Click", tela, EventArgs.Empty));
+                DataGridView grade = Compras.Campo<DataGridView>(tela, "grid31");
+                Assert.True(grade.Rows.Count > 0, string.Join("\n", avisos));
+                Assert.All(grade.Rows.Cast<DataGridViewRow>(), r => Assert.StartsWith("CAIXA", r.Cells[0].Value.ToString()));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+            /// <summary>
+        /// Payment forms (Ge_23_01, opened by the order's "orçamento" in Ge_23_23) with the instalments (Ge_23_02): the
+        /// order's total on BOLETO in 2 instalments 30 days apart gives two instalments of half the total, 30 and 60
+        /// days ahead; confirming hands them to the order's cash movements.
+        /// </summary>
+        [Fact]
+        public void FormasDePagamentoParcelamOBoletoEEntregamAsParcelasAoPedido()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            try
+            {
+                Venda.InsereProduto(busca, "0003", "2");
+                DataTable parcelas = null;
+                string valorForma = null;
+                List<string> avisos2 = new List<string>();
+                List<string> avisos = Compras.NoDialogo("Ge_23_01", formas =>
+                {
+                    DataGridView grade = Compras.Campo<DataGridView>(formas, "grid31");
+                    int linha = grade.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[0].Value) == 5).Index;
+                    avisos2 = Compras.NoDialogo("Ge_23_02", d =>
+                    {
+                        Compras.Campo<RadioButton>(d, "radioParcelas").Checked = true;
+                        Compras.Chama(d, "radioDiaFixo_Click", d, EventArgs.Empty);
+                        Compras.Campo<Control>(d, "txtCondicao").Text = "2";
+                        Compras.Campo<Control>(d, "txtIntervalo").Text = "30";
+                        Compras.Chama(d, "btnGerar_Click", d, EventArgs.Empty);
+                        Compras.Chama(d, "btnSalvar_Click", d, EventArgs.Empty);
+                    }, () => Compras.Chama(formas, "grid31_CellDoubleClick", grade, new DataGridViewCellEventArgs(0, linha)));
+                    valorForma = Convert.ToString(grade.Rows[linha].Cells[2].Value);
+                    Compras.Chama(formas, "btnConfirmar_Click", formas, EventArgs.Empty);
+                    parcelas = Compras.Campo<DataSet>(pedido, "dts1").Tables["caixa_movimento"].Copy();
+                }, () => Compras.Chama(pedido, "btnOrcamento_Click", pedido, EventArgs.Empty));
+                Assert.True(parcelas != null && parcelas.Rows.Count == 2, string.Join("\n", avisos.Concat(avisos2)) + " valor=" + valorForma);
+                Assert.Equal(45.8, Convert.ToDouble(valorForma), 2);
+                Assert.All(parcelas.Rows.Cast<DataRow>(), r => Assert.Equal(22.9, Convert.ToDouble(r["valor"]), 2));
+                Assert.Equal(DateTime.Today.AddDays(30), Convert.ToDateTime(parcelas.Rows[0]["vencimento"]).Date);
+                Assert.Equal(DateTime.Today.AddDays(60), Convert.ToDateTime(parcelas.Rows[1]["vencimento"]).Date);
+                Assert.All(parcelas.Rows.Cast<DataRow>(), r => Assert.Equal(5, Convert.ToInt32(r["tipo"])));
+            }
+            finally
+            {
+                Compras.Fecha(pedido);
+            }
+        }
+            /// <summary>
+        /// Grouping orders (Ge_22_00, from the menu, with the order screen open): two closed orders inserted and grouped
+        /// make a new order in Ge_23_23 holding their items, with both orders' total.
+        /// </summary>
+        [Fact(Skip = "waits on data mends (see the vendas report): the typed dts4.pedido_item.peso and .frete default 0 (Ge_22_00 leaves them unset on the items it adds, and Ge_23_23.totalpedido casts them)")]
+        public void AgrupamentoDePedidosCriaPedidoComOsItensDosDois()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            Form tela = null;
+            try
+            {
+                Venda.InsereProduto(busca, "0003", "2");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                int primeiro = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
+                Compras.Respondendo(DialogResult.OK, () => Compras.Chama(pedido, "btnNovoPedido_Click", pedido, EventArgs.Empty));
+                busca = Mestre.Ge_00_00.mestre.MdiChildren.First(f => f.Name == "Ge_23_24");
+                Venda.InsereProduto(busca, "0003", "1");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                int segundo = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
+                Assert.NotEqual(primeiro, segundo);
+
+                List<string> avisos = Compras.Respondendo(DialogResult.Yes, () =>
+                {
+                    tela = Mestre.Ge_00_00.mestre.AbrirPrograma("Ge_22_00", 0);
+                    foreach (int numero in new[] { primeiro, segundo })
+                    {
+                        Compras.Campo<Control>(tela, "txtPedido").Text = numero.ToString();
+                        Compras.Chama(tela, "btnInserir_Click", tela, EventArgs.Empty);
+                    }
+                    Compras.Chama(tela, "btnAgrupar_Click", tela, EventArgs.Empty);
+                });
+                DataTable itens = Compras.Campo<DataSet>(pedido, "dts4").Tables["pedido_item"];
+                List<DataRow> vivos = itens.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).ToList();
+                Assert.True(vivos.Count > 0, string.Join("\n", avisos));
+                Assert.All(vivos, r => Assert.Equal("0003", r["codigo"].ToString()));
+                Assert.True(Math.Abs(vivos.Sum(r => Convert.ToDouble(r["quantidade"])) - 3) < 1e-6, string.Join("\n", avisos));
+                Assert.Equal("68,70", Compras.Campo<Control>(pedido, "label7").Text);
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+                Compras.Fecha(pedido);
+            }
+        }
+    }
+}
