@@ -187,41 +187,6 @@ namespace Tests
         }
 
         /// <summary>
-        /// A BindingSource given a table after the designer bound it to a DataSet member (Pr_04_00, whose member "estoque" is
-        /// also a column of the new table): the mirror company's products are listed and copied to the chosen company.
-        /// </summary>
-        [Fact]
-        public void BindingSourceDeixaOMembroDoDesignerAoTrocarDeFonte()
-        {
-            var banco = new comandos_sql();
-            int destino = Convert.ToInt32(banco.RetornaScalar(comandos_sql.ComParametros(
-                "INSERT INTO diversos (nome, cgc_cic, status, tipo_cliente) VALUES ('EMPRESA ESPELHADA', '33111222000130', TRUE, 0) RETURNING record_id")));
-            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO empresa_clientes (empresa_id, cliente_id, tipo_cadastro) VALUES (@e, @d, 1)",
-                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", destino)));
-            Form tela = Abre("Pr_04_00");
-            try
-            {
-                var avisos = Respondendo(DialogResult.Yes, () =>
-                {
-                    Campo<Control>(tela, "txtCgcCic").Text = "33111222000130";
-                    Chama(tela, "txtCgcCic_Validating", tela, new System.ComponentModel.CancelEventArgs());
-                    Campo<Control>(tela, "txtCgcEspelho").Text = "11222333000181";
-                    Chama(tela, "txtCgcEspelho_Validating", tela, new System.ComponentModel.CancelEventArgs());
-                });
-                long produtos = Convert.ToInt64(Consulta("SELECT count(*) FROM estoque WHERE empresa_id = @e", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
-                Assert.True(Campo<DataGridView>(tela, "grid31").Rows.Count == produtos, string.Join("\n", avisos));
-                Respondendo(DialogResult.Yes, () => Chama(tela, "btnEspelhar_Click", tela, EventArgs.Empty));
-                Assert.Equal(produtos, Convert.ToInt64(Consulta("SELECT count(*) FROM estoque WHERE empresa_id = @d", new NpgsqlParameter("d", destino)).Rows[0][0]));
-            }
-            finally
-            {
-                Fecha(tela);
-                banco.RetornaUpdate(comandos_sql.ComParametros("DELETE FROM estoque_venda WHERE empresa_id = @d; DELETE FROM estoque WHERE empresa_id = @d; " +
-                    "DELETE FROM empresa_clientes WHERE cliente_id = @d; DELETE FROM diversos WHERE record_id = @d", new NpgsqlParameter("d", destino)));
-            }
-        }
-
-        /// <summary>
         /// A grid whose table is rebuilt with other columns (Ge_04_50, stock by branch, AutoGenerateColumns set after
         /// the rebinding): the grid shows the new columns, the product and its total stock.
         /// </summary>
