@@ -97,6 +97,8 @@ namespace Tests
         {
             List<string> programas = Telas.Programas();
             string saida = Environment.GetEnvironmentVariable("TELAS_SAIDA");
+            // Ge_70_02 and Ge_71_01 talk to ACBrMonitor on opening: its stand-in answers, as the README starts it
+            ACBrMonitor.MonitorArquivos.Iniciar();
             for (int i = int.Parse(Environment.GetEnvironmentVariable("TELAS_DE")); i < programas.Count; i++)
             {
                 string programa = programas[i], resultado = "ok";
