@@ -140,7 +140,7 @@ namespace financeiro
                     " AND c.empresa_id = e.empresa_id " +
                     "  AND (c.empresa_id = " + Empresa + ") " + filter +
                     "  AND d2.record_id = p.cliente_id  "+
-                    "  AND  de.empresa_id = p.empresa_id AND tipo_endereco = 1 "+ 
+                    "  AND  de.empresa_id = p.empresa_id AND de.tipo_endereco = 1 "+ 
                     "  AND  p.uso = 1 "+
                     "  and p.pedido = c.pedido "+
                     "  and c.empresa_id = p.empresa_id "+
