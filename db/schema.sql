@@ -1201,7 +1201,6 @@ CREATE TABLE pedido_item (
     teto double precision,
     tipo integer,
     tipo_produto integer,
-    total double precision,
     trigger boolean,
     unidade text,
     unidade_nro integer,
