@@ -359,6 +359,7 @@ namespace dataset
                 this.Columns.Add(this.columncaixa_id);
                 this.columncambio = new global::System.Data.DataColumn("cambio", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncambio);
+                this.columncambio.DefaultValue = ((int)(1));
                 this.columncambio_dia = new global::System.Data.DataColumn("cambio_dia", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncambio_dia);
                 this.columncfo = new global::System.Data.DataColumn("cfo", typeof(string), null, global::System.Data.MappingType.Element);
@@ -395,6 +396,7 @@ namespace dataset
                 this.Columns.Add(this.columnentregue);
                 this.columnfrete_por_conta = new global::System.Data.DataColumn("frete_por_conta", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnfrete_por_conta);
+                this.columnfrete_por_conta.DefaultValue = ((int)(9));
                 this.columnhora = new global::System.Data.DataColumn("hora", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnhora);
                 this.columnitens = new global::System.Data.DataColumn("itens", typeof(short), null, global::System.Data.MappingType.Element);
@@ -1525,6 +1527,7 @@ namespace dataset
                 this.Columns.Add(this.columnestoque_id);
                 this.columnfrete = new global::System.Data.DataColumn("frete", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnfrete);
+                this.columnfrete.DefaultValue = ((double)(0));
                 this.columngrade = new global::System.Data.DataColumn("grade", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columngrade);
                 this.columnicms_percentual = new global::System.Data.DataColumn("icms_percentual", typeof(double), null, global::System.Data.MappingType.Element);
@@ -1557,6 +1560,7 @@ namespace dataset
                 this.Columns.Add(this.columnpedido);
                 this.columnpeso = new global::System.Data.DataColumn("peso", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnpeso);
+                this.columnpeso.DefaultValue = ((double)(0));
                 this.columnpis = new global::System.Data.DataColumn("pis", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnpis);
                 this.columnproduto = new global::System.Data.DataColumn("produto", typeof(string), null, global::System.Data.MappingType.Element);

@@ -3,8 +3,9 @@
 
 Usage: python3 dataset/generate.py        (run from anywhere; reads and writes next to this file)
 
-tables.txt holds one column a line:   DATASET TABLE COLUMN TYPE
+tables.txt holds one column a line:   DATASET TABLE COLUMN TYPE [DEFAULT]
   TYPE: int long short decimal double string DateTime bool TimeSpan byte[]
+  DEFAULT: the column's DefaultValue in new rows (a number), where the code reads a new row's column unset
 and directives:
   @relation DATASET NAME PARENT.COLUMN CHILD.COLUMN  a DataRelation (no constraint) in DATASET.Relations
   @adapter NAMESPACE DATASET TABLE                  TABLETableAdapter in NAMESPACE: Fill of DATASET.TABLE
@@ -17,6 +18,7 @@ import os
 import collections
 
 HERE = os.path.dirname(os.path.abspath(__file__))
+DEFAULTS = {}   # (ds, table, column) -> default value of new rows
 
 KEYWORDS = set('''abstract as base bool break byte case catch char checked class const continue decimal default delegate do
 double else enum event explicit extern false finally fixed float for foreach goto if implicit in int interface internal is
@@ -50,9 +52,11 @@ def read_spec(path):
         elif f[0] == '@nodb':
             nodb.add(f[1])
         else:
-            if len(f) != 4 or f[3] not in CSTYPE:
+            if len(f) not in (4, 5) or f[3] not in CSTYPE:
                 raise SystemExit(f'tables.txt:{n}: bad line: {line}')
-            ds, t, c, ty = f
+            ds, t, c, ty = f[:4]
+            if len(f) == 5:
+                DEFAULTS[(ds, t, c)] = f[4]
             datasets.setdefault(ds, collections.OrderedDict()).setdefault(t, collections.OrderedDict())[c] = ty
     return datasets, relations, adapters, nodb
 
@@ -105,6 +109,8 @@ def table_class(ds, t, cols):
     for c, ty in cols.items():
         w(f'                this.column{c} = new global::System.Data.DataColumn("{c}", typeof({CSTYPE[ty]}), null, global::System.Data.MappingType.Element);')
         w(f'                this.Columns.Add(this.column{c});')
+        if (ds, t, c) in DEFAULTS:
+            w(f'                this.column{c}.DefaultValue = (({CSTYPE[ty]})({DEFAULTS[(ds, t, c)]}));')
     if 'record_id' in cols:
         # new rows count down from -1 (the typed DataSet's convention: the screens insert the rows whose key is < 0)
         w('                this.columnrecord_id.AutoIncrement = true;')
