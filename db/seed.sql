@@ -486,7 +486,8 @@ INSERT INTO clausuras_contratuais (record_id, descricao, empresa_id, logotipo, n
 
 -- Menus: the groups (menu_mestre, sistema 0) and one menu_item for every screen of the first commit that opens alone (programa = screen code; a code
 -- that two parts share: the second by its full name, requisicao.Re_04_00); a screen that reads the screen that opens it has no row (tests/Telas.cs
--- AbertasPorOutraTela), and the screens that open those have one in the group of their kind
+-- AbertasPorOutraTela), and the screens that open those have one in the group of their kind; tipo is what the screen's log names after
+-- the code (Pa_07_00 matches logs.formulario 'PROGRAMA-tipo' to programa and tipo): Ge_14_00, the stock adjustment, logs 'Ge_14_00-5'
 
 INSERT INTO menu_mestre (record_id, descricao, sistema) VALUES
   (1, 'CADASTROS', 0),
@@ -618,7 +619,7 @@ INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo,
   (157, 2, 'VISUALIZAÇÃO DE ESTOQUES', 'Ge_04_50', 0, 0, TRUE),
   (158, 2, 'CLONAR DADOS DE CLIENTES', 'Ge_04_70', 0, 0, TRUE),
   (159, 1, 'CADASTRO DE USUÁRIOS E SENHA', 'Ge_08_00', 0, 0, TRUE),
-  (160, 2, 'ITENS DO PEDIDO', 'Ge_14_00', 0, 0, TRUE),
+  (160, 2, 'ITENS DO PEDIDO', 'Ge_14_00', 0, 5, TRUE),
   (161, 2, 'MOVIMENTAÇÃO POR PERÍODO', 'Ge_25_00', 0, 0, TRUE),
   (162, 2, 'TOP 10', 'Ge_31_10', 0, 0, TRUE),
   (163, 2, 'IMPORTAR PRODUTO EXCEL', 'Ge_31_30', 0, 0, TRUE),
