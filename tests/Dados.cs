@@ -113,7 +113,8 @@ namespace Tests
             Action limpaPedido = () => Compras.Consulta("DELETE FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = 96631 RETURNING record_id", E);
             limpa();
             limpaPedido();
-            DataRow cliente = Compras.Consulta("SELECT d.record_id, d.nome FROM diversos d, empresa_clientes ec WHERE ec.empresa_id = @e AND ec.cliente_id = d.record_id AND ec.tipo_cadastro = 1 ORDER BY d.record_id LIMIT 1", E).Rows[0];
+            DataRow cliente = Compras.Consulta("SELECT d.record_id, d.nome FROM diversos d, empresa_clientes ec WHERE ec.empresa_id = @e AND ec.cliente_id = d.record_id AND ec.tipo_cadastro = 1 " +
+                "AND NOT EXISTS (SELECT 1 FROM pedido p WHERE p.empresa_id = @e AND p.cliente_id = d.record_id AND p.emissao >= @d) ORDER BY d.record_id LIMIT 1", E, new NpgsqlParameter("d", DateTime.Today)).Rows[0];
             string produto = Compras.Consulta("SELECT e.codigo FROM estoque e, estoque_venda ev WHERE e.empresa_id = @e AND ev.empresa_id = e.empresa_id AND ev.codigo = e.codigo AND ev.tabela = 1 ORDER BY e.codigo LIMIT 1", E).Rows[0]["codigo"].ToString();
             Compras.Consulta("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, situacao, emissao) VALUES (@e, 1, 96631, @c, TRUE, @d) RETURNING record_id",
                 E, new NpgsqlParameter("c", cliente["record_id"]), new NpgsqlParameter("d", DateTime.Today));
@@ -142,6 +143,38 @@ namespace Tests
                 Compras.Fecha(tela);
                 limpa();
                 limpaPedido();
+            }
+        }
+
+        /// <summary>
+        /// pedido and diversos_enderecos both carry tipo_endereco (the code writes both): the sellers' commissions by order
+        /// (Fa_17_03) qualify the address's, and list the order's commission with its client.
+        /// </summary>
+        [Fact]
+        public void ComissaoDoPedidoListaOClienteComOEndereco()
+        {
+            Action limpa = () => Compras.Consulta("WITH c AS (DELETE FROM comissao WHERE empresa_id = @e AND pedido = 96617 RETURNING record_id) " +
+                "DELETE FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = 96617 RETURNING record_id", E);
+            limpa();
+            Compras.Consulta("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, vendedor, emissao, situacao, caixa, tipo_endereco) VALUES (@e, 1, 96617, 4, 7, @d, TRUE, TRUE, 1) RETURNING record_id",
+                E, new NpgsqlParameter("d", DateTime.Today));
+            Compras.Consulta("INSERT INTO comissao (empresa_id, pedido, produtos, vendedor, comissao, valor, total) VALUES (@e, 96617, '0001', 7, 5, 100, 5) RETURNING record_id", E);
+            Form tela = Compras.Abre("Fa_17_03");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "rbPedido").Checked = true;
+                Compras.Campo<TextBox>(tela, "txtPedido").Text = "96617";
+                System.Collections.Generic.List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnGerar_Click", tela, EventArgs.Empty));
+
+                DataTable comissao = ((DataSet)Compras.Campo<dataset.dts1>(tela, "dts1")).Tables["comissao"];
+                Assert.True(comissao.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("COMERCIAL CLIENTE LTDA", comissao.Rows[0]["nome_cliente"].ToString());
+                Assert.Equal(5.0, Convert.ToDouble(comissao.Rows[0]["total"]), 2);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                limpa();
             }
         }
     }
