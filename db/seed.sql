@@ -62,7 +62,9 @@ INSERT INTO diversos_contatos (record_id, empresa_id, tipo, local, descricao, co
   (7, 5, 1, 1, '1144445555', ''),
   (8, 5, 3, 1, 'vendas@fornecedora.com.br', ''),
   (9, 7, 3, 1, 'maria@empresamodelo.com.br', ''),
-  (10, 8, 1, 1, '1155556666', '');
+  (10, 8, 1, 1, '1155556666', ''),
+  (11, 2, 3, 1, '', '');
+-- (11: CONSUMIDOR's e-mail line, empty: Fa_17_00.cs:323-343 joins the customer's phone (tipo 1) and e-mail (tipo 3), local 1)
 -- what each is to the company: tipo_cadastro 1 client, 2 supplier, 3 buyer or requester (Oc_02_00, Re_08_00), 4 seller (numero = seller number), 5 carrier (10 is the card operator of Fi_02_04, Fi_02_20);
 -- militar, cooperado, contratado, debito_automatico, bloqueado_web hold 'True'/'False' (the screens Convert.ToBoolean them)
 INSERT INTO empresa_clientes (record_id, empresa_id, cliente_id, tipo_cadastro, numero, situacao_cliente, plano_pagamento, tabela, cfo, data, data_implantacao, limite_credito, desconto, comissao_vendedor, bloqueio, vendedor_ativo, emite_nota, endereco_nota, status, observacao, observacao2, motivo_bloqueio, curva_abc, usuario_web, horario_entrega, militar, cooperado, contratado, debito_automatico, bloqueado_web, possui_nota) VALUES
@@ -484,7 +486,8 @@ INSERT INTO clausuras_contratuais (record_id, descricao, empresa_id, logotipo, n
 
 -- Menus: the groups (menu_mestre, sistema 0) and one menu_item for every screen of the first commit that opens alone (programa = screen code; a code
 -- that two parts share: the second by its full name, requisicao.Re_04_00); a screen that reads the screen that opens it has no row (tests/Telas.cs
--- AbertasPorOutraTela), and the screens that open those have one in the group of their kind
+-- AbertasPorOutraTela), and the screens that open those have one in the group of their kind; tipo is what the screen's log names after
+-- the code (Pa_07_00 matches logs.formulario 'PROGRAMA-tipo' to programa and tipo): Ge_14_00, the stock adjustment, logs 'Ge_14_00-5'
 
 INSERT INTO menu_mestre (record_id, descricao, sistema) VALUES
   (1, 'CADASTROS', 0),
@@ -564,7 +567,6 @@ INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo,
   (86, 6, 'BEMATECH', 'Ge_71_00', 0, 0, TRUE),
   (87, 4, 'VÍNCULO IMPRESSORA FORMA DE PGTO', 'Ge_71_01', 0, 0, TRUE),
   (88, 2, 'FINANCEIRO Ge_92_00', 'Ge_92_00', 0, 0, TRUE),
-  (89, 2, 'CENTROS DE CUSTO', 'Fi_03_30', 0, 0, TRUE),
   (91, 6, 'DARUMA', 'Ge_70_00', 0, 0, TRUE),
   (92, 2, 'CONTAS IMPOSTOS', 'Fn_02_00', 0, 0, TRUE),
   (93, 2, 'CURVA ABC', 'Fn_04_00', 0, 0, TRUE),
@@ -617,7 +619,7 @@ INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo,
   (157, 2, 'VISUALIZAÇÃO DE ESTOQUES', 'Ge_04_50', 0, 0, TRUE),
   (158, 2, 'CLONAR DADOS DE CLIENTES', 'Ge_04_70', 0, 0, TRUE),
   (159, 1, 'CADASTRO DE USUÁRIOS E SENHA', 'Ge_08_00', 0, 0, TRUE),
-  (160, 2, 'ITENS DO PEDIDO', 'Ge_14_00', 0, 0, TRUE),
+  (160, 2, 'ITENS DO PEDIDO', 'Ge_14_00', 0, 5, TRUE),
   (161, 2, 'MOVIMENTAÇÃO POR PERÍODO', 'Ge_25_00', 0, 0, TRUE),
   (162, 2, 'TOP 10', 'Ge_31_10', 0, 0, TRUE),
   (163, 2, 'IMPORTAR PRODUTO EXCEL', 'Ge_31_30', 0, 0, TRUE),
