@@ -328,7 +328,7 @@ namespace financeiro
         {
             if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Enter || e.KeyCode == Keys.Tab)
             {
-                SendKeys.Send("{TAB}");
+                SelectNextControl(txtSenha, true, true, true, true);
             }
         }
 

@@ -183,6 +183,92 @@ namespace Tests
             }
         }
         /// <summary>
+        /// PDV sale (Fn_19_00) from the start: an item, then money (F1) asks for the till (Pa_08_00); its day is not open,
+        /// so the till is opened there (Fa_11_00) and the money paid (Fi_26_00); closing the sale writes the order with
+        /// its item and the till's payment.
+        /// </summary>
+        [Fact]
+        public void PdvFechaAVendaAbrindoOCaixaDoDia()
+        {
+            Form tela = Compras.Abre("Fn_19_00");
+            try
+            {
+                Compras.Campo<ComboBox>(tela, "CB_tabela").Text = "1";
+                Compras.Campo<Control>(tela, "txt_codigo").Text = "0001";
+                Compras.Campo<Control>(tela, "txt_qtd").Text = "2,00";
+                Compras.Respondendo(DialogResult.OK, () =>
+                    Compras.Chama(tela, "txt_qtd_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Return)));
+                int pedido = Convert.ToInt32(Compras.Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 5", new NpgsqlParameter("e", Empresa)).Rows[0][0]) + 1;
+
+                List<string> avisos = new List<string>();
+                HashSet<Form> feitos = new HashSet<Form>();
+                int confirmacoes = 0;
+                bool abriu = false;
+                Timer vigia = new Timer { Interval = 200 };
+                vigia.Tick += (s, e) =>
+                {
+                    Form topo = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                    if (topo == null) return;
+                    if (topo.Name == "Pa_08_00" && confirmacoes < 3)
+                    {
+                        if (feitos.Contains(topo) && Application.OpenForms.Cast<Form>().Any(f => f.Modal && f != topo)) return;
+                        feitos.Add(topo); confirmacoes++;
+                        topo.BeginInvoke((Action)(() =>
+                        {
+                            Compras.Campo<ComboBox>(topo, "comboCaixa").Text = "CAIXA 1";
+                            Compras.Campo<Control>(topo, "txtSenha").Text = "123";
+                            Compras.Chama(topo, "btnConfirmaCaixa_Click", topo, EventArgs.Empty);
+                        }));
+                    }
+                    else if (topo.Name == "Fa_11_00" && feitos.Add(topo))
+                        topo.BeginInvoke((Action)(() =>
+                        {
+                            Control senha = Compras.Campo<Control>(topo, "txtSenha");
+                            senha.Focus();
+                            senha.Text = "123";
+                            Compras.Chama(topo, "txtSenha_PreviewKeyDown", senha, new PreviewKeyDownEventArgs(Keys.Return));
+                        }));
+                    else if (topo.Name == "Fa_11_00" && !abriu)
+                        topo.BeginInvoke((Action)(() =>
+                        {
+                            if (abriu) return; abriu = true;
+                            Compras.Campo<ComboBox>(topo, "comboContaCaixa").SelectedIndex = 0;
+                            Compras.Campo<Control>(topo, "txtSaldo").Text = "50,00";
+                            Compras.Chama(topo, "button_21_Click", topo, EventArgs.Empty);
+                            if (topo.Visible) { avisos.Add("Fa_11_00 ficou aberta"); topo.Close(); }
+                        }));
+                    else if (topo.Name == "Pa_08_00") topo.Close();
+                    else if (topo.Name == "Fi_26_00" && feitos.Add(topo))
+                        topo.BeginInvoke((Action)(() => Compras.Chama(topo, "btnSalvar_Click", topo, EventArgs.Empty)));
+                    else if (topo.Name != "Pa_08_00" && topo.Name != "Fa_11_00" && topo.Name != "Fi_26_00")
+                    {
+                        FieldInfo texto = topo.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        avisos.Add(topo.Text + ": " + (texto != null ? texto.GetValue(topo) : ""));
+                        topo.DialogResult = DialogResult.Yes;
+                        topo.Close();
+                    }
+                };
+                vigia.Start();
+                try { Compras.Chama(tela, "SelecionaFormas", 1); Application.DoEvents(); }
+                finally { vigia.Stop(); vigia.Dispose(); }
+                Assert.True(Compras.Campo<DataTable>(tela, "dtFinanceiro").Rows.Count == 1, string.Join("\n", avisos));
+
+                avisos.AddRange(Compras.Respondendo(DialogResult.No, () => Compras.Chama(tela, "btn_fechar_venda_Click", tela, EventArgs.Empty)));
+                DataTable venda = Compras.Consulta("SELECT p.total_pedido, i.codigo, i.quantidade FROM pedido p, pedido_item i WHERE p.empresa_id = @e AND p.pedido = @p " +
+                    " AND i.empresa_id = p.empresa_id AND i.pedido = p.pedido", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", pedido));
+                Assert.True(venda.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("0001", venda.Rows[0]["codigo"].ToString());
+                Assert.Equal(1.20, Convert.ToDouble(venda.Rows[0]["total_pedido"]), 2);
+                DataTable caixa = Compras.Consulta("SELECT m.valor FROM caixa_movimento m, caixa c WHERE m.empresa_id = @e AND m.pedido = @p AND c.record_id = m.caixa_id " +
+                    " AND c.usuario = 'CAIXA 1' AND c.abertura_dia::date = CURRENT_DATE", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", pedido));
+                Assert.Equal(1.20, caixa.Rows.Cast<DataRow>().Sum(r => Convert.ToDouble(r["valor"])), 2);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
         /// PDV settings (Fn_19_20, from the PDV's configuration button): with none saved yet every payment form is offered
         /// checked; Salvar writes them to parameter 78 and hands them to the open PDV.
         /// </summary>
