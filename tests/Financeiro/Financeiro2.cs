@@ -329,7 +329,8 @@ namespace Tests
             var banco = new Mestre.classes.comandos_sql();
             Action limpa = () => banco.RetornaUpdate(new List<string> { "DELETE FROM pedido_item WHERE pedido = 96041 AND uso = 1", "DELETE FROM pedido WHERE pedido = 96041 AND uso = 1" });
             limpa();
-            NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today) };
+            DateTime dia = new DateTime(2019, 6, 12); // a day of its own: the other tests' sales of today stay out of the curve
+            NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", dia) };
             Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
             banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, situacao) VALUES (@e, 1, 96041, 4, @d, TRUE)", p()));
             banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, valor, operacao, atualizou_estoque, cfo) VALUES " +
@@ -339,8 +340,8 @@ namespace Tests
             {
                 Compras.Campo<TabControl>(tela, "flatTabControl1").SelectedTab = Compras.Campo<TabPage>(tela, "tabCurva");
                 Compras.Campo<RadioButton>(tela, "rbValor").Checked = true;
-                Compras.Campo<DateTimePicker>(tela, "dtInicio").Value = DateTime.Today.AddDays(-1);
-                Compras.Campo<DateTimePicker>(tela, "dtFim").Value = DateTime.Today;
+                Compras.Campo<DateTimePicker>(tela, "dtInicio").Value = dia.AddDays(-1);
+                Compras.Campo<DateTimePicker>(tela, "dtFim").Value = dia;
                 List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
                 Form relatorio = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Any());
                 Assert.True(relatorio != null, string.Join("\n", avisos));
