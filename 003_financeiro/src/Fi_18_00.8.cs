@@ -646,7 +646,7 @@ namespace financeiro
 		{
 			for (int i = 0; i < this.grid31.Rows.Count; i++)
 			{
-				if (Convert.ToBoolean(this.grid31.Rows[i].Cells["colEstorno"].Value))
+				if (Convert.ToBoolean(this.grid31.Rows[i].Cells["colEstornar"].Value))
 				{
 				}
 			}

@@ -354,8 +354,31 @@ namespace financeiro
             // 
             this.AgenciaBindingSource.CurrentChanged += new System.EventHandler(this.AgenciaBindingSource_CurrentChanged);
             // 
+            // binding sources
+            // 
+            this.titulosBindingSource.DataSource = this.dts4;
+            this.titulosBindingSource.DataMember = "titulos";
+            this.sispagBindingSource.DataSource = this.dts4;
+            this.sispagBindingSource.DataMember = "sispag";
+            this.empresa_parametroBindingSource.DataSource = this.dts3;
+            this.empresa_parametroBindingSource.DataMember = "empresa_parametro";
+            this.notaBindingSource.DataSource = this.dts3;
+            this.notaBindingSource.DataMember = "nota";
+            this.empresa_bancosBindingSource.DataSource = this.dts2;
+            this.empresa_bancosBindingSource.DataMember = "empresa_bancos";
+            this.empresa_clientesBindingSource.DataSource = this.dts2;
+            this.empresa_clientesBindingSource.DataMember = "empresa_clientes";
+            this.diversosBindingSource.DataSource = this.dts2;
+            this.diversosBindingSource.DataMember = "diversos";
+            this.banco_carteirasBindingSource.DataSource = this.dts1;
+            this.banco_carteirasBindingSource.DataMember = "banco_carteiras";
+            this.bancoBindingSource.DataSource = this.dts1;
+            this.bancoBindingSource.DataMember = "banco";
+            // 
             // grid31
             // 
+            this.grid31.AutoGenerateColumns = false;
+            this.grid31.DataSource = this.titulosBindingSource;
             this.grid31.Name = "grid31";
             this.grid31.Size = new global::System.Drawing.Size(760, 220);
             this.grid31.Columns.AddRange(new global::System.Windows.Forms.DataGridViewColumn[] { this.vencimentoDataGridViewTextBoxColumn, this.valorDataGridViewTextBoxColumn, this.complementoDataGridViewTextBoxColumn, this.Column_selecionado, this.dataGridViewTextBoxColumn1, this.dataGridViewTextBoxColumn2, this.dataGridViewTextBoxColumn3, this.Column_nome, this.colEstornar, this.Column_instrucoes1, this.Column_instrucoes2, this.coltipoenvio });
@@ -625,32 +648,32 @@ namespace financeiro
             // 
             // Column_selecionado
             // 
-            this.Column_selecionado.DataPropertyName = "Column_selecionado";
-            this.Column_selecionado.HeaderText = "Column selecionado";
+            this.Column_selecionado.DataPropertyName = "selecionado";
+            this.Column_selecionado.HeaderText = "Sel.";
             this.Column_selecionado.Name = "Column_selecionado";
             // 
             // dataGridViewTextBoxColumn1
             // 
-            this.dataGridViewTextBoxColumn1.DataPropertyName = "dataGridViewTextBoxColumn1";
-            this.dataGridViewTextBoxColumn1.HeaderText = "Data Grid View Text Box Column1";
+            this.dataGridViewTextBoxColumn1.DataPropertyName = "titulo";
+            this.dataGridViewTextBoxColumn1.HeaderText = "Título";
             this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
             // 
             // dataGridViewTextBoxColumn2
             // 
-            this.dataGridViewTextBoxColumn2.DataPropertyName = "dataGridViewTextBoxColumn2";
-            this.dataGridViewTextBoxColumn2.HeaderText = "Data Grid View Text Box Column2";
+            this.dataGridViewTextBoxColumn2.DataPropertyName = "cgc_cic";
+            this.dataGridViewTextBoxColumn2.HeaderText = "CNPJ/CPF";
             this.dataGridViewTextBoxColumn2.Name = "dataGridViewTextBoxColumn2";
             // 
             // dataGridViewTextBoxColumn3
             // 
-            this.dataGridViewTextBoxColumn3.DataPropertyName = "dataGridViewTextBoxColumn3";
-            this.dataGridViewTextBoxColumn3.HeaderText = "Data Grid View Text Box Column3";
+            this.dataGridViewTextBoxColumn3.DataPropertyName = "complemento";
+            this.dataGridViewTextBoxColumn3.HeaderText = "Complemento";
             this.dataGridViewTextBoxColumn3.Name = "dataGridViewTextBoxColumn3";
             // 
             // Column_nome
             // 
-            this.Column_nome.DataPropertyName = "Column_nome";
-            this.Column_nome.HeaderText = "Column nome";
+            this.Column_nome.DataPropertyName = "nome";
+            this.Column_nome.HeaderText = "Sacado";
             this.Column_nome.Name = "Column_nome";
             // 
             // colEstornar
@@ -661,20 +684,20 @@ namespace financeiro
             // 
             // Column_instrucoes1
             // 
-            this.Column_instrucoes1.DataPropertyName = "Column_instrucoes1";
-            this.Column_instrucoes1.HeaderText = "Column instrucoes1";
+            this.Column_instrucoes1.DataPropertyName = "instrucoes1";
+            this.Column_instrucoes1.HeaderText = "Instruções gerais";
             this.Column_instrucoes1.Name = "Column_instrucoes1";
             // 
             // Column_instrucoes2
             // 
-            this.Column_instrucoes2.DataPropertyName = "Column_instrucoes2";
-            this.Column_instrucoes2.HeaderText = "Column instrucoes2";
+            this.Column_instrucoes2.DataPropertyName = "instrucoes2";
+            this.Column_instrucoes2.HeaderText = "Instruções do cliente";
             this.Column_instrucoes2.Name = "Column_instrucoes2";
             // 
             // coltipoenvio
             // 
-            this.coltipoenvio.DataPropertyName = "coltipoenvio";
-            this.coltipoenvio.HeaderText = "Coltipoenvio";
+            this.coltipoenvio.DataPropertyName = "tipoenvio";
+            this.coltipoenvio.HeaderText = "Envio";
             this.coltipoenvio.Name = "coltipoenvio";
             // 
             // Fi_18_00
