@@ -874,19 +874,19 @@ namespace financeiro
             // 
             this.lblValorImposto.Name = "lblValorImposto";
             this.lblValorImposto.AutoSize = true;
-            this.lblValorImposto.Text = "Valor Imposto";
+            this.lblValorImposto.Text = "0,00";
             // 
             // lblTotal
             // 
             this.lblTotal.Name = "lblTotal";
             this.lblTotal.AutoSize = true;
-            this.lblTotal.Text = "Total";
+            this.lblTotal.Text = "0,00";
             // 
             // lblValorTitulo
             // 
             this.lblValorTitulo.Name = "lblValorTitulo";
             this.lblValorTitulo.AutoSize = true;
-            this.lblValorTitulo.Text = "Valor Titulo";
+            this.lblValorTitulo.Text = "0,00";
             // 
             // dataColumn32
             // 
