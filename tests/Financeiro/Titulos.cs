@@ -525,5 +525,47 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// Settlements report (Fi_14_00 → Fi_14_01, receipts in portrait): a receivable sold on account and settled in cash
+        /// in the period is listed with its holder, the account it was settled into, the sale's account and the amount.
+        /// </summary>
+        [Fact]
+        public void RelatorioDeBaixasListaORecebimentoDoPeriodo()
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'JOÃO DA SILVA'").Rows[0][0]);
+            DateTime venda = new DateTime(2025, 4, 2), baixa = new DateTime(2025, 4, 20);
+            Func<string, object[], object> grava = (sql, v) => Compras.Consulta(sql, v.Select((x, i) => new Npgsql.NpgsqlParameter("p" + i, x)).ToArray()).Rows[0][0];
+            string corrente = "INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, nome_conta, tipo, data, lancamento, valor, situacao, status, historico_id, contra, titulo, cartao) " +
+                "VALUES (@p0, 1, @p1, @p2, @p3, @p4, @p5, 1, @p6, @p6, @p7, TRUE, TRUE, @p8, @p9, @p10, 0) RETURNING record_id";
+            grava(corrente, new object[] { Empresa, 90961L, 90961L, titular, 13L, "JOÃO DA SILVA", venda, 260.0, 1, false, 0L });
+            grava(corrente, new object[] { Empresa, 90962L, 90961L, 0, 31L, "VENDAS DE MERCADORIAS", venda, -260.0, 1, true, 0L });
+            long titulo = Convert.ToInt64(grava("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
+                "VALUES (@p0, 90961, 90961, 909611, 260, 0, 1, 'BAIXA DO RELATORIO', @p1, TRUE, TRUE, @p2, 1) RETURNING record_id", new object[] { Empresa, baixa, titular }));
+            grava(corrente, new object[] { Empresa, 90963L, 90963L, 0, 12L, "BANCO CONTA MOVIMENTO", baixa, 260.0, 2, true, 0L });
+            grava(corrente, new object[] { Empresa, 90964L, 90963L, titular, 13L, "JOÃO DA SILVA", baixa, -260.0, 2, false, titulo });
+
+            Form tela = Compras.Abre("Fi_14_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "rb_recebimentos").Checked = true;
+                Compras.Campo<RadioButton>(tela, "radioRetrato").Checked = true;
+                Compras.Campo<DateTimePicker>(tela, "dateInicial").Value = new DateTime(2025, 4, 1);
+                Compras.Campo<DateTimePicker>(tela, "dateFinal").Value = new DateTime(2025, 4, 30);
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btn_relatorio_Click", tela, EventArgs.Empty));
+
+                string listagem = Financeiro2.RelatorioAberto(avisos);
+                string linha = listagem.Split('\n').FirstOrDefault(l => l.Contains("BAIXA DO RELATORIO"));
+                Assert.True(linha != null, listagem);
+                Assert.Contains("JOÃO DA SILVA", linha);
+                Assert.Contains("| DINHEIRO |", linha);
+                Assert.Contains("BANCO CONTA MOVIMENTO", linha);
+                Assert.Contains("VENDAS DE MERCADORIAS", linha);
+                Assert.Contains("260", linha);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
