@@ -567,5 +567,57 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// Reversal of a settlement (Fi_04_00, settlements): a cash receipt of the period, found by its date and ticked, is
+        /// reversed: the title gets its balance back with one settlement less, and the receipt's entries are switched off.
+        /// </summary>
+        [Fact]
+        public void EstornoDeBaixaDevolveOSaldoAoTitulo()
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'JOÃO DA SILVA'").Rows[0][0]);
+            DateTime venda = new DateTime(2025, 5, 2), baixa = new DateTime(2025, 5, 20);
+            Func<string, object[], object> grava = (sql, v) => Compras.Consulta(sql, v.Select((x, i) => new Npgsql.NpgsqlParameter("p" + i, x)).ToArray()).Rows[0][0];
+            string corrente = "INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, nome_conta, tipo, data, lancamento, valor, situacao, status, historico_id, contra, titulo, cartao, pedido) " +
+                "VALUES (@p0, 1, @p1, @p2, @p3, @p4, @p5, 1, @p6, @p6, @p7, TRUE, TRUE, @p8, @p9, @p10, 0, 0) RETURNING record_id";
+            grava(corrente, new object[] { Empresa, 90971L, 90971L, titular, 13L, "JOÃO DA SILVA", venda, 190.0, 1, false, 0L });
+            grava(corrente, new object[] { Empresa, 90972L, 90971L, 0, 31L, "VENDAS DE MERCADORIAS", venda, -190.0, 1, true, 0L });
+            long titulo = Convert.ToInt64(grava("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
+                "VALUES (@p0, 90971, 90971, 909711, 190, 0, 1, 'BAIXA A ESTORNAR', @p1, TRUE, TRUE, @p2, 1) RETURNING record_id", new object[] { Empresa, baixa, titular }));
+            grava("INSERT INTO caixa_movimento (empresa_id, uso, titulo, nrocomum, diversos_id, data, vencimento, valor, tipo, status, pedido) VALUES (@p0, 1, 909711, 90971, @p1, @p2, @p2, 190, 1, FALSE, 0) RETURNING record_id",
+                new object[] { Empresa, titular, venda });
+            long banco = Convert.ToInt64(grava(corrente, new object[] { Empresa, 90973L, 90973L, 0, 12L, "BANCO CONTA MOVIMENTO", baixa, 190.0, 2, true, 0L }));
+            long cliente = Convert.ToInt64(grava(corrente, new object[] { Empresa, 90974L, 90973L, titular, 13L, "JOÃO DA SILVA", baixa, -190.0, 2, false, titulo }));
+
+            Form tela = Compras.Abre("Fi_04_00");
+            try
+            {
+                List<string> avisos = Compras.Respondendo(DialogResult.Yes, () =>
+                {
+                    Compras.Chama(tela, "botao_bordas1_Click", tela, EventArgs.Empty);
+                    Compras.Campo<RadioButton>(tela, "rb_recebimento").Checked = true;
+                    Compras.Campo<RadioButton>(tela, "rb_periodo").Checked = true;
+                    Compras.Campo<RadioButton>(tela, "rb_data_baixa").Checked = true;
+                    Compras.Campo<DateTimePicker>(tela, "data1").Value = new DateTime(2025, 5, 1);
+                    Compras.Campo<DateTimePicker>(tela, "data2").Value = new DateTime(2025, 5, 31);
+                    Compras.Chama(tela, "btn_pesquisar_Click", tela, EventArgs.Empty);
+                });
+                DataTable baixas = Compras.Campo<DataTable>(tela, "dt_baixas");
+                DataRow[] linha = baixas.Select("id_titulo = " + titulo);
+                Assert.True(linha.Length == 1, baixas.Rows.Count + " baixas; " + string.Join("\n", avisos));
+                linha[0]["selecionado"] = true;
+                avisos.AddRange(Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btn_estornar_Click", tela, EventArgs.Empty)));
+
+                DataTable t = Compras.Consulta("SELECT saldo, baixas FROM titulos WHERE record_id = @r", new Npgsql.NpgsqlParameter("r", titulo));
+                Assert.True(Convert.ToDouble(t.Rows[0]["saldo"]) == 190.0, string.Join("\n", avisos));
+                Assert.Equal(0, Convert.ToInt32(t.Rows[0]["baixas"]));
+                DataTable lancamentos = Compras.Consulta("SELECT record_id, situacao FROM corrente WHERE record_id IN (@b, @c) ORDER BY record_id",
+                    new Npgsql.NpgsqlParameter("b", banco), new Npgsql.NpgsqlParameter("c", cliente));
+                Assert.All(lancamentos.Rows.Cast<DataRow>(), r => Assert.False(Convert.ToBoolean(r["situacao"])));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
