@@ -477,5 +477,147 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// CNAB remittance (Fi_18_00): the client's open receivable due in the period, with its cash movement, is listed;
+        /// ticked and sent through the company's Banco do Brasil account (wallet 17), the remittance file is written in
+        /// the output folder under the bank and wallet, with the title's number, and the title gets its remittance row (sispag RM).
+        /// </summary>
+        [Fact(Skip = "waits on data: sispag (schema and dataset/dts4.cs) lacks the columns the remittance's log row writes (Fi_18_00.4.cs:589-619): nome, vencimento, valor, acrescimo, desconto, valor_pago, retorno_erro")]
+        public void RemessaCnabGravaArquivoERegistroDoTitulo()
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'COMERCIAL CLIENTE LTDA'").Rows[0][0]);
+            DateTime vencimento = new DateTime(2027, 3, 15);
+            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id) VALUES (@e, 1, 90951, 90951, @t, 13, 5, @d, @d, 880, TRUE, TRUE, 1) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            // emissao given: the listing's t.* brings titulos.emissao, which shadows its "cm.data AS emissao" (see the report's needs)
+            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso, sispag, emissao) " +
+                "VALUES (@e, 90951, 90951, 909511, 880, 880, 0, '', @v, TRUE, TRUE, @t, 1, FALSE, @d) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("v", vencimento), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            Compras.Consulta("INSERT INTO caixa_movimento (empresa_id, uso, titulo, nrocomum, diversos_id, data, vencimento, valor, tipo, status, pedido) VALUES (@e, 1, 909511, 90951, @t, @d, @v, 880, 5, FALSE, 0) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today }, new Npgsql.NpgsqlParameter("v", vencimento));
+            // the account's agreement (operacao) is read as a number, seven digits for wallet 17 (Fi_18_00.3.cs:415, Calculos_Boleto); the seed's account leaves it blank
+            Compras.Consulta("UPDATE empresa_bancos SET operacao = '1234567' WHERE empresa_id = @e AND banco = '001' AND operacao = '' RETURNING record_id", new Npgsql.NpgsqlParameter("e", Empresa));
+            string pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "remessa_" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(pasta);
+
+            Form tela = null;
+            List<string> avisos = Compras.Respondendo(DialogResult.OK, () => tela = Compras.Abre("Fi_18_00"));
+            try
+            {
+                Assert.True(tela.Visible, string.Join("\n", avisos));
+                Compras.Campo<RadioButton>(tela, "rbVencimento").Checked = true;
+                Compras.Campo<DateTimePicker>(tela, "dateTimePicker_inicial").Value = vencimento.AddDays(-1);
+                Compras.Campo<DateTimePicker>(tela, "dateTimePicker_final").Value = vencimento.AddDays(1);
+                Compras.Campo<Control>(tela, "txt_diretorio_arquivos").Text = pasta;
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btn_filtrar_Click", tela, EventArgs.Empty)));
+                DataTable titulos = Compras.Campo<DataSet>(tela, "dts4").Tables["titulos"];
+                Assert.True(titulos.Rows.Count == 1, titulos.Rows.Count + " títulos; " + string.Join("\n", avisos));
+                titulos.Rows[0]["selecionado"] = true;
+                avisos.AddRange(Compras.Respondendo(DialogResult.No, () => Compras.Chama(tela, "toolStripButton_gerarRemessa_Click", tela, EventArgs.Empty)));
+
+                string[] arquivos = System.IO.Directory.GetFiles(pasta, "*", System.IO.SearchOption.AllDirectories);
+                Assert.True(arquivos.Length == 1, string.Join("\n", avisos));
+                Assert.Contains("909511", System.IO.File.ReadAllText(arquivos[0]));
+                Assert.Equal(1, Compras.Consulta("SELECT * FROM sispag WHERE empresa_id = @e AND titulo = 909511 AND tipo = 'RM'", new Npgsql.NpgsqlParameter("e", Empresa)).Rows.Count);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
+        /// Settlements report (Fi_14_00 → Fi_14_01, receipts in portrait): a receivable sold on account and settled in cash
+        /// in the period is listed with its holder, the account it was settled into, the sale's account and the amount.
+        /// </summary>
+        [Fact]
+        public void RelatorioDeBaixasListaORecebimentoDoPeriodo()
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'JOÃO DA SILVA'").Rows[0][0]);
+            DateTime venda = new DateTime(2025, 4, 2), baixa = new DateTime(2025, 4, 20);
+            Func<string, object[], object> grava = (sql, v) => Compras.Consulta(sql, v.Select((x, i) => new Npgsql.NpgsqlParameter("p" + i, x)).ToArray()).Rows[0][0];
+            string corrente = "INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, nome_conta, tipo, data, lancamento, valor, situacao, status, historico_id, contra, titulo, cartao) " +
+                "VALUES (@p0, 1, @p1, @p2, @p3, @p4, @p5, 1, @p6, @p6, @p7, TRUE, TRUE, @p8, @p9, @p10, 0) RETURNING record_id";
+            grava(corrente, new object[] { Empresa, 90961L, 90961L, titular, 13L, "JOÃO DA SILVA", venda, 260.0, 1, false, 0L });
+            grava(corrente, new object[] { Empresa, 90962L, 90961L, 0, 31L, "VENDAS DE MERCADORIAS", venda, -260.0, 1, true, 0L });
+            long titulo = Convert.ToInt64(grava("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
+                "VALUES (@p0, 90961, 90961, 909611, 260, 0, 1, 'BAIXA DO RELATORIO', @p1, TRUE, TRUE, @p2, 1) RETURNING record_id", new object[] { Empresa, baixa, titular }));
+            grava(corrente, new object[] { Empresa, 90963L, 90963L, 0, 12L, "BANCO CONTA MOVIMENTO", baixa, 260.0, 2, true, 0L });
+            grava(corrente, new object[] { Empresa, 90964L, 90963L, titular, 13L, "JOÃO DA SILVA", baixa, -260.0, 2, false, titulo });
+
+            Form tela = Compras.Abre("Fi_14_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "rb_recebimentos").Checked = true;
+                Compras.Campo<RadioButton>(tela, "radioRetrato").Checked = true;
+                Compras.Campo<DateTimePicker>(tela, "dateInicial").Value = new DateTime(2025, 4, 1);
+                Compras.Campo<DateTimePicker>(tela, "dateFinal").Value = new DateTime(2025, 4, 30);
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btn_relatorio_Click", tela, EventArgs.Empty));
+
+                string listagem = Financeiro2.RelatorioAberto(avisos);
+                string linha = listagem.Split('\n').FirstOrDefault(l => l.Contains("BAIXA DO RELATORIO"));
+                Assert.True(linha != null, listagem);
+                Assert.Contains("JOÃO DA SILVA", linha);
+                Assert.Contains("| DINHEIRO |", linha);
+                Assert.Contains("BANCO CONTA MOVIMENTO", linha);
+                Assert.Contains("VENDAS DE MERCADORIAS", linha);
+                Assert.Contains("260", linha);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
+        /// Reversal of a settlement (Fi_04_00, settlements): a cash receipt of the period, found by its date and ticked, is
+        /// reversed: the title gets its balance back with one settlement less, and the receipt's entries are switched off.
+        /// </summary>
+        [Fact]
+        public void EstornoDeBaixaDevolveOSaldoAoTitulo()
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'JOÃO DA SILVA'").Rows[0][0]);
+            DateTime venda = new DateTime(2025, 5, 2), baixa = new DateTime(2025, 5, 20);
+            Func<string, object[], object> grava = (sql, v) => Compras.Consulta(sql, v.Select((x, i) => new Npgsql.NpgsqlParameter("p" + i, x)).ToArray()).Rows[0][0];
+            string corrente = "INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, nome_conta, tipo, data, lancamento, valor, situacao, status, historico_id, contra, titulo, cartao, pedido) " +
+                "VALUES (@p0, 1, @p1, @p2, @p3, @p4, @p5, 1, @p6, @p6, @p7, TRUE, TRUE, @p8, @p9, @p10, 0, 0) RETURNING record_id";
+            grava(corrente, new object[] { Empresa, 90971L, 90971L, titular, 13L, "JOÃO DA SILVA", venda, 190.0, 1, false, 0L });
+            grava(corrente, new object[] { Empresa, 90972L, 90971L, 0, 31L, "VENDAS DE MERCADORIAS", venda, -190.0, 1, true, 0L });
+            long titulo = Convert.ToInt64(grava("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
+                "VALUES (@p0, 90971, 90971, 909711, 190, 0, 1, 'BAIXA A ESTORNAR', @p1, TRUE, TRUE, @p2, 1) RETURNING record_id", new object[] { Empresa, baixa, titular }));
+            grava("INSERT INTO caixa_movimento (empresa_id, uso, titulo, nrocomum, diversos_id, data, vencimento, valor, tipo, status, pedido) VALUES (@p0, 1, 909711, 90971, @p1, @p2, @p2, 190, 1, FALSE, 0) RETURNING record_id",
+                new object[] { Empresa, titular, venda });
+            long banco = Convert.ToInt64(grava(corrente, new object[] { Empresa, 90973L, 90973L, 0, 12L, "BANCO CONTA MOVIMENTO", baixa, 190.0, 2, true, 0L }));
+            long cliente = Convert.ToInt64(grava(corrente, new object[] { Empresa, 90974L, 90973L, titular, 13L, "JOÃO DA SILVA", baixa, -190.0, 2, false, titulo }));
+
+            Form tela = Compras.Abre("Fi_04_00");
+            try
+            {
+                List<string> avisos = Compras.Respondendo(DialogResult.Yes, () =>
+                {
+                    Compras.Chama(tela, "botao_bordas1_Click", tela, EventArgs.Empty);
+                    Compras.Campo<RadioButton>(tela, "rb_recebimento").Checked = true;
+                    Compras.Campo<RadioButton>(tela, "rb_periodo").Checked = true;
+                    Compras.Campo<RadioButton>(tela, "rb_data_baixa").Checked = true;
+                    Compras.Campo<DateTimePicker>(tela, "data1").Value = new DateTime(2025, 5, 1);
+                    Compras.Campo<DateTimePicker>(tela, "data2").Value = new DateTime(2025, 5, 31);
+                    Compras.Chama(tela, "btn_pesquisar_Click", tela, EventArgs.Empty);
+                });
+                DataTable baixas = Compras.Campo<DataTable>(tela, "dt_baixas");
+                DataRow[] linha = baixas.Select("id_titulo = " + titulo);
+                Assert.True(linha.Length == 1, baixas.Rows.Count + " baixas; " + string.Join("\n", avisos));
+                linha[0]["selecionado"] = true;
+                avisos.AddRange(Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btn_estornar_Click", tela, EventArgs.Empty)));
+
+                DataTable t = Compras.Consulta("SELECT saldo, baixas FROM titulos WHERE record_id = @r", new Npgsql.NpgsqlParameter("r", titulo));
+                Assert.True(Convert.ToDouble(t.Rows[0]["saldo"]) == 190.0, string.Join("\n", avisos));
+                Assert.Equal(0, Convert.ToInt32(t.Rows[0]["baixas"]));
+                DataTable lancamentos = Compras.Consulta("SELECT record_id, situacao FROM corrente WHERE record_id IN (@b, @c) ORDER BY record_id",
+                    new Npgsql.NpgsqlParameter("b", banco), new Npgsql.NpgsqlParameter("c", cliente));
+                Assert.All(lancamentos.Rows.Cast<DataRow>(), r => Assert.False(Convert.ToBoolean(r["situacao"])));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
