@@ -20,6 +20,19 @@ namespace financeiro
         }
 
         /// <summary>
+        /// The item's "Centro Custo" cell opens the cost-centre split (Ge_23_25) of the order's items at that item;
+        /// its split comes back in DTcentro_custo_m, which the closing checks and writes (Lanca_Centro_custo).
+        /// </summary>
+        private void grid1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex != centro_de_custo.Index)
+                return;
+            ge_23_00 = this;
+            Ge_23_25 centros = new Ge_23_25(dts4.pedido_item, Convert.ToInt32(grid1.Rows[e.RowIndex].Cells["item"].Value), 1);
+            centros.ShowDialog();
+        }
+
+        /// <summary>
         /// Typing an order number and leaving the box loads that order (as txtNota_Validating does for a
         /// note number). Nothing happens when the number is the order already shown; callers that must
         /// reload it (nota's NF-e/RPS screens after emitting) set PedidoNumero = 0 first.

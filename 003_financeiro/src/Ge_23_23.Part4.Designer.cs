@@ -58,6 +58,7 @@ namespace financeiro
             this.btnAvancarP.MouseHover += new System.EventHandler(this.btnAvancarP_MouseHover);
             this.btnAvancarP.MouseLeave += new System.EventHandler(this.btnAvancarP_MouseLeave);
             this.btnEnvia.Click += new System.EventHandler(this.btnEnvia_Click);
+            this.grid1.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grid1_CellContentClick);
             this.btnImporta.Click += new System.EventHandler(this.btnImporta_Click);
             this.btnImportarXML.Click += new System.EventHandler(this.btnImportarXML_Click);
             this.btnVoltarN.MouseHover += new System.EventHandler(this.btnVoltarN_MouseHover);

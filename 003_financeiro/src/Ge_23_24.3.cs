@@ -54,9 +54,9 @@ namespace financeiro
             // reference.
             CustoMercadoria = ((DataRowView)estoqueBindingSource.Current)["custo_mercadoria"] != null ? (double)((DataRowView)estoqueBindingSource.Current)["custo_mercadoria"] : 0;
 
-            // The new item number is one past the current grid row count, so with 3 rows the item
+            // The new item number is one past the order grid's row count, so with 3 rows the item
             // is 4. The pedido row stores it, and the item reads it back with a cast to short.
-            Ge_23_23.ge_23_00.dts4.pedido.Rows[0]["itens"] = grid1.RowCount + 1;
+            Ge_23_23.ge_23_00.dts4.pedido.Rows[0]["itens"] = Ge_23_23.ge_23_00.grid1.RowCount + 1;
             // Each added item takes the next index. It is stored below as produto_id.
             Ge_23_23.ge_23_00.NumeroIndice++;
 

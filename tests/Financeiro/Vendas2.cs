@@ -229,5 +229,43 @@ namespace Tests
                 Compras.Fecha(pedido);
             }
         }
+            /// <summary>
+        /// Cost-centre split (Ge_23_25, opened by an item's "Centro Custo" cell in Ge_23_23): the item put whole on the
+        /// COMERCIAL centre, saved, and the order closed, writes the centre's movement for the order with the item's
+        /// quantity and value.
+        /// </summary>
+        [Fact]
+        public void CentroDeCustoDoItemGravaOMovimentoDoCentroAoFecharOPedido()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            try
+            {
+                Venda.InsereProduto(busca, "0003", "2");
+                DataGridView grade = Compras.Campo<DataGridView>(pedido, "grid1");
+                int coluna = grade.Columns["centro_de_custo"].Index;
+                List<string> salvo = new List<string>();
+                List<string> avisos = Compras.NoDialogo("Ge_23_25", d =>
+                {
+                    TreeView arvore = Compras.Campo<TreeView>(d, "tvCentro");
+                    TreeNode comercial = arvore.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).First(n => n.Text.Contains("COMERCIAL"));
+                    Compras.Chama(d, "tvCentro_NodeMouseDoubleClick", arvore, new TreeNodeMouseClickEventArgs(comercial, MouseButtons.Left, 2, 0, 0));
+                    salvo = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(d, "toolStripButton1_Click", d, EventArgs.Empty));
+                }, () => Compras.Chama(pedido, "grid1_CellContentClick", grade, new DataGridViewCellEventArgs(coluna, 0)));
+                avisos.AddRange(Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty)));
+                int numero = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
+
+                DataTable movimento = Compras.Consulta("SELECT m.quantidade, m.valor, c.descricao FROM centro_custo_m m JOIN centro_custo c ON c.empresa_id = m.empresa_id AND c.auxiliar = m.auxiliar " +
+                    "WHERE m.empresa_id = @e AND m.pedido = @p AND m.uso = 1", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Assert.True(movimento.Rows.Count == 1, string.Join("\n", avisos.Concat(salvo)));
+                Assert.Equal("COMERCIAL", movimento.Rows[0]["descricao"].ToString().Trim());
+                Assert.Equal(2.0, Convert.ToDouble(movimento.Rows[0]["quantidade"]), 4);
+                Assert.Equal(45.8, Convert.ToDouble(movimento.Rows[0]["valor"]), 2);
+            }
+            finally
+            {
+                Compras.Fecha(pedido);
+            }
+        }
     }
 }
