@@ -1211,7 +1211,7 @@ namespace financeiro
                                 PEDIDO = false;
                                 btnVoltarP.Enabled = true;
                                 btnAvancarP.Enabled = true;
-                                verifica_form("Fa_10_00");
+                                verifica_form("Fa_10_10");
 
                                 if (!abrir)
                                 {
