@@ -267,5 +267,41 @@ namespace Tests
                 Compras.Fecha(pedido);
             }
         }
+            /// <summary>
+        /// Sales prices (Ge_56_00, from the menu) with the mass change (Ge_56_10): a product found by code and ticked,
+        /// raised 10% automatically on its sale price and updated, has its price in the table raised (80,00 → 88,00).
+        /// </summary>
+        [Fact]
+        public void AlteracaoDePrecoAumentaOPrecoDoProdutoMarcadoNaTabela()
+        {
+            Form tela = Compras.Abre("Ge_56_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "radioCodigo").Checked = true;
+                Compras.Campo<Control>(tela, "txtPesquisa").Text = "0005";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                DataTable precos = Compras.Campo<DataSet>(tela, "dts3").Tables["estoque_venda"];
+                DataRow produto = precos.Rows.Cast<DataRow>().Single(r => r["codigo"].ToString() == "0005");
+                int tabela = Convert.ToInt32(produto["tabela"]);
+                double antes = Convert.ToDouble(produto["valor"]);
+                produto["selecionado"] = true;
+                avisos.AddRange(Compras.NoDialogo("Ge_56_10", d =>
+                {
+                    Compras.Campo<RadioButton>(d, "rbVenda").Checked = true;
+                    Compras.Campo<RadioButton>(d, "rbAutomatico").Checked = true;
+                    Compras.Campo<RadioButton>(d, "rbAumentar").Checked = true;
+                    Compras.Campo<Control>(d, "txtPercentual").Text = "10";
+                    Compras.Chama(d, "btnCalcular_Click", Compras.Campo<Control>(d, "btnCalcular"), EventArgs.Empty);
+                    avisos.AddRange(Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(d, "btnAtualizar_Click", d, EventArgs.Empty)));
+                }, () => Compras.Chama(tela, "tbrAlteraPreco_Click", tela, EventArgs.Empty)));
+                double depois = Convert.ToDouble(Compras.Consulta("SELECT valor FROM estoque_venda WHERE empresa_id = @e AND codigo = '0005' AND tabela = @t",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("t", tabela)).Rows[0][0]);
+                Assert.True(Math.Abs(depois - Math.Round(antes * 1.1, 2)) < 0.001, string.Join("\n", avisos) + " antes=" + antes + " depois=" + depois);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
