@@ -339,5 +339,40 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+            /// <summary>
+        /// Reversal of a sale (Fa_21_00, from the menu): an order closed in Ge_23_23, found by its number and reversed,
+        /// is open again (situacao false) and its cash movements are gone.
+        /// </summary>
+        [Fact]
+        public void EstornoDeVendaReabreOPedidoEApagaSeuMovimento()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            Form tela = null;
+            try
+            {
+                Venda.InsereProduto(busca, "0003", "1");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                int numero = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
+
+                tela = Compras.Abre("Fa_21_00");
+                List<string> avisos = Compras.Respondendo(DialogResult.Yes, () =>
+                {
+                    Compras.Campo<RadioButton>(tela, "rbVendas").Checked = true;
+                    Compras.Campo<Control>(tela, "txtPedido").Text = numero.ToString();
+                    Compras.Chama(tela, "Pesquisa_pedido", 1);
+                    Compras.Chama(tela, "btnEstornar_Click", tela, EventArgs.Empty);
+                });
+                DataTable estado = Compras.Consulta("SELECT p.situacao, (SELECT count(*) FROM caixa_movimento m WHERE m.empresa_id = p.empresa_id AND m.pedido = p.pedido AND m.uso = 1) AS movimentos " +
+                    "FROM pedido p WHERE p.empresa_id = @e AND p.uso = 1 AND p.pedido = @p", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Assert.False(Convert.ToBoolean(estado.Rows[0]["situacao"]), string.Join("\n", avisos));
+                Assert.Equal(0L, Convert.ToInt64(estado.Rows[0]["movimentos"]));
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+                Compras.Fecha(pedido);
+            }
+        }
     }
 }
