@@ -374,5 +374,55 @@ namespace Tests
                 Compras.Fecha(pedido);
             }
         }
+            /// <summary>
+        /// Daruma fiscal printer (Ge_70_00, from the menu, on the Daruma stand-in): the X reading and, confirmed, the
+        /// Z reduction with today's date reach the printer.
+        /// </summary>
+        [Fact]
+        public void DarumaLeituraXEReducaoZChegamAImpressora()
+        {
+            Form tela = Compras.Abre("Ge_70_00");
+            try
+            {
+                int antes = DARUMA32_CSharp.DARUMA32.Enviados.Count;
+                List<string> avisos = Compras.Respondendo(DialogResult.Yes, () =>
+                {
+                    Compras.Chama(tela, "button_21_Click_1", tela, EventArgs.Empty);
+                    Compras.Chama(tela, "button_22_Click_1", tela, EventArgs.Empty);
+                });
+                List<string> enviados = DARUMA32_CSharp.DARUMA32.Enviados.Skip(antes).ToList();
+                Assert.True(enviados.Count == 2, string.Join("\n", avisos.Concat(enviados)));
+                Assert.Contains("LeituraX(", enviados[0]);
+                Assert.Contains("ReducaoZ(" + DateTime.Now.Date.ToString(), enviados[1]);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+
+        /// <summary>Bematech fiscal printer (Ge_71_00, from the menu, on the Bematech stand-in): the X reading and, confirmed, the Z reduction reach the printer.</summary>
+        [Fact]
+        public void BematechLeituraXEReducaoZChegamAImpressora()
+        {
+            Form tela = Compras.Abre("Ge_71_00");
+            try
+            {
+                int antes = FiscalPrinterBematech.BemaFI32.Enviados.Count;
+                List<string> avisos = Compras.Respondendo(DialogResult.Yes, () =>
+                {
+                    Compras.Chama(tela, "button_21_Click", tela, EventArgs.Empty);
+                    Compras.Chama(tela, "button_22_Click", tela, EventArgs.Empty);
+                });
+                List<string> enviados = FiscalPrinterBematech.BemaFI32.Enviados.Skip(antes).ToList();
+                Assert.True(enviados.Count == 2, string.Join("\n", avisos.Concat(enviados)));
+                Assert.Contains("LeituraX(", enviados[0]);
+                Assert.Contains("ReducaoZ(", enviados[1]);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
