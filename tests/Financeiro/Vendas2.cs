@@ -229,5 +229,200 @@ namespace Tests
                 Compras.Fecha(pedido);
             }
         }
+            /// <summary>
+        /// Cost-centre split (Ge_23_25, opened by an item's "Centro Custo" cell in Ge_23_23): the item put whole on the
+        /// COMERCIAL centre, saved, and the order closed, writes the centre's movement for the order with the item's
+        /// quantity and value.
+        /// </summary>
+        [Fact]
+        public void CentroDeCustoDoItemGravaOMovimentoDoCentroAoFecharOPedido()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            try
+            {
+                Venda.InsereProduto(busca, "0003", "2");
+                DataGridView grade = Compras.Campo<DataGridView>(pedido, "grid1");
+                int coluna = grade.Columns["centro_de_custo"].Index;
+                List<string> salvo = new List<string>();
+                List<string> avisos = Compras.NoDialogo("Ge_23_25", d =>
+                {
+                    TreeView arvore = Compras.Campo<TreeView>(d, "tvCentro");
+                    TreeNode comercial = arvore.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).First(n => n.Text.Contains("COMERCIAL"));
+                    Compras.Chama(d, "tvCentro_NodeMouseDoubleClick", arvore, new TreeNodeMouseClickEventArgs(comercial, MouseButtons.Left, 2, 0, 0));
+                    salvo = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(d, "toolStripButton1_Click", d, EventArgs.Empty));
+                }, () => Compras.Chama(pedido, "grid1_CellContentClick", grade, new DataGridViewCellEventArgs(coluna, 0)));
+                avisos.AddRange(Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty)));
+                int numero = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
+
+                DataTable movimento = Compras.Consulta("SELECT m.quantidade, m.valor, c.descricao FROM centro_custo_m m JOIN centro_custo c ON c.empresa_id = m.empresa_id AND c.auxiliar = m.auxiliar " +
+                    "WHERE m.empresa_id = @e AND m.pedido = @p AND m.uso = 1", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Assert.True(movimento.Rows.Count == 1, string.Join("\n", avisos.Concat(salvo)));
+                Assert.Equal("COMERCIAL", movimento.Rows[0]["descricao"].ToString().Trim());
+                Assert.Equal(2.0, Convert.ToDouble(movimento.Rows[0]["quantidade"]), 4);
+                Assert.Equal(45.8, Convert.ToDouble(movimento.Rows[0]["valor"]), 2);
+            }
+            finally
+            {
+                Compras.Fecha(pedido);
+            }
+        }
+            /// <summary>
+        /// Sales prices (Ge_56_00, from the menu) with the mass change (Ge_56_10): a product found by code and ticked,
+        /// raised 10% automatically on its sale price and updated, has its price in the table raised (80,00 → 88,00).
+        /// </summary>
+        [Fact]
+        public void AlteracaoDePrecoAumentaOPrecoDoProdutoMarcadoNaTabela()
+        {
+            Form tela = Compras.Abre("Ge_56_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "radioCodigo").Checked = true;
+                Compras.Campo<Control>(tela, "txtPesquisa").Text = "0005";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                DataTable precos = Compras.Campo<DataSet>(tela, "dts3").Tables["estoque_venda"];
+                DataRow produto = precos.Rows.Cast<DataRow>().Single(r => r["codigo"].ToString() == "0005");
+                int tabela = Convert.ToInt32(produto["tabela"]);
+                double antes = Convert.ToDouble(produto["valor"]);
+                produto["selecionado"] = true;
+                avisos.AddRange(Compras.NoDialogo("Ge_56_10", d =>
+                {
+                    Compras.Campo<RadioButton>(d, "rbVenda").Checked = true;
+                    Compras.Campo<RadioButton>(d, "rbAutomatico").Checked = true;
+                    Compras.Campo<RadioButton>(d, "rbAumentar").Checked = true;
+                    Compras.Campo<Control>(d, "txtPercentual").Text = "10";
+                    Compras.Chama(d, "btnCalcular_Click", Compras.Campo<Control>(d, "btnCalcular"), EventArgs.Empty);
+                    avisos.AddRange(Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(d, "btnAtualizar_Click", d, EventArgs.Empty)));
+                }, () => Compras.Chama(tela, "tbrAlteraPreco_Click", tela, EventArgs.Empty)));
+                double depois = Convert.ToDouble(Compras.Consulta("SELECT valor FROM estoque_venda WHERE empresa_id = @e AND codigo = '0005' AND tabela = @t",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("t", tabela)).Rows[0][0]);
+                Assert.True(Math.Abs(depois - Math.Round(antes * 1.1, 2)) < 0.001, string.Join("\n", avisos) + " antes=" + antes + " depois=" + depois);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+            /// <summary>
+        /// Bank accounts (Fa_01_00, from the menu): a new account of bank 237 with its agency, account, species,
+        /// wallet, ledger account and CNAB layout, saved, is a bank account of the company with the wallet's number.
+        /// </summary>
+        [Fact]
+        public void ContaBancariaNovaGravaComACarteiraDoBanco()
+        {
+            Form tela = Compras.Abre("Fa_01_00");
+            string numeroConta = (DateTime.Now.Ticks % 100000).ToString("D5");
+            try
+            {
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    Compras.Chama(tela, "tbrNovaConta_Click", tela, EventArgs.Empty);
+                    Compras.Campo<Control>(tela, "txtBanco").Text = "237";
+                    Compras.Chama(tela, "txtBanco_Validating", tela, new System.ComponentModel.CancelEventArgs());
+                    Compras.Campo<Control>(tela, "txtAgencia").Text = "4321";
+                    Compras.Campo<Control>(tela, "txtConta").Text = numeroConta;
+                    Compras.Campo<ComboBox>(tela, "cbEspecieDoc").SelectedIndex = 0;
+                    Compras.Campo<ComboBox>(tela, "cbDescricao").SelectedIndex = 0;
+                    Compras.Campo<ComboBox>(tela, "cbAuxiliar").SelectedValue = 15L;
+                    Compras.Campo<ComboBox>(tela, "cbCnab").SelectedIndex = 0;
+                    Compras.Chama(tela, "tbrSalvarConta_Click", tela, EventArgs.Empty);
+                });
+                DataTable conta = Compras.Consulta("SELECT carteira, auxiliar, cedente FROM empresa_bancos WHERE empresa_id = @e AND banco = '237' AND agencia = '4321' AND conta = @c",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", numeroConta));
+                Assert.True(conta.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("09", conta.Rows[0]["carteira"].ToString());
+                Assert.Equal(15, Convert.ToInt32(conta.Rows[0]["auxiliar"]));
+                Assert.False(string.IsNullOrEmpty(conta.Rows[0]["cedente"].ToString()));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+            /// <summary>
+        /// Reversal of a sale (Fa_21_00, from the menu): an order closed in Ge_23_23, found by its number and reversed,
+        /// is open again (situacao false) and its cash movements are gone.
+        /// </summary>
+        [Fact]
+        public void EstornoDeVendaReabreOPedidoEApagaSeuMovimento()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            Form tela = null;
+            try
+            {
+                Venda.InsereProduto(busca, "0003", "1");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                int numero = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
+
+                tela = Compras.Abre("Fa_21_00");
+                List<string> avisos = Compras.Respondendo(DialogResult.Yes, () =>
+                {
+                    Compras.Campo<RadioButton>(tela, "rbVendas").Checked = true;
+                    Compras.Campo<Control>(tela, "txtPedido").Text = numero.ToString();
+                    Compras.Chama(tela, "Pesquisa_pedido", 1);
+                    Compras.Chama(tela, "btnEstornar_Click", tela, EventArgs.Empty);
+                });
+                DataTable estado = Compras.Consulta("SELECT p.situacao, (SELECT count(*) FROM caixa_movimento m WHERE m.empresa_id = p.empresa_id AND m.pedido = p.pedido AND m.uso = 1) AS movimentos " +
+                    "FROM pedido p WHERE p.empresa_id = @e AND p.uso = 1 AND p.pedido = @p", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Assert.False(Convert.ToBoolean(estado.Rows[0]["situacao"]), string.Join("\n", avisos));
+                Assert.Equal(0L, Convert.ToInt64(estado.Rows[0]["movimentos"]));
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+                Compras.Fecha(pedido);
+            }
+        }
+            /// <summary>
+        /// Daruma fiscal printer (Ge_70_00, from the menu, on the Daruma stand-in): the X reading and, confirmed, the
+        /// Z reduction with today's date reach the printer.
+        /// </summary>
+        [Fact]
+        public void DarumaLeituraXEReducaoZChegamAImpressora()
+        {
+            Form tela = Compras.Abre("Ge_70_00");
+            try
+            {
+                int antes = DARUMA32_CSharp.DARUMA32.Enviados.Count;
+                List<string> avisos = Compras.Respondendo(DialogResult.Yes, () =>
+                {
+                    Compras.Chama(tela, "button_21_Click_1", tela, EventArgs.Empty);
+                    Compras.Chama(tela, "button_22_Click_1", tela, EventArgs.Empty);
+                });
+                List<string> enviados = DARUMA32_CSharp.DARUMA32.Enviados.Skip(antes).ToList();
+                Assert.True(enviados.Count == 2, string.Join("\n", avisos.Concat(enviados)));
+                Assert.Contains("LeituraX(", enviados[0]);
+                Assert.Contains("ReducaoZ(" + DateTime.Now.Date.ToString(), enviados[1]);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+
+        /// <summary>Bematech fiscal printer (Ge_71_00, from the menu, on the Bematech stand-in): the X reading and, confirmed, the Z reduction reach the printer.</summary>
+        [Fact]
+        public void BematechLeituraXEReducaoZChegamAImpressora()
+        {
+            Form tela = Compras.Abre("Ge_71_00");
+            try
+            {
+                int antes = FiscalPrinterBematech.BemaFI32.Enviados.Count;
+                List<string> avisos = Compras.Respondendo(DialogResult.Yes, () =>
+                {
+                    Compras.Chama(tela, "button_21_Click", tela, EventArgs.Empty);
+                    Compras.Chama(tela, "button_22_Click", tela, EventArgs.Empty);
+                });
+                List<string> enviados = FiscalPrinterBematech.BemaFI32.Enviados.Skip(antes).ToList();
+                Assert.True(enviados.Count == 2, string.Join("\n", avisos.Concat(enviados)));
+                Assert.Contains("LeituraX(", enviados[0]);
+                Assert.Contains("ReducaoZ(", enviados[1]);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
