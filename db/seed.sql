@@ -708,3 +708,22 @@ BEGIN
     EXECUTE format('SELECT setval(pg_get_serial_sequence(%L, ''record_id''), COALESCE((SELECT max(record_id) FROM %I), 0) + 1, false)', r.tabela, r.tabela);
   END LOOP;
 END $$;
+
+-- Paper invoice (Ge_76_00, added by the nota helper; the dados helper owns this file): the model the company prints
+-- (nota_setup: model 1, lines, spacing '1/6' or other, items and services per page, the caption of its button, fechamento),
+-- the calculations of that model (nota_calculos tipo_nota = the model: numero 1 calculates ICMS, 10 its rate,
+-- 9 prints the duplicates) and the phone contact (diversos_contatos tipo 1) that Ge_76_00's client query joins,
+-- for CONSUMIDOR (diversos 2, the default client).
+INSERT INTO nota_setup (empresa_id, modelo, linhas, espacamento, itens_nota, itens_servico, observacao, fechamento) VALUES
+  (1, '1', 66, '1/6', 20, 5, 'NOTA FISCAL MODELO 1', 1);
+INSERT INTO nota_calculos (empresa_id, tipo_nota, numero, nome_calculo, descricao, ativo, selecionado, percentual) VALUES
+  (1, 1, 1, 'ICMS', 'CALCULA ICMS', TRUE, TRUE, 0),
+  (1, 1, 9, 'DUPLICATA', 'IMPRIME DUPLICATA', TRUE, FALSE, 0),
+  (1, 1, 10, 'PERCENTUAL ICMS', 'PERCENTUAL DO ICMS', TRUE, FALSE, 18);
+INSERT INTO diversos_contatos (empresa_id, tipo, descricao, local) VALUES
+  (2, 1, '1130000000', 1);
+-- and its print layout (nota_posicao of model 1): one position for each field numero 1..109 that Ge_76_00 prints
+-- (verifica_campo), 60 to a column band, 30 characters wide; numero 3, the invoice number, takes its width from the mask.
+INSERT INTO nota_posicao (empresa_id, modelo, numero, campo, mascara, linha, coluna, tamanho, ativo, layout)
+  SELECT 1, 1, n, 'CAMPO ' || n, CASE WHEN n = 3 THEN '000000' ELSE '' END, 1 + (n - 1) % 60, 1 + ((n - 1) / 60) * 40, 30, TRUE, ''
+  FROM generate_series(1, 109) AS n;

@@ -935,6 +935,44 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Paper invoice of a closed sales order (Ge_76_00 from the menu, beside Ge_23_23): the company's one model loads with
+        /// the client (CONSUMIDOR) and its calculations; with the CFOP typed, the mirror (Ge_76_10) lists the order's item.
+        /// </summary>
+        [Fact]
+        public void NotaFiscalDePapelDoPedidoFechadoMostraOEspelho()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            Form tela = null;
+            try
+            {
+                Venda.InsereProduto(busca, "0003", "2");
+                Respondendo(DialogResult.Yes, () => Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                List<string> avisos = Respondendo(DialogResult.OK, () => tela = Mestre.Ge_00_00.mestre.AbrirPrograma("Ge_76_00", 0));
+                Assert.True(tela != null && !tela.IsDisposed, string.Join("\n", avisos));
+                Assert.Equal("CONSUMIDOR", Campo<Label>(tela, "label_cliente").Text);
+                Assert.Equal("NOTA FISCAL MODELO 1", Campo<Label>(tela, "label_nota").Text);
+                Assert.True(Campo<CheckBox>(tela, "checkBox_calculaIcms").Checked);
+
+                Campo<MaskedTextBox>(tela, "masked_cfo").Text = "5102";
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "masked_cfo_Validating", tela, new System.ComponentModel.CancelEventArgs()));
+                string listagem = null;
+                avisos = NoDialogo("Ge_76_10", d =>
+                {
+                    object relatorio = Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "crv").ReportSource;
+                    listagem = (string)relatorio.GetType().GetMethod("Listagem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(relatorio, null);
+                    d.Close();
+                }, () => Chama(tela, "toolStripButton_espelho_Click", tela, EventArgs.Empty));
+                Assert.True(listagem != null && listagem.Contains("0003"), listagem + "\n" + string.Join("\n", avisos));
+            }
+            finally
+            {
+                if (tela != null && !tela.IsDisposed) Fecha(tela);
+                Fecha(pedido);
+            }
+        }
+
         private static string Valor(XmlDocument doc, string tag)
         {
             XmlNodeList l = doc.GetElementsByTagName(tag);
