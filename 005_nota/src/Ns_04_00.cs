@@ -467,7 +467,29 @@ namespace nota
         {
             if (string.IsNullOrWhiteSpace(descricao))
                 descricao = codigo;
+            if (CodigoServicoLC116().Length == 0)
+                SelecionaServicoLC116(codigo, produto_id);
             dtServicos.Rows.Add(codigo.Trim(), descricao.Trim(), produto_id, nbs ?? "", CodigoServicoLC116(), 0d);
+        }
+
+        /// <summary>
+        /// Sem código da LC 116 escolhido, vale o do cadastro do serviço (estoque.codigo_servico, sem pontos: 1401 é o
+        /// 14.01), procurado pelo id ou, sem id (serviço padrão das configurações), pelo código.
+        /// </summary>
+        private void SelecionaServicoLC116(string codigo, int produto_id)
+        {
+            DataTable dt = sql_.RetornaDataSet(comandos_sql.ComParametros(
+                "SELECT codigo_servico FROM estoque WHERE empresa_id = @empresa AND (record_id = @id OR codigo = @codigo) ORDER BY (record_id = @id) DESC LIMIT 1",
+                new NpgsqlParameter("empresa", Empresa), new NpgsqlParameter("id", produto_id), new NpgsqlParameter("codigo", codigo.Trim()))).Tables[0];
+            string lc = dt.Rows.Count > 0 ? dt.Rows[0]["codigo_servico"].ToString().Replace(".", "").Trim() : "";
+            if (lc.Length == 0 || lc == "0")
+                return;
+            foreach (object item in cbCodServico.Items)
+                if (item.ToString().Split('-')[0].Replace(".", "").Trim() == lc)
+                {
+                    cbCodServico.SelectedItem = item;
+                    return;
+                }
         }
 
         private string CodigoServicoLC116()

@@ -973,6 +973,46 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// RPS batch (Ns_04_00 → Ns_04_50): with the standard service configured on Ns_04_00's settings as a user would (the
+        /// labour service 0005, whose LC 116 code is 14.01), the batch lists the contracted client ready, and Salvar saves its RPS
+        /// with the contract's value and that service code.
+        /// </summary>
+        [Fact]
+        public void LoteDeRPSComServicoPadraoGravaORPSDoContrato()
+        {
+            Sefaz.Prepara();
+            Form tela = Abre("Ns_04_00");
+            Form lote = null;
+            try
+            {
+                Campo<TextBox>(tela, "txtCodServicoPadrao").Text = "0005";
+                Campo<TextBox>(tela, "txtDescServPadrao").Text = "MANUTENCAO MENSAL";
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnSalvarConfig_Click", tela, EventArgs.Empty));
+                int ultimo = Convert.ToInt32(Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 39", new NpgsqlParameter("e", Empresa)).Rows[0]["campo_valor"]);
+
+                List<string> avisos = Respondendo(DialogResult.OK, () => Chama(tela, "tbrLote_Click", tela, EventArgs.Empty));
+                lote = Mestre.Ge_00_00.mestre.MdiChildren.First(f => f.Name == "Ns_04_50");
+                DataTable notas = Campo<DataTable>(lote, "dtNotas");
+                DataRow linha = notas.Rows.Cast<DataRow>().First(r => Convert.ToInt32(r["id_cliente"]) == 4);
+                string erros = linha["dtErros"] is DataTable ? string.Join("; ", ((DataTable)linha["dtErros"]).Rows.Cast<DataRow>().Select(r => r[0].ToString())) : "";
+                Assert.True(Convert.ToBoolean(linha["pode_importar"]), erros + string.Join("\n", avisos));
+
+                avisos = Respondendo(DialogResult.OK, () => Chama(lote, "btnSalvar_Click", lote, EventArgs.Empty));
+                DataTable rps = Consulta("SELECT n.cliente_id, n.servico, i.codigo_servico FROM nota n JOIN nota_item i ON i.empresa_id = n.empresa_id AND i.uso = n.uso AND i.nota = n.nota " +
+                    "WHERE n.empresa_id = @e AND n.uso = 12 AND n.nota > @u", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("u", ultimo));
+                Assert.True(rps.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(4, Convert.ToInt32(rps.Rows[0]["cliente_id"]));
+                Assert.Equal(500.0, Convert.ToDouble(rps.Rows[0]["servico"]), 2);
+                Assert.Equal("1401", rps.Rows[0]["codigo_servico"].ToString().Replace(".", "").Trim());
+            }
+            finally
+            {
+                if (lote != null && !lote.IsDisposed) Fecha(lote);
+                Fecha(tela);
+            }
+        }
+
         private static string Valor(XmlDocument doc, string tag)
         {
             XmlNodeList l = doc.GetElementsByTagName(tag);
