@@ -727,3 +727,9 @@ INSERT INTO diversos_contatos (empresa_id, tipo, descricao, local) VALUES
 INSERT INTO nota_posicao (empresa_id, modelo, numero, campo, mascara, linha, coluna, tamanho, ativo, layout)
   SELECT 1, 1, n, 'CAMPO ' || n, CASE WHEN n = 3 THEN '000000' ELSE '' END, 1 + (n - 1) % 60, 1 + ((n - 1) / 60) * 40, 30, TRUE, ''
   FROM generate_series(1, 109) AS n;
+-- A service (estoque tipo 3, as Ns_01_00 takes from Re_05_00; LC 116 code 1.07 as its codigo_servico 107) with its sale price.
+INSERT INTO estoque (empresa_id, codigo, codigo1, codigo_barra, nome, marca, unidade, unidade1, medida_entrada, medida_saida, quantidade, minimo, maximo, custo_mercadoria, custo_medio, valor, situacao, tipo, cf, cf_codigo, cfo_entrada, cfo_saida, icms, ipi, peso, peso_liquido, aliquota_pis, aliquota_cofins, cst_pis, cst_cofins, st, csosn, abc, local, controla_lote, decimaisq, decimaisu, moeda, nacional, web, codigo_servico, qtd_estocagem, data, id_fornecedor, teto, icmsv, percentual_ipi, aliquota, r_b_icms, cst_ipi)
+  VALUES (1, '0007', '3', '', 'SUPORTE TÉCNICO EM INFORMÁTICA', '', 1, 'UN', 1, 1, 0, 0, 0, 0, 0, 150.00, TRUE, 3, '00000000', '00000000', '1933', '5933', 0, 0, 0, 0, 0, 0, 1, 1, '00', '102', '3', '', false, 0, 2, 1, TRUE, FALSE, 107, 1, '2020-01-01', 0, 0, 0, 0, '0', 0, '53');
+UPDATE estoque SET produto_id = record_id WHERE empresa_id = 1 AND codigo = '0007';
+INSERT INTO estoque_venda (empresa_id, codigo, tabela, valor, markup, data, data_final, unidade) VALUES
+  (1, '0007', 1, 150.00, 0, '2020-01-01', '2099-12-31', 1);

@@ -1013,6 +1013,40 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// RPS emission (Ns_01_00): the service 0007 found by code in the service search (Re_05_00) and double-clicked is the
+        /// RPS's item, at its sale price and with its LC 116 code.
+        /// </summary>
+        [Fact]
+        public void EmissaoDeRPSIncluiOServicoEscolhidoNoRe_05_00()
+        {
+            Form tela = Abre("Ns_01_00");
+            try
+            {
+                List<string> avisos = NoDialogo("Re_05_00", d =>
+                {
+                    Campo<RadioButton>(d, "radioCodigo").Checked = true;
+                    Campo<RadioButton>(d, "rbExatamente").Checked = true;
+                    Campo<TextBox>(d, "txtPesquisa").Text = "0007";
+                    Chama(d, "btnFiltrar_Click", d, EventArgs.Empty);
+                    DataGridView grade = Campo<DataGridView>(d, "grid31");
+                    grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Chama(tela, "gridbusca_DoubleClick", grade, EventArgs.Empty);
+                    if (!d.IsDisposed) d.Close();
+                }, () => Chama(tela, "btn_add_servico_Click", tela, EventArgs.Empty));
+
+                DataTable itens = Campo<DataSet>(tela, "dts3").Tables["nota_item"];
+                Assert.True(itens.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("0007", itens.Rows[0]["codigo"]);
+                Assert.Equal(150.0, Convert.ToDouble(itens.Rows[0]["unitario"]), 2);
+                Assert.Equal(107, Convert.ToInt32(itens.Rows[0]["codigo_servico"]));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
         private static string Valor(XmlDocument doc, string tag)
         {
             XmlNodeList l = doc.GetElementsByTagName(tag);
