@@ -81,7 +81,7 @@ namespace nota
             // Transport rows use an end bound of the final day plus one day minus one second, so
             // invoices issued at any time on the final day still match. The invoice, item and
             // message queries bind only the final day's date.
-            DadosTransportadora.Merge(sql_.RetornaDataSet("SELECT  Cast(nota.hora_saida as interval) As hora_saida, nota.*, diversos.nome, diversos.cgc_cic,diversos_enderecos.endereco AS rua, diversos_enderecos.cidade, diversos_enderecos.estado AS uf FROM  diversos, diversos_enderecos, empresa_clientes, nota WHERE nota.empresa_id = " + Empresa.ToString() + " AND diversos.record_id = nota.transportadora and nota.data_emissao BETWEEN '" + dateTimePicker_inicial.Value.Date.ToString() + "' AND '" + dateTimePicker_final.Value.Date.AddDays(1).AddSeconds(-1).ToString() + "' and diversos.record_id = diversos_enderecos.empresa_id AND   diversos_enderecos.empresa_id = nota.transportadora and empresa_clientes.empresa_id = nota.empresa_id and empresa_clientes.cliente_id = nota.transportadora and empresa_clientes.endereco_nota = diversos_enderecos.tipo_endereco  ORDER BY nota").Tables[0]);
+            DadosTransportadora.Merge(EnderecoDaConsulta(sql_.RetornaDataSet("SELECT  Cast(nota.hora_saida as interval) As hora_saida, nota.*, diversos.nome, diversos.cgc_cic,diversos_enderecos.endereco AS rua, diversos_enderecos.cidade, diversos_enderecos.estado AS uf FROM  diversos, diversos_enderecos, empresa_clientes, nota WHERE nota.empresa_id = " + Empresa.ToString() + " AND diversos.record_id = nota.transportadora and nota.data_emissao BETWEEN '" + dateTimePicker_inicial.Value.Date.ToString() + "' AND '" + dateTimePicker_final.Value.Date.AddDays(1).AddSeconds(-1).ToString() + "' and diversos.record_id = diversos_enderecos.empresa_id AND   diversos_enderecos.empresa_id = nota.transportadora and empresa_clientes.empresa_id = nota.empresa_id and empresa_clientes.cliente_id = nota.transportadora and empresa_clientes.endereco_nota = diversos_enderecos.tipo_endereco  ORDER BY nota").Tables[0]));
 
             if (radioButton_criacao.Checked || radioButton_retificacao.Checked)
             {
@@ -89,14 +89,14 @@ namespace nota
                 // Creation and rectification take only invoices with status true that have a cash
                 // movement with uso 1 and a linked order whose situacao is true. DISTINCT keeps an
                 // invoice to one row when it has several movements.
-                dts3.nota.Merge(sql_.RetornaDataSet("SELECT DISTINCT Cast(nota.hora_saida as interval) As hora_saida, nota.*, diversos.nome, diversos.cgc_cic, diversos_enderecos.cep,diversos_enderecos.endereco AS rua,  diversos_enderecos.numero_imovel, diversos_enderecos.complemento, diversos_enderecos.bairro AS bairro, diversos_enderecos.cidade AS cidade, estados.nome_estado AS estado, diversos_enderecos.estado AS uf,  pais.nome as pais  FROM  diversos, diversos_enderecos, estados, pais, empresa_clientes, nota, caixa_movimento, pedido WHERE nota.empresa_id = " + Empresa.ToString() + " AND diversos.record_id = nota.cliente_id and nota.data_emissao BETWEEN '" + dateTimePicker_inicial.Value.Date.ToString() + "' AND '" + dateTimePicker_final.Value.Date.ToString() + "' and diversos.record_id = diversos_enderecos.empresa_id AND  diversos_enderecos.estado = estados.uf AND estados.pais_id = pais.record_id and diversos_enderecos.empresa_id = nota.cliente_id and empresa_clientes.empresa_id = nota.empresa_id and empresa_clientes.cliente_id = nota.cliente_id and empresa_clientes.endereco_nota = diversos_enderecos.tipo_endereco and nota.status=true AND  nota.uso = " + uso.ToString() + " AND caixa_movimento.empresa_id = nota.empresa_id AND caixa_movimento.uso = 1 AND caixa_movimento.nota = nota.nota AND pedido.empresa_id = nota.empresa_id AND pedido.pedido = caixa_movimento.pedido AND pedido.situacao = true ORDER BY nota.nota").Tables[0]);
+                dts3.nota.Merge(EnderecoDaConsulta(sql_.RetornaDataSet("SELECT DISTINCT Cast(nota.hora_saida as interval) As hora_saida, nota.*, diversos.nome, diversos.cgc_cic, diversos_enderecos.cep,diversos_enderecos.endereco AS rua,  diversos_enderecos.numero_imovel, diversos_enderecos.complemento, diversos_enderecos.bairro AS bairro, diversos_enderecos.cidade AS cidade, estados.nome_estado AS estado, diversos_enderecos.estado AS uf,  pais.nome as pais  FROM  diversos, diversos_enderecos, estados, pais, empresa_clientes, nota, caixa_movimento, pedido WHERE nota.empresa_id = " + Empresa.ToString() + " AND diversos.record_id = nota.cliente_id and nota.data_emissao BETWEEN '" + dateTimePicker_inicial.Value.Date.ToString() + "' AND '" + dateTimePicker_final.Value.Date.ToString() + "' and diversos.record_id = diversos_enderecos.empresa_id AND  diversos_enderecos.estado = estados.uf AND estados.pais_id = pais.record_id and diversos_enderecos.empresa_id = nota.cliente_id and empresa_clientes.empresa_id = nota.empresa_id and empresa_clientes.cliente_id = nota.cliente_id and empresa_clientes.endereco_nota = diversos_enderecos.tipo_endereco and nota.status=true AND  nota.uso = " + uso.ToString() + " AND caixa_movimento.empresa_id = nota.empresa_id AND caixa_movimento.uso = 1 AND caixa_movimento.nota = nota.nota AND pedido.empresa_id = nota.empresa_id AND pedido.pedido = caixa_movimento.pedido AND pedido.situacao = true ORDER BY nota.nota").Tables[0]));
             }
             else
             {
                 dts3.nota.Clear();
                 // Cancellation takes invoices with status false and does not require any cash
                 // movement or order.
-                dts3.nota.Merge(sql_.RetornaDataSet("SELECT DISTINCT  Cast(nota.hora_saida as interval) As hora_saida,nota.*, diversos.nome, diversos.cgc_cic, diversos_enderecos.cep, diversos_enderecos.endereco AS rua,  diversos_enderecos.numero_imovel, diversos_enderecos.complemento,diversos_enderecos.bairro AS bairro, diversos_enderecos.cidade AS cidade, estados.nome_estado AS estado, diversos_enderecos.estado  AS uf,  pais.nome as paiS  FROM  diversos, diversos_enderecos,  estados, pais, empresa_clientes, nota WHERE nota.empresa_id = " + Empresa.ToString() + " AND diversos.record_id = nota.cliente_id and nota.data_emissao BETWEEN '" + dateTimePicker_inicial.Value.Date.ToString() + "' AND '" + dateTimePicker_final.Value.Date.ToString() + "' and diversos.record_id = diversos_enderecos.empresa_id AND  diversos_enderecos.estado =  estados.uf AND estados.pais_id = pais.record_id and diversos_enderecos.empresa_id = nota.cliente_id and empresa_clientes.empresa_id = nota.empresa_id and empresa_clientes.cliente_id = nota.cliente_id and empresa_clientes.endereco_nota = diversos_enderecos.tipo_endereco and nota.status=false AND  nota.uso = " + uso.ToString() + " ORDER BY nota").Tables[0]);
+                dts3.nota.Merge(EnderecoDaConsulta(sql_.RetornaDataSet("SELECT DISTINCT  Cast(nota.hora_saida as interval) As hora_saida,nota.*, diversos.nome, diversos.cgc_cic, diversos_enderecos.cep, diversos_enderecos.endereco AS rua,  diversos_enderecos.numero_imovel, diversos_enderecos.complemento,diversos_enderecos.bairro AS bairro, diversos_enderecos.cidade AS cidade, estados.nome_estado AS estado, diversos_enderecos.estado  AS uf,  pais.nome as paiS  FROM  diversos, diversos_enderecos,  estados, pais, empresa_clientes, nota WHERE nota.empresa_id = " + Empresa.ToString() + " AND diversos.record_id = nota.cliente_id and nota.data_emissao BETWEEN '" + dateTimePicker_inicial.Value.Date.ToString() + "' AND '" + dateTimePicker_final.Value.Date.ToString() + "' and diversos.record_id = diversos_enderecos.empresa_id AND  diversos_enderecos.estado =  estados.uf AND estados.pais_id = pais.record_id and diversos_enderecos.empresa_id = nota.cliente_id and empresa_clientes.empresa_id = nota.empresa_id and empresa_clientes.cliente_id = nota.cliente_id and empresa_clientes.endereco_nota = diversos_enderecos.tipo_endereco and nota.status=false AND  nota.uso = " + uso.ToString() + " ORDER BY nota").Tables[0]));
             }
 
             dts3.nota_item.Clear();
@@ -602,6 +602,21 @@ namespace nota
                 // as a single call after the loop.
                 totaliza_grid();
             }
+        }
+
+        /// <summary>
+        /// nota.* traz as colunas cidade e uf da própria nota (vazias) antes das do endereço que a consulta dá com esses
+        /// nomes, e o leitor chama estas de cidade1 e uf1: valem as do endereço.
+        /// </summary>
+        private static System.Data.DataTable EnderecoDaConsulta(System.Data.DataTable t)
+        {
+            foreach (string c in new[] { "cidade", "uf" })
+                if (t.Columns.Contains(c + "1"))
+                {
+                    t.Columns.Remove(c);
+                    t.Columns[c + "1"].ColumnName = c;
+                }
+            return t;
         }
     }
 }

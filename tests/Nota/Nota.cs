@@ -788,7 +788,8 @@ namespace Tests
 
         /// <summary>
         /// Nota Fiscal Paulista file (Ge_77_00): the cancellation file of the period carries the company (type 10), each
-        /// cancelled note with its reason, number and client (type 20) and the count of notes (type 90).
+        /// cancelled note with its reason, number and client with the city and UF of its address (type 20) and the count of
+        /// notes (type 90).
         /// </summary>
         [Fact]
         public void ArquivoDaNotaFiscalPaulistaDeCancelamento()
@@ -814,6 +815,7 @@ namespace Tests
                 string[] nota = linhas.Single(l => l.StartsWith("20|")).Split('|');
                 Assert.Equal(new[] { "20", "C", "DESISTENCIA DO CLIENTE", "VENDA", "1", "88801" }, nota.Take(6).ToArray());
                 Assert.Equal("52998224725", nota[12]);
+                Assert.True(nota.Contains("SP") && nota.Any(c => c.Contains("PAULO")), string.Join("|", nota));
                 Assert.Equal("90|00001|00000|00000|00000|00000", linhas.Last());
             }
             finally
