@@ -12,6 +12,38 @@ namespace Tests
     [Collection("Banco")]
     public class Titulos
     {
+        private static int Empresa { get { return Mestre.Properties.Settings.Default.SettingEmpresa; } }
+
+        /// <summary>
+        /// Account × payment type (Fi_12_00): a row added through the navigator, with a title account and a payment type,
+        /// is saved to contatitulos for the company with tipo 1.
+        /// </summary>
+        [Fact]
+        public void ContaPorTipoDePagamentoGravaALigacao()
+        {
+            Form tela = Compras.Abre("Fi_12_00");
+            try
+            {
+                DataGridView grade = Compras.Campo<DataGridView>(tela, "grid31");
+                long conta = Convert.ToInt64(Compras.Consulta("SELECT auxiliar FROM contas WHERE empresa_id = @e AND descricao = 'CONTAS A PAGAR'", new Npgsql.NpgsqlParameter("e", Empresa)).Rows[0][0]);
+                int tipo = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM tabelasitens WHERE tabela_id = 25 AND descricao = 'BOLETO'").Rows[0][0]);
+                Compras.Campo<ToolStripButton>(tela, "bindingNavigatorAddNewItem").PerformClick();
+                DataRowView atual = (DataRowView)Compras.Campo<BindingSource>(tela, "contatitulosBindingSource").Current;
+                atual["conta"] = conta;
+                atual["titulos"] = tipo;
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Campo<ToolStripButton>(tela, "contatitulosBindingNavigatorSaveItem").PerformClick());
+
+                DataTable salvo = Compras.Consulta("SELECT empresa, tipo FROM contatitulos WHERE conta = @c AND titulos = @t",
+                    new Npgsql.NpgsqlParameter("c", conta), new Npgsql.NpgsqlParameter("t", tipo));
+                Assert.True(salvo.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(Empresa, Convert.ToInt32(salvo.Rows[0]["empresa"]));
+                Assert.Equal(1, Convert.ToInt32(salvo.Rows[0]["tipo"]));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
         /// <summary>
         /// Cost-centre split of an expense line (Fi_03_01 → Fi_03_02 → Fi_03_30): in a title's apportionment (a receivable here: the seed has no payable-titles account yet), a
         /// double click on the account line opens the centres' tree; a double click on a centre (ADMINISTRATIVO) puts the line's whole
@@ -80,6 +112,365 @@ namespace Tests
                 Assert.Equal(300.0, Convert.ToDouble(centros.Rows[0]["valor"]), 2);
                 Assert.Equal(2, Convert.ToInt32(centros.Rows[0]["tipo"]));
                 Assert.Equal(Convert.ToInt64(Compras.Campo<DataTable>(tela, "dtGridReceitaDespesa").Rows[0]["auxiliar"]), Convert.ToInt64(centros.Rows[0]["auxiliar_c"]));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
+        /// Postings (Ge_44_00): a posting from an account with sub-accounts (a client of the company) to one without is
+        /// written, on finishing, as the double entry in corrente: the debit leg + with the client as diversos_id, the
+        /// credit leg −, both sharing the debit's number (counter 19) as nrocomum, tied by two contrapartida rows.
+        /// </summary>
+        [Fact]
+        public void LancamentoContabilGravaAPartidaDobrada()
+        {
+            Form tela = Compras.Abre("Ge_44_00");
+            try
+            {
+                ComboBox debito = Compras.Campo<ComboBox>(tela, "combo_debitar"), credito = Compras.Campo<ComboBox>(tela, "combo_creditar");
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    debito.SelectedIndex = debito.FindStringExact("DESPESAS ADMINISTRATIVAS  (42)");
+                    credito.SelectedIndex = credito.FindStringExact("BANCO DO BRASIL C/C  (15)");
+                    ComboBox cliente = Compras.Campo<ComboBox>(tela, "combo_aux_debitar");
+                    cliente.SelectedIndex = 0;
+                    Compras.Campo<DateTimePicker>(tela, "date_inicio").Value = new DateTime(2026, 4, 7);
+                    Compras.Campo<TextBox>(tela, "Txt_Valor").Text = "250,00";
+                    Compras.Campo<TextBox>(tela, "Txt_Complemento").Text = "LANCAMENTO DO TESTE";
+                    Compras.Chama(tela, "btn_salvar_Click", tela, EventArgs.Empty);
+                    Compras.Chama(tela, "btn_finalizar_Click", tela, EventArgs.Empty);
+                });
+
+                DataTable corrente = Compras.Consulta("SELECT auxiliar_conta, valor, diversos_id, numero, nrocomum FROM corrente WHERE empresa_id = @e AND complemento = 'LANCAMENTO DO TESTE' ORDER BY valor DESC",
+                    new Npgsql.NpgsqlParameter("e", Empresa));
+                Assert.True(corrente.Rows.Count == 2, string.Join("\n", avisos));
+                Assert.Equal(42L, Convert.ToInt64(corrente.Rows[0]["auxiliar_conta"]));
+                Assert.Equal(250.0, Convert.ToDouble(corrente.Rows[0]["valor"]), 2);
+                Assert.True(Convert.ToInt64(corrente.Rows[0]["diversos_id"]) > 0);
+                Assert.Equal(15L, Convert.ToInt64(corrente.Rows[1]["auxiliar_conta"]));
+                Assert.Equal(-250.0, Convert.ToDouble(corrente.Rows[1]["valor"]), 2);
+                Assert.Equal(0L, Convert.ToInt64(corrente.Rows[1]["diversos_id"]));
+                long comum = Convert.ToInt64(corrente.Rows[0]["numero"]);
+                Assert.Equal(comum, Convert.ToInt64(corrente.Rows[1]["nrocomum"]));
+                Assert.Equal(comum + 1, Convert.ToInt64(corrente.Rows[1]["numero"]));
+                Assert.Equal(2, Compras.Consulta("SELECT * FROM contrapartida WHERE empresa_id = @e AND nrocomum = @n",
+                    new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("n", comum)).Rows.Count);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
+        /// Launching a payable title (Fi_03_01): the supplier found by its CNPJ, one instalment generated and its value
+        /// apportioned to an expense account (Fi_03_02); launched, the title is saved open (saldo = valor, posicao
+        /// false) against the payables account (situacao 2) with the supplier, and the expense line takes the other side.
+        /// </summary>
+        [Fact]
+        public void LancamentoDeTituloAPagarGravaTituloEPartidas()
+        {
+            Form tela = Compras.Abre("Fi_03_01");
+            try
+            {
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    RadioButton aPagar = Compras.Campo<RadioButton>(tela, "rbCondicaoAPagar");
+                    aPagar.Checked = true;
+                    Compras.Chama(tela, "rbCondicaoAPagar_Click", aPagar, EventArgs.Empty);
+                    Compras.Campo<Control>(tela, "txtCnpjCpf").Text = "60701190000104";
+                    Compras.Chama(tela, "PesquisaTitular", "60701190000104");
+                    Compras.Campo<RadioButton>(tela, "rbIntervaloDia").Checked = true;
+                    Compras.Campo<Control>(tela, "txtValorParcela").Text = "317,45";
+                    Compras.Chama(tela, "btnGerarParcela_Click", tela, EventArgs.Empty);
+                });
+                avisos.AddRange(Compras.NoDialogo("Fi_03_02", f => f.BeginInvoke((Action)(() =>
+                {
+                    ComboBox conta = Compras.Campo<ComboBox>(f, "cbConta");
+                    conta.SelectedIndex = conta.FindStringExact("DESPESAS ADMINISTRATIVAS");
+                    Compras.Campo<Control>(f, "txtValorConta").Text = "317,45";
+                    Compras.Chama(f, "btnIncluirConta_Click", f, EventArgs.Empty);
+                    Compras.Chama(f, "btnConfirmar_Click", f, EventArgs.Empty);
+                })), () => Compras.Chama(tela, "btnRatear_Click", tela, EventArgs.Empty)));
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnLancarTitulo_Click", tela, EventArgs.Empty)));
+
+                DataTable titulo = Compras.Consulta("SELECT t.saldo, t.posicao, t.situacao, c.auxiliar_conta, c.valor, c.nrocomum FROM titulos t JOIN corrente c ON c.empresa_id = t.empresa_id AND c.numero = t.origem " +
+                    "WHERE t.empresa_id = @e AND t.valor = 317.45 AND c.diversos_id = 5", new Npgsql.NpgsqlParameter("e", Empresa));
+                Assert.True(titulo.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(317.45, Convert.ToDouble(titulo.Rows[0]["saldo"]), 2);
+                Assert.False(Convert.ToBoolean(titulo.Rows[0]["posicao"]));
+                Assert.Equal(23L, Convert.ToInt64(titulo.Rows[0]["auxiliar_conta"]));
+                Assert.Equal(-317.45, Convert.ToDouble(titulo.Rows[0]["valor"]), 2);
+                DataTable despesa = Compras.Consulta("SELECT valor FROM corrente WHERE empresa_id = @e AND nrocomum = @n AND auxiliar_conta = 42",
+                    new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("n", titulo.Rows[0]["nrocomum"]));
+                Assert.Equal(1, despesa.Rows.Count);
+                Assert.Equal(317.45, Convert.ToDouble(despesa.Rows[0]["valor"]), 2);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
+        /// Settling (Fi_02_00 → Fi_02_10): an open receivable found by its number and ticked is settled in cash for its
+        /// whole balance into the bank account offered first; the title is left with no balance and one settlement,
+        /// and the receipt (historico 2) takes the client's account down by the title and puts the amount in the bank account, under one common number.
+        /// </summary>
+        [Fact]
+        public void BaixaDeTituloAReceberEmDinheiroZeraOSaldo()
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'JOÃO DA SILVA'").Rows[0][0]);
+            long contaClientes = Convert.ToInt64(Compras.Consulta("SELECT auxiliar FROM contas WHERE empresa_id = @e AND descricao = 'CLIENTES A RECEBER'", new Npgsql.NpgsqlParameter("e", Empresa)).Rows[0][0]);
+            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id, nome_conta) VALUES (@e, 1, 90915, 90915, @t, @c, 5, @d, @d, 180, TRUE, TRUE, 1, 'JOÃO DA SILVA') RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("c", contaClientes), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            long tituloId = Convert.ToInt64(Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
+                "VALUES (@e, 90915, 90915, 909151, 180, 180, 0, 'DUPLICATA A BAIXAR', @d, TRUE, TRUE, @t, 1) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(10) }).Rows[0][0]);
+
+            Form tela = Compras.Abre("Fi_02_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "radioReceber").Checked = true;
+                Compras.Campo<RadioButton>(tela, "rbNumeroTitulo").Checked = true;
+                Compras.Campo<Control>(tela, "txtNumeroTitulo").Text = "909151";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                DataTable titulos = Compras.Campo<DataTable>(tela, "dt_titulos");
+                Assert.True(titulos.Rows.Count == 1, titulos.Rows.Count + " títulos; " + string.Join("\n", avisos));
+                titulos.Rows[0]["opcao"] = true;
+
+                long conta = 0;
+                avisos.AddRange(Compras.NoDialogo("Fi_02_10", f => f.BeginInvoke((Action)(() =>
+                {
+                    conta = Convert.ToInt64(Compras.Campo<ComboBox>(f, "comboconta").SelectedValue);
+                    DataGridView pagamentos = Compras.Campo<DataGridView>(f, "gridPagamentos");
+                    DataTable tipos = Compras.Campo<DataSet>(f, "ds").Tables["TipoPagamentos"];
+                    pagamentos.CurrentCell = pagamentos.Rows[tipos.Rows.IndexOf(tipos.Select("item = 1")[0])].Cells[1];
+                    Compras.Chama(f, "gridPagamentos_CellContentClick", pagamentos, new DataGridViewCellEventArgs(1, pagamentos.CurrentCell.RowIndex));
+                    Compras.Chama(f, "btn_salva_lancamento_Click", f, EventArgs.Empty);
+                    Compras.Chama(f, "btn_baixar_Click", f, EventArgs.Empty);
+                    f.Close();
+                })), () => Compras.Chama(tela, "btn_baixar_Click", tela, EventArgs.Empty)));
+
+                DataTable titulo = Compras.Consulta("SELECT saldo, baixas FROM titulos WHERE record_id = @r", new Npgsql.NpgsqlParameter("r", tituloId));
+                Assert.True(Convert.ToDouble(titulo.Rows[0]["saldo"]) == 0, string.Join("\n", avisos));
+                Assert.Equal(1, Convert.ToInt32(titulo.Rows[0]["baixas"]));
+                DataTable baixa = Compras.Consulta("SELECT auxiliar_conta, valor, nrocomum FROM corrente WHERE empresa_id = @e AND titulo = @r AND historico_id = 2",
+                    new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("r", tituloId));
+                Assert.Equal(1, baixa.Rows.Count);
+                Assert.Equal(contaClientes, Convert.ToInt64(baixa.Rows[0]["auxiliar_conta"]));
+                Assert.Equal(-180.0, Convert.ToDouble(baixa.Rows[0]["valor"]), 2);
+                DataTable recebido = Compras.Consulta("SELECT valor FROM corrente WHERE empresa_id = @e AND nrocomum = @n AND auxiliar_conta = @c AND contra = TRUE AND historico_id = 2",
+                    new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("n", baixa.Rows[0]["nrocomum"]), new Npgsql.NpgsqlParameter("c", conta));
+                Assert.Equal(1, recebido.Rows.Count);
+                Assert.Equal(180.0, Convert.ToDouble(recebido.Rows[0]["valor"]), 2);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
+        /// Titles enquiry (Fi_01_00): a search by the title's description finds the holder's open receivable, marked
+        /// ABERTO with its balance to add up, and the holder is offered in the holders' filter.
+        /// </summary>
+        [Fact]
+        public void ConsultaDeTitulosPeloComplementoMostraOTituloAberto()
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'COMERCIAL CLIENTE LTDA'").Rows[0][0]);
+            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id) VALUES (@e, 1, 90921, 90921, @t, 13, 5, @d, @d, 420, TRUE, TRUE, 1) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
+                "VALUES (@e, 90921, 90921, 909211, 420, 300, 1, 'CONSULTA DO TESTE', @d, TRUE, TRUE, @t, 1) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(15) });
+
+            Form tela = Compras.Abre("Fi_01_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "rb_complemento").Checked = true;
+                Compras.Campo<Control>(tela, "txt_complemento").Text = "consulta do teste";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btn_pesquisar_Click", tela, EventArgs.Empty));
+
+                DataTable titulos = Compras.Campo<DataSet>(tela, "dts4").Tables["titulos"];
+                Assert.True(titulos.Rows.Count == 1, titulos.Rows.Count + " títulos; " + string.Join("\n", avisos));
+                Assert.Equal("ABERTO", titulos.Rows[0]["situacao_t"].ToString());
+                Assert.Equal(300.0, Convert.ToDouble(titulos.Rows[0]["saldo_soma"]), 2);
+                Assert.Equal("COMERCIAL CLIENTE LTDA", titulos.Rows[0]["nome"].ToString());
+                Assert.Contains("COMERCIAL CLIENTE LTDA", Compras.Campo<ComboBox>(tela, "cb_titulares").Items.Cast<object>().Select(o => o.ToString()));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
+        /// Sellers' commissions (Fi_17_00 → Fi_17_10): the commissions of the orders issued in the period are summed per
+        /// seller (sales and commission) and go to the summary report; an order outside the period is left out.
+        /// </summary>
+        [Fact]
+        public void ComissaoDeVendedoresSomaOPeriodoPorVendedor()
+        {
+            int vendedor = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'MARIA VENDEDORA'").Rows[0][0]);
+            foreach (object[] p in new[] { new object[] { 917001, new DateTime(2025, 6, 3), 1000.0, 50.0 }, new object[] { 917002, new DateTime(2025, 6, 20), 400.0, 20.0 }, new object[] { 917003, new DateTime(2025, 7, 2), 900.0, 45.0 } })
+            {
+                Compras.Consulta("INSERT INTO pedido (empresa_id, pedido, uso, emissao) VALUES (@e, @p, 1, @d) RETURNING record_id",
+                    new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("p", p[0]), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = p[1] });
+                Compras.Consulta("INSERT INTO comissao (empresa_id, pedido, vendedor, total, valor, uso) VALUES (@e, @p, @v, @t, @c, 1) RETURNING record_id",
+                    new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("p", p[0]), new Npgsql.NpgsqlParameter("v", vendedor), new Npgsql.NpgsqlParameter("t", p[2]), new Npgsql.NpgsqlParameter("c", p[3]));
+            }
+
+            Form tela = Compras.Abre("Fi_17_00");
+            try
+            {
+                Compras.Campo<DateTimePicker>(tela, "dateTimePicker1").Value = new DateTime(2025, 6, 1);
+                Compras.Campo<DateTimePicker>(tela, "dateTimePicker2").Value = new DateTime(2025, 6, 30);
+                string listagem = null;
+                List<string> avisos = Compras.NoDialogo("Fi_17_10", d =>
+                {
+                    object relatorio = Compras.Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "reportComissao").ReportSource;
+                    listagem = (string)relatorio.GetType().GetMethod("Listagem", BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(relatorio, null);
+                    d.Close();
+                }, () => Compras.Chama(tela, "btnVisualizar_Click", tela, EventArgs.Empty));
+
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                string linha = listagem.Split('\n').FirstOrDefault(l => l.Contains("MARIA VENDEDORA"));
+                Assert.True(linha != null, listagem);
+                Assert.Contains("1400", linha);
+                Assert.Contains("70", linha);
+                Assert.DoesNotContain("2300", listagem);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
+        /// Agents' commissions (Fi_27_00 → Fi_27_10), receivables by issue date: the open receivables issued in the period
+        /// go to the full report with the client, the client's state and the balance.
+        /// </summary>
+        [Fact]
+        public void ComissaoDeAgentesListaOsTitulosAReceberDoPeriodo()
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'JOÃO DA SILVA'").Rows[0][0]);
+            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id, pedido) VALUES (@e, 1, 90931, 90931, @t, 13, 5, @d, @d, 640, TRUE, TRUE, 1, 927001) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = new DateTime(2025, 8, 12) });
+            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso, numero_duplicata, sequencia_duplicata) " +
+                "VALUES (@e, 90931, 90931, 909311, 640, 640, 0, 'AGENTE DO TESTE', @d, TRUE, TRUE, @t, 1, 0, 0) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = new DateTime(2025, 9, 12) });
+
+            Form tela = Compras.Abre("Fi_27_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "radioReceber").Checked = true;
+                Compras.Campo<RadioButton>(tela, "radioEmissao").Checked = true;
+                Compras.Campo<DateTimePicker>(tela, "dtInicio").Value = new DateTime(2025, 8, 1);
+                Compras.Campo<DateTimePicker>(tela, "dtFim").Value = new DateTime(2025, 8, 31);
+                string listagem = null;
+                List<string> avisos = Compras.NoDialogo("Fi_28_10", d =>
+                {
+                    object relatorio = Compras.Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "reportViewer").ReportSource;
+                    listagem = (string)relatorio.GetType().GetMethod("Listagem", BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(relatorio, null);
+                    d.Close();
+                }, () => Compras.Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                string linha = listagem.Split('\n').FirstOrDefault(l => l.Contains("909311"));
+                Assert.True(linha != null, listagem);
+                Assert.Contains("JOÃO DA SILVA", linha);
+                Assert.Contains("| SP |", linha);
+                Assert.Contains("640", linha);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
+        /// Titles report (Fi_13_00, portrait from the report button's menu): the open receivables issued in the period go to
+        /// the complete report with the holder and the balance; a receivable issued after the period is left out.
+        /// </summary>
+        [Fact]
+        public void RelatorioDeTitulosListaOsAbertosDoPeriodo()
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'JOÃO DA SILVA'").Rows[0][0]);
+            foreach (object[] t in new[] { new object[] { 90941L, new DateTime(2025, 10, 6), 515.0 }, new object[] { 90942L, new DateTime(2025, 11, 6), 733.0 } })
+            {
+                Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id) VALUES (@e, 1, @n, @n, @t, 13, 5, @d, @d, @v, TRUE, TRUE, 1) RETURNING record_id",
+                    new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("n", t[0]), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = t[1] }, new Npgsql.NpgsqlParameter("v", t[2]));
+                Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
+                    "VALUES (@e, @n, @n, @n * 10 + 1, @v, @v, 0, 'RELATORIO DO TESTE', @d, TRUE, TRUE, @t, 1) RETURNING record_id",
+                    new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("n", t[0]), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = ((DateTime)t[1]).AddDays(30) }, new Npgsql.NpgsqlParameter("v", t[2]));
+            }
+
+            Form tela = Compras.Abre("Fi_13_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "radioReceber").Checked = true;
+                Compras.Campo<RadioButton>(tela, "radioEmissao").Checked = true;
+                Compras.Campo<DateTimePicker>(tela, "dataInicial").Value = new DateTime(2025, 10, 1);
+                Compras.Campo<DateTimePicker>(tela, "dataFinal").Value = new DateTime(2025, 10, 31);
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btn_retrato_Click", tela, EventArgs.Empty));
+
+                string listagem = Financeiro2.RelatorioAberto(avisos);
+                Assert.Contains("909411", listagem);
+                Assert.Contains("JOÃO DA SILVA", listagem);
+                Assert.Contains("515", listagem);
+                Assert.DoesNotContain("909421", listagem);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
+        /// Customer billing parameters (Fi_19_00): the client found by its CNPJ shows its line; edited (monthly interest 2%,
+        /// 5% discount until the date, protest after 10 calendar days, write-off after 30 days, 2% fine) and saved, the
+        /// codes and rates are written to the client's empresa_clientes row.
+        /// </summary>
+        [Fact]
+        public void ParametrosDeCobrancaDoClienteGravamCodigosETaxas()
+        {
+            Form tela = Compras.Abre("Fi_19_00");
+            try
+            {
+                Control cnpj = Compras.Campo<Control>(tela, "txtCNPJ");
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    cnpj.Text = "45997418000153";
+                    Compras.Chama(tela, "txtCNPJ_PreviewKeyDown", cnpj, new PreviewKeyDownEventArgs(Keys.Enter));
+                });
+                DataGridView grade = Compras.Campo<DataGridView>(tela, "gridInfoBanco");
+                Assert.True(grade.Rows.Count == 1, string.Join("\n", avisos));
+                grade.CurrentCell = grade.Rows[0].Cells[0];
+                int editar = Compras.Campo<DataGridViewColumn>(tela, "colEditar1").Index;
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    Compras.Chama(tela, "gridInfoBanco_CellClick", grade, new DataGridViewCellEventArgs(editar, 0));
+                    Compras.Campo<ComboBox>(tela, "cbJuros").SelectedIndex = 1;
+                    Compras.Campo<Control>(tela, "txtJuros").Text = "2,00";
+                    Compras.Campo<ComboBox>(tela, "cbDesconto").SelectedIndex = 1;
+                    Compras.Campo<Control>(tela, "txtDesconto").Text = "5,00";
+                    Compras.Campo<ComboBox>(tela, "cbProtesto").SelectedIndex = 0;
+                    Compras.Campo<Control>(tela, "txtProtesto").Text = "10";
+                    Compras.Campo<ComboBox>(tela, "cbCodBaixa").SelectedIndex = 0;
+                    Compras.Campo<Control>(tela, "txtDiasBaixa").Text = "30";
+                    Compras.Campo<ComboBox>(tela, "cbMulta").SelectedIndex = 2;
+                    Compras.Campo<Control>(tela, "txtMulta").Text = "2,00";
+                    Compras.Chama(tela, "btnSalvar_Click", tela, EventArgs.Empty);
+                }));
+
+                DataTable cliente = Compras.Consulta("SELECT codigo_juro, txa_mensal_juro, codigo_desconto, txa_mensal_desconto, codigo_protesto, nro_dias_protesto, cod_dias_baixa, dias_baixa, redespacho, iss " +
+                    "FROM empresa_clientes ec JOIN diversos d ON d.record_id = ec.cliente_id WHERE ec.empresa_id = @e AND d.cgc_cic = '45997418000153'", new Npgsql.NpgsqlParameter("e", Empresa));
+                Assert.True(Convert.ToInt32(cliente.Rows[0]["codigo_juro"]) == 2, string.Join("\n", avisos));
+                Assert.Equal(2.0, Convert.ToDouble(cliente.Rows[0]["txa_mensal_juro"]), 2);
+                Assert.Equal(2, Convert.ToInt32(cliente.Rows[0]["codigo_desconto"]));
+                Assert.Equal(5.0, Convert.ToDouble(cliente.Rows[0]["txa_mensal_desconto"]), 2);
+                Assert.Equal(1, Convert.ToInt32(cliente.Rows[0]["codigo_protesto"]));
+                Assert.Equal(10, Convert.ToInt32(cliente.Rows[0]["nro_dias_protesto"]));
+                Assert.Equal(1, Convert.ToInt32(cliente.Rows[0]["cod_dias_baixa"]));
+                Assert.Equal(30, Convert.ToInt32(cliente.Rows[0]["dias_baixa"]));
+                Assert.Equal(2, Convert.ToInt32(cliente.Rows[0]["redespacho"]));
+                Assert.Equal(2.0, Convert.ToDouble(cliente.Rows[0]["iss"]), 2);
             }
             finally
             {

@@ -109,10 +109,38 @@ namespace Tests
             }
         }
 
-        /// <summary>An NF-e (4.00) of the company to the client 4, signed with the test certificate, as the invoice screens leave it in the send folder.</summary>
-        private static string NFeAssinada(int numero, double total, out string chave)
+        /// <summary>Like Compras.NoDialogo, answering every other dialog (question or notice) with Yes.</summary>
+        private static System.Collections.Generic.List<string> NoDialogoRespondendo(string nome, Action<Form> noDialogo, Action acao)
         {
-            string c43 = "35" + DateTime.Now.ToString("yyMM") + "11222333000181" + "55" + "001" + numero.ToString("000000000") + "1" + (numero % 100000000).ToString("00000000");
+            var dialogos = new System.Collections.Generic.List<string>();
+            bool feito = false;
+            Timer vigia = new Timer { Interval = 150 };
+            vigia.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    if (f.Name == nome)
+                    {
+                        // its work runs after this tick, so that the dialogs it opens are answered too
+                        if (!feito) { feito = true; Form dialogo = f; f.BeginInvoke((Action)(() => noDialogo(dialogo))); }
+                        continue;
+                    }
+                    var texto = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    dialogos.Add(f.Text + ": " + (texto != null ? texto.GetValue(f) : ""));
+                    f.DialogResult = DialogResult.Yes;
+                    f.Close();
+                }
+            };
+            vigia.Start();
+            try { acao(); Application.DoEvents(); }
+            finally { vigia.Stop(); vigia.Dispose(); }
+            return dialogos;
+        }
+
+        /// <summary>An NF-e (4.00) of the company to the client 4 (or of emit to dest), signed with the test certificate, as the invoice screens leave it in the send folder.</summary>
+        private static string NFeAssinada(int numero, double total, out string chave, bool assinar = true, string emit = "11222333000181", string dest = "45997418000153")
+        {
+            string c43 = "35" + DateTime.Now.ToString("yyMM") + emit + "55" + "001" + numero.ToString("000000000") + "1" + (numero % 100000000).ToString("00000000");
             int soma = 0, peso = 2;
             for (int i = c43.Length - 1; i >= 0; i--) { soma += (c43[i] - '0') * peso; peso = peso == 9 ? 2 : peso + 1; }
             chave = c43 + (soma % 11 < 2 ? 0 : 11 - soma % 11);
@@ -122,11 +150,12 @@ namespace Tests
                 "</cNF><natOp>VENDA</natOp><mod>55</mod><serie>1</serie><nNF>" + numero + "</nNF><dhEmi>" + DateTime.Now.ToString("yyyy-MM-ddTHH:mm:sszzz") +
                 "</dhEmi><tpNF>1</tpNF><idDest>1</idDest><cMunFG>3550308</cMunFG><tpImp>1</tpImp><tpEmis>1</tpEmis><cDV>" + chave.Substring(43) +
                 "</cDV><tpAmb>2</tpAmb><finNFe>1</finNFe><indFinal>0</indFinal><indPres>1</indPres><procEmi>0</procEmi><verProc>Mestre</verProc></ide>" +
-                "<emit><CNPJ>11222333000181</CNPJ><xNome>EMPRESA MODELO LTDA</xNome><IE>110042490114</IE></emit>" +
-                "<dest><CNPJ>45997418000153</CNPJ><xNome>COMERCIAL CLIENTE LTDA</xNome><enderDest><xLgr>AVENIDA B</xLgr><nro>200</nro><xMun>CAMPINAS</xMun><UF>SP</UF><xPais>BRASIL</xPais></enderDest></dest>" +
+                "<emit><CNPJ>" + emit + "</CNPJ><xNome>EMPRESA MODELO LTDA</xNome><IE>110042490114</IE></emit>" +
+                "<dest><CNPJ>" + dest + "</CNPJ><xNome>COMERCIAL CLIENTE LTDA</xNome><enderDest><xLgr>AVENIDA B</xLgr><nro>200</nro><xMun>CAMPINAS</xMun><UF>SP</UF><xPais>BRASIL</xPais></enderDest></dest>" +
                 "<det nItem=\"1\"><prod><cProd>0001</cProd><xProd>PARAFUSO</xProd><qCom>1.0000</qCom><vProd>" + vNF + "</vProd></prod></det>" +
                 "<total><ICMSTot><vProd>" + vNF + "</vProd><vNF>" + vNF + "</vNF></ICMSTot></total></infNFe></NFe>");
-            Mestre.classes.servico_sefaz.Assinar(doc, "infNFe", new Mestre.classes.monta_nfe().pega_certificado());
+            if (assinar)
+                Mestre.classes.servico_sefaz.Assinar(doc, "infNFe", new Mestre.classes.monta_nfe().pega_certificado());
             return "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + doc.DocumentElement.OuterXml;
         }
 
@@ -143,9 +172,17 @@ namespace Tests
             string chave;
             string xml = NFeAssinada(numero, 100, out chave);
             Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 6 AND nota BETWEEN @n AND @n + 2", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
-            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, serie, data_emissao, cliente_id, nfe_chave_acesso, total, status, estornada) " +
-                    "VALUES (@e, @n, 6, 9, '1', @hoje, 4, @c, 100, true, false)",
+            Executa("DELETE FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+            Executa("DELETE FROM caixa_movimento WHERE empresa_id = @e AND uso = 1 AND pedido = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+            // the note of a closed sales order (its first instalment in caixa_movimento), and a till open today to cancel it in
+            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, serie, data_emissao, cliente_id, nfe_chave_acesso, total, status, estornada, pedido) " +
+                    "VALUES (@e, @n, 6, 9, '1', @hoje, 4, @c, 100, true, false, @n)",
                 new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero), new NpgsqlParameter("hoje", DateTime.Today), new NpgsqlParameter("c", chave));
+            Executa("INSERT INTO pedido (empresa_id, pedido, uso, em_uso, situacao) VALUES (@e, @n, 1, false, true)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+            Executa("INSERT INTO caixa_movimento (empresa_id, uso, pedido, nota, parcela, parcelas, valor, saldo, vencimento, data, status) VALUES (@e, 1, @n, @n, 1, 1, 100, 100, @hoje, @hoje, false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero), new NpgsqlParameter("hoje", DateTime.Today));
+            Executa("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) SELECT @e, 'CAIXA 1', @hoje, true, '' WHERE NOT EXISTS " +
+                    "(SELECT 1 FROM caixa WHERE empresa_id = @e AND usuario = 'CAIXA 1' AND abertura_dia = @hoje)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
             string envio = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "nota_eletronica", "envio");
             Directory.CreateDirectory(envio);
             File.WriteAllText(Path.Combine(envio, chave + "-nfe.xml"), xml);
@@ -184,10 +221,26 @@ namespace Tests
                 Campo<TextBox>(tela, "txt_justificativa2").Text = "NUMERACAO PULADA PELO SISTEMA";
                 avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "btn_enviar_inutilizacao_Click", tela, EventArgs.Empty));
                 Assert.Contains(avisos, a => a.Contains("Inutilizacao de numero homologado"));
+
+                // cancel: the note is found, justified and cancelled in today's till; the stand-in registers the event
+                Campo<Control>(tela, "masked_buscarnota").Text = numero.ToString();
+                Respondendo(DialogResult.OK, () => Chama(tela, "btn_buscarNota_Click", tela, EventArgs.Empty));
+                Campo<TextBox>(tela, "txt_justificativa").Text = "CLIENTE DESISTIU DA COMPRA";
+                avisos = NoDialogoRespondendo("Pa_08_00", d =>
+                {
+                    Campo<Control>(d, "txtSenha").Text = "123";
+                    Chama(d, "btnConfirmaCaixa_Click", d, EventArgs.Empty);
+                }, () => Chama(tela, "btn_cancelamento_envio_Click", tela, EventArgs.Empty));
+                Assert.Equal("cancelado", Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave].Situacao);
+                Assert.False(Convert.ToBoolean(Consulta("SELECT status FROM nota WHERE empresa_id = @e AND uso = 6 AND nota = @n",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero)).Rows[0][0]), string.Join(" / ", avisos));
             }
             finally
             {
                 Fecha(tela);
+                // the order made for the cancel leaves no half row for other screens' searches
+                Executa("DELETE FROM caixa_movimento WHERE empresa_id = @e AND uso = 1 AND pedido = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+                Executa("DELETE FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
             }
         }
 
@@ -296,6 +349,131 @@ namespace Tests
             finally
             {
                 Fecha(monitor);
+            }
+        }
+
+        /// <summary>
+        /// NF-e monitor (Ge_81_00): a note that reached the send folder without its signature is refused by the tax
+        /// authority (297); the lot's consultation stores the reason in the note and gives it no protocol.
+        /// </summary>
+        [Fact]
+        public void MonitorDaNFeGuardaARejeicaoDeNotaSemAssinatura()
+        {
+            Prepara();
+            int numero = 800000 + (int)(DateTime.Now.Ticks / 10000000 % 100000);
+            string chave;
+            string xml = NFeAssinada(numero, 50, out chave, false);
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 6 AND nota = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, serie, data_emissao, cliente_id, nfe_chave_acesso, total, status, estornada) " +
+                    "VALUES (@e, @n, 6, 9, '1', @hoje, 4, @c, 50, true, false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero), new NpgsqlParameter("hoje", DateTime.Today), new NpgsqlParameter("c", chave));
+            string envio = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "nota_eletronica", "envio");
+            Directory.CreateDirectory(envio);
+            File.WriteAllText(Path.Combine(envio, chave + "-nfe.xml"), xml);
+
+            Form tela = Abre("Ge_81_00");
+            try
+            {
+                var monitor = (nota.Ge_81_00)tela;
+                Application.DoEvents();
+                monitor.Table_lote.Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["nota"]) == numero)["integra"] = true;
+                Respondendo(DialogResult.OK, () => Chama(tela, "btn_enviarLote_Click", tela, EventArgs.Empty));
+                Respondendo(DialogResult.OK, () => Chama(tela, "btn_consultar_proc_lotes_Click", tela, EventArgs.Empty));
+                DataTable rejeitada = Consulta("SELECT protocolo_nfe, motivo_erro_retorno_nfe FROM nota WHERE empresa_id = @e AND uso = 6 AND nota = @n",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+                Assert.Equal("", rejeitada.Rows[0]["protocolo_nfe"].ToString());
+                Assert.StartsWith("297", rejeitada.Rows[0]["motivo_erro_retorno_nfe"].ToString());
+                Assert.False(Stubs.Sefaz.ServidorSefaz.Atual.Documentos.ContainsKey(chave));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// Received NF-e (Co_10_00): a supplier's note to the company, authorized by the stand-in, is found by its key in the
+        /// distribution (a summary to manifest), is manifested (210200, registered by the stand-in) and then downloaded:
+        /// the nfeProc with its protocol is saved in the company's received folder and listed.
+        /// </summary>
+        [Fact]
+        public void NFeRecebidaManifestadaEBaixada()
+        {
+            Prepara();
+            string chave;
+            string nfe = NFeAssinada(900000 + (int)(DateTime.Now.Ticks / 10000000 % 100000), 80, out chave, true, "60701190000104", Mestre.Properties.Settings.Default.SettingCnpj);
+            // the supplier's system sends it (synchronous lot)
+            Mestre.classes.servico_sefaz.EnviarCorpo(Mestre.classes.servico_sefaz.Endereco("NFeAutorizacao4"),
+                "<nfeDadosMsg xmlns=\"http://www.portalfiscal.inf.br/nfe/wsdl/NFeAutorizacao4\"><enviNFe xmlns=\"http://www.portalfiscal.inf.br/nfe\" versao=\"4.00\"><idLote>1</idLote><indSinc>1</indSinc>" +
+                nfe.Substring(nfe.IndexOf("<NFe")) + "</enviNFe></nfeDadosMsg>", null);
+            string protocolo = Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave].Protocolo;
+            string raiz = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "entradaXML");
+            Form tela = Abre("Co_10_00");
+            try
+            {
+                var co = (compras.Co_10_00)tela;
+                Campo<RadioButton>(tela, "rbChaveAcesso").Checked = true;
+                Campo<Control>(tela, "txtNSU").Text = chave;
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnConsultar_Click", tela, EventArgs.Empty));
+                DataTable xmls = Campo<DataTable>(tela, "dtXMLs");
+                DataRow resumo = xmls.Rows.Cast<DataRow>().Single(r => r["chave_acesso"].ToString() == chave);
+                Assert.True(Convert.ToInt32(resumo["situacao"]) == 0, string.Join(" / ", avisos));
+
+                resumo["selecionado"] = true;
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnSelecionarMan_Click", tela, EventArgs.Empty));
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnManifestar_Click", tela, EventArgs.Empty));
+                Assert.Contains(Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave].Eventos, e => e.Contains("<tpEvento>210200</tpEvento>"));
+                string arquivo = Path.Combine(raiz, "nfe", "recebidas", Mestre.Properties.Settings.Default.SettingCnpj, "20" + chave.Substring(2, 2), chave.Substring(4, 2), chave + "-procNFe.xml");
+                Assert.True(File.Exists(arquivo), string.Join(" / ", avisos));
+                Assert.Contains("<nProt>" + protocolo + "</nProt>", File.ReadAllText(arquivo));
+                Assert.Contains(xmls.Rows.Cast<DataRow>(), r => r["chave_acesso"].ToString() == chave && r["arquivo"].ToString() == arquivo);
+            }
+            finally
+            {
+                Fecha(tela);
+                if (Directory.Exists(raiz))
+                    Directory.Delete(raiz, true);
+            }
+        }
+
+        /// <summary>
+        /// NFC-e (Nt_08_00): a note of model 65 opened by its number is built as an NFC-e, signed and sent in a lot; its
+        /// receipt is consulted, the stand-in's protocol is stored in the note, the nfeProc is written to the sent folder,
+        /// and the screen shows the note as authorized.
+        /// </summary>
+        [Fact]
+        public void NFCeEnviadaVoltaAutorizadaComProtocolo()
+        {
+            Prepara();
+            int numero = 600000 + (int)(DateTime.Now.Ticks / 10000000 % 100000);
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND nota = @n; DELETE FROM nota_item WHERE empresa_id = @e AND nota = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, serie, data_emissao, cliente_id, total, status, estornada) VALUES (@e, @n, 22, 65, '1', @hoje, 3, 45.8, true, false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero), new NpgsqlParameter("hoje", DateTime.Today));
+            Executa("INSERT INTO nota_item (empresa_id, nota, uso, item, codigo, produto, quantidade, unitario, total, cfo) VALUES (@e, @n, 22, 1, '0003', 'ÓLEO LUBRIFICANTE 1L', 2, 22.9, 45.8, '5102')",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+            Form tela = Abre("Nt_08_00");
+            try
+            {
+                var nfce = (nota.Nt_08_00)tela;
+                Respondendo(DialogResult.OK, () =>
+                {
+                    nfce.txtNota.Text = numero.ToString();
+                    nfce.txtNota_PreviewKeyDown(tela, new PreviewKeyDownEventArgs(Keys.Enter));
+                });
+                var avisos = Respondendo(DialogResult.OK, () => nfce.btnGerarNFe_Click(tela, EventArgs.Empty));
+                DataTable salva = Consulta("SELECT nfe_chave_acesso, protocolo_nfe FROM nota WHERE empresa_id = @e AND nota = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+                string chave = salva.Rows[0]["nfe_chave_acesso"].ToString();
+                Assert.True(Stubs.Sefaz.ServidorSefaz.Atual.Documentos.ContainsKey(chave), string.Join(" / ", avisos.Concat(nfce.dtErros.Rows.Cast<DataRow>().Select(r => r[0].ToString()))));
+                var autorizada = Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave];
+                Assert.Equal("65", autorizada.Modelo);
+                Assert.Equal(autorizada.Protocolo, salva.Rows[0]["protocolo_nfe"].ToString());
+                Assert.Equal("Estornar NFe", nfce.btnGerarNFe.Text);
+                string enviado = Path.Combine(new nota.nota_eletronica_nfce().vPastaXMLEnviados.Replace('\\', '/'), DateTime.Now.ToString("yyyyMM"), chave + "-nfce.xml");
+                Assert.Contains("<nProt>" + autorizada.Protocolo + "</nProt>", File.ReadAllText(enviado));
+            }
+            finally
+            {
+                Fecha(tela);
             }
         }
     }
