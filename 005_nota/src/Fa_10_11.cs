@@ -1083,7 +1083,7 @@ namespace nota
                         + valorImpostos - (valorImpostos + diferenca);
                     break;
                 default:
-                    if (nota.Ge_79_00.frmGe_79_00.configuracoes_automaticas)
+                    if (form_ == "Ge_79_00" && nota.Ge_79_00.frmGe_79_00.configuracoes_automaticas)
                     {
                         if (nota.Ge_79_00.frmGe_79_00.calc_nota.Configuracoes.Config_financ == 2)
                         {
@@ -1300,7 +1300,8 @@ namespace nota
                     break;
             }
 
-            if (nota.Ge_79_00.frmGe_79_00.configuracoes_automaticas)
+            // As configurações automáticas são da NF-e (Ge_79_00); o plano da nota de papel (Ge_76_00) não as tem.
+            if (form_ == "Ge_79_00" && nota.Ge_79_00.frmGe_79_00.configuracoes_automaticas)
             {
                 if (nota.Ge_79_00.frmGe_79_00.calc_nota.Configuracoes.Config_financ == 1)
                 {

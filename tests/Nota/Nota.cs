@@ -939,10 +939,11 @@ namespace Tests
 
         /// <summary>
         /// Paper invoice of a closed sales order (Ge_76_00 from the menu, beside Ge_23_23): the company's one model loads with
-        /// the client (CONSUMIDOR) and its calculations; with the CFOP typed, the mirror (Ge_76_10) lists the order's item.
+        /// the client (CONSUMIDOR) and its calculations; with the CFOP typed, the plan (nota.Fa_10_11) opens over the order's
+        /// total and closes with a payment plan chosen, and the mirror (Ge_76_10) lists the order's item.
         /// </summary>
         [Fact]
-        public void NotaFiscalDePapelDoPedidoFechadoMostraOEspelho()
+        public void NotaFiscalDePapelDoPedidoFechadoPlanoEEspelho()
         {
             Form busca;
             Form pedido = Venda.AbrePedidoNovo(out busca);
@@ -959,6 +960,18 @@ namespace Tests
 
                 Campo<MaskedTextBox>(tela, "masked_cfo").Text = "5102";
                 avisos = Respondendo(DialogResult.OK, () => Chama(tela, "masked_cfo_Validating", tela, new System.ComponentModel.CancelEventArgs()));
+                string totalPlano = null;
+                int planos = -1;
+                avisos.AddRange(NoDialogo("Fa_10_11", d =>
+                {
+                    totalPlano = Campo<Label>(d, "label_totalOriginal").Text;
+                    ComboBox plano = Campo<ComboBox>(d, "comboPlano");
+                    planos = plano.Items.Count;
+                    if (planos > 0) plano.SelectedIndex = 0;
+                    d.BeginInvoke(new Action(() => Chama(d, "btnAtualiza_Click", d, EventArgs.Empty)));
+                }, () => Chama(tela, "toolStripButton_plano_Click", tela, EventArgs.Empty)));
+                Assert.True(totalPlano == "45,80", totalPlano + " planos=" + planos + "\n" + string.Join("\n", avisos));
+
                 string listagem = null;
                 avisos = NoDialogo("Ge_76_10", d =>
                 {
