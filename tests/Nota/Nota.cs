@@ -940,7 +940,8 @@ namespace Tests
         /// <summary>
         /// Paper invoice of a closed sales order (Ge_76_00 from the menu, beside Ge_23_23): the company's one model loads with
         /// the client (CONSUMIDOR) and its calculations; with the CFOP typed, the plan (nota.Fa_10_11) opens over the order's
-        /// total and closes with a payment plan chosen, and the mirror (Ge_76_10) lists the order's item.
+        /// total and closes with a payment plan chosen, the mirror (Ge_76_10) lists the order's item, and a manual total typed
+        /// in the taxes (Ge_76_20) is the invoice's.
         /// </summary>
         [Fact]
         public void NotaFiscalDePapelDoPedidoFechadoPlanoEEspelho()
@@ -980,6 +981,16 @@ namespace Tests
                     d.Close();
                 }, () => Chama(tela, "toolStripButton_espelho_Click", tela, EventArgs.Empty));
                 Assert.True(listagem != null && listagem.Contains("0003"), listagem + "\n" + string.Join("\n", avisos));
+
+                avisos = NoDialogo("Ge_76_20", d =>
+                {
+                    CheckBox total = Campo<CheckBox>(d, "checkBox_total_nota");
+                    total.Checked = true;
+                    Chama(d, "checkBox_total_nota_Click", total, EventArgs.Empty);
+                    Campo<TextBox>(d, "txt_total_nota").Text = "50,00";
+                    d.Close();
+                }, () => Chama(tela, "radioButton_calculo_manual_Click", tela, EventArgs.Empty));
+                Assert.True(Campo<double>(tela, "total_nota_manual") == 50.0, string.Join("\n", avisos));
             }
             finally
             {
