@@ -788,7 +788,8 @@ namespace Tests
 
         /// <summary>
         /// Nota Fiscal Paulista file (Ge_77_00): the cancellation file of the period carries the company (type 10), each
-        /// cancelled note with its reason, number and client (type 20) and the count of notes (type 90).
+        /// cancelled note with its reason, number and client with the city and UF of its address (type 20) and the count of
+        /// notes (type 90).
         /// </summary>
         [Fact]
         public void ArquivoDaNotaFiscalPaulistaDeCancelamento()
@@ -814,6 +815,7 @@ namespace Tests
                 string[] nota = linhas.Single(l => l.StartsWith("20|")).Split('|');
                 Assert.Equal(new[] { "20", "C", "DESISTENCIA DO CLIENTE", "VENDA", "1", "88801" }, nota.Take(6).ToArray());
                 Assert.Equal("52998224725", nota[12]);
+                Assert.True(nota.Contains("SP") && nota.Any(c => c.Contains("PAULO")), string.Join("|", nota));
                 Assert.Equal("90|00001|00000|00000|00000|00000", linhas.Last());
             }
             finally
@@ -932,6 +934,142 @@ namespace Tests
             {
                 if (tela != null) Fecha(tela);
                 Fecha(nfe);
+            }
+        }
+
+        /// <summary>
+        /// Paper invoice of a closed sales order (Ge_76_00 from the menu, beside Ge_23_23): the company's one model loads with
+        /// the client (CONSUMIDOR) and its calculations; with the CFOP typed, the plan (nota.Fa_10_11) opens over the order's
+        /// total and closes with a payment plan chosen, the mirror (Ge_76_10) lists the order's item, and a manual total typed
+        /// in the taxes (Ge_76_20) is the invoice's.
+        /// </summary>
+        [Fact]
+        public void NotaFiscalDePapelDoPedidoFechadoPlanoEEspelho()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            Form tela = null;
+            try
+            {
+                Venda.InsereProduto(busca, "0003", "2");
+                Respondendo(DialogResult.Yes, () => Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                List<string> avisos = Respondendo(DialogResult.OK, () => tela = Mestre.Ge_00_00.mestre.AbrirPrograma("Ge_76_00", 0));
+                Assert.True(tela != null && !tela.IsDisposed, string.Join("\n", avisos));
+                Assert.Equal("CONSUMIDOR", Campo<Label>(tela, "label_cliente").Text);
+                Assert.Equal("NOTA FISCAL MODELO 1", Campo<Label>(tela, "label_nota").Text);
+                Assert.True(Campo<CheckBox>(tela, "checkBox_calculaIcms").Checked);
+
+                Campo<MaskedTextBox>(tela, "masked_cfo").Text = "5102";
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "masked_cfo_Validating", tela, new System.ComponentModel.CancelEventArgs()));
+                string totalPlano = null;
+                int planos = -1;
+                avisos.AddRange(NoDialogo("Fa_10_11", d =>
+                {
+                    totalPlano = Campo<Label>(d, "label_totalOriginal").Text;
+                    ComboBox plano = Campo<ComboBox>(d, "comboPlano");
+                    planos = plano.Items.Count;
+                    if (planos > 0) plano.SelectedIndex = 0;
+                    d.BeginInvoke(new Action(() => Chama(d, "btnAtualiza_Click", d, EventArgs.Empty)));
+                }, () => Chama(tela, "toolStripButton_plano_Click", tela, EventArgs.Empty)));
+                Assert.True(totalPlano == "45,80", totalPlano + " planos=" + planos + "\n" + string.Join("\n", avisos));
+
+                string listagem = null;
+                avisos = NoDialogo("Ge_76_10", d =>
+                {
+                    object relatorio = Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "crv").ReportSource;
+                    listagem = (string)relatorio.GetType().GetMethod("Listagem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(relatorio, null);
+                    d.Close();
+                }, () => Chama(tela, "toolStripButton_espelho_Click", tela, EventArgs.Empty));
+                Assert.True(listagem != null && listagem.Contains("0003"), listagem + "\n" + string.Join("\n", avisos));
+
+                avisos = NoDialogo("Ge_76_20", d =>
+                {
+                    CheckBox total = Campo<CheckBox>(d, "checkBox_total_nota");
+                    total.Checked = true;
+                    Chama(d, "checkBox_total_nota_Click", total, EventArgs.Empty);
+                    Campo<TextBox>(d, "txt_total_nota").Text = "50,00";
+                    d.Close();
+                }, () => Chama(tela, "radioButton_calculo_manual_Click", tela, EventArgs.Empty));
+                Assert.True(Campo<double>(tela, "total_nota_manual") == 50.0, string.Join("\n", avisos));
+            }
+            finally
+            {
+                if (tela != null && !tela.IsDisposed) Fecha(tela);
+                Fecha(pedido);
+            }
+        }
+
+        /// <summary>
+        /// RPS batch (Ns_04_00 → Ns_04_50): with the standard service configured on Ns_04_00's settings as a user would (the
+        /// labour service 0005, whose LC 116 code is 14.01), the batch lists the contracted client ready, and Salvar saves its RPS
+        /// with the contract's value and that service code.
+        /// </summary>
+        [Fact]
+        public void LoteDeRPSComServicoPadraoGravaORPSDoContrato()
+        {
+            Sefaz.Prepara();
+            Form tela = Abre("Ns_04_00");
+            Form lote = null;
+            try
+            {
+                Campo<TextBox>(tela, "txtCodServicoPadrao").Text = "0005";
+                Campo<TextBox>(tela, "txtDescServPadrao").Text = "MANUTENCAO MENSAL";
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnSalvarConfig_Click", tela, EventArgs.Empty));
+                int ultimo = Convert.ToInt32(Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 39", new NpgsqlParameter("e", Empresa)).Rows[0]["campo_valor"]);
+
+                List<string> avisos = Respondendo(DialogResult.OK, () => Chama(tela, "tbrLote_Click", tela, EventArgs.Empty));
+                lote = Mestre.Ge_00_00.mestre.MdiChildren.First(f => f.Name == "Ns_04_50");
+                DataTable notas = Campo<DataTable>(lote, "dtNotas");
+                DataRow linha = notas.Rows.Cast<DataRow>().First(r => Convert.ToInt32(r["id_cliente"]) == 4);
+                string erros = linha["dtErros"] is DataTable ? string.Join("; ", ((DataTable)linha["dtErros"]).Rows.Cast<DataRow>().Select(r => r[0].ToString())) : "";
+                Assert.True(Convert.ToBoolean(linha["pode_importar"]), erros + string.Join("\n", avisos));
+
+                avisos = Respondendo(DialogResult.OK, () => Chama(lote, "btnSalvar_Click", lote, EventArgs.Empty));
+                DataTable rps = Consulta("SELECT n.cliente_id, n.servico, i.codigo_servico FROM nota n JOIN nota_item i ON i.empresa_id = n.empresa_id AND i.uso = n.uso AND i.nota = n.nota " +
+                    "WHERE n.empresa_id = @e AND n.uso = 12 AND n.nota > @u", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("u", ultimo));
+                Assert.True(rps.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(4, Convert.ToInt32(rps.Rows[0]["cliente_id"]));
+                Assert.Equal(500.0, Convert.ToDouble(rps.Rows[0]["servico"]), 2);
+                Assert.Equal("1401", rps.Rows[0]["codigo_servico"].ToString().Replace(".", "").Trim());
+            }
+            finally
+            {
+                if (lote != null && !lote.IsDisposed) Fecha(lote);
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// RPS emission (Ns_01_00): the service 0007 found by code in the service search (Re_05_00) and double-clicked is the
+        /// RPS's item, at its sale price and with its LC 116 code.
+        /// </summary>
+        [Fact]
+        public void EmissaoDeRPSIncluiOServicoEscolhidoNoRe_05_00()
+        {
+            Form tela = Abre("Ns_01_00");
+            try
+            {
+                List<string> avisos = NoDialogo("Re_05_00", d =>
+                {
+                    Campo<RadioButton>(d, "radioCodigo").Checked = true;
+                    Campo<RadioButton>(d, "rbExatamente").Checked = true;
+                    Campo<TextBox>(d, "txtPesquisa").Text = "0007";
+                    Chama(d, "btnFiltrar_Click", d, EventArgs.Empty);
+                    DataGridView grade = Campo<DataGridView>(d, "grid31");
+                    grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Chama(tela, "gridbusca_DoubleClick", grade, EventArgs.Empty);
+                    if (!d.IsDisposed) d.Close();
+                }, () => Chama(tela, "btn_add_servico_Click", tela, EventArgs.Empty));
+
+                DataTable itens = Campo<DataSet>(tela, "dts3").Tables["nota_item"];
+                Assert.True(itens.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("0007", itens.Rows[0]["codigo"]);
+                Assert.Equal(150.0, Convert.ToDouble(itens.Rows[0]["unitario"]), 2);
+                Assert.Equal(107, Convert.ToInt32(itens.Rows[0]["codigo_servico"]));
+            }
+            finally
+            {
+                Fecha(tela);
             }
         }
 
