@@ -61,15 +61,16 @@ namespace Tests
         internal static List<string> NoDialogo(string nome, Action<Form> noDialogo, Action acao)
         {
             List<string> dialogos = new List<string>();
-            bool feito = false;
+            Form feito = null;
             Timer vigia = new Timer { Interval = 150 };
             vigia.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    if (f.Name == nome)
+                    // the dialog is worked once; opened again, it is closed as a notice (a test never waits on it)
+                    if (f.Name == nome && (feito == null || feito == f))
                     {
-                        if (!feito) { feito = true; noDialogo(f); }
+                        if (feito == null) { feito = f; noDialogo(f); }
                         continue;
                     }
                     FieldInfo texto = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -91,21 +92,25 @@ namespace Tests
         internal static List<string> NosDialogos(Dictionary<string, Action<Form>> nos, Action acao)
         {
             List<string> dialogos = new List<string>();
-            HashSet<string> feitos = new HashSet<string>();
+            Dictionary<string, Form> feitos = new Dictionary<string, Form>();
             Timer vigia = new Timer { Interval = 150 };
             vigia.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    if (nos.ContainsKey(f.Name))
+                    // each named dialog is worked once; opened again, it is closed as a notice (a test never waits on it)
+                    if (nos.ContainsKey(f.Name) && (!feitos.ContainsKey(f.Name) || feitos[f.Name] == f))
                     {
                         Form dialogo = f;
-                        if (feitos.Add(f.Name))
+                        if (!feitos.ContainsKey(f.Name))
+                        {
+                            feitos[f.Name] = f;
                             dialogo.BeginInvoke((Action)(() =>
                             {
                                 try { nos[dialogo.Name](dialogo); }
                                 finally { if (!dialogo.IsDisposed) dialogo.Close(); }
                             }));
+                        }
                         continue;
                     }
                     FieldInfo texto = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
