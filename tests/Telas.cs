@@ -97,26 +97,37 @@ namespace Tests
         {
             List<string> programas = Telas.Programas();
             string saida = Environment.GetEnvironmentVariable("TELAS_SAIDA");
-            for (int i = int.Parse(Environment.GetEnvironmentVariable("TELAS_DE")); i < programas.Count; i++)
+            // the fiscal printer's monitor (its stand-in) answers the screens that talk to it by files (Ge_70_02, Ge_71_01)
+            ACBrMonitor.MonitorArquivos monitor = ACBrMonitor.MonitorArquivos.Iniciar();
+            try
             {
-                string programa = programas[i], resultado = "ok";
-                try
+                for (int i = int.Parse(Environment.GetEnvironmentVariable("TELAS_DE")); i < programas.Count; i++)
                 {
-                    Mestre.Ge_00_00 principal = Janelas.Principal();
-                    Form tela = null;
-                    Janelas.FechandoDialogos(() => tela = principal.AbrirPrograma(programa, 0));
-                    if (tela == null || !principal.MdiChildren.Contains(tela))
-                        resultado = "não abriu como janela filha";
+                    string programa = programas[i], resultado = "ok";
+                    try
+                    {
+                        Mestre.Ge_00_00 principal = Janelas.Principal();
+                        Form tela = null;
+                        Janelas.FechandoDialogos(() => tela = principal.AbrirPrograma(programa, 0));
+                        if (tela == null || !principal.MdiChildren.Contains(tela))
+                            resultado = "não abriu como janela filha";
+                    }
+                    catch (Exception ex)
+                    {
+                        Exception causa = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
+                        resultado = causa.GetType().Name + ": " + causa.Message.Replace("\n", " ") + " em " + string.Join(" < ",
+                            (causa.StackTrace ?? "").Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("at ") && !l.StartsWith("at System.") && !l.StartsWith("at (wrapper")).Take(3));
+                    }
+                    System.IO.File.AppendAllText(saida, i + "|" + programa + "|" + resultado.Replace("\n", " ").Replace("\r", "") + "\n");
+                    if (resultado != "ok")
+                        return;
                 }
-                catch (Exception ex)
-                {
-                    Exception causa = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
-                    resultado = causa.GetType().Name + ": " + causa.Message.Replace("\n", " ") + " em " + string.Join(" < ",
-                        (causa.StackTrace ?? "").Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("at ") && !l.StartsWith("at System.") && !l.StartsWith("at (wrapper")).Take(3));
-                }
-                System.IO.File.AppendAllText(saida, i + "|" + programa + "|" + resultado.Replace("\n", " ").Replace("\r", "") + "\n");
-                if (resultado != "ok")
-                    return;
+            }
+            finally
+            {
+                monitor.Parar();
+                foreach (System.IO.FileSystemInfo f in new System.IO.DirectoryInfo(".").GetFileSystemInfos("C:*"))
+                    if (f is System.IO.DirectoryInfo) ((System.IO.DirectoryInfo)f).Delete(true); else f.Delete();
             }
         }
     }
