@@ -1201,6 +1201,8 @@ CREATE TABLE pedido_item (
     teto double precision,
     tipo integer,
     tipo_produto integer,
+    -- the item's total as every query computes it (quantidade*unitario); Ns_04_00 reads it by name
+    total double precision GENERATED ALWAYS AS (quantidade * unitario) STORED,
     trigger boolean,
     unidade text,
     unidade_nro integer,

@@ -17,7 +17,7 @@ namespace Mestre.classes
     /// comandos_sql.RetornaUpdate, que grava tudo numa transação e desfaz tudo em caso de erro.
     /// Regra das linhas (chave record_id): Deleted vira DELETE; Added/Modified com record_id &lt;= 0
     /// vira INSERT (o banco gera o record_id); Added/Modified com record_id &gt; 0 vira UPDATE;
-    /// Unchanged não gera comando. Só entram as colunas que existem na tabela do banco.
+    /// Unchanged não gera comando. Só entram as colunas que existem na tabela do banco (e que ele não calcula: pedido_item.total).
     /// </summary>
     public class sql_padrao1
     {
@@ -362,7 +362,7 @@ namespace Mestre.classes
                 using (NpgsqlConnection con = sql_.AbreConexao())
                 using (NpgsqlCommand cmd = new NpgsqlCommand(
                     "SELECT a.attname, t.typname FROM pg_attribute a JOIN pg_type t ON t.oid = a.atttypid " +
-                    "WHERE a.attrelid = to_regclass(@tabela) AND a.attnum > 0 AND NOT a.attisdropped", con))
+                    "WHERE a.attrelid = to_regclass(@tabela) AND a.attnum > 0 AND NOT a.attisdropped AND a.attgenerated = ''", con))
                 {
                     cmd.Parameters.AddWithValue("tabela", nome_tabela);
                     using (NpgsqlDataReader dr = cmd.ExecuteReader())
