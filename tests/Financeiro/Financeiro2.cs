@@ -190,9 +190,20 @@ namespace Tests
         [Fact]
         public void PdvFechaAVendaAbrindoOCaixaDoDia()
         {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () =>
+            {
+                Mestre.Ge_00_00.mestre.primeira_entrada_caixa = "";
+                string doDia = "(SELECT record_id FROM caixa WHERE empresa_id = @e AND usuario = 'CAIXA 1' AND abertura_dia = @d)";
+                foreach (string apaga in new[] { "DELETE FROM contrapartida WHERE nrocomum IN (SELECT nrocomum FROM corrente WHERE caixa_id IN " + doDia + ")",
+                    "DELETE FROM corrente WHERE caixa_id IN " + doDia, "DELETE FROM caixa_movimento WHERE caixa_id IN " + doDia })
+                    banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(apaga, new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today)));
+                banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM caixa WHERE record_id IN " + doDia, new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today)));
+            };
             Form tela = Compras.Abre("Fn_19_00");
             try
             {
+                limpa();
                 Compras.Campo<ComboBox>(tela, "CB_tabela").Text = "1";
                 Compras.Campo<Control>(tela, "txt_codigo").Text = "0001";
                 Compras.Campo<Control>(tela, "txt_qtd").Text = "2,00";
@@ -262,10 +273,13 @@ namespace Tests
                 DataTable caixa = Compras.Consulta("SELECT m.valor FROM caixa_movimento m, caixa c WHERE m.empresa_id = @e AND m.pedido = @p AND c.record_id = m.caixa_id " +
                     " AND c.usuario = 'CAIXA 1' AND c.abertura_dia::date = CURRENT_DATE", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", pedido));
                 Assert.Equal(1.20, caixa.Rows.Cast<DataRow>().Sum(r => Convert.ToDouble(r["valor"])), 2);
+                Assert.Equal(1, Compras.Consulta("SELECT m.record_id FROM caixa_movimento m, caixa c WHERE m.empresa_id = @e AND m.historico = 5 AND c.record_id = m.caixa_id " +
+                    " AND c.usuario = 'CAIXA 1' AND c.abertura_dia::date = CURRENT_DATE", new NpgsqlParameter("e", Empresa)).Rows.Count);
             }
             finally
             {
                 Compras.Fecha(tela);
+                limpa();
             }
         }
         /// <summary>
@@ -426,17 +440,18 @@ namespace Tests
             Action limpa = () => banco.RetornaUpdate(new List<string> { "DELETE FROM corrente WHERE numero = 96201", "DELETE FROM contas WHERE auxiliar = 3901",
                 "DELETE FROM plano WHERE descricao = 'RECEITAS DO TESTE'" });
             limpa();
+            DateTime dia = new DateTime(2019, 6, 12); // a day of its own: the other tests' postings of today stay out of the statement
             int grupo = Convert.ToInt32(Compras.Consulta("INSERT INTO plano (empresa_id, descricao, grupo, filho, sequencia) VALUES (@e, 'RECEITAS DO TESTE', 2, 1, 9) RETURNING record_id",
                 new NpgsqlParameter("e", Empresa)).Rows[0][0]);
             banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO contas (empresa_id, auxiliar, descricao, grupo, filho, situacao, sub_conta, titulos, conta, financeiro) " +
                 " VALUES (@e, 3901, 'VENDAS DO TESTE', 3, @g, 1, TRUE, FALSE, '3901', TRUE)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("g", grupo)));
             banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO corrente (empresa_id, numero, auxiliar_conta, nome_conta, valor, data, historico_id, situacao, status) " +
-                " VALUES (@e, 96201, 3901, 'VENDAS DO TESTE', -543.21, @d, 2, TRUE, TRUE)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today)));
+                " VALUES (@e, 96201, 3901, 'VENDAS DO TESTE', -543.21, @d, 2, TRUE, TRUE)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", dia)));
             Form tela = Compras.Abre("Fn_20_00");
             try
             {
-                Compras.Campo<DateTimePicker>(tela, "dtInicio").Value = DateTime.Today.AddDays(-1);
-                Compras.Campo<DateTimePicker>(tela, "dtFim").Value = DateTime.Today;
+                Compras.Campo<DateTimePicker>(tela, "dtInicio").Value = dia.AddDays(-1);
+                Compras.Campo<DateTimePicker>(tela, "dtFim").Value = dia;
                 List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnImprimir_Click", tela, EventArgs.Empty));
                 string listagem = RelatorioAberto(avisos);
                 // a revenue is a credit (negative): it is summed under its group and is the period's profit
