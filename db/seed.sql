@@ -62,8 +62,10 @@ INSERT INTO diversos_contatos (record_id, empresa_id, tipo, local, descricao, co
   (7, 5, 1, 1, '1144445555', ''),
   (8, 5, 3, 1, 'vendas@fornecedora.com.br', ''),
   (9, 7, 3, 1, 'maria@empresamodelo.com.br', ''),
-  (10, 8, 1, 1, '1155556666', '');
--- what each is to the company: tipo_cadastro 1 client, 2 supplier, 4 seller (numero = seller number), 5 carrier, 10 card operator (Fi_02_04, Fi_02_20; 3 is the buyer, Oc_02_00);
+  (10, 8, 1, 1, '1155556666', ''),
+  (11, 2, 3, 1, '', '');
+-- (11: CONSUMIDOR's e-mail line, empty: Fa_17_00.cs:323-343 joins the customer's phone (tipo 1) and e-mail (tipo 3), local 1)
+-- what each is to the company: tipo_cadastro 1 client, 2 supplier, 3 buyer or requester (Oc_02_00, Re_08_00), 4 seller (numero = seller number), 5 carrier (10 is the card operator of Fi_02_04, Fi_02_20);
 -- militar, cooperado, contratado, debito_automatico, bloqueado_web hold 'True'/'False' (the screens Convert.ToBoolean them)
 INSERT INTO empresa_clientes (record_id, empresa_id, cliente_id, tipo_cadastro, numero, situacao_cliente, plano_pagamento, tabela, cfo, data, data_implantacao, limite_credito, desconto, comissao_vendedor, bloqueio, vendedor_ativo, emite_nota, endereco_nota, status, observacao, observacao2, motivo_bloqueio, curva_abc, usuario_web, horario_entrega, militar, cooperado, contratado, debito_automatico, bloqueado_web, possui_nota) VALUES
   (1, 1, 2, 1, 2, 'A', 1, 1, '5102', '2020-01-01', '2020-01-01', 0, 0, 0, false, FALSE, TRUE, 1, TRUE, '', '', '', '', '', '', 'False', 'False', 'False', 'False', 'False', TRUE),
@@ -73,7 +75,7 @@ INSERT INTO empresa_clientes (record_id, empresa_id, cliente_id, tipo_cadastro, 
   (5, 1, 6, 2, 6, 'A', 1, 1, '1102', '2020-01-01', '2020-01-01', 0, 0, 0, false, FALSE, TRUE, 1, TRUE, '', '', '', '', '', '', 'False', 'False', 'False', 'False', 'False', TRUE),
   (6, 1, 7, 4, 1, 'A', 1, 1, '5102', '2020-01-01', '2020-01-01', 0, 0, 5, false, TRUE, TRUE, 1, TRUE, '', '', '', '', '', '', 'False', 'False', 'False', 'False', 'False', TRUE),
   (7, 1, 8, 5, 8, 'A', 1, 1, '5102', '2020-01-01', '2020-01-01', 0, 0, 0, false, FALSE, TRUE, 1, TRUE, '', '', '', '', '', '', 'False', 'False', 'False', 'False', 'False', TRUE),
-  (8, 1, 9, 10, 9, 'A', 1, 1, '5102', '2020-01-01', '2020-01-01', 0, 0, 0, false, FALSE, TRUE, 1, TRUE, '', '', '', '', '', '', 'False', 'False', 'False', 'False', 'False', TRUE);
+  (8, 1, 9, 3, 9, 'A', 1, 1, '5102', '2020-01-01', '2020-01-01', 0, 0, 0, false, FALSE, TRUE, 1, TRUE, '', '', '', '', '', '', 'False', 'False', 'False', 'False', 'False', TRUE);
 -- the company as its own client (tipo_cadastro 0, out of the searches): the bank remittance (Fi_18_00) reads its collection settings
 INSERT INTO empresa_clientes (record_id, empresa_id, cliente_id, tipo_cadastro, numero, situacao_cliente, plano_pagamento, tabela, data, status, codigo_desconto, codigo_juro, codigo_protesto, nro_dias_protesto, txa_mensal_desconto, txa_mensal_juro, iss, redespacho, militar, cooperado, contratado, debito_automatico, bloqueado_web) VALUES
   (9, 1, 1, 0, 0, 'A', 1, 1, '2020-01-01', TRUE, 0, 3, 3, 0, 0, 0, 0, '0', 'False', 'False', 'False', 'False', 'False');
@@ -484,7 +486,8 @@ INSERT INTO clausuras_contratuais (record_id, descricao, empresa_id, logotipo, n
 
 -- Menus: the groups (menu_mestre, sistema 0) and one menu_item for every screen of the first commit that opens alone (programa = screen code; a code
 -- that two parts share: the second by its full name, requisicao.Re_04_00); a screen that reads the screen that opens it has no row (tests/Telas.cs
--- AbertasPorOutraTela), and the screens that open those have one in the group of their kind
+-- AbertasPorOutraTela), and the screens that open those have one in the group of their kind; tipo is what the screen's log names after
+-- the code (Pa_07_00 matches logs.formulario 'PROGRAMA-tipo' to programa and tipo): Ge_14_00, the stock adjustment, logs 'Ge_14_00-5'
 
 INSERT INTO menu_mestre (record_id, descricao, sistema) VALUES
   (1, 'CADASTROS', 0),
@@ -564,7 +567,6 @@ INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo,
   (86, 6, 'BEMATECH', 'Ge_71_00', 0, 0, TRUE),
   (87, 4, 'VÍNCULO IMPRESSORA FORMA DE PGTO', 'Ge_71_01', 0, 0, TRUE),
   (88, 2, 'FINANCEIRO Ge_92_00', 'Ge_92_00', 0, 0, TRUE),
-  (89, 2, 'CENTROS DE CUSTO', 'Fi_03_30', 0, 0, TRUE),
   (91, 6, 'DARUMA', 'Ge_70_00', 0, 0, TRUE),
   (92, 2, 'CONTAS IMPOSTOS', 'Fn_02_00', 0, 0, TRUE),
   (93, 2, 'CURVA ABC', 'Fn_04_00', 0, 0, TRUE),
@@ -617,7 +619,7 @@ INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo,
   (157, 2, 'VISUALIZAÇÃO DE ESTOQUES', 'Ge_04_50', 0, 0, TRUE),
   (158, 2, 'CLONAR DADOS DE CLIENTES', 'Ge_04_70', 0, 0, TRUE),
   (159, 1, 'CADASTRO DE USUÁRIOS E SENHA', 'Ge_08_00', 0, 0, TRUE),
-  (160, 2, 'ITENS DO PEDIDO', 'Ge_14_00', 0, 0, TRUE),
+  (160, 2, 'ITENS DO PEDIDO', 'Ge_14_00', 0, 5, TRUE),
   (161, 2, 'MOVIMENTAÇÃO POR PERÍODO', 'Ge_25_00', 0, 0, TRUE),
   (162, 2, 'TOP 10', 'Ge_31_10', 0, 0, TRUE),
   (163, 2, 'IMPORTAR PRODUTO EXCEL', 'Ge_31_30', 0, 0, TRUE),
@@ -708,3 +710,28 @@ BEGIN
     EXECUTE format('SELECT setval(pg_get_serial_sequence(%L, ''record_id''), COALESCE((SELECT max(record_id) FROM %I), 0) + 1, false)', r.tabela, r.tabela);
   END LOOP;
 END $$;
+
+-- Paper invoice (Ge_76_00, added by the nota helper; the dados helper owns this file): the model the company prints
+-- (nota_setup: model 1, lines, spacing '1/6' or other, items and services per page, the caption of its button, fechamento),
+-- the calculations of that model (nota_calculos tipo_nota = the model: numero 1 calculates ICMS, 10 its rate,
+-- 9 prints the duplicates) and the phone contact (diversos_contatos tipo 1) that Ge_76_00's client query joins,
+-- for CONSUMIDOR (diversos 2, the default client).
+INSERT INTO nota_setup (empresa_id, modelo, linhas, espacamento, itens_nota, itens_servico, observacao, fechamento) VALUES
+  (1, '1', 66, '1/6', 20, 5, 'NOTA FISCAL MODELO 1', 1);
+INSERT INTO nota_calculos (empresa_id, tipo_nota, numero, nome_calculo, descricao, ativo, selecionado, percentual) VALUES
+  (1, 1, 1, 'ICMS', 'CALCULA ICMS', TRUE, TRUE, 0),
+  (1, 1, 9, 'DUPLICATA', 'IMPRIME DUPLICATA', TRUE, FALSE, 0),
+  (1, 1, 10, 'PERCENTUAL ICMS', 'PERCENTUAL DO ICMS', TRUE, FALSE, 18);
+INSERT INTO diversos_contatos (empresa_id, tipo, descricao, local) VALUES
+  (2, 1, '1130000000', 1);
+-- and its print layout (nota_posicao of model 1): one position for each field numero 1..109 that Ge_76_00 prints
+-- (verifica_campo), 60 to a column band, 30 characters wide; numero 3, the invoice number, takes its width from the mask.
+INSERT INTO nota_posicao (empresa_id, modelo, numero, campo, mascara, linha, coluna, tamanho, ativo, layout)
+  SELECT 1, 1, n, 'CAMPO ' || n, CASE WHEN n = 3 THEN '000000' ELSE '' END, 1 + (n - 1) % 60, 1 + ((n - 1) / 60) * 40, 30, TRUE, ''
+  FROM generate_series(1, 109) AS n;
+-- A service (estoque tipo 3, as Ns_01_00 takes from Re_05_00; LC 116 code 1.07 as its codigo_servico 107) with its sale price.
+INSERT INTO estoque (empresa_id, codigo, codigo1, codigo_barra, nome, marca, unidade, unidade1, medida_entrada, medida_saida, quantidade, minimo, maximo, custo_mercadoria, custo_medio, valor, situacao, tipo, cf, cf_codigo, cfo_entrada, cfo_saida, icms, ipi, peso, peso_liquido, aliquota_pis, aliquota_cofins, cst_pis, cst_cofins, st, csosn, abc, local, controla_lote, decimaisq, decimaisu, moeda, nacional, web, codigo_servico, qtd_estocagem, data, id_fornecedor, teto, icmsv, percentual_ipi, aliquota, r_b_icms, cst_ipi)
+  VALUES (1, '0007', '3', '', 'SUPORTE TÉCNICO EM INFORMÁTICA', '', 1, 'UN', 1, 1, 0, 0, 0, 0, 0, 150.00, TRUE, 3, '00000000', '00000000', '1933', '5933', 0, 0, 0, 0, 0, 0, 1, 1, '00', '102', '3', '', false, 0, 2, 1, TRUE, FALSE, 107, 1, '2020-01-01', 0, 0, 0, 0, '0', 0, '53');
+UPDATE estoque SET produto_id = record_id WHERE empresa_id = 1 AND codigo = '0007';
+INSERT INTO estoque_venda (empresa_id, codigo, tabela, valor, markup, data, data_final, unidade) VALUES
+  (1, '0007', 1, 150.00, 0, '2020-01-01', '2099-12-31', 1);
