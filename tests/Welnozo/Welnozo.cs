@@ -175,7 +175,7 @@ namespace Tests
         /// Spreadsheet import of clients (Pr_11_00): a row of the chosen sheet (CNPJ, name, address, city) becomes a client
         /// (diversos with its address) linked to the company with the chosen kind.
         /// </summary>
-        [Fact(Skip = "needs empresa_clientes.vencimento as the day number that Pr_11_00.2.cs writes (42804: vencimento is of type date) - data issue")]
+        [Fact]
         public void ImportacaoDePlanilhaCadastraOCliente()
         {
             Mestre.classes.comandos_sql sql_ = new Mestre.classes.comandos_sql();
