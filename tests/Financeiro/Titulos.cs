@@ -619,5 +619,48 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// A title's detail (Fi_02_00 → Fi_02_01, from the list's edit column): interest typed on the open receivable is
+        /// added to its total, and saved it comes back to the settling list marked as edited.
+        /// </summary>
+        [Fact]
+        public void DetalheDoTituloSomaJurosAoTotal()
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'COMERCIAL CLIENTE LTDA'").Rows[0][0]);
+            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status) VALUES (@e, 1, 90981, 90981, @t, 13, 5, @d, @d, 400, TRUE, TRUE) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
+                "VALUES (@e, 90981, 90981, 909811, 400, 400, 0, 'DETALHE DO TESTE', @d, TRUE, TRUE, @t, 1) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(20) });
+
+            Form tela = Compras.Abre("Fi_02_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "radioReceber").Checked = true;
+                Compras.Campo<RadioButton>(tela, "rbNumeroTitulo").Checked = true;
+                Compras.Campo<Control>(tela, "txtNumeroTitulo").Text = "909811";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                DataGridView grade = Compras.Campo<DataGridView>(tela, "grid_titulos");
+                Assert.True(grade.Rows.Count == 1, string.Join("\n", avisos));
+                int editar = Compras.Campo<DataGridViewColumn>(tela, "editar").Index;
+                grade.CurrentCell = grade.Rows[0].Cells[editar];
+                avisos.AddRange(Compras.NoDialogo("Fi_02_01", f => f.BeginInvoke((Action)(() =>
+                {
+                    Compras.Campo<TextBox>(f, "textJuro").Text = "10,00";
+                    Compras.Chama(f, "textJuro_Validating", f, new System.ComponentModel.CancelEventArgs());
+                    Compras.Chama(f, "btn_salvar_Click", f, EventArgs.Empty);
+                    f.Close();
+                })), () => Compras.Chama(tela, "grid_titulos_CellContentClick", grade, new DataGridViewCellEventArgs(editar, 0))));
+
+                DataRow titulo = Compras.Campo<DataTable>(tela, "dt_titulos").Rows[0];
+                Assert.True(Convert.ToDouble(titulo["juro"]) == 10.0, string.Join("\n", avisos));
+                Assert.Equal(410.0, Convert.ToDouble(titulo["total"]), 2);
+                Assert.True(Convert.ToBoolean(titulo["editado"]));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
