@@ -662,5 +662,37 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+
+        /// <summary>
+        /// Settlement settings (Fi_02_00 → Fi_02_04): saved with Desativar and an interest rate, the setting (parameter 87)
+        /// holds the typed rates and the inactive status, and the settling screen closes as its message says.
+        /// </summary>
+        [Fact]
+        public void ConfiguracaoDeBaixasGravaOParametro87()
+        {
+            DataTable antes = Compras.Consulta("SELECT status, campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 87", new Npgsql.NpgsqlParameter("e", Empresa));
+            Form tela = Compras.Abre("Fi_02_00");
+            try
+            {
+                List<string> avisos = Compras.NosDialogos(new Dictionary<string, Action<Form>> { { "Fi_02_04", f =>
+                {
+                    Compras.Campo<RadioButton>(f, "rbDesativar").Checked = true;
+                    Compras.Campo<TextBox>(f, "txt_percentual_desconto").Text = "1,50";
+                    Compras.Campo<TextBox>(f, "txt_percentual_juros").Text = "2,00";
+                    Compras.Chama(f, "btnSalvarConfiguracoes_Click", f, EventArgs.Empty);
+                } } }, () => Compras.Chama(tela, "btn_config_Click", tela, EventArgs.Empty));
+
+                DataTable depois = Compras.Consulta("SELECT status, campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 87", new Npgsql.NpgsqlParameter("e", Empresa));
+                Assert.True(depois.Rows[0]["campo_string"].ToString().StartsWith("1,50||2,00||false|true|¥"), depois.Rows[0]["campo_string"] + "\n" + string.Join("\n", avisos));
+                Assert.False(Convert.ToBoolean(depois.Rows[0]["status"]));
+                Assert.True(tela.IsDisposed || !tela.Visible);
+            }
+            finally
+            {
+                if (!tela.IsDisposed) Compras.Fecha(tela);
+                Compras.Consulta("UPDATE empresa_parametro SET status = @s, campo_string = @c WHERE empresa_id = @e AND item = 87 RETURNING item",
+                    new Npgsql.NpgsqlParameter("s", antes.Rows[0]["status"]), new Npgsql.NpgsqlParameter("c", antes.Rows[0]["campo_string"]), new Npgsql.NpgsqlParameter("e", Empresa));
+            }
+        }
     }
 }
