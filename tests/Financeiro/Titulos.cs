@@ -694,5 +694,59 @@ namespace Tests
                     new Npgsql.NpgsqlParameter("s", antes.Rows[0]["status"]), new Npgsql.NpgsqlParameter("c", antes.Rows[0]["campo_string"]), new Npgsql.NpgsqlParameter("e", Empresa));
             }
         }
+
+        /// <summary>
+        /// Till settlement (Fi_02_00 → Fi_02_20): a ticked open receivable is settled in cash into the till opened today
+        /// (the register's button); the title is left with no balance and the till holds the receipt.
+        /// </summary>
+        [Fact]
+        public void BaixaParaOCaixaLancaORecebimentoNoCaixaAberto()
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'JOÃO DA SILVA'").Rows[0][0]);
+            long contaClientes = Convert.ToInt64(Compras.Consulta("SELECT auxiliar FROM contas WHERE empresa_id = @e AND descricao = 'CLIENTES A RECEBER'", new Npgsql.NpgsqlParameter("e", Empresa)).Rows[0][0]);
+            Compras.Consulta("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) VALUES (@e, 'CAIXA 1', @d, TRUE, 'CAIXA 1') RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id, nome_conta) VALUES (@e, 1, 90982, 90982, @t, @c, 5, @d, @d, 220, TRUE, TRUE, 1, 'JOÃO DA SILVA') RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("c", contaClientes), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            long tituloId = Convert.ToInt64(Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
+                "VALUES (@e, 90982, 90982, 909821, 220, 220, 0, 'DUPLICATA PARA O CAIXA', @d, TRUE, TRUE, @t, 1) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(10) }).Rows[0][0]);
+
+            Form tela = Compras.Abre("Fi_02_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "radioReceber").Checked = true;
+                Compras.Campo<RadioButton>(tela, "rbNumeroTitulo").Checked = true;
+                Compras.Campo<Control>(tela, "txtNumeroTitulo").Text = "909821";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                DataTable titulos = Compras.Campo<DataTable>(tela, "dt_titulos");
+                Assert.True(titulos.Rows.Count == 1, string.Join("\n", avisos));
+                titulos.Rows[0]["opcao"] = true;
+
+                int caixa = 0;
+                avisos.AddRange(Compras.NosDialogos(new Dictionary<string, Action<Form>> { { "Fi_02_20", f =>
+                {
+                    Control botao = Compras.Campo<Control>(f, "group_caixas").Controls.Cast<Control>().First(b => b.Text == "CAIXA 1" && b.Tag is int);
+                    Compras.Chama(f, "btn_caixa_Click", botao, EventArgs.Empty);
+                    caixa = Compras.Campo<int>(f, "Caixa_id");
+                    DataGridView pagamentos = Compras.Campo<DataGridView>(f, "gridPagamentos");
+                    int valor = Compras.Campo<DataGridViewColumn>(f, "valorDataGridViewTextBoxColumn").Index;
+                    pagamentos.CurrentCell = pagamentos.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[0].Value) == 1).Cells[valor];
+                    Compras.Chama(f, "gridPagamentos_CellContentClick", pagamentos, new DataGridViewCellEventArgs(valor, pagamentos.CurrentCell.RowIndex));
+                    Compras.Chama(f, "btn_salva_lancamento_Click", f, EventArgs.Empty);
+                    Compras.Chama(f, "btn_baixar_Click", f, EventArgs.Empty);
+                } } }, () => Compras.Chama(tela, "btn_para_caixa_Click", tela, EventArgs.Empty)));
+
+                DataTable titulo = Compras.Consulta("SELECT saldo, baixas FROM titulos WHERE record_id = @r", new Npgsql.NpgsqlParameter("r", tituloId));
+                Assert.True(Convert.ToDouble(titulo.Rows[0]["saldo"]) == 0, string.Join("\n", avisos));
+                DataTable movimento = Compras.Consulta("SELECT valor FROM caixa_movimento WHERE empresa_id = @e AND caixa_id = @c AND diversos_id = @t AND tipo = 1 AND historico = 2",
+                    new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("c", caixa), new Npgsql.NpgsqlParameter("t", titular));
+                Assert.Contains(220.0, movimento.Rows.Cast<DataRow>().Select(m => Convert.ToDouble(m["valor"])));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
