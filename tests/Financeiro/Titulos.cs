@@ -748,5 +748,67 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+
+        /// <summary>
+        /// Cheque issue (Fi_02_00 → Fi_02_10 → Fi_11_14): a ticked payable paid by cheque from the bank account, with
+        /// "Imprime cheque", gets its nominal cheque numbered in Fi_11_14; saved and settled, the title has no balance
+        /// and the bank's cheque row (tipo 4) is written with the amount paid out, beside the numbered nominal cheque to print.
+        /// </summary>
+        [Fact]
+        public void EmissaoDeChequeNominalGravaOChequeDaBaixa()
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE cgc_cic = '60701190000104'").Rows[0][0]);
+            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id) VALUES (@e, 1, 90983, 90983, @t, 23, 5, @d, @d, -330, TRUE, TRUE, 1) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            long tituloId = Convert.ToInt64(Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
+                "VALUES (@e, 90983, 90983, 909831, 330, 330, 0, 'PAGO EM CHEQUE', @d, TRUE, FALSE, @t, 1) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(5) }).Rows[0][0]);
+
+            Form tela = Compras.Abre("Fi_02_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "radioPagar").Checked = true;
+                Compras.Campo<RadioButton>(tela, "rbNumeroTitulo").Checked = true;
+                Compras.Campo<Control>(tela, "txtNumeroTitulo").Text = "909831";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                DataTable titulos = Compras.Campo<DataTable>(tela, "dt_titulos");
+                Assert.True(titulos.Rows.Count == 1, string.Join("\n", avisos));
+                titulos.Rows[0]["opcao"] = true;
+
+                avisos.AddRange(Compras.NosDialogos(new Dictionary<string, Action<Form>>
+                {
+                    { "Fi_02_10", f =>
+                    {
+                        ComboBox conta = Compras.Campo<ComboBox>(f, "comboconta");
+                        conta.SelectedIndex = conta.Items.Cast<DataRowView>().ToList().FindIndex(r => Convert.ToInt64(r["auxiliar"]) == 12);
+                        DataGridView pagamentos = Compras.Campo<DataGridView>(f, "gridPagamentos");
+                        pagamentos.CurrentCell = pagamentos.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[0].Value) == 4).Cells[1];
+                        Compras.Chama(f, "gridPagamentos_CellContentClick", pagamentos, new DataGridViewCellEventArgs(1, pagamentos.CurrentCell.RowIndex));
+                        RadioButton imprime = Compras.Campo<RadioButton>(f, "rb_lancar_titulo");
+                        imprime.Checked = true;
+                        Compras.Chama(f, "rb_bx_direto_Click", imprime, EventArgs.Empty);
+                        Compras.Chama(f, "btn_baixar_Click", f, EventArgs.Empty);
+                    } },
+                    { "Fi_11_14", f =>
+                    {
+                        Compras.Campo<DataGridView>(f, "gridCNom").Rows[0].Cells["cheque"].Value = "4321";
+                        Compras.Chama(f, "tbrSalvar_Click", f, EventArgs.Empty);
+                    } }
+                }, () => Compras.Chama(tela, "btn_baixar_Click", tela, EventArgs.Empty)));
+
+                DataTable titulo = Compras.Consulta("SELECT saldo FROM titulos WHERE record_id = @r", new Npgsql.NpgsqlParameter("r", tituloId));
+                Assert.True(Convert.ToDouble(titulo.Rows[0]["saldo"]) == 0, string.Join("\n", avisos));
+                DataTable cheques = Compras.Consulta("SELECT cheque, valor FROM caixa_movimento WHERE empresa_id = @e AND tipo = 4 AND titulo = 909831 ORDER BY valor",
+                    new Npgsql.NpgsqlParameter("e", Empresa));
+                Assert.True(cheques.Rows.Count == 2, string.Join("\n", avisos));
+                Assert.Equal(-330.0, Convert.ToDouble(cheques.Rows[0]["valor"]), 2);
+                Assert.Equal("4321", cheques.Rows[1]["cheque"].ToString());
+                Assert.Equal(330.0, Convert.ToDouble(cheques.Rows[1]["valor"]), 2);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
