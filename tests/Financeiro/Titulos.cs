@@ -810,5 +810,66 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+
+        /// <summary>
+        /// Cheque copy (Fi_11_14 → Fi_11_17): the copy of the nominal cheque numbered for a payable lists, through the report
+        /// stand-in, the cheque's number and amount and the title it pays.
+        /// </summary>
+        [Fact]
+        public void CopiaDeChequeListaOChequeEOTitulo()
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE cgc_cic = '60701190000104'").Rows[0][0]);
+            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id, contra) VALUES (@e, 1, 90984, 90984, @t, 23, 5, @d, @d, -275, TRUE, TRUE, 1, FALSE) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
+                "VALUES (@e, 90984, 90984, 909841, 275, 275, 0, 'COPIA DE CHEQUE', @d, TRUE, FALSE, @t, 1) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(5) });
+
+            Form tela = Compras.Abre("Fi_02_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "radioPagar").Checked = true;
+                Compras.Campo<RadioButton>(tela, "rbNumeroTitulo").Checked = true;
+                Compras.Campo<Control>(tela, "txtNumeroTitulo").Text = "909841";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                DataTable titulos = Compras.Campo<DataTable>(tela, "dt_titulos");
+                Assert.True(titulos.Rows.Count == 1, string.Join("\n", avisos));
+                titulos.Rows[0]["opcao"] = true;
+
+                string listagem = null;
+                avisos.AddRange(Compras.NosDialogos(new Dictionary<string, Action<Form>>
+                {
+                    { "Fi_02_10", f =>
+                    {
+                        ComboBox conta = Compras.Campo<ComboBox>(f, "comboconta");
+                        conta.SelectedIndex = conta.Items.Cast<DataRowView>().ToList().FindIndex(r => Convert.ToInt64(r["auxiliar"]) == 12);
+                        DataGridView pagamentos = Compras.Campo<DataGridView>(f, "gridPagamentos");
+                        pagamentos.CurrentCell = pagamentos.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[0].Value) == 4).Cells[1];
+                        Compras.Chama(f, "gridPagamentos_CellContentClick", pagamentos, new DataGridViewCellEventArgs(1, pagamentos.CurrentCell.RowIndex));
+                        RadioButton imprime = Compras.Campo<RadioButton>(f, "rb_lancar_titulo");
+                        imprime.Checked = true;
+                        Compras.Chama(f, "rb_bx_direto_Click", imprime, EventArgs.Empty);
+                    } },
+                    { "Fi_11_14", f =>
+                    {
+                        Compras.Campo<DataGridView>(f, "gridCNom").Rows[0].Cells["cheque"].Value = "5678";
+                        Compras.Chama(f, "tsCopiaCheque_Click", f, EventArgs.Empty);
+                        Form copia = Application.OpenForms.Cast<Form>().Last(c => c.Name == "Fi_11_17");
+                        object relatorio = Compras.Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(copia, "reportCentro").ReportSource;
+                        listagem = (string)relatorio.GetType().GetMethod("Listagem", BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(relatorio, null);
+                        copia.Close();
+                    } }
+                }, () => Compras.Chama(tela, "btn_baixar_Click", tela, EventArgs.Empty)));
+
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                Assert.Contains("5678", listagem);
+                Assert.Contains("275", listagem);
+                Assert.Contains("909841", listagem);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
