@@ -619,5 +619,257 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// A title's detail (Fi_02_00 → Fi_02_01, from the list's edit column): interest typed on the open receivable is
+        /// added to its total, and saved it comes back to the settling list marked as edited.
+        /// </summary>
+        [Fact]
+        public void DetalheDoTituloSomaJurosAoTotal()
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'COMERCIAL CLIENTE LTDA'").Rows[0][0]);
+            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status) VALUES (@e, 1, 90981, 90981, @t, 13, 5, @d, @d, 400, TRUE, TRUE) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
+                "VALUES (@e, 90981, 90981, 909811, 400, 400, 0, 'DETALHE DO TESTE', @d, TRUE, TRUE, @t, 1) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(20) });
+
+            Form tela = Compras.Abre("Fi_02_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "radioReceber").Checked = true;
+                Compras.Campo<RadioButton>(tela, "rbNumeroTitulo").Checked = true;
+                Compras.Campo<Control>(tela, "txtNumeroTitulo").Text = "909811";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                DataGridView grade = Compras.Campo<DataGridView>(tela, "grid_titulos");
+                Assert.True(grade.Rows.Count == 1, string.Join("\n", avisos));
+                int editar = Compras.Campo<DataGridViewColumn>(tela, "editar").Index;
+                grade.CurrentCell = grade.Rows[0].Cells[editar];
+                avisos.AddRange(Compras.NoDialogo("Fi_02_01", f => f.BeginInvoke((Action)(() =>
+                {
+                    Compras.Campo<TextBox>(f, "textJuro").Text = "10,00";
+                    Compras.Chama(f, "textJuro_Validating", f, new System.ComponentModel.CancelEventArgs());
+                    Compras.Chama(f, "btn_salvar_Click", f, EventArgs.Empty);
+                    f.Close();
+                })), () => Compras.Chama(tela, "grid_titulos_CellContentClick", grade, new DataGridViewCellEventArgs(editar, 0))));
+
+                DataRow titulo = Compras.Campo<DataTable>(tela, "dt_titulos").Rows[0];
+                Assert.True(Convert.ToDouble(titulo["juro"]) == 10.0, string.Join("\n", avisos));
+                Assert.Equal(410.0, Convert.ToDouble(titulo["total"]), 2);
+                Assert.True(Convert.ToBoolean(titulo["editado"]));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// Settlement settings (Fi_02_00 → Fi_02_04): saved with Desativar and an interest rate, the setting (parameter 87)
+        /// holds the typed rates and the inactive status, and the settling screen closes as its message says.
+        /// </summary>
+        [Fact]
+        public void ConfiguracaoDeBaixasGravaOParametro87()
+        {
+            DataTable antes = Compras.Consulta("SELECT status, campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 87", new Npgsql.NpgsqlParameter("e", Empresa));
+            Form tela = Compras.Abre("Fi_02_00");
+            try
+            {
+                List<string> avisos = Compras.NosDialogos(new Dictionary<string, Action<Form>> { { "Fi_02_04", f =>
+                {
+                    Compras.Campo<RadioButton>(f, "rbDesativar").Checked = true;
+                    Compras.Campo<TextBox>(f, "txt_percentual_desconto").Text = "1,50";
+                    Compras.Campo<TextBox>(f, "txt_percentual_juros").Text = "2,00";
+                    Compras.Chama(f, "btnSalvarConfiguracoes_Click", f, EventArgs.Empty);
+                } } }, () => Compras.Chama(tela, "btn_config_Click", tela, EventArgs.Empty));
+
+                DataTable depois = Compras.Consulta("SELECT status, campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 87", new Npgsql.NpgsqlParameter("e", Empresa));
+                Assert.True(depois.Rows[0]["campo_string"].ToString().StartsWith("1,50||2,00||false|true|¥"), depois.Rows[0]["campo_string"] + "\n" + string.Join("\n", avisos));
+                Assert.False(Convert.ToBoolean(depois.Rows[0]["status"]));
+                Assert.True(tela.IsDisposed || !tela.Visible);
+            }
+            finally
+            {
+                if (!tela.IsDisposed) Compras.Fecha(tela);
+                Compras.Consulta("UPDATE empresa_parametro SET status = @s, campo_string = @c WHERE empresa_id = @e AND item = 87 RETURNING item",
+                    new Npgsql.NpgsqlParameter("s", antes.Rows[0]["status"]), new Npgsql.NpgsqlParameter("c", antes.Rows[0]["campo_string"]), new Npgsql.NpgsqlParameter("e", Empresa));
+            }
+        }
+
+        /// <summary>
+        /// Till settlement (Fi_02_00 → Fi_02_20): a ticked open receivable is settled in cash into the till opened today
+        /// (the register's button); the title is left with no balance and the till holds the receipt.
+        /// </summary>
+        [Fact]
+        public void BaixaParaOCaixaLancaORecebimentoNoCaixaAberto()
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'JOÃO DA SILVA'").Rows[0][0]);
+            long contaClientes = Convert.ToInt64(Compras.Consulta("SELECT auxiliar FROM contas WHERE empresa_id = @e AND descricao = 'CLIENTES A RECEBER'", new Npgsql.NpgsqlParameter("e", Empresa)).Rows[0][0]);
+            Compras.Consulta("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) VALUES (@e, 'CAIXA 1', @d, TRUE, 'CAIXA 1') RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id, nome_conta) VALUES (@e, 1, 90982, 90982, @t, @c, 5, @d, @d, 220, TRUE, TRUE, 1, 'JOÃO DA SILVA') RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("c", contaClientes), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            long tituloId = Convert.ToInt64(Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
+                "VALUES (@e, 90982, 90982, 909821, 220, 220, 0, 'DUPLICATA PARA O CAIXA', @d, TRUE, TRUE, @t, 1) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(10) }).Rows[0][0]);
+
+            Form tela = Compras.Abre("Fi_02_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "radioReceber").Checked = true;
+                Compras.Campo<RadioButton>(tela, "rbNumeroTitulo").Checked = true;
+                Compras.Campo<Control>(tela, "txtNumeroTitulo").Text = "909821";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                DataTable titulos = Compras.Campo<DataTable>(tela, "dt_titulos");
+                Assert.True(titulos.Rows.Count == 1, string.Join("\n", avisos));
+                titulos.Rows[0]["opcao"] = true;
+
+                int caixa = 0;
+                avisos.AddRange(Compras.NosDialogos(new Dictionary<string, Action<Form>> { { "Fi_02_20", f =>
+                {
+                    Control botao = Compras.Campo<Control>(f, "group_caixas").Controls.Cast<Control>().First(b => b.Text == "CAIXA 1" && b.Tag is int);
+                    Compras.Chama(f, "btn_caixa_Click", botao, EventArgs.Empty);
+                    caixa = Compras.Campo<int>(f, "Caixa_id");
+                    DataGridView pagamentos = Compras.Campo<DataGridView>(f, "gridPagamentos");
+                    int valor = Compras.Campo<DataGridViewColumn>(f, "valorDataGridViewTextBoxColumn").Index;
+                    pagamentos.CurrentCell = pagamentos.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[0].Value) == 1).Cells[valor];
+                    Compras.Chama(f, "gridPagamentos_CellContentClick", pagamentos, new DataGridViewCellEventArgs(valor, pagamentos.CurrentCell.RowIndex));
+                    Compras.Chama(f, "btn_salva_lancamento_Click", f, EventArgs.Empty);
+                    Compras.Chama(f, "btn_baixar_Click", f, EventArgs.Empty);
+                } } }, () => Compras.Chama(tela, "btn_para_caixa_Click", tela, EventArgs.Empty)));
+
+                DataTable titulo = Compras.Consulta("SELECT saldo, baixas FROM titulos WHERE record_id = @r", new Npgsql.NpgsqlParameter("r", tituloId));
+                Assert.True(Convert.ToDouble(titulo.Rows[0]["saldo"]) == 0, string.Join("\n", avisos));
+                DataTable movimento = Compras.Consulta("SELECT valor FROM caixa_movimento WHERE empresa_id = @e AND caixa_id = @c AND diversos_id = @t AND tipo = 1 AND historico = 2",
+                    new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("c", caixa), new Npgsql.NpgsqlParameter("t", titular));
+                Assert.Contains(220.0, movimento.Rows.Cast<DataRow>().Select(m => Convert.ToDouble(m["valor"])));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// Cheque issue (Fi_02_00 → Fi_02_10 → Fi_11_14): a ticked payable paid by cheque from the bank account, with
+        /// "Imprime cheque", gets its nominal cheque numbered in Fi_11_14; saved and settled, the title has no balance
+        /// and the bank's cheque row (tipo 4) is written with the amount paid out, beside the numbered nominal cheque to print.
+        /// </summary>
+        [Fact]
+        public void EmissaoDeChequeNominalGravaOChequeDaBaixa()
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE cgc_cic = '60701190000104'").Rows[0][0]);
+            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id) VALUES (@e, 1, 90983, 90983, @t, 23, 5, @d, @d, -330, TRUE, TRUE, 1) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            long tituloId = Convert.ToInt64(Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
+                "VALUES (@e, 90983, 90983, 909831, 330, 330, 0, 'PAGO EM CHEQUE', @d, TRUE, FALSE, @t, 1) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(5) }).Rows[0][0]);
+
+            Form tela = Compras.Abre("Fi_02_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "radioPagar").Checked = true;
+                Compras.Campo<RadioButton>(tela, "rbNumeroTitulo").Checked = true;
+                Compras.Campo<Control>(tela, "txtNumeroTitulo").Text = "909831";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                DataTable titulos = Compras.Campo<DataTable>(tela, "dt_titulos");
+                Assert.True(titulos.Rows.Count == 1, string.Join("\n", avisos));
+                titulos.Rows[0]["opcao"] = true;
+
+                avisos.AddRange(Compras.NosDialogos(new Dictionary<string, Action<Form>>
+                {
+                    { "Fi_02_10", f =>
+                    {
+                        ComboBox conta = Compras.Campo<ComboBox>(f, "comboconta");
+                        conta.SelectedIndex = conta.Items.Cast<DataRowView>().ToList().FindIndex(r => Convert.ToInt64(r["auxiliar"]) == 12);
+                        DataGridView pagamentos = Compras.Campo<DataGridView>(f, "gridPagamentos");
+                        pagamentos.CurrentCell = pagamentos.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[0].Value) == 4).Cells[1];
+                        Compras.Chama(f, "gridPagamentos_CellContentClick", pagamentos, new DataGridViewCellEventArgs(1, pagamentos.CurrentCell.RowIndex));
+                        RadioButton imprime = Compras.Campo<RadioButton>(f, "rb_lancar_titulo");
+                        imprime.Checked = true;
+                        Compras.Chama(f, "rb_bx_direto_Click", imprime, EventArgs.Empty);
+                        Compras.Chama(f, "btn_baixar_Click", f, EventArgs.Empty);
+                    } },
+                    { "Fi_11_14", f =>
+                    {
+                        Compras.Campo<DataGridView>(f, "gridCNom").Rows[0].Cells["cheque"].Value = "4321";
+                        Compras.Chama(f, "tbrSalvar_Click", f, EventArgs.Empty);
+                    } }
+                }, () => Compras.Chama(tela, "btn_baixar_Click", tela, EventArgs.Empty)));
+
+                DataTable titulo = Compras.Consulta("SELECT saldo FROM titulos WHERE record_id = @r", new Npgsql.NpgsqlParameter("r", tituloId));
+                Assert.True(Convert.ToDouble(titulo.Rows[0]["saldo"]) == 0, string.Join("\n", avisos));
+                DataTable cheques = Compras.Consulta("SELECT cheque, valor FROM caixa_movimento WHERE empresa_id = @e AND tipo = 4 AND titulo = 909831 ORDER BY valor",
+                    new Npgsql.NpgsqlParameter("e", Empresa));
+                Assert.True(cheques.Rows.Count == 2, string.Join("\n", avisos));
+                Assert.Equal(-330.0, Convert.ToDouble(cheques.Rows[0]["valor"]), 2);
+                Assert.Equal("4321", cheques.Rows[1]["cheque"].ToString());
+                Assert.Equal(330.0, Convert.ToDouble(cheques.Rows[1]["valor"]), 2);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// Cheque copy (Fi_11_14 → Fi_11_17): the copy of the nominal cheque numbered for a payable lists, through the report
+        /// stand-in, the cheque's number and amount and the title it pays.
+        /// </summary>
+        [Fact]
+        public void CopiaDeChequeListaOChequeEOTitulo()
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE cgc_cic = '60701190000104'").Rows[0][0]);
+            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id, contra) VALUES (@e, 1, 90984, 90984, @t, 23, 5, @d, @d, -275, TRUE, TRUE, 1, FALSE) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
+                "VALUES (@e, 90984, 90984, 909841, 275, 275, 0, 'COPIA DE CHEQUE', @d, TRUE, FALSE, @t, 1) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(5) });
+
+            Form tela = Compras.Abre("Fi_02_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "radioPagar").Checked = true;
+                Compras.Campo<RadioButton>(tela, "rbNumeroTitulo").Checked = true;
+                Compras.Campo<Control>(tela, "txtNumeroTitulo").Text = "909841";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                DataTable titulos = Compras.Campo<DataTable>(tela, "dt_titulos");
+                Assert.True(titulos.Rows.Count == 1, string.Join("\n", avisos));
+                titulos.Rows[0]["opcao"] = true;
+
+                string listagem = null;
+                avisos.AddRange(Compras.NosDialogos(new Dictionary<string, Action<Form>>
+                {
+                    { "Fi_02_10", f =>
+                    {
+                        ComboBox conta = Compras.Campo<ComboBox>(f, "comboconta");
+                        conta.SelectedIndex = conta.Items.Cast<DataRowView>().ToList().FindIndex(r => Convert.ToInt64(r["auxiliar"]) == 12);
+                        DataGridView pagamentos = Compras.Campo<DataGridView>(f, "gridPagamentos");
+                        pagamentos.CurrentCell = pagamentos.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[0].Value) == 4).Cells[1];
+                        Compras.Chama(f, "gridPagamentos_CellContentClick", pagamentos, new DataGridViewCellEventArgs(1, pagamentos.CurrentCell.RowIndex));
+                        RadioButton imprime = Compras.Campo<RadioButton>(f, "rb_lancar_titulo");
+                        imprime.Checked = true;
+                        Compras.Chama(f, "rb_bx_direto_Click", imprime, EventArgs.Empty);
+                    } },
+                    { "Fi_11_14", f =>
+                    {
+                        Compras.Campo<DataGridView>(f, "gridCNom").Rows[0].Cells["cheque"].Value = "5678";
+                        Compras.Chama(f, "tsCopiaCheque_Click", f, EventArgs.Empty);
+                        Form copia = Application.OpenForms.Cast<Form>().Last(c => c.Name == "Fi_11_17");
+                        object relatorio = Compras.Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(copia, "reportCentro").ReportSource;
+                        listagem = (string)relatorio.GetType().GetMethod("Listagem", BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(relatorio, null);
+                        copia.Close();
+                    } }
+                }, () => Compras.Chama(tela, "btn_baixar_Click", tela, EventArgs.Empty)));
+
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                Assert.Contains("5678", listagem);
+                Assert.Contains("275", listagem);
+                Assert.Contains("909841", listagem);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
