@@ -424,5 +424,41 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+            /// <summary>
+        /// Quote print (Ge_23_10, from the payment forms' "Imprimir" in Ge_23_01, opened by the order's quote button):
+        /// the quote of a new order lists its item with the seller, the customer and the currency.
+        /// </summary>
+        [Fact(Skip = "waits on data mends (see the vendas report): the typed dts4.pedido.frete_por_conta and .cambio defaults (a new order leaves them empty and Ge_23_10_Shown casts them to int)")]
+        public void OrcamentoImprimeOItemDoPedidoComVendedorEClienteNaMoeda()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            try
+            {
+                Venda.InsereProduto(busca, "0003", "2");
+                string listagem = null;
+                List<string> avisos = Compras.NoDialogo("Ge_23_01", formas =>
+                {
+                    Compras.Chama(formas, "btnImprimir_Click", formas, EventArgs.Empty);
+                    Form orcamento = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "Ge_23_10");
+                    if (orcamento != null)
+                    {
+                        listagem = Listagem(orcamento, "OrcamentoViewer");
+                        orcamento.Close();
+                    }
+                    formas.Close();
+                }, () => Compras.Chama(pedido, "btnOrcamento_Click", pedido, EventArgs.Empty));
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                Assert.Contains("Tabela pedido_item (1 linhas)", listagem);
+                Assert.Contains("ÓLEO LUBRIFICANTE 1L", listagem);
+                Assert.Contains("MARIA VENDEDORA", listagem);
+                Assert.Contains("CONSUMIDOR", listagem);
+                Assert.Contains("REAL(R$)", listagem);
+            }
+            finally
+            {
+                Compras.Fecha(pedido);
+            }
+        }
     }
 }
