@@ -460,5 +460,43 @@ namespace Tests
                 Compras.Fecha(pedido);
             }
         }
+            /// <summary>
+        /// Consignment (Fa_12_00, opened from the main window while the order screen holds the order): an order of a
+        /// registered customer (not the walk-in consumer) closed by "Fechar" with the seller is saved closed, with the
+        /// financials still open, for that customer, and the product's stock goes down by the quantity.
+        /// </summary>
+        [Fact]
+        public void ConsignacaoFechaOPedidoDoClienteEBaixaOEstoque()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            try
+            {
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    Compras.Campo<Control>(pedido, "txtCgc").Text = "52998224725";
+                    Compras.Chama(pedido, "txtCgc_Validating", pedido, new System.ComponentModel.CancelEventArgs());
+                });
+                avisos.AddRange(Venda.InsereProduto(busca, "0004", "1"));
+                double estoque = Convert.ToDouble(Compras.Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @e AND codigo = '0004'", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+                avisos.AddRange(Compras.Respondendo(DialogResult.No, () =>
+                {
+                    Form consignacao = Mestre.Ge_00_00.mestre.AbrirPrograma("Fa_12_00", 0);
+                    Compras.Chama(consignacao, "button_21_Click", consignacao, EventArgs.Empty);
+                }));
+                int numero = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
+                DataTable fechado = Compras.Consulta("SELECT p.situacao, p.caixa, d.nome FROM pedido p JOIN diversos d ON d.record_id = p.cliente_id WHERE p.empresa_id = @e AND p.uso = 1 AND p.pedido = @p",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Assert.True(fechado.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.True(Convert.ToBoolean(fechado.Rows[0]["situacao"]));
+                Assert.False(Convert.ToBoolean(fechado.Rows[0]["caixa"]));
+                Assert.Equal("JOÃO DA SILVA", fechado.Rows[0]["nome"].ToString().Trim());
+                Assert.Equal(estoque - 1, Convert.ToDouble(Compras.Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @e AND codigo = '0004'", new NpgsqlParameter("e", Empresa)).Rows[0][0]), 4);
+            }
+            finally
+            {
+                Compras.Fecha(pedido);
+            }
+        }
     }
 }
