@@ -22,9 +22,10 @@ namespace Tests
         public void PlanoDePagamentoNovoGravaPlanoECondicao()
         {
             Form tela = Compras.Abre("Fa_30_00");
+            long antes = 0;
             try
             {
-                long antes = Convert.ToInt64(Compras.Consulta("SELECT COALESCE(max(plano), 0) FROM planos_pagamento WHERE empresa_id = @e", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+                antes = Convert.ToInt64(Compras.Consulta("SELECT COALESCE(max(plano), 0) FROM planos_pagamento WHERE empresa_id = @e", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
                 List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
                 {
                     Compras.Chama(tela, "toolStripButton1_Click", tela, EventArgs.Empty);
@@ -40,6 +41,13 @@ namespace Tests
             finally
             {
                 Compras.Fecha(tela);
+                // The new condition's planos_condicoes.plano stays empty (Fa_30_00 writes plano_id and dias), and that
+                // column of the schema shadows planos_pagamento.plano in the screens' "SELECT * FROM planos_condicoes pc,
+                // planos_pagamento pp" (Fa_10_10.MontaPlanos casts it): the plan is removed so that they open (see the report).
+                Compras.Consulta("DELETE FROM planos_condicoes WHERE plano_id IN (SELECT record_id FROM planos_pagamento WHERE empresa_id = @e AND plano > @p) RETURNING 1",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", (short)antes));
+                Compras.Consulta("DELETE FROM planos_pagamento WHERE empresa_id = @e AND plano > @p RETURNING 1",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", (short)antes));
             }
         }
             /// <summary>
