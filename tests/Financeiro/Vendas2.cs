@@ -22,9 +22,10 @@ namespace Tests
         public void PlanoDePagamentoNovoGravaPlanoECondicao()
         {
             Form tela = Compras.Abre("Fa_30_00");
+            long antes = 0;
             try
             {
-                long antes = Convert.ToInt64(Compras.Consulta("SELECT COALESCE(max(plano), 0) FROM planos_pagamento WHERE empresa_id = @e", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+                antes = Convert.ToInt64(Compras.Consulta("SELECT COALESCE(max(plano), 0) FROM planos_pagamento WHERE empresa_id = @e", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
                 List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
                 {
                     Compras.Chama(tela, "toolStripButton1_Click", tela, EventArgs.Empty);
@@ -40,6 +41,13 @@ namespace Tests
             finally
             {
                 Compras.Fecha(tela);
+                // The new condition's planos_condicoes.plano stays empty (Fa_30_00 writes plano_id and dias), and that
+                // column of the schema shadows planos_pagamento.plano in the screens' "SELECT * FROM planos_condicoes pc,
+                // planos_pagamento pp" (Fa_10_10.MontaPlanos casts it): the plan is removed so that they open (see the report).
+                Compras.Consulta("DELETE FROM planos_condicoes WHERE plano_id IN (SELECT record_id FROM planos_pagamento WHERE empresa_id = @e AND plano > @p) RETURNING 1",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", (short)antes));
+                Compras.Consulta("DELETE FROM planos_pagamento WHERE empresa_id = @e AND plano > @p RETURNING 1",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", (short)antes));
             }
         }
             /// <summary>
@@ -422,6 +430,80 @@ namespace Tests
             finally
             {
                 Compras.Fecha(tela);
+            }
+        }
+            /// <summary>
+        /// Quote print (Ge_23_10, from the payment forms' "Imprimir" in Ge_23_01, opened by the order's quote button):
+        /// the quote of a new order lists its item with the seller, the customer and the currency.
+        /// </summary>
+        [Fact(Skip = "waits on data mends (see the vendas report): the typed dts4.pedido.frete_por_conta and .cambio defaults (a new order leaves them empty and Ge_23_10_Shown casts them to int)")]
+        public void OrcamentoImprimeOItemDoPedidoComVendedorEClienteNaMoeda()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            try
+            {
+                Venda.InsereProduto(busca, "0003", "2");
+                string listagem = null;
+                List<string> avisos = Compras.NoDialogo("Ge_23_01", formas =>
+                {
+                    Compras.Chama(formas, "btnImprimir_Click", formas, EventArgs.Empty);
+                    Form orcamento = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "Ge_23_10");
+                    if (orcamento != null)
+                    {
+                        listagem = Listagem(orcamento, "OrcamentoViewer");
+                        orcamento.Close();
+                    }
+                    formas.Close();
+                }, () => Compras.Chama(pedido, "btnOrcamento_Click", pedido, EventArgs.Empty));
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                Assert.Contains("Tabela pedido_item (1 linhas)", listagem);
+                Assert.Contains("ÓLEO LUBRIFICANTE 1L", listagem);
+                Assert.Contains("MARIA VENDEDORA", listagem);
+                Assert.Contains("CONSUMIDOR", listagem);
+                Assert.Contains("REAL(R$)", listagem);
+            }
+            finally
+            {
+                Compras.Fecha(pedido);
+            }
+        }
+            /// <summary>
+        /// Consignment (Fa_12_00, opened from the main window while the order screen holds the order): an order of a
+        /// registered customer (not the walk-in consumer) closed by "Fechar" with the seller is saved closed, with the
+        /// financials still open, for that customer, and the product's stock goes down by the quantity.
+        /// </summary>
+        [Fact]
+        public void ConsignacaoFechaOPedidoDoClienteEBaixaOEstoque()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            try
+            {
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    Compras.Campo<Control>(pedido, "txtCgc").Text = "52998224725";
+                    Compras.Chama(pedido, "txtCgc_Validating", pedido, new System.ComponentModel.CancelEventArgs());
+                });
+                avisos.AddRange(Venda.InsereProduto(busca, "0004", "1"));
+                double estoque = Convert.ToDouble(Compras.Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @e AND codigo = '0004'", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+                avisos.AddRange(Compras.Respondendo(DialogResult.No, () =>
+                {
+                    Form consignacao = Mestre.Ge_00_00.mestre.AbrirPrograma("Fa_12_00", 0);
+                    Compras.Chama(consignacao, "button_21_Click", consignacao, EventArgs.Empty);
+                }));
+                int numero = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
+                DataTable fechado = Compras.Consulta("SELECT p.situacao, p.caixa, d.nome FROM pedido p JOIN diversos d ON d.record_id = p.cliente_id WHERE p.empresa_id = @e AND p.uso = 1 AND p.pedido = @p",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Assert.True(fechado.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.True(Convert.ToBoolean(fechado.Rows[0]["situacao"]));
+                Assert.False(Convert.ToBoolean(fechado.Rows[0]["caixa"]));
+                Assert.Equal("JOÃO DA SILVA", fechado.Rows[0]["nome"].ToString().Trim());
+                Assert.Equal(estoque - 1, Convert.ToDouble(Compras.Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @e AND codigo = '0004'", new NpgsqlParameter("e", Empresa)).Rows[0][0]), 4);
+            }
+            finally
+            {
+                Compras.Fecha(pedido);
             }
         }
     }
