@@ -148,10 +148,12 @@ namespace Tests
         public void CopiaDeSegurancaGravaCadaTabelaNaPastaEscolhida()
         {
             string pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "backup_97793_" + Guid.NewGuid().ToString("N"));
+            var contexto = System.Threading.SynchronizationContext.Current;
             Form tela = Abre("Ge_95_00");
             try
             {
                 Campo<Control>(tela, "txt_idEmpresa").Text = Empresa.ToString();
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new PelaTela(tela));
                 Padrao3.NosDialogos(new System.Collections.Generic.Dictionary<string, Action<Form>>
                 {
                     // the question and the closing notice (message boxes) and the save dialog have no name
@@ -174,6 +176,7 @@ namespace Tests
             }
             finally
             {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(contexto);
                 if (!tela.IsDisposed) Fecha(tela);
                 if (System.IO.Directory.Exists(pasta)) System.IO.Directory.Delete(pasta, true);
             }
@@ -746,6 +749,18 @@ namespace Tests
                     f.Close();
                 limpa();
             }
+        }
+
+        /// <summary>
+        /// Posts the background worker's progress and completion through the screen, on the thread that shows it (as the program's
+        /// single UI thread does): in a long run the shared WinForms context may belong to another test thread.
+        /// </summary>
+        private sealed class PelaTela : System.Threading.SynchronizationContext
+        {
+            private readonly Control tela;
+            public PelaTela(Control tela) { this.tela = tela; }
+            public override void Post(System.Threading.SendOrPostCallback d, object state) { tela.BeginInvoke(d, state); }
+            public override void Send(System.Threading.SendOrPostCallback d, object state) { tela.Invoke(d, state); }
         }
     }
 }
