@@ -1040,6 +1040,41 @@ namespace Tests
         }
 
         /// <summary>
+        /// RPS batch (Ns_04_00 → Ns_04_50 → Ns_04_51): the services column of the contracted client's row opens its services
+        /// with the contract's value in Ns_04_51's grid.
+        /// </summary>
+        [Fact]
+        public void LoteDeRPSMostraOsServicosDoClienteNoNs_04_51()
+        {
+            Sefaz.Prepara();
+            Form tela = Abre("Ns_04_00");
+            Form lote = null;
+            try
+            {
+                Respondendo(DialogResult.OK, () => Chama(tela, "tbrLote_Click", tela, EventArgs.Empty));
+                lote = Mestre.Ge_00_00.mestre.MdiChildren.First(f => f.Name == "Ns_04_50");
+                DataGridView grid = Campo<DataGridView>(lote, "gridServAtividade");
+                DataGridViewRow linha = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(((DataRowView)r.DataBoundItem)["id_cliente"]) == 4);
+                int coluna = Campo<DataGridViewColumn>(lote, "colListaServico").Index;
+                grid.CurrentCell = linha.Cells[coluna];
+                List<string> servicos = new List<string>();
+                NoDialogo("Nt_04_51", d =>
+                {
+                    DataGridView g = Campo<Meus_Controles.Grid3>(d, "gridServAtividade");
+                    foreach (DataGridViewRow r in g.Rows)
+                        servicos.Add(r.Cells[0].FormattedValue + "|" + r.Cells[1].FormattedValue);
+                    d.Close();
+                }, () => Chama(lote, "gridServAtividade_CellClick", grid, new DataGridViewCellEventArgs(coluna, linha.Index)));
+                Assert.Equal(new[] { "MANUTENÇÃO MENSAL DE EQUIPAMENTOS|500,00" }, servicos);
+            }
+            finally
+            {
+                if (lote != null && !lote.IsDisposed) Fecha(lote);
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
         /// RPS emission (Ns_01_00): the service 0007 found by code in the service search (Re_05_00) and double-clicked is the
         /// RPS's item, at its sale price and with its LC 116 code.
         /// </summary>
