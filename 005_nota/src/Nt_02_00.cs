@@ -354,6 +354,9 @@ namespace nota
                     new NpgsqlParameter("@cliente", Convert.ToInt32(cab["cliente_id"])))).Tables[0].Select();
                 if (drCliente.Length > 0)
                     lblCliente.Text = drCliente[0]["nome"].ToString().Trim();
+                string pais = drCliente.Length > 0 ? drCliente[0]["pais"].ToString().Trim().ToUpper() : string.Empty;
+                if (pais != string.Empty && !cbPaisDestinatario.Items.Contains(pais)) cbPaisDestinatario.Items.Add(pais);
+                cbPaisDestinatario.SelectedItem = pais != string.Empty ? pais : "BRASIL";
             }
 
             total_peso = dtNota.Columns.Contains("peso_bruto") && cab["peso_bruto"] != DBNull.Value ? Convert.ToDecimal(cab["peso_bruto"]) : 0m;

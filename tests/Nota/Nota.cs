@@ -938,6 +938,53 @@ namespace Tests
         }
 
         /// <summary>
+        /// Export (Nt_02_30 beside the NF-e Nt_02_00): with a domestic note loaded the export is refused; with the note of a
+        /// client abroad (diversos.pais) the country follows the client, and the export panel opens with its first row, covering
+        /// the whole invoice (item 0) with quantity 0.
+        /// </summary>
+        [Fact]
+        public void ExportacaoSoParaClienteDoExterior()
+        {
+            int cliente = Convert.ToInt32(new Mestre.classes.comandos_sql().RetornaScalar(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO diversos (nome, cgc_cic, status, tipo_cliente, matriz, pais) VALUES ('IMPORTER INC', '', TRUE, 0, 0, 'ESTADOS UNIDOS') RETURNING record_id")));
+            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, data_emissao, cliente_id, total, status, estornada) VALUES (@e, 98711, 21, 55, @hoje, 3, 10, true, false), (@e, 98712, 21, 55, @hoje, @c, 10, true, false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today), new NpgsqlParameter("c", cliente));
+            Form nfe = Abre("Nt_02_00");
+            Form tela = null;
+            try
+            {
+                TextBox nota = Campo<TextBox>(nfe, "txtNota");
+                nota.Text = "98711";
+                Respondendo(DialogResult.OK, () => Chama(nfe, "txtNota_PreviewKeyDown", nota, new PreviewKeyDownEventArgs(Keys.Enter)));
+                tela = Abre("Nt_02_30");
+                CheckBox exportacao = Campo<CheckBox>(tela, "ckExportacao");
+                DataTable linhas = Campo<DataTable>(tela, "dtExportacao");
+                exportacao.Checked = true;
+                List<string> avisos = Respondendo(DialogResult.OK, () => Chama(tela, "ckExportacao_Click", exportacao, EventArgs.Empty));
+                Assert.False(exportacao.Checked);
+                Assert.Contains(avisos, a => a.Contains("não é do exterior"));
+                Assert.Equal(0, linhas.Rows.Count);
+
+                nota.Text = "98712";
+                Respondendo(DialogResult.OK, () => Chama(nfe, "txtNota_PreviewKeyDown", nota, new PreviewKeyDownEventArgs(Keys.Enter)));
+                Assert.Equal("ESTADOS UNIDOS", Campo<ComboBox>(nfe, "cbPaisDestinatario").Text);
+                exportacao.Checked = true;
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "ckExportacao_Click", exportacao, EventArgs.Empty));
+                Assert.True(exportacao.Checked, string.Join("\n", avisos));
+                Assert.Equal(1, linhas.Rows.Count);
+                Assert.Equal(0, Convert.ToInt32(linhas.Rows[0]["item_produto"]));
+                Assert.Equal(0.0, Convert.ToDouble(linhas.Rows[0]["qExport"]));
+                Assert.Equal(300, Campo<Panel>(tela, "pnExportacao").Height);
+            }
+            finally
+            {
+                if (tela != null) Fecha(tela);
+                Fecha(nfe);
+                Executa("DELETE FROM nota WHERE empresa_id = @e AND nota IN (98711, 98712) AND uso = 21", new NpgsqlParameter("e", Empresa));
+            }
+        }
+
+        /// <summary>
         /// Paper invoice of a closed sales order (Ge_76_00 from the menu, beside Ge_23_23): the company's one model loads with
         /// the client (CONSUMIDOR) and its calculations; with the CFOP typed, the plan (nota.Fa_10_11) opens over the order's
         /// total and closes with a payment plan chosen, the mirror (Ge_76_10) lists the order's item, and a manual total typed
