@@ -1087,6 +1087,41 @@ namespace Tests
         }
 
         /// <summary>
+        /// RPS batch sent (Ns_04_00 → Ns_04_50, Enviar): the contracted client's RPS is saved and sent through the monitor
+        /// (Ns_04_20) to the tax authority's stand-in, which turns it into an NFS-e whose number and code are stored.
+        /// </summary>
+        [Fact]
+        public void LoteDeRPSEnviadoVoltaComANFSe()
+        {
+            Sefaz.Prepara();
+            Form tela = Abre("Ns_04_00");
+            Form lote = null;
+            try
+            {
+                Campo<TextBox>(tela, "txtCodServicoPadrao").Text = "0005";
+                Campo<TextBox>(tela, "txtDescServPadrao").Text = "MANUTENCAO MENSAL";
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnSalvarConfig_Click", tela, EventArgs.Empty));
+                int ultimo = Convert.ToInt32(Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 39", new NpgsqlParameter("e", Empresa)).Rows[0]["campo_valor"]);
+                List<string> avisos = Respondendo(DialogResult.OK, () => Chama(tela, "tbrLote_Click", tela, EventArgs.Empty));
+                lote = Mestre.Ge_00_00.mestre.MdiChildren.First(f => f.Name == "Ns_04_50");
+
+                avisos.AddRange(Respondendo(DialogResult.Yes, () => Chama(lote, "btnEnviar_Click", lote, EventArgs.Empty)));
+                DataTable rps = Consulta("SELECT cliente_id, numero, protocolo_nfe FROM nota WHERE empresa_id = @e AND uso = 12 AND nota > @u",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("u", ultimo));
+                Assert.True(rps.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(4, Convert.ToInt32(rps.Rows[0]["cliente_id"]));
+                Assert.True(Convert.ToInt64(rps.Rows[0]["numero"]) > 0, string.Join("\n", avisos));
+                Assert.Equal(8, rps.Rows[0]["protocolo_nfe"].ToString().Length);
+            }
+            finally
+            {
+                if (lote != null && !lote.IsDisposed) Fecha(lote);
+                if (nota.Ns_04_20.ns_04_20 != null && !nota.Ns_04_20.ns_04_20.IsDisposed) Fecha(nota.Ns_04_20.ns_04_20);
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
         /// RPS batch (Ns_04_00 → Ns_04_50 → Ns_04_51): the services column of the contracted client's row opens its services
         /// with the contract's value in Ns_04_51's grid.
         /// </summary>
