@@ -1087,6 +1087,47 @@ namespace Tests
         }
 
         /// <summary>
+        /// Nota Fatura (Nt_06_00): Novo picks the client (Ge_63_00) and the service 0007 (Re_05_00); with a seller and no
+        /// financial plan asked, Salvar writes the invoice under the next number (parameter 54) with the service's item and total.
+        /// </summary>
+        [Fact]
+        public void NotaFaturaGravaOServicoDoCliente()
+        {
+            int ultimo = Convert.ToInt32(Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 54", new NpgsqlParameter("e", Empresa)).Rows[0]["campo_valor"]);
+            Form tela = Abre("Nt_06_00");
+            try
+            {
+                List<string> avisos = NosDialogos(new Dictionary<string, Action<Form>>
+                {
+                    { "Ge_63_00", d => ((padrao.Ge_63_00)d).drRetorno = new Mestre.classes.sql_padrao1().CarregaDiversos(" AND d.record_id = 3", new List<string> { "1" }).Rows[0] },
+                    { "Re_05_00", d =>
+                        {
+                            Campo<RadioButton>(d, "radioCodigo").Checked = true;
+                            Campo<RadioButton>(d, "rbExatamente").Checked = true;
+                            Campo<TextBox>(d, "txtPesquisa").Text = "0007";
+                            Chama(d, "btnFiltrar_Click", d, EventArgs.Empty);
+                            DataGridView grade = Campo<DataGridView>(d, "grid31");
+                            grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                            Chama(tela, "gridbusca_DoubleClick", grade, EventArgs.Empty);
+                        } },
+                }, () => Chama(tela, "tbrNovo_Click", tela, EventArgs.Empty));
+                Campo<CheckBox>(tela, "ckGerarFinanceiro").Checked = true;
+                Campo<MaskedTextBox>(tela, "txtNumeroVendedor").Text = Campo<DataTable>(tela, "dtVendedores").Rows[0]["numero"].ToString();
+                avisos.AddRange(Respondendo(DialogResult.OK, () => Chama(tela, "tbrSalvarNF_Click", tela, EventArgs.Empty)));
+
+                DataTable nf = Consulta("SELECT n.cliente_id, n.total, i.produto FROM nota n JOIN nota_item i ON i.empresa_id = n.empresa_id AND i.uso = n.uso AND i.nota = n.nota " +
+                    "WHERE n.empresa_id = @e AND n.uso = 20 AND n.nota = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", ultimo + 1));
+                Assert.True(nf.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(3, Convert.ToInt32(nf.Rows[0]["cliente_id"]));
+                Assert.Equal(150.0, Convert.ToDouble(nf.Rows[0]["total"]), 2);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
         /// RPS batch sent (Ns_04_00 → Ns_04_50, Enviar): the contracted client's RPS is saved and sent through the monitor
         /// (Ns_04_20) to the tax authority's stand-in, which turns it into an NFS-e whose number and code are stored.
         /// </summary>
