@@ -1087,6 +1087,70 @@ namespace Tests
         }
 
         /// <summary>
+        /// NFS-e entry (Ns_05_00): a service NFS-e of a provider (Ge_63_00) with its item (Re_05_00), numbers and values, paid
+        /// by a non-cash form in one instalment (Ns_04_10 → Fi_26_00), is saved with the NFS-e number and its payable.
+        /// </summary>
+        [Fact]
+        public void EntradaDeNFSeGravaANotaComOFinanceiro()
+        {
+            Executa("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) SELECT @e, 'CAIXA 1', @d, TRUE, '' WHERE NOT EXISTS (SELECT 1 FROM caixa WHERE empresa_id = @e AND usuario = 'CAIXA 1' AND abertura_dia = @d)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today));
+            Form tela = Abre("Ns_05_00");
+            string antes = Mestre.Ge_00_00.mestre.primeira_entrada_caixa;
+            Mestre.Ge_00_00.mestre.primeira_entrada_caixa = "CAIXA 1|" + DateTime.Today;
+            var ns = (nota.Ns_05_00)tela;
+            try
+            {
+                List<string> avisos = NoDialogo("Ge_63_00", d =>
+                {
+                    ((padrao.Ge_63_00)d).drRetorno = new Mestre.classes.sql_padrao1().CarregaDiversos(" AND d.record_id = 5", new List<string> { "1" }).Rows[0];
+                    d.Close();
+                }, () => Chama(tela, "btnNovaNFSe_Click", tela, EventArgs.Empty));
+                ns.txtCodigoItem.Text = "0007";
+                ns.txtNRPS.Text = "7701";
+                ns.txtNNFSe.Text = "8801";
+                ns.txtCodigoServico.Text = "107";
+                ns.txtDescricaoServico.Text = "SUPORTE TECNICO";
+                ns.txtTotalServico.Text = ns.txtValorLiquido.Text = ns.txtTotalPagar.Text = "300,00";
+                ns.combISSRetido.SelectedIndex = 1;
+                if (ns.combDespesa.Items.Count > 0) ns.combDespesa.SelectedIndex = 0;
+                avisos.AddRange(NosDialogos(new Dictionary<string, Action<Form>>
+                {
+                    { "Ns_04_10", plano =>
+                        {
+                            DataGridView formas = plano.Controls.OfType<DataGridView>().First(g => g.DataSource is DataTable && ((DataTable)g.DataSource).Columns.Contains("lanca"));
+                            formas.CurrentCell = formas.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(((DataRowView)r.DataBoundItem)["tipo"]) != 1).Cells[1];
+                            Func<string, Button> botao = texto => plano.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == texto);
+                            botao("Definir forma").PerformClick();
+                            botao("Confirmar").PerformClick();
+                        } },
+                    { "Fi_26_00", pagamento =>
+                        {
+                            Campo<RadioButton>(pagamento, "radioParcelas").Checked = true;
+                            Campo<Control>(pagamento, "txtCondicao").Text = "30";
+                            Chama(pagamento, "btnGerar_Click", pagamento, EventArgs.Empty);
+                            Chama(pagamento, "btnSalvar_Click", pagamento, EventArgs.Empty);
+                        } },
+                }, () => Chama(tela, "btnDefinirFinanceiro_Click", tela, EventArgs.Empty)));
+                avisos.AddRange(Respondendo(DialogResult.OK, () => Chama(tela, "btnSalvarNFSe_Click", tela, EventArgs.Empty)));
+
+                DataTable nf = Consulta("SELECT numero, total, nrocomum FROM nota WHERE empresa_id = @e AND uso = 28 AND nota = 7701 AND cliente_id = 5", new NpgsqlParameter("e", Empresa));
+                Assert.True(nf.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(8801, Convert.ToInt32(nf.Rows[0]["numero"]));
+                Assert.Equal(300.0, Convert.ToDouble(nf.Rows[0]["total"]), 2);
+                DataTable titulos = Consulta("SELECT valor FROM titulos WHERE empresa_id = @e AND nrocomum = @n",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", Convert.ToInt64(nf.Rows[0]["nrocomum"])));
+                Assert.Equal(300.0, titulos.Rows.Cast<DataRow>().Sum(r => Convert.ToDouble(r["valor"])), 2);
+            }
+            finally
+            {
+                Fecha(tela);
+                Mestre.Ge_00_00.mestre.primeira_entrada_caixa = antes;
+                Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 28 AND nota = 7701", new NpgsqlParameter("e", Empresa));
+            }
+        }
+
+        /// <summary>
         /// Nota Fatura (Nt_06_00): Novo picks the client (Ge_63_00) and the service 0007 (Re_05_00); with a seller and no
         /// financial plan asked, Salvar writes the invoice under the next number (parameter 54) with the service's item and total.
         /// </summary>
