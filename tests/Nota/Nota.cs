@@ -938,6 +938,53 @@ namespace Tests
         }
 
         /// <summary>
+        /// Export (Nt_02_30 beside the NF-e Nt_02_00): with a domestic note loaded the export is refused; with the note of a
+        /// client abroad (diversos.pais) the country follows the client, and the export panel opens with its first row, covering
+        /// the whole invoice (item 0) with quantity 0.
+        /// </summary>
+        [Fact]
+        public void ExportacaoSoParaClienteDoExterior()
+        {
+            int cliente = Convert.ToInt32(new Mestre.classes.comandos_sql().RetornaScalar(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO diversos (nome, cgc_cic, status, tipo_cliente, matriz, pais) VALUES ('IMPORTER INC', '', TRUE, 0, 0, 'ESTADOS UNIDOS') RETURNING record_id")));
+            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, data_emissao, cliente_id, total, status, estornada) VALUES (@e, 98711, 21, 55, @hoje, 3, 10, true, false), (@e, 98712, 21, 55, @hoje, @c, 10, true, false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today), new NpgsqlParameter("c", cliente));
+            Form nfe = Abre("Nt_02_00");
+            Form tela = null;
+            try
+            {
+                TextBox nota = Campo<TextBox>(nfe, "txtNota");
+                nota.Text = "98711";
+                Respondendo(DialogResult.OK, () => Chama(nfe, "txtNota_PreviewKeyDown", nota, new PreviewKeyDownEventArgs(Keys.Enter)));
+                tela = Abre("Nt_02_30");
+                CheckBox exportacao = Campo<CheckBox>(tela, "ckExportacao");
+                DataTable linhas = Campo<DataTable>(tela, "dtExportacao");
+                exportacao.Checked = true;
+                List<string> avisos = Respondendo(DialogResult.OK, () => Chama(tela, "ckExportacao_Click", exportacao, EventArgs.Empty));
+                Assert.False(exportacao.Checked);
+                Assert.Contains(avisos, a => a.Contains("não é do exterior"));
+                Assert.Equal(0, linhas.Rows.Count);
+
+                nota.Text = "98712";
+                Respondendo(DialogResult.OK, () => Chama(nfe, "txtNota_PreviewKeyDown", nota, new PreviewKeyDownEventArgs(Keys.Enter)));
+                Assert.Equal("ESTADOS UNIDOS", Campo<ComboBox>(nfe, "cbPaisDestinatario").Text);
+                exportacao.Checked = true;
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "ckExportacao_Click", exportacao, EventArgs.Empty));
+                Assert.True(exportacao.Checked, string.Join("\n", avisos));
+                Assert.Equal(1, linhas.Rows.Count);
+                Assert.Equal(0, Convert.ToInt32(linhas.Rows[0]["item_produto"]));
+                Assert.Equal(0.0, Convert.ToDouble(linhas.Rows[0]["qExport"]));
+                Assert.Equal(300, Campo<Panel>(tela, "pnExportacao").Height);
+            }
+            finally
+            {
+                if (tela != null) Fecha(tela);
+                Fecha(nfe);
+                Executa("DELETE FROM nota WHERE empresa_id = @e AND nota IN (98711, 98712) AND uso = 21", new NpgsqlParameter("e", Empresa));
+            }
+        }
+
+        /// <summary>
         /// Paper invoice of a closed sales order (Ge_76_00 from the menu, beside Ge_23_23): the company's one model loads with
         /// the client (CONSUMIDOR) and its calculations; with the CFOP typed, the plan (nota.Fa_10_11) opens over the order's
         /// total and closes with a payment plan chosen, the mirror (Ge_76_10) lists the order's item, and a manual total typed
@@ -1031,6 +1078,181 @@ namespace Tests
                 Assert.Equal(4, Convert.ToInt32(rps.Rows[0]["cliente_id"]));
                 Assert.Equal(500.0, Convert.ToDouble(rps.Rows[0]["servico"]), 2);
                 Assert.Equal("1401", rps.Rows[0]["codigo_servico"].ToString().Replace(".", "").Trim());
+            }
+            finally
+            {
+                if (lote != null && !lote.IsDisposed) Fecha(lote);
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// NFS-e entry (Ns_05_00): a service NFS-e of a provider (Ge_63_00) with its item (Re_05_00), numbers and values, paid
+        /// by a non-cash form in one instalment (Ns_04_10 → Fi_26_00), is saved with the NFS-e number and its payable.
+        /// </summary>
+        [Fact]
+        public void EntradaDeNFSeGravaANotaComOFinanceiro()
+        {
+            Executa("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) SELECT @e, 'CAIXA 1', @d, TRUE, '' WHERE NOT EXISTS (SELECT 1 FROM caixa WHERE empresa_id = @e AND usuario = 'CAIXA 1' AND abertura_dia = @d)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today));
+            Form tela = Abre("Ns_05_00");
+            string antes = Mestre.Ge_00_00.mestre.primeira_entrada_caixa;
+            Mestre.Ge_00_00.mestre.primeira_entrada_caixa = "CAIXA 1|" + DateTime.Today;
+            var ns = (nota.Ns_05_00)tela;
+            try
+            {
+                List<string> avisos = NoDialogo("Ge_63_00", d =>
+                {
+                    ((padrao.Ge_63_00)d).drRetorno = new Mestre.classes.sql_padrao1().CarregaDiversos(" AND d.record_id = 5", new List<string> { "1" }).Rows[0];
+                    d.Close();
+                }, () => Chama(tela, "btnNovaNFSe_Click", tela, EventArgs.Empty));
+                ns.txtCodigoItem.Text = "0007";
+                ns.txtNRPS.Text = "7701";
+                ns.txtNNFSe.Text = "8801";
+                ns.txtCodigoServico.Text = "107";
+                ns.txtDescricaoServico.Text = "SUPORTE TECNICO";
+                ns.txtTotalServico.Text = ns.txtValorLiquido.Text = ns.txtTotalPagar.Text = "300,00";
+                ns.combISSRetido.SelectedIndex = 1;
+                if (ns.combDespesa.Items.Count > 0) ns.combDespesa.SelectedIndex = 0;
+                avisos.AddRange(NosDialogos(new Dictionary<string, Action<Form>>
+                {
+                    { "Ns_04_10", plano =>
+                        {
+                            DataGridView formas = plano.Controls.OfType<DataGridView>().First(g => g.DataSource is DataTable && ((DataTable)g.DataSource).Columns.Contains("lanca"));
+                            formas.CurrentCell = formas.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(((DataRowView)r.DataBoundItem)["tipo"]) != 1).Cells[1];
+                            Func<string, Button> botao = texto => plano.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == texto);
+                            botao("Definir forma").PerformClick();
+                            botao("Confirmar").PerformClick();
+                        } },
+                    { "Fi_26_00", pagamento =>
+                        {
+                            Campo<RadioButton>(pagamento, "radioParcelas").Checked = true;
+                            Campo<Control>(pagamento, "txtCondicao").Text = "30";
+                            Chama(pagamento, "btnGerar_Click", pagamento, EventArgs.Empty);
+                            Chama(pagamento, "btnSalvar_Click", pagamento, EventArgs.Empty);
+                        } },
+                }, () => Chama(tela, "btnDefinirFinanceiro_Click", tela, EventArgs.Empty)));
+                avisos.AddRange(Respondendo(DialogResult.OK, () => Chama(tela, "btnSalvarNFSe_Click", tela, EventArgs.Empty)));
+
+                DataTable nf = Consulta("SELECT numero, total, nrocomum FROM nota WHERE empresa_id = @e AND uso = 28 AND nota = 7701 AND cliente_id = 5", new NpgsqlParameter("e", Empresa));
+                Assert.True(nf.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(8801, Convert.ToInt32(nf.Rows[0]["numero"]));
+                Assert.Equal(300.0, Convert.ToDouble(nf.Rows[0]["total"]), 2);
+                DataTable titulos = Consulta("SELECT valor FROM titulos WHERE empresa_id = @e AND nrocomum = @n",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", Convert.ToInt64(nf.Rows[0]["nrocomum"])));
+                Assert.Equal(300.0, titulos.Rows.Cast<DataRow>().Sum(r => Convert.ToDouble(r["valor"])), 2);
+            }
+            finally
+            {
+                Fecha(tela);
+                Mestre.Ge_00_00.mestre.primeira_entrada_caixa = antes;
+                Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 28 AND nota = 7701", new NpgsqlParameter("e", Empresa));
+            }
+        }
+
+        /// <summary>
+        /// Nota Fatura (Nt_06_00): Novo picks the client (Ge_63_00) and the service 0007 (Re_05_00); with a seller and no
+        /// financial plan asked, Salvar writes the invoice under the next number (parameter 54) with the service's item and total.
+        /// </summary>
+        [Fact]
+        public void NotaFaturaGravaOServicoDoCliente()
+        {
+            int ultimo = Convert.ToInt32(Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 54", new NpgsqlParameter("e", Empresa)).Rows[0]["campo_valor"]);
+            Form tela = Abre("Nt_06_00");
+            try
+            {
+                List<string> avisos = NosDialogos(new Dictionary<string, Action<Form>>
+                {
+                    { "Ge_63_00", d => ((padrao.Ge_63_00)d).drRetorno = new Mestre.classes.sql_padrao1().CarregaDiversos(" AND d.record_id = 3", new List<string> { "1" }).Rows[0] },
+                    { "Re_05_00", d =>
+                        {
+                            Campo<RadioButton>(d, "radioCodigo").Checked = true;
+                            Campo<RadioButton>(d, "rbExatamente").Checked = true;
+                            Campo<TextBox>(d, "txtPesquisa").Text = "0007";
+                            Chama(d, "btnFiltrar_Click", d, EventArgs.Empty);
+                            DataGridView grade = Campo<DataGridView>(d, "grid31");
+                            grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                            Chama(tela, "gridbusca_DoubleClick", grade, EventArgs.Empty);
+                        } },
+                }, () => Chama(tela, "tbrNovo_Click", tela, EventArgs.Empty));
+                Campo<CheckBox>(tela, "ckGerarFinanceiro").Checked = true;
+                Campo<MaskedTextBox>(tela, "txtNumeroVendedor").Text = Campo<DataTable>(tela, "dtVendedores").Rows[0]["numero"].ToString();
+                avisos.AddRange(Respondendo(DialogResult.OK, () => Chama(tela, "tbrSalvarNF_Click", tela, EventArgs.Empty)));
+
+                DataTable nf = Consulta("SELECT n.cliente_id, n.total, i.produto FROM nota n JOIN nota_item i ON i.empresa_id = n.empresa_id AND i.uso = n.uso AND i.nota = n.nota " +
+                    "WHERE n.empresa_id = @e AND n.uso = 20 AND n.nota = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", ultimo + 1));
+                Assert.True(nf.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(3, Convert.ToInt32(nf.Rows[0]["cliente_id"]));
+                Assert.Equal(150.0, Convert.ToDouble(nf.Rows[0]["total"]), 2);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// RPS batch sent (Ns_04_00 → Ns_04_50, Enviar): the contracted client's RPS is saved and sent through the monitor
+        /// (Ns_04_20) to the tax authority's stand-in, which turns it into an NFS-e whose number and code are stored.
+        /// </summary>
+        [Fact]
+        public void LoteDeRPSEnviadoVoltaComANFSe()
+        {
+            Sefaz.Prepara();
+            Form tela = Abre("Ns_04_00");
+            Form lote = null;
+            try
+            {
+                Campo<TextBox>(tela, "txtCodServicoPadrao").Text = "0005";
+                Campo<TextBox>(tela, "txtDescServPadrao").Text = "MANUTENCAO MENSAL";
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnSalvarConfig_Click", tela, EventArgs.Empty));
+                int ultimo = Convert.ToInt32(Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 39", new NpgsqlParameter("e", Empresa)).Rows[0]["campo_valor"]);
+                List<string> avisos = Respondendo(DialogResult.OK, () => Chama(tela, "tbrLote_Click", tela, EventArgs.Empty));
+                lote = Mestre.Ge_00_00.mestre.MdiChildren.First(f => f.Name == "Ns_04_50");
+
+                avisos.AddRange(Respondendo(DialogResult.Yes, () => Chama(lote, "btnEnviar_Click", lote, EventArgs.Empty)));
+                DataTable rps = Consulta("SELECT cliente_id, numero, protocolo_nfe FROM nota WHERE empresa_id = @e AND uso = 12 AND nota > @u",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("u", ultimo));
+                Assert.True(rps.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(4, Convert.ToInt32(rps.Rows[0]["cliente_id"]));
+                Assert.True(Convert.ToInt64(rps.Rows[0]["numero"]) > 0, string.Join("\n", avisos));
+                Assert.Equal(8, rps.Rows[0]["protocolo_nfe"].ToString().Length);
+            }
+            finally
+            {
+                if (lote != null && !lote.IsDisposed) Fecha(lote);
+                if (nota.Ns_04_20.ns_04_20 != null && !nota.Ns_04_20.ns_04_20.IsDisposed) Fecha(nota.Ns_04_20.ns_04_20);
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// RPS batch (Ns_04_00 → Ns_04_50 → Ns_04_51): the services column of the contracted client's row opens its services
+        /// with the contract's value in Ns_04_51's grid.
+        /// </summary>
+        [Fact]
+        public void LoteDeRPSMostraOsServicosDoClienteNoNs_04_51()
+        {
+            Sefaz.Prepara();
+            Form tela = Abre("Ns_04_00");
+            Form lote = null;
+            try
+            {
+                Respondendo(DialogResult.OK, () => Chama(tela, "tbrLote_Click", tela, EventArgs.Empty));
+                lote = Mestre.Ge_00_00.mestre.MdiChildren.First(f => f.Name == "Ns_04_50");
+                DataGridView grid = Campo<DataGridView>(lote, "gridServAtividade");
+                DataGridViewRow linha = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(((DataRowView)r.DataBoundItem)["id_cliente"]) == 4);
+                int coluna = Campo<DataGridViewColumn>(lote, "colListaServico").Index;
+                grid.CurrentCell = linha.Cells[coluna];
+                List<string> servicos = new List<string>();
+                NoDialogo("Nt_04_51", d =>
+                {
+                    DataGridView g = Campo<Meus_Controles.Grid3>(d, "gridServAtividade");
+                    foreach (DataGridViewRow r in g.Rows)
+                        servicos.Add(r.Cells[0].FormattedValue + "|" + r.Cells[1].FormattedValue);
+                    d.Close();
+                }, () => Chama(lote, "gridServAtividade_CellClick", grid, new DataGridViewCellEventArgs(coluna, linha.Index)));
+                Assert.Equal(new[] { "MANUTENÇÃO MENSAL DE EQUIPAMENTOS|500,00" }, servicos);
             }
             finally
             {
