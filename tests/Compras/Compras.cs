@@ -84,42 +84,6 @@ namespace Tests
             return dialogos;
         }
 
-        /// <summary>
-        /// As NoDialogo, for a dialog that opens another: each modal dialog named in "nos" is worked once (as the user
-        /// would) and then closed; any other dialog (a notice) is closed with OK. Returns the notices' texts.
-        /// </summary>
-        internal static List<string> NosDialogos(Dictionary<string, Action<Form>> nos, Action acao)
-        {
-            List<string> dialogos = new List<string>();
-            HashSet<string> feitos = new HashSet<string>();
-            Timer vigia = new Timer { Interval = 150 };
-            vigia.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    if (nos.ContainsKey(f.Name))
-                    {
-                        Form dialogo = f;
-                        if (feitos.Add(f.Name))
-                            dialogo.BeginInvoke((Action)(() =>
-                            {
-                                try { nos[dialogo.Name](dialogo); }
-                                finally { if (!dialogo.IsDisposed) dialogo.Close(); }
-                            }));
-                        continue;
-                    }
-                    FieldInfo texto = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    dialogos.Add(f.Text + ": " + (texto != null ? texto.GetValue(f) : ""));
-                    f.DialogResult = DialogResult.OK;
-                    f.Close();
-                }
-            };
-            vigia.Start();
-            try { acao(); Application.DoEvents(); }
-            finally { vigia.Stop(); vigia.Dispose(); }
-            return dialogos;
-        }
-
         internal static T Campo<T>(object tela, string nome)
         {
             FieldInfo f = tela.GetType().GetField(nome, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
