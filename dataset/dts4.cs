@@ -3531,6 +3531,13 @@ namespace dataset
             private global::System.Data.DataColumn columnpendente;
             private global::System.Data.DataColumn columnremessa;
             private global::System.Data.DataColumn columntipo;
+            private global::System.Data.DataColumn columnnome;
+            private global::System.Data.DataColumn columnvencimento;
+            private global::System.Data.DataColumn columnvalor;
+            private global::System.Data.DataColumn columnacrescimo;
+            private global::System.Data.DataColumn columndesconto;
+            private global::System.Data.DataColumn columnvalor_pago;
+            private global::System.Data.DataColumn columnretorno_erro;
 
             public sispagDataTable()
             {
@@ -3560,6 +3567,13 @@ namespace dataset
             public global::System.Data.DataColumn pendenteColumn { get { return this.columnpendente; } }
             public global::System.Data.DataColumn remessaColumn { get { return this.columnremessa; } }
             public global::System.Data.DataColumn tipoColumn { get { return this.columntipo; } }
+            public global::System.Data.DataColumn nomeColumn { get { return this.columnnome; } }
+            public global::System.Data.DataColumn vencimentoColumn { get { return this.columnvencimento; } }
+            public global::System.Data.DataColumn valorColumn { get { return this.columnvalor; } }
+            public global::System.Data.DataColumn acrescimoColumn { get { return this.columnacrescimo; } }
+            public global::System.Data.DataColumn descontoColumn { get { return this.columndesconto; } }
+            public global::System.Data.DataColumn valor_pagoColumn { get { return this.columnvalor_pago; } }
+            public global::System.Data.DataColumn retorno_erroColumn { get { return this.columnretorno_erro; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -3599,6 +3613,13 @@ namespace dataset
                 this.columnpendente = this.Columns["pendente"];
                 this.columnremessa = this.Columns["remessa"];
                 this.columntipo = this.Columns["tipo"];
+                this.columnnome = this.Columns["nome"];
+                this.columnvencimento = this.Columns["vencimento"];
+                this.columnvalor = this.Columns["valor"];
+                this.columnacrescimo = this.Columns["acrescimo"];
+                this.columndesconto = this.Columns["desconto"];
+                this.columnvalor_pago = this.Columns["valor_pago"];
+                this.columnretorno_erro = this.Columns["retorno_erro"];
             }
 
             private void InitClass()
@@ -3643,6 +3664,20 @@ namespace dataset
                 this.Columns.Add(this.columnremessa);
                 this.columntipo = new global::System.Data.DataColumn("tipo", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo);
+                this.columnnome = new global::System.Data.DataColumn("nome", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnnome);
+                this.columnvencimento = new global::System.Data.DataColumn("vencimento", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnvencimento);
+                this.columnvalor = new global::System.Data.DataColumn("valor", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnvalor);
+                this.columnacrescimo = new global::System.Data.DataColumn("acrescimo", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnacrescimo);
+                this.columndesconto = new global::System.Data.DataColumn("desconto", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columndesconto);
+                this.columnvalor_pago = new global::System.Data.DataColumn("valor_pago", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnvalor_pago);
+                this.columnretorno_erro = new global::System.Data.DataColumn("retorno_erro", typeof(bool), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnretorno_erro);
                 this.columnrecord_id.AutoIncrement = true;
                 this.columnrecord_id.AutoIncrementSeed = -1;
                 this.columnrecord_id.AutoIncrementStep = -1;
@@ -3924,6 +3959,97 @@ namespace dataset
                     }
                 }
                 set { this[this.tablesispag.tipoColumn] = value; }
+            }
+
+            public string nome
+            {
+                get
+                {
+                    try { return (string)this[this.tablesispag.nomeColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'nome' da tabela 'sispag' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablesispag.nomeColumn] = value; }
+            }
+
+            public global::System.DateTime vencimento
+            {
+                get
+                {
+                    try { return (global::System.DateTime)this[this.tablesispag.vencimentoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'vencimento' da tabela 'sispag' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablesispag.vencimentoColumn] = value; }
+            }
+
+            public double valor
+            {
+                get
+                {
+                    try { return (double)this[this.tablesispag.valorColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'valor' da tabela 'sispag' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablesispag.valorColumn] = value; }
+            }
+
+            public double acrescimo
+            {
+                get
+                {
+                    try { return (double)this[this.tablesispag.acrescimoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'acrescimo' da tabela 'sispag' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablesispag.acrescimoColumn] = value; }
+            }
+
+            public double desconto
+            {
+                get
+                {
+                    try { return (double)this[this.tablesispag.descontoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'desconto' da tabela 'sispag' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablesispag.descontoColumn] = value; }
+            }
+
+            public double valor_pago
+            {
+                get
+                {
+                    try { return (double)this[this.tablesispag.valor_pagoColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'valor_pago' da tabela 'sispag' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablesispag.valor_pagoColumn] = value; }
+            }
+
+            public bool retorno_erro
+            {
+                get
+                {
+                    try { return (bool)this[this.tablesispag.retorno_erroColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'retorno_erro' da tabela 'sispag' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablesispag.retorno_erroColumn] = value; }
             }
         }
 

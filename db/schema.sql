@@ -1308,7 +1308,14 @@ CREATE TABLE sispag (
     remessa integer,
     saldo double precision,
     tipo text,
-    titulo integer
+    titulo integer,
+    nome text,
+    vencimento date,
+    valor double precision,
+    acrescimo double precision,
+    desconto double precision,
+    valor_pago double precision,
+    retorno_erro boolean
 );
 
 CREATE TABLE tabelas (
