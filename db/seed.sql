@@ -156,7 +156,7 @@ INSERT INTO banco_carteiras (record_id, banco_id, numero, descricao) VALUES
   (2, 2, '09', 'CARTEIRA 09 - COBRANÇA REGISTRADA'),
   (3, 3, '109', 'CARTEIRA 109 - DIRETA');
 INSERT INTO empresa_bancos (record_id, empresa_id, banco, agencia, dac_agencia, conta, dac_conta, dac_banco, carteira, cedente, auxiliar, emite_boleto, especie, aceite, local, instrucoes, nosso_numero, documento, operacao, modalidade_conta, seu_numero, cheque) VALUES
-  (1, 1, '001', '1234', '5', '12345', '6', '9', '17', 'EMPRESA MODELO LTDA', 12, 0, 'DM', 'N', 'PAGÁVEL EM QUALQUER BANCO', '', '0', '', '', 0, '', '');
+  (1, 1, '001', '1234', '5', '12345', '6', '9', '17', 'EMPRESA MODELO LTDA', 12, 0, 'DM', 'N', 'PAGÁVEL EM QUALQUER BANCO', '', '0', '', '1234567', 0, '', '');
 -- Payment plans (planos_pagamento.plano is its name; planos_condicoes.dias the days of each instalment)
 INSERT INTO planos_pagamento (record_id, empresa_id, plano, juro, desconto, web, novo) VALUES
   (1, 1, 0, 0, 0, false, FALSE),
