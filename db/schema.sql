@@ -1341,7 +1341,6 @@ CREATE TABLE titulos (
     conta integer,
     descricao text,
     diversos_id integer,
-    emissao date,
     empresa_id integer,
     id_conciliacao text,
     modelo_nota integer,
