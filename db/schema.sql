@@ -1228,7 +1228,6 @@ CREATE TABLE plano (
 CREATE TABLE planos_condicoes (
     record_id bigserial PRIMARY KEY,
     dias smallint,
-    plano smallint,
     plano_id integer
 );
 

@@ -161,11 +161,11 @@ INSERT INTO empresa_bancos (record_id, empresa_id, banco, agencia, dac_agencia, 
 INSERT INTO planos_pagamento (record_id, empresa_id, plano, juro, desconto, web, novo) VALUES
   (1, 1, 0, 0, 0, false, FALSE),
   (2, 1, 0, 0, 0, false, FALSE);
-INSERT INTO planos_condicoes (record_id, plano_id, dias, plano) VALUES
-  (1, 1, 0, 1),
-  (2, 2, 30, 2),
-  (3, 2, 60, 2),
-  (4, 2, 90, 2);
+INSERT INTO planos_condicoes (record_id, plano_id, dias) VALUES
+  (1, 1, 0),
+  (2, 2, 30),
+  (3, 2, 60),
+  (4, 2, 90);
 -- Tax operation codes (CFOP)
 INSERT INTO cfo (record_id, codigo, descricao, abreviado, tipo, duplicata, financeiro, icms, ipi) VALUES
   (1, 5102, 'VENDA DE MERCADORIA ADQUIRIDA DE TERCEIROS', 'VENDA', 1, TRUE, TRUE, TRUE, FALSE),

@@ -71,7 +71,7 @@ namespace financeiro
                 new NpgsqlParameter("empresa", Empresa))).Tables[0];
             PlanoPgto = Parametros.Select("item = 67").Length > 0 ? Parametros.Select("item = 67").CopyToDataTable() : Parametros.Clone();
             dtplanosCondicoes = sql_.RetornaDataSet(comandos_sql.ComParametros(
-                "SELECT pc.* FROM planos_condicoes pc, planos_pagamento pp WHERE pp.record_id = pc.plano_id AND pp.empresa_id = @empresa",
+                "SELECT pc.*, pp.plano FROM planos_condicoes pc, planos_pagamento pp WHERE pp.record_id = pc.plano_id AND pp.empresa_id = @empresa",
                 new NpgsqlParameter("empresa", Empresa))).Tables[0];
             DataTable planos = sql_.RetornaDataSet(comandos_sql.ComParametros(
                 "SELECT record_id, plano FROM planos_pagamento WHERE empresa_id = @empresa ORDER BY plano",
