@@ -1228,7 +1228,6 @@ CREATE TABLE plano (
 CREATE TABLE planos_condicoes (
     record_id bigserial PRIMARY KEY,
     dias smallint,
-    plano smallint,
     plano_id integer
 );
 
@@ -1308,7 +1307,14 @@ CREATE TABLE sispag (
     remessa integer,
     saldo double precision,
     tipo text,
-    titulo integer
+    titulo integer,
+    nome text,
+    vencimento date,
+    valor double precision,
+    acrescimo double precision,
+    desconto double precision,
+    valor_pago double precision,
+    retorno_erro boolean
 );
 
 CREATE TABLE tabelas (
@@ -1334,7 +1340,6 @@ CREATE TABLE titulos (
     conta integer,
     descricao text,
     diversos_id integer,
-    emissao date,
     empresa_id integer,
     id_conciliacao text,
     modelo_nota integer,

@@ -156,16 +156,16 @@ INSERT INTO banco_carteiras (record_id, banco_id, numero, descricao) VALUES
   (2, 2, '09', 'CARTEIRA 09 - COBRANÇA REGISTRADA'),
   (3, 3, '109', 'CARTEIRA 109 - DIRETA');
 INSERT INTO empresa_bancos (record_id, empresa_id, banco, agencia, dac_agencia, conta, dac_conta, dac_banco, carteira, cedente, auxiliar, emite_boleto, especie, aceite, local, instrucoes, nosso_numero, documento, operacao, modalidade_conta, seu_numero, cheque) VALUES
-  (1, 1, '001', '1234', '5', '12345', '6', '9', '17', 'EMPRESA MODELO LTDA', 12, 0, 'DM', 'N', 'PAGÁVEL EM QUALQUER BANCO', '', '0', '', '', 0, '', '');
+  (1, 1, '001', '1234', '5', '12345', '6', '9', '17', 'EMPRESA MODELO LTDA', 12, 0, 'DM', 'N', 'PAGÁVEL EM QUALQUER BANCO', '', '0', '', '1234567', 0, '', '');
 -- Payment plans (planos_pagamento.plano is its name; planos_condicoes.dias the days of each instalment)
 INSERT INTO planos_pagamento (record_id, empresa_id, plano, juro, desconto, web, novo) VALUES
   (1, 1, 0, 0, 0, false, FALSE),
   (2, 1, 0, 0, 0, false, FALSE);
-INSERT INTO planos_condicoes (record_id, plano_id, dias, plano) VALUES
-  (1, 1, 0, 1),
-  (2, 2, 30, 2),
-  (3, 2, 60, 2),
-  (4, 2, 90, 2);
+INSERT INTO planos_condicoes (record_id, plano_id, dias) VALUES
+  (1, 1, 0),
+  (2, 2, 30),
+  (3, 2, 60),
+  (4, 2, 90);
 -- Tax operation codes (CFOP)
 INSERT INTO cfo (record_id, codigo, descricao, abreviado, tipo, duplicata, financeiro, icms, ipi) VALUES
   (1, 5102, 'VENDA DE MERCADORIA ADQUIRIDA DE TERCEIROS', 'VENDA', 1, TRUE, TRUE, TRUE, FALSE),
