@@ -506,5 +506,75 @@ namespace Tests
                 Compras.Fecha(pedido);
             }
         }
-    }
+    
+        /// <summary>
+        /// Sales by department (Fa_37_00 → Fa_37_10, from the menu): today's period lists the item of an order closed in
+        /// Ge_23_23 today and invoiced (its nota set here, as the invoice would), under SEM DEPARTAMENTO.
+        /// </summary>
+        [Fact]
+        public void VendasPorDepartamentoListaOItemDoPedidoFaturadoDoDia()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            Form tela = null;
+            int numero = 0;
+            try
+            {
+                Venda.InsereProduto(busca, "0003", "2");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                numero = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
+                Compras.Consulta("UPDATE pedido SET nota = @n WHERE empresa_id = @e AND pedido = @p AND uso = 1 RETURNING 1",
+                    new NpgsqlParameter("n", 990000 + numero), new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+
+                tela = Compras.Abre("Fa_37_00");
+                string listagem = null;
+                List<string> avisos = Compras.NoDialogo("Fa_37_10", d => { listagem = Listagem(d, "crv"); d.Close(); },
+                    () => Compras.Chama(tela, "btnVisualizar_Click", tela, EventArgs.Empty));
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                Assert.Contains("SEM DEPARTAMENTO", listagem);
+                Assert.Contains((990000 + numero).ToString(), listagem);
+                Assert.Contains("0003", listagem);
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+                Compras.Fecha(pedido);
+                if (numero > 0) Compras.Consulta("UPDATE pedido SET nota = 0 WHERE empresa_id = @e AND pedido = @p AND uso = 1 RETURNING 1",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+            }
+        }
+
+        /// <summary>
+        /// Sales by brand (Fa_36_00 → Fa_36_10, from the menu), all brands and customers: an order closed in Ge_23_23 today
+        /// puts its quantity sold on the product's line.
+        /// </summary>
+        [Fact]
+        public void VendasPorMarcaSomaAQuantidadeVendidaDoProduto()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            Form tela = null;
+            try
+            {
+                Venda.InsereProduto(busca, "0003", "2");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+
+                tela = Compras.Abre("Fa_36_00");
+                Compras.Campo<DateTimePicker>(tela, "dateInicio").Value = DateTime.Today;
+                Compras.Campo<DateTimePicker>(tela, "dateFinal").Value = DateTime.Today.AddDays(1).AddSeconds(-1);
+                DataTable estoque = null;
+                List<string> avisos = Compras.NoDialogo("Fa_36_10", d => { estoque = ((DataSet)Compras.Campo<object>(tela, "dts3")).Tables["estoque"].Copy(); d.Close(); },
+                    () => Compras.Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Assert.True(estoque != null, string.Join("\n", avisos));
+                DataRow linha = estoque.Select("codigo = '0003'").FirstOrDefault();
+                Assert.NotNull(linha);
+                Assert.True(Convert.ToDouble(linha["quantidade_venda"]) >= 2);
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+                Compras.Fecha(pedido);
+            }
+        }
+}
 }
