@@ -546,7 +546,7 @@ namespace Tests
 
         /// <summary>
         /// Sales by brand (Fa_36_00 → Fa_36_10, from the menu), all brands and customers: an order closed in Ge_23_23 today
-        /// puts its quantity sold on the product's line.
+        /// and taken at the till (its caixa set here, as the till settlement would) puts its quantity sold on the product's line.
         /// </summary>
         [Fact]
         public void VendasPorMarcaSomaAQuantidadeVendidaDoProduto()
@@ -554,10 +554,14 @@ namespace Tests
             Form busca;
             Form pedido = Venda.AbrePedidoNovo(out busca);
             Form tela = null;
+            int numero = 0;
             try
             {
                 Venda.InsereProduto(busca, "0003", "2");
                 Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                numero = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
+                Compras.Consulta("UPDATE pedido SET caixa = true WHERE empresa_id = @e AND pedido = @p AND uso = 1 RETURNING 1",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
 
                 tela = Compras.Abre("Fa_36_00");
                 Compras.Campo<DateTimePicker>(tela, "dateInicio").Value = DateTime.Today;
@@ -574,6 +578,8 @@ namespace Tests
             {
                 if (tela != null) Compras.Fecha(tela);
                 Compras.Fecha(pedido);
+                if (numero > 0) Compras.Consulta("UPDATE pedido SET caixa = false WHERE empresa_id = @e AND pedido = @p AND uso = 1 RETURNING 1",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
             }
         }
 }
