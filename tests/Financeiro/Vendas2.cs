@@ -582,5 +582,41 @@ namespace Tests
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
             }
         }
+
+        /// <summary>
+        /// Sold products by invoice (Fa_35_00 → Fa_35_10, from the menu), with its default choices (sales, with financials,
+        /// stock taken): today's issued invoice of product 0003 (inserted here, as the invoice screen would) is listed.
+        /// </summary>
+        [Fact]
+        public void ProdutosVendidosListaOItemDaNotaDoDia()
+        {
+            const int nota = 990035;
+            Func<string, DataTable> executa = sql => Compras.Consulta(sql, new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", nota),
+                new NpgsqlParameter("hoje", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            Form tela = null;
+            try
+            {
+                executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, data_emissao, cliente_id, total, status, estornada, gerou_financeiro, tipo, ipi, outras, seguro, icms_s, total_desconto, frete) " +
+                    "VALUES (@e, @n, 1, 55, @hoje, 3, 20, true, false, true, 1, 0, 0, 0, 0, 0, 0) RETURNING 1");
+                executa("INSERT INTO nota_item (empresa_id, nota, uso, modelo_nota, item, codigo, produto, quantidade, unitario, total, cfo, unidade, atualizou_estoque, estoque_id) " +
+                    "SELECT @e, @n, 1, 55, 1, codigo, nome, 2, 10, 20, '5102', 'UN', true, record_id FROM estoque WHERE empresa_id = @e AND codigo = '0003' RETURNING 1");
+
+                tela = Compras.Abre("Fa_35_00");
+                Compras.Campo<DateTimePicker>(tela, "dateInicio").Value = DateTime.Today;
+                Compras.Campo<DateTimePicker>(tela, "dateFinal").Value = DateTime.Today;
+                string listagem = null;
+                List<string> avisos = Compras.NoDialogo("Fa_35_10", d => { listagem = Listagem(d, "crystalReportViewer1"); d.Close(); },
+                    () => Compras.Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                Assert.Contains(nota.ToString(), listagem);
+                Assert.Contains("0003", listagem);
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+                executa("DELETE FROM nota_item WHERE empresa_id = @e AND nota = @n AND uso = 1 RETURNING 1");
+                executa("DELETE FROM nota WHERE empresa_id = @e AND nota = @n AND uso = 1 RETURNING 1");
+            }
+        }
 }
 }
