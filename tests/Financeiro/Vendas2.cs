@@ -618,5 +618,56 @@ namespace Tests
                 executa("DELETE FROM nota WHERE empresa_id = @e AND nota = @n AND uso = 1 RETURNING 1");
             }
         }
+
+        /// <summary>
+        /// Bank slips (Fa_24_00 → Fa_24_10, from the menu): an open receivable of today's till for COMERCIAL CLIENTE LTDA
+        /// (its title and cash movement inserted here, as the till would), found by emission and ticked, is printed on the
+        /// company's bank 001 wallet with the customer and the title.
+        /// </summary>
+        [Fact(Skip = "waits on a data mend (see the vendas report): the schema's titulos.nome, which nothing writes, shadows d.nome in Fa_24_00's \"SELECT t.*, ... d.nome\" and BuscaRemessas casts it to string (with the column dropped it passes)")]
+        public void BoletoImprimeOTituloDoCaixaDoDia()
+        {
+            const int titulo = 990024;
+            Func<string, DataTable> executa = sql => Compras.Consulta(sql, new NpgsqlParameter("e", Empresa), new NpgsqlParameter("t", titulo),
+                new NpgsqlParameter("v", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(30) },
+                new NpgsqlParameter("hoje", NpgsqlTypes.NpgsqlDbType.Timestamp) { Value = DateTime.Today });
+            Form tela = null;
+            string operacao = null;
+            try
+            {
+                executa("INSERT INTO titulos (empresa_id, titulo, diversos_id, valor, saldo, vencimento, situacao, baixas, posicao, parcela, complemento) " +
+                    "VALUES (@e, @t, 4, 150, 150, @v, true, 0, true, 1, 'BOLETO DO TESTE') RETURNING 1");
+                executa("INSERT INTO caixa_movimento (empresa_id, uso, titulo, diversos_id, valor, parcela, vencimento, data, banco, agencia, conta) " +
+                    "VALUES (@e, 1, @t, 4, 150, 1, @v, @hoje, '001', '1234', '12345') RETURNING 1");
+                // The wallet's agreement number (operacao, which Fa_24_00 hands to the slip as BB's convênio) as the bank
+                // accounts screen (Fa_01_00) would hold it; the seed's wallet has none.
+                operacao = Convert.ToString(executa("SELECT operacao FROM empresa_bancos WHERE empresa_id = @e AND banco = '001' AND carteira = '17'").Rows[0][0]);
+                executa("UPDATE empresa_bancos SET operacao = '1234567' WHERE empresa_id = @e AND banco = '001' AND carteira = '17' RETURNING 1");
+
+                tela = Compras.Abre("Fa_24_00");
+                Compras.Campo<RadioButton>(tela, "rbEmissao").Checked = true;
+                Compras.Campo<DateTimePicker>(tela, "dateTimePicker_inicial").Value = DateTime.Today;
+                Compras.Campo<DateTimePicker>(tela, "dateTimePicker_final").Value = DateTime.Today;
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btn_filtrar_Click", tela, EventArgs.Empty));
+                DataTable titulos = ((DataSet)Compras.Campo<object>(tela, "dts4")).Tables["titulos"];
+                DataRow linha = titulos.Select("titulo = " + titulo).FirstOrDefault();
+                Assert.True(linha != null, string.Join("\n", avisos));
+                linha["selecionado"] = true;
+                string listagem = null;
+                avisos = Compras.NoDialogo("Fa_24_10", d => { listagem = Listagem(d, "crvBoletos"); d.Close(); },
+                    () => Compras.Chama(tela, "toolStripButton_Imprimir_Click", tela, EventArgs.Empty));
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                Assert.Contains("COMERCIAL CLIENTE LTDA", listagem);
+                Assert.Contains(titulo.ToString(), listagem);
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+                executa("DELETE FROM caixa_movimento WHERE empresa_id = @e AND titulo = @t RETURNING 1");
+                executa("DELETE FROM titulos WHERE empresa_id = @e AND titulo = @t RETURNING 1");
+                if (operacao != null) Compras.Consulta("UPDATE empresa_bancos SET operacao = @o WHERE empresa_id = @e AND banco = '001' AND carteira = '17' RETURNING 1",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("o", operacao));
+            }
+        }
 }
 }
