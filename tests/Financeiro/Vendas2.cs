@@ -669,5 +669,92 @@ namespace Tests
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("o", operacao));
             }
         }
+
+        /// <summary>
+        /// E-mailing NF-e files (Ge_92_00, from the menu): today's authorised NF-e of COMERCIAL CLIENTE LTDA (inserted here with
+        /// its signed XML, as the NF-e screen would keep them), ticked and sent, reaches the company's SMTP server (its
+        /// settings pointed at a small sink in the test) for the customer's address with the protocol and the XML, and the
+        /// note is marked as e-mailed.
+        /// </summary>
+        [Fact(Skip = "waits on a data mend (see the vendas report): the schema's nota.descricao shadows diversos_contatos.descricao in Ge_92_00's \"SELECT ... nota.*, diversos.nome, diversos_contatos.descricao\", so the customer's address is empty (with the column dropped it passes)")]
+        public void EmailDaNFeEnviaOXmlAoClienteEMarcaANota()
+        {
+            const int nota = 990092;
+            string chave = "3526121122233300018155001000" + nota + "1000000000";
+            chave = chave.Substring(0, 44);
+            Func<string, DataTable> executa = sql => Compras.Consulta(sql, new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", nota), new NpgsqlParameter("c", chave),
+                new NpgsqlParameter("hoje", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            var servidor = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            servidor.Start();
+            string recebido = null;
+            var sink = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    using (var cliente = servidor.AcceptTcpClient())
+                    using (var fluxo = cliente.GetStream())
+                    {
+                        var leitor = new System.IO.StreamReader(fluxo);
+                        var escritor = new System.IO.StreamWriter(fluxo) { NewLine = "\r\n", AutoFlush = true };
+                        var dados = new System.Text.StringBuilder();
+                        escritor.WriteLine("220 localhost");
+                        string linha;
+                        while ((linha = leitor.ReadLine()) != null)
+                        {
+                            string comando = linha.ToUpperInvariant();
+                            if (comando.StartsWith("DATA"))
+                            {
+                                escritor.WriteLine("354 fim com .");
+                                while ((linha = leitor.ReadLine()) != null && linha != ".") dados.AppendLine(linha);
+                                escritor.WriteLine("250 ok");
+                            }
+                            else if (comando.StartsWith("QUIT")) { escritor.WriteLine("221 tchau"); break; }
+                            else escritor.WriteLine("250 ok");
+                        }
+                        recebido = dados.ToString();
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true };
+            sink.Start();
+            string smtp = null;
+            string arquivo = null;
+            Form tela = null;
+            try
+            {
+                smtp = Convert.ToString(executa("SELECT campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 58").Rows[0][0]);
+                Compras.Consulta("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58 RETURNING 1", new NpgsqlParameter("e", Empresa),
+                    new NpgsqlParameter("s", "localhost|" + ((System.Net.IPEndPoint)servidor.LocalEndpoint).Port + "|False|mestre@localhost||mestre@localhost"));
+                executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, data_emissao, cliente_id, total, status, estornada, protocolo_nfe, nfe_chave_acesso, email) " +
+                    "VALUES (@e, @n, 6, 9, @hoje, 4, 20, true, false, '135260000099092', @c, false) RETURNING 1");
+                executa("INSERT INTO atividade_economica (empresa_id, nota, uso, modelo_nota, data_emissao, cliente_id, total, xml) " +
+                    "VALUES (@e, @n, 6, 9, @hoje, 4, 20, '<nfeProc><NFe><infNFe Id=\"NFe' || @c || '\"/></NFe></nfeProc>') RETURNING 1");
+
+                tela = Compras.Abre("Ge_92_00");
+                Compras.Campo<DateTimePicker>(tela, "dateTimePicker_inicial").Value = DateTime.Today;
+                Compras.Campo<DateTimePicker>(tela, "dateTimePicker_final").Value = DateTime.Today;
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btn_filtrar_Click", tela, EventArgs.Empty));
+                DataRow linha = ((DataSet)Compras.Campo<object>(tela, "dts3")).Tables["nota"].Select("nota = " + nota).FirstOrDefault();
+                Assert.True(linha != null, string.Join("\n", avisos));
+                linha["email"] = true;
+                avisos = Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "toolStripButton1_Click", tela, EventArgs.Empty));
+                sink.Join(20000);
+                Assert.True(recebido != null, string.Join("\n", avisos));
+                Assert.Contains("compras@cliente.com.br", recebido);
+                Assert.Contains("135260000099092", recebido);
+                Assert.Contains(chave + "-procNFe.xml", recebido);
+                Assert.True((bool)executa("SELECT email FROM nota WHERE empresa_id = @e AND nota = @n AND uso = 6").Rows[0][0], string.Join("\n", avisos));
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+                servidor.Stop();
+                foreach (string f in System.IO.Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, chave + "-procNFe.*", System.IO.SearchOption.AllDirectories)) System.IO.File.Delete(f);
+                executa("DELETE FROM atividade_economica WHERE empresa_id = @e AND nota = @n AND uso = 6 RETURNING 1");
+                executa("DELETE FROM nota WHERE empresa_id = @e AND nota = @n AND uso = 6 RETURNING 1");
+                if (smtp != null) Compras.Consulta("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58 RETURNING 1",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("s", smtp));
+            }
+        }
 }
 }
