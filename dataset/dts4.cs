@@ -359,6 +359,7 @@ namespace dataset
                 this.Columns.Add(this.columncaixa_id);
                 this.columncambio = new global::System.Data.DataColumn("cambio", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncambio);
+                this.columncambio.DefaultValue = ((int)(1));
                 this.columncambio_dia = new global::System.Data.DataColumn("cambio_dia", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncambio_dia);
                 this.columncfo = new global::System.Data.DataColumn("cfo", typeof(string), null, global::System.Data.MappingType.Element);
@@ -395,6 +396,7 @@ namespace dataset
                 this.Columns.Add(this.columnentregue);
                 this.columnfrete_por_conta = new global::System.Data.DataColumn("frete_por_conta", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnfrete_por_conta);
+                this.columnfrete_por_conta.DefaultValue = ((int)(9));
                 this.columnhora = new global::System.Data.DataColumn("hora", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnhora);
                 this.columnitens = new global::System.Data.DataColumn("itens", typeof(short), null, global::System.Data.MappingType.Element);
@@ -439,7 +441,7 @@ namespace dataset
                 this.Columns.Add(this.columnstatus);
                 this.columntabela = new global::System.Data.DataColumn("tabela", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntabela);
-                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo);
                 this.columntipo_endereco = new global::System.Data.DataColumn("tipo_endereco", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo_endereco);
@@ -1077,11 +1079,11 @@ namespace dataset
                 set { this[this.tablepedido.tabelaColumn] = value; }
             }
 
-            public short tipo
+            public int tipo
             {
                 get
                 {
-                    try { return (short)this[this.tablepedido.tipoColumn]; }
+                    try { return (int)this[this.tablepedido.tipoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'tipo' da tabela 'pedido' é DBNull.", e);
@@ -1525,6 +1527,7 @@ namespace dataset
                 this.Columns.Add(this.columnestoque_id);
                 this.columnfrete = new global::System.Data.DataColumn("frete", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnfrete);
+                this.columnfrete.DefaultValue = ((double)(0));
                 this.columngrade = new global::System.Data.DataColumn("grade", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columngrade);
                 this.columnicms_percentual = new global::System.Data.DataColumn("icms_percentual", typeof(double), null, global::System.Data.MappingType.Element);
@@ -1557,6 +1560,7 @@ namespace dataset
                 this.Columns.Add(this.columnpedido);
                 this.columnpeso = new global::System.Data.DataColumn("peso", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnpeso);
+                this.columnpeso.DefaultValue = ((double)(0));
                 this.columnpis = new global::System.Data.DataColumn("pis", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnpis);
                 this.columnproduto = new global::System.Data.DataColumn("produto", typeof(string), null, global::System.Data.MappingType.Element);
@@ -1575,7 +1579,7 @@ namespace dataset
                 this.Columns.Add(this.columnseguro);
                 this.columnstatus = new global::System.Data.DataColumn("status", typeof(bool), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatus);
-                this.columntabela = new global::System.Data.DataColumn("tabela", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columntabela = new global::System.Data.DataColumn("tabela", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntabela);
                 this.columnteto = new global::System.Data.DataColumn("teto", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnteto);
@@ -2211,11 +2215,11 @@ namespace dataset
                 set { this[this.tablepedido_item.statusColumn] = value; }
             }
 
-            public int tabela
+            public short tabela
             {
                 get
                 {
-                    try { return (int)this[this.tablepedido_item.tabelaColumn]; }
+                    try { return (short)this[this.tablepedido_item.tabelaColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'tabela' da tabela 'pedido_item' é DBNull.", e);
