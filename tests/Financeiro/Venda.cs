@@ -87,7 +87,7 @@ namespace Tests
         /// entry (the cash account, parameter 26, + the total; the product's sales account − the total), marks the order
         /// as through the till, and prints it (Fa_17_00) with its item.
         /// </summary>
-        [Fact(Skip = "waits on data mends (see the financeiro report): pedido_item.seguro/outras_despesas default 0, comissao.tipo default, pedido.tipo integer (typed int), pedido_item.tabela smallint (typed short), CONSUMIDOR's phone/e-mail contacts")]
+        [Fact]
         public void FinanceiroDoPedidoLancaOCaixaEImprimeOPedido()
         {
             Form busca;

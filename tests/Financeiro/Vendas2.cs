@@ -196,7 +196,7 @@ namespace Tests
         /// Grouping orders (Ge_22_00, from the menu, with the order screen open): two closed orders inserted and grouped
         /// make a new order in Ge_23_23 holding their items, with both orders' total.
         /// </summary>
-        [Fact(Skip = "waits on data mends (see the vendas report): the typed dts4.pedido_item.peso and .frete default 0 (Ge_22_00 leaves them unset on the items it adds, and Ge_23_23.totalpedido casts them)")]
+        [Fact]
         public void AgrupamentoDePedidosCriaPedidoComOsItensDosDois()
         {
             Form busca;
@@ -436,7 +436,7 @@ namespace Tests
         /// Quote print (Ge_23_10, from the payment forms' "Imprimir" in Ge_23_01, opened by the order's quote button):
         /// the quote of a new order lists its item with the seller, the customer and the currency.
         /// </summary>
-        [Fact(Skip = "waits on data mends (see the vendas report): the typed dts4.pedido.frete_por_conta and .cambio defaults (a new order leaves them empty and Ge_23_10_Shown casts them to int)")]
+        [Fact]
         public void OrcamentoImprimeOItemDoPedidoComVendedorEClienteNaMoeda()
         {
             Form busca;
@@ -624,7 +624,7 @@ namespace Tests
         /// (its title and cash movement inserted here, as the till would), found by emission and ticked, is printed on the
         /// company's bank 001 wallet with the customer and the title.
         /// </summary>
-        [Fact(Skip = "waits on a data mend (see the vendas report): the schema's titulos.nome, which nothing writes, shadows d.nome in Fa_24_00's \"SELECT t.*, ... d.nome\" and BuscaRemessas casts it to string (with the column dropped it passes)")]
+        [Fact(Skip = "waits on a data mend (see the vendas report): the schema's titulos.nome (nothing writes it) shadows d.nome in Fa_24_00's \"SELECT t.*, ... d.nome\" and BuscaRemessas casts it to string (with the column dropped it passes)")]
         public void BoletoImprimeOTituloDoCaixaDoDia()
         {
             const int titulo = 990024;
