@@ -196,7 +196,7 @@ namespace Tests
         /// Grouping orders (Ge_22_00, from the menu, with the order screen open): two closed orders inserted and grouped
         /// make a new order in Ge_23_23 holding their items, with both orders' total.
         /// </summary>
-        [Fact(Skip = "waits on data mends (see the vendas report): the typed dts4.pedido_item.peso and .frete default 0 (Ge_22_00 leaves them unset on the items it adds, and Ge_23_23.totalpedido casts them)")]
+        [Fact]
         public void AgrupamentoDePedidosCriaPedidoComOsItensDosDois()
         {
             Form busca;
@@ -436,7 +436,7 @@ namespace Tests
         /// Quote print (Ge_23_10, from the payment forms' "Imprimir" in Ge_23_01, opened by the order's quote button):
         /// the quote of a new order lists its item with the seller, the customer and the currency.
         /// </summary>
-        [Fact(Skip = "waits on data mends (see the vendas report): the typed dts4.pedido.frete_por_conta and .cambio defaults (a new order leaves them empty and Ge_23_10_Shown casts them to int)")]
+        [Fact]
         public void OrcamentoImprimeOItemDoPedidoComVendedorEClienteNaMoeda()
         {
             Form busca;
@@ -506,5 +506,255 @@ namespace Tests
                 Compras.Fecha(pedido);
             }
         }
-    }
+    
+        /// <summary>
+        /// Sales by department (Fa_37_00 → Fa_37_10, from the menu): today's period lists the item of an order closed in
+        /// Ge_23_23 today and invoiced (its nota set here, as the invoice would), under SEM DEPARTAMENTO.
+        /// </summary>
+        [Fact]
+        public void VendasPorDepartamentoListaOItemDoPedidoFaturadoDoDia()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            Form tela = null;
+            int numero = 0;
+            try
+            {
+                Venda.InsereProduto(busca, "0003", "2");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                numero = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
+                Compras.Consulta("UPDATE pedido SET nota = @n WHERE empresa_id = @e AND pedido = @p AND uso = 1 RETURNING 1",
+                    new NpgsqlParameter("n", 990000 + numero), new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+
+                tela = Compras.Abre("Fa_37_00");
+                string listagem = null;
+                List<string> avisos = Compras.NoDialogo("Fa_37_10", d => { listagem = Listagem(d, "crv"); d.Close(); },
+                    () => Compras.Chama(tela, "btnVisualizar_Click", tela, EventArgs.Empty));
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                Assert.Contains("SEM DEPARTAMENTO", listagem);
+                Assert.Contains((990000 + numero).ToString(), listagem);
+                Assert.Contains("0003", listagem);
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+                Compras.Fecha(pedido);
+                if (numero > 0) Compras.Consulta("UPDATE pedido SET nota = 0 WHERE empresa_id = @e AND pedido = @p AND uso = 1 RETURNING 1",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+            }
+        }
+
+        /// <summary>
+        /// Sales by brand (Fa_36_00 → Fa_36_10, from the menu), all brands and customers: an order closed in Ge_23_23 today
+        /// and taken at the till (its caixa set here, as the till settlement would) puts its quantity sold on the product's line.
+        /// </summary>
+        [Fact]
+        public void VendasPorMarcaSomaAQuantidadeVendidaDoProduto()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            Form tela = null;
+            int numero = 0;
+            try
+            {
+                Venda.InsereProduto(busca, "0003", "2");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                numero = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
+                Compras.Consulta("UPDATE pedido SET caixa = true WHERE empresa_id = @e AND pedido = @p AND uso = 1 RETURNING 1",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+
+                tela = Compras.Abre("Fa_36_00");
+                Compras.Campo<DateTimePicker>(tela, "dateInicio").Value = DateTime.Today;
+                Compras.Campo<DateTimePicker>(tela, "dateFinal").Value = DateTime.Today.AddDays(1).AddSeconds(-1);
+                DataTable estoque = null;
+                List<string> avisos = Compras.NoDialogo("Fa_36_10", d => { estoque = ((DataSet)Compras.Campo<object>(tela, "dts3")).Tables["estoque"].Copy(); d.Close(); },
+                    () => Compras.Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Assert.True(estoque != null, string.Join("\n", avisos));
+                DataRow linha = estoque.Select("codigo = '0003'").FirstOrDefault();
+                Assert.NotNull(linha);
+                Assert.True(Convert.ToDouble(linha["quantidade_venda"]) >= 2);
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+                Compras.Fecha(pedido);
+                if (numero > 0) Compras.Consulta("UPDATE pedido SET caixa = false WHERE empresa_id = @e AND pedido = @p AND uso = 1 RETURNING 1",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+            }
+        }
+
+        /// <summary>
+        /// Sold products by invoice (Fa_35_00 → Fa_35_10, from the menu), with its default choices (sales, with financials,
+        /// stock taken): today's issued invoice of product 0003 (inserted here, as the invoice screen would) is listed.
+        /// </summary>
+        [Fact]
+        public void ProdutosVendidosListaOItemDaNotaDoDia()
+        {
+            const int nota = 990035;
+            Func<string, DataTable> executa = sql => Compras.Consulta(sql, new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", nota),
+                new NpgsqlParameter("hoje", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            Form tela = null;
+            try
+            {
+                executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, data_emissao, cliente_id, total, status, estornada, gerou_financeiro, tipo, ipi, outras, seguro, icms_s, total_desconto, frete) " +
+                    "VALUES (@e, @n, 1, 55, @hoje, 3, 20, true, false, true, 1, 0, 0, 0, 0, 0, 0) RETURNING 1");
+                executa("INSERT INTO nota_item (empresa_id, nota, uso, modelo_nota, item, codigo, produto, quantidade, unitario, total, cfo, unidade, atualizou_estoque, estoque_id) " +
+                    "SELECT @e, @n, 1, 55, 1, codigo, nome, 2, 10, 20, '5102', 'UN', true, record_id FROM estoque WHERE empresa_id = @e AND codigo = '0003' RETURNING 1");
+
+                tela = Compras.Abre("Fa_35_00");
+                Compras.Campo<DateTimePicker>(tela, "dateInicio").Value = DateTime.Today;
+                Compras.Campo<DateTimePicker>(tela, "dateFinal").Value = DateTime.Today;
+                string listagem = null;
+                List<string> avisos = Compras.NoDialogo("Fa_35_10", d => { listagem = Listagem(d, "crystalReportViewer1"); d.Close(); },
+                    () => Compras.Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                Assert.Contains(nota.ToString(), listagem);
+                Assert.Contains("0003", listagem);
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+                executa("DELETE FROM nota_item WHERE empresa_id = @e AND nota = @n AND uso = 1 RETURNING 1");
+                executa("DELETE FROM nota WHERE empresa_id = @e AND nota = @n AND uso = 1 RETURNING 1");
+            }
+        }
+
+        /// <summary>
+        /// Bank slips (Fa_24_00 → Fa_24_10, from the menu): an open receivable of today's till for COMERCIAL CLIENTE LTDA
+        /// (its title and cash movement inserted here, as the till would), found by emission and ticked, is printed on the
+        /// company's bank 001 wallet with the customer and the title.
+        /// </summary>
+        [Fact(Skip = "waits on a data mend (see the vendas report): the schema's titulos.nome (nothing writes it) shadows d.nome in Fa_24_00's \"SELECT t.*, ... d.nome\" and BuscaRemessas casts it to string (with the column dropped it passes)")]
+        public void BoletoImprimeOTituloDoCaixaDoDia()
+        {
+            const int titulo = 990024;
+            Func<string, DataTable> executa = sql => Compras.Consulta(sql, new NpgsqlParameter("e", Empresa), new NpgsqlParameter("t", titulo),
+                new NpgsqlParameter("v", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(30) },
+                new NpgsqlParameter("hoje", NpgsqlTypes.NpgsqlDbType.Timestamp) { Value = DateTime.Today });
+            Form tela = null;
+            string operacao = null;
+            try
+            {
+                executa("INSERT INTO titulos (empresa_id, titulo, diversos_id, valor, saldo, vencimento, situacao, baixas, posicao, parcela, complemento) " +
+                    "VALUES (@e, @t, 4, 150, 150, @v, true, 0, true, 1, 'BOLETO DO TESTE') RETURNING 1");
+                executa("INSERT INTO caixa_movimento (empresa_id, uso, titulo, diversos_id, valor, parcela, vencimento, data, banco, agencia, conta) " +
+                    "VALUES (@e, 1, @t, 4, 150, 1, @v, @hoje, '001', '1234', '12345') RETURNING 1");
+                // The wallet's agreement number (operacao, which Fa_24_00 hands to the slip as BB's convênio) as the bank
+                // accounts screen (Fa_01_00) would hold it; the seed's wallet has none.
+                operacao = Convert.ToString(executa("SELECT operacao FROM empresa_bancos WHERE empresa_id = @e AND banco = '001' AND carteira = '17'").Rows[0][0]);
+                executa("UPDATE empresa_bancos SET operacao = '1234567' WHERE empresa_id = @e AND banco = '001' AND carteira = '17' RETURNING 1");
+
+                tela = Compras.Abre("Fa_24_00");
+                Compras.Campo<RadioButton>(tela, "rbEmissao").Checked = true;
+                Compras.Campo<DateTimePicker>(tela, "dateTimePicker_inicial").Value = DateTime.Today;
+                Compras.Campo<DateTimePicker>(tela, "dateTimePicker_final").Value = DateTime.Today;
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btn_filtrar_Click", tela, EventArgs.Empty));
+                DataTable titulos = ((DataSet)Compras.Campo<object>(tela, "dts4")).Tables["titulos"];
+                DataRow linha = titulos.Select("titulo = " + titulo).FirstOrDefault();
+                Assert.True(linha != null, string.Join("\n", avisos));
+                linha["selecionado"] = true;
+                string listagem = null;
+                avisos = Compras.NoDialogo("Fa_24_10", d => { listagem = Listagem(d, "crvBoletos"); d.Close(); },
+                    () => Compras.Chama(tela, "toolStripButton_Imprimir_Click", tela, EventArgs.Empty));
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                Assert.Contains("COMERCIAL CLIENTE LTDA", listagem);
+                Assert.Contains(titulo.ToString(), listagem);
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+                executa("DELETE FROM caixa_movimento WHERE empresa_id = @e AND titulo = @t RETURNING 1");
+                executa("DELETE FROM titulos WHERE empresa_id = @e AND titulo = @t RETURNING 1");
+                if (operacao != null) Compras.Consulta("UPDATE empresa_bancos SET operacao = @o WHERE empresa_id = @e AND banco = '001' AND carteira = '17' RETURNING 1",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("o", operacao));
+            }
+        }
+
+        /// <summary>
+        /// E-mailing NF-e files (Ge_92_00, from the menu): today's authorised NF-e of COMERCIAL CLIENTE LTDA (inserted here with
+        /// its signed XML, as the NF-e screen would keep them), ticked and sent, reaches the company's SMTP server (its
+        /// settings pointed at a small sink in the test) for the customer's address with the protocol and the XML, and the
+        /// note is marked as e-mailed.
+        /// </summary>
+        [Fact(Skip = "waits on a data mend (see the vendas report): the schema's nota.descricao shadows diversos_contatos.descricao in Ge_92_00's \"SELECT ... nota.*, diversos.nome, diversos_contatos.descricao\", so the customer's address is empty (with the column dropped it passes)")]
+        public void EmailDaNFeEnviaOXmlAoClienteEMarcaANota()
+        {
+            const int nota = 990092;
+            string chave = "3526121122233300018155001000" + nota + "1000000000";
+            chave = chave.Substring(0, 44);
+            Func<string, DataTable> executa = sql => Compras.Consulta(sql, new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", nota), new NpgsqlParameter("c", chave),
+                new NpgsqlParameter("hoje", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            var servidor = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            servidor.Start();
+            string recebido = null;
+            var sink = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    using (var cliente = servidor.AcceptTcpClient())
+                    using (var fluxo = cliente.GetStream())
+                    {
+                        var leitor = new System.IO.StreamReader(fluxo);
+                        var escritor = new System.IO.StreamWriter(fluxo) { NewLine = "\r\n", AutoFlush = true };
+                        var dados = new System.Text.StringBuilder();
+                        escritor.WriteLine("220 localhost");
+                        string linha;
+                        while ((linha = leitor.ReadLine()) != null)
+                        {
+                            string comando = linha.ToUpperInvariant();
+                            if (comando.StartsWith("DATA"))
+                            {
+                                escritor.WriteLine("354 fim com .");
+                                while ((linha = leitor.ReadLine()) != null && linha != ".") dados.AppendLine(linha);
+                                escritor.WriteLine("250 ok");
+                            }
+                            else if (comando.StartsWith("QUIT")) { escritor.WriteLine("221 tchau"); break; }
+                            else escritor.WriteLine("250 ok");
+                        }
+                        recebido = dados.ToString();
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true };
+            sink.Start();
+            string smtp = null;
+            string arquivo = null;
+            Form tela = null;
+            try
+            {
+                smtp = Convert.ToString(executa("SELECT campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 58").Rows[0][0]);
+                Compras.Consulta("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58 RETURNING 1", new NpgsqlParameter("e", Empresa),
+                    new NpgsqlParameter("s", "localhost|" + ((System.Net.IPEndPoint)servidor.LocalEndpoint).Port + "|False|mestre@localhost||mestre@localhost"));
+                executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, data_emissao, cliente_id, total, status, estornada, protocolo_nfe, nfe_chave_acesso, email) " +
+                    "VALUES (@e, @n, 6, 9, @hoje, 4, 20, true, false, '135260000099092', @c, false) RETURNING 1");
+                executa("INSERT INTO atividade_economica (empresa_id, nota, uso, modelo_nota, data_emissao, cliente_id, total, xml) " +
+                    "VALUES (@e, @n, 6, 9, @hoje, 4, 20, '<nfeProc><NFe><infNFe Id=\"NFe' || @c || '\"/></NFe></nfeProc>') RETURNING 1");
+
+                tela = Compras.Abre("Ge_92_00");
+                Compras.Campo<DateTimePicker>(tela, "dateTimePicker_inicial").Value = DateTime.Today;
+                Compras.Campo<DateTimePicker>(tela, "dateTimePicker_final").Value = DateTime.Today;
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btn_filtrar_Click", tela, EventArgs.Empty));
+                DataRow linha = ((DataSet)Compras.Campo<object>(tela, "dts3")).Tables["nota"].Select("nota = " + nota).FirstOrDefault();
+                Assert.True(linha != null, string.Join("\n", avisos));
+                linha["email"] = true;
+                avisos = Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "toolStripButton1_Click", tela, EventArgs.Empty));
+                sink.Join(20000);
+                Assert.True(recebido != null, string.Join("\n", avisos));
+                Assert.Contains("compras@cliente.com.br", recebido);
+                Assert.Contains("135260000099092", recebido);
+                Assert.Contains(chave + "-procNFe.xml", recebido);
+                Assert.True((bool)executa("SELECT email FROM nota WHERE empresa_id = @e AND nota = @n AND uso = 6").Rows[0][0], string.Join("\n", avisos));
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+                servidor.Stop();
+                foreach (string f in System.IO.Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, chave + "-procNFe.*", System.IO.SearchOption.AllDirectories)) System.IO.File.Delete(f);
+                executa("DELETE FROM atividade_economica WHERE empresa_id = @e AND nota = @n AND uso = 6 RETURNING 1");
+                executa("DELETE FROM nota WHERE empresa_id = @e AND nota = @n AND uso = 6 RETURNING 1");
+                if (smtp != null) Compras.Consulta("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58 RETURNING 1",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("s", smtp));
+            }
+        }
+}
 }
