@@ -690,7 +690,8 @@ INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo,
   (231, 5, 'NOTA FISCAL DE CONSUMIDOR ELETRÔNICA (NFC-E)', 'Nt_08_00', 0, 0, TRUE),
   (232, 3, 'CONSULTA DAS NOTAS DE ENTRADA', 'Df_01_20', 0, 0, TRUE),
   (233, 2, 'FECHAMENTO DO PEDIDO', 'Ge_23_01', 0, 0, TRUE),
-  (234, 2, 'ENTRADA DE NOTA FISCAL DE COMPRA', 'Co_07_00', 0, 0, TRUE);
+  (234, 2, 'ENTRADA DE NOTA FISCAL DE COMPRA', 'Co_07_00', 0, 0, TRUE),
+  (235, 2, 'CONSIGNAÇÃO', 'Fa_12_00', 0, 0, TRUE);
 
 -- The user ADMIN of company 1 gets every group and every item
 
