@@ -63,8 +63,10 @@ INSERT INTO diversos_contatos (record_id, empresa_id, tipo, local, descricao, co
   (8, 5, 3, 1, 'vendas@fornecedora.com.br', ''),
   (9, 7, 3, 1, 'maria@empresamodelo.com.br', ''),
   (10, 8, 1, 1, '1155556666', ''),
-  (11, 2, 3, 1, '', '');
+  (11, 2, 3, 1, '', ''),
+  (12, 7, 1, 1, '11977776666', '');
 -- (11: CONSUMIDOR's e-mail line, empty: Fa_17_00.cs:323-343 joins the customer's phone (tipo 1) and e-mail (tipo 3), local 1)
+-- (12: MARIA VENDEDORA's phone; Fa_28_00's seller lookup joins the seller's phone (tipo 1) and e-mail (tipo 3, row 9), local 1)
 -- what each is to the company: tipo_cadastro 1 client, 2 supplier, 3 buyer or requester (Oc_02_00, Re_08_00), 4 seller (numero = seller number), 5 carrier (10 is the card operator of Fi_02_04, Fi_02_20);
 -- militar, cooperado, contratado, debito_automatico, bloqueado_web hold 'True'/'False' (the screens Convert.ToBoolean them)
 INSERT INTO empresa_clientes (record_id, empresa_id, cliente_id, tipo_cadastro, numero, situacao_cliente, plano_pagamento, tabela, cfo, data, data_implantacao, limite_credito, desconto, comissao_vendedor, bloqueio, vendedor_ativo, emite_nota, endereco_nota, status, observacao, observacao2, motivo_bloqueio, curva_abc, usuario_web, horario_entrega, militar, cooperado, contratado, debito_automatico, bloqueado_web, possui_nota) VALUES
