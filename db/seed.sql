@@ -368,7 +368,7 @@ INSERT INTO empresa_parametro (record_id, empresa_id, item, campo_valor, campo_s
   (55, 1, 55, 0, '', FALSE, 4, 1, 2),
   (56, 1, 56, 0, '', FALSE, 4, 1, 2),
   (57, 1, 57, 0, '', FALSE, 4, 1, 2),
-  (58, 1, 58, 0, 'localhost|25|False|mestre@localhost||mestre@localhost', FALSE, 4, 1, 2),
+  (58, 1, 58, 0, 'localhost|25|False|mestre||mestre@localhost', FALSE, 4, 1, 2),
   (59, 1, 59, 0, '', FALSE, 4, 1, 2),
   (60, 1, 60, 0, '', FALSE, 4, 1, 2),
   (61, 1, 61, 0, '5,00|3,00', FALSE, 4, 1, 2),
