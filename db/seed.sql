@@ -63,8 +63,10 @@ INSERT INTO diversos_contatos (record_id, empresa_id, tipo, local, descricao, co
   (8, 5, 3, 1, 'vendas@fornecedora.com.br', ''),
   (9, 7, 3, 1, 'maria@empresamodelo.com.br', ''),
   (10, 8, 1, 1, '1155556666', ''),
-  (11, 2, 3, 1, '', '');
+  (11, 2, 3, 1, '', ''),
+  (12, 7, 1, 1, '11977776666', '');
 -- (11: CONSUMIDOR's e-mail line, empty: Fa_17_00.cs:323-343 joins the customer's phone (tipo 1) and e-mail (tipo 3), local 1)
+-- (12: MARIA VENDEDORA's phone; Fa_28_00's seller lookup joins the seller's phone (tipo 1) and e-mail (tipo 3, row 9), local 1)
 -- what each is to the company: tipo_cadastro 1 client, 2 supplier, 3 buyer or requester (Oc_02_00, Re_08_00), 4 seller (numero = seller number), 5 carrier (10 is the card operator of Fi_02_04, Fi_02_20);
 -- militar, cooperado, contratado, debito_automatico, bloqueado_web hold 'True'/'False' (the screens Convert.ToBoolean them)
 INSERT INTO empresa_clientes (record_id, empresa_id, cliente_id, tipo_cadastro, numero, situacao_cliente, plano_pagamento, tabela, cfo, data, data_implantacao, limite_credito, desconto, comissao_vendedor, bloqueio, vendedor_ativo, emite_nota, endereco_nota, status, observacao, observacao2, motivo_bloqueio, curva_abc, usuario_web, horario_entrega, militar, cooperado, contratado, debito_automatico, bloqueado_web, possui_nota) VALUES
@@ -366,7 +368,7 @@ INSERT INTO empresa_parametro (record_id, empresa_id, item, campo_valor, campo_s
   (55, 1, 55, 0, '', FALSE, 4, 1, 2),
   (56, 1, 56, 0, '', FALSE, 4, 1, 2),
   (57, 1, 57, 0, '', FALSE, 4, 1, 2),
-  (58, 1, 58, 0, 'localhost|25|False|mestre@localhost||mestre@localhost', FALSE, 4, 1, 2),
+  (58, 1, 58, 0, 'localhost|25|False|mestre||mestre@localhost', FALSE, 4, 1, 2),
   (59, 1, 59, 0, '', FALSE, 4, 1, 2),
   (60, 1, 60, 0, '', FALSE, 4, 1, 2),
   (61, 1, 61, 0, '5,00|3,00', FALSE, 4, 1, 2),
@@ -690,7 +692,8 @@ INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo,
   (231, 5, 'NOTA FISCAL DE CONSUMIDOR ELETRÔNICA (NFC-E)', 'Nt_08_00', 0, 0, TRUE),
   (232, 3, 'CONSULTA DAS NOTAS DE ENTRADA', 'Df_01_20', 0, 0, TRUE),
   (233, 2, 'FECHAMENTO DO PEDIDO', 'Ge_23_01', 0, 0, TRUE),
-  (234, 2, 'ENTRADA DE NOTA FISCAL DE COMPRA', 'Co_07_00', 0, 0, TRUE);
+  (234, 2, 'ENTRADA DE NOTA FISCAL DE COMPRA', 'Co_07_00', 0, 0, TRUE),
+  (235, 2, 'CONSIGNAÇÃO', 'Fa_12_00', 0, 0, TRUE);
 
 -- The user ADMIN of company 1 gets every group and every item
 
