@@ -96,6 +96,7 @@ namespace Tests
                 // New: the client search opens; the user picks the client
                 NoDialogo("Ge_63_00", d => d.BeginInvoke((Action)(() =>
                 {
+                    Application.DoEvents();
                     ((padrao.Ge_63_00)d).drRetorno = Consulta("SELECT * FROM diversos WHERE record_id = 4").Rows[0];
                     d.Close();
                 })), () => Chama(tela, "tbrNovo_Click", tela, EventArgs.Empty));
@@ -106,6 +107,7 @@ namespace Tests
                 // Add product: the search, the product's row, its quantity and OK
                 avisos = NoDialogo("Re_05_00", d => d.BeginInvoke((Action)(() =>
                 {
+                    Application.DoEvents();
                     var busca = (padrao.Re_05_00)d;
                     busca.radioCodigo.Checked = true;
                     busca.txtPesquisa.Text = "0001";
