@@ -177,5 +177,27 @@ namespace Tests
                 limpa();
             }
         }
+
+        /// <summary>
+        /// The sellers' commission (Fa_28_00): the seller typed by number is found with the phone and the e-mail
+        /// (diversos_contatos tipo 1 and 3, local 1) its lookup joins.
+        /// </summary>
+        [Fact(Skip = "waits on financeiro: Fa_28_00's designer table dsComissao lacks the column tipo that txtNumero_Validating's comissaoBindingSource.Filter (Fa_28_00.cs:960) names; the seller is found (seed mended) and the filter throws")]
+        public void ComissaoAchaOVendedorPeloNumero()
+        {
+            Form tela = Compras.Abre("Fa_28_00");
+            try
+            {
+                Compras.Campo<Control>(tela, "txtNumero").Text = "1";
+                System.Collections.Generic.List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "txtNumero_Validating", tela, new System.ComponentModel.CancelEventArgs()));
+                DataTable vendedor = Compras.Campo<DataTable>(tela, "dsVendedor");
+                Assert.True(vendedor.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("MARIA VENDEDORA", vendedor.Rows[0]["nome"].ToString());
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
