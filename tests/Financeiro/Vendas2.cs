@@ -41,9 +41,7 @@ namespace Tests
             finally
             {
                 Compras.Fecha(tela);
-                // The new condition's planos_condicoes.plano stays empty (Fa_30_00 writes plano_id and dias), and that
-                // column of the schema shadows planos_pagamento.plano in the screens' "SELECT * FROM planos_condicoes pc,
-                // planos_pagamento pp" (Fa_10_10.MontaPlanos casts it): the plan is removed so that they open (see the report).
+                // The plan is removed, so that the other tests see the seed's plans only.
                 Compras.Consulta("DELETE FROM planos_condicoes WHERE plano_id IN (SELECT record_id FROM planos_pagamento WHERE empresa_id = @e AND plano > @p) RETURNING 1",
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", (short)antes));
                 Compras.Consulta("DELETE FROM planos_pagamento WHERE empresa_id = @e AND plano > @p RETURNING 1",
@@ -632,17 +630,12 @@ namespace Tests
                 new NpgsqlParameter("v", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(30) },
                 new NpgsqlParameter("hoje", NpgsqlTypes.NpgsqlDbType.Timestamp) { Value = DateTime.Today });
             Form tela = null;
-            string operacao = null;
             try
             {
                 executa("INSERT INTO titulos (empresa_id, titulo, diversos_id, valor, saldo, vencimento, situacao, baixas, posicao, parcela, complemento) " +
                     "VALUES (@e, @t, 4, 150, 150, @v, true, 0, true, 1, 'BOLETO DO TESTE') RETURNING 1");
                 executa("INSERT INTO caixa_movimento (empresa_id, uso, titulo, diversos_id, valor, parcela, vencimento, data, banco, agencia, conta) " +
                     "VALUES (@e, 1, @t, 4, 150, 1, @v, @hoje, '001', '1234', '12345') RETURNING 1");
-                // The wallet's agreement number (operacao, which Fa_24_00 hands to the slip as BB's convênio) as the bank
-                // accounts screen (Fa_01_00) would hold it; the seed's wallet has none.
-                operacao = Convert.ToString(executa("SELECT operacao FROM empresa_bancos WHERE empresa_id = @e AND banco = '001' AND carteira = '17'").Rows[0][0]);
-                executa("UPDATE empresa_bancos SET operacao = '1234567' WHERE empresa_id = @e AND banco = '001' AND carteira = '17' RETURNING 1");
 
                 tela = Compras.Abre("Fa_24_00");
                 Compras.Campo<RadioButton>(tela, "rbEmissao").Checked = true;
@@ -665,8 +658,6 @@ namespace Tests
                 if (tela != null) Compras.Fecha(tela);
                 executa("DELETE FROM caixa_movimento WHERE empresa_id = @e AND titulo = @t RETURNING 1");
                 executa("DELETE FROM titulos WHERE empresa_id = @e AND titulo = @t RETURNING 1");
-                if (operacao != null) Compras.Consulta("UPDATE empresa_bancos SET operacao = @o WHERE empresa_id = @e AND banco = '001' AND carteira = '17' RETURNING 1",
-                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("o", operacao));
             }
         }
 
