@@ -74,12 +74,15 @@ namespace financeiro
                 new NpgsqlParameter("inicio", NpgsqlDbType.Date) { Value = dataInicio.Value.Date },
                 new NpgsqlParameter("fim", NpgsqlDbType.Date) { Value = dateFinal.Value.Date }
             };
-            string data = radioVencimento.Checked ? "t.vencimento" : "t.emissao";
+            // the title's issue is its till entry's date (titulos keeps none), as the bank-slip queries read it
+            string emissao = "(SELECT MIN(cm.data) FROM caixa_movimento cm WHERE cm.empresa_id = t.empresa_id AND cm.titulo = t.titulo)";
+            string data = radioVencimento.Checked ? "t.vencimento" : emissao;
             string sql =
-                "SELECT t.record_id, t.titulo, t.parcela, t.parcelas, t.nome, t.emissao AS data_emissao, t.vencimento, t.complemento, t.valor, t.saldo, " +
+                "SELECT t.record_id, t.titulo, t.parcela, t.parcelas, COALESCE(d.nome, '') AS nome, " + emissao + " AS data_emissao, t.vencimento, t.complemento, t.valor, t.saldo, " +
                 "       t.posicao, t.situacao, t.diversos_id, t.origem, t.nrocomum, t.tipo AS item_forma_pagamento, COALESCE(ti.descricao, '') AS forma_pagamento, " +
                 "       CAST(t.conta AS text) AS aux_financeiro_desp_rec, COALESCE(c.descricao, '') AS conta_financeira_desp_rec " +
                 "FROM titulos t " +
+                "LEFT JOIN diversos d ON d.record_id = t.diversos_id " +
                 "LEFT JOIN tabelasitens ti ON ti.tabela_id = 25 AND ti.item = t.tipo " +
                 "LEFT JOIN contas c ON c.empresa_id = t.empresa_id AND c.auxiliar = t.conta " +
                 "WHERE t.empresa_id = @empresa AND t.diversos_id = @titular AND " + data + " BETWEEN @inicio AND @fim";

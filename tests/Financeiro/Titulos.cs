@@ -482,21 +482,18 @@ namespace Tests
         /// ticked and sent through the company's Banco do Brasil account (wallet 17), the remittance file is written in
         /// the output folder under the bank and wallet, with the title's number, and the title gets its remittance row (sispag RM).
         /// </summary>
-        [Fact(Skip = "waits on data: sispag (schema and dataset/dts4.cs) lacks the columns the remittance's log row writes (Fi_18_00.4.cs:589-619): nome, vencimento, valor, acrescimo, desconto, valor_pago, retorno_erro")]
+        [Fact]
         public void RemessaCnabGravaArquivoERegistroDoTitulo()
         {
             int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'COMERCIAL CLIENTE LTDA'").Rows[0][0]);
             DateTime vencimento = new DateTime(2027, 3, 15);
             Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id) VALUES (@e, 1, 90951, 90951, @t, 13, 5, @d, @d, 880, TRUE, TRUE, 1) RETURNING record_id",
                 new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
-            // emissao given: the listing's t.* brings titulos.emissao, which shadows its "cm.data AS emissao" (see the report's needs)
-            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso, sispag, emissao) " +
-                "VALUES (@e, 90951, 90951, 909511, 880, 880, 0, '', @v, TRUE, TRUE, @t, 1, FALSE, @d) RETURNING record_id",
-                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("v", vencimento), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso, sispag) " +
+                "VALUES (@e, 90951, 90951, 909511, 880, 880, 0, '', @v, TRUE, TRUE, @t, 1, FALSE) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("v", vencimento));
             Compras.Consulta("INSERT INTO caixa_movimento (empresa_id, uso, titulo, nrocomum, diversos_id, data, vencimento, valor, tipo, status, pedido) VALUES (@e, 1, 909511, 90951, @t, @d, @v, 880, 5, FALSE, 0) RETURNING record_id",
                 new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today }, new Npgsql.NpgsqlParameter("v", vencimento));
-            // the account's agreement (operacao) is read as a number, seven digits for wallet 17 (Fi_18_00.3.cs:415, Calculos_Boleto); the seed's account leaves it blank
-            Compras.Consulta("UPDATE empresa_bancos SET operacao = '1234567' WHERE empresa_id = @e AND banco = '001' AND operacao = '' RETURNING record_id", new Npgsql.NpgsqlParameter("e", Empresa));
             string pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "remessa_" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(pasta);
 

@@ -622,7 +622,7 @@ namespace Tests
         /// (its title and cash movement inserted here, as the till would), found by emission and ticked, is printed on the
         /// company's bank 001 wallet with the customer and the title.
         /// </summary>
-        [Fact(Skip = "waits on a data mend (see the vendas report): the schema's titulos.nome (nothing writes it) shadows d.nome in Fa_24_00's \"SELECT t.*, ... d.nome\" and BuscaRemessas casts it to string (with the column dropped it passes)")]
+        [Fact]
         public void BoletoImprimeOTituloDoCaixaDoDia()
         {
             const int titulo = 990024;
@@ -667,7 +667,7 @@ namespace Tests
         /// settings pointed at a small sink in the test) for the customer's address with the protocol and the XML, and the
         /// note is marked as e-mailed.
         /// </summary>
-        [Fact(Skip = "waits on a data mend (see the vendas report): the schema's nota.descricao shadows diversos_contatos.descricao in Ge_92_00's \"SELECT ... nota.*, diversos.nome, diversos_contatos.descricao\", so the customer's address is empty (with the column dropped it passes)")]
+        [Fact]
         public void EmailDaNFeEnviaOXmlAoClienteEMarcaANota()
         {
             const int nota = 990092;
