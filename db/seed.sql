@@ -502,8 +502,6 @@ INSERT INTO menu_mestre (record_id, descricao, sistema) VALUES
 INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo, status) VALUES
   (1, 4, 'ETIQUETAS', 'Co_01_20', 0, 0, TRUE),
   (4, 2, 'COMPRA DE MERCADORIA', 'Co_06_00', 0, 0, TRUE),
-  (6, 2, 'DESPESAS E CENTROS DE CUSTO', 'Co_07_17', 0, 0, TRUE),
-  (7, 2, 'CÁLCULO CUSTO DA MERCADORIA', 'Co_07_18', 0, 0, TRUE),
   (8, 2, 'DOWNLOAD E MANIFESTAÇÃO DE NF-E / CT-E', 'Co_10_00', 0, 0, TRUE),
   (9, 2, 'COMPRAS Ct_06_00', 'Ct_06_00', 0, 0, TRUE),
   (10, 2, 'LISTA DE E-MAILS', 'Ct_06_10', 0, 0, TRUE),
