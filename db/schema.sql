@@ -833,6 +833,7 @@ CREATE TABLE nota (
     data_emissao date,
     data_notapaulista date,
     data_saida date,
+    descricao text,
     descricao_cfop text,
     destino boolean,
     di text,
