@@ -16,34 +16,6 @@ namespace Tests
     {
         private static Mestre.Ge_00_00 principal;
 
-        /// <summary>
-        /// The watchdog: a modal dialog that nothing answers for two minutes (a test's dialog handler that missed it)
-        /// is cancelled, so that one test fails instead of the whole run waiting for ever. It looks from the UI
-        /// thread (BeginInvoke on the main window), which a modal dialog's loop still serves.
-        /// </summary>
-        private static readonly Dictionary<Form, DateTime> abertos = new Dictionary<Form, DateTime>();
-        private static readonly System.Threading.Timer vigilante = new System.Threading.Timer(_ =>
-        {
-            Form janela = principal;
-            if (janela == null || janela.IsDisposed || !janela.IsHandleCreated) return;
-            try { janela.BeginInvoke((Action)CancelaDialogosEsquecidos); } catch (InvalidOperationException) { }
-        }, null, 10000, 10000);
-
-        private static void CancelaDialogosEsquecidos()
-        {
-            List<Form> modais = Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList();
-            foreach (Form f in abertos.Keys.Where(f => !modais.Contains(f)).ToList()) abertos.Remove(f);
-            foreach (Form f in modais)
-            {
-                if (!abertos.ContainsKey(f)) { abertos[f] = DateTime.Now; continue; }
-                if (DateTime.Now - abertos[f] < TimeSpan.FromMinutes(2)) continue;
-                Console.WriteLine("Janelas: dialog " + f.Name + " (" + f.Text + ") unanswered for 2 minutes, cancelled");
-                f.DialogResult = DialogResult.Cancel;
-                f.Close();
-                if (!f.IsDisposed && f.Visible) f.Dispose();
-            }
-        }
-
         /// <summary>A new main window, as at the program's start (the previous one, with its screens, is closed first).</summary>
         public static Mestre.Ge_00_00 Principal()
         {
