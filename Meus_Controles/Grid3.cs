@@ -130,6 +130,21 @@ namespace Meus_Controles
             finally { validando = false; }
         }
 
+        private bool terminandoEdicao;
+
+        /// <summary>
+        /// EndEdit() dentro de CellValueChanged (Ge_43_00): o Mono grava o valor da célula ainda em edição, a gravação dispara
+        /// CellValueChanged de novo e a tela, que chama EndEdit ali, entra em laço até estourar a pilha (a pilha estourada
+        /// deixa presa a trava das janelas do Mono, e nenhum BackgroundWorker volta mais). O EndEdit que já corre não começa de novo.
+        /// </summary>
+        public new bool EndEdit()
+        {
+            if (terminandoEdicao) return true;
+            terminandoEdicao = true;
+            try { return base.EndEdit(); }
+            finally { terminandoEdicao = false; }
+        }
+
         protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
         {
             base.OnRowsAdded(e);

@@ -24,11 +24,27 @@ namespace Tests
                 principal.Fechar = true;
                 FechandoDialogos(() => principal.Dispose());
             }
+            NaThreadDoTeste();
             Mestre.Program.ConfigurarCultura();
             principal = new Mestre.Ge_00_00 { WindowState = FormWindowState.Normal };
             principal.Show();
             Application.DoEvents();
             return principal;
+        }
+
+        /// <summary>
+        /// Mono's WindowsFormsSynchronizationContext posts every callback (a BackgroundWorker's progress and end, say) through one
+        /// control made on the first thread that made any control. In the whole run that can be another collection's thread, whose
+        /// queue nobody pumps: the screens' workers never report back (Fi_26_00 stays disabled and cannot be closed, Ge_95_00 never
+        /// ends). That control is made again on the thread that runs the screens.
+        /// </summary>
+        private static void NaThreadDoTeste()
+        {
+            FieldInfo posta = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+            if (posta == null || (posta.GetValue(null) is Control atual && !atual.InvokeRequired)) return;
+            Control naThread = new Control();
+            naThread.CreateControl();
+            posta.SetValue(null, naThread);
         }
 
         /// <summary>Runs the action while closing every modal dialog it opens; returns the dialogs' texts.</summary>
@@ -42,6 +58,48 @@ namespace Tests
                 {
                     dialogos.Add(f.Text + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t))));
                     f.DialogResult = DialogResult.Cancel;
+                    f.Close();
+                }
+            };
+            vigia.Start();
+            try { acao(); Application.DoEvents(); }
+            finally { vigia.Stop(); vigia.Dispose(); }
+            return dialogos;
+        }
+
+        /// <summary>
+        /// Runs the action answering its modal dialogs as the user would: each dialog named in "nos" is worked by its handler
+        /// once (after the watcher's tick, in the dialog's own loop, so that the same watcher answers the dialogs the handler
+        /// opens in turn) and closed if the handler left it open; any other dialog (a question, a notice) is closed with
+        /// "resposta". Returns the texts of the dialogs so answered and the failures of the handlers.
+        /// </summary>
+        public static List<string> NosDialogos(Dictionary<string, Action<Form>> nos, DialogResult resposta, Action acao)
+        {
+            List<string> dialogos = new List<string>();
+            HashSet<Form> feitos = new HashSet<Form>();
+            Timer vigia = new Timer { Interval = 150 };
+            vigia.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !feitos.Contains(f)).ToList())
+                {
+                    if (nos.ContainsKey(f.Name))
+                    {
+                        // a dialog still loading (disabled, as Fi_26_00 until its workers end) is worked once it can be
+                        if (!f.Enabled) continue;
+                        Form dialogo = f;
+                        feitos.Add(dialogo);
+                        dialogo.BeginInvoke((Action)(() =>
+                        {
+                            // Mono drops what a BeginInvoke'd call throws: the failure is kept with the dialogs' texts
+                            try { nos[dialogo.Name](dialogo); }
+                            catch (Exception erro) { dialogos.Add(dialogo.Name + ": " + (erro.InnerException ?? erro)); }
+                            finally { if (!dialogo.IsDisposed && dialogo.DialogResult == DialogResult.None) dialogo.Close(); }
+                        }));
+                        continue;
+                    }
+                    FieldInfo texto = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    dialogos.Add(f.Text + ": " + (texto != null ? texto.GetValue(f) : ""));
+                    f.DialogResult = resposta;
                     f.Close();
                 }
             };

@@ -252,8 +252,9 @@ namespace Tests
         }
 
         /// <summary>
-        /// Re-entrance (Ge_43_00): the city grid's CellValidating calls EndEdit; the code typed in a cell is still
-        /// validated once and saved.
+        /// Re-entrance (Ge_43_00): the city grid's CellValidating and CellValueChanged call EndEdit; the code typed in a cell
+        /// is still validated once and saved (no endless commit: its stack overflow left Mono's window lock held, and every
+        /// BackgroundWorker of the later tests waited on it).
         /// </summary>
         [Fact]
         public void EndEditNaValidacaoDaGradeValidaUmaVez()

@@ -85,44 +85,10 @@ namespace Tests
             return dialogos;
         }
 
-        /// <summary>
-        /// As NoDialogo, for a dialog that opens another: each modal dialog named in "nos" is worked once (as the user
-        /// would) and then closed; any other dialog (a notice) is closed with OK. Returns the notices' texts.
-        /// </summary>
+        /// <summary>Janelas.NosDialogos, any other dialog (a notice) closed with OK.</summary>
         internal static List<string> NosDialogos(Dictionary<string, Action<Form>> nos, Action acao)
         {
-            List<string> dialogos = new List<string>();
-            Dictionary<string, Form> feitos = new Dictionary<string, Form>();
-            Timer vigia = new Timer { Interval = 150 };
-            vigia.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    // each named dialog is worked once; opened again, it is closed as a notice (a test never waits on it)
-                    if (nos.ContainsKey(f.Name) && (!feitos.ContainsKey(f.Name) || feitos[f.Name] == f))
-                    {
-                        Form dialogo = f;
-                        if (!feitos.ContainsKey(f.Name))
-                        {
-                            feitos[f.Name] = f;
-                            dialogo.BeginInvoke((Action)(() =>
-                            {
-                                try { nos[dialogo.Name](dialogo); }
-                                finally { if (!dialogo.IsDisposed) dialogo.Close(); }
-                            }));
-                        }
-                        continue;
-                    }
-                    FieldInfo texto = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    dialogos.Add(f.Text + ": " + (texto != null ? texto.GetValue(f) : ""));
-                    f.DialogResult = DialogResult.OK;
-                    f.Close();
-                }
-            };
-            vigia.Start();
-            try { acao(); Application.DoEvents(); }
-            finally { vigia.Stop(); vigia.Dispose(); }
-            return dialogos;
+            return Janelas.NosDialogos(nos, DialogResult.OK, acao);
         }
 
         internal static T Campo<T>(object tela, string nome)

@@ -355,5 +355,65 @@ namespace Tests
                 System.IO.Directory.Delete(raiz, true);
             }
         }
+    
+        /// <summary>
+        /// Payables of a purchase invoice (Co_07_00 → Co_07_10 → Fi_26_00): the invoice of a purchase order, paid by a
+        /// non-cash payment type in two instalments (30/60 days), is saved with its payables (titulos of the invoice's
+        /// nrocomum) summing the invoice's total.
+        /// </summary>
+        [Fact]
+        public void NotaDeCompraGravaComAsContasAPagar()
+        {
+            var banco = new comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(comandos_sql.ComParametros(
+                "DELETE FROM titulos WHERE empresa_id = @e AND nrocomum IN (SELECT nrocomum FROM nota WHERE empresa_id = @e AND uso = 7 AND nota = 5502 AND cliente_id = 5);" +
+                "DELETE FROM nota_item WHERE empresa_id = @e AND nota = 5502;" +
+                "DELETE FROM nota WHERE empresa_id = @e AND uso = 7 AND nota = 5502 AND cliente_id = 5;" +
+                "DELETE FROM pedido_item WHERE empresa_id = @e AND uso = 7 AND pedido = 96605; DELETE FROM pedido WHERE empresa_id = @e AND uso = 7 AND pedido = 96605",
+                new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, vendedor, emissao, entrega, situacao, caixa, n_os, itens, " +
+                "transferencia, pedido_original, nrocomum, atualizou_estoque, possui_nota, em_uso) VALUES (@e, 7, 96605, 5, 7, @d, @d, FALSE, FALSE, 0, 1, 0, '', 0, FALSE, FALSE, FALSE)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today)));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, unidade, quantidade, unitario, desconto, ipi, n_os, estoque_id) " +
+                "VALUES (@e, 7, 96605, 1, '0001', 'PARAFUSO SEXTAVADO 1/4', 'UN', 3, 10, 0, 0, 0, 1)", new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Co_07_00");
+            try
+            {
+                Campo<Control>(tela, "txtPedido").Text = "96605";
+                Respondendo(DialogResult.OK, () => Chama(tela, "txtPedido_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Enter)));
+                Campo<Control>(tela, "txtNumeroNota").Text = "5502";
+                var avisos = NosDialogos(new Dictionary<string, Action<Form>>
+                {
+                    { "Co_07_10", contas =>
+                        {
+                            DataGridView formas = Campo<DataGridView>(contas, "grid31");
+                            int linha = formas.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[0].Value) != 1).Index;
+                            formas.CurrentCell = formas.Rows[linha].Cells[1];
+                            Chama(contas, "grid31_CellContentClick", formas, new DataGridViewCellEventArgs(1, linha));
+                            Chama(contas, "btnSalvar_Click", contas, EventArgs.Empty);
+                        } },
+                    { "Fi_26_00", pagamento =>
+                        {
+                            Campo<RadioButton>(pagamento, "radioParcelas").Checked = true;
+                            Campo<Control>(pagamento, "txtCondicao").Text = "30/60";
+                            Chama(pagamento, "btnGerar_Click", pagamento, EventArgs.Empty);
+                            Chama(pagamento, "btnSalvar_Click", pagamento, EventArgs.Empty);
+                        } },
+                }, () => Campo<Button>(tela, "btnContasPagar").PerformClick());
+
+                DataTable nota = Consulta("SELECT nrocomum FROM nota WHERE empresa_id = @e AND uso = 7 AND nota = 5502 AND cliente_id = 5", new NpgsqlParameter("e", Empresa));
+                Assert.True(nota.Rows.Count == 1, string.Join("\n", avisos));
+                DataTable titulos = Consulta("SELECT valor FROM titulos WHERE empresa_id = @e AND nrocomum = @n",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", Convert.ToInt64(nota.Rows[0]["nrocomum"])));
+                Assert.Equal(2, titulos.Rows.Count);
+                Assert.Equal(30.0, titulos.Rows.Cast<DataRow>().Sum(r => Convert.ToDouble(r["valor"])), 2);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
     }
 }

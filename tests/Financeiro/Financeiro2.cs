@@ -187,7 +187,7 @@ namespace Tests
         /// so the till is opened there (Fa_11_00) and the money paid (Fi_26_00); closing the sale writes the order with
         /// its item and the till's payment.
         /// </summary>
-        [Fact(Skip = "passes alone and with its class; in the whole run, after other tests, the payment dialog (Fi_26_00) that its handler opens inside another dialog is never answered and the run hangs; to mend next session")]
+        [Fact]
         public void PdvFechaAVendaAbrindoOCaixaDoDia()
         {
             var banco = new Mestre.classes.comandos_sql();
@@ -212,14 +212,15 @@ namespace Tests
                 int pedido = Convert.ToInt32(Compras.Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 5", new NpgsqlParameter("e", Empresa)).Rows[0][0]) + 1;
 
                 List<string> avisos = new List<string>();
-                HashSet<Form> feitos = new HashSet<Form>();
+                HashSet<Form> feitos = new HashSet<Form>(), vistas = new HashSet<Form>();
                 int confirmacoes = 0;
                 bool abriu = false;
                 Timer vigia = new Timer { Interval = 200 };
                 vigia.Tick += (s, e) =>
                 {
+                    vistas.UnionWith(Application.OpenForms.Cast<Form>());
                     Form topo = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                    if (topo == null) return;
+                    if (topo == null || !topo.Enabled) return;
                     if (topo.Name == "Pa_08_00" && confirmacoes < 3)
                     {
                         if (feitos.Contains(topo) && Application.OpenForms.Cast<Form>().Any(f => f.Modal && f != topo)) return;
@@ -261,12 +262,18 @@ namespace Tests
                 };
                 vigia.Start();
                 try { Compras.Chama(tela, "SelecionaFormas", 1); Application.DoEvents(); }
-                finally { vigia.Stop(); vigia.Dispose(); }
+                finally
+                {
+                    vigia.Stop(); vigia.Dispose();
+                    // the till's screens (Pa_08_00, Fa_11_00) and their notices are left undisposed; at the end of the run Mono's
+                    // finalizer, taking an owned form from its owner, lays the owner out with finalized fonts and ends the run
+                    foreach (Form f in vistas.Where(f => f != tela && !(f is Mestre.Ge_00_00) && !f.IsDisposed)) f.Dispose();
+                }
                 Assert.True(Compras.Campo<DataTable>(tela, "dtFinanceiro").Rows.Count == 1, string.Join("\n", avisos));
 
                 avisos.AddRange(Compras.Respondendo(DialogResult.No, () => Compras.Chama(tela, "btn_fechar_venda_Click", tela, EventArgs.Empty)));
-                DataTable venda = Compras.Consulta("SELECT p.total_pedido, i.codigo, i.quantidade FROM pedido p, pedido_item i WHERE p.empresa_id = @e AND p.pedido = @p " +
-                    " AND i.empresa_id = p.empresa_id AND i.pedido = p.pedido", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", pedido));
+                DataTable venda = Compras.Consulta("SELECT p.total_pedido, i.codigo, i.quantidade FROM pedido p, pedido_item i WHERE p.empresa_id = @e AND p.pedido = @p AND p.uso = 1 " +
+                    " AND i.empresa_id = p.empresa_id AND i.pedido = p.pedido AND i.uso = p.uso", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", pedido));
                 Assert.True(venda.Rows.Count == 1, string.Join("\n", avisos));
                 Assert.Equal("0001", venda.Rows[0]["codigo"].ToString());
                 Assert.Equal(1.20, Convert.ToDouble(venda.Rows[0]["total_pedido"]), 2);

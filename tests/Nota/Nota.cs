@@ -1090,7 +1090,7 @@ namespace Tests
         /// NFS-e entry (Ns_05_00): a service NFS-e of a provider (Ge_63_00) with its item (Re_05_00), numbers and values, paid
         /// by a non-cash form in one instalment (Ns_04_10 → Fi_26_00), is saved with the NFS-e number and its payable.
         /// </summary>
-        [Fact(Skip = "passes alone and with its class; in the whole run, after other tests, the payment dialog (Fi_26_00) that its handler opens inside another dialog is never answered and the run hangs; to mend next session")]
+        [Fact]
         public void EntradaDeNFSeGravaANotaComOFinanceiro()
         {
             Executa("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) SELECT @e, 'CAIXA 1', @d, TRUE, '' WHERE NOT EXISTS (SELECT 1 FROM caixa WHERE empresa_id = @e AND usuario = 'CAIXA 1' AND abertura_dia = @d)",

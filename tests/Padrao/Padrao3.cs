@@ -283,31 +283,10 @@ namespace Tests
                 limpa();
             }
         }
-        /// <summary>
-        /// Runs the action; each modal dialog named in "nosDialogos" is worked once as the user would (a dialog it opens in turn
-        /// is watched by a timer of its own, since a timer does not tick inside its own handler), any other is closed with the answer.
-        /// </summary>
-        internal static void NosDialogos(System.Collections.Generic.Dictionary<string, Action<Form>> nosDialogos, DialogResult resposta, Action acao, System.Collections.Generic.HashSet<Form> feitos = null)
+        /// <summary>Janelas.NosDialogos, any other dialog closed with the answer.</summary>
+        internal static void NosDialogos(System.Collections.Generic.Dictionary<string, Action<Form>> nosDialogos, DialogResult resposta, Action acao)
         {
-            feitos = feitos ?? new System.Collections.Generic.HashSet<Form>();
-            Timer vigia = new Timer { Interval = 150 };
-            vigia.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !feitos.Contains(f)).ToList())
-                {
-                    feitos.Add(f);
-                    if (nosDialogos.ContainsKey(f.Name))
-                        NosDialogos(nosDialogos, resposta, () => nosDialogos[f.Name](f), feitos);
-                    else
-                    {
-                        f.DialogResult = resposta;
-                        f.Close();
-                    }
-                }
-            };
-            vigia.Start();
-            try { acao(); Application.DoEvents(); }
-            finally { vigia.Stop(); vigia.Dispose(); }
+            Janelas.NosDialogos(nosDialogos, resposta, acao);
         }
 
         /// <summary>Product structure (Ge_86_00 → Ge_86_10): a component chosen in the search with its quantity is saved in the product's structure.</summary>

@@ -144,7 +144,7 @@ namespace Tests
             }
         }
             /// <summary>Backup (Ge_95_00): after the confirmation, each table of the company is written as its own text file into the folder named in the save dialog.</summary>
-        [Fact(Skip = "passes alone (-method/-class); in the full run the backup's BackgroundWorker never reports back (no file, no end notice), cause not found yet")]
+        [Fact]
         public void CopiaDeSegurancaGravaCadaTabelaNaPastaEscolhida()
         {
             string pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "backup_97793_" + Guid.NewGuid().ToString("N"));
