@@ -6,6 +6,11 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
+// Mono's drawing library (libgdiplus with fontconfig) is not safe from two threads at once: a collection making controls
+// beside another (Controles beside the screens) crashes the run now and then (SIGSEGV in FcPatternDuplicate, a double free
+// in GdipDeleteFont). The tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     /// <summary>

@@ -265,9 +265,9 @@ namespace Tests
                 finally
                 {
                     vigia.Stop(); vigia.Dispose();
-                    // the till's screens (Pa_08_00, Fa_11_00) and their notices are left undisposed; at the end of the run Mono's
-                    // finalizer, taking an owned form from its owner, lays the owner out with finalized fonts and ends the run
-                    foreach (Form f in vistas.Where(f => f != tela && !(f is Mestre.Ge_00_00) && !f.IsDisposed)) f.Dispose();
+                    // the till's screens (Pa_08_00, Fa_11_00) are left undisposed, owning their notices; at the end of the run Mono's
+                    // finalizer, taking a notice from its owner, lays the owner out with finalized fonts and ends the run
+                    foreach (Form f in vistas.Where(f => f.GetType().Assembly == tela.GetType().Assembly && f != tela && !(f is Mestre.Ge_00_00) && !f.IsDisposed)) f.Dispose();
                 }
                 Assert.True(Compras.Campo<DataTable>(tela, "dtFinanceiro").Rows.Count == 1, string.Join("\n", avisos));
 
