@@ -53,7 +53,7 @@ namespace os
                     dts3.ordem_servico.Rows.Clear();
 
                     // carrega objetos
-                    Parallel.Invoke(
+                    Parallel.Invoke(new ParallelOptions { TaskScheduler = TaskScheduler.FromCurrentSynchronizationContext() },
                         () => CarregaOrdem(),
                         () => CarregarPedido(),
                         () => VerificaNotaCancelada()

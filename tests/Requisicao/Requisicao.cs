@@ -86,7 +86,7 @@ namespace Tests
         /// Service order (OS_01_00): a new order for a client, saved, takes a product from the product search with its
         /// quantity; the item goes into the order's sale (pedido uso 9, the order's n_os) and the stock is lowered.
         /// </summary>
-        [Fact(Skip = "passes alone; in the whole run the reload after saving now and then finds the order's CEP empty (OS_01_00.4.cs:273 Substring): the reload runs CarregaOrdem, CarregarPedido and VerificaNotaCancelada in parallel (OS_01_00.4.cs:56) over shared tables; to mend next session")]
+        [Fact]
         public void OrdemDeServicoGravaEIncluiOProdutoBaixandoOEstoque()
         {
             double estoque = Convert.ToDouble(Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @e AND codigo = '0001'", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
