@@ -388,5 +388,67 @@ namespace Tests
                 Fecha(tela);
             }
         }
+
+        /// <summary>
+        /// Cheque (Co_05_04, payment type 4) and card (Co_05_05, type 6) share the purchase's value: each dialog's amount,
+        /// and the cheque's bank and number, are saved as the order's payments.
+        /// </summary>
+        [Fact]
+        public void ChequeECartaoDividemOPagamentoDaCompra()
+        {
+            new comandos_sql().RetornaUpdate(comandos_sql.ComParametros(
+                "INSERT INTO empresa_grupo (empresa_id, descricao, numero, tipo, grupo, sequencia, filho) SELECT @e, 'ARRUELAS', 77, true, 1, 9, 2 " +
+                "WHERE NOT EXISTS (SELECT 1 FROM empresa_grupo WHERE empresa_id = @e AND numero = 77)", new NpgsqlParameter("e", Empresa)));
+            // payment form 6 among the company's forms (the seed's need is with the dados helper)
+            DataTable forma6 = Consulta("INSERT INTO empresa_pagamentos (empresa_id, item, status, opcao) SELECT @e, 6, TRUE, TRUE " +
+                "WHERE NOT EXISTS (SELECT 1 FROM empresa_pagamentos WHERE empresa_id = @e AND item = 6) RETURNING record_id", new NpgsqlParameter("e", Empresa));
+            Form tela = Abre("Co_06_00");
+            try
+            {
+                Campo<ComboBox>(tela, "comboProdutos").SelectedValue = 77;
+                Campo<RadioButton>(tela, "radioNova").PerformClick();
+                Campo<TextBox>(tela, "txtMarca").Text = "GENÉRICA";
+                Campo<TextBox>(tela, "txtUnitario").Text = "3,00";
+                Campo<TextBox>(tela, "txtVenda").Text = "5,00";
+                Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btnInserir").PerformClick());
+                Respondendo(DialogResult.OK, () => Campo<ToolStripButton>(tela, "btnFechaPedido").PerformClick());
+                int pedido = Convert.ToInt32(Campo<TextBox>(tela, "txtPedido").Text);
+
+                compras.Co_05_00 condicoes = compras.Co_05_00.Condicoes;
+                Action<int, string, Action<Form>> paga = (tipo, dialogo, noDialogo) =>
+                {
+                    DataGridViewRow linha = condicoes.grid31.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[0].Value) == tipo);
+                    condicoes.grid31.CurrentCell = linha.Cells[1];
+                    NoDialogo(dialogo, d => d.BeginInvoke((Action)(() =>
+                    {
+                        try { noDialogo(d); Chama(d, "btnAtualiza_Click", d, EventArgs.Empty); }
+                        finally { if (!d.IsDisposed) d.Close(); }
+                    })), () => Chama(condicoes, "grid31_CellContentClick", condicoes.grid31, new DataGridViewCellEventArgs(1, linha.Index)));
+                };
+                paga(4, "Co_05_04", d =>
+                {
+                    Campo<TextBox>(d, "txtValor").Text = "1,00";
+                    Campo<TextBox>(d, "txtBanco").Text = "341";
+                    Campo<TextBox>(d, "txtCheque").Text = "123456";
+                });
+                paga(6, "Co_05_05", d => { });  // the rest of the value, as the dialog offers it
+                Assert.Equal("0,00", condicoes.lblValorDiferenca.Text);
+                var avisos = Respondendo(DialogResult.OK, () => condicoes.btnFecha.PerformClick());
+
+                DataTable pagamentos = Consulta("SELECT tipo, valor, banco, cheque FROM caixa_movimento WHERE empresa_id = @e AND uso = 2 AND pedido = @p ORDER BY tipo",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", pedido));
+                Assert.True(pagamentos.Rows.Count == 2, string.Join("\n", avisos));
+                Assert.Equal(new[] { 4, 6 }, pagamentos.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["tipo"])).ToArray());
+                Assert.Equal(new[] { 1.0, 2.0 }, pagamentos.Rows.Cast<DataRow>().Select(r => Math.Round(Convert.ToDouble(r["valor"]), 2)).ToArray());
+                Assert.Equal(341, Convert.ToInt32(pagamentos.Rows[0]["banco"]));
+                Assert.Equal(123456, Convert.ToInt32(pagamentos.Rows[0]["cheque"]));
+            }
+            finally
+            {
+                Fecha(tela);
+                if (forma6.Rows.Count > 0)
+                    new comandos_sql().RetornaUpdate(comandos_sql.ComParametros("DELETE FROM empresa_pagamentos WHERE record_id = @r", new NpgsqlParameter("r", forma6.Rows[0][0])));
+            }
+        }
     }
 }

@@ -160,6 +160,9 @@ namespace Tests
                 Assert.Equal(9, Convert.ToInt32(salva.Rows[0]["cliente_id"]));
                 Assert.Equal("0001", salva.Rows[0]["codigo"]);
                 Assert.Equal(5.0, Convert.ToDouble(salva.Rows[0]["quantidade"]));
+                // the reload after saving shows the requisition's item again
+                Assert.DoesNotContain(avisos, a => a.StartsWith("Erro"));
+                Assert.Equal("0001", Campo<DataTable>(tela, "dtRequisicaoItens").Rows.Cast<DataRow>().Single()["codigo"]);
             }
             finally
             {
