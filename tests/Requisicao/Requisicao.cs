@@ -124,6 +124,10 @@ namespace Tests
                 Assert.True(item.Rows.Count == 1, string.Join("\n", avisos));
                 Assert.Equal("0001", item.Rows[0]["codigo"]);
                 Assert.Equal(2.0, Convert.ToDouble(item.Rows[0]["quantidade"]));
+                // the item's row shows the stock and may be changed (the columns the quantity's edit reads)
+                DataGridViewRow linha = Campo<DataGridView>(tela, "grid31").Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal(estoque - 2, Convert.ToDouble(linha.Cells["colEstoque"].Value), 3);
+                Assert.True(Convert.ToBoolean(linha.Cells["colPAtualizar"].Value));
                 Assert.Equal(estoque - 2, Convert.ToDouble(Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @e AND codigo = '0001'", new NpgsqlParameter("e", Empresa)).Rows[0][0]), 3);
             }
             finally
