@@ -379,7 +379,77 @@ namespace compras
             this.labelTopDataFecha = new Label();
             this.lblDataFechamento = new Label();
             this.ckAtCustoPVenda = new CheckBox();
+            this.InitializeComponentControlesPerdidos();
             this.SuspendLayout();
+        }
+
+        /// <summary>
+        /// The controls whose setup was in the missing part: names, places beside their labels (which the other parts
+        /// lay out), captions and the handlers the code has for them.
+        /// </summary>
+        private void InitializeComponentControlesPerdidos()
+        {
+            // header of the order (painel_com_bordas3): each field under its label
+            this.dtEmissao.Name = "dtEmissao"; this.dtEmissao.Format = DateTimePickerFormat.Short; this.dtEmissao.Location = new Point(35, 22); this.dtEmissao.Size = new Size(110, 20);
+            this.dtEmissao.TabIndex = 1;
+            this.dtEntrega.Name = "dtEntrega"; this.dtEntrega.Format = DateTimePickerFormat.Short; this.dtEntrega.Location = new Point(173, 22); this.dtEntrega.Size = new Size(110, 20);
+            this.dtEntrega.TabIndex = 2;
+            this.pedido_originalTextBox.Name = "pedido_originalTextBox"; this.pedido_originalTextBox.Location = new Point(313, 22); this.pedido_originalTextBox.Size = new Size(130, 20);
+            this.pedido_originalTextBox.TabIndex = 3;
+            this.txtCotação.Name = "txtCotação"; this.txtCotação.Location = new Point(461, 22); this.txtCotação.Size = new Size(75, 20); this.txtCotação.TabIndex = 4;
+            this.txtRequisicao.Name = "txtRequisicao"; this.txtRequisicao.Location = new Point(548, 22); this.txtRequisicao.Size = new Size(100, 20); this.txtRequisicao.TabIndex = 5;
+            // the order's invoice (painel_com_bordas2): the number between the arrows, and the button that opens it
+            this.txtNota.Name = "txtNota"; this.txtNota.Location = new Point(60, 24); this.txtNota.Size = new Size(78, 20);
+            this.txtNota.PreviewKeyDown += new PreviewKeyDownEventHandler(this.txtNota_PreviewKeyDown);
+            this.txtNota.TextChanged += new EventHandler(this.txtNota_TextChanged);
+            this.btnAbreNota.Name = "btnAbreNota"; this.btnAbreNota.Text = "Abrir"; this.btnAbreNota.Location = new Point(160, 21); this.btnAbreNota.Size = new Size(55, 25);
+            this.btnAbreNota.Click += new EventHandler(this.btnAbreNota_Click);
+            // the order's flags (panel12)
+            this.ckSitPedido.Name = "ckSitPedido"; this.ckSitPedido.Text = "Pedido fechado"; this.ckSitPedido.Location = new Point(3, 3); this.ckSitPedido.Size = new Size(150, 22);
+            this.ckAtualizaEstoque.Name = "ckAtualizaEstoque"; this.ckAtualizaEstoque.Text = "Atualiza estoque"; this.ckAtualizaEstoque.Location = new Point(160, 3); this.ckAtualizaEstoque.Size = new Size(150, 22);
+            this.ckSitCaixa.Name = "ckSitCaixa"; this.ckSitCaixa.Text = "Financeiro fechado"; this.ckSitCaixa.Location = new Point(317, 3); this.ckSitCaixa.Size = new Size(150, 22);
+            this.ckTransito.Name = "ckTransito"; this.ckTransito.Text = "Em trânsito"; this.ckTransito.Location = new Point(474, 3); this.ckTransito.Size = new Size(150, 22);
+            // purchase e-mail and limits (pnEmail, its title bar painelGradiente6)
+            this.btnSalvar.Name = "btnSalvar"; this.btnSalvar.Text = "Salvar"; this.btnSalvar.Location = new Point(390, 0); this.btnSalvar.Size = new Size(88, 23);
+            this.btnSalvar.Click += new EventHandler(this.btnSalvar_Click);
+            this.btnFecha.Name = "btnFecha"; this.btnFecha.Text = "Fechar"; this.btnFecha.Location = new Point(482, 0); this.btnFecha.Size = new Size(88, 23);
+            this.btnFecha.Click += new EventHandler(this.btnFecha_Click);
+            this.txtSmtp.Name = "txtSmtp"; this.txtSmtp.Location = new Point(70, 24); this.txtSmtp.Size = new Size(290, 20);
+            this.txtPorta.Name = "txtPorta"; this.txtPorta.Location = new Point(420, 24); this.txtPorta.Size = new Size(60, 20);
+            this.txtEmail.Name = "txtEmail"; this.txtEmail.Location = new Point(70, 50); this.txtEmail.Size = new Size(290, 20);
+            this.txtUsuario.Name = "txtUsuario"; this.txtUsuario.Location = new Point(70, 79); this.txtUsuario.Size = new Size(180, 20);
+            this.txtSenha.Name = "txtSenha"; this.txtSenha.Location = new Point(70, 107); this.txtSenha.Size = new Size(180, 20);
+            this.txtLimiteMaximo.Name = "txtLimiteMaximo"; this.txtLimiteMaximo.Location = new Point(266, 93); this.txtLimiteMaximo.Size = new Size(120, 20);
+            this.txtLimiteMaximo.Enter += new EventHandler(this.txtLimiteMaximo_Enter);
+            this.txtLimiteMaximo.Leave += new EventHandler(this.txtLimiteMaximo_Leave);
+            // footers (below their title bars) and the authorizer and approver (painelGradiente4)
+            this.txtRodapePedido.Name = "txtRodapePedido"; this.txtRodapePedido.Multiline = true; this.txtRodapePedido.Location = new Point(0, 23); this.txtRodapePedido.Size = new Size(638, 67);
+            this.txtRodapePorPedido.Name = "txtRodapePorPedido"; this.txtRodapePorPedido.Multiline = true; this.txtRodapePorPedido.Location = new Point(0, 23); this.txtRodapePorPedido.Size = new Size(1213, 143);
+            this.txtAutorizante.Name = "txtAutorizante"; this.txtAutorizante.Location = new Point(14, 21); this.txtAutorizante.Size = new Size(290, 20);
+            this.txtAprovador.Name = "txtAprovador"; this.txtAprovador.Location = new Point(322, 21); this.txtAprovador.Size = new Size(300, 20);
+            // payments (tabForma), financial (tabFinanceiro), costs (tabCusto): each button above its caption
+            this.btnEstornar.Name = "btnEstornar"; this.btnEstornar.Location = new Point(14, 30); this.btnEstornar.Size = new Size(48, 48);
+            this.btnEstornar.Click += new EventHandler(this.btnEstornar_Click);
+            this.btnGerarFinanceiro.Name = "btnGerarFinanceiro"; this.btnGerarFinanceiro.Location = new Point(14, 6); this.btnGerarFinanceiro.Size = new Size(48, 48);
+            this.btnGerarFinanceiro.Click += new EventHandler(this.btnGerarFinanceiro_Click);
+            this.btnGerarFinanceiro.MouseDown += new MouseEventHandler(this.btnGerarFinanceiro_MouseDown);
+            this.btnGerarFinanceiro.MouseUp += new MouseEventHandler(this.btnGerarFinanceiro_MouseUp);
+            this.btnLimpar.Name = "btnLimpar"; this.btnLimpar.Location = new Point(14, 89); this.btnLimpar.Size = new Size(48, 48);
+            this.btnLimpar.Click += new EventHandler(this.btnLimpar_Click);
+            this.btnLimpar.MouseDown += new MouseEventHandler(this.btnLimpar_MouseDown);
+            this.btnLimpar.MouseUp += new MouseEventHandler(this.btnLimpar_MouseUp);
+            this.btnIncluirCusto.Name = "btnIncluirCusto"; this.btnIncluirCusto.Location = new Point(18, 21); this.btnIncluirCusto.Size = new Size(48, 48);
+            this.btnIncluirCusto.Click += new EventHandler(this.btnIncluirCusto_Click);
+            this.btnExcluirCusto.Name = "btnExcluirCusto"; this.btnExcluirCusto.Location = new Point(18, 87); this.btnExcluirCusto.Size = new Size(48, 48);
+            this.btnExcluirCusto.Click += new EventHandler(this.btnExcluirCusto_Click);
+            // invoice search (tabLocNota) and carrier (tabTransp)
+            this.txtNota2.Name = "txtNota2"; this.txtNota2.Location = new Point(105, 18); this.txtNota2.Size = new Size(100, 20);
+            this.txtNota2.PreviewKeyDown += new PreviewKeyDownEventHandler(this.txtNota_PreviewKeyDown);
+            this.btnLocTransp.Name = "btnLocTransp"; this.btnLocTransp.Text = "Localizar"; this.btnLocTransp.Location = new Point(606, 35); this.btnLocTransp.Size = new Size(88, 25);
+            this.btnLocTransp.Click += new EventHandler(this.btnLocTransp_Click);
+            this.btnRemTransp.Name = "btnRemTransp"; this.btnRemTransp.Text = "Remover"; this.btnRemTransp.Location = new Point(700, 35); this.btnRemTransp.Size = new Size(88, 25);
+            this.btnRemTransp.Click += new EventHandler(this.btnRemTransp_Click);
+            this.tabPedido.SelectedIndexChanged += new EventHandler(this.tabPedido_SelectedIndexChanged);
         }
     }
 }
