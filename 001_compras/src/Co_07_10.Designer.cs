@@ -90,22 +90,22 @@ namespace compras
             this.lblValorDiferenca.Text = "0,00";
             this.lblValorDiferenca.AutoSize = true;
             this.label9.Name = "label9";
-            this.label9.Text = "label9";
+            this.label9.Text = "DIFERENÇA =";
             this.label9.AutoSize = true;
             this.lblValorLancado.Name = "lblValorLancado";
             this.lblValorLancado.Text = "0,00";
             this.lblValorLancado.AutoSize = true;
             this.label8.Name = "label8";
-            this.label8.Text = "label8";
+            this.label8.Text = "LANÇADO =";
             this.label8.AutoSize = true;
             this.lblTotal.Name = "lblTotal";
-            this.lblTotal.Text = "0,00";
+            this.lblTotal.Text = "TOTAL =";
             this.lblTotal.AutoSize = true;
             this.lblValorTotal.Name = "lblValorTotal";
             this.lblValorTotal.Text = "0,00";
             this.lblValorTotal.AutoSize = true;
             this.label5.Name = "label5";
-            this.label5.Text = "label5";
+            this.label5.Text = "DESCONTO =";
             this.label5.AutoSize = true;
             this.lblDesconto.Name = "lblDesconto";
             this.lblDesconto.Text = "0,00";
@@ -183,7 +183,7 @@ namespace compras
             this.dsPagamento.TableName = "dspagamentos";
             this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Name = "Co_07_10";
-            this.Text = "Co_07_10";
+            this.Text = "Co_07_10 - CONTAS A PAGAR";
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -510,7 +510,7 @@ namespace compras
             this.tabNFe.Controls.Add(fluxoNFe);
             this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Name = "Co_10_00";
-            this.Text = "Co_10_00";
+            this.Text = "Co_10_00 - DOWNLOAD E MANIFESTAÇÃO DE NF-e / CT-e";
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -777,7 +777,7 @@ namespace compras
             this.KeyPreview = true;
             this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Name = "Ct_06_00";
-            this.Text = "Ct_06_00";
+            this.Text = "Ct_06_00 - COTAÇÃO DE COMPRAS";
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -870,7 +870,7 @@ namespace os
             this.total.DataPropertyName = "total";
             this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Name = "OS_01_00";
-            this.Text = "OS_01_00";
+            this.Text = "OS_01_00 - ORDEM DE SERVIÇO";
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -499,7 +499,7 @@ namespace requisicao
             this.col_unidade_estocagem.DataPropertyName = "unidade_estocagem";
             this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Name = "Re_02_00";
-            this.Text = "Re_02_00";
+            this.Text = "Re_02_00 - SOLICITAÇÃO DE ALMOXARIFADO";
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -457,7 +457,7 @@ namespace requisicao
             this.txtNumero.Validating += this.txtNumero_Validating;
             this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Name = "Re_08_00";
-            this.Text = "Re_08_00";
+            this.Text = "Re_08_00 - REQUISIÇÃO DE COMPRAS";
             this.ResumeLayout(false);
             this.PerformLayout();
         }
