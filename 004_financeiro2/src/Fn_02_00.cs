@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Mestre.classes;
 using Mestre.Properties;
 using Meus_Controles;
+using Npgsql;
 using padrao;
 
 #endregion
@@ -226,6 +227,22 @@ namespace financeiro2
                         dtImpostos.Merge(nota.Ge_79_00.frmGe_79_00.dtParametrosFinanceirosEspecificos, true, MissingSchemaAction.Add);
                     }
 
+                    break;
+                default:
+                    // Opened from the menu (CONTAS IMPOSTOS): the company's service-invoice accounts of item 2, in
+                    // the layout the save below writes (7 accounts, then the 6 counterparties); blank rows until
+                    // the item holds all 13. IMPOSTOS' counterparty is each invoice's tomador, so it has none here.
+                    select = Consulta.RetornaDataSet(comandos_sql.ComParametros("SELECT campo_string FROM empresa_parametro WHERE item = 2 AND empresa_id = @empresa", new NpgsqlParameter("@empresa", Empresa))).Tables[0];
+                    Itens = select.Rows.Count > 0 ? select.Rows[0]["campo_string"].ToString().Split(';')[0].Split('|') : new string[0];
+                    string[] impostos = { "IMPOSTOS", "ISS", "IRRF", "INSS", "PIS", "COFINS", "CSLL" };
+                    for (int i = 0; i < impostos.Length; i++)
+                    {
+                        int auxiliar = 0, diversos = 0;
+                        if (Itens.Length == 13) { int.TryParse(Itens[i], out auxiliar); if (i > 0) int.TryParse(Itens[6 + i], out diversos); }
+                        DataRow[] conta = dts1.contas.Select("auxiliar = " + auxiliar);
+                        DataTable titular = Consulta.RetornaDataSet(comandos_sql.ComParametros("SELECT nome FROM diversos WHERE record_id = @id", new NpgsqlParameter("@id", diversos))).Tables[0];
+                        CriaConta(impostos[i], auxiliar, conta.Length > 0 ? conta[0]["descricao"].ToString() : "", diversos, titular.Rows.Count > 0 ? titular.Rows[0]["nome"].ToString() : "");
+                    }
                     break;
             }
         }
@@ -739,7 +756,10 @@ namespace financeiro2
                         Secundaria.Add(row[0]["diversos_id"].ToString());
                     }
 
-                    string campoString = string.Join("|", ICMS) + "|" + string.Join("|", Secundaria) + ";0|0|0";
+                    // The part after ';' (the purchase accounts PIS|COFINS|ICMS that Ge_47_00 keeps) stays as stored.
+                    DataTable atual = Consulta.RetornaDataSet(comandos_sql.ComParametros("SELECT campo_string FROM empresa_parametro WHERE item = 2 AND empresa_id = @empresa", new NpgsqlParameter("@empresa", Empresa))).Tables[0];
+                    string[] partes = atual.Rows.Count > 0 ? atual.Rows[0]["campo_string"].ToString().Split(';') : new string[0];
+                    string campoString = string.Join("|", ICMS) + "|" + string.Join("|", Secundaria) + ";" + (partes.Length > 1 ? partes[1] : "0|0|0");
 
                     // This is the same item 2 row that the service callers read on load.
                     long id = Consulta.RetornaUpdate("UPDATE empresa_parametro SET campo_string = '" + campoString + "' WHERE item = 2 AND empresa_id = " + Empresa);

@@ -132,7 +132,7 @@ namespace nota
         }
 
         /// <summary>
-        /// Parâmetro 2 (campo_string "…;a0|a1|…|a6|d0|…|d5"): auxiliares das contas de IMPOSTOS,
+        /// Parâmetro 2 (campo_string "a0|a1|…|a6|d0|…|d5;…", como o Fn_02_00 e o Ge_47_00 gravam): auxiliares das contas de IMPOSTOS,
         /// ISS, IRRF, INSS, PIS, COFINS e CSLL e o favorecido (diversos) de cada imposto retido.
         /// </summary>
         private void CarregaParametrosFinanceiros()
@@ -147,7 +147,7 @@ namespace nota
                 "SELECT campo_string FROM empresa_parametro WHERE item = 2 AND empresa_id = @empresa",
                 new NpgsqlParameter("@empresa", Empresa))).Tables[0];
             string[] campos = parametro.Rows.Count > 0 ? parametro.Rows[0]["campo_string"].ToString().Split(';') : new string[0];
-            string[] itens = campos.Length > 1 ? campos[1].Split('|') : new string[0];
+            string[] itens = campos.Length > 0 ? campos[0].Split('|') : new string[0];
 
             string[] impostos = { "IMPOSTOS", "ISS", "IRRF", "INSS", "PIS", "COFINS", "CSLL" };
             for (int i = 0; i < impostos.Length; i++)

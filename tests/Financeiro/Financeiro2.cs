@@ -497,5 +497,47 @@ namespace Tests
                 limpa();
             }
         }
+
+        /// <summary>
+        /// Tax accounts (Fn_02_00), opened from the menu: the service-invoice accounts of parameter 2 come to the grid; for
+        /// ISS an account double-clicked on the tree and a counterparty picked (Ge_63_00) replace the stored ones, and
+        /// "Salvar Contas" writes the 7 accounts and 6 counterparties, keeping the purchase accounts after ';'.
+        /// </summary>
+        [Fact]
+        public void ContasImpostosGravaAContaEOTitularDoIss()
+        {
+            NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa) };
+            Func<string> gravado = () => Compras.Consulta("SELECT campo_string FROM empresa_parametro WHERE item = 2 AND empresa_id = @e", new NpgsqlParameter("e", Empresa)).Rows[0][0].ToString();
+            string antes = gravado();
+            Compras.Consulta("UPDATE empresa_parametro SET campo_string = '22|22|22|22|22|22|22|5|5|5|5|5|5;41|42|43' WHERE item = 2 AND empresa_id = @e RETURNING item", e);
+            Form tela = Compras.Abre("Fn_02_00");
+            try
+            {
+                DataTable impostos = Compras.Campo<DataTable>(tela, "dtImpostos");
+                Assert.Equal(7, impostos.Rows.Count);
+                Assert.Equal("IMPOSTOS RETIDOS A RECOLHER", impostos.Rows[0]["conta"].ToString());
+                DataGridView grade = Compras.Campo<DataGridView>(tela, "gridImpostos");
+                grade.CurrentCell = grade.Rows[1].Cells[0];
+                Func<TreeNodeCollection, TreeNode> acha = null;
+                int ultimo = Compras.Campo<int>(tela, "ultimoauxiliar");
+                acha = nos => nos.Cast<TreeNode>().Select(n => Convert.ToInt32(n.Tag) > ultimo ? n : acha(n.Nodes)).FirstOrDefault(n => n != null);
+                TreeView arvore = Compras.Campo<TreeView>(tela, "tvDespesas");
+                TreeNode no = acha(arvore.Nodes);
+                Compras.Chama(tela, "tvDespesas_NodeMouseDoubleClick", arvore, new TreeNodeMouseClickEventArgs(no, MouseButtons.Left, 2, 0, 0));
+                string conta = Compras.Consulta("SELECT auxiliar FROM contas WHERE record_id = @r", new NpgsqlParameter("r", Convert.ToInt32(no.Tag) - ultimo)).Rows[0][0].ToString();
+                Compras.NoDialogo("Ge_63_00", d => d.BeginInvoke((Action)(() =>
+                {
+                    ((padrao.Ge_63_00)d).drRetorno = Compras.Consulta("SELECT * FROM diversos WHERE record_id = 6").Rows[0];
+                    d.Close();
+                })), () => Compras.Chama(tela, "gridImpostos_CellContentClick", grade, new DataGridViewCellEventArgs(4, 1)));
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnSalvaContas_Click", tela, EventArgs.Empty));
+                Assert.True(gravado() == "22|" + conta + "|22|22|22|22|22|6|5|5|5|5|5;41|42|43", gravado() + "\n" + string.Join("\n", avisos));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                Compras.Consulta("UPDATE empresa_parametro SET campo_string = @s WHERE item = 2 AND empresa_id = @e RETURNING item", new NpgsqlParameter("s", antes), new NpgsqlParameter("e", Empresa));
+            }
+        }
     }
 }
