@@ -418,7 +418,7 @@ namespace estoque
             this.btnPesquisaProcesso.Name = "btnPesquisaProcesso";
             this.btnPesquisaProcesso.Text = "btnPesquisaProcesso";
             this.lblSaldo.Name = "lblSaldo";
-            this.lblSaldo.Text = "lblSaldo";
+            this.lblSaldo.Text = "";
             this.lblSaldo.AutoSize = true;
             this.btnNovaOrdem.Name = "btnNovaOrdem";
             this.btnNovaOrdem.Text = "btnNovaOrdem";
@@ -635,7 +635,6 @@ namespace estoque
             this.Text = "ORDEM DE PRODUÇÃO";
             this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Name = "Op_06_00";
-            this.Text = "Op_06_00";
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -99,6 +99,8 @@ namespace Tests
                 TextBox cnpj = Campo<TextBox>(tela, "txtCNPJForn");
                 cnpj.Text = "45997418000153";
                 Chama(tela, "txtCNPJForn_PreviewKeyDown", cnpj, new PreviewKeyDownEventArgs(Keys.Return));
+                TabControl abas = Campo<TabControl>(tela, "flatTabControl1");
+                abas.SelectedTab = Campo<TabPage>(tela, "tabItens");
                 var avisos = NoDialogo("Re_05_00", busca =>
                 {
                     BindingSource produtos = (BindingSource)busca.GetType().GetField("estoqueBindingSource").GetValue(busca);
@@ -121,6 +123,7 @@ namespace Tests
 
                 // its search (Op_08_01, the Localizar button): the orders of the period; a click brings the order back
                 Respondendo(DialogResult.OK, () => Chama(tela, "Novo"));
+                abas.SelectedTab = Campo<TabPage>(tela, "tabOrdem");
                 avisos = NoDialogo("Op_08_01", busca =>
                 {
                     Chama(busca, "btnFiltrar_Click", busca, EventArgs.Empty);
