@@ -90,6 +90,10 @@ namespace Tests
         public void OrdemDeServicoGravaEIncluiOProdutoBaixandoOEstoque()
         {
             double estoque = Convert.ToDouble(Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @e AND codigo = '0001'", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+            // the new order's number (parameter 65) is one no sale carries yet: a production order's sale (Op_01_00) also writes its number in n_os
+            new Mestre.classes.comandos_sql().RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_valor = GREATEST(campo_valor, " +
+                "(SELECT COALESCE(MAX(n_os), 0) FROM pedido WHERE empresa_id = @e), (SELECT COALESCE(MAX(n_os), 0) FROM ordem_servico WHERE empresa_id = @e)) WHERE empresa_id = @e AND item = 65",
+                new NpgsqlParameter("e", Empresa)));
             Form tela = Abre("OS_01_00");
             try
             {
