@@ -304,11 +304,13 @@ INSERT INTO nbs (record_id, codigo, descricao) VALUES
 -- 72: Nota Fatura's debit account (13),
 -- 17: default buyer (1), 21: purchase debit account (41), 22: buyer (1), 25: sales credit account (31), 26: cash account (11),
 -- 53: quantity decimals and the purchase cost settings (33 fields, as 001_compras/src/Co_07_18.cs writes them);
--- 37: discount ceiling 100%, 38: instalment ceiling 12, 41: default unit (1); 58: e-mail smtp|port|ssl|user|password;
+-- 37: discount ceiling 100%, 38: instalment ceiling 12, 41: default unit (1);
 -- 3: default CFOP 5102, 29: decimals of unit prices, 35: 3, 47: 1, 95: discount type 1, 101: decimals of totals;
 -- 16: purchase order counter and the output folder (campo_string, Pa_05_00); 23/24/27: interest, discount and settlement accounts (32, 44, 13);
 -- 48: purchase order footer|smtp;e-mail;port;ssl;user;password;authorizer's e-mail|authorizer|approver|purchase limit (0,00: none)|technical
--- data|unit price flag|update cost flag (Oc_01_00); 58 and 71: smtp|port|ssl|user|password|copy to; 78: the PDV's payment forms and flags (Fn_19_00).
+-- data|unit price flag|update cost flag (Oc_01_00); 58 and 71: smtp|port|ssl|user|password|copy to, the user being the
+-- sender's full address (Ge_23_23.4, OS_01_00.7/.8, Ge_92_00 and Ge_00_00 send from it and log in with it; Pa_16_00 alone
+-- builds user@smtp from it, which no single value satisfies); 78: the PDV's payment forms and flags (Fn_19_00).
 
 INSERT INTO empresa_parametro (record_id, empresa_id, item, campo_valor, campo_string, status, usuario, grupo, tabela) VALUES
   (1, 1, 1, 0, '', FALSE, 4, 1, 2),
@@ -368,7 +370,7 @@ INSERT INTO empresa_parametro (record_id, empresa_id, item, campo_valor, campo_s
   (55, 1, 55, 0, '', FALSE, 4, 1, 2),
   (56, 1, 56, 0, '', FALSE, 4, 1, 2),
   (57, 1, 57, 0, '', FALSE, 4, 1, 2),
-  (58, 1, 58, 0, 'localhost|25|False|mestre||mestre@localhost', FALSE, 4, 1, 2),
+  (58, 1, 58, 0, 'localhost|25|False|mestre@localhost||mestre@localhost', FALSE, 4, 1, 2),
   (59, 1, 59, 0, '', FALSE, 4, 1, 2),
   (60, 1, 60, 0, '', FALSE, 4, 1, 2),
   (61, 1, 61, 0, '5,00|3,00', FALSE, 4, 1, 2),
