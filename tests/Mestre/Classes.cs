@@ -34,6 +34,7 @@ namespace Tests
             Assert.Equal(702, sql_padrao.NumeroMaximo(990));
             Assert.Equal(702, Convert.ToInt32(Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 990",
                 new NpgsqlParameter("e", Empresa)).Rows[0]["campo_valor"]));
+            Executa("DELETE FROM empresa_parametro WHERE empresa_id = @e AND item = 990", new NpgsqlParameter("e", Empresa));
         }
 
         [Fact]
@@ -82,22 +83,23 @@ namespace Tests
         [Fact]
         public void ComandosSqlRunsAStatementListInOneTransaction()
         {
-            Executa("DELETE FROM empresa_parametro WHERE empresa_id = @e AND item IN (97, 98)", new NpgsqlParameter("e", Empresa));
+            Executa("DELETE FROM empresa_parametro WHERE empresa_id = @e AND item IN (991, 992)", new NpgsqlParameter("e", Empresa));
             comandos_sql sql_ = new comandos_sql();
             List<string> lote = new List<string>
             {
-                comandos_sql.ComParametros("INSERT INTO empresa_parametro (empresa_id, item, campo_valor) VALUES (@e, 97, 1)", new NpgsqlParameter("e", Empresa)),
-                comandos_sql.ComParametros("INSERT INTO empresa_parametro (empresa_id, item, campo_valor) VALUES (@e, 98, 1)", new NpgsqlParameter("e", Empresa)),
+                comandos_sql.ComParametros("INSERT INTO empresa_parametro (empresa_id, item, campo_valor) VALUES (@e, 991, 1)", new NpgsqlParameter("e", Empresa)),
+                comandos_sql.ComParametros("INSERT INTO empresa_parametro (empresa_id, item, campo_valor) VALUES (@e, 992, 1)", new NpgsqlParameter("e", Empresa)),
                 "SELECT 1/0"
             };
             Assert.ThrowsAny<Exception>(() => sql_.RetornaUpdate(lote));
             sql_.transaction.Rollback(); // what the screens do in their catch: harmless after the rollback
-            Assert.Equal(0, Consulta("SELECT * FROM empresa_parametro WHERE empresa_id = @e AND item IN (97, 98)", new NpgsqlParameter("e", Empresa)).Rows.Count);
+            Assert.Equal(0, Consulta("SELECT * FROM empresa_parametro WHERE empresa_id = @e AND item IN (991, 992)", new NpgsqlParameter("e", Empresa)).Rows.Count);
 
             lote.RemoveAt(2);
             Assert.Equal(2, sql_.RetornaUpdate(lote));
-            Assert.Equal(2, sql_.RetornaScalar(comandos_sql.ComParametros("SELECT count(*) FROM empresa_parametro WHERE empresa_id = @e AND item IN (97, 98)", new NpgsqlParameter("e", Empresa))));
+            Assert.Equal(2, sql_.RetornaScalar(comandos_sql.ComParametros("SELECT count(*) FROM empresa_parametro WHERE empresa_id = @e AND item IN (991, 992)", new NpgsqlParameter("e", Empresa))));
             Assert.ThrowsAny<Exception>(() => sql_.RetornaScalar("SELECT campo_valor FROM empresa_parametro WHERE item = -12345"));
+            Executa("DELETE FROM empresa_parametro WHERE empresa_id = @e AND item IN (991, 992)", new NpgsqlParameter("e", Empresa));
         }
 
         [Fact]
