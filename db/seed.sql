@@ -284,7 +284,8 @@ INSERT INTO empresa_pagamentos (record_id, empresa_id, item, status, opcao) VALU
   (3, 1, 3, TRUE, TRUE),
   (4, 1, 4, TRUE, TRUE),
   (5, 1, 5, TRUE, TRUE),
-  (6, 1, 8, TRUE, TRUE);
+  (6, 1, 8, TRUE, TRUE),
+  (7, 1, 6, TRUE, TRUE);
 -- Code lists the product and service screens pick from
 INSERT INTO enquadramento_ipi (record_id, codigo, descricao) VALUES
   (1, '999', 'Tributação normal IPI; Outros'),
