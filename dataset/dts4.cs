@@ -3638,7 +3638,7 @@ namespace dataset
                 this.Columns.Add(this.columnag_codcedente);
                 this.columnagencia = new global::System.Data.DataColumn("agencia", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnagencia);
-                this.columnbanco = new global::System.Data.DataColumn("banco", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnbanco = new global::System.Data.DataColumn("banco", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnbanco);
                 this.columncarteira = new global::System.Data.DataColumn("carteira", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncarteira);
@@ -3660,7 +3660,7 @@ namespace dataset
                 this.Columns.Add(this.columnocorrencia);
                 this.columnpendente = new global::System.Data.DataColumn("pendente", typeof(bool), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnpendente);
-                this.columnremessa = new global::System.Data.DataColumn("remessa", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnremessa = new global::System.Data.DataColumn("remessa", typeof(long), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnremessa);
                 this.columntipo = new global::System.Data.DataColumn("tipo", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo);
@@ -3792,11 +3792,11 @@ namespace dataset
                 set { this[this.tablesispag.agenciaColumn] = value; }
             }
 
-            public int banco
+            public string banco
             {
                 get
                 {
-                    try { return (int)this[this.tablesispag.bancoColumn]; }
+                    try { return (string)this[this.tablesispag.bancoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'banco' da tabela 'sispag' é DBNull.", e);
@@ -3935,11 +3935,11 @@ namespace dataset
                 set { this[this.tablesispag.pendenteColumn] = value; }
             }
 
-            public int remessa
+            public long remessa
             {
                 get
                 {
-                    try { return (int)this[this.tablesispag.remessaColumn]; }
+                    try { return (long)this[this.tablesispag.remessaColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'remessa' da tabela 'sispag' é DBNull.", e);
