@@ -2811,11 +2811,11 @@ namespace dataset
             {
                 this.columnrecord_id = new global::System.Data.DataColumn("record_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnrecord_id);
-                this.columncomissao = new global::System.Data.DataColumn("comissao", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columncomissao = new global::System.Data.DataColumn("comissao", typeof(float), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncomissao);
                 this.columnempresa_id = new global::System.Data.DataColumn("empresa_id", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnempresa_id);
-                this.columnid_vendedor = new global::System.Data.DataColumn("id_vendedor", typeof(long), null, global::System.Data.MappingType.Element);
+                this.columnid_vendedor = new global::System.Data.DataColumn("id_vendedor", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnid_vendedor);
                 this.columnnome = new global::System.Data.DataColumn("nome", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnnome);
@@ -2825,7 +2825,7 @@ namespace dataset
                 this.Columns.Add(this.columnpercentual_previsto);
                 this.columnprodutos = new global::System.Data.DataColumn("produtos", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnprodutos);
-                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo);
                 this.columntotal = new global::System.Data.DataColumn("total", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntotal);
@@ -2877,11 +2877,11 @@ namespace dataset
                 set { this[this.tablecomissao.record_idColumn] = value; }
             }
 
-            public double comissao
+            public float comissao
             {
                 get
                 {
-                    try { return (double)this[this.tablecomissao.comissaoColumn]; }
+                    try { return (float)this[this.tablecomissao.comissaoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'comissao' da tabela 'comissao' é DBNull.", e);
@@ -2903,11 +2903,11 @@ namespace dataset
                 set { this[this.tablecomissao.empresa_idColumn] = value; }
             }
 
-            public long id_vendedor
+            public int id_vendedor
             {
                 get
                 {
-                    try { return (long)this[this.tablecomissao.id_vendedorColumn]; }
+                    try { return (int)this[this.tablecomissao.id_vendedorColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'id_vendedor' da tabela 'comissao' é DBNull.", e);
@@ -2968,11 +2968,11 @@ namespace dataset
                 set { this[this.tablecomissao.produtosColumn] = value; }
             }
 
-            public int tipo
+            public short tipo
             {
                 get
                 {
-                    try { return (int)this[this.tablecomissao.tipoColumn]; }
+                    try { return (short)this[this.tablecomissao.tipoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'tipo' da tabela 'comissao' é DBNull.", e);

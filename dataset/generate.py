@@ -31,7 +31,7 @@ def ident(c):
     return '@' + c if c in KEYWORDS else c
 
 CSTYPE = {
-    'int': 'int', 'long': 'long', 'short': 'short', 'decimal': 'decimal', 'double': 'double',
+    'int': 'int', 'long': 'long', 'short': 'short', 'decimal': 'decimal', 'double': 'double', 'float': 'float',
     'string': 'string', 'DateTime': 'global::System.DateTime', 'bool': 'bool', 'TimeSpan': 'global::System.TimeSpan',
     'byte[]': 'byte[]',
 }

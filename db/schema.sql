@@ -185,7 +185,7 @@ CREATE TABLE clausuras_contratuais (
 
 CREATE TABLE comissao (
     record_id serial PRIMARY KEY,
-    comissao double precision,
+    comissao real,
     empresa_id integer,
     modelo_nota integer,
     nota integer,
@@ -193,7 +193,7 @@ CREATE TABLE comissao (
     pedido integer,
     percentual_previsto double precision,
     produtos text,
-    tipo integer DEFAULT 0,
+    tipo smallint DEFAULT 0,
     total double precision,
     uso integer,
     valor double precision,
