@@ -3646,7 +3646,7 @@ namespace dataset
                 this.Columns.Add(this.columncliente_id);
                 this.columncodigo_barra = new global::System.Data.DataColumn("codigo_barra", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncodigo_barra);
-                this.columnconta = new global::System.Data.DataColumn("conta", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnconta = new global::System.Data.DataColumn("conta", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnconta);
                 this.columndata = new global::System.Data.DataColumn("data", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columndata);
@@ -3844,11 +3844,11 @@ namespace dataset
                 set { this[this.tablesispag.codigo_barraColumn] = value; }
             }
 
-            public int conta
+            public string conta
             {
                 get
                 {
-                    try { return (int)this[this.tablesispag.contaColumn]; }
+                    try { return (string)this[this.tablesispag.contaColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'conta' da tabela 'sispag' é DBNull.", e);
@@ -4420,7 +4420,7 @@ namespace dataset
                 this.Columns.Add(this.columncomplemento);
                 this.columncomplemento_titulo = new global::System.Data.DataColumn("complemento_titulo", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncomplemento_titulo);
-                this.columnconta = new global::System.Data.DataColumn("conta", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnconta = new global::System.Data.DataColumn("conta", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnconta);
                 this.columndescricao = new global::System.Data.DataColumn("descricao", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columndescricao);
@@ -4722,11 +4722,11 @@ namespace dataset
                 set { this[this.tabletitulos.complemento_tituloColumn] = value; }
             }
 
-            public int conta
+            public string conta
             {
                 get
                 {
-                    try { return (int)this[this.tabletitulos.contaColumn]; }
+                    try { return (string)this[this.tabletitulos.contaColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'conta' da tabela 'titulos' é DBNull.", e);
