@@ -179,6 +179,49 @@ namespace Tests
         }
 
         /// <summary>
+        /// The client register (Ge_04_00) writes the due day typed (txtDiaVencimento, a number) into empresa_clientes.vencimento:
+        /// a new client found by an unknown CPF is saved with its address and the day.
+        /// </summary>
+        [Fact]
+        public void NovoClienteEGravadoComODiaDeVencimento()
+        {
+            Action limpa = () => Compras.Consulta("WITH d AS (SELECT record_id FROM diversos WHERE cgc_cic = '39053344705'), " +
+                "a AS (DELETE FROM empresa_clientes WHERE cliente_id IN (SELECT record_id FROM d)), b AS (DELETE FROM diversos_enderecos WHERE empresa_id IN (SELECT record_id FROM d)), " +
+                "c AS (DELETE FROM diversos_contatos WHERE empresa_id IN (SELECT record_id FROM d)), f AS (DELETE FROM diversos_fisica WHERE empresa_id IN (SELECT record_id FROM d)) " +
+                "DELETE FROM diversos WHERE record_id IN (SELECT record_id FROM d) RETURNING record_id");
+            limpa();
+            Form tela = Compras.Abre("Ge_04_00");
+            try
+            {
+                Control documento = Compras.Campo<Control>(tela, "txtCgcCic");
+                documento.Text = "39053344705";
+                Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "txtCgcCic_Validating", documento, new System.ComponentModel.CancelEventArgs()));
+                Compras.Campo<Control>(tela, "txtNome").Text = "CLIENTE NOVO DO CADASTRO";
+                ComboBox estado = Compras.Campo<ComboBox>(tela, "cbEstado");
+                estado.SelectedIndex = Enumerable.Range(0, estado.Items.Count).First(i => estado.GetItemText(estado.Items[i]).Trim() == "SP");
+                Compras.Chama(tela, "comboCidade_Click", tela, EventArgs.Empty);
+                Compras.Campo<ComboBox>(tela, "cbCidade").SelectedIndex = 0;
+                Compras.Campo<Control>(tela, "txtCep").Text = "13010000";
+                Compras.Campo<Control>(tela, "txtEndereco").Text = "RUA A";
+                Compras.Campo<Control>(tela, "txtNumero").Text = "10";
+                Compras.Campo<Control>(tela, "txtBairro").Text = "CENTRO";
+                Compras.Campo<Control>(tela, "txtDiaVencimento").Text = "15";
+                System.Collections.Generic.List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnAtualizaBanco_Click", tela, EventArgs.Empty));
+
+                DataTable gravado = Compras.Consulta("SELECT ec.vencimento, de.endereco FROM diversos d JOIN empresa_clientes ec ON ec.cliente_id = d.record_id AND ec.empresa_id = @e " +
+                    "JOIN diversos_enderecos de ON de.empresa_id = d.record_id WHERE d.cgc_cic = '39053344705'", E);
+                Assert.True(gravado.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(15, Convert.ToInt32(gravado.Rows[0]["vencimento"]));
+                Assert.Equal("RUA A", gravado.Rows[0]["endereco"].ToString());
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                limpa();
+            }
+        }
+
+        /// <summary>
         /// The sellers' commission (Fa_28_00): the seller typed by number is found with the phone and the e-mail
         /// (diversos_contatos tipo 1 and 3, local 1) its lookup joins.
         /// </summary>
