@@ -213,6 +213,7 @@ namespace nota
             // the lists of the carrier event (ator interessado); their designer lines are missing from the first commit
             this.cbTipoAutTransp.Items.AddRange(new object[] { "0 - Não permite autorizar outros transportadores", "1 - Permite autorizar outros transportadores" });
             this.cbAutorEventoTransp.Items.AddRange(new object[] { "1 - Emitente", "2 - Destinatário", "3 - Transportador" });
+            this.cbVersaoXML.Items.AddRange(new object[] { "3.10", "4.00" });
             this.label58 = new System.Windows.Forms.Label();
             this.txtChaveAcessoTransp = new Meus_Controles.TextBox_global();
             this.txt_recibo = new Meus_Controles.mascara_validar_campos();

@@ -1169,7 +1169,7 @@ namespace nota
                     // acessa_sefaz will then fail and be reported through ErroRetorno.
                     Recepcao400 = new nota.wsRecepcao400.NFeRecepcaoEvento4();
                     Recepcao400.ClientCertificates.Add(oCertificado);
-                    Recepcao400.Url = urlsvc4;
+                    Recepcao400.Url = nota_eletronica.EnderecoSefaz(urlsvc4);
                 }else
                 {
                     switch (vUF.ToString())
@@ -1231,7 +1231,7 @@ namespace nota
                     }
                     Recepcao400 = new nota.wsRecepcao400.NFeRecepcaoEvento4();
                     Recepcao400.ClientCertificates.Add(oCertificado);
-                    Recepcao400.Url = urlsvc4;
+                    Recepcao400.Url = nota_eletronica.EnderecoSefaz(urlsvc4);
                 }
             }
         }

@@ -77,10 +77,10 @@ namespace Tests
                 Assert.Contains(avisos, a => a.Contains("44 caracteres"));
                 txt.Text = chave;
                 Respondendo(DialogResult.OK, () => Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
-                DataTable achadas = Campo<DataTable>(tela, "dtNotas");
-                Assert.Equal(1, achadas.Rows.Count);
-                Assert.Equal(88123, Convert.ToInt32(achadas.Rows[0]["nota"]));
-                Assert.Equal("JOÃO DA SILVA", achadas.Rows[0]["cliente"].ToString());
+                var achadas = Campo<BindingSource>(tela, "bsNotas").List.Cast<DataRowView>().ToList();
+                Assert.Equal(1, achadas.Count);
+                Assert.Equal(88123, Convert.ToInt32(achadas[0]["nota"]));
+                Assert.Equal("JOÃO DA SILVA", achadas[0]["cliente"].ToString());
             }
             finally
             {

@@ -100,8 +100,7 @@ namespace Tests
                 TreeView meses = Campo<TreeView>(monitor, "tvMesAno");
                 TreeNode mes = meses.Nodes[0].Nodes[0];
                 Respondendo(DialogResult.OK, () => Chama(monitor, "tvMesAno_NodeMouseClick", meses, new TreeNodeMouseClickEventArgs(mes, MouseButtons.Left, 1, 0, 0)));
-                DataTable listados = Campo<DataTable>(monitor, "dtArquivos");
-                Assert.Contains(listados.Rows.Cast<DataRow>(), r => r["chave"].ToString() == md.chave_mdfe && r["protocolo"].ToString() == autorizado.Protocolo);
+                Assert.Contains(Campo<BindingSource>(monitor, "bsArquivos").List.Cast<DataRowView>(), r => r["chave"].ToString() == md.chave_mdfe && r["protocolo"].ToString() == autorizado.Protocolo);
             }
             finally
             {
@@ -214,13 +213,27 @@ namespace Tests
                 avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btn_enviar_consulta_Click", tela, EventArgs.Empty));
                 Assert.Contains(avisos, a => a.Contains("Nota homologada"));
 
+                // correction letter (CC-e, Cc_01_00 from the monitor's button): the stand-in registers the event
+                Chama(tela, "btnCCe_Click", tela, EventArgs.Empty);
+                var cce = Application.OpenForms.OfType<nota.Cc_01_00>().Single();
+                avisos = Respondendo(DialogResult.OK, () =>
+                {
+                    cce.txt_numero_nota.Text = numero.ToString();
+                    cce.txt_numero_nota_PreviewKeyDown(cce, new PreviewKeyDownEventArgs(Keys.Enter));
+                    Campo<TextBox>(cce, "txtCorrecao").Text = "ENDERECO DE ENTREGA: AVENIDA B, 200";
+                    Chama(cce, "btnEnviar_Click", cce, EventArgs.Empty);
+                });
+                Fecha(cce);
+                Assert.True(avisos.Any(a => a.Contains("Carta de correção registrada")), string.Join(" / ", avisos));
+                Assert.Contains(Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave].Eventos, e => e.Contains("<tpEvento>110110</tpEvento>"));
+
                 // the next two numbers are voided
                 Campo<Control>(tela, "txt_inutilizar_inicio").Text = (numero + 1).ToString();
                 Campo<Control>(tela, "txt_inutilizar_final").Text = (numero + 2).ToString();
                 Respondendo(DialogResult.Yes, () => Chama(tela, "btn_justificar_Click", tela, EventArgs.Empty));
                 Campo<TextBox>(tela, "txt_justificativa2").Text = "NUMERACAO PULADA PELO SISTEMA";
                 avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "btn_enviar_inutilizacao_Click", tela, EventArgs.Empty));
-                Assert.Contains(avisos, a => a.Contains("Inutilizacao de numero homologado"));
+                Assert.True(avisos.Any(a => a.Contains("Inutilizacao de numero homologado")), string.Join(" / ", avisos));
 
                 // cancel: the note is found, justified and cancelled in today's till; the stand-in registers the event
                 Campo<Control>(tela, "masked_buscarnota").Text = numero.ToString();
@@ -344,7 +357,7 @@ namespace Tests
                 TreeView meses = Campo<TreeView>(monitor, "tvMesAno");
                 TreeNode mes = meses.Nodes[0].Nodes[0];
                 Respondendo(DialogResult.OK, () => Chama(monitor, "tvMesAno_NodeMouseClick", meses, new TreeNodeMouseClickEventArgs(mes, MouseButtons.Left, 1, 0, 0)));
-                Assert.Contains(Campo<DataTable>(monitor, "dtArquivos").Rows.Cast<DataRow>(), r => r["chave"].ToString() == chave && r["protocolo"].ToString() == Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave].Protocolo);
+                Assert.Contains(Campo<BindingSource>(monitor, "bsArquivos").List.Cast<DataRowView>(), r => r["chave"].ToString() == chave && r["protocolo"].ToString() == Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave].Protocolo);
             }
             finally
             {
