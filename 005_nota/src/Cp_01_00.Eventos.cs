@@ -1102,6 +1102,17 @@ namespace nota
                 XmlElement rodo = el(modal, "rodo", null);
                 el(rodo, "RNTRC", txtRNTRC.Text.Trim());
                 if (txtCIOT.Text.Trim().Length > 0) el(rodo, "CIOT", txtCIOT.Text.Trim());
+                // os veículos e motoristas dos outros dados (Cp_01_30), que CarregarCTe lê de volta de veic e moto
+                foreach (DataRow v in dtVeicPrincipal.Select())
+                {
+                    XmlElement veic = el(rodo, "veic", null);
+                    foreach (DataColumn c in dtVeicPrincipal.Columns) el(veic, c.ColumnName, v[c].ToString());
+                }
+                foreach (DataRow m in dtMotorista.Select())
+                {
+                    XmlElement moto = el(rodo, "moto", null);
+                    el(moto, "xNome", m["xNome"].ToString()); el(moto, "CPF", m["CPF"].ToString());
+                }
             }
             return doc.OuterXml;
         }

@@ -525,6 +525,47 @@ namespace Tests
         }
 
         /// <summary>
+        /// CT-e other data (Cp_01_00 → Cp_01_30): the vehicle and the driver given there are written in the CT-e's XML
+        /// and load back with it.
+        /// </summary>
+        [Fact]
+        public void OutrosDadosDoCTeVoltamComOVeiculoEOMotorista()
+        {
+            Form tela = Abre("Cp_01_00");
+            try
+            {
+                PreencheCTe(tela);
+                List<string> avisos = NoDialogo("Cp_01_30", d =>
+                {
+                    Chama(d, "btnAddVeiculo_Click", d, EventArgs.Empty);
+                    DataRow veiculo = Campo<DataTable>(d, "dtVeicPrincipal").Rows[0];
+                    veiculo["RENAVAM"] = "12345678901";
+                    veiculo["placa"] = "ABC1D23";
+                    Campo<DataTable>(d, "dtMotorista").Rows.Add("JOAO DA SILVA", "52998224725");
+                    d.Close();
+                }, () => Chama(tela, "btnOutrosDados_Click", tela, EventArgs.Empty));
+                int numero = 1 + Convert.ToInt32(Consulta("SELECT COALESCE(MAX(nota), 0) FROM nota WHERE empresa_id = @e AND uso = 11", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+                avisos.AddRange(Respondendo(DialogResult.OK, () => Campo<ToolStripItem>(tela, "tbrSalvarCTe").PerformClick()));
+                Fecha(tela);
+                tela = Abre("Cp_01_00");
+                avisos.AddRange(Respondendo(DialogResult.OK, () =>
+                {
+                    Campo<TextBox>(tela, "txtCTe").Text = numero.ToString();
+                    Chama(tela, "CarregarCTe");
+                }));
+                DataTable veiculos = Campo<DataTable>(tela, "dtVeicPrincipal"), motoristas = Campo<DataTable>(tela, "dtMotorista");
+                Assert.True(veiculos.Rows.Count == 1 && motoristas.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("ABC1D23", veiculos.Rows[0]["placa"]);
+                Assert.Equal("12345678901", veiculos.Rows[0]["RENAVAM"]);
+                Assert.Equal("52998224725", motoristas.Rows[0]["CPF"]);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
         /// NFS-e search (Ns_05_10): the services taken (nota uso 28) of the provider chosen in the picker, in the period,
         /// are listed with their situation (closed, cancelled); another provider's are not.
         /// </summary>
