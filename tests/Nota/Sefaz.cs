@@ -450,6 +450,67 @@ namespace Tests
         }
 
         /// <summary>
+        /// Extension request (Nt_07_00): the authorized NF-e found by its key in Nt_07_10 loads with its item; the 1st-term
+        /// request (111500) is signed and sent, the stand-in registers it, and the request is saved (nota uso 26) with the
+        /// protocol; Nt_07_01 finds it by the NF-e's number and opens it again.
+        /// </summary>
+        [Fact]
+        public void PedidoDeProrrogacaoRegistradoEReabertoPeloNt_07_01()
+        {
+            Prepara();
+            int numero = 500000 + (int)(DateTime.Now.Ticks / 10000000 % 100000);
+            string chave;
+            string nfe = NFeAssinada(numero, 100, out chave);
+            Mestre.classes.servico_sefaz.EnviarCorpo(Mestre.classes.servico_sefaz.Endereco("NFeAutorizacao4"),
+                "<nfeDadosMsg xmlns=\"http://www.portalfiscal.inf.br/nfe/wsdl/NFeAutorizacao4\"><enviNFe xmlns=\"http://www.portalfiscal.inf.br/nfe\" versao=\"4.00\"><idLote>1</idLote><indSinc>1</indSinc>" +
+                nfe.Substring(nfe.IndexOf("<NFe")) + "</enviNFe></nfeDadosMsg>", null);
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND nota = @n; DELETE FROM nota_item WHERE empresa_id = @e AND nota = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, serie, data_emissao, cliente_id, nfe_chave_acesso, protocolo_nfe, total, status, estornada) " +
+                    "VALUES (@e, @n, 6, 9, '1', @hoje, 4, @c, @p, 100, true, false)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero),
+                new NpgsqlParameter("hoje", DateTime.Today), new NpgsqlParameter("c", chave), new NpgsqlParameter("p", Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave].Protocolo));
+            Executa("INSERT INTO nota_item (empresa_id, nota, uso, item, codigo, produto, quantidade, unitario, total, cfo) VALUES (@e, @n, 6, 1, '0001', 'PARAFUSO', 1, 100, 100, '5102')",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+            Form tela = Abre("Nt_07_00");
+            try
+            {
+                var avisos = NoDialogo("Nt_07_10", d =>
+                {
+                    Campo<RadioButton>(d, "rbChave").Checked = true;
+                    Campo<Control>(d, "txtChaveNota").Text = chave;
+                    Chama(d, "btnFiltrar_Click", d, EventArgs.Empty);
+                    DataGridView grade = Campo<DataGridView>(d, "gridItensNota");
+                    grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Chama(d, "gridItensNota_CellDoubleClick", grade, new DataGridViewCellEventArgs(grade.CurrentCell.ColumnIndex, 0));
+                }, () => Campo<Button>(tela, "btnLocNota").PerformClick());
+                Assert.True(Campo<Label>(tela, "lblChave").Text == chave, string.Join(" / ", avisos));
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnEnviar_Click", tela, EventArgs.Empty));
+                Assert.True(avisos.Any(a => a.Contains("Evento registrado")), string.Join(" / ", avisos));
+                Assert.Contains(Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave].Eventos, e => e.Contains("<tpEvento>111500</tpEvento>"));
+                DataTable pedido = Consulta("SELECT nota, protocolo_nfe FROM nota WHERE empresa_id = @e AND uso = 26 AND modelo_nota = 26 AND nfe_chave_acesso = @c",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", chave));
+                Assert.Single(pedido.Rows);
+                Assert.NotEqual("", pedido.Rows[0]["protocolo_nfe"].ToString());
+
+                Campo<TextBox>(tela, "txtPedido").Text = "";
+                avisos = NoDialogo("Nt_07_01", d =>
+                {
+                    Campo<RadioButton>(d, "rbNotas").Checked = true;
+                    Campo<Control>(d, "txtNota").Text = numero.ToString();
+                    Chama(d, "btnFiltrar_Click", d, EventArgs.Empty);
+                    DataGridView grade = Campo<DataGridView>(d, "gridItensNota");
+                    grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Chama(d, "gridItensNota_CellDoubleClick", grade, new DataGridViewCellEventArgs(grade.CurrentCell.ColumnIndex, 0));
+                }, () => Campo<Button>(tela, "btnLocPedido").PerformClick());
+                Assert.True(Campo<TextBox>(tela, "txtPedido").Text == pedido.Rows[0]["nota"].ToString(), string.Join(" / ", avisos));
+                Assert.Equal("Fechada", Campo<Label>(tela, "lblSituacao").Text);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
         /// NFC-e (Nt_08_00): a note of model 65 opened by its number is built as an NFC-e, signed and sent in a lot; its
         /// receipt is consulted, the stand-in's protocol is stored in the note, the nfeProc is written to the sent folder,
         /// and the screen shows the note as authorized.
