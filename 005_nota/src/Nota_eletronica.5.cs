@@ -476,7 +476,7 @@ namespace nota
                     // Every call through this client sends cUF and versaoDados in the SOAP header.
                     // cUF is the numeric state code as text, e.g. 29 becomes "29".
                     this.SCAN_StatusP.nfeCabecMsgValue = SCAN_StatusP_cabeca;
-                    this.SCAN_StatusP.Url = "https://www.scan.fazenda.gov.br/NfeStatusServico2/NfeStatusServico2.asmx";
+                    this.SCAN_StatusP.Url = EnderecoSefaz("https://www.scan.fazenda.gov.br/NfeStatusServico2/NfeStatusServico2.asmx");
                 }
                 // SVRS - SEFAZ VIRTUAL - EMISSÃO DE NF-e EM AMBIENTE NACIONAL
                 else if (TpEmis == 6)
@@ -584,7 +584,7 @@ namespace nota
                     this.SCAN_StatusH.ClientCertificates.Add(oCertificado);
 
                     this.SCAN_StatusH.nfeCabecMsgValue = SCAN_StatusH_cabeca;
-                    this.SCAN_StatusH.Url = "https://hom.nfe.fazenda.gov.br/SCAN/NfeStatusServico2/NfeStatusServico2.asmx ";
+                    this.SCAN_StatusH.Url = EnderecoSefaz("https://hom.nfe.fazenda.gov.br/SCAN/NfeStatusServico2/NfeStatusServico2.asmx ");
                 }
                 // SVRS - SEFAZ VIRTUAL - EMISSÃO DE NF-e EM AMBIENTE NACIONAL
                 else if (TpEmis == 6)

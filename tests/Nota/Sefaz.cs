@@ -193,6 +193,7 @@ namespace Tests
                 Application.DoEvents();
                 var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btn_status_Click", tela, EventArgs.Empty));
                 Assert.Contains(avisos, a => a.Contains("Servico em Operacao"));
+                Assert.Contains(Respondendo(DialogResult.OK, () => Chama(tela, "btn_status_scan_Click", tela, EventArgs.Empty)), a => a.Contains("Servico em Operacao"));
 
                 DataRow linha = monitor.Table_lote.Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["nota"]) == numero);
                 Assert.False((bool)linha["erro"]);
