@@ -28,7 +28,8 @@ namespace nota
         public int caixa_id = 0;
         private int numero_nota = 0;
         private int max_numero_corrente = 0;
-        private int qtde_permitida = 0;
+        /// <summary>1: o RPS leva um serviço, que dá a discriminação e os totais (vincula_valor_servico); nada dá os totais em outro modo.</summary>
+        private int qtde_permitida = 1;
 
         private bool pedido_ = false;
         private bool primeira_vez = true;
@@ -48,7 +49,8 @@ namespace nota
         private double total_receber = 0;
         private double valor_especifico = 0;
 
-        private string cfo_especifica = string.Empty;
+        /// <summary>O CFOP gravado no RPS (nota.cfop, inteiro): "0000", o mesmo que a impressão (Ns_01_00.8) põe.</summary>
+        private string cfo_especifica = "0000";
         private string codigo_municipio_servico_prestado = string.Empty;
         private string codigo_tributacao_municipio = string.Empty;
         private string descricao_especifica = string.Empty;
@@ -87,7 +89,8 @@ namespace nota
         {
             ns_01_00 = this;
             uso_master = tipo_tela == 20 ? 20 : 12;
-            pedido_ = financeiro.Ge_23_23.ge_23_00 != null;
+            // aberta de um pedido (Nt_02_50 do Ge_23_23): a tela do pedido está aberta; a instância estática fica depois de fechada
+            pedido_ = financeiro.Ge_23_23.ge_23_00 != null && !financeiro.Ge_23_23.ge_23_00.IsDisposed;
 
             try
             {

@@ -111,9 +111,10 @@ namespace nota
             {
                 for (int i = 0; i < servicos_.dtServicoes.Rows.Count; i++)
                 {
-                    // Items are stored as "codigo - descricao". localiza_servico_codigo depends on
-                    // this format because it matches by prefix.
-                    combo_servico_municipio.Items.Add(servicos_.dtServicoes.Rows[i]["codigo"]?.ToString() + " - " + servicos_.dtServicoes.Rows[i]["descricao"]?.ToString());
+                    // Items are stored as "codigo - descricao", the code in digits ("14.01" as "1401", as
+                    // estoque.codigo_servico and the nota_item column hold it). localiza_servico_codigo
+                    // depends on this format because it matches by prefix.
+                    combo_servico_municipio.Items.Add(Mestre.classes.utilitarios.RetornaNumeros(servicos_.dtServicoes.Rows[i]["codigo"]?.ToString() ?? "") + " - " + servicos_.dtServicoes.Rows[i]["descricao"]?.ToString());
                 }
             }
         }

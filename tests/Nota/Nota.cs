@@ -1304,11 +1304,14 @@ namespace Tests
 
         /// <summary>
         /// RPS emission (Ns_01_00): the service 0007 found by code in the service search (Re_05_00) and double-clicked is the
-        /// RPS's item, at its sale price and with its LC 116 code.
+        /// RPS's item, at its sale price and with its LC 116 code; with the taker picked (Ge_63_00) and no receivable, Gerar
+        /// saves it under the next RPS number (parameter 39) and writes its signed XML to the sending folder.
         /// </summary>
         [Fact]
         public void EmissaoDeRPSIncluiOServicoEscolhidoNoRe_05_00()
         {
+            Sefaz.Prepara();
+            int ultimo = Convert.ToInt32(Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 39", new NpgsqlParameter("e", Empresa)).Rows[0]["campo_valor"]);
             Form tela = Abre("Ns_01_00");
             try
             {
@@ -1329,6 +1332,20 @@ namespace Tests
                 Assert.Equal("0007", itens.Rows[0]["codigo"]);
                 Assert.Equal(150.0, Convert.ToDouble(itens.Rows[0]["unitario"]), 2);
                 Assert.Equal(107, Convert.ToInt32(itens.Rows[0]["codigo_servico"]));
+
+                NoDialogo("Ge_63_00", d =>
+                {
+                    Campo<TextBox>(d, "txtPesquisa").Text = "JOÃO DA SILVA";
+                    Chama(d, "Escolher");
+                }, () => Chama(tela, "btn_localizar_tomador_Click", tela, EventArgs.Empty));
+                Campo<TextBox>(tela, "txt_discriminacao_servico").Text = "SUPORTE TECNICO";
+                Campo<CheckBox>(tela, "checkBox_gera_financeiro").Checked = false;
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btn_gerar_nota_Click", tela, EventArgs.Empty));
+                DataTable rps = Consulta("SELECT cliente_id, servico FROM nota WHERE empresa_id = @e AND uso = 12 AND nota = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", ultimo + 1));
+                Assert.True(rps.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(3, Convert.ToInt32(rps.Rows[0]["cliente_id"]));
+                Assert.Equal(150.0, Convert.ToDouble(rps.Rows[0]["servico"]), 2);
+                Assert.Contains("<tipos:Numero>" + (ultimo + 1) + "</tipos:Numero>", System.IO.File.ReadAllText(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "nota_servico", "envio", (ultimo + 1) + "-env-RPS.xml")));
             }
             finally
             {
