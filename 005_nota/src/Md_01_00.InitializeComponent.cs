@@ -1245,8 +1245,68 @@ namespace nota
             this.Name = "Md_01_00";
             this.Text = "MANIFESTO ELETRÔNICO DE DOCUMENTOS FISCAIS (MDF-e)";
             this.KeyPreview = true;
+            this.Load += delegate { LigaGrades(); };
             this.ResumeLayout(false);
         }
 
+        /// <summary>
+        /// As grades do MDF-e ligadas às suas tabelas (o construtor cria as colunas delas, por isso na abertura): a
+        /// coluna 0 de cada uma é a de remover e as colunas que o código lê pela posição ou pelo nome ficam onde ele as
+        /// lê; os demais campos da tabela seguem na ordem dela. O clique em qualquer grade vai para gridLocCarr_CellClick,
+        /// que escolhe pelo nome da grade; o texto digitado passa pelo filtro de teclas; o número da NF-e acha a nota.
+        /// </summary>
+        private void LigaGrades()
+        {
+            Liga(gridLocCarr, bsLocCarr, dtLocCarr);
+            Liga(gridCidadesDesc, bsLocalDesc, dtLocDesc);
+            Liga(gridUFPerc, bsUFPerc, dtUFPercurso);
+            Liga(gridCondutores, bsCondutores, dtCondutor, colLocCond, "colLocCond", "", colCPFCond, "colCPFCond", "CPF", colNomeCond, "colNomeCond", "xNome");
+            Liga(gridNFe, bsNFe, dtNF, nNota, "nNota", "nNF", dataGridViewTextBoxColumn4, "dataGridViewTextBoxColumn4", "chNFe", vNF, "vNF", "vNF", peso, "peso", "");
+            gridNFe.CellValidating += grid_CellValidating;
+            Liga(gridReboques, bsReboque, dtReboque, new DataGridViewTextBoxColumn(), "cInt", "cInt", new DataGridViewTextBoxColumn(), "placa", "placa",
+                new DataGridViewTextBoxColumn(), "tara", "tara", new DataGridViewTextBoxColumn(), "capKGReb", "capKG", new DataGridViewTextBoxColumn(), "capM3reb", "capM3",
+                new DataGridViewTextBoxColumn(), "tpCar", "tpCar", new DataGridViewTextBoxColumn(), "UF", "UF", new DataGridViewCheckBoxColumn(), "proprietario", "proprietario",
+                new DataGridViewImageColumn(), "colLocProp", "", new DataGridViewTextBoxColumn(), "colCNPJReb", "CNPJ", new DataGridViewTextBoxColumn(), "colRNTRCReb", "RNTRC",
+                new DataGridViewTextBoxColumn(), "colNomeReb", "xNome", new DataGridViewTextBoxColumn(), "colIEReb", "IE", new DataGridViewTextBoxColumn(), "colUFReb", "UFProp",
+                new DataGridViewTextBoxColumn(), "colTpProReb", "tpProp");
+            Liga(gridPedagios, bsPedagio, dtPedagio);
+            Liga(gridConhecimentos, bsConhecimento, dtConhecimento);
+            cidadeestado.Name = "cidadeestado";
+            gridConhecimentos.Columns.Add(cidadeestado);
+            Liga(gridLacres, bsLacres, dtLacres);
+            Liga(gridVagao, bsVagoes, dtVagoes);
+            // os erros da validação, com o controle e as abas a que o duplo clique leva
+            gridErros.AutoGenerateColumns = false;
+            gridErros.Columns.Add(new DataGridViewTextBoxColumn { Name = "descricaoDataGridViewTextBoxColumn", DataPropertyName = "descricao", HeaderText = "Erro", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
+            foreach (string campo in new[] { "controle", "tabSelected", "tabSelected2" })
+                gridErros.Columns.Add(new DataGridViewTextBoxColumn { Name = campo, DataPropertyName = campo, Visible = false });
+            gridErros.DataSource = dtErrosXML;
+        }
+
+        /// <summary>Liga uma grade: a coluna de remover, as colunas dadas (coluna, nome, campo; "" sem campo) e os demais campos da tabela.</summary>
+        private void Liga(Grid3 grade, BindingSource fonte, DataTable tabela, params object[] colunas)
+        {
+            grade.AutoGenerateColumns = false;
+            grade.Columns.Clear();
+            grade.Columns.Add(new DataGridViewImageColumn { Name = "colRemover", HeaderText = "" });
+            List<string> campos = new List<string>();
+            for (int i = 0; i + 2 < colunas.Length; i += 3)
+            {
+                DataGridViewColumn coluna = (DataGridViewColumn)colunas[i];
+                coluna.Name = (string)colunas[i + 1];
+                coluna.DataPropertyName = coluna.HeaderText = (string)colunas[i + 2];
+                grade.Columns.Add(coluna);
+                campos.Add(coluna.DataPropertyName);
+            }
+            foreach (DataColumn campo in tabela.Columns)
+                if (!campos.Contains(campo.ColumnName))
+                    grade.Columns.Add(new DataGridViewTextBoxColumn { Name = campo.ColumnName, DataPropertyName = campo.ColumnName, HeaderText = campo.ColumnName });
+            fonte.DataSource = tabela;
+            grade.DataSource = fonte;
+            if (grade != gridLocCarr)
+                grade.CellClick += gridLocCarr_CellClick;
+            grade.EditingControlShowing += gridEditControlShowing;
+            grade.DataError += gridDataError;
+        }
     }
 }

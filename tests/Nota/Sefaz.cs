@@ -69,14 +69,25 @@ namespace Tests
             try
             {
                 var md = (nota.Md_01_00)tela;
-                md.dtLocCarr.Rows.Add("3550308", "SP", "SÃO PAULO");
-                md.dtLocDesc.Rows.Add("3509502", "SP", "CAMPINAS");
-                DataRow c = md.dtCondutor.NewRow();
-                c["CPF"] = "52998224725"; c["xNome"] = "JOAO DA SILVA";
-                md.dtCondutor.Rows.Add(c);
-                DataRow nf = md.dtNF.NewRow();
-                nf["chNFe"] = "35261211222333000181550010000881231000881234";
-                md.dtNF.Rows.Add(nf);
+                // the loading and unloading cities added from their combos, the driver and the NF-e key typed in their grids
+                Respondendo(DialogResult.OK, () =>
+                {
+                    foreach (var lado in new[] { new[] { "cbUFDestinatario", "cbCidadeDestinatario", "SÃO PAULO", "btnAddLocPercurso_Click" }, new[] { "cbUFDesc", "cbCidadeDesc", "CAMPINAS", "btnAddLocDesc_Click" } })
+                    {
+                        Campo<ComboBox>(tela, lado[0]).Text = "SP";
+                        ComboBox cidade = Campo<ComboBox>(tela, lado[1]);
+                        Chama(tela, lado[1] + "_Click", cidade, EventArgs.Empty);
+                        cidade.SelectedIndex = cidade.Items.IndexOf(lado[2]);
+                        Chama(tela, lado[3], tela, EventArgs.Empty);
+                    }
+                    Chama(tela, "btnAddCondutor_Click", tela, EventArgs.Empty);
+                    Chama(tela, "btnAddNF_Click", tela, EventArgs.Empty);
+                });
+                DataGridView condutores = Campo<DataGridView>(tela, "gridCondutores"), notas = Campo<DataGridView>(tela, "gridNFe");
+                condutores.Rows[0].Cells["colCPFCond"].Value = "52998224725";
+                condutores.Rows[0].Cells["colNomeCond"].Value = "JOAO DA SILVA";
+                notas.Rows[0].Cells["dataGridViewTextBoxColumn4"].Value = "35261211222333000181550010000881231000881234";
+                Assert.Equal(new[] { "SÃO PAULO", "CAMPINAS", "52998224725" }, new[] { md.dtLocCarr.Rows[0]["cidade"], md.dtLocDesc.Rows[0]["cidade"], condutores.Rows[0].Cells["colCPFCond"].Value });
                 // a plate of its own: a manifest not closed for the same plate and states blocks another
                 Campo<TextBox>(tela, "txtPlacaRodo").Text = "TST" + (DateTime.Now.Ticks % 10000).ToString("0000");
                 Respondendo(DialogResult.OK, () => md.ChamandoValidacao_Validating(tela, new System.ComponentModel.CancelEventArgs()));
