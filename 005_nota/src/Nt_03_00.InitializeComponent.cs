@@ -1268,8 +1268,83 @@ namespace nota
             this.Name = "Nt_03_00";
             this.Text = "CONFIGURAÇÕES FISCAIS";
             this.KeyPreview = true;
+            LigaGrades();
             this.ResumeLayout(false);
         }
 
+        /// <summary>
+        /// As grades das configurações ligadas às tabelas de dsConfig: a coluna 0 de cada uma é a de remover, o CFOP (e,
+        /// no IPI, o NCM) fica onde a validação o lê pela posição, e as colunas que o código compara pelo nome têm o nome e
+        /// o campo delas; os demais campos da tabela seguem na ordem dela. Clique, validação, filtro de teclas e erro de
+        /// dados vão aos handlers que escolhem pelo nome da grade.
+        /// </summary>
+        private void LigaGrades()
+        {
+            Liga(gridCNPJAut, bsCNPJAut, "dtCNPJAut", null);
+            Liga(gridCFOPPerm, bsCFOPPerm, "dtCFOPPerm", dataGridViewImageColumn1, dataGridViewTextBoxColumn1, "cfop");
+            Liga(gridSubstTrib, bsSubst, "dtSubstituicao", null, cFOPDataGridViewTextBoxColumn3, "cfop", colProdSubst, "produto", colNCMSub, "ncm", colClienteSubst, "cliente",
+                new DataGridViewTextBoxColumn { Name = "estadoDataGridViewTextBoxColumn1" }, "estado", icmsvendaDataGridViewTextBoxColumn, "icms_venda");
+            Liga(gridCFOPSubst, bsCFOPSubst, "dtCFOPSubst", null, dataGridViewTextBoxColumn11, "cfop");
+            Liga(gridCFOPPermIpi, bsCFOPPermIPI, "dtCFOPPermIPI", null);
+            Liga(gridCFOPIPI, bsCFOPIPI, "dtCFOPIPI", null, cfopDataGridViewTextBoxColumn5, "cfop", ncmDataGridViewTextBoxColumn3, "ncm", produto, "produto", colItemIPi, "item");
+            Liga(gridCFOPICMS, bsCFOPICMS, "dtCFOPICMS", null, cfopDataGridViewTextBoxColumn4, "cfop");
+            Liga(gridICMSporCFO, bsICMSporCFO, "dtICMSporCFO", null, cfoDataGridViewTextBoxColumn, "cfo", ncmDataGridViewTextBoxColumn4, "ncm", cod_produto, "cod_produto");
+            Liga(gridMsgCFOP, bsMensagens, "dtMensagens", null, cFOPDataGridViewTextBoxColumn, "cfop", nCMDataGridViewTextBoxColumn, "ncm", cnpj, "cnpj",
+                mensagemDataGridViewTextBoxColumn, "mensagem", item, "item");
+            Liga(gridCFOPFinanceiro, bsCFOFin, "dtCFOPFinanceiro", null, cFOPDataGridViewTextBoxColumn1, "cfop");
+            Liga(gridCSTs, bsCST, "dtCST", colExcluirCSt, cFOPDataGridViewTextBoxColumn2, "cfop", nCMDataGridViewTextBoxColumn1, "ncm", dataGridViewButtonColumn1, "produto");
+            Liga(gridSomatoria, bsSomatoria, "dtSomatoria", null, new DataGridViewButtonColumn(), "nome", colItemSomaCFOPs, "item");
+            Liga(gridFormulas, bsFormula, "dtFormula", colRemFormula, nomeDataGridViewTextBoxColumn1, "nome", colFormula, "descricao", condicao, "condicao", colItemFormula, "item");
+            Liga(gridOpcoes, bsOpcoes, "dtOpcoes", null, colCNPJOpt, "cnpj");
+            Liga(gridCFOPsBloqueados, bsCFOPBloq, "dtCFOPBloqueados", null);
+            // os botões de incluir uma linha, que BotaoAdicionar_Click distingue pelo nome
+            foreach (Control botao in new Control[] { btnAutCNPJAut, btnAddCFOPerm, btnAddPermIPI, btnAddCFOPIPI, btnAddCFOPICMS, btnICMSporCFOP, btnCFOPSubst, btnAddSubst,
+                btnAddMsgCFOP, btnAddCFOPFinanceiro, btnAddCst, btnNovaSoma, btnAddFormula, btnAddOpcoes, btnAddCFOPBloq })
+            {
+                botao.Name = NomeDoCampo(botao);
+                botao.Text = "Adicionar";
+                botao.Click += BotaoAdicionar_Click;
+            }
+        }
+
+        /// <summary>O nome do campo da tela que guarda o objeto (os handlers escolhem pelo Name, que o designer não dá).</summary>
+        private string NomeDoCampo(object objeto)
+        {
+            return typeof(Nt_03_00).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
+                .Where(f => ReferenceEquals(f.GetValue(this), objeto)).Select(f => f.Name).FirstOrDefault() ?? "";
+        }
+
+        /// <summary>Liga uma grade: a coluna de remover (a dada ou uma nova), as colunas dadas (coluna, campo) e os demais campos.</summary>
+        private void Liga(Grid3 grade, BindingSource fonte, string tabela, DataGridViewColumn remover, params object[] colunas)
+        {
+            Func<DataGridViewColumn, string> nome = c => !string.IsNullOrEmpty(c.Name) ? c.Name : NomeDoCampo(c) != "" ? NomeDoCampo(c) : grade.Name + grade.Columns.Count;
+            grade.Name = NomeDoCampo(grade);
+            grade.AutoGenerateColumns = false;
+            grade.Columns.Clear();
+            remover = remover ?? new DataGridViewImageColumn();
+            remover.Name = nome(remover);
+            remover.HeaderText = "";
+            grade.Columns.Add(remover);
+            List<string> mostrados = new List<string>();
+            for (int i = 0; i + 1 < colunas.Length; i += 2)
+            {
+                DataGridViewColumn coluna = (DataGridViewColumn)colunas[i];
+                coluna.Name = nome(coluna);
+                coluna.DataPropertyName = coluna.HeaderText = (string)colunas[i + 1];
+                grade.Columns.Add(coluna);
+                mostrados.Add(coluna.DataPropertyName);
+            }
+            foreach (DataColumn campo in dsConfig.Tables[tabela].Columns)
+                if (!mostrados.Contains(campo.ColumnName))
+                    grade.Columns.Add(new DataGridViewTextBoxColumn { Name = grade.Name + "_" + campo.ColumnName, DataPropertyName = campo.ColumnName, HeaderText = campo.ColumnName });
+            fonte.DataSource = dsConfig;
+            fonte.DataMember = tabela;
+            grade.DataSource = fonte;
+            grade.CellClick += grid_CellClick;
+            grade.CellValidating += grid_CellValidating;
+            grade.EditingControlShowing += gridEditControlShowing;
+            if (grade != gridCSTs)
+                grade.DataError += gridCSTs_DataError;
+        }
     }
 }

@@ -415,6 +415,12 @@ namespace Tests
                 Campo<RadioButton>(tela, "rbSimples").Checked = true;
                 Campo<RadioButton>(tela, "rbCalcPIS").Checked = true;
                 Campo<RadioButton>(tela, "rbNaoCalcCofins").Checked = true;
+                // a CFOP with credit permission, added by its button and typed in its grid
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Campo<Control>(tela, "btnAddCFOPerm"), new object[] { EventArgs.Empty });
+                DataGridView permissoes = Campo<DataGridView>(tela, "gridCFOPPerm");
+                permissoes.Rows[0].Cells["dataGridViewTextBoxColumn1"].Value = "5102";
+                permissoes.Rows[0].Cells["gridCFOPPerm_percentual"].Value = "1,25";
+                permissoes.EndEdit();
                 var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnSalvaConfig_Click", tela, EventArgs.Empty));
                 Assert.Contains(avisos, a => a.Contains("salvas com sucesso"));
             }
@@ -429,6 +435,7 @@ namespace Tests
                 Assert.True(Campo<RadioButton>(tela, "rbSimples").Checked);
                 Assert.True(Campo<RadioButton>(tela, "rbCalcPIS").Checked);
                 Assert.True(Campo<RadioButton>(tela, "rbNaoCalcCofins").Checked);
+                Assert.Equal("5102", Campo<DataGridView>(tela, "gridCFOPPerm").Rows.Cast<DataGridViewRow>().Single().Cells["dataGridViewTextBoxColumn1"].Value.ToString());
             }
             finally
             {
