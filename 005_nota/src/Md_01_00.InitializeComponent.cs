@@ -1286,6 +1286,9 @@ namespace nota
         /// <summary>Liga uma grade: a coluna de remover, as colunas dadas (coluna, nome, campo; "" sem campo) e os demais campos da tabela.</summary>
         private void Liga(Grid3 grade, BindingSource fonte, DataTable tabela, params object[] colunas)
         {
+            // os handlers escolhem pelo nome da grade, que o designer não dá
+            grade.Name = typeof(Md_01_00).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
+                .Where(f => ReferenceEquals(f.GetValue(this), grade)).Select(f => f.Name).FirstOrDefault() ?? grade.Name;
             grade.AutoGenerateColumns = false;
             grade.Columns.Clear();
             grade.Columns.Add(new DataGridViewImageColumn { Name = "colRemover", HeaderText = "" });
