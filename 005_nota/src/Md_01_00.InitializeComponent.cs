@@ -1275,6 +1275,19 @@ namespace nota
             gridConhecimentos.Columns.Add(cidadeestado);
             Liga(gridLacres, bsLacres, dtLacres);
             Liga(gridVagao, bsVagoes, dtVagoes);
+            // CIOT, seguro da carga, contratantes e MDF-e vinculados: as colunas que os botões, a leitura do XML e a montagem escrevem
+            foreach (string campo in new[] { "CNPJ", "ciot" })
+                if (!dtCiot.Columns.Contains(campo)) dtCiot.Columns.Add(campo, typeof(string));
+            foreach (string campo in new[] { "respSeg", "CNPJ", "CNPJ_seguradora", "xSeg" })
+                if (!dtSeguroCarga.Columns.Contains(campo)) dtSeguroCarga.Columns.Add(campo, typeof(string));
+            if (!dtContratante.Columns.Contains("CNPJ")) dtContratante.Columns.Add("CNPJ", typeof(string));
+            if (!dtMDFeDocs.Columns.Contains("chMDFe")) dtMDFeDocs.Columns.Add("chMDFe", typeof(string));
+            LigaComRemover(gridCiot, bsCiot, dtCiot, colRemCiot, colLocCiot, "colLocCiot", "", cNPJDataGridViewTextBoxColumn, "cNPJDataGridViewTextBoxColumn", "CNPJ");
+            respSegDataGridViewTextBoxColumn.Items.AddRange("1-Emitente do MDF-e", "2-Responsável pela contratação do serviço de transporte (contratante)");
+            LigaComRemover(gridSeguroCarga, bsSeguroCarga, dtSeguroCarga, colRemSeg, respSegDataGridViewTextBoxColumn, "respSegDataGridViewTextBoxColumn", "respSeg",
+                colAddRespSeg, "colAddRespSeg", "", colCNPJRespSeg, "colCNPJRespSeg", "CNPJ", colAddSeguradora, "colAddSeguradora", "", CNPJ_seguradora, "CNPJ_seguradora", "CNPJ_seguradora", xSeg, "xSeg", "xSeg");
+            LigaComRemover(gridContratante, bsContratante, dtContratante, colExcluiContratante, cnpjDataGridViewTextBoxColumn1, "cnpjDataGridViewTextBoxColumn1", "CNPJ");
+            Liga(gridMDFe, bsMDFe, dtMDFeDocs);
             // os erros da validação, com o controle e as abas a que o duplo clique leva
             gridErros.AutoGenerateColumns = false;
             gridErros.Columns.Add(new DataGridViewTextBoxColumn { Name = "descricaoDataGridViewTextBoxColumn", DataPropertyName = "descricao", HeaderText = "Erro", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
@@ -1286,12 +1299,20 @@ namespace nota
         /// <summary>Liga uma grade: a coluna de remover, as colunas dadas (coluna, nome, campo; "" sem campo) e os demais campos da tabela.</summary>
         private void Liga(Grid3 grade, BindingSource fonte, DataTable tabela, params object[] colunas)
         {
+            LigaComRemover(grade, fonte, tabela, null, colunas);
+        }
+
+        /// <summary>Como a outra, com a coluna de remover que o código lê pelo Index (a dada, no lugar 0).</summary>
+        private void LigaComRemover(Grid3 grade, BindingSource fonte, DataTable tabela, DataGridViewColumn remover, params object[] colunas)
+        {
             // os handlers escolhem pelo nome da grade, que o designer não dá
             grade.Name = typeof(Md_01_00).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
                 .Where(f => ReferenceEquals(f.GetValue(this), grade)).Select(f => f.Name).FirstOrDefault() ?? grade.Name;
             grade.AutoGenerateColumns = false;
             grade.Columns.Clear();
-            grade.Columns.Add(new DataGridViewImageColumn { Name = "colRemover", HeaderText = "" });
+            remover = remover ?? new DataGridViewImageColumn { Name = "colRemover" };
+            remover.HeaderText = "";
+            grade.Columns.Add(remover);
             List<string> campos = new List<string>();
             for (int i = 0; i + 2 < colunas.Length; i += 3)
             {
