@@ -69,14 +69,25 @@ namespace Tests
             try
             {
                 var md = (nota.Md_01_00)tela;
-                md.dtLocCarr.Rows.Add("3550308", "SP", "SÃO PAULO");
-                md.dtLocDesc.Rows.Add("3509502", "SP", "CAMPINAS");
-                DataRow c = md.dtCondutor.NewRow();
-                c["CPF"] = "52998224725"; c["xNome"] = "JOAO DA SILVA";
-                md.dtCondutor.Rows.Add(c);
-                DataRow nf = md.dtNF.NewRow();
-                nf["chNFe"] = "35261211222333000181550010000881231000881234";
-                md.dtNF.Rows.Add(nf);
+                // the loading and unloading cities added from their combos, the driver and the NF-e key typed in their grids
+                Respondendo(DialogResult.OK, () =>
+                {
+                    foreach (var lado in new[] { new[] { "cbUFDestinatario", "cbCidadeDestinatario", "SÃO PAULO", "btnAddLocPercurso_Click" }, new[] { "cbUFDesc", "cbCidadeDesc", "CAMPINAS", "btnAddLocDesc_Click" } })
+                    {
+                        Campo<ComboBox>(tela, lado[0]).Text = "SP";
+                        ComboBox cidade = Campo<ComboBox>(tela, lado[1]);
+                        Chama(tela, lado[1] + "_Click", cidade, EventArgs.Empty);
+                        cidade.SelectedIndex = cidade.Items.IndexOf(lado[2]);
+                        Chama(tela, lado[3], tela, EventArgs.Empty);
+                    }
+                    Chama(tela, "btnAddCondutor_Click", tela, EventArgs.Empty);
+                    Chama(tela, "btnAddNF_Click", tela, EventArgs.Empty);
+                });
+                DataGridView condutores = Campo<DataGridView>(tela, "gridCondutores"), notas = Campo<DataGridView>(tela, "gridNFe");
+                condutores.Rows[0].Cells["colCPFCond"].Value = "52998224725";
+                condutores.Rows[0].Cells["colNomeCond"].Value = "JOAO DA SILVA";
+                notas.Rows[0].Cells["dataGridViewTextBoxColumn4"].Value = "35261211222333000181550010000881231000881234";
+                Assert.Equal(new[] { "SÃO PAULO", "CAMPINAS", "52998224725" }, new[] { md.dtLocCarr.Rows[0]["cidade"], md.dtLocDesc.Rows[0]["cidade"], condutores.Rows[0].Cells["colCPFCond"].Value });
                 // a plate of its own: a manifest not closed for the same plate and states blocks another
                 Campo<TextBox>(tela, "txtPlacaRodo").Text = "TST" + (DateTime.Now.Ticks % 10000).ToString("0000");
                 Respondendo(DialogResult.OK, () => md.ChamandoValidacao_Validating(tela, new System.ComponentModel.CancelEventArgs()));
@@ -100,8 +111,7 @@ namespace Tests
                 TreeView meses = Campo<TreeView>(monitor, "tvMesAno");
                 TreeNode mes = meses.Nodes[0].Nodes[0];
                 Respondendo(DialogResult.OK, () => Chama(monitor, "tvMesAno_NodeMouseClick", meses, new TreeNodeMouseClickEventArgs(mes, MouseButtons.Left, 1, 0, 0)));
-                DataTable listados = Campo<DataTable>(monitor, "dtArquivos");
-                Assert.Contains(listados.Rows.Cast<DataRow>(), r => r["chave"].ToString() == md.chave_mdfe && r["protocolo"].ToString() == autorizado.Protocolo);
+                Assert.Contains(Campo<BindingSource>(monitor, "bsArquivos").List.Cast<DataRowView>(), r => r["chave"].ToString() == md.chave_mdfe && r["protocolo"].ToString() == autorizado.Protocolo);
             }
             finally
             {
@@ -194,6 +204,7 @@ namespace Tests
                 Application.DoEvents();
                 var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btn_status_Click", tela, EventArgs.Empty));
                 Assert.Contains(avisos, a => a.Contains("Servico em Operacao"));
+                Assert.Contains(Respondendo(DialogResult.OK, () => Chama(tela, "btn_status_scan_Click", tela, EventArgs.Empty)), a => a.Contains("Servico em Operacao"));
 
                 DataRow linha = monitor.Table_lote.Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["nota"]) == numero);
                 Assert.False((bool)linha["erro"]);
@@ -214,13 +225,27 @@ namespace Tests
                 avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btn_enviar_consulta_Click", tela, EventArgs.Empty));
                 Assert.Contains(avisos, a => a.Contains("Nota homologada"));
 
+                // correction letter (CC-e, Cc_01_00 from the monitor's button): the stand-in registers the event
+                Chama(tela, "btnCCe_Click", tela, EventArgs.Empty);
+                var cce = Application.OpenForms.OfType<nota.Cc_01_00>().Single();
+                avisos = Respondendo(DialogResult.OK, () =>
+                {
+                    cce.txt_numero_nota.Text = numero.ToString();
+                    cce.txt_numero_nota_PreviewKeyDown(cce, new PreviewKeyDownEventArgs(Keys.Enter));
+                    Campo<TextBox>(cce, "txtCorrecao").Text = "ENDERECO DE ENTREGA: AVENIDA B, 200";
+                    Chama(cce, "btnEnviar_Click", cce, EventArgs.Empty);
+                });
+                Fecha(cce);
+                Assert.True(avisos.Any(a => a.Contains("Carta de correção registrada")), string.Join(" / ", avisos));
+                Assert.Contains(Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave].Eventos, e => e.Contains("<tpEvento>110110</tpEvento>"));
+
                 // the next two numbers are voided
                 Campo<Control>(tela, "txt_inutilizar_inicio").Text = (numero + 1).ToString();
                 Campo<Control>(tela, "txt_inutilizar_final").Text = (numero + 2).ToString();
                 Respondendo(DialogResult.Yes, () => Chama(tela, "btn_justificar_Click", tela, EventArgs.Empty));
                 Campo<TextBox>(tela, "txt_justificativa2").Text = "NUMERACAO PULADA PELO SISTEMA";
                 avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "btn_enviar_inutilizacao_Click", tela, EventArgs.Empty));
-                Assert.Contains(avisos, a => a.Contains("Inutilizacao de numero homologado"));
+                Assert.True(avisos.Any(a => a.Contains("Inutilizacao de numero homologado")), string.Join(" / ", avisos));
 
                 // cancel: the note is found, justified and cancelled in today's till; the stand-in registers the event
                 Campo<Control>(tela, "masked_buscarnota").Text = numero.ToString();
@@ -344,7 +369,7 @@ namespace Tests
                 TreeView meses = Campo<TreeView>(monitor, "tvMesAno");
                 TreeNode mes = meses.Nodes[0].Nodes[0];
                 Respondendo(DialogResult.OK, () => Chama(monitor, "tvMesAno_NodeMouseClick", meses, new TreeNodeMouseClickEventArgs(mes, MouseButtons.Left, 1, 0, 0)));
-                Assert.Contains(Campo<DataTable>(monitor, "dtArquivos").Rows.Cast<DataRow>(), r => r["chave"].ToString() == chave && r["protocolo"].ToString() == Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave].Protocolo);
+                Assert.Contains(Campo<BindingSource>(monitor, "bsArquivos").List.Cast<DataRowView>(), r => r["chave"].ToString() == chave && r["protocolo"].ToString() == Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave].Protocolo);
             }
             finally
             {
@@ -433,6 +458,67 @@ namespace Tests
                 Fecha(tela);
                 if (Directory.Exists(raiz))
                     Directory.Delete(raiz, true);
+            }
+        }
+
+        /// <summary>
+        /// Extension request (Nt_07_00): the authorized NF-e found by its key in Nt_07_10 loads with its item; the 1st-term
+        /// request (111500) is signed and sent, the stand-in registers it, and the request is saved (nota uso 26) with the
+        /// protocol; Nt_07_01 finds it by the NF-e's number and opens it again.
+        /// </summary>
+        [Fact]
+        public void PedidoDeProrrogacaoRegistradoEReabertoPeloNt_07_01()
+        {
+            Prepara();
+            int numero = 500000 + (int)(DateTime.Now.Ticks / 10000000 % 100000);
+            string chave;
+            string nfe = NFeAssinada(numero, 100, out chave);
+            Mestre.classes.servico_sefaz.EnviarCorpo(Mestre.classes.servico_sefaz.Endereco("NFeAutorizacao4"),
+                "<nfeDadosMsg xmlns=\"http://www.portalfiscal.inf.br/nfe/wsdl/NFeAutorizacao4\"><enviNFe xmlns=\"http://www.portalfiscal.inf.br/nfe\" versao=\"4.00\"><idLote>1</idLote><indSinc>1</indSinc>" +
+                nfe.Substring(nfe.IndexOf("<NFe")) + "</enviNFe></nfeDadosMsg>", null);
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND nota = @n; DELETE FROM nota_item WHERE empresa_id = @e AND nota = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, serie, data_emissao, cliente_id, nfe_chave_acesso, protocolo_nfe, total, status, estornada) " +
+                    "VALUES (@e, @n, 6, 9, '1', @hoje, 4, @c, @p, 100, true, false)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero),
+                new NpgsqlParameter("hoje", DateTime.Today), new NpgsqlParameter("c", chave), new NpgsqlParameter("p", Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave].Protocolo));
+            Executa("INSERT INTO nota_item (empresa_id, nota, uso, item, codigo, produto, quantidade, unitario, total, cfo) VALUES (@e, @n, 6, 1, '0001', 'PARAFUSO', 1, 100, 100, '5102')",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+            Form tela = Abre("Nt_07_00");
+            try
+            {
+                var avisos = NoDialogo("Nt_07_10", d =>
+                {
+                    Campo<RadioButton>(d, "rbChave").Checked = true;
+                    Campo<Control>(d, "txtChaveNota").Text = chave;
+                    Chama(d, "btnFiltrar_Click", d, EventArgs.Empty);
+                    DataGridView grade = Campo<DataGridView>(d, "gridItensNota");
+                    grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Chama(d, "gridItensNota_CellDoubleClick", grade, new DataGridViewCellEventArgs(grade.CurrentCell.ColumnIndex, 0));
+                }, () => Campo<Button>(tela, "btnLocNota").PerformClick());
+                Assert.True(Campo<Label>(tela, "lblChave").Text == chave, string.Join(" / ", avisos));
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnEnviar_Click", tela, EventArgs.Empty));
+                Assert.True(avisos.Any(a => a.Contains("Evento registrado")), string.Join(" / ", avisos));
+                Assert.Contains(Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave].Eventos, e => e.Contains("<tpEvento>111500</tpEvento>"));
+                DataTable pedido = Consulta("SELECT nota, protocolo_nfe FROM nota WHERE empresa_id = @e AND uso = 26 AND modelo_nota = 26 AND nfe_chave_acesso = @c",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", chave));
+                Assert.Single(pedido.Rows);
+                Assert.NotEqual("", pedido.Rows[0]["protocolo_nfe"].ToString());
+
+                Campo<TextBox>(tela, "txtPedido").Text = "";
+                avisos = NoDialogo("Nt_07_01", d =>
+                {
+                    Campo<RadioButton>(d, "rbNotas").Checked = true;
+                    Campo<Control>(d, "txtNota").Text = numero.ToString();
+                    Chama(d, "btnFiltrar_Click", d, EventArgs.Empty);
+                    DataGridView grade = Campo<DataGridView>(d, "gridItensNota");
+                    grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Chama(d, "gridItensNota_CellDoubleClick", grade, new DataGridViewCellEventArgs(grade.CurrentCell.ColumnIndex, 0));
+                }, () => Campo<Button>(tela, "btnLocPedido").PerformClick());
+                Assert.True(Campo<TextBox>(tela, "txtPedido").Text == pedido.Rows[0]["nota"].ToString(), string.Join(" / ", avisos));
+                Assert.Equal("Fechada", Campo<Label>(tela, "lblSituacao").Text);
+            }
+            finally
+            {
+                Fecha(tela);
             }
         }
 
