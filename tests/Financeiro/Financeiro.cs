@@ -348,5 +348,46 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// Till entries search (Fi_06_01, from the menu): a till withdrawal of the period is listed with its till's user,
+        /// account and history, its amount shown positive as a RETIRADA; its receipt (Fi_06_10) prints that entry.
+        /// </summary>
+        [Fact]
+        public void PesquisaDeLancamentosDoCaixaListaEImprimeARetirada()
+        {
+            DateTime dia = new DateTime(2026, 3, 17);
+            int caixa = Convert.ToInt32(Compras.Consulta("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) VALUES (@e, 'CAIXA 1', @d, TRUE, 'CAIXA 1') RETURNING record_id",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = dia }).Rows[0][0]);
+            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, caixa_id, numero, auxiliar_conta, data, valor, complemento, historico) VALUES (@e, 0, @c, 90601, 31, @d, 80, 'RETIRADA DA PESQUISA', 'SANGRIA') RETURNING record_id",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", caixa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = dia });
+            Compras.Consulta("INSERT INTO caixa_movimento (empresa_id, uso, caixa_id, nrocomum, auxiliar, data, hora, valor, tipo) VALUES (@e, 0, @c, 90601, 31, @d, '10:30', -80, 1) RETURNING record_id",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", caixa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = dia });
+
+            Form tela = Compras.Abre("Fi_06_01");
+            try
+            {
+                Compras.Campo<DateTimePicker>(tela, "dtInicio").Value = dia;
+                Compras.Campo<DateTimePicker>(tela, "dtFim").Value = dia;
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnPesquisar_Click", tela, EventArgs.Empty));
+                DataTable lancamentos = Compras.Campo<DataTable>(tela, "dtPesquisaLancamento");
+                Assert.True(lancamentos.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("CAIXA 1", lancamentos.Rows[0]["usuario"]);
+                Assert.Equal(80.0, Convert.ToDouble(lancamentos.Rows[0]["valor"]), 2);
+                Assert.Equal("RETIRADA", lancamentos.Rows[0]["situacao"]);
+
+                DataGridView grade = Compras.Campo<DataGridView>(tela, "gridPesquisaLancamento");
+                int imprimir = Compras.Campo<DataGridViewColumn>(tela, "colImprimir").Index;
+                grade.CurrentCell = grade.Rows[0].Cells[imprimir];
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "gridPesquisaRps_CellClick", grade, new DataGridViewCellEventArgs(imprimir, 0))));
+                string listagem = Financeiro2.RelatorioAberto(avisos);
+                Assert.Contains("RETIRADA DA PESQUISA", listagem);
+                Assert.Contains("SANGRIA", listagem);
+                Assert.Contains("VENDAS DE MERCADORIAS", listagem);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
