@@ -389,5 +389,55 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// Till opening (Fa_11_00, from the menu): the till user's password typed, a day with no till, the bank account the
+        /// money comes from and an opening balance: the till is opened on that day, its opening movement (historico 5)
+        /// holds the balance and the account, and the double entry moves the balance from the bank to the cash account.
+        /// </summary>
+        [Fact]
+        public void AberturaDoCaixaGravaOCaixaDoDiaESeuSaldoInicial()
+        {
+            DateTime dia = new DateTime(2026, 5, 11);
+            Form tela = Compras.Abre("Fa_11_00");
+            try
+            {
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    ComboBox usuario = Compras.Campo<ComboBox>(tela, "comboUsuario");
+                    usuario.SelectedIndex = usuario.FindStringExact("CAIXA 1");
+                    Compras.Campo<DateTimePicker>(tela, "dateTimePicker1").Value = dia;
+                    Compras.Campo<TextBox>(tela, "txtSenha").Text = "123";
+                    Compras.Chama(tela, "txtSenha_Validating", tela, new System.ComponentModel.CancelEventArgs());
+                });
+                ComboBox conta = Compras.Campo<ComboBox>(tela, "comboContaCaixa");
+                conta.SelectedValue = 12L;
+                conta.DataBindings["SelectedValue"].WriteValue();
+                Control saldo = Compras.Campo<Control>(tela, "txtSaldo");
+                saldo.Text = "50,00";
+                saldo.DataBindings["Text"].WriteValue();
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "button_21_Click", tela, EventArgs.Empty)));
+
+                DataTable caixa = Compras.Consulta("SELECT record_id, status FROM caixa WHERE empresa_id = @e AND usuario = 'CAIXA 1' AND abertura_dia = @d",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = dia });
+                Assert.True(caixa.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.True(Convert.ToBoolean(caixa.Rows[0]["status"]));
+                DataTable movimento = Compras.Consulta("SELECT valor, auxiliar, nrocomum FROM caixa_movimento WHERE empresa_id = @e AND caixa_id = @c AND historico = 5",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", caixa.Rows[0]["record_id"]));
+                Assert.True(movimento.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(50.0, Convert.ToDouble(movimento.Rows[0]["valor"]), 2);
+                Assert.Equal(12L, Convert.ToInt64(movimento.Rows[0]["auxiliar"]));
+                long contaCaixa = Convert.ToInt64(Compras.Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 26", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+                DataTable corrente = Compras.Consulta("SELECT auxiliar_conta, valor FROM corrente WHERE empresa_id = @e AND nrocomum = @n ORDER BY valor",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", movimento.Rows[0]["nrocomum"]));
+                Assert.Equal(2, corrente.Rows.Count);
+                Assert.Equal(12L, Convert.ToInt64(corrente.Rows[0]["auxiliar_conta"]));
+                Assert.Equal(-50.0, Convert.ToDouble(corrente.Rows[0]["valor"]), 2);
+                Assert.Equal(contaCaixa, Convert.ToInt64(corrente.Rows[1]["auxiliar_conta"]));
+            }
+            finally
+            {
+                if (!tela.IsDisposed) Compras.Fecha(tela);
+            }
+        }
     }
 }
