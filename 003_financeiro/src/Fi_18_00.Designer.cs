@@ -631,8 +631,8 @@ namespace financeiro
             // 
             // Column1
             // 
-            this.Column1.DataPropertyName = "Column1";
-            this.Column1.HeaderText = "Column1";
+            this.Column1.DataPropertyName = "mensagem";
+            this.Column1.HeaderText = "Mensagens";
             this.Column1.Name = "Column1";
             // 
             // picLogo

@@ -510,6 +510,13 @@ namespace Tests
                 DataTable titulos = Compras.Campo<DataSet>(tela, "dts4").Tables["titulos"];
                 Assert.True(titulos.Rows.Count == 1, titulos.Rows.Count + " títulos; " + string.Join("\n", avisos));
                 titulos.Rows[0]["selecionado"] = true;
+                // the title's instructions: a ready-made message double-clicked goes to the client's instructions
+                Compras.Chama(tela, "grid31_CellContentDoubleClick", tela, new DataGridViewCellEventArgs(0, 0));
+                DataGridView mensagens = Compras.Campo<DataGridView>(tela, "gridMensagens");
+                mensagens.CurrentCell = mensagens.Rows[0].Cells[0];
+                Compras.Chama(tela, "gridMensagens_CellDoubleClick", mensagens, new DataGridViewCellEventArgs(0, 0));
+                Compras.Chama(tela, "btnFechar_Click", tela, EventArgs.Empty);
+                Assert.Equal(Compras.Campo<DataTable>(tela, "dtMensagens").Rows[0]["mensagem"].ToString(), Compras.Campo<DataGridView>(tela, "grid31").Rows[0].Cells["Column_instrucoes2"].Value.ToString().Trim());
                 avisos.AddRange(Compras.Respondendo(DialogResult.No, () => Compras.Chama(tela, "toolStripButton_gerarRemessa_Click", tela, EventArgs.Empty)));
 
                 string[] arquivos = System.IO.Directory.GetFiles(pasta, "*", System.IO.SearchOption.AllDirectories);
