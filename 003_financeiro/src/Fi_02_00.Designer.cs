@@ -800,13 +800,13 @@ namespace financeiro
             // 
             // valor
             // 
-            this.valor.DataPropertyName = "valor";
+            this.valor.DataPropertyName = "valortitulo";
             this.valor.HeaderText = "Valor";
             this.valor.Name = "valor";
             // 
             // selecionado
             // 
-            this.selecionado.DataPropertyName = "selecionado";
+            this.selecionado.DataPropertyName = "opcao";
             this.selecionado.HeaderText = "Selecionado";
             this.selecionado.Name = "selecionado";
             // 
@@ -830,7 +830,7 @@ namespace financeiro
             // 
             // juros
             // 
-            this.juros.DataPropertyName = "juros";
+            this.juros.DataPropertyName = "juro";
             this.juros.HeaderText = "Juros";
             this.juros.Name = "juros";
             // 
@@ -842,7 +842,7 @@ namespace financeiro
             // 
             // emissao
             // 
-            this.emissao.DataPropertyName = "emissao";
+            this.emissao.DataPropertyName = "data";
             this.emissao.HeaderText = "Emissao";
             this.emissao.Name = "emissao";
             // 
@@ -884,7 +884,7 @@ namespace financeiro
             // 
             // cnpj_cpf
             // 
-            this.cnpj_cpf.DataPropertyName = "cnpj_cpf";
+            this.cnpj_cpf.DataPropertyName = "cgc_cic";
             this.cnpj_cpf.HeaderText = "Cnpj cpf";
             this.cnpj_cpf.Name = "cnpj_cpf";
             // 

@@ -237,7 +237,11 @@ namespace Tests
                 List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
                 DataTable titulos = Compras.Campo<DataTable>(tela, "dt_titulos");
                 Assert.True(titulos.Rows.Count == 1, titulos.Rows.Count + " títulos; " + string.Join("\n", avisos));
-                titulos.Rows[0]["opcao"] = true;
+                DataGridView grade = Compras.Campo<DataGridView>(tela, "grid_titulos");
+                int selecionado = Compras.Campo<DataGridViewColumn>(tela, "selecionado").Index;
+                grade.Rows[0].Cells[selecionado].Value = true;
+                Compras.Chama(tela, "grid_titulos_CellContentClick", grade, new DataGridViewCellEventArgs(selecionado, 0));
+                Assert.Equal("1", Compras.Campo<Control>(tela, "lbl_count_selecionados").Text);
 
                 long conta = 0;
                 avisos.AddRange(Compras.NoDialogo("Fi_02_10", f => f.BeginInvoke((Action)(() =>
