@@ -475,7 +475,7 @@ namespace financeiro
             // 
             this.rb_todos_titular.Name = "rb_todos_titular";
             this.rb_todos_titular.AutoSize = true;
-            this.rb_todos_titular.Text = "Todos titular";
+            this.rb_todos_titular.Text = "Todos os titulares";
             this.rb_todos_titular.Click += new System.EventHandler(this.rb_todos_titular_Click);
             // 
             // rb_titular
@@ -1161,7 +1161,7 @@ namespace financeiro
             // 
             this.rbNumeroTitulo.Name = "rbNumeroTitulo";
             this.rbNumeroTitulo.AutoSize = true;
-            this.rbNumeroTitulo.Text = "Numero Titulo";
+            this.rbNumeroTitulo.Text = "Número do título";
             // 
             // label22
             // 

@@ -932,7 +932,7 @@ namespace financeiro
             // 
             this.chEspelhar.Name = "chEspelhar";
             this.chEspelhar.AutoSize = true;
-            this.chEspelhar.Text = "Ch Espelhar";
+            this.chEspelhar.Text = "Espelhar";
             // 
             // dataColumn41
             // 
@@ -1099,7 +1099,7 @@ namespace financeiro
             // 
             this.btnImportaXml.Name = "btnImportaXml";
             this.btnImportaXml.Size = new global::System.Drawing.Size(110, 27);
-            this.btnImportaXml.Text = "Importa Xml";
+            this.btnImportaXml.Text = "Importar XML";
             this.btnImportaXml.Click += new System.EventHandler(this.btnImportaXml_Click);
             // 
             // comboIntervaloDias
@@ -1111,7 +1111,7 @@ namespace financeiro
             // 
             this.rbCondicaoAPagar.Name = "rbCondicaoAPagar";
             this.rbCondicaoAPagar.AutoSize = true;
-            this.rbCondicaoAPagar.Text = "Condicao APagar";
+            this.rbCondicaoAPagar.Text = "A pagar";
             this.rbCondicaoAPagar.Click += new System.EventHandler(this.rbCondicaoAPagar_Click);
             this.rbCondicaoAPagar.CheckedChanged += new System.EventHandler(this.rbCondicaoAPagar_CheckedChanged);
             // 
@@ -1119,7 +1119,7 @@ namespace financeiro
             // 
             this.rbCondicaoAReceber.Name = "rbCondicaoAReceber";
             this.rbCondicaoAReceber.AutoSize = true;
-            this.rbCondicaoAReceber.Text = "Condicao AReceber";
+            this.rbCondicaoAReceber.Text = "A receber";
             this.rbCondicaoAReceber.Click += new System.EventHandler(this.rbCondicaoAReceber_Click);
             this.rbCondicaoAReceber.CheckedChanged += new System.EventHandler(this.rbCondicaoAReceber_CheckedChanged);
             // 
@@ -1159,13 +1159,13 @@ namespace financeiro
             // 
             this.rbPlanoFixo.Name = "rbPlanoFixo";
             this.rbPlanoFixo.AutoSize = true;
-            this.rbPlanoFixo.Text = "Plano Fixo";
+            this.rbPlanoFixo.Text = "Plano fixo";
             // 
             // rbIntervaloDia
             // 
             this.rbIntervaloDia.Name = "rbIntervaloDia";
             this.rbIntervaloDia.AutoSize = true;
-            this.rbIntervaloDia.Text = "Intervalo Dia";
+            this.rbIntervaloDia.Text = "Intervalo de dias";
             // 
             // panel5
             // 
@@ -1198,7 +1198,7 @@ namespace financeiro
             // 
             this.rbTodoDia.Name = "rbTodoDia";
             this.rbTodoDia.AutoSize = true;
-            this.rbTodoDia.Text = "Todo Dia";
+            this.rbTodoDia.Text = "Todo dia";
             // 
             // txtTodoDia
             // 
@@ -1329,7 +1329,7 @@ namespace financeiro
             this.Controls.Add(this.fluxo);
             this.fluxo.SendToBack();
             this.Name = "Fi_03_01";
-            this.Text = "Fi_03_01";
+            this.Text = "LANÇAMENTO DE TÍTULOS";
             this.Load += new System.EventHandler(this.Fi_03_01_Load);
             this.Shown += new System.EventHandler(this.Fi_03_01_Shown);
             this.Resize += new System.EventHandler(this.Fi_03_01_Resize);

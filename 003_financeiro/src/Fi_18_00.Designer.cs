@@ -458,7 +458,7 @@ namespace financeiro
             // 
             this.checkBox_selecionarTodos.Name = "checkBox_selecionarTodos";
             this.checkBox_selecionarTodos.AutoSize = true;
-            this.checkBox_selecionarTodos.Text = "Box selecionar Todos";
+            this.checkBox_selecionarTodos.Text = "Selecionar todos";
             this.checkBox_selecionarTodos.Click += new System.EventHandler(this.checkBox_selecionarTodos_Click);
             // 
             // toolStrip1
@@ -530,7 +530,7 @@ namespace financeiro
             // 
             this.btn_path_saida.Name = "btn_path_saida";
             this.btn_path_saida.Size = new global::System.Drawing.Size(110, 27);
-            this.btn_path_saida.Text = "Path saida";
+            this.btn_path_saida.Text = "Pasta de saída";
             this.btn_path_saida.Click += new System.EventHandler(this.btn_path_saida_Click);
             // 
             // imgPar
@@ -707,7 +707,7 @@ namespace financeiro
             this.fluxo.SendToBack();
             this.Name = "Fi_18_00";
             this.pictureBox_helpControles.Click += new System.EventHandler(this.pictureBox_helpControles_Click);
-            this.Text = "Fi_18_00";
+            this.Text = "REMESSA DE COBRANÇA (CNAB)";
             this.Shown += new System.EventHandler(this.Fi_18_00_Shown);
             ((global::System.ComponentModel.ISupportInitialize)(this.TableBancosEmpresa)).EndInit();
             ((global::System.ComponentModel.ISupportInitialize)(this.TableEndCobranca)).EndInit();
