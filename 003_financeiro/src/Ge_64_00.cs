@@ -80,9 +80,10 @@ namespace financeiro
             {
                 // Chamando must equal the opener's form name exactly. Any other value sends
                 // nothing back, but the window still closes. The "auxiliar" column is sent as a
-                // string.
+                // string to Ge_46_00 (whose accounts are text) and as the account number to
+                // Fi_06_00, whose list holds numbers.
                 if (Chamando == "Ge_46_00") Ge_46_00.ge_46_00.combo_conta.SelectedValue = ((DataRowView)Conta.Current)["auxiliar"].ToString();
-                if (Chamando == "Fi_06_00") Fi_06_00.LanCamentosD.comboContra.SelectedValue = ((DataRowView)Conta.Current)["auxiliar"].ToString();
+                if (Chamando == "Fi_06_00") Fi_06_00.LanCamentosD.comboContra.SelectedValue = ((DataRowView)Conta.Current)["auxiliar"];
             }
             this.Close();
         }

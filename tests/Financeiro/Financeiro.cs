@@ -439,5 +439,34 @@ namespace Tests
                 if (!tela.IsDisposed) Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// Account search (Ge_64_00, opened by the cash entry Fi_06_00 for its counter-account): the account found by the
+        /// start of its name and double-clicked becomes the cash entry's counter-account.
+        /// </summary>
+        [Fact]
+        public void PesquisaDeContaDevolveAContaAoLancamentoDeCaixa()
+        {
+            Form tela = null;
+            string erro = "";
+            List<string> avisos = Compras.Respondendo(DialogResult.OK, () => tela = Compras.Abre("Fi_06_00"));
+            try
+            {
+                avisos.AddRange(Compras.NoDialogo("Ge_64_00", d => d.BeginInvoke((Action)(() =>
+                {
+                    Compras.Campo<TextBox>(d, "txtNome").Text = "VENDAS DE";
+                    Compras.Chama(d, "button_21_Click", d, EventArgs.Empty);
+                    try { Compras.Chama(d, "grid31_DoubleClick", d, EventArgs.Empty); }
+                    catch (Exception ex) { erro = ex.ToString(); d.Close(); }
+                })), () => Compras.Chama(tela, "button_22_Click", tela, EventArgs.Empty)));
+
+                long contaVendas = Convert.ToInt64(Compras.Consulta("SELECT auxiliar FROM contas WHERE empresa_id = @e AND descricao = 'VENDAS DE MERCADORIAS'", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+                object escolhida = Compras.Campo<ComboBox>(tela, "comboContra").SelectedValue;
+                Assert.True(escolhida != null && Convert.ToInt64(escolhida) == contaVendas, escolhida + "; " + erro + string.Join("\n", avisos));
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+            }
+        }
     }
 }
