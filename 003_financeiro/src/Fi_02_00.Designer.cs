@@ -692,13 +692,13 @@ namespace financeiro
             // 
             this.lbl_filtro.Name = "lbl_filtro";
             this.lbl_filtro.AutoSize = true;
-            this.lbl_filtro.Text = "Filtro";
+            this.lbl_filtro.Text = "";
             // 
             // lbl_encontrados
             // 
             this.lbl_encontrados.Name = "lbl_encontrados";
             this.lbl_encontrados.AutoSize = true;
-            this.lbl_encontrados.Text = "Encontrados";
+            this.lbl_encontrados.Text = "0";
             // 
             // ck_selecionar_todos
             // 
@@ -771,7 +771,7 @@ namespace financeiro
             // 
             this.radioEmissao.Name = "radioEmissao";
             this.radioEmissao.AutoSize = true;
-            this.radioEmissao.Text = "Emissao";
+            this.radioEmissao.Text = "Emissão";
             this.radioEmissao.Click += new System.EventHandler(this.radioEmissao_Click);
             // 
             // titular
@@ -843,7 +843,7 @@ namespace financeiro
             // emissao
             // 
             this.emissao.DataPropertyName = "data";
-            this.emissao.HeaderText = "Emissao";
+            this.emissao.HeaderText = "Emissão";
             this.emissao.Name = "emissao";
             // 
             // vencimento
@@ -861,13 +861,13 @@ namespace financeiro
             // titulo
             // 
             this.titulo.DataPropertyName = "titulo";
-            this.titulo.HeaderText = "Titulo";
+            this.titulo.HeaderText = "Título";
             this.titulo.Name = "titulo";
             // 
             // numero
             // 
             this.numero.DataPropertyName = "numero";
-            this.numero.HeaderText = "Numero";
+            this.numero.HeaderText = "Número";
             this.numero.Name = "numero";
             // 
             // p_cheque
@@ -885,7 +885,7 @@ namespace financeiro
             // cnpj_cpf
             // 
             this.cnpj_cpf.DataPropertyName = "cgc_cic";
-            this.cnpj_cpf.HeaderText = "Cnpj cpf";
+            this.cnpj_cpf.HeaderText = "CNPJ/CPF";
             this.cnpj_cpf.Name = "cnpj_cpf";
             // 
             // panel1
@@ -896,7 +896,7 @@ namespace financeiro
             // descricao
             // 
             this.descricao.DataPropertyName = "descricao";
-            this.descricao.HeaderText = "Descricao";
+            this.descricao.HeaderText = "Descrição";
             this.descricao.Name = "descricao";
             // 
             // st
@@ -984,7 +984,7 @@ namespace financeiro
             // 
             this.lbl_editado.Name = "lbl_editado";
             this.lbl_editado.AutoSize = true;
-            this.lbl_editado.Text = "Editado";
+            this.lbl_editado.Text = "0,00";
             // 
             // label16
             // 
@@ -1014,19 +1014,19 @@ namespace financeiro
             // 
             this.lblTotal.Name = "lblTotal";
             this.lblTotal.AutoSize = true;
-            this.lblTotal.Text = "Total";
+            this.lblTotal.Text = "0,00";
             // 
             // lblTotSel
             // 
             this.lblTotSel.Name = "lblTotSel";
             this.lblTotSel.AutoSize = true;
-            this.lblTotSel.Text = "Tot Sel";
+            this.lblTotSel.Text = "0,00";
             // 
             // lbl_count_selecionados
             // 
             this.lbl_count_selecionados.Name = "lbl_count_selecionados";
             this.lbl_count_selecionados.AutoSize = true;
-            this.lbl_count_selecionados.Text = "Count selecionados";
+            this.lbl_count_selecionados.Text = "0";
             // 
             // label18
             // 
