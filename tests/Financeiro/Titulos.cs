@@ -45,80 +45,6 @@ namespace Tests
             }
         }
         /// <summary>
-        /// Cost-centre split of an expense line (Fi_03_01 → Fi_03_02 → Fi_03_30): in a title's apportionment (a receivable here: the seed has no payable-titles account yet), a
-        /// double click on the account line opens the centres' tree; a double click on a centre (ADMINISTRATIVO) puts the line's whole
-        /// value on it, and, saved on closing, it comes back as the line's cost centre, which the title will save.
-        /// </summary>
-        [Fact]
-        public void RateioPorCentroDeCustoDaLinhaDeDespesaVoltaAoTitulo()
-        {
-            Form tela = Compras.Abre("Fi_03_01");
-            try
-            {
-                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
-                {
-                    Compras.Campo<RadioButton>(tela, "rbCondicaoAReceber").Checked = true;
-                    Compras.Campo<RadioButton>(tela, "rbIntervaloDia").Checked = true;
-                    Compras.Campo<Control>(tela, "txtValorParcela").Text = "300,00";
-                    Compras.Chama(tela, "btnGerarParcela_Click", tela, EventArgs.Empty);
-                });
-                Assert.True(Compras.Campo<DataTable>(tela, "dtGridGeral").Rows.Count == 1, string.Join("\n", avisos));
-
-                bool contaIncluida = false, centroEscolhido = false;
-                Timer vigia = new Timer { Interval = 150 };
-                vigia.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    {
-                        if (f.Name == "Fi_03_02" && !contaIncluida)
-                        {
-                            contaIncluida = true;
-                            // run outside the timer's tick: the screens it opens are modal, and Mono's timer does not tick inside its own tick
-                            f.BeginInvoke((Action)(() =>
-                            {
-                                Compras.Campo<ComboBox>(f, "cbConta").SelectedIndex = 0;
-                                Compras.Campo<Control>(f, "txtValorConta").Text = "300,00";
-                                Compras.Chama(f, "btnIncluirConta_Click", f, EventArgs.Empty);
-                                Compras.Chama(f, "gridReceitaDespesa_CellDoubleClick", f, new DataGridViewCellEventArgs(0, 0));
-                                Compras.Chama(f, "btnConfirmar_Click", f, EventArgs.Empty);
-                            }));
-                        }
-                        else if (f.Name == "Fi_03_30" && !centroEscolhido)
-                        {
-                            centroEscolhido = true;
-                            f.BeginInvoke((Action)(() =>
-                            {
-                                TreeView arvore = Compras.Campo<TreeView>(f, "treeView_estrutura");
-                                Compras.Chama(f, "treeView_estrutura_NodeMouseDoubleClick", arvore, new TreeNodeMouseClickEventArgs(arvore.Nodes.Find("ADMINISTRATIVO", true)[0], MouseButtons.Left, 2, 0, 0));
-                                f.Close();
-                            }));
-                        }
-                        else if (f.Name != "Fi_03_02" && f.Name != "Fi_03_30")
-                        {
-                            FieldInfo texto = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                            avisos.Add(f.Text + ": " + (texto != null ? texto.GetValue(f) : ""));
-                            f.DialogResult = DialogResult.Yes;
-                            f.Close();
-                        }
-                    }
-                };
-                vigia.Start();
-                try { Compras.Chama(tela, "btnRatear_Click", tela, EventArgs.Empty); Application.DoEvents(); }
-                finally { vigia.Stop(); vigia.Dispose(); }
-
-                DataTable centros = Compras.Campo<DataTable>(tela, "dtGridCentroCusto");
-                Assert.True(centros.Rows.Count == 1, string.Join("\n", avisos));
-                Assert.Equal("ADMINISTRATIVO", centros.Rows[0]["descricao"].ToString().Trim());
-                Assert.Equal(300.0, Convert.ToDouble(centros.Rows[0]["valor"]), 2);
-                Assert.Equal(2, Convert.ToInt32(centros.Rows[0]["tipo"]));
-                Assert.Equal(Convert.ToInt64(Compras.Campo<DataTable>(tela, "dtGridReceitaDespesa").Rows[0]["auxiliar"]), Convert.ToInt64(centros.Rows[0]["auxiliar_c"]));
-            }
-            finally
-            {
-                Compras.Fecha(tela);
-            }
-        }
-        /// <summary>
         /// Postings (Ge_44_00): a posting from an account with sub-accounts (a client of the company) to one without is
         /// written, on finishing, as the double entry in corrente: the debit leg + with the client as diversos_id, the
         /// credit leg −, both sharing the debit's number (counter 19) as nrocomum, tied by two contrapartida rows.
@@ -165,8 +91,9 @@ namespace Tests
         }
         /// <summary>
         /// Launching a payable title (Fi_03_01): the supplier found by its CNPJ, one instalment generated and its value
-        /// apportioned to an expense account (Fi_03_02); launched, the title is saved open (saldo = valor, posicao
-        /// false) against the payables account (situacao 2) with the supplier, and the expense line takes the other side.
+        /// apportioned to an expense account (Fi_03_02), whose line a double click splits whole on a cost centre (Fi_03_30);
+        /// launched, the title is saved open (saldo = valor, posicao false) against the payables account (situacao 2) with
+        /// the supplier, the expense line takes the other side, and the centre's movement holds the expense.
         /// </summary>
         [Fact]
         public void LancamentoDeTituloAPagarGravaTituloEPartidas()
@@ -185,14 +112,24 @@ namespace Tests
                     Compras.Campo<Control>(tela, "txtValorParcela").Text = "317,45";
                     Compras.Chama(tela, "btnGerarParcela_Click", tela, EventArgs.Empty);
                 });
-                avisos.AddRange(Compras.NoDialogo("Fi_03_02", f => f.BeginInvoke((Action)(() =>
+                Padrao3.NosDialogos(new Dictionary<string, Action<Form>>
                 {
-                    ComboBox conta = Compras.Campo<ComboBox>(f, "cbConta");
-                    conta.SelectedIndex = conta.FindStringExact("DESPESAS ADMINISTRATIVAS");
-                    Compras.Campo<Control>(f, "txtValorConta").Text = "317,45";
-                    Compras.Chama(f, "btnIncluirConta_Click", f, EventArgs.Empty);
-                    Compras.Chama(f, "btnConfirmar_Click", f, EventArgs.Empty);
-                })), () => Compras.Chama(tela, "btnRatear_Click", tela, EventArgs.Empty)));
+                    { "Fi_03_02", f =>
+                    {
+                        ComboBox conta = Compras.Campo<ComboBox>(f, "cbConta");
+                        conta.SelectedIndex = conta.FindStringExact("DESPESAS ADMINISTRATIVAS");
+                        Compras.Campo<Control>(f, "txtValorConta").Text = "317,45";
+                        Compras.Chama(f, "btnIncluirConta_Click", f, EventArgs.Empty);
+                        Compras.Chama(f, "gridReceitaDespesa_CellDoubleClick", f, new DataGridViewCellEventArgs(0, 0));
+                        Compras.Chama(f, "btnConfirmar_Click", f, EventArgs.Empty);
+                    } },
+                    { "Fi_03_30", f =>
+                    {
+                        TreeView arvore = Compras.Campo<TreeView>(f, "treeView_estrutura");
+                        Compras.Chama(f, "treeView_estrutura_NodeMouseDoubleClick", arvore, new TreeNodeMouseClickEventArgs(arvore.Nodes.Find("ADMINISTRATIVO", true)[0], MouseButtons.Left, 2, 0, 0));
+                        f.Close();
+                    } }
+                }, DialogResult.Yes, () => Compras.Chama(tela, "btnRatear_Click", tela, EventArgs.Empty));
                 avisos.AddRange(Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnLancarTitulo_Click", tela, EventArgs.Empty)));
 
                 DataTable titulo = Compras.Consulta("SELECT t.saldo, t.posicao, t.situacao, c.auxiliar_conta, c.valor, c.nrocomum FROM titulos t JOIN corrente c ON c.empresa_id = t.empresa_id AND c.numero = t.origem " +
@@ -206,6 +143,12 @@ namespace Tests
                     new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("n", titulo.Rows[0]["nrocomum"]));
                 Assert.Equal(1, despesa.Rows.Count);
                 Assert.Equal(317.45, Convert.ToDouble(despesa.Rows[0]["valor"]), 2);
+                DataTable centro = Compras.Consulta("SELECT auxiliar, auxiliar_c, valor FROM centro_custo_m WHERE empresa_id = @e AND nrocomum = @n",
+                    new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("n", titulo.Rows[0]["nrocomum"]));
+                Assert.True(centro.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(1L, Convert.ToInt64(centro.Rows[0]["auxiliar"]));
+                Assert.Equal(42L, Convert.ToInt64(centro.Rows[0]["auxiliar_c"]));
+                Assert.Equal(317.45, Convert.ToDouble(centro.Rows[0]["valor"]), 2);
             }
             finally
             {
