@@ -475,7 +475,7 @@ namespace financeiro
             // 
             this.rb_todos_titular.Name = "rb_todos_titular";
             this.rb_todos_titular.AutoSize = true;
-            this.rb_todos_titular.Text = "Todos titular";
+            this.rb_todos_titular.Text = "Todos os titulares";
             this.rb_todos_titular.Click += new System.EventHandler(this.rb_todos_titular_Click);
             // 
             // rb_titular
@@ -692,13 +692,13 @@ namespace financeiro
             // 
             this.lbl_filtro.Name = "lbl_filtro";
             this.lbl_filtro.AutoSize = true;
-            this.lbl_filtro.Text = "Filtro";
+            this.lbl_filtro.Text = "";
             // 
             // lbl_encontrados
             // 
             this.lbl_encontrados.Name = "lbl_encontrados";
             this.lbl_encontrados.AutoSize = true;
-            this.lbl_encontrados.Text = "Encontrados";
+            this.lbl_encontrados.Text = "0";
             // 
             // ck_selecionar_todos
             // 
@@ -771,7 +771,7 @@ namespace financeiro
             // 
             this.radioEmissao.Name = "radioEmissao";
             this.radioEmissao.AutoSize = true;
-            this.radioEmissao.Text = "Emissao";
+            this.radioEmissao.Text = "Emissão";
             this.radioEmissao.Click += new System.EventHandler(this.radioEmissao_Click);
             // 
             // titular
@@ -800,13 +800,13 @@ namespace financeiro
             // 
             // valor
             // 
-            this.valor.DataPropertyName = "valor";
+            this.valor.DataPropertyName = "valortitulo";
             this.valor.HeaderText = "Valor";
             this.valor.Name = "valor";
             // 
             // selecionado
             // 
-            this.selecionado.DataPropertyName = "selecionado";
+            this.selecionado.DataPropertyName = "opcao";
             this.selecionado.HeaderText = "Selecionado";
             this.selecionado.Name = "selecionado";
             // 
@@ -830,7 +830,7 @@ namespace financeiro
             // 
             // juros
             // 
-            this.juros.DataPropertyName = "juros";
+            this.juros.DataPropertyName = "juro";
             this.juros.HeaderText = "Juros";
             this.juros.Name = "juros";
             // 
@@ -842,8 +842,8 @@ namespace financeiro
             // 
             // emissao
             // 
-            this.emissao.DataPropertyName = "emissao";
-            this.emissao.HeaderText = "Emissao";
+            this.emissao.DataPropertyName = "data";
+            this.emissao.HeaderText = "Emissão";
             this.emissao.Name = "emissao";
             // 
             // vencimento
@@ -861,13 +861,13 @@ namespace financeiro
             // titulo
             // 
             this.titulo.DataPropertyName = "titulo";
-            this.titulo.HeaderText = "Titulo";
+            this.titulo.HeaderText = "Título";
             this.titulo.Name = "titulo";
             // 
             // numero
             // 
             this.numero.DataPropertyName = "numero";
-            this.numero.HeaderText = "Numero";
+            this.numero.HeaderText = "Número";
             this.numero.Name = "numero";
             // 
             // p_cheque
@@ -884,8 +884,8 @@ namespace financeiro
             // 
             // cnpj_cpf
             // 
-            this.cnpj_cpf.DataPropertyName = "cnpj_cpf";
-            this.cnpj_cpf.HeaderText = "Cnpj cpf";
+            this.cnpj_cpf.DataPropertyName = "cgc_cic";
+            this.cnpj_cpf.HeaderText = "CNPJ/CPF";
             this.cnpj_cpf.Name = "cnpj_cpf";
             // 
             // panel1
@@ -896,7 +896,7 @@ namespace financeiro
             // descricao
             // 
             this.descricao.DataPropertyName = "descricao";
-            this.descricao.HeaderText = "Descricao";
+            this.descricao.HeaderText = "Descrição";
             this.descricao.Name = "descricao";
             // 
             // st
@@ -984,7 +984,7 @@ namespace financeiro
             // 
             this.lbl_editado.Name = "lbl_editado";
             this.lbl_editado.AutoSize = true;
-            this.lbl_editado.Text = "Editado";
+            this.lbl_editado.Text = "0,00";
             // 
             // label16
             // 
@@ -1014,19 +1014,19 @@ namespace financeiro
             // 
             this.lblTotal.Name = "lblTotal";
             this.lblTotal.AutoSize = true;
-            this.lblTotal.Text = "Total";
+            this.lblTotal.Text = "0,00";
             // 
             // lblTotSel
             // 
             this.lblTotSel.Name = "lblTotSel";
             this.lblTotSel.AutoSize = true;
-            this.lblTotSel.Text = "Tot Sel";
+            this.lblTotSel.Text = "0,00";
             // 
             // lbl_count_selecionados
             // 
             this.lbl_count_selecionados.Name = "lbl_count_selecionados";
             this.lbl_count_selecionados.AutoSize = true;
-            this.lbl_count_selecionados.Text = "Count selecionados";
+            this.lbl_count_selecionados.Text = "0";
             // 
             // label18
             // 
@@ -1161,7 +1161,7 @@ namespace financeiro
             // 
             this.rbNumeroTitulo.Name = "rbNumeroTitulo";
             this.rbNumeroTitulo.AutoSize = true;
-            this.rbNumeroTitulo.Text = "Numero Titulo";
+            this.rbNumeroTitulo.Text = "Número do título";
             // 
             // label22
             // 

@@ -348,5 +348,125 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// Till entries search (Fi_06_01, from the menu): a till withdrawal of the period is listed with its till's user,
+        /// account and history, its amount shown positive as a RETIRADA; its receipt (Fi_06_10) prints that entry.
+        /// </summary>
+        [Fact]
+        public void PesquisaDeLancamentosDoCaixaListaEImprimeARetirada()
+        {
+            DateTime dia = new DateTime(2026, 3, 17);
+            int caixa = Convert.ToInt32(Compras.Consulta("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) VALUES (@e, 'CAIXA 1', @d, TRUE, 'CAIXA 1') RETURNING record_id",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = dia }).Rows[0][0]);
+            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, caixa_id, numero, auxiliar_conta, data, valor, complemento, historico) VALUES (@e, 0, @c, 90601, 31, @d, 80, 'RETIRADA DA PESQUISA', 'SANGRIA') RETURNING record_id",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", caixa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = dia });
+            Compras.Consulta("INSERT INTO caixa_movimento (empresa_id, uso, caixa_id, nrocomum, auxiliar, data, hora, valor, tipo) VALUES (@e, 0, @c, 90601, 31, @d, '10:30', -80, 1) RETURNING record_id",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", caixa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = dia });
+
+            Form tela = Compras.Abre("Fi_06_01");
+            try
+            {
+                Compras.Campo<DateTimePicker>(tela, "dtInicio").Value = dia;
+                Compras.Campo<DateTimePicker>(tela, "dtFim").Value = dia;
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnPesquisar_Click", tela, EventArgs.Empty));
+                DataTable lancamentos = Compras.Campo<DataTable>(tela, "dtPesquisaLancamento");
+                Assert.True(lancamentos.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("CAIXA 1", lancamentos.Rows[0]["usuario"]);
+                Assert.Equal(80.0, Convert.ToDouble(lancamentos.Rows[0]["valor"]), 2);
+                Assert.Equal("RETIRADA", lancamentos.Rows[0]["situacao"]);
+
+                DataGridView grade = Compras.Campo<DataGridView>(tela, "gridPesquisaLancamento");
+                int imprimir = Compras.Campo<DataGridViewColumn>(tela, "colImprimir").Index;
+                grade.CurrentCell = grade.Rows[0].Cells[imprimir];
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "gridPesquisaRps_CellClick", grade, new DataGridViewCellEventArgs(imprimir, 0))));
+                string listagem = Financeiro2.RelatorioAberto(avisos);
+                Assert.Contains("RETIRADA DA PESQUISA", listagem);
+                Assert.Contains("SANGRIA", listagem);
+                Assert.Contains("VENDAS DE MERCADORIAS", listagem);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
+        /// Till opening (Fa_11_00, from the menu): the till user's password typed, a day with no till, the bank account the
+        /// money comes from and an opening balance: the till is opened on that day, its opening movement (historico 5)
+        /// holds the balance and the account, and the double entry moves the balance from the bank to the cash account.
+        /// </summary>
+        [Fact]
+        public void AberturaDoCaixaGravaOCaixaDoDiaESeuSaldoInicial()
+        {
+            DateTime dia = new DateTime(2026, 5, 11);
+            Form tela = Compras.Abre("Fa_11_00");
+            try
+            {
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    ComboBox usuario = Compras.Campo<ComboBox>(tela, "comboUsuario");
+                    usuario.SelectedIndex = usuario.FindStringExact("CAIXA 1");
+                    Compras.Campo<DateTimePicker>(tela, "dateTimePicker1").Value = dia;
+                    Compras.Campo<TextBox>(tela, "txtSenha").Text = "123";
+                    Compras.Chama(tela, "txtSenha_Validating", tela, new System.ComponentModel.CancelEventArgs());
+                });
+                ComboBox conta = Compras.Campo<ComboBox>(tela, "comboContaCaixa");
+                conta.SelectedValue = 12L;
+                conta.DataBindings["SelectedValue"].WriteValue();
+                Control saldo = Compras.Campo<Control>(tela, "txtSaldo");
+                saldo.Text = "50,00";
+                saldo.DataBindings["Text"].WriteValue();
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "button_21_Click", tela, EventArgs.Empty)));
+
+                DataTable caixa = Compras.Consulta("SELECT record_id, status FROM caixa WHERE empresa_id = @e AND usuario = 'CAIXA 1' AND abertura_dia = @d",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = dia });
+                Assert.True(caixa.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.True(Convert.ToBoolean(caixa.Rows[0]["status"]));
+                DataTable movimento = Compras.Consulta("SELECT valor, auxiliar, nrocomum FROM caixa_movimento WHERE empresa_id = @e AND caixa_id = @c AND historico = 5",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", caixa.Rows[0]["record_id"]));
+                Assert.True(movimento.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(50.0, Convert.ToDouble(movimento.Rows[0]["valor"]), 2);
+                Assert.Equal(12L, Convert.ToInt64(movimento.Rows[0]["auxiliar"]));
+                long contaCaixa = Convert.ToInt64(Compras.Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 26", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+                DataTable corrente = Compras.Consulta("SELECT auxiliar_conta, valor FROM corrente WHERE empresa_id = @e AND nrocomum = @n ORDER BY valor",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", movimento.Rows[0]["nrocomum"]));
+                Assert.Equal(2, corrente.Rows.Count);
+                Assert.Equal(12L, Convert.ToInt64(corrente.Rows[0]["auxiliar_conta"]));
+                Assert.Equal(-50.0, Convert.ToDouble(corrente.Rows[0]["valor"]), 2);
+                Assert.Equal(contaCaixa, Convert.ToInt64(corrente.Rows[1]["auxiliar_conta"]));
+            }
+            finally
+            {
+                if (!tela.IsDisposed) Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
+        /// Account search (Ge_64_00, opened by the cash entry Fi_06_00 for its counter-account): the account found by the
+        /// start of its name and double-clicked becomes the cash entry's counter-account.
+        /// </summary>
+        [Fact]
+        public void PesquisaDeContaDevolveAContaAoLancamentoDeCaixa()
+        {
+            Form tela = null;
+            string erro = "";
+            List<string> avisos = Compras.Respondendo(DialogResult.OK, () => tela = Compras.Abre("Fi_06_00"));
+            try
+            {
+                avisos.AddRange(Compras.NoDialogo("Ge_64_00", d => d.BeginInvoke((Action)(() =>
+                {
+                    Compras.Campo<TextBox>(d, "txtNome").Text = "VENDAS DE";
+                    Compras.Chama(d, "button_21_Click", d, EventArgs.Empty);
+                    try { Compras.Chama(d, "grid31_DoubleClick", d, EventArgs.Empty); }
+                    catch (Exception ex) { erro = ex.ToString(); d.Close(); }
+                })), () => Compras.Chama(tela, "button_22_Click", tela, EventArgs.Empty)));
+
+                long contaVendas = Convert.ToInt64(Compras.Consulta("SELECT auxiliar FROM contas WHERE empresa_id = @e AND descricao = 'VENDAS DE MERCADORIAS'", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+                object escolhida = Compras.Campo<ComboBox>(tela, "comboContra").SelectedValue;
+                Assert.True(escolhida != null && Convert.ToInt64(escolhida) == contaVendas, escolhida + "; " + erro + string.Join("\n", avisos));
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+            }
+        }
     }
 }
