@@ -308,11 +308,12 @@ namespace padrao
             dtLogListaEnderecos = dtEnderecosLista.Copy();
 
             dtDiversosContatos = Consulta("SELECT * FROM diversos_contatos WHERE empresa_id = @id AND local = 1 ORDER BY tipo", new NpgsqlParameter("id", id_diversos));
+            txtFone.Tag = txtEmail.Tag = 0;
             foreach (DataRow c in dtDiversosContatos.Rows)
             {
                 int tipo = c["tipo"] == DBNull.Value ? 0 : Convert.ToInt32(c["tipo"]);
-                if (tipo == 1) { txtFone.Text = c["descricao"].ToString().Trim(); id_diversos_contatos_principal = Convert.ToInt32(c["record_id"]); }
-                if (tipo == 3) txtEmail.Text = c["descricao"].ToString().Trim();
+                if (tipo == 1) { txtFone.Text = c["descricao"].ToString().Trim(); id_diversos_contatos_principal = Convert.ToInt32(c["record_id"]); txtFone.Tag = c["record_id"]; }
+                if (tipo == 3) { txtEmail.Text = c["descricao"].ToString().Trim(); txtEmail.Tag = c["record_id"]; }
             }
             dtContatosLista.Rows.Clear();
             dtContatosLista.Merge(Consulta("SELECT tipo, descricao, complemento, record_id FROM diversos_contatos WHERE empresa_id = @id AND local = 2 ORDER BY record_id",
@@ -361,7 +362,7 @@ namespace padrao
                     txtSuframa.Text = j["suframa"].ToString().Trim();
                     txtCnaeFiscal.Text = j["cnae_fiscal"].ToString().Trim();
                     txtIEST.Text = j["inscricao_estadual_st"].ToString().Trim();
-                    if (j["tipo_empresa"] != DBNull.Value) cbPorteEmpresa.SelectedValue = j["tipo_empresa"].ToString();
+                    if (j["tipo_empresa"] != DBNull.Value) cbPorteEmpresa.SelectedValue = j["tipo_empresa"];
                 }
             }
 
@@ -372,7 +373,7 @@ namespace padrao
                 DataRow ec = dtEmpresaClientes.Rows[0];
                 vinculo_id = ec["tipo_cadastro"] == DBNull.Value ? 0 : Convert.ToInt32(ec["tipo_cadastro"]);
                 vinculo_original = vinculo_id;
-                cbVinculo.SelectedValue = vinculo_id.ToString();
+                cbVinculo.SelectedValue = vinculo_id;
                 if (ec["plano_pagamento"] != DBNull.Value) cbPlanoPadrao.SelectedValue = ec["plano_pagamento"];
                 txtCfo.Text = ec["cfo"].ToString().Trim();
                 txtLimiteCredito.Text = (ec["limite_credito"] == DBNull.Value ? 0 : Convert.ToDouble(ec["limite_credito"])).ToString("n2");
@@ -430,6 +431,8 @@ namespace padrao
             pnCNPJ.Visible = doc.Length != 11;
             bool existe = BuscaCNPJ(txtCgcCic.Text.Trim());
             AtivaDesativaTudo(true, true, true, true, true, true, true, true);
+            tbrMapa.Enabled = btnReceita.Enabled = tbrSalvarDados.Enabled = btnClonar.Enabled = true;
+            btnTOP10.Enabled = btnPedidos.Enabled = btnContratos.Enabled = btnFichaFinanceira.Enabled = existe;
             if (!existe)
                 MessageBox.Show("Documento sem cadastro. Preencha os dados para cadastrar.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Information);
             txtNome.Focus();

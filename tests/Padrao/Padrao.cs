@@ -209,5 +209,81 @@ namespace Tests
                 });
             }
         }
+
+        /// <summary>
+        /// Clients (Ge_04_00): a new CNPJ typed with its name, address and contacts is saved as a client of the company (diversos,
+        /// its main address and contacts, empresa_clientes); cloning it (Ge_04_70) registers another document with the same address.
+        /// </summary>
+        [Fact]
+        public void CadastroDeClienteGravaONovoClienteEOClone()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate("DELETE FROM diversos_enderecos WHERE empresa_id IN (SELECT record_id FROM diversos WHERE cgc_cic IN ('97820000000120', '97821000000121'));" +
+                "DELETE FROM diversos_contatos WHERE empresa_id IN (SELECT record_id FROM diversos WHERE cgc_cic IN ('97820000000120', '97821000000121'));" +
+                "DELETE FROM empresa_clientes WHERE cliente_id IN (SELECT record_id FROM diversos WHERE cgc_cic IN ('97820000000120', '97821000000121'));" +
+                "DELETE FROM diversos WHERE cgc_cic IN ('97820000000120', '97821000000121')");
+            limpa();
+            Form tela = Abre("Ge_04_00");
+            try
+            {
+                Control documento = Campo<Control>(tela, "txtCgcCic");
+                documento.Text = "97820000000120";
+                Respondendo(DialogResult.OK, () => Chama(tela, "txtCgcCic_Validating", documento, new System.ComponentModel.CancelEventArgs()));
+                Campo<Control>(tela, "txtNome").Text = "CLIENTE NOVO 97820 LTDA";
+                Campo<ComboBox>(tela, "cbVinculo").SelectedValue = 1;
+                Campo<Control>(tela, "txtCep").Text = "13010000";
+                Campo<Control>(tela, "txtEndereco").Text = "RUA NOVA";
+                Campo<Control>(tela, "txtNumero").Text = "97";
+                Campo<Control>(tela, "txtBairro").Text = "CENTRO";
+                Campo<ComboBox>(tela, "cbEstado").SelectedValue = "SP";
+                Chama(tela, "comboCidade_Click", tela, EventArgs.Empty);
+                ComboBox cidade = Campo<ComboBox>(tela, "cbCidade");
+                cidade.SelectedIndex = cidade.FindStringExact("CAMPINAS");
+                Campo<Control>(tela, "txtFone").Text = "1932329782";
+                Campo<Control>(tela, "txtEmail").Text = "novo@cliente97820.com.br";
+                Button salvar = Campo<Button>(tela, "tbrSalvarDados");
+                Assert.True(salvar.Enabled);
+                var avisos = Respondendo(DialogResult.OK, () => salvar.PerformClick());
+                Assert.Contains(avisos, a => a.Contains("atualizados"));
+                DataTable cliente = Consulta("SELECT d.record_id, d.nome, d.razao, e.cidade, e.estado, e.cep, ec.tipo_cadastro, ec.vencimento FROM diversos d " +
+                    "JOIN diversos_enderecos e ON e.empresa_id = d.record_id AND e.tipo_endereco = 1 JOIN empresa_clientes ec ON ec.cliente_id = d.record_id AND ec.empresa_id = @e WHERE d.cgc_cic = '97820000000120'",
+                    new NpgsqlParameter("e", Empresa));
+                Assert.Equal(1, cliente.Rows.Count);
+                Assert.Equal("CLIENTE NOVO 97820 LTDA", cliente.Rows[0]["nome"]);
+                Assert.Equal(2, Convert.ToInt32(cliente.Rows[0]["razao"]));
+                Assert.Equal("CAMPINAS|SP|13010000", cliente.Rows[0]["cidade"] + "|" + cliente.Rows[0]["estado"] + "|" + cliente.Rows[0]["cep"]);
+                Assert.Equal(1, Convert.ToInt32(cliente.Rows[0]["tipo_cadastro"]));
+                Assert.Equal(new[] { "1:1932329782", "3:novo@cliente97820.com.br" }, Consulta("SELECT tipo || ':' || descricao AS c FROM diversos_contatos WHERE empresa_id = @d AND local = 1 ORDER BY tipo",
+                    new NpgsqlParameter("d", Convert.ToInt32(cliente.Rows[0]["record_id"]))).Rows.Cast<DataRow>().Select(r => r["c"].ToString()).ToArray());
+
+                // the existing registration, loaded again, saved with a new e-mail
+                Campo<Control>(tela, "txtEmail").Text = "outro@cliente97820.com.br";
+                Assert.Contains(Respondendo(DialogResult.OK, () => salvar.PerformClick()), a => a.Contains("atualizados"));
+                Assert.Equal(1, Consulta("SELECT * FROM diversos_contatos WHERE descricao = 'outro@cliente97820.com.br'").Rows.Count);
+                Assert.Equal(1, Convert.ToInt32(Consulta("SELECT tipo_cadastro FROM empresa_clientes WHERE cliente_id = @d", new NpgsqlParameter("d", Convert.ToInt32(cliente.Rows[0]["record_id"]))).Rows.Cast<DataRow>().Single()[0]));
+
+                // the clone: another document, same address and contacts
+                Padrao3.NosDialogos(new System.Collections.Generic.Dictionary<string, Action<Form>>
+                {
+                    ["Ge_04_70"] = clone =>
+                    {
+                        Chama(clone, "btnInserirImagem_Click", clone, EventArgs.Empty);
+                        DataRow novo = Campo<DataTable>(clone, "dtClientes").Rows[0];
+                        novo["cnpj"] = "97821000000121";
+                        novo["nome"] = "CLONE 97821 LTDA";
+                        Chama(clone, "tbrSalvarClientes_Click", clone, EventArgs.Empty);
+                    },
+                }, DialogResult.Yes, () => Campo<Button>(tela, "btnClonar").PerformClick());
+                DataTable clonado = Consulta("SELECT e.cidade, e.endereco, ec.tipo_cadastro FROM diversos d JOIN diversos_enderecos e ON e.empresa_id = d.record_id AND e.tipo_endereco = 1 " +
+                    "JOIN empresa_clientes ec ON ec.cliente_id = d.record_id AND ec.empresa_id = @e WHERE d.cgc_cic = '97821000000121'", new NpgsqlParameter("e", Empresa));
+                Assert.Equal(1, clonado.Rows.Count);
+                Assert.Equal("CAMPINAS|RUA NOVA|1", clonado.Rows[0]["cidade"] + "|" + clonado.Rows[0]["endereco"] + "|" + clonado.Rows[0]["tipo_cadastro"]);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
     }
 }

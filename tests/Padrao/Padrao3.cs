@@ -558,7 +558,7 @@ namespace Tests
                 documento.Text = "97741000000141";
                 Respondendo(DialogResult.OK, () => Chama(tela, "txtCgcCic_Validating", documento, new System.ComponentModel.CancelEventArgs()));
                 DataTable top = null;
-                NoDialogo("Ge_04_10", d => { top = Campo<DataTable>(d, "dtProdutos").Copy(); d.Close(); }, () => Chama(tela, "btnTOP10_Click", Campo<Button>(tela, "btnTOP10"), EventArgs.Empty));
+                NoDialogo("Ge_04_10", d => { top = Campo<DataTable>(d, "dtProdutos").Copy(); d.Close(); }, () => Campo<Button>(tela, "btnTOP10").PerformClick());
                 Assert.Equal(new[] { "0001", "0004" }, top.Rows.Cast<DataRow>().Select(r => r["codigo"].ToString()).ToArray());
                 Assert.Equal(100.0, Convert.ToDouble(top.Rows[0]["quantidade"]), 3);
                 Assert.Equal(60.0, Convert.ToDouble(top.Rows[0]["valor"]), 2);
