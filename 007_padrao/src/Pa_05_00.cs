@@ -85,7 +85,7 @@ namespace padrao
                                                        " AND ep.cliente_id = d.record_id" +
                                                        " order by p.pedido").Tables[0]);
                 dts4.pedido_item.Clear();
-                dts4.pedido.Merge(sql_.RetornaDataSet("SELECT DISTINCT p.pedido, p.emissao, d.cgc_cic,d.nome, pi.codigo, pi.quantidade, " +
+                dts4.pedido_item.Merge(sql_.RetornaDataSet("SELECT DISTINCT p.pedido, p.emissao, d.cgc_cic,d.nome, pi.codigo, pi.quantidade, " +
                                                       "pi.unitario, cx.valor, c.comissao" +
                                                       " FROM pedido p" +
                                                       " inner join pedido_item pi" +
@@ -141,7 +141,7 @@ namespace padrao
                 " AND ep.cliente_id = d.record_id" +
                 " order by p.pedido").Tables[0]);
                 dts4.pedido_item.Clear();
-                dts4.pedido.Merge(sql_.RetornaDataSet("SELECT DISTINCT p.pedido, p.emissao, d.cgc_cic,d.nome, pi.codigo, pi.quantidade, " +
+                dts4.pedido_item.Merge(sql_.RetornaDataSet("SELECT DISTINCT p.pedido, p.emissao, d.cgc_cic,d.nome, pi.codigo, pi.quantidade, " +
                                                       "pi.unitario, cx.valor, c.comissao" +
                                                       " FROM pedido p" +
                                                       " inner join pedido_item pi" +
