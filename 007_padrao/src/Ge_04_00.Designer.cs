@@ -38,7 +38,7 @@ namespace padrao
                                 }
                                 else
                                 {
-                                    var website = @"https://viacep.com.br/ws/" + txtCep.Text.Replace("-", "").Trim() + "/json/";
+                                    var website = (System.Configuration.ConfigurationManager.AppSettings["servico_viacep"] ?? "http://localhost/viacep/ws/") + txtCep.Text.Replace("-", "").Trim() + "/json/";
                                     try
                                     {
                                         var requestWebsite = System.Net.WebRequest.Create(website);
@@ -68,7 +68,7 @@ namespace padrao
                             }
                             catch
                             {
-                                var website = @"https://viacep.com.br/ws/" + txtCep.Text.Replace("-", "").Trim() + "/json/";
+                                var website = (System.Configuration.ConfigurationManager.AppSettings["servico_viacep"] ?? "http://localhost/viacep/ws/") + txtCep.Text.Replace("-", "").Trim() + "/json/";
                                 try
                                 {
                                     var requestWebsite = System.Net.WebRequest.Create(website);

@@ -99,10 +99,10 @@ namespace padrao
                 string NCM = gridNCM.CurrentRow.Cells["nCMDataGridViewTextBoxColumn"].Value.ToString().Trim();
                 Clipboard.Clear();
                 Clipboard.SetText(NCM);
-                // The page opened is fixed and does not depend on the clicked code; the code
-                // reaches it only through the clipboard set above, which the DocumentCompleted
-                // handler pastes.
-                string url = ("https://www2.fazenda.mg.gov.br/sol/ctrl/SOL/NFAE/CONSULTA_040?ACAO=VISUALIZAR&CAPTCHA=1#");
+                // The page opened (appSettings "consulta_ncm", on localhost by default) does not depend
+                // on the clicked code; the code reaches it only through the clipboard set above, which
+                // the DocumentCompleted handler pastes.
+                string url = System.Configuration.ConfigurationManager.AppSettings["consulta_ncm"] ?? "http://localhost/ncm";
                 wb.Navigate(url);
             }
         }

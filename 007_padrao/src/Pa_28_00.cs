@@ -323,7 +323,7 @@ namespace padrao
         }
 
         /// <summary>
-        /// Asks the public exchange rate service for the from/to rate and returns it as text with
+        /// Asks the exchange rate service (appSettings "servico_cotacao", localhost by default) for the from/to rate and returns it as text with
         /// four decimals. A network failure or the 2-second timeout raises an exception to the
         /// caller.
         /// </summary>
@@ -331,7 +331,7 @@ namespace padrao
         {
             WebProxy objProxy = new WebProxy();
             objProxy.Credentials = new NetworkCredential();
-            WebRequest objWebRequest = System.Net.WebRequest.Create("https://api.exchangerate.host/convert?from=" + moeda_origem + "&to=" + moeda_destino);
+            WebRequest objWebRequest = System.Net.WebRequest.Create((System.Configuration.ConfigurationManager.AppSettings["servico_cotacao"] ?? "http://localhost/") + "convert?from=" + moeda_origem + "&to=" + moeda_destino);
             objWebRequest.Timeout = 2000;
             objWebRequest.Proxy = objProxy;
             WebResponse objWebResponse = objWebRequest.GetResponse();

@@ -798,5 +798,33 @@ namespace Tests
                 System.IO.Directory.Delete(pasta, true);
             }
         }
+
+        /// <summary>NCM lookup (Ge_31_40 from the product register Ge_31_00): the NCM found by the digits typed and double-clicked goes to the product's NCM.</summary>
+        [Fact]
+        public void ConsultaDeNCMLevaONCMAoProduto()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate("DELETE FROM classificacao_fiscal WHERE codigo = '97839999'");
+            limpa();
+            banco.RetornaUpdate("INSERT INTO classificacao_fiscal (empresa_id, codigo, uf, tipo) VALUES (1, '97839999', 'SP', 0)");
+            Form tela = Abre("Ge_31_00");
+            try
+            {
+                NoDialogo("Ge_31_40", ncm =>
+                {
+                    Campo<Control>(ncm, "txtNCM").Text = "9783";
+                    DataGridView grade = Campo<DataGridView>(ncm, "gridNCM");
+                    int linha = grade.CurrentCell.RowIndex;
+                    Chama(ncm, "gridNCM_CellClick", grade, new DataGridViewCellEventArgs(0, linha));
+                    Chama(ncm, "gridNCM_CellDoubleClick", grade, new DataGridViewCellEventArgs(0, linha));
+                }, () => Campo<Button>(tela, "btnNCM").PerformClick());
+                Assert.Equal("97839999", Campo<Control>(tela, "txtClassificacaoFiscal").Text);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
