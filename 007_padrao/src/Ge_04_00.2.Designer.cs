@@ -463,6 +463,7 @@ namespace padrao
                 cl.dtDiversosContatos.Merge(dtDiversosContatos, true, MissingSchemaAction.Add);
 
                 cl.ShowDialog();
+                cl.Dispose(); // left to the finalizer, Mono's Dispose lays out its owner, by then closed, and ends the program
             }
         }
 

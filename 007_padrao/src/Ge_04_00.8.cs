@@ -201,7 +201,10 @@ namespace padrao
         {
             if (!liberar_campos)
                 return;
-            pnCliente.Enabled = dados;
+            // the document box and its searches stay enabled: every registration starts there
+            foreach (Control c in pnCliente.Controls)
+                if (c != txtCgcCic && c != btnLocalizar && c != btnExterior)
+                    c.Enabled = dados;
             pnEnderecoPrincipal.Enabled = endereco;
             pnContatos.Enabled = contato;
             tabOutrosEnderecos.Enabled = enderecos;

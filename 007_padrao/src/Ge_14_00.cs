@@ -399,7 +399,8 @@ namespace padrao
             string SEmpresa = string.Empty;
             Vendas = this;
             Empresa = Mestre.Properties.Settings.Default.SettingEmpresa;
-            Tipo_tela = Mestre.Properties.Settings.Default.SettingTipo;
+            // the menu item's tipo (5: stock adjustment) when the main window opened it with one, the setting otherwise
+            Tipo_tela = Mestre.Ge_00_00.mestre.Tipo > 0 ? Mestre.Ge_00_00.mestre.Tipo : Mestre.Properties.Settings.Default.SettingTipo;
             
             gera_log = sql_padrao_.gera_log();
 

@@ -200,7 +200,7 @@ namespace Tests
             }
         }
 
-        /// <summary>Client services (Fa_02_00): for the client found by its CNPJ, a new monthly service is saved with its value (with cents) and instalments and listed with the client's others.</summary>
+        /// <summary>Client services (Fa_02_00): for the client chosen in the search, a new monthly service is saved with its value (with cents) and instalments and listed with the client's others.</summary>
         [Fact]
         public void ServicosDoClienteGravaONovoServico()
         {
@@ -210,9 +210,11 @@ namespace Tests
             Form tela = Abre("Fa_02_00");
             try
             {
-                Control cnpj = Campo<Control>(tela, "txtCNPJ");
-                cnpj.Text = "45997418000153";
-                Respondendo(DialogResult.OK, () => Chama(tela, "txtCNPJ_PreviewKeyDown", cnpj, new PreviewKeyDownEventArgs(Keys.Enter)));
+                NoDialogo("Ge_63_00", d =>
+                {
+                    Campo<TextBox>(d, "txtPesquisa").Text = "COMERCIAL CLIENTE";
+                    Chama(d, "Escolher");
+                }, () => Campo<Button>(tela, "btnCliente").PerformClick());
                 Assert.Equal("COMERCIAL CLIENTE LTDA", Campo<TextBox>(tela, "txtCliente").Text);
                 DataTable servicos = Campo<DataTable>(tela, "dtServicos");
                 int antes = servicos.Rows.Count;

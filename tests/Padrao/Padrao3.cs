@@ -20,11 +20,15 @@ namespace Tests
         {
             var banco = new Mestre.classes.comandos_sql();
             double antes = Convert.ToDouble(Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @e AND codigo = '0003'", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
-            Form tela = Abre("Ge_14_00");
+            // from its menu item (tipo 5)
+            Mestre.Ge_00_00 principal = Janelas.Principal();
+            Janelas.FechandoDialogos(() => principal.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).Single(i => i.Name == "mnuGe_14_00_5").PerformClick());
+            Form tela = principal.MdiChildren.Single(f => f.Name == "Ge_14_00");
+            Assert.Equal("ACERTO DO ESTOQUE", tela.Text);
             Form pesquisa = null;
             try
             {
-                Janelas.FechandoDialogos(() => Chama(tela, "btnAdd_Click", tela, EventArgs.Empty));
+                Janelas.FechandoDialogos(() => Campo<ToolStripButton>(tela, "BtnNovoPedido").PerformClick());
                 pesquisa = Application.OpenForms.Cast<Form>().Single(f => f.Name == "Ge_55_00");
                 Campo<TextBox>(pesquisa, "txtPesquisa").Text = "0003";
                 DataGridView produtos = Campo<DataGridView>(pesquisa, "gridProdutos");
@@ -174,7 +178,8 @@ namespace Tests
                 DataGridView clientes = Campo<DataGridView>(impressao, "grid");
                 Assert.Equal(1, clientes.Rows.Count);
                 clientes.Rows[0].Cells["colDoc"].Value = "Contrato Locacao";
-                var avisos = Respondendo(DialogResult.OK, () => Chama(impressao, "tbrImprimir_Click", impressao, EventArgs.Empty));
+                Campo<CheckBox>(impressao, "ckSelAll").Checked = true;
+                var avisos = Respondendo(DialogResult.OK, () => Campo<ToolStripButton>(impressao, "tbrImprimir").PerformClick());
                 string listagem = Financeiro2.RelatorioAberto(avisos);
                 Assert.Contains("CONTRATO DE LOCACAO COM COMERCIAL CLIENTE LTDA", listagem);
             }
@@ -321,7 +326,7 @@ namespace Tests
             try
             {
                 Campo<TextBox>(tela, "txtCodigo").Text = "0004";
-                Campo<TextBox>(tela, "txtNome").Text = "CAIXA DE FERRAMENTAS";
+                Respondendo(DialogResult.OK, () => Chama(tela, "txtCodigo_Validating", tela, new System.ComponentModel.CancelEventArgs()));
                 NosDialogos(new System.Collections.Generic.Dictionary<string, Action<Form>>
                 {
                     ["Ge_86_10"] = estrutura =>
@@ -338,7 +343,7 @@ namespace Tests
                         Campo<TextBox>(busca, "txtQuantidade").Text = "4";
                         Campo<Button>(busca, "btnOk").PerformClick();
                     },
-                }, DialogResult.OK, () => Chama(tela, "toolStripButton1_Click", tela, EventArgs.Empty));
+                }, DialogResult.OK, () => Campo<ToolStripButton>(tela, "toolStripButton1").PerformClick());
                 DataTable gravado = Consulta("SELECT componente, quantidade FROM produtos_receita WHERE empresa_id = @e AND codigo = '0004'", new NpgsqlParameter("e", Empresa));
                 Assert.Equal(1, gravado.Rows.Count);
                 Assert.Equal("0001", gravado.Rows[0]["componente"].ToString());

@@ -83,9 +83,14 @@ namespace Tests
             var banco = new Mestre.classes.comandos_sql();
             NpgsqlParameter empresa = new NpgsqlParameter("e", Empresa);
             object smtpAntes = Consulta("SELECT campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 58", empresa).Rows[0][0];
-            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM clausuras_contratuais WHERE empresa_id = @e AND nome_documento = 'MODELO 97791'", new NpgsqlParameter("e", Empresa)));
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM clausuras_contratuais WHERE empresa_id = @e AND nome_documento = 'MODELO 97791';" +
+                "DELETE FROM empresa_contratos WHERE empresa_id = @e AND numero = 97791; DELETE FROM pedido WHERE empresa_id = @e AND pedido = 97791", new NpgsqlParameter("e", Empresa)));
             limpa();
-            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO clausuras_contratuais (empresa_id, nome_documento, descricao, logotipo) VALUES (@e, 'MODELO 97791', 'CONTRATO DE #nome_empresa', FALSE)", new NpgsqlParameter("e", Empresa)));
+            // the contract 97791 (of its base order) printed with the template
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO clausuras_contratuais (empresa_id, nome_documento, descricao, logotipo) VALUES (@e, 'MODELO 97791', 'CONTRATO DE #nome_empresa', FALSE);" +
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao) VALUES (@e, 1, 97791, 4, '2026-01-02');" +
+                "INSERT INTO empresa_contratos (empresa_id, numero, cliente_id, clausula_id, implantacao) SELECT @e, 97791, 97791, record_id, '01/01/2026 a 31/12/2026' FROM clausuras_contratuais WHERE empresa_id = @e AND nome_documento = 'MODELO 97791'",
+                new NpgsqlParameter("e", Empresa)));
             Form tela = Abre("Fn_06_00");
             using (var caixa = new CaixaSmtp())
             try
@@ -93,7 +98,10 @@ namespace Tests
                 // host|port|ssl|user|password: the sender is user@host
                 banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58",
                     new NpgsqlParameter("s", "localhost|" + caixa.Porta + "|False|mestre|"), new NpgsqlParameter("e", Empresa)));
-                Campo<ComboBox>(tela, "cbModelo").Text = "MODELO 97791";
+                Control numero = Campo<Control>(tela, "txtNumero");
+                numero.Text = "97791";
+                Respondendo(DialogResult.OK, () => Chama(tela, "txtNumero_PreviewKeyDown", numero, new PreviewKeyDownEventArgs(Keys.Enter)));
+                Assert.Equal("MODELO 97791", Campo<ComboBox>(tela, "cbModelo").Text);
                 Padrao3.NosDialogos(new System.Collections.Generic.Dictionary<string, Action<Form>>
                 {
                     ["Pa_16_00"] = envio =>
@@ -103,7 +111,7 @@ namespace Tests
                         Chama(envio, "tbrEmai_Click", envio, EventArgs.Empty);
                         envio.Close();
                     },
-                }, DialogResult.OK, () => Chama(tela, "btnImprimir_Click", tela, EventArgs.Empty));
+                }, DialogResult.OK, () => Campo<Button>(tela, "btnImprimir").PerformClick());
                 string mensagem = caixa.Mensagens.Single();
                 Assert.Contains("Subject: Contrato 97791", mensagem);
                 Assert.Contains("To: cliente@localhost", mensagem);
