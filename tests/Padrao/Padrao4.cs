@@ -95,9 +95,12 @@ namespace Tests
             using (var caixa = new CaixaSmtp())
             try
             {
-                // host|port|ssl|user|password: the sender is user@host
+                // host|port|ssl|user|password...: the seed's account at the sink's port; the sender is user@host
+                string[] conta = smtpAntes.ToString().Split('|');
+                conta[0] = "localhost";
+                conta[1] = caixa.Porta.ToString();
                 banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58",
-                    new NpgsqlParameter("s", "localhost|" + caixa.Porta + "|False|mestre|"), new NpgsqlParameter("e", Empresa)));
+                    new NpgsqlParameter("s", string.Join("|", conta)), new NpgsqlParameter("e", Empresa)));
                 Control numero = Campo<Control>(tela, "txtNumero");
                 numero.Text = "97791";
                 Respondendo(DialogResult.OK, () => Chama(tela, "txtNumero_PreviewKeyDown", numero, new PreviewKeyDownEventArgs(Keys.Enter)));
@@ -115,7 +118,7 @@ namespace Tests
                 string mensagem = caixa.Mensagens.Single();
                 Assert.Contains("Subject: Contrato 97791", mensagem);
                 Assert.Contains("To: cliente@localhost", mensagem);
-                Assert.Contains("From: mestre@localhost", mensagem);
+                Assert.Contains("From: " + conta[3] + "@localhost", mensagem);
                 Assert.Contains("Contrato 97791.pdf", mensagem);
             }
             finally
@@ -137,9 +140,9 @@ namespace Tests
                 Assert.Equal("localhost", Campo<Control>(tela, "txtSmtp").Text);
                 Campo<Control>(tela, "txtPorta").Text = caixa.Porta.ToString();
                 Campo<RadioButton>(tela, "rb_todos").Checked = true;
-                Respondendo(DialogResult.OK, () => Chama(tela, "btnPesquisar_Click", tela, EventArgs.Empty));
+                Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btn_listar").PerformClick());
                 Campo<Control>(tela, "txtAssunto").Text = "OFERTA 97792";
-                var avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "btnEnviar_Click", tela, EventArgs.Empty));
+                var avisos = Respondendo(DialogResult.Yes, () => Campo<Button>(tela, "btn_enviar").PerformClick());
                 Assert.True(avisos.Any(a => a.Contains("enviado(s) com sucesso")), string.Join("\n", avisos));
                 string[] mensagens = caixa.Mensagens.ToArray();
                 Assert.Contains(mensagens, m => m.Contains("To: joao@exemplo.com.br"));
