@@ -133,28 +133,44 @@ namespace Tests
             }
         }
 
-        /// <summary>Welnozo payment slips (Fa_29_00): the slips billed to the company itself (caixa_movimento tipo 6 of company 1 to this company) are listed, latest due date first.</summary>
+        /// <summary>
+        /// Welnozo payment slips (Fa_29_00): the slips billed to the company itself (caixa_movimento tipo 6 of company 1 to this company) are
+        /// listed, latest due date first; "Imprimir" on one prints its slip (Fa_06_10) with its order's item and value.
+        /// </summary>
         [Fact]
-        public void BoletosDePagamentoListaOsBoletosDaEmpresa()
+        public void BoletosDePagamentoListaEImprimeOBoletoDaEmpresa()
         {
             var banco = new Mestre.classes.comandos_sql();
-            Action limpa = () => banco.RetornaUpdate("DELETE FROM caixa_movimento WHERE tipo = 6 AND pedido IN (96605, 96606)");
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM caixa_movimento WHERE tipo = 6 AND pedido IN (96605, 96606);" +
+                "DELETE FROM pedido WHERE empresa_id = 1 AND pedido = 96605; DELETE FROM pedido_item WHERE empresa_id = 1 AND pedido = 96605; UPDATE empresa_clientes SET conta_banco_id = NULL WHERE empresa_id = 1 AND cliente_id = @e",
+                new NpgsqlParameter("e", Empresa)));
             limpa();
             banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO caixa_movimento (empresa_id, diversos_id, tipo, uso, pedido, parcela, valor, vencimento) VALUES " +
-                "(1, @e, 6, 1, 96605, 1, 150, @v1), (1, @e, 6, 1, 96606, 1, 175, @v2)",
+                "(1, @e, 6, 1, 96605, 1, 150, @v1), (1, @e, 6, 1, 96606, 1, 175, @v2);" +
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao) VALUES (1, 1, 96605, @e, @v1);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario) VALUES (1, 1, 96605, 1, 'MENS', 'MENSALIDADE DO SISTEMA 96605', 1, 150);" +
+                "UPDATE empresa_clientes SET conta_banco_id = (SELECT min(record_id) FROM empresa_bancos) WHERE empresa_id = 1 AND cliente_id = @e",
                 new NpgsqlParameter("e", Empresa), new NpgsqlParameter("v1", new DateTime(2024, 5, 10)), new NpgsqlParameter("v2", new DateTime(2024, 6, 10))));
             Form tela = Abre("Fa_29_00");
             try
             {
-                DataRow[] boletos = Campo<BindingSource>(tela, "caixa_movimentoBindingSource").Cast<DataRowView>().Select(v => v.Row)
+                BindingSource lista = Campo<BindingSource>(tela, "caixa_movimentoBindingSource");
+                DataRow[] boletos = lista.Cast<DataRowView>().Select(v => v.Row)
                     .Where(r => Convert.ToInt32(r["pedido"]) == 96605 || Convert.ToInt32(r["pedido"]) == 96606).ToArray();
                 Assert.Equal(2, boletos.Length);
                 Assert.Equal(175.0, Convert.ToDouble(boletos[0]["valor"]), 2);
                 Assert.Equal(150.0, Convert.ToDouble(boletos[1]["valor"]), 2);
+
+                DataGridView grade = Campo<DataGridView>(tela, "grid31");
+                lista.Position = lista.Cast<DataRowView>().ToList().FindIndex(v => v.Row == boletos[1]);
+                string listagem = null;
+                NoDialogo("Fa_06_10", d => { listagem = Padrao3.ListagemDoDialogo(d); d.Close(); }, () => Chama(tela, "grid31_CellClick", grade, new DataGridViewCellEventArgs(2, lista.Position)));
+                Assert.Contains("MENSALIDADE DO SISTEMA 96605", listagem);
+                Assert.Contains("| 150 |", listagem);
             }
             finally
             {
-                Fecha(tela);
+                if (!tela.IsDisposed) Fecha(tela);
                 limpa();
             }
         }
