@@ -279,6 +279,7 @@ namespace financeiro
         {
             for (int i = 0; i < dts3.nota.Rows.Count; i++)
             {
+                dts3.nota.Rows[i]["descricao"] = dts3.nota.Rows[i]["descricao1"]; // nota.* holds nota.descricao too, so the contact's address comes as descricao1
                 if (TableTransportadora.Rows.Count > 0)
                 {
                     for (int i2 = 0; i2 < TableTransportadora.Rows.Count; i2++)
@@ -289,7 +290,7 @@ namespace financeiro
                             // description is used.
                             if (!string.IsNullOrEmpty(TableTransportadora.Rows[i2]["email_nfe"].ToString().Trim()))
                                 dts3.nota.Rows[i]["email_transportadora"] = TableTransportadora.Rows[i2]["email_nfe"];
-                            else dts3.nota.Rows[i]["email_transportadora"] = TableTransportadora.Rows[i2]["descricao"];
+                            else dts3.nota.Rows[i]["email_transportadora"] = TableTransportadora.Rows[i2]["descricao1"];
                             dts3.nota.Rows[i]["nome_transportadora"] = TableTransportadora.Rows[i2]["nome"];
                         }
                     }

@@ -622,7 +622,7 @@ namespace Tests
         /// (its title and cash movement inserted here, as the till would), found by emission and ticked, is printed on the
         /// company's bank 001 wallet with the customer and the title.
         /// </summary>
-        [Fact(Skip = "Fa_24_00's \"SELECT DISTINCT t.*, cm.banco ...\" merges cm.banco into dts4.titulos.banco of another type (DataType mismatch); not mended yet")]
+        [Fact]
         public void BoletoImprimeOTituloDoCaixaDoDia()
         {
             const int titulo = 990024;
@@ -667,7 +667,7 @@ namespace Tests
         /// settings pointed at a small sink in the test) for the customer's address with the protocol and the XML, and the
         /// note is marked as e-mailed.
         /// </summary>
-        [Fact(Skip = "nota.descricao (written by the RPS code) shadows diversos_contatos.descricao in Ge_92_00's \"SELECT ... nota.*, diversos.nome, diversos_contatos.descricao\", so the customer's address is empty; not mended yet")]
+        [Fact]
         public void EmailDaNFeEnviaOXmlAoClienteEMarcaANota()
         {
             const int nota = 990092;
