@@ -182,7 +182,7 @@ namespace Tests
         /// The sellers' commission (Fa_28_00): the seller typed by number is found with the phone and the e-mail
         /// (diversos_contatos tipo 1 and 3, local 1) its lookup joins.
         /// </summary>
-        [Fact(Skip = "waits on financeiro: Fa_28_00's designer table dsComissao lacks the column tipo that txtNumero_Validating's comissaoBindingSource.Filter (Fa_28_00.cs:960) names; the seller is found (seed mended) and the filter throws")]
+        [Fact]
         public void ComissaoAchaOVendedorPeloNumero()
         {
             Form tela = Compras.Abre("Fa_28_00");

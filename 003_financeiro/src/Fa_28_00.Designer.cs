@@ -46,6 +46,8 @@ namespace financeiro
             this.dataColumn12 = new System.Data.DataColumn();
             this.dataColumn13 = new System.Data.DataColumn();
             this.dataColumn14 = new System.Data.DataColumn();
+            this.dataColumn15 = new System.Data.DataColumn();
+            this.dataColumn16 = new System.Data.DataColumn();
             this.painelGradiente1 = new Meus_Controles.PainelGradiente(this.components);
             this.txtNumero = new Meus_Controles.TextBox_global();
             this.label7 = new System.Windows.Forms.Label();
@@ -179,7 +181,9 @@ namespace financeiro
             this.dataColumn11,
             this.dataColumn12,
             this.dataColumn13,
-            this.dataColumn14});
+            this.dataColumn14,
+            this.dataColumn15,
+            this.dataColumn16});
             this.dsComissao.TableName = "dsComissao";
             // 
             // dataColumn6
@@ -224,6 +228,15 @@ namespace financeiro
             // dataColumn14
             // 
             this.dataColumn14.ColumnName = "codigo";
+            // 
+            // dataColumn15
+            // 
+            this.dataColumn15.ColumnName = "tipo";
+            this.dataColumn15.DataType = typeof(short);
+            // 
+            // dataColumn16
+            // 
+            this.dataColumn16.ColumnName = "produto";
             // 
             // painelGradiente1
             // 
@@ -830,6 +843,8 @@ namespace financeiro
         private System.Data.DataColumn dataColumn12;
         private System.Data.DataColumn dataColumn13;
         private System.Data.DataColumn dataColumn14;
+        private System.Data.DataColumn dataColumn15;
+        private System.Data.DataColumn dataColumn16;
         private Meus_Controles.BotaoGrad2 btnSalvar;
         private Meus_Controles.PainelGradiente painelGradiente3;
         private System.Windows.Forms.Label lblTotal;
