@@ -145,7 +145,7 @@ namespace financeiro
                 row["nome_conta"] = "";
                 row["historico"] = 1;
                 // txtValor is parsed with the current culture and rounded to two places; text that
-                // is not a number throws here and no row is added. Types other than 1, 6, 11, 13
+                // is not a number throws here and no row is added. Types other than 1, 2, 3, 6, 11, 13
                 // to 16 and 19 only have their old rows removed.
                 row["valor"] = Math.Round(Convert.ToDouble(txtValor.Text), 2);
                 //--------------------------------------------------------
@@ -227,7 +227,7 @@ namespace financeiro
 
                 dtCaixaMovimento.Rows.Add(row);
             }
-            else if (tipo_pagto_ == 11 || tipo_pagto_ == 13 || tipo_pagto_ == 14 || tipo_pagto_ == 15 || tipo_pagto_ == 16)
+            else if (tipo_pagto_ == 2 || tipo_pagto_ == 3 || tipo_pagto_ == 11 || tipo_pagto_ == 13 || tipo_pagto_ == 14 || tipo_pagto_ == 15 || tipo_pagto_ == 16) // 2, 3: the cards (Fa_10_11 is this dialog)
             {
                 DataRow row = dtCaixaMovimento.NewRow();
 
