@@ -189,6 +189,61 @@ namespace Tests
             }
         }
         /// <summary>
+        /// The order's financials with the seller's commission booked (Fa_10_10, parameter 9 naming the commission's
+        /// accounts, "Comissão" ticked): closing writes the commission's pair of ledger entries (− and + 2% of the total)
+        /// under the seller's name, and the payable to the seller.
+        /// </summary>
+        [Fact]
+        public void FinanceiroDoPedidoLancaAComissaoDoVendedorComTitulo()
+        {
+            Func<int, object> parametro = item => Compras.Consulta("SELECT campo_string || '|' || campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = @i",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("i", item)).Rows[0][0];
+            Action<string> muda9 = texto => Compras.Consulta("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 9 RETURNING 1",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("s", texto));
+            string antes = parametro(9).ToString().Split('|')[0];
+            Form busca;
+            Form tela = AbrePedidoNovo(out busca);
+            Form financeiro = null;
+            try
+            {
+                string conta = parametro(26).ToString().Split('|').Last();
+                muda9(conta + "|" + conta);
+                InsereProduto(busca, "0003", "2");
+                Compras.Campo<Control>(tela, "txtcomissaoVendedor").Text = "2,00";
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty));
+                int numero = Convert.ToInt32(Compras.Campo<Control>(tela, "txtPedido").Text);
+                Compras.Consulta("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) VALUES (@e, 'CAIXA 1', @d, TRUE, 'CAIXA 1') RETURNING record_id",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    financeiro = Mestre.Ge_00_00.mestre.AbrirPrograma("Fa_10_10", 0);
+                    Control caixas = Compras.Campo<Control>(financeiro, "group_caixas");
+                    Compras.Chama(financeiro, "btn_caixa_Click", caixas.Controls.Cast<Control>().First(b => b.Text == "CAIXA 1"), EventArgs.Empty);
+                    Compras.Campo<Control>(financeiro, "txt_pedido").Text = numero.ToString();
+                    Compras.Chama(financeiro, "pesquisa_pedido");
+                    Compras.Campo<CheckBox>(financeiro, "ckComissao").Checked = true;
+                    Compras.Chama(financeiro, "btn_fecha_pedido_Click", financeiro, EventArgs.Empty);
+                });
+                DataTable lancamentos = Compras.Consulta("SELECT valor, nome_conta FROM corrente WHERE empresa_id = @e AND pedido = @p AND complemento = @c ORDER BY valor",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero), new NpgsqlParameter("c", "Comissões venda " + numero));
+                Assert.True(lancamentos.Rows.Count == 2, string.Join("\n", avisos));
+                Assert.Equal(-0.92, Convert.ToDouble(lancamentos.Rows[0]["valor"]), 2);
+                Assert.Equal("MARIA VENDEDORA", lancamentos.Rows[0]["nome_conta"].ToString().Trim());
+                Assert.Equal(0.92, Convert.ToDouble(lancamentos.Rows[1]["valor"]), 2);
+                DataTable titulo = Compras.Consulta("SELECT t.valor FROM titulos t JOIN diversos d ON d.record_id = t.sequencia_duplicata WHERE t.empresa_id = @e AND t.complemento LIKE @c AND d.nome = 'MARIA VENDEDORA'",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", "Comissões venda-" + numero + "%"));
+                Assert.True(titulo.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(0.92, Convert.ToDouble(titulo.Rows[0]["valor"]), 2);
+            }
+            finally
+            {
+                if (financeiro != null) Compras.Fecha(financeiro);
+                Compras.Fecha(tela);
+                muda9(antes);
+            }
+        }
+        /// <summary>
         /// Exchange (Ge_23_05, from the order screen): a sold order is loaded by its number, one unit of its item is taken
         /// back, and the new order it makes in Ge_23_23 carries the returned unit (tipo 2); with a new product added the order
         /// closes for the difference, and the returned unit goes back into stock.
