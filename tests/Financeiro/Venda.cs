@@ -244,6 +244,41 @@ namespace Tests
             }
         }
         /// <summary>
+        /// Printing a closed order from the order screen (Ge_23_23's laser print, portrait → Fa_17_00): the report holds the
+        /// order's item and its DINHEIRO payment, with the seller.
+        /// </summary>
+        [Fact]
+        public void ImpressaoDoPedidoListaItemPagamentoEVendedor()
+        {
+            Form busca;
+            Form tela = AbrePedidoNovo(out busca);
+            try
+            {
+                InsereProduto(busca, "0003", "2");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty));
+                string listagem = null;
+                List<string> avisos = Compras.Respondendo(DialogResult.Yes, () =>
+                {
+                    Compras.Chama(tela, "btnImpLaser_MouseClick", tela, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                    Compras.Campo<ContextMenuStrip>(tela, "contextMenuStrip1").Close();
+                });
+                Padrao3.NosDialogos(new Dictionary<string, Action<Form>> { ["Fa_17_00"] = d =>
+                {
+                    object relatorio = Compras.Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "rptViewerPedido").ReportSource;
+                    listagem = (string)relatorio.GetType().GetMethod("Listagem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(relatorio, null);
+                    d.Close();
+                } }, DialogResult.Yes, () => Compras.Chama(tela, "btn_retrato_Click", tela, EventArgs.Empty));
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                Assert.Contains("ÓLEO LUBRIFICANTE 1L", listagem);
+                Assert.Contains("DINHEIRO", listagem);
+                Assert.Contains("MARIA VENDEDORA", listagem);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
         /// Exchange (Ge_23_05, from the order screen): a sold order is loaded by its number, one unit of its item is taken
         /// back, and the new order it makes in Ge_23_23 carries the returned unit (tipo 2); with a new product added the order
         /// closes for the difference, and the returned unit goes back into stock.
