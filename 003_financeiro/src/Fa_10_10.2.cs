@@ -54,7 +54,7 @@ namespace financeiro
             carrega_mensagem();
 
             if (dt_comissoes.Rows.Count > 0)
-                ckComissao.Checked = Convert.ToInt32(dt_comissoes.Rows[0]["tipo"]) == 10 ? true : false; // comissao.tipo is an integer (dts1.comissao)
+                ckComissao.Checked = ((short)dt_comissoes.Rows[0]["tipo"]) == 10 ? true : false;
             
             string lvendedor = "";
             for (int i = 0; i < dt_comissoes.Rows.Count; i++)
