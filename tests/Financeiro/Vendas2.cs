@@ -703,6 +703,46 @@ namespace Tests
         }
 
         /// <summary>
+        /// Bank slips of remitted titles (Fa_24_00 with parameter 55 set, the "Sispag" mode): a title remitted today on the
+        /// company's bank 001 (its sispag row inserted here, as the CNAB remittance Fi_18_00 writes it) is listed with its
+        /// remittance, which the remittance filter offers.
+        /// </summary>
+        [Fact]
+        public void BoletoRemetidoListaOTituloComSuaRemessa()
+        {
+            const int titulo = 990124;
+            Func<string, DataTable> executa = sql => Compras.Consulta(sql, new NpgsqlParameter("e", Empresa), new NpgsqlParameter("t", titulo),
+                new NpgsqlParameter("v", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(30) },
+                new NpgsqlParameter("hoje", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            Form tela = null;
+            try
+            {
+                executa("UPDATE empresa_parametro SET campo_valor = 1 WHERE empresa_id = @e AND item = 55 RETURNING 1");
+                executa("INSERT INTO titulos (empresa_id, titulo, diversos_id, valor, saldo, vencimento, situacao, baixas, posicao, parcela, complemento) " +
+                    "VALUES (@e, @t, 4, 150, 150, @v, true, 0, true, 1, 'BOLETO REMETIDO') RETURNING 1");
+                executa("INSERT INTO sispag (empresa_id, titulo, cliente_id, nome, valor, vencimento, data, remessa, tipo, modelo, banco, agencia, conta, carteira, nosso_numero, ocorrencia) " +
+                    "VALUES (@e, @t, 4, 'COMERCIAL CLIENTE LTDA', 150, @v, @hoje, 77, 'RM', 'C', '001', '1234', '12345', '17', '0000077', '') RETURNING 1");
+
+                tela = Compras.Abre("Fa_24_00");
+                Compras.Campo<RadioButton>(tela, "rbEmissao").Checked = true;
+                Compras.Campo<DateTimePicker>(tela, "dateTimePicker_inicial").Value = DateTime.Today;
+                Compras.Campo<DateTimePicker>(tela, "dateTimePicker_final").Value = DateTime.Today;
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btn_filtrar_Click", tela, EventArgs.Empty));
+                DataRow linha = ((DataSet)Compras.Campo<object>(tela, "dts4")).Tables["titulos"].Select("titulo = " + titulo).FirstOrDefault();
+                Assert.True(linha != null, string.Join("\n", avisos));
+                Assert.Equal(77L, linha["remessa"]);
+                Assert.Contains(77L, Compras.Campo<ComboBox>(tela, "cbRemessa").Items.Cast<object>());
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+                executa("UPDATE empresa_parametro SET campo_valor = 0 WHERE empresa_id = @e AND item = 55 RETURNING 1");
+                executa("DELETE FROM sispag WHERE empresa_id = @e AND titulo = @t RETURNING 1");
+                executa("DELETE FROM titulos WHERE empresa_id = @e AND titulo = @t RETURNING 1");
+            }
+        }
+
+        /// <summary>
         /// E-mailing NF-e files (Ge_92_00, from the menu): today's authorised NF-e of COMERCIAL CLIENTE LTDA (inserted here with
         /// its signed XML, as the NF-e screen would keep them), ticked and sent, reaches the company's SMTP server (its
         /// settings pointed at a small sink in the test) for the customer's address with the protocol and the XML, and the
