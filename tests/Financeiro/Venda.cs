@@ -191,10 +191,11 @@ namespace Tests
         /// <summary>
         /// The order's financials with the seller's commission booked (Fa_10_10, parameter 9 naming the commission's
         /// accounts, "Comissão" ticked): closing writes the commission's pair of ledger entries (− and + 2% of the total)
-        /// under the seller's name, and the payable to the seller.
+        /// under the seller's name, and the payable to the seller. Then the sellers' commission register (Fa_28_00, from the
+        /// menu) puts seller 1 at 3% on each product: saved, it is one row per product and the ledger pair and payable follow.
         /// </summary>
         [Fact]
-        public void FinanceiroDoPedidoLancaAComissaoDoVendedorComTitulo()
+        public void ComissaoLancadaNoFinanceiroERepartidaPorProduto()
         {
             Func<int, object> parametro = item => Compras.Consulta("SELECT campo_string || '|' || campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = @i",
                 new NpgsqlParameter("e", Empresa), new NpgsqlParameter("i", item)).Rows[0][0];
@@ -203,7 +204,7 @@ namespace Tests
             string antes = parametro(9).ToString().Split('|')[0];
             Form busca;
             Form tela = AbrePedidoNovo(out busca);
-            Form financeiro = null;
+            Form financeiro = null, comissoes = null;
             try
             {
                 string conta = parametro(26).ToString().Split('|').Last();
@@ -235,9 +236,32 @@ namespace Tests
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", "Comissões venda-" + numero + "%"));
                 Assert.True(titulo.Rows.Count == 1, string.Join("\n", avisos));
                 Assert.Equal(0.92, Convert.ToDouble(titulo.Rows[0]["valor"]), 2);
+
+                comissoes = Compras.Abre("Fa_28_00");
+                avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    Compras.Campo<Control>(comissoes, "txtPedido").Text = numero.ToString();
+                    Compras.Chama(comissoes, "txtPedido_Validating", comissoes, new System.ComponentModel.CancelEventArgs());
+                    Compras.Campo<Control>(comissoes, "txtNumero").Text = "1";
+                    Compras.Chama(comissoes, "txtNumero_Validating", comissoes, new System.ComponentModel.CancelEventArgs());
+                    Compras.Campo<Control>(comissoes, "maskedTextBox1").Text = "3";
+                    Compras.Chama(comissoes, "maskedTextBox1_Validating", comissoes, new System.ComponentModel.CancelEventArgs());
+                    Compras.Chama(comissoes, "btnSalvar_Click", comissoes, EventArgs.Empty);
+                });
+                Assert.Contains(avisos, a => a.Contains("atualizado com sucesso"));
+                DataTable porProduto = Compras.Consulta("SELECT c.produtos, c.total, d.nome FROM comissao c JOIN diversos d ON d.record_id = c.vendedor WHERE c.empresa_id = @e AND c.pedido = @p AND c.tipo = 1",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Assert.True(porProduto.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("0003", porProduto.Rows[0]["produtos"].ToString());
+                Assert.Equal("MARIA VENDEDORA", porProduto.Rows[0]["nome"].ToString());
+                Assert.Equal(1.37, Convert.ToDouble(porProduto.Rows[0]["total"]), 2);
+                lancamentos = Compras.Consulta("SELECT valor FROM corrente WHERE empresa_id = @e AND pedido = @p AND complemento = @c ORDER BY valor",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero), new NpgsqlParameter("c", "Comissões venda " + numero));
+                Assert.Equal(new[] { -1.37, 1.37 }, lancamentos.Rows.Cast<DataRow>().Select(r => Math.Round(Convert.ToDouble(r["valor"]), 2)));
             }
             finally
             {
+                if (comissoes != null) Compras.Fecha(comissoes);
                 if (financeiro != null) Compras.Fecha(financeiro);
                 Compras.Fecha(tela);
                 muda9(antes);

@@ -146,47 +146,6 @@ namespace Tests
             }
         }
         /// <summary>
-        /// Sellers' commission (Fa_28_00, from the menu): for an order closed in Ge_23_23, seller 1 typed by number and 2% put on
-        /// every item, saved, is one commission row per product (tipo 1, the seller's record, the product's code) on the item's total.
-        /// </summary>
-        [Fact]
-        public void ComissaoDoVendedorGravaUmaLinhaPorProduto()
-        {
-            Form busca;
-            Form pedido = Venda.AbrePedidoNovo(out busca);
-            Form tela = null;
-            try
-            {
-                Venda.InsereProduto(busca, "0003", "2");
-                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
-                int numero = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
-
-                tela = Compras.Abre("Fa_28_00");
-                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
-                {
-                    Compras.Campo<Control>(tela, "txtPedido").Text = numero.ToString();
-                    Compras.Chama(tela, "txtPedido_Validating", tela, new System.ComponentModel.CancelEventArgs());
-                    Compras.Campo<Control>(tela, "txtNumero").Text = "1";
-                    Compras.Chama(tela, "txtNumero_Validating", tela, new System.ComponentModel.CancelEventArgs());
-                    Compras.Campo<Control>(tela, "maskedTextBox1").Text = "2";
-                    Compras.Chama(tela, "maskedTextBox1_Validating", tela, new System.ComponentModel.CancelEventArgs());
-                    Compras.Chama(tela, "btnSalvar_Click", tela, EventArgs.Empty);
-                });
-                DataTable comissao = Compras.Consulta("SELECT c.produtos, c.comissao, c.valor, c.total, d.nome FROM comissao c JOIN diversos d ON d.record_id = c.vendedor " +
-                    "WHERE c.empresa_id = @e AND c.pedido = @p AND c.tipo = 1", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
-                Assert.True(comissao.Rows.Count == 1, string.Join("\n", avisos));
-                Assert.Equal("0003", comissao.Rows[0]["produtos"].ToString());
-                Assert.Equal("MARIA VENDEDORA", comissao.Rows[0]["nome"].ToString());
-                Assert.Equal(45.8, Convert.ToDouble(comissao.Rows[0]["valor"]), 2);
-                Assert.Equal(0.92, Convert.ToDouble(comissao.Rows[0]["total"]), 2);
-            }
-            finally
-            {
-                if (tela != null) Compras.Fecha(tela);
-                Compras.Fecha(pedido);
-            }
-        }
-            /// <summary>
         /// Payment forms (Ge_23_01, opened by the order's "orçamento" in Ge_23_23) with the instalments (Ge_23_02): the
         /// order's total on BOLETO in 2 instalments 30 days apart gives two instalments of half the total, 30 and 60
         /// days ahead; confirming hands them to the order's cash movements.
