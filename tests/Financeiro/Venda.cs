@@ -303,6 +303,62 @@ namespace Tests
             }
         }
         /// <summary>
+        /// Point of sale with the Daruma fiscal printer (parameter 36 = 1): the order's receipt ("cupom", with the buyer's CPF) opens the
+        /// receipt, the product inserted is sold on it, and closing the order through the till (Fa_10_10) closes the receipt
+        /// with its DINHEIRO payment.
+        /// </summary>
+        [Fact]
+        public void CupomFiscalDarumaAbreVendeOItemEFechaNoCaixa()
+        {
+            Action<int> impressora = valor => Compras.Consulta("UPDATE empresa_parametro SET campo_valor = @v WHERE empresa_id = @e AND item = 36 RETURNING 1",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("v", valor));
+            impressora(1);
+            Form tela = null, financeiro = null;
+            try
+            {
+                tela = Compras.Abre("Ge_23_23");
+                int antes = DARUMA32_CSharp.DARUMA32.Enviados.Count;
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    Compras.Chama(tela, "btn_cupom_Click", tela, EventArgs.Empty);
+                    Compras.Campo<Control>(tela, "txtCupomCpf").Text = "52998224725";
+                    Compras.Campo<Control>(tela, "btnEnvia").Focus();
+                    Application.DoEvents();
+                    Compras.Chama(tela, "btnEnvia_Click", tela, EventArgs.Empty);
+                });
+                Form busca = Mestre.Ge_00_00.mestre.MdiChildren.FirstOrDefault(f => f.Name == "Ge_23_24");
+                Assert.True(busca != null, string.Join("\n", avisos));
+                InsereProduto(busca, "0003", "2");
+                avisos.AddRange(Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty)));
+                int numero = Convert.ToInt32(Compras.Campo<Control>(tela, "txtPedido").Text);
+                Compras.Consulta("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) VALUES (@e, 'CAIXA 1', @d, TRUE, 'CAIXA 1') RETURNING record_id",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    financeiro = Mestre.Ge_00_00.mestre.AbrirPrograma("Fa_10_10", 0);
+                    Control caixas = Compras.Campo<Control>(financeiro, "group_caixas");
+                    Compras.Chama(financeiro, "btn_caixa_Click", caixas.Controls.Cast<Control>().First(b => b.Text == "CAIXA 1"), EventArgs.Empty);
+                    Compras.Campo<Control>(financeiro, "txt_pedido").Text = numero.ToString();
+                    Compras.Chama(financeiro, "pesquisa_pedido");
+                    Compras.Chama(financeiro, "btn_fecha_pedido_Click", financeiro, EventArgs.Empty);
+                }));
+                List<string> enviados = DARUMA32_CSharp.DARUMA32.Enviados.Skip(antes).Select(l => l.Substring(20)).ToList();
+                string tudo = string.Join("\n", avisos.Concat(enviados));
+                Assert.True(enviados.Count >= 5, tudo);
+                Assert.StartsWith("AbreCupom(52998224725)", enviados[0]);
+                Assert.StartsWith("VendeItem(0003, ÓLEO LUBRIFICANTE 1L", enviados[1]);
+                Assert.Contains(enviados, l => l.StartsWith("IniciaFechamentoCupom("));
+                Assert.Contains(enviados, l => l.StartsWith("EfetuaFormaPagamento(") && l.Contains("45,80"));
+                Assert.Contains(enviados, l => l.StartsWith("TerminaFechamentoCupom("));
+            }
+            finally
+            {
+                if (financeiro != null) Compras.Fecha(financeiro);
+                if (tela != null) Compras.Fecha(tela);
+                impressora(0);
+            }
+        }
+        /// <summary>
         /// Exchange (Ge_23_05, from the order screen): a sold order is loaded by its number, one unit of its item is taken
         /// back, and the new order it makes in Ge_23_23 carries the returned unit (tipo 2); with a new product added the order
         /// closes for the difference, and the returned unit goes back into stock.
