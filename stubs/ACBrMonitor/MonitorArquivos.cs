@@ -1,4 +1,4 @@
-// Stand-in for ACBrMonitor, the fiscal-printer monitor program that Ge_70_02 and Ge_71_01 talk to by files:
+// Stand-in for ACBrMonitor, the fiscal-printer monitor program that Ge_70_02, Ge_71_01 and the till's receipt (Fa_10_10) talk to by files:
 // a command (one or more lines, e.g. "ECF.Ativar") is written to ENT.txt in its folder, C:\ACBrMonitor, and the
 // monitor answers in SAI.txt, one "OK: ..." or "ERRO: ..." line per command. The files are named as the screens
 // name them (C:\ACBrMonitor\\ENT.txt): on Windows that is the folder. Under Mono on Linux they are names relative
@@ -112,6 +112,8 @@ namespace ACBrMonitor
                 case "ECF.SUBTOTALIZACUPOM":
                 case "ECF.EFETUAPAGAMENTO":
                     return "OK:";
+                case "ECF.TESTAPODEABRIRCUPOM":
+                    return cupomAberto ? "ERRO: Cupom fiscal aberto" : "OK:";
                 case "ECF.ESTADO":
                     return cupomAberto ? "OK: estVenda" : "OK: estLivre";
                 case "ECF.NUMCUPOM":

@@ -59,6 +59,51 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// The order's receipt from the till (Fa_10_10's "cupom", no consumer data) through ACBrMonitor: the receipt is opened,
+        /// the item sold, paid and closed on the printer, and the order closes through the till with the receipt's number.
+        /// </summary>
+        [Fact]
+        public void CupomDoCaixaPeloMonitorFechaOPedidoComONumero()
+        {
+            ACBrMonitor.MonitorArquivos monitor = ACBrMonitor.MonitorArquivos.Iniciar();
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            Form financeiro = null;
+            try
+            {
+                Venda.InsereProduto(busca, "0003", "2");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                int numero = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
+                Compras.Consulta("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) VALUES (@e, 'CAIXA 1', @d, TRUE, 'CAIXA 1') RETURNING record_id",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    financeiro = Mestre.Ge_00_00.mestre.AbrirPrograma("Fa_10_10", 0);
+                    Control caixas = Compras.Campo<Control>(financeiro, "group_caixas");
+                    Compras.Chama(financeiro, "btn_caixa_Click", caixas.Controls.Cast<Control>().First(b => b.Text == "CAIXA 1"), EventArgs.Empty);
+                    Compras.Campo<Control>(financeiro, "txt_pedido").Text = numero.ToString();
+                    Compras.Chama(financeiro, "pesquisa_pedido");
+                    Compras.Chama(financeiro, "btn_cupom_Click", financeiro, EventArgs.Empty);
+                    Compras.Chama(financeiro, "btnNaoEnvia_Click", financeiro, EventArgs.Empty);
+                });
+                string tudo = string.Join("\n", avisos.Concat(monitor.Recebidos));
+                Assert.Contains(monitor.Recebidos, c => c.StartsWith("ECF.AbreCupom"));
+                Assert.Contains(monitor.Recebidos, c => c.StartsWith("ECF.VendeItem(") && c.Contains("0003"));
+                Assert.Contains(monitor.Recebidos, c => c.StartsWith("ECF.FechaCupom"));
+                DataTable fechado = Compras.Consulta("SELECT p.caixa, m.cupom FROM pedido p JOIN caixa_movimento m ON m.empresa_id = p.empresa_id AND m.pedido = p.pedido AND m.uso = 1 " +
+                    "WHERE p.empresa_id = @e AND p.pedido = @p AND p.uso = 1", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Assert.True(fechado.Rows.Count == 1 && Convert.ToBoolean(fechado.Rows[0]["caixa"]), tudo);
+                Assert.True(Convert.ToInt32(fechado.Rows[0]["cupom"]) > 0, tudo);
+            }
+            finally
+            {
+                if (financeiro != null) Compras.Fecha(financeiro);
+                Compras.Fecha(pedido);
+                Para(monitor);
+            }
+        }
+
         /// <summary>Fiscal printer (Ge_70_02): the X reading activates the printer, checks it answers, then sends ECF.LeituraX, with no warning.</summary>
         [Fact]
         public void LeituraXAtivaAImpressoraEEnviaOComando()
