@@ -82,8 +82,8 @@ namespace financeiro
 
                                                     if (Convert.ToInt32(Ge_23_23.ge_23_00.ImpressoraFiscal.Rows[0]["campo_valor"]) == 2)
                                                     {
-                                                        // The second driver runs only when verifica_form
-                                                        // returns false for Ge_23_23.
+                                                        // The second driver runs only while Ge_23_23 is
+                                                        // open (verifica_form returns false).
                                                         if (!verifica_form("Ge_23_23"))
                                                         {
                                                             if (Convert.ToInt32(dt_pedido.Rows[0]["pedido"]) == Convert.ToInt32(Ge_23_23.ge_23_00.dts4.pedido.Rows[0]["pedido"]))

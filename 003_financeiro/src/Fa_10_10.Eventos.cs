@@ -52,10 +52,10 @@ namespace financeiro
             txt_pedido.Focus();
         }
 
-        /// <summary>True when a screen with that name is open.</summary>
+        /// <summary>As the parts' verifica_form (Fn_19_00, Ns_05_00, Ge_23_23's abrir): false when a screen with that name is open, true when it may be opened.</summary>
         private bool verifica_form(string nome_form)
         {
-            return Application.OpenForms.Cast<Form>().Any(f => f.Name == nome_form);
+            return !Application.OpenForms.Cast<Form>().Any(f => f.Name == nome_form);
         }
 
         /// <summary>Taxes of the order: the sum of the items' impostos.</summary>

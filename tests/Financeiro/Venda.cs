@@ -303,21 +303,24 @@ namespace Tests
             }
         }
         /// <summary>
-        /// Point of sale with the Daruma fiscal printer (parameter 36 = 1): the order's receipt ("cupom", with the buyer's CPF) opens the
-        /// receipt, the product inserted is sold on it, and closing the order through the till (Fa_10_10) closes the receipt
-        /// with its DINHEIRO payment.
+        /// Point of sale with a fiscal printer (parameter 36: 1 Daruma, 2 Bematech): the order's receipt ("cupom", with the buyer's
+        /// CPF) opens the receipt, the product inserted is sold on it, and closing the order through the till (Fa_10_10), with
+        /// the order screen still open, closes the receipt with its DINHEIRO payment.
         /// </summary>
-        [Fact]
-        public void CupomFiscalDarumaAbreVendeOItemEFechaNoCaixa()
+        [Theory]
+        [InlineData(1)]
+        [InlineData(2)]
+        public void CupomFiscalAbreVendeOItemEFechaNoCaixa(int modelo)
         {
+            List<string> comandos = modelo == 1 ? DARUMA32_CSharp.DARUMA32.Enviados : FiscalPrinterBematech.BemaFI32.Enviados;
             Action<int> impressora = valor => Compras.Consulta("UPDATE empresa_parametro SET campo_valor = @v WHERE empresa_id = @e AND item = 36 RETURNING 1",
                 new NpgsqlParameter("e", Empresa), new NpgsqlParameter("v", valor));
-            impressora(1);
+            impressora(modelo);
             Form tela = null, financeiro = null;
             try
             {
                 tela = Compras.Abre("Ge_23_23");
-                int antes = DARUMA32_CSharp.DARUMA32.Enviados.Count;
+                int antes = comandos.Count;
                 List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
                 {
                     Compras.Chama(tela, "btn_cupom_Click", tela, EventArgs.Empty);
@@ -342,10 +345,10 @@ namespace Tests
                     Compras.Chama(financeiro, "pesquisa_pedido");
                     Compras.Chama(financeiro, "btn_fecha_pedido_Click", financeiro, EventArgs.Empty);
                 }));
-                List<string> enviados = DARUMA32_CSharp.DARUMA32.Enviados.Skip(antes).Select(l => l.Substring(20)).ToList();
+                List<string> enviados = comandos.Skip(antes).Select(l => l.Substring(20)).ToList();
                 string tudo = string.Join("\n", avisos.Concat(enviados));
                 Assert.True(enviados.Count >= 5, tudo);
-                Assert.StartsWith("AbreCupom(52998224725)", enviados[0]);
+                Assert.True(enviados[0].StartsWith("AbreCupom") && enviados[0].Contains("52998224725"), tudo);
                 Assert.StartsWith("VendeItem(0003, ÓLEO LUBRIFICANTE 1L", enviados[1]);
                 Assert.Contains(enviados, l => l.StartsWith("IniciaFechamentoCupom("));
                 Assert.Contains(enviados, l => l.StartsWith("EfetuaFormaPagamento(") && l.Contains("45,80"));
