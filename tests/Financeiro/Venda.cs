@@ -362,6 +362,63 @@ namespace Tests
             }
         }
         /// <summary>
+        /// The order's financials paid in instalments (Fa_10_10 → Fi_26_00): the sale's DINHEIRO movement removed and the total
+        /// put on BOLETO (tipo 5) in 2 instalments 30 days apart, closing the order through the till keeps two movements of half
+        /// the total, due in 30 and 60 days.
+        /// </summary>
+        [Fact]
+        public void FinanceiroDoPedidoParceladoGravaAsParcelas()
+        {
+            Form busca;
+            Form tela = AbrePedidoNovo(out busca);
+            Form financeiro = null;
+            try
+            {
+                InsereProduto(busca, "0003", "2");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty));
+                int numero = Convert.ToInt32(Compras.Campo<Control>(tela, "txtPedido").Text);
+                Compras.Consulta("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) VALUES (@e, 'CAIXA 1', @d, TRUE, 'CAIXA 1') RETURNING record_id",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => financeiro = Mestre.Ge_00_00.mestre.AbrirPrograma("Fa_10_10", 0));
+                Control caixas = Compras.Campo<Control>(financeiro, "group_caixas");
+                DataGridView pagamentos = Compras.Campo<DataGridView>(financeiro, "grid_pagamentos");
+                Func<int, int> linha = tipo => pagamentos.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["tipo"].Value) == tipo).Index;
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    Compras.Chama(financeiro, "btn_caixa_Click", caixas.Controls.Cast<Control>().First(b => b.Text == "CAIXA 1"), EventArgs.Empty);
+                    Compras.Campo<Control>(financeiro, "txt_pedido").Text = numero.ToString();
+                    Compras.Chama(financeiro, "pesquisa_pedido");
+                    Compras.Chama(financeiro, "grid_pagamentos_CellContentClick", pagamentos, new DataGridViewCellEventArgs(pagamentos.Columns["remover_pagto"].Index, linha(1)));
+                }));
+                avisos.AddRange(Compras.NoDialogo("Fi_26_00", d =>
+                {
+                    while (!d.Enabled) Application.DoEvents();
+                    Compras.Campo<Control>(d, "txtValor").Text = "45,80";
+                    Compras.Campo<RadioButton>(d, "radioParcelas").Checked = true;
+                    Compras.Campo<Control>(d, "txtCondicao").Text = "2";
+                    Compras.Campo<Control>(d, "txtIntervalo").Text = "30";
+                    Compras.Chama(d, "btnGerar_Click", d, EventArgs.Empty);
+                    Compras.Chama(d, "btnSalvar_Click", d, EventArgs.Empty);
+                }, () => Compras.Chama(financeiro, "grid_pagamentos_CellContentClick", pagamentos, new DataGridViewCellEventArgs(pagamentos.Columns["valor"].Index, linha(5)))));
+                Assert.True(Compras.Campo<Control>(financeiro, "lblValorDiferenca").Text == "0,00", string.Join("\n", avisos));
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () => Compras.Chama(financeiro, "btn_fecha_pedido_Click", financeiro, EventArgs.Empty)));
+
+                DataTable parcelas = Compras.Consulta("SELECT tipo, valor, vencimento FROM caixa_movimento WHERE empresa_id = @e AND pedido = @p AND uso = 1 ORDER BY vencimento",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Assert.True(parcelas.Rows.Count == 2, string.Join("\n", avisos));
+                Assert.All(parcelas.Rows.Cast<DataRow>(), r => Assert.Equal(5, Convert.ToInt32(r["tipo"])));
+                Assert.All(parcelas.Rows.Cast<DataRow>(), r => Assert.Equal(22.9, Convert.ToDouble(r["valor"]), 2));
+                Assert.Equal(DateTime.Today.AddDays(30), Convert.ToDateTime(parcelas.Rows[0]["vencimento"]).Date);
+                Assert.Equal(DateTime.Today.AddDays(60), Convert.ToDateTime(parcelas.Rows[1]["vencimento"]).Date);
+            }
+            finally
+            {
+                if (financeiro != null) Compras.Fecha(financeiro);
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
         /// Exchange (Ge_23_05, from the order screen): a sold order is loaded by its number, one unit of its item is taken
         /// back, and the new order it makes in Ge_23_23 carries the returned unit (tipo 2); with a new product added the order
         /// closes for the difference, and the returned unit goes back into stock.
