@@ -419,6 +419,46 @@ namespace Tests
             }
         }
         /// <summary>
+        /// E-mailing the order (Ge_23_23's e-mail, portrait): a closed order of COMERCIAL CLIENTE LTDA (typed by its CNPJ) goes to
+        /// the customer's e-mail through the company's SMTP (parameter 58, pointed at a local sink) with the order's PDF.
+        /// </summary>
+        [Fact]
+        public void EmailDoPedidoEnviaOPdfAoCliente()
+        {
+            Action<object> parametro = valor => Compras.Consulta("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58 RETURNING 1",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("s", valor));
+            object antes = Compras.Consulta("SELECT campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 58", new NpgsqlParameter("e", Empresa)).Rows[0][0];
+            Form busca;
+            Form tela = AbrePedidoNovo(out busca);
+            using (var caixa = new CaixaSmtp())
+            try
+            {
+                parametro("localhost|" + caixa.Porta + "|False|mestre@localhost||mestre@localhost");
+                Compras.Campo<Control>(tela, "txtCgc").Text = "45997418000153";
+                Compras.Chama(tela, "txtCgc_Validating", tela, new System.ComponentModel.CancelEventArgs());
+                List<string> avisos = InsereProduto(busca, "0003", "2");
+                avisos.AddRange(Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty)));
+                string numero = Compras.Campo<Control>(tela, "txtPedido").Text;
+                avisos.AddRange(Compras.Respondendo(DialogResult.Yes, () =>
+                {
+                    Compras.Chama(tela, "btnEnviarEmail_MouseClick", tela, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                    Compras.Campo<ContextMenuStrip>(tela, "contextMenuStrip1").Close();
+                    Compras.Chama(tela, "btn_retrato_Click", tela, EventArgs.Empty);
+                }));
+                string mensagem;
+                Assert.True(caixa.Mensagens.TryDequeue(out mensagem), string.Join("\n", avisos));
+                Assert.Contains("compras@cliente.com.br", mensagem);
+                Assert.Contains("Pedido de Vendas " + numero, mensagem);
+                Assert.Contains("Prezado Cliente COMERCIAL CLIENTE LTDA", mensagem);
+                Assert.Contains("application/pdf; name=\"Pedido " + numero + " - Cliente COMERCIAL CLIENTE LTDA", mensagem);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                parametro(antes);
+            }
+        }
+        /// <summary>
         /// Exchange (Ge_23_05, from the order screen): a sold order is loaded by its number, one unit of its item is taken
         /// back, and the new order it makes in Ge_23_23 carries the returned unit (tipo 2); with a new product added the order
         /// closes for the difference, and the returned unit goes back into stock.

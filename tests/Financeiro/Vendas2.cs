@@ -715,47 +715,14 @@ namespace Tests
             chave = chave.Substring(0, 44);
             Func<string, DataTable> executa = sql => Compras.Consulta(sql, new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", nota), new NpgsqlParameter("c", chave),
                 new NpgsqlParameter("hoje", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
-            var servidor = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            servidor.Start();
-            string recebido = null;
-            var sink = new System.Threading.Thread(() =>
-            {
-                try
-                {
-                    using (var cliente = servidor.AcceptTcpClient())
-                    using (var fluxo = cliente.GetStream())
-                    {
-                        var leitor = new System.IO.StreamReader(fluxo);
-                        var escritor = new System.IO.StreamWriter(fluxo) { NewLine = "\r\n", AutoFlush = true };
-                        var dados = new System.Text.StringBuilder();
-                        escritor.WriteLine("220 localhost");
-                        string linha;
-                        while ((linha = leitor.ReadLine()) != null)
-                        {
-                            string comando = linha.ToUpperInvariant();
-                            if (comando.StartsWith("DATA"))
-                            {
-                                escritor.WriteLine("354 fim com .");
-                                while ((linha = leitor.ReadLine()) != null && linha != ".") dados.AppendLine(linha);
-                                escritor.WriteLine("250 ok");
-                            }
-                            else if (comando.StartsWith("QUIT")) { escritor.WriteLine("221 tchau"); break; }
-                            else escritor.WriteLine("250 ok");
-                        }
-                        recebido = dados.ToString();
-                    }
-                }
-                catch (Exception) { }
-            }) { IsBackground = true };
-            sink.Start();
+            var servidor = new CaixaSmtp();
             string smtp = null;
-            string arquivo = null;
             Form tela = null;
             try
             {
                 smtp = Convert.ToString(executa("SELECT campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 58").Rows[0][0]);
                 Compras.Consulta("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58 RETURNING 1", new NpgsqlParameter("e", Empresa),
-                    new NpgsqlParameter("s", "localhost|" + ((System.Net.IPEndPoint)servidor.LocalEndpoint).Port + "|False|mestre@localhost||mestre@localhost"));
+                    new NpgsqlParameter("s", "localhost|" + servidor.Porta + "|False|mestre@localhost||mestre@localhost"));
                 executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, data_emissao, cliente_id, total, status, estornada, protocolo_nfe, nfe_chave_acesso, email) " +
                     "VALUES (@e, @n, 6, 9, @hoje, 4, 20, true, false, '135260000099092', @c, false) RETURNING 1");
                 executa("INSERT INTO atividade_economica (empresa_id, nota, uso, modelo_nota, data_emissao, cliente_id, total, xml) " +
@@ -769,8 +736,8 @@ namespace Tests
                 Assert.True(linha != null, string.Join("\n", avisos));
                 linha["email"] = true;
                 avisos = Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "toolStripButton1_Click", tela, EventArgs.Empty));
-                sink.Join(20000);
-                Assert.True(recebido != null, string.Join("\n", avisos));
+                string recebido;
+                Assert.True(servidor.Mensagens.TryDequeue(out recebido), string.Join("\n", avisos));
                 Assert.Contains("compras@cliente.com.br", recebido);
                 Assert.Contains("135260000099092", recebido);
                 Assert.Contains(chave + "-procNFe.xml", recebido);
@@ -779,7 +746,7 @@ namespace Tests
             finally
             {
                 if (tela != null) Compras.Fecha(tela);
-                servidor.Stop();
+                servidor.Dispose();
                 foreach (string f in System.IO.Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, chave + "-procNFe.*", System.IO.SearchOption.AllDirectories)) System.IO.File.Delete(f);
                 executa("DELETE FROM atividade_economica WHERE empresa_id = @e AND nota = @n AND uso = 6 RETURNING 1");
                 executa("DELETE FROM nota WHERE empresa_id = @e AND nota = @n AND uso = 6 RETURNING 1");
