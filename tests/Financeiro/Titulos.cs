@@ -822,5 +822,73 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// CNAB return (Fi_20_00, from the menu): a Bradesco 400-position return paying a sent receivable (occurrence 06) is
+        /// read, registered (sispag RT) and settled into the bank account: the title is left with no balance, the bank
+        /// account takes the amount and the settlement account (parameter 27) gives it up, and the return is marked settled.
+        /// </summary>
+        [Fact]
+        public void RetornoCnabBaixaOTituloPagoNoBanco()
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'JOÃO DA SILVA'").Rows[0][0]);
+            DateTime vencimento = DateTime.Today.AddDays(7);
+            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id) VALUES (@e, 1, 90991, 90991, @t, 13, 5, @d, @d, 120, TRUE, TRUE, 1) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            long tituloId = Convert.ToInt64(Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
+                "VALUES (@e, 90991, 90991, 909911, 120, 120, 0, 'RETORNO DO TESTE', @v, TRUE, TRUE, @t, 1) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("v", NpgsqlTypes.NpgsqlDbType.Date) { Value = vencimento }).Rows[0][0]);
+            Compras.Consulta("INSERT INTO sispag (empresa_id, tipo, modelo, titulo, cliente_id, nosso_numero, valor, vencimento) VALUES (@e, 'RM', 'C', 909911, @t, '0', 120, @v) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("v", NpgsqlTypes.NpgsqlDbType.Date) { Value = vencimento });
+            Compras.Consulta("INSERT INTO caixa_movimento (empresa_id, uso, titulo, nrocomum, diversos_id, data, vencimento, valor, tipo, status, pedido) VALUES (@e, 1, 909911, 90991, @t, @d, @d, 120, 1, FALSE, 0) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            Func<string, int, string> campo = (linha, tamanho) => linha.PadRight(tamanho).Substring(0, tamanho);
+            string cabecalho = campo("02RETORNO01COBRANCA", 76) + "237" + campo("BRADESCO", 29) + "00001";
+            string detalhe = campo("1", 22) + campo("09", 86) + "06" + campo("", 6) + "0000909911" + "00000000000000909911" + vencimento.ToString("ddMMyy") + "0000000012000";
+            detalhe = campo(detalhe, 240) + "0000000000000" + "0000000012000" + "0000000000000" + campo("", 39) + "0000000000";
+            string arquivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "retorno_" + Guid.NewGuid().ToString("N") + ".ret");
+            System.IO.File.WriteAllLines(arquivo, new[] { campo(cabecalho, 400), campo(detalhe, 400) });
+
+            Form tela = null;
+            List<string> avisos = Compras.Respondendo(DialogResult.OK, () => tela = Compras.Abre("Fi_20_00"));
+            try
+            {
+                // the file dialog (Mono's own form, unnamed): the file's path typed in its name box, and Open
+                Func<Control, IEnumerable<Control>> todos = null;
+                todos = c => c.Controls.Cast<Control>().SelectMany(f => new[] { f }.Concat(todos(f)));
+                avisos.AddRange(Compras.NoDialogo("", d =>
+                {
+                    todos(d).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = arquivo;
+                    todos(d).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                }, () => Compras.Chama(tela, "btn_filtrar_Click", tela, EventArgs.Empty)));
+                DataTable retorno = Compras.Campo<DataSet>(tela, "ds").Tables["arquivo_retorno"];
+                Assert.True(retorno.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.True(Convert.ToBoolean(retorno.Rows[0]["titulo_localizado"]) && Convert.ToBoolean(retorno.Rows[0]["pode_baixar"]), string.Join("|", retorno.Rows[0].ItemArray));
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnRegistrar_Click", tela, EventArgs.Empty)));
+                CheckBox todosTitulos = Compras.Campo<CheckBox>(tela, "checkBox_selecionarTodos");
+                todosTitulos.Checked = true;
+                Compras.Chama(tela, "checkBox_selecionarTodos_Click", todosTitulos, EventArgs.Empty);
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btn_baixar_Click", tela, EventArgs.Empty)));
+                Compras.Campo<ComboBox>(tela, "comboconta").SelectedValue = 12L;
+                avisos.AddRange(Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btn_concluir_Click", tela, EventArgs.Empty)));
+
+                DataTable titulo = Compras.Consulta("SELECT saldo, baixas FROM titulos WHERE record_id = @r", new Npgsql.NpgsqlParameter("r", tituloId));
+                Assert.True(Convert.ToDouble(titulo.Rows[0]["saldo"]) == 0, string.Join("\n", avisos));
+                Assert.Equal(1, Convert.ToInt32(titulo.Rows[0]["baixas"]));
+                DataTable baixa = Compras.Consulta("SELECT auxiliar_conta, valor, nrocomum FROM corrente WHERE empresa_id = @e AND titulo = @r AND historico_id = 2",
+                    new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("r", tituloId));
+                Assert.Equal(1, baixa.Rows.Count);
+                Assert.Equal(13L, Convert.ToInt64(baixa.Rows[0]["auxiliar_conta"]));
+                Assert.Equal(-120.0, Convert.ToDouble(baixa.Rows[0]["valor"]), 2);
+                DataTable banco = Compras.Consulta("SELECT valor FROM corrente WHERE empresa_id = @e AND nrocomum = @n AND auxiliar_conta = 12",
+                    new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("n", baixa.Rows[0]["nrocomum"]));
+                Assert.Equal(120.0, Convert.ToDouble(banco.Rows[0]["valor"]), 2);
+                DataTable registro = Compras.Consulta("SELECT baixado FROM sispag WHERE empresa_id = @e AND tipo = 'RT' AND titulo = 909911", new Npgsql.NpgsqlParameter("e", Empresa));
+                Assert.True(registro.Rows.Count == 1 && Convert.ToBoolean(registro.Rows[0]["baixado"]), string.Join("\n", avisos));
+            }
+            finally
+            {
+                if (tela != null && !tela.IsDisposed) Compras.Fecha(tela);
+            }
+        }
     }
 }
