@@ -77,10 +77,10 @@ namespace Tests
                 Assert.Contains(avisos, a => a.Contains("44 caracteres"));
                 txt.Text = chave;
                 Respondendo(DialogResult.OK, () => Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
-                DataTable achadas = Campo<DataTable>(tela, "dtNotas");
-                Assert.Equal(1, achadas.Rows.Count);
-                Assert.Equal(88123, Convert.ToInt32(achadas.Rows[0]["nota"]));
-                Assert.Equal("JOÃO DA SILVA", achadas.Rows[0]["cliente"].ToString());
+                var achadas = Campo<BindingSource>(tela, "bsNotas").List.Cast<DataRowView>().ToList();
+                Assert.Equal(1, achadas.Count);
+                Assert.Equal(88123, Convert.ToInt32(achadas[0]["nota"]));
+                Assert.Equal("JOÃO DA SILVA", achadas[0]["cliente"].ToString());
             }
             finally
             {
@@ -415,6 +415,12 @@ namespace Tests
                 Campo<RadioButton>(tela, "rbSimples").Checked = true;
                 Campo<RadioButton>(tela, "rbCalcPIS").Checked = true;
                 Campo<RadioButton>(tela, "rbNaoCalcCofins").Checked = true;
+                // a CFOP with credit permission, added by its button and typed in its grid
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Campo<Control>(tela, "btnAddCFOPerm"), new object[] { EventArgs.Empty });
+                DataGridView permissoes = Campo<DataGridView>(tela, "gridCFOPPerm");
+                permissoes.Rows[0].Cells["dataGridViewTextBoxColumn1"].Value = "5102";
+                permissoes.Rows[0].Cells["gridCFOPPerm_percentual"].Value = "1,25";
+                permissoes.EndEdit();
                 var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnSalvaConfig_Click", tela, EventArgs.Empty));
                 Assert.Contains(avisos, a => a.Contains("salvas com sucesso"));
             }
@@ -429,6 +435,7 @@ namespace Tests
                 Assert.True(Campo<RadioButton>(tela, "rbSimples").Checked);
                 Assert.True(Campo<RadioButton>(tela, "rbCalcPIS").Checked);
                 Assert.True(Campo<RadioButton>(tela, "rbNaoCalcCofins").Checked);
+                Assert.Equal("5102", Campo<DataGridView>(tela, "gridCFOPPerm").Rows.Cast<DataGridViewRow>().Single().Cells["dataGridViewTextBoxColumn1"].Value.ToString());
             }
             finally
             {
@@ -517,6 +524,47 @@ namespace Tests
                 DataTable recarregado = Campo<DataTable>(tela, "dtFinanceiro");
                 Assert.True(recarregado.Rows.Count == 1, string.Join("\n", avisos));
                 Assert.Equal(150.0, Convert.ToDouble(recarregado.Rows[0]["valor"]), 2);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// CT-e other data (Cp_01_00 → Cp_01_30): the vehicle and the driver given there are written in the CT-e's XML
+        /// and load back with it.
+        /// </summary>
+        [Fact]
+        public void OutrosDadosDoCTeVoltamComOVeiculoEOMotorista()
+        {
+            Form tela = Abre("Cp_01_00");
+            try
+            {
+                PreencheCTe(tela);
+                List<string> avisos = NoDialogo("Cp_01_30", d =>
+                {
+                    Chama(d, "btnAddVeiculo_Click", d, EventArgs.Empty);
+                    DataRow veiculo = Campo<DataTable>(d, "dtVeicPrincipal").Rows[0];
+                    veiculo["RENAVAM"] = "12345678901";
+                    veiculo["placa"] = "ABC1D23";
+                    Campo<DataTable>(d, "dtMotorista").Rows.Add("JOAO DA SILVA", "52998224725");
+                    d.Close();
+                }, () => Chama(tela, "btnOutrosDados_Click", tela, EventArgs.Empty));
+                int numero = 1 + Convert.ToInt32(Consulta("SELECT COALESCE(MAX(nota), 0) FROM nota WHERE empresa_id = @e AND uso = 11", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+                avisos.AddRange(Respondendo(DialogResult.OK, () => Campo<ToolStripItem>(tela, "tbrSalvarCTe").PerformClick()));
+                Fecha(tela);
+                tela = Abre("Cp_01_00");
+                avisos.AddRange(Respondendo(DialogResult.OK, () =>
+                {
+                    Campo<TextBox>(tela, "txtCTe").Text = numero.ToString();
+                    Chama(tela, "CarregarCTe");
+                }));
+                DataTable veiculos = Campo<DataTable>(tela, "dtVeicPrincipal"), motoristas = Campo<DataTable>(tela, "dtMotorista");
+                Assert.True(veiculos.Rows.Count == 1 && motoristas.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("ABC1D23", veiculos.Rows[0]["placa"]);
+                Assert.Equal("12345678901", veiculos.Rows[0]["RENAVAM"]);
+                Assert.Equal("52998224725", motoristas.Rows[0]["CPF"]);
             }
             finally
             {
@@ -1263,11 +1311,14 @@ namespace Tests
 
         /// <summary>
         /// RPS emission (Ns_01_00): the service 0007 found by code in the service search (Re_05_00) and double-clicked is the
-        /// RPS's item, at its sale price and with its LC 116 code.
+        /// RPS's item, at its sale price and with its LC 116 code; with the taker picked (Ge_63_00) and no receivable, Gerar
+        /// saves it under the next RPS number (parameter 39) and writes its signed XML to the sending folder.
         /// </summary>
         [Fact]
         public void EmissaoDeRPSIncluiOServicoEscolhidoNoRe_05_00()
         {
+            Sefaz.Prepara();
+            int ultimo = Convert.ToInt32(Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 39", new NpgsqlParameter("e", Empresa)).Rows[0]["campo_valor"]);
             Form tela = Abre("Ns_01_00");
             try
             {
@@ -1288,6 +1339,20 @@ namespace Tests
                 Assert.Equal("0007", itens.Rows[0]["codigo"]);
                 Assert.Equal(150.0, Convert.ToDouble(itens.Rows[0]["unitario"]), 2);
                 Assert.Equal(107, Convert.ToInt32(itens.Rows[0]["codigo_servico"]));
+
+                NoDialogo("Ge_63_00", d =>
+                {
+                    Campo<TextBox>(d, "txtPesquisa").Text = "JOÃO DA SILVA";
+                    Chama(d, "Escolher");
+                }, () => Chama(tela, "btn_localizar_tomador_Click", tela, EventArgs.Empty));
+                Campo<TextBox>(tela, "txt_discriminacao_servico").Text = "SUPORTE TECNICO";
+                Campo<CheckBox>(tela, "checkBox_gera_financeiro").Checked = false;
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btn_gerar_nota_Click", tela, EventArgs.Empty));
+                DataTable rps = Consulta("SELECT cliente_id, servico FROM nota WHERE empresa_id = @e AND uso = 12 AND nota = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", ultimo + 1));
+                Assert.True(rps.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(3, Convert.ToInt32(rps.Rows[0]["cliente_id"]));
+                Assert.Equal(150.0, Convert.ToDouble(rps.Rows[0]["servico"]), 2);
+                Assert.Contains("<tipos:Numero>" + (ultimo + 1) + "</tipos:Numero>", System.IO.File.ReadAllText(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "nota_servico", "envio", (ultimo + 1) + "-env-RPS.xml")));
             }
             finally
             {
