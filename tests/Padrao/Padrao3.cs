@@ -289,9 +289,9 @@ namespace Tests
             }
         }
         /// <summary>Janelas.NosDialogos, any other dialog closed with the answer.</summary>
-        internal static void NosDialogos(System.Collections.Generic.Dictionary<string, Action<Form>> nosDialogos, DialogResult resposta, Action acao)
+        internal static System.Collections.Generic.List<string> NosDialogos(System.Collections.Generic.Dictionary<string, Action<Form>> nosDialogos, DialogResult resposta, Action acao)
         {
-            Janelas.NosDialogos(nosDialogos, resposta, acao);
+            return Janelas.NosDialogos(nosDialogos, resposta, acao);
         }
 
         /// <summary>Product structure (Ge_86_00 → Ge_86_10): a component chosen in the search with its quantity is saved in the product's structure.</summary>
