@@ -5867,6 +5867,16 @@ namespace dataset
             private global::System.Data.DataColumn columnqtd_estocagem;
             private global::System.Data.DataColumn columnsaldo;
             private global::System.Data.DataColumn columnserie;
+            private global::System.Data.DataColumn columnbase_cofins;
+            private global::System.Data.DataColumn columnbase_ii;
+            private global::System.Data.DataColumn columnbase_ipi;
+            private global::System.Data.DataColumn columnbase_pis;
+            private global::System.Data.DataColumn columnCEST;
+            private global::System.Data.DataColumn columncenq;
+            private global::System.Data.DataColumn columnmodalidadeST;
+            private global::System.Data.DataColumn columnorigem_cst;
+            private global::System.Data.DataColumn columnvDespAdu;
+            private global::System.Data.DataColumn columnvIOF;
 
             public nota_itemDataTable()
             {
@@ -5958,6 +5968,16 @@ namespace dataset
             public global::System.Data.DataColumn qtd_estocagemColumn { get { return this.columnqtd_estocagem; } }
             public global::System.Data.DataColumn saldoColumn { get { return this.columnsaldo; } }
             public global::System.Data.DataColumn serieColumn { get { return this.columnserie; } }
+            public global::System.Data.DataColumn base_cofinsColumn { get { return this.columnbase_cofins; } }
+            public global::System.Data.DataColumn base_iiColumn { get { return this.columnbase_ii; } }
+            public global::System.Data.DataColumn base_ipiColumn { get { return this.columnbase_ipi; } }
+            public global::System.Data.DataColumn base_pisColumn { get { return this.columnbase_pis; } }
+            public global::System.Data.DataColumn CESTColumn { get { return this.columnCEST; } }
+            public global::System.Data.DataColumn cenqColumn { get { return this.columncenq; } }
+            public global::System.Data.DataColumn modalidadeSTColumn { get { return this.columnmodalidadeST; } }
+            public global::System.Data.DataColumn origem_cstColumn { get { return this.columnorigem_cst; } }
+            public global::System.Data.DataColumn vDespAduColumn { get { return this.columnvDespAdu; } }
+            public global::System.Data.DataColumn vIOFColumn { get { return this.columnvIOF; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -6059,6 +6079,16 @@ namespace dataset
                 this.columnqtd_estocagem = this.Columns["qtd_estocagem"];
                 this.columnsaldo = this.Columns["saldo"];
                 this.columnserie = this.Columns["serie"];
+                this.columnbase_cofins = this.Columns["base_cofins"];
+                this.columnbase_ii = this.Columns["base_ii"];
+                this.columnbase_ipi = this.Columns["base_ipi"];
+                this.columnbase_pis = this.Columns["base_pis"];
+                this.columnCEST = this.Columns["CEST"];
+                this.columncenq = this.Columns["cenq"];
+                this.columnmodalidadeST = this.Columns["modalidadeST"];
+                this.columnorigem_cst = this.Columns["origem_cst"];
+                this.columnvDespAdu = this.Columns["vDespAdu"];
+                this.columnvIOF = this.Columns["vIOF"];
             }
 
             private void InitClass()
@@ -6227,6 +6257,26 @@ namespace dataset
                 this.Columns.Add(this.columnsaldo);
                 this.columnserie = new global::System.Data.DataColumn("serie", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnserie);
+                this.columnbase_cofins = new global::System.Data.DataColumn("base_cofins", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbase_cofins);
+                this.columnbase_ii = new global::System.Data.DataColumn("base_ii", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbase_ii);
+                this.columnbase_ipi = new global::System.Data.DataColumn("base_ipi", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbase_ipi);
+                this.columnbase_pis = new global::System.Data.DataColumn("base_pis", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnbase_pis);
+                this.columnCEST = new global::System.Data.DataColumn("CEST", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnCEST);
+                this.columncenq = new global::System.Data.DataColumn("cenq", typeof(string), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columncenq);
+                this.columnmodalidadeST = new global::System.Data.DataColumn("modalidadeST", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnmodalidadeST);
+                this.columnorigem_cst = new global::System.Data.DataColumn("origem_cst", typeof(int), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnorigem_cst);
+                this.columnvDespAdu = new global::System.Data.DataColumn("vDespAdu", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnvDespAdu);
+                this.columnvIOF = new global::System.Data.DataColumn("vIOF", typeof(double), null, global::System.Data.MappingType.Element);
+                this.Columns.Add(this.columnvIOF);
                 this.columnrecord_id.AutoIncrement = true;
                 this.columnrecord_id.AutoIncrementSeed = -1;
                 this.columnrecord_id.AutoIncrementStep = -1;
@@ -7314,6 +7364,136 @@ namespace dataset
                     }
                 }
                 set { this[this.tablenota_item.serieColumn] = value; }
+            }
+
+            public double base_cofins
+            {
+                get
+                {
+                    try { return (double)this[this.tablenota_item.base_cofinsColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'base_cofins' da tabela 'nota_item' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_item.base_cofinsColumn] = value; }
+            }
+
+            public double base_ii
+            {
+                get
+                {
+                    try { return (double)this[this.tablenota_item.base_iiColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'base_ii' da tabela 'nota_item' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_item.base_iiColumn] = value; }
+            }
+
+            public double base_ipi
+            {
+                get
+                {
+                    try { return (double)this[this.tablenota_item.base_ipiColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'base_ipi' da tabela 'nota_item' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_item.base_ipiColumn] = value; }
+            }
+
+            public double base_pis
+            {
+                get
+                {
+                    try { return (double)this[this.tablenota_item.base_pisColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'base_pis' da tabela 'nota_item' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_item.base_pisColumn] = value; }
+            }
+
+            public string CEST
+            {
+                get
+                {
+                    try { return (string)this[this.tablenota_item.CESTColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'CEST' da tabela 'nota_item' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_item.CESTColumn] = value; }
+            }
+
+            public string cenq
+            {
+                get
+                {
+                    try { return (string)this[this.tablenota_item.cenqColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'cenq' da tabela 'nota_item' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_item.cenqColumn] = value; }
+            }
+
+            public int modalidadeST
+            {
+                get
+                {
+                    try { return (int)this[this.tablenota_item.modalidadeSTColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'modalidadeST' da tabela 'nota_item' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_item.modalidadeSTColumn] = value; }
+            }
+
+            public int origem_cst
+            {
+                get
+                {
+                    try { return (int)this[this.tablenota_item.origem_cstColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'origem_cst' da tabela 'nota_item' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_item.origem_cstColumn] = value; }
+            }
+
+            public double vDespAdu
+            {
+                get
+                {
+                    try { return (double)this[this.tablenota_item.vDespAduColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'vDespAdu' da tabela 'nota_item' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_item.vDespAduColumn] = value; }
+            }
+
+            public double vIOF
+            {
+                get
+                {
+                    try { return (double)this[this.tablenota_item.vIOFColumn]; }
+                    catch (global::System.InvalidCastException e)
+                    {
+                        throw new global::System.Data.StrongTypingException("O valor da coluna 'vIOF' da tabela 'nota_item' é DBNull.", e);
+                    }
+                }
+                set { this[this.tablenota_item.vIOFColumn] = value; }
             }
         }
 

@@ -17,7 +17,7 @@ namespace nota
     /// frmGe_79_00: CFOP e natureza da operação, impostos a calcular, transportadora, mensagens,
     /// valores manuais e totais do DIFAL.
     /// </summary>
-    public class Ge_79_00 : Meus_Controles.Form_pai2
+    public partial class Ge_79_00 : Meus_Controles.Form_pai2
     {
         /// <summary>A tela aberta; definida no Shown.</summary>
         public static Ge_79_00 frmGe_79_00 = null;
@@ -139,6 +139,7 @@ namespace nota
         public ComboBox cbExigINSS;
         public Button btnSalvaAliquota;
         private Button btnFinanceiro;
+        public Button btnGerarNFe;
         public Button btnDifal;
         private DataGridView gridFaturamento;
 
@@ -268,6 +269,7 @@ namespace nota
             this.cbExigINSS = Combo("1 - Exigível", "2 - Não incidência", "3 - Isenção", "4 - Exportação", "5 - Imunidade", "6 - Suspensa por decisão judicial", "7 - Suspensa por processo administrativo");
             this.btnSalvaAliquota = new Button();
             this.btnFinanceiro = new Button();
+            this.btnGerarNFe = new Button();
             this.btnDifal = new Button();
             this.gridFaturamento = new DataGridView();
 
@@ -349,6 +351,9 @@ namespace nota
             this.btnFinanceiro.Text = "Plano de pagamento";
             this.btnFinanceiro.AutoSize = true;
             this.btnFinanceiro.Click += new EventHandler(this.btnFinanceiro_Click);
+            this.btnGerarNFe.Text = "Emitir NF-e";
+            this.btnGerarNFe.AutoSize = true;
+            this.btnGerarNFe.Click += new EventHandler(this.btnGerarNFe_Click);
             this.btnDifal.Text = "DIFAL (ICMS UF destino)";
             this.btnDifal.AutoSize = true;
             this.btnDifal.Click += new EventHandler(this.btnDifal_Click);
@@ -375,7 +380,7 @@ namespace nota
                 Linha("", checkBox_transmitir_nota, checkBox_GeraFinanceiro, checkBox_imprimeDulicata, checkBox_espelharCFO, ckNaoNfeRef),
                 Linha("", checkBox_importacao, Rotulo("Documento"), txt_n_doc_importacao),
                 Linha("", ckExportacao, Rotulo("UF embarque"), combo_uf_embarque, Rotulo("Local"), txt_local_embarque),
-                Linha("", btnFinanceiro),
+                Linha("", btnFinanceiro, btnGerarNFe),
                 Linha("", gridFaturamento)));
             this.tabControl1.TabPages.Add(Pagina("Impostos",
                 Linha("", checkBox_calculaIcms, label_percentual_icms, masked_percentualICMS, btnSalvaAliquota),
@@ -541,6 +546,9 @@ namespace nota
 
                 comboBox_tipo_emissao.SelectedIndex = 0;
                 tpEmis = 1;
+
+                if (!chamou_pedido)
+                    CarregaPedido();
             }
             catch (Exception ex)
             {
@@ -688,7 +696,7 @@ namespace nota
                 return;
             }
             DataTable t = sql_.RetornaDataSet(comandos_sql.ComParametros(
-                "SELECT d.record_id, d.nome, j.inscricao_estadual FROM diversos d LEFT JOIN diversos_pessoa_juridica j ON j.empresa_id = d.record_id WHERE d.record_id = @id",
+                "SELECT d.record_id, d.nome, j.inscricao_estadual FROM diversos d LEFT JOIN diversos_juridica j ON j.empresa_id = d.record_id WHERE d.record_id = @id",
                 new NpgsqlParameter("@id", codigo))).Tables[0];
             if (t.Rows.Count == 0)
             {

@@ -103,7 +103,7 @@ namespace Mestre.classes
         /// destinatário), assina, grava na pasta de envio como &lt;chave&gt;-nfe.xml e manda o lote
         /// (número da nota) pela nota_eletronica do módulo de notas.
         /// </summary>
-        public void EnviarNotaSefaz()
+        public void EnviarNotaSefaz(string formulario = "Nt_02_00")
         {
             nota.nota_eletronica nfe = new nota.nota_eletronica("4.00");
             nfe.oCertificado = pega_certificado();
@@ -119,7 +119,8 @@ namespace Mestre.classes
             Directory.CreateDirectory(nfe.vPastaXMLEnvio);
             string arquivo = Path.Combine(nfe.vPastaXMLEnvio, chave_acesso + "-nfe.xml");
             xml.Save(arquivo);
-            nfe.Recepcao(nfe.XmlToString(arquivo), nota_gerando, "Nt_02_00");
+            if (formulario == "Ge_79_00") nota.Ge_79_00.frmGe_79_00.chave_acesso = chave_acesso;
+            nfe.Recepcao(nfe.XmlToString(arquivo), nota_gerando, formulario);
         }
 
         /// <summary>

@@ -940,6 +940,50 @@ namespace Tests
         }
 
         /// <summary>
+        /// The NF-e of a closed sales order (Ge_23_23 → Nt_02_50 "NF-e" → Ge_79_00): the order is loaded, the note computed by
+        /// Calculos_Nota and saved under the next number with its items, built, signed and sent to the stand-in, and the
+        /// protocol it answers is stored in the note.
+        /// </summary>
+        [Fact]
+        public void NFeDoPedidoEmitidaVoltaAutorizadaComProtocolo()
+        {
+            Sefaz.Prepara();
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            Form escolha = null, nfe = null;
+            try
+            {
+                Venda.InsereProduto(busca, "0003", "2");
+                Respondendo(DialogResult.Yes, () => Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                escolha = Abre("Nt_02_50");
+                ListView lista = Campo<ListView>(escolha, "lvItens");
+                ListViewItem item = lista.Items.Cast<ListViewItem>().First(i => i.Tag.ToString() == "nfe");
+                Respondendo(DialogResult.OK, () => Chama(escolha, "lvItens_MouseClick", lista, new MouseEventArgs(MouseButtons.Left, 1, item.Bounds.X + 2, item.Bounds.Y + 2, 0)));
+                nfe = Mestre.Ge_00_00.mestre.MdiChildren.First(f => f.Name == "Ge_79_00");
+                nota.Ge_79_00 ge_79_00 = (nota.Ge_79_00)nfe;
+                ge_79_00.masked_cfo.Text = "5102";
+                ge_79_00.masked_cfo_Validating(ge_79_00.masked_cfo, new System.ComponentModel.CancelEventArgs());
+                int proxima = Convert.ToInt32(Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 44", new NpgsqlParameter("e", Empresa)).Rows[0][0]) + 1;
+
+                List<string> avisos = Respondendo(DialogResult.OK, () => Chama(nfe, "btnGerarNFe_Click", nfe, EventArgs.Empty));
+
+                DataTable nota = Consulta("SELECT n.nfe_chave_acesso, n.protocolo_nfe, n.total, (SELECT count(*) FROM nota_item i WHERE i.empresa_id = n.empresa_id AND i.nota = n.nota AND i.modelo_nota = 9) AS itens " +
+                    "FROM nota n WHERE n.empresa_id = @e AND n.nota = @n AND n.modelo_nota = 9 AND n.uso = 6", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", proxima));
+                Assert.True(nota.Rows.Count == 1, string.Join(" / ", avisos));
+                Assert.Equal(1L, Convert.ToInt64(nota.Rows[0]["itens"]));
+                Assert.Equal(45.8, Convert.ToDouble(nota.Rows[0]["total"]), 2);
+                var autorizada = Stubs.Sefaz.ServidorSefaz.Atual.Documentos[nota.Rows[0]["nfe_chave_acesso"].ToString()];
+                Assert.Equal(autorizada.Protocolo, nota.Rows[0]["protocolo_nfe"].ToString());
+            }
+            finally
+            {
+                if (nfe != null) Fecha(nfe);
+                if (escolha != null && !escolha.IsDisposed) Fecha(escolha);
+                Fecha(pedido);
+            }
+        }
+
+        /// <summary>
         /// Import additions (Nt_02_30 → Nt_02_10 "tabAdicionaisImp", beside the NF-e Nt_02_00): the additions icon of a DI opens
         /// the additions tab; an addition added and filled there is handed back by Salvar Dados to the DI's additions in Nt_02_30.
         /// </summary>
