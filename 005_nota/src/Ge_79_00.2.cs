@@ -189,7 +189,8 @@ namespace nota
         /// <summary>
         /// Transmite a nota gravada: monta_nfe monta o XML da nota, assina e manda o lote (o número
         /// da nota) pela nota_eletronica; o recibo do lote é consultado e a nota autorizada (100)
-        /// recebe o protocolo; a rejeitada fica com o motivo.
+        /// recebe o protocolo e vira procNFe na pasta de enviadas (a do monitor Ge_81_00, onde a DANFE a acha);
+        /// a rejeitada fica com o motivo.
         /// </summary>
         private void transmite_nota()
         {
@@ -228,6 +229,8 @@ namespace nota
                 protocolo_nfe = inf.GetElementsByTagName("nProt")[0].InnerText;
                 sql_.RetornaUpdate(comandos_sql.ComParametros("UPDATE nota SET protocolo_nfe = @protocolo, motivo_erro_retorno_nfe = '' WHERE empresa_id = @empresa AND uso = 6 AND nfe_chave_acesso = @chave",
                     new NpgsqlParameter("@protocolo", protocolo_nfe), new NpgsqlParameter("@empresa", Empresa), new NpgsqlParameter("@chave", chave_acesso)));
+                using (Ge_81_00 monitor = new Ge_81_00())
+                    monitor.GravaProcNFe(chave_acesso, inf.ParentNode.OuterXml);
                 MessageBox.Show("NF-e " + numero_nota + " autorizada !!!\nProtocolo: " + protocolo_nfe, "SUCESSO !!", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)

@@ -64,6 +64,16 @@ namespace nota
         }
 
         /// <summary>
+        /// procNFe de uma nota autorizada fora do monitor (a NF-e do pedido, Ge_79_00): a nota enviada, na pasta
+        /// de enviadas do mês, com o protocolo (protNFe) da consulta do recibo, como na consulta dos lotes.
+        /// </summary>
+        internal void GravaProcNFe(string chave, string protocolo)
+        {
+            estrutura_retorno = protocolo;
+            montaXLM_enviados_protocolo(nf_e.vPastaXMLEnviados + "\\" + DateTime.Now.ToString("yyyyMM"), chave, false);
+        }
+
+        /// <summary>
         /// Consultar lotes: pergunta o recibo de cada lote da grade; cada nota autorizada (100) recebe o protocolo
         /// (nota.protocolo_nfe) e vira procNFe na pasta de enviadas; as rejeitadas ficam com o motivo. O resultado de
         /// cada nota aparece na grade das notas do recibo.

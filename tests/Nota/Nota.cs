@@ -942,7 +942,7 @@ namespace Tests
         /// <summary>
         /// The NF-e of a closed sales order (Ge_23_23 → Nt_02_50 "NF-e" → Ge_79_00): the order is loaded, the note computed by
         /// Calculos_Nota and saved under the next number with its items, built, signed and sent to the stand-in, and the
-        /// protocol it answers is stored in the note.
+        /// protocol it answers is stored in the note and written with it as the procNFe the DANFE reads.
         /// </summary>
         [Fact]
         public void NFeDoPedidoEmitidaVoltaAutorizadaComProtocolo()
@@ -974,6 +974,7 @@ namespace Tests
                 Assert.Equal(45.8, Convert.ToDouble(nota.Rows[0]["total"]), 2);
                 var autorizada = Stubs.Sefaz.ServidorSefaz.Atual.Documentos[nota.Rows[0]["nfe_chave_acesso"].ToString()];
                 Assert.Equal(autorizada.Protocolo, nota.Rows[0]["protocolo_nfe"].ToString());
+                Assert.NotEmpty(System.IO.Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, nota.Rows[0]["nfe_chave_acesso"] + "-procNFe.xml", System.IO.SearchOption.AllDirectories));
             }
             finally
             {
