@@ -230,6 +230,27 @@ namespace nota
    }
   }
 	   
+  /// <summary>
+  /// "Gerar financeiro" da NF-e do mesmo pedido (Ge_79_00): os lançamentos desta nota (corrente, contrapartida, títulos
+  /// das parcelas a vencer e as parcelas do caixa) sobre a nota e as parcelas dadas; volta os comandos que os gravam.
+  /// </summary>
+  internal System.Collections.Generic.List<string> LancamentosDaNota(DataTable nota, DataTable parcelas, int modelo, int caixa, string cliente, string cnpj)
+  {
+   dts3.nota.Merge(nota);
+   dts1.caixa_movimento.Merge(parcelas);
+   numero_nota = Convert.ToInt32(nota.Rows[0]["nota"]);
+   modelo_nota_selecionada = modelo;
+   caixa_id = caixa;
+   nome_cliente = cliente;
+   cnpj_cpf_cliente = cnpj;
+   verifica_financeiro_2();
+   System.Collections.Generic.List<string> strSQL = sql_padrao_.UpdateContrapartida(dts1.contrapartida);
+   strSQL.AddRange(sql_padrao_.UpdateCaixaMovimento(dts1.caixa_movimento));
+   strSQL.AddRange(sql_padrao_.UpdateTitulos(dts4.titulos));
+   strSQL.AddRange(sql_padrao_.UpdateCorrente(dts1.corrente));
+   return strSQL;
+  }
+
   void verifica_financeiro_2()  
   { 
    double val_corrente = 0;

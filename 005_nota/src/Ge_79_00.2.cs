@@ -112,6 +112,16 @@ namespace nota
                 MessageBox.Show("Informe o CFOP da nota !!!", "Atenção !!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
+            // Gerar financeiro num pedido ainda fora do caixa pede o caixa aberto (Pa_08_00), como a nota do pedido (Ge_76_00).
+            if (checkBox_GeraFinanceiro.Checked && !Convert.ToBoolean(pedido.Rows[0]["caixa"]) && caixa_id == 0)
+            {
+                padrao.Pa_08_00 ss = new padrao.Pa_08_00(this.Name);
+                if (String.IsNullOrEmpty(Mestre.Ge_00_00.mestre.primeira_entrada_caixa))
+                    ss.ShowDialog();
+                else
+                    caixa_id = ss.verifica_caixa();
+                if (caixa_id <= 0) return;
+            }
             erro_ = false;
             try
             {
@@ -139,6 +149,8 @@ namespace nota
             atualiza_banco_dados();
             if (erro_) return;
             nota_emitida = true;
+            // o pedido aberto fica como gravado (no caixa), como a tela do pedido o releria
+            if (checkBox_GeraFinanceiro.Checked) pedido.Rows[0]["caixa"] = true;
 
             if (checkBox_transmitir_nota.Checked)
                 transmite_nota();
@@ -146,7 +158,8 @@ namespace nota
 
         /// <summary>
         /// Grava a nota num lote só: o cabeçalho e os itens (os itens gravados antes são
-        /// apagados), o número da nota nas parcelas e no pedido e o próximo número (item 44).
+        /// apagados), o número da nota nas parcelas e no pedido, com "Gerar financeiro" os
+        /// lançamentos da nota (Ge_76_00) e o próximo número (item 44).
         /// </summary>
         private void atualiza_banco_dados()
         {
@@ -167,8 +180,12 @@ namespace nota
                 strSQL.AddRange(sql_padrao_.UpdateNota_item(dts3.nota_item));
                 strSQL.Add(comandos_sql.ComParametros("UPDATE caixa_movimento SET nota = @nota, modelo_nota = @modelo WHERE pedido = @pedido AND empresa_id = @empresa AND uso = 1",
                     new NpgsqlParameter("@nota", numero_nota), new NpgsqlParameter("@modelo", modelo_nota), new NpgsqlParameter("@pedido", pedido), new NpgsqlParameter("@empresa", Empresa)));
-                strSQL.Add(comandos_sql.ComParametros("UPDATE pedido SET possui_nota = true, nota = @nota WHERE pedido = @pedido AND empresa_id = @empresa AND uso = 1",
-                    new NpgsqlParameter("@nota", numero_nota), new NpgsqlParameter("@pedido", pedido), new NpgsqlParameter("@empresa", Empresa)));
+                // Gerar financeiro: os lançamentos da nota como a nota do pedido (Ge_76_00) os gera; o pedido passa ao caixa.
+                if (checkBox_GeraFinanceiro.Checked)
+                    using (Ge_76_00 fatura = new Ge_76_00())
+                        strSQL.AddRange(fatura.LancamentosDaNota(dts3.nota, dts1.caixa_movimento, modelo_nota, caixa_id, nome_cliente, cnpj_cpf_cliente));
+                strSQL.Add(comandos_sql.ComParametros("UPDATE pedido SET possui_nota = true, nota = @nota, caixa = caixa OR @financeiro WHERE pedido = @pedido AND empresa_id = @empresa AND uso = 1",
+                    new NpgsqlParameter("@nota", numero_nota), new NpgsqlParameter("@financeiro", checkBox_GeraFinanceiro.Checked), new NpgsqlParameter("@pedido", pedido), new NpgsqlParameter("@empresa", Empresa)));
                 if (!nota_emitida)
                     strSQL.Add(comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_valor = @nota WHERE empresa_id = @empresa AND item = 44",
                         new NpgsqlParameter("@nota", numero_nota), new NpgsqlParameter("@empresa", Empresa)));
@@ -220,6 +237,9 @@ namespace nota
                     throw new Exception(ret.GetElementsByTagName("cStat")[0].InnerText + " - " + ret.GetElementsByTagName("xMotivo")[0].InnerText);
                 string cStat = inf.GetElementsByTagName("cStat")[0].InnerText;
                 string xMotivo = inf.GetElementsByTagName("xMotivo")[0].InnerText;
+                // o lote respondido sai da grade de recibos do monitor (Ge_81_00), como na consulta dos lotes
+                File.Delete(nf_e.vPastaXMLRetorno + "\\" + recibo[0].InnerText + "-pro-rec.xml");
+                File.Delete(arquivo);
                 if (cStat != "100")
                 {
                     sql_.RetornaUpdate(comandos_sql.ComParametros("UPDATE nota SET motivo_erro_retorno_nfe = @motivo WHERE empresa_id = @empresa AND uso = 6 AND nfe_chave_acesso = @chave",

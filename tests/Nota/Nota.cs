@@ -951,10 +951,16 @@ namespace Tests
             Form busca;
             Form pedido = Venda.AbrePedidoNovo(out busca);
             Form escolha = null, nfe = null;
+            string antes = Mestre.Ge_00_00.mestre.primeira_entrada_caixa;
             try
             {
                 Venda.InsereProduto(busca, "0003", "2");
                 Respondendo(DialogResult.Yes, () => Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                // "Gerar financeiro": the order's instalment due in 30 days becomes a receivable (account 13), in the till open today
+                int numero = Convert.ToInt32(Campo<Control>(pedido, "txtPedido").Text);
+                Executa("UPDATE caixa_movimento SET vencimento = @v WHERE empresa_id = @e AND uso = 1 AND pedido = @p; INSERT INTO contatitulos (conta, empresa, tipo, titulos) SELECT 13, @e, 2, 5 WHERE NOT EXISTS (SELECT 1 FROM contatitulos WHERE empresa = @e AND tipo = 2 AND titulos = 5); " +
+                    "INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) SELECT @e, 'CAIXA 1', @d, TRUE, '' WHERE NOT EXISTS (SELECT 1 FROM caixa WHERE empresa_id = @e AND usuario = 'CAIXA 1' AND abertura_dia = @d)",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero), new NpgsqlParameter("v", DateTime.Today.AddDays(30)), new NpgsqlParameter("d", DateTime.Today));
                 escolha = Abre("Nt_02_50");
                 ListView lista = Campo<ListView>(escolha, "lvItens");
                 ListViewItem item = lista.Items.Cast<ListViewItem>().First(i => i.Tag.ToString() == "nfe");
@@ -963,6 +969,8 @@ namespace Tests
                 nota.Ge_79_00 ge_79_00 = (nota.Ge_79_00)nfe;
                 ge_79_00.masked_cfo.Text = "5102";
                 ge_79_00.masked_cfo_Validating(ge_79_00.masked_cfo, new System.ComponentModel.CancelEventArgs());
+                ge_79_00.checkBox_GeraFinanceiro.Checked = true;
+                Mestre.Ge_00_00.mestre.primeira_entrada_caixa = "CAIXA 1|" + DateTime.Today;
                 int proxima = Convert.ToInt32(Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 44", new NpgsqlParameter("e", Empresa)).Rows[0][0]) + 1;
 
                 List<string> avisos = Respondendo(DialogResult.OK, () => Chama(nfe, "btnGerarNFe_Click", nfe, EventArgs.Empty));
@@ -975,9 +983,12 @@ namespace Tests
                 var autorizada = Stubs.Sefaz.ServidorSefaz.Atual.Documentos[nota.Rows[0]["nfe_chave_acesso"].ToString()];
                 Assert.Equal(autorizada.Protocolo, nota.Rows[0]["protocolo_nfe"].ToString());
                 Assert.NotEmpty(System.IO.Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, nota.Rows[0]["nfe_chave_acesso"] + "-procNFe.xml", System.IO.SearchOption.AllDirectories));
+                Assert.Equal(45.8, Convert.ToDouble(Consulta("SELECT sum(t.valor) FROM titulos t JOIN caixa_movimento c ON c.empresa_id = t.empresa_id AND c.titulo = t.titulo WHERE c.empresa_id = @e AND c.uso = 1 AND c.pedido = @p AND c.nota = @n",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero), new NpgsqlParameter("n", proxima)).Rows[0][0]), 2);
             }
             finally
             {
+                Mestre.Ge_00_00.mestre.primeira_entrada_caixa = antes;
                 if (nfe != null) Fecha(nfe);
                 if (escolha != null && !escolha.IsDisposed) Fecha(escolha);
                 Fecha(pedido);
