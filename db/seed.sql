@@ -120,35 +120,43 @@ INSERT INTO moedas (record_id, empresa_id, de, para, valor, data) VALUES
 -- Chart of accounts (contas: auxiliar is the account number the movements use; grupo = tabelasitens 35, 7 the bank
 -- accounts; situacao 3 lists a bank account for PIX/transfer payments too, and the tax/expense accounts of the NFS-e
 -- taken, Ns_05_00), situacao 2 the payable titles' accounts (Fi_03_01, and the purchases' other payment forms, Fi_26_00), 5 the card accounts;
+-- contas.filho is the plan group (plano.record_id) the account sits in (Co_07_17, Fn_02_00, Ge_47_00 hang each account under
+-- that plan node; Pa_38_00 and Ge_39_20 join d.filho = p.record_id); the plan has one root ('PLANO CONTAS', grupo = level 0, as Ge_38_00 makes it) with
+-- ATIVO, PASSIVO, RECEITAS and DESPESAS under it; the four synthetic accounts of those names (filho 0) sit in no group.
+-- A sub-account's filho is its account's record_id (Ge_39_20.BuscaContas follows both), so the groups' ids stay apart from the
+-- accounts' (901-904) or an account would list a group's accounts as its own, or itself (endless);
 -- and cost centres: one root (filho 0, named after the company, as Ge_57_00 makes it), the others under it (filho = its record_id)
 INSERT INTO contas (record_id, empresa_id, auxiliar, descricao, grupo, filho, situacao, sub_conta, titulos, conta, banco, agencia, financeiro) VALUES
   (1, 1, 1, 'ATIVO', 1, 0, 1, FALSE, FALSE, '1', '', '', false),
-  (2, 1, 11, 'CAIXA GERAL', 1, 1, 1, TRUE, FALSE, '11', '', '', true),
-  (3, 1, 12, 'BANCO CONTA MOVIMENTO', 7, 1, 1, TRUE, FALSE, '12', '001', '1234', true),
-  (13, 1, 15, 'BANCO DO BRASIL C/C', 7, 1, 3, FALSE, FALSE, '15', '001', '1234', true),
-  (14, 1, 22, 'IMPOSTOS RETIDOS A RECOLHER', 5, 5, 3, TRUE, FALSE, '22', '', '', true),
-  (15, 1, 43, 'SERVIÇOS TOMADOS', 3, 9, 3, TRUE, FALSE, '43', '', '', true),
-  (4, 1, 13, 'CLIENTES A RECEBER', 1, 1, 1, TRUE, TRUE, '13', '', '', true),
+  (2, 1, 11, 'CAIXA GERAL', 1, 901, 1, TRUE, FALSE, '11', '', '', true),
+  (3, 1, 12, 'BANCO CONTA MOVIMENTO', 7, 901, 1, TRUE, FALSE, '12', '001', '1234', true),
+  (13, 1, 15, 'BANCO DO BRASIL C/C', 7, 901, 3, FALSE, FALSE, '15', '001', '1234', true),
+  (14, 1, 22, 'IMPOSTOS RETIDOS A RECOLHER', 5, 902, 3, TRUE, FALSE, '22', '', '', true),
+  (15, 1, 43, 'SERVIÇOS TOMADOS', 3, 904, 3, TRUE, FALSE, '43', '', '', true),
+  (4, 1, 13, 'CLIENTES A RECEBER', 1, 901, 1, TRUE, TRUE, '13', '', '', true),
   (5, 1, 2, 'PASSIVO', 2, 0, 1, FALSE, FALSE, '2', '', '', false),
-  (6, 1, 21, 'FORNECEDORES A PAGAR', 2, 5, 1, TRUE, TRUE, '21', '', '', true),
-  (12, 1, 5, 'FORNECEDORES DIVERSOS', 2, 5, 1, TRUE, TRUE, '5', '', '', true),
+  (6, 1, 21, 'FORNECEDORES A PAGAR', 2, 902, 1, TRUE, TRUE, '21', '', '', true),
+  (12, 1, 5, 'FORNECEDORES DIVERSOS', 2, 902, 1, TRUE, TRUE, '5', '', '', true),
   (7, 1, 3, 'RECEITAS', 3, 0, 1, FALSE, FALSE, '3', '', '', false),
-  (8, 1, 31, 'VENDAS DE MERCADORIAS', 3, 7, 1, TRUE, FALSE, '31', '', '', true),
+  (8, 1, 31, 'VENDAS DE MERCADORIAS', 3, 903, 1, TRUE, FALSE, '31', '', '', true),
   (9, 1, 4, 'DESPESAS', 4, 0, 1, FALSE, FALSE, '4', '', '', false),
-  (10, 1, 41, 'COMPRAS DE MERCADORIAS', 4, 9, 1, TRUE, FALSE, '41', '', '', true),
-  (11, 1, 42, 'DESPESAS ADMINISTRATIVAS', 4, 9, 1, TRUE, FALSE, '42', '', '', true),
-  (16, 1, 23, 'CONTAS A PAGAR', 2, 5, 2, TRUE, TRUE, '23', '', '', true),
-  (17, 1, 16, 'CARTÃO DE CRÉDITO A RECEBER', 1, 1, 5, TRUE, FALSE, '16', '', '', true),
-  (18, 1, 17, 'CARTÃO DE DÉBITO A RECEBER', 1, 1, 5, TRUE, FALSE, '17', '', '', true),
-  (19, 1, 32, 'JUROS RECEBIDOS', 3, 7, 1, TRUE, FALSE, '32', '', '', true),
-  (20, 1, 44, 'DESCONTOS CONCEDIDOS', 4, 9, 1, TRUE, FALSE, '44', '', '', true);
+  (10, 1, 41, 'COMPRAS DE MERCADORIAS', 4, 904, 1, TRUE, FALSE, '41', '', '', true),
+  (11, 1, 42, 'DESPESAS ADMINISTRATIVAS', 4, 904, 1, TRUE, FALSE, '42', '', '', true),
+  (16, 1, 23, 'CONTAS A PAGAR', 2, 902, 2, TRUE, TRUE, '23', '', '', true),
+  (17, 1, 16, 'CARTÃO DE CRÉDITO A RECEBER', 1, 901, 5, TRUE, FALSE, '16', '', '', true),
+  (18, 1, 17, 'CARTÃO DE DÉBITO A RECEBER', 1, 901, 5, TRUE, FALSE, '17', '', '', true),
+  (19, 1, 32, 'JUROS RECEBIDOS', 3, 903, 1, TRUE, FALSE, '32', '', '', true),
+  (20, 1, 44, 'DESCONTOS CONCEDIDOS', 4, 904, 1, TRUE, FALSE, '44', '', '', true);
 INSERT INTO centro_custo (record_id, empresa_id, auxiliar, descricao, grupo, filho, sequencia) VALUES
   (3, 1, 3, 'EMPRESA MODELO LTDA', 0, 0, 1),
   (1, 1, 1, 'ADMINISTRATIVO', 0, 3, 2),
   (2, 1, 2, 'COMERCIAL', 0, 3, 3);
 INSERT INTO plano (record_id, empresa_id, descricao, grupo, filho, sequencia) VALUES
-  (1, 1, 'RECEITAS', 1, 0, 1),
-  (2, 1, 'DESPESAS', 2, 0, 2);
+  (1, 1, 'PLANO CONTAS', 0, 0, 1),
+  (901, 1, 'ATIVO', 1, 1, 1),
+  (902, 1, 'PASSIVO', 1, 1, 2),
+  (903, 1, 'RECEITAS', 1, 1, 3),
+  (904, 1, 'DESPESAS', 1, 1, 4);
 INSERT INTO banco (record_id, banco, nome) VALUES
   (1, '001', 'BANCO DO BRASIL'),
   (2, '237', 'BRADESCO'),

@@ -432,7 +432,7 @@ namespace Tests
                 Assert.Contains("ALUGUEIS 97799 | 200,00 | 50,00 | 300,00 |", horizontal);
                 string vertical = analise("Pa_38_00");
                 // 200 of the plan's 800 in 2016, 300 of its 400 in 2017
-                Assert.Contains("ALUGUEIS 97799 | RECEITAS | 1.200,00 | 200,00 | 25,00 | 300,00 | 75,00 |", vertical);
+                Assert.Contains("ALUGUEIS 97799 | PLANO CONTAS | 1.200,00 | 200,00 | 25,00 | 300,00 | 75,00 |", vertical);
             }
             finally
             {
