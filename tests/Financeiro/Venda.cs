@@ -139,6 +139,326 @@ namespace Tests
             }
         }
         /// <summary>
+        /// The order's financials paid by card (Fa_10_10 → Fa_10_11_1): the sale's DINHEIRO movement removed and the total
+        /// put on CARTÃO DE CRÉDITO (tipo 3) in the card dialog, closing the order through the till keeps one card movement
+        /// of the order's total.
+        /// </summary>
+        [Fact]
+        public void FinanceiroDoPedidoPagoNoCartaoGravaOMovimentoDoCartao()
+        {
+            Form busca;
+            Form tela = AbrePedidoNovo(out busca);
+            Form financeiro = null;
+            try
+            {
+                InsereProduto(busca, "0003", "2");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty));
+                int numero = Convert.ToInt32(Compras.Campo<Control>(tela, "txtPedido").Text);
+                Compras.Consulta("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) VALUES (@e, 'CAIXA 1', @d, TRUE, 'CAIXA 1') RETURNING record_id",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => financeiro = Mestre.Ge_00_00.mestre.AbrirPrograma("Fa_10_10", 0));
+                Control caixas = Compras.Campo<Control>(financeiro, "group_caixas");
+                DataGridView pagamentos = Compras.Campo<DataGridView>(financeiro, "grid_pagamentos");
+                Func<int, int> linha = tipo => pagamentos.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["tipo"].Value) == tipo).Index;
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    Compras.Chama(financeiro, "btn_caixa_Click", caixas.Controls.Cast<Control>().First(b => b.Text == "CAIXA 1"), EventArgs.Empty);
+                    Compras.Campo<Control>(financeiro, "txt_pedido").Text = numero.ToString();
+                    Compras.Chama(financeiro, "pesquisa_pedido");
+                    Compras.Chama(financeiro, "grid_pagamentos_CellContentClick", pagamentos, new DataGridViewCellEventArgs(pagamentos.Columns["remover_pagto"].Index, linha(1)));
+                }));
+                avisos.AddRange(Compras.NoDialogo("Fa_10_11_1", d =>
+                {
+                    Compras.Campo<Control>(d, "txtValor").Text = "45,80";
+                    Compras.Chama(d, "btn_salvar_Click", d, EventArgs.Empty);
+                }, () => Compras.Chama(financeiro, "grid_pagamentos_CellContentClick", pagamentos, new DataGridViewCellEventArgs(pagamentos.Columns["valor"].Index, linha(3)))));
+                Assert.True(Compras.Campo<Control>(financeiro, "lblValorDiferenca").Text == "0,00", string.Join("\n", avisos));
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () => Compras.Chama(financeiro, "btn_fecha_pedido_Click", financeiro, EventArgs.Empty)));
+
+                DataTable movimentos = Compras.Consulta("SELECT tipo, valor FROM caixa_movimento WHERE empresa_id = @e AND pedido = @p AND uso = 1",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Assert.True(movimentos.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(3, Convert.ToInt32(movimentos.Rows[0]["tipo"]));
+                Assert.Equal(45.8, Convert.ToDouble(movimentos.Rows[0]["valor"]), 2);
+            }
+            finally
+            {
+                if (financeiro != null) Compras.Fecha(financeiro);
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
+        /// The order's financials with the seller's commission booked (Fa_10_10, parameter 9 naming the commission's
+        /// accounts, "Comissão" ticked): closing writes the commission's pair of ledger entries (− and + 2% of the total)
+        /// under the seller's name, and the payable to the seller. Then the sellers' commission register (Fa_28_00, from the
+        /// menu) puts seller 1 at 3% on each product: saved, it is one row per product and the ledger pair and payable follow.
+        /// </summary>
+        [Fact]
+        public void ComissaoLancadaNoFinanceiroERepartidaPorProduto()
+        {
+            Func<int, object> parametro = item => Compras.Consulta("SELECT campo_string || '|' || campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = @i",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("i", item)).Rows[0][0];
+            Action<string> muda9 = texto => Compras.Consulta("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 9 RETURNING 1",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("s", texto));
+            string antes = parametro(9).ToString().Split('|')[0];
+            Form busca;
+            Form tela = AbrePedidoNovo(out busca);
+            Form financeiro = null, comissoes = null;
+            try
+            {
+                string conta = parametro(26).ToString().Split('|').Last();
+                muda9(conta + "|" + conta);
+                InsereProduto(busca, "0003", "2");
+                Compras.Campo<Control>(tela, "txtcomissaoVendedor").Text = "2,00";
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty));
+                int numero = Convert.ToInt32(Compras.Campo<Control>(tela, "txtPedido").Text);
+                Compras.Consulta("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) VALUES (@e, 'CAIXA 1', @d, TRUE, 'CAIXA 1') RETURNING record_id",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    financeiro = Mestre.Ge_00_00.mestre.AbrirPrograma("Fa_10_10", 0);
+                    Control caixas = Compras.Campo<Control>(financeiro, "group_caixas");
+                    Compras.Chama(financeiro, "btn_caixa_Click", caixas.Controls.Cast<Control>().First(b => b.Text == "CAIXA 1"), EventArgs.Empty);
+                    Compras.Campo<Control>(financeiro, "txt_pedido").Text = numero.ToString();
+                    Compras.Chama(financeiro, "pesquisa_pedido");
+                    Compras.Campo<CheckBox>(financeiro, "ckComissao").Checked = true;
+                    Compras.Chama(financeiro, "btn_fecha_pedido_Click", financeiro, EventArgs.Empty);
+                });
+                DataTable lancamentos = Compras.Consulta("SELECT valor, nome_conta FROM corrente WHERE empresa_id = @e AND pedido = @p AND complemento = @c ORDER BY valor",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero), new NpgsqlParameter("c", "Comissões venda " + numero));
+                Assert.True(lancamentos.Rows.Count == 2, string.Join("\n", avisos));
+                Assert.Equal(-0.92, Convert.ToDouble(lancamentos.Rows[0]["valor"]), 2);
+                Assert.Equal("MARIA VENDEDORA", lancamentos.Rows[0]["nome_conta"].ToString().Trim());
+                Assert.Equal(0.92, Convert.ToDouble(lancamentos.Rows[1]["valor"]), 2);
+                DataTable titulo = Compras.Consulta("SELECT t.valor FROM titulos t JOIN diversos d ON d.record_id = t.sequencia_duplicata WHERE t.empresa_id = @e AND t.complemento LIKE @c AND d.nome = 'MARIA VENDEDORA'",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", "Comissões venda-" + numero + "%"));
+                Assert.True(titulo.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(0.92, Convert.ToDouble(titulo.Rows[0]["valor"]), 2);
+
+                comissoes = Compras.Abre("Fa_28_00");
+                avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    Compras.Campo<Control>(comissoes, "txtPedido").Text = numero.ToString();
+                    Compras.Chama(comissoes, "txtPedido_Validating", comissoes, new System.ComponentModel.CancelEventArgs());
+                    Compras.Campo<Control>(comissoes, "txtNumero").Text = "1";
+                    Compras.Chama(comissoes, "txtNumero_Validating", comissoes, new System.ComponentModel.CancelEventArgs());
+                    Compras.Campo<Control>(comissoes, "maskedTextBox1").Text = "3";
+                    Compras.Chama(comissoes, "maskedTextBox1_Validating", comissoes, new System.ComponentModel.CancelEventArgs());
+                    Compras.Chama(comissoes, "btnSalvar_Click", comissoes, EventArgs.Empty);
+                });
+                Assert.Contains(avisos, a => a.Contains("atualizado com sucesso"));
+                DataTable porProduto = Compras.Consulta("SELECT c.produtos, c.total, d.nome FROM comissao c JOIN diversos d ON d.record_id = c.vendedor WHERE c.empresa_id = @e AND c.pedido = @p AND c.tipo = 1",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Assert.True(porProduto.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("0003", porProduto.Rows[0]["produtos"].ToString());
+                Assert.Equal("MARIA VENDEDORA", porProduto.Rows[0]["nome"].ToString());
+                Assert.Equal(1.37, Convert.ToDouble(porProduto.Rows[0]["total"]), 2);
+                lancamentos = Compras.Consulta("SELECT valor FROM corrente WHERE empresa_id = @e AND pedido = @p AND complemento = @c ORDER BY valor",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero), new NpgsqlParameter("c", "Comissões venda " + numero));
+                Assert.Equal(new[] { -1.37, 1.37 }, lancamentos.Rows.Cast<DataRow>().Select(r => Math.Round(Convert.ToDouble(r["valor"]), 2)));
+            }
+            finally
+            {
+                if (comissoes != null) Compras.Fecha(comissoes);
+                if (financeiro != null) Compras.Fecha(financeiro);
+                Compras.Fecha(tela);
+                muda9(antes);
+            }
+        }
+        /// <summary>
+        /// Printing a closed order from the order screen (Ge_23_23's laser print, portrait → Fa_17_00): the report holds the
+        /// order's item and its DINHEIRO payment, with the seller.
+        /// </summary>
+        [Fact]
+        public void ImpressaoDoPedidoListaItemPagamentoEVendedor()
+        {
+            Form busca;
+            Form tela = AbrePedidoNovo(out busca);
+            try
+            {
+                InsereProduto(busca, "0003", "2");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty));
+                string listagem = null;
+                List<string> avisos = Compras.Respondendo(DialogResult.Yes, () =>
+                {
+                    Compras.Chama(tela, "btnImpLaser_MouseClick", tela, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                    Compras.Campo<ContextMenuStrip>(tela, "contextMenuStrip1").Close();
+                });
+                Padrao3.NosDialogos(new Dictionary<string, Action<Form>> { ["Fa_17_00"] = d =>
+                {
+                    object relatorio = Compras.Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "rptViewerPedido").ReportSource;
+                    listagem = (string)relatorio.GetType().GetMethod("Listagem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(relatorio, null);
+                    d.Close();
+                } }, DialogResult.Yes, () => Compras.Chama(tela, "btn_retrato_Click", tela, EventArgs.Empty));
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                Assert.Contains("ÓLEO LUBRIFICANTE 1L", listagem);
+                Assert.Contains("DINHEIRO", listagem);
+                Assert.Contains("MARIA VENDEDORA", listagem);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
+        /// Point of sale with a fiscal printer (parameter 36: 1 Daruma, 2 Bematech): the order's receipt ("cupom", with the buyer's
+        /// CPF) opens the receipt, the product inserted is sold on it, and closing the order through the till (Fa_10_10), with
+        /// the order screen still open, closes the receipt with its DINHEIRO payment.
+        /// </summary>
+        [Theory]
+        [InlineData(1)]
+        [InlineData(2)]
+        public void CupomFiscalAbreVendeOItemEFechaNoCaixa(int modelo)
+        {
+            List<string> comandos = modelo == 1 ? DARUMA32_CSharp.DARUMA32.Enviados : FiscalPrinterBematech.BemaFI32.Enviados;
+            Action<int> impressora = valor => Compras.Consulta("UPDATE empresa_parametro SET campo_valor = @v WHERE empresa_id = @e AND item = 36 RETURNING 1",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("v", valor));
+            impressora(modelo);
+            Form tela = null, financeiro = null;
+            try
+            {
+                tela = Compras.Abre("Ge_23_23");
+                int antes = comandos.Count;
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    Compras.Chama(tela, "btn_cupom_Click", tela, EventArgs.Empty);
+                    Compras.Campo<Control>(tela, "txtCupomCpf").Text = "52998224725";
+                    Compras.Campo<Control>(tela, "btnEnvia").Focus();
+                    Application.DoEvents();
+                    Compras.Chama(tela, "btnEnvia_Click", tela, EventArgs.Empty);
+                });
+                Form busca = Mestre.Ge_00_00.mestre.MdiChildren.FirstOrDefault(f => f.Name == "Ge_23_24");
+                Assert.True(busca != null, string.Join("\n", avisos));
+                InsereProduto(busca, "0003", "2");
+                avisos.AddRange(Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty)));
+                int numero = Convert.ToInt32(Compras.Campo<Control>(tela, "txtPedido").Text);
+                Compras.Consulta("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) VALUES (@e, 'CAIXA 1', @d, TRUE, 'CAIXA 1') RETURNING record_id",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    financeiro = Mestre.Ge_00_00.mestre.AbrirPrograma("Fa_10_10", 0);
+                    Control caixas = Compras.Campo<Control>(financeiro, "group_caixas");
+                    Compras.Chama(financeiro, "btn_caixa_Click", caixas.Controls.Cast<Control>().First(b => b.Text == "CAIXA 1"), EventArgs.Empty);
+                    Compras.Campo<Control>(financeiro, "txt_pedido").Text = numero.ToString();
+                    Compras.Chama(financeiro, "pesquisa_pedido");
+                    Compras.Chama(financeiro, "btn_fecha_pedido_Click", financeiro, EventArgs.Empty);
+                }));
+                List<string> enviados = comandos.Skip(antes).Select(l => l.Substring(20)).ToList();
+                string tudo = string.Join("\n", avisos.Concat(enviados));
+                Assert.True(enviados.Count >= 5, tudo);
+                Assert.True(enviados[0].StartsWith("AbreCupom") && enviados[0].Contains("52998224725"), tudo);
+                Assert.StartsWith("VendeItem(0003, ÓLEO LUBRIFICANTE 1L", enviados[1]);
+                Assert.Contains(enviados, l => l.StartsWith("IniciaFechamentoCupom("));
+                Assert.Contains(enviados, l => l.StartsWith("EfetuaFormaPagamento(") && l.Contains("45,80"));
+                Assert.Contains(enviados, l => l.StartsWith("TerminaFechamentoCupom("));
+            }
+            finally
+            {
+                if (financeiro != null) Compras.Fecha(financeiro);
+                if (tela != null) Compras.Fecha(tela);
+                impressora(0);
+            }
+        }
+        /// <summary>
+        /// The order's financials paid in instalments (Fa_10_10 → Fi_26_00): the sale's DINHEIRO movement removed and the total
+        /// put on BOLETO (tipo 5) in 2 instalments 30 days apart, closing the order through the till keeps two movements of half
+        /// the total, due in 30 and 60 days.
+        /// </summary>
+        [Fact]
+        public void FinanceiroDoPedidoParceladoGravaAsParcelas()
+        {
+            Form busca;
+            Form tela = AbrePedidoNovo(out busca);
+            Form financeiro = null;
+            try
+            {
+                InsereProduto(busca, "0003", "2");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty));
+                int numero = Convert.ToInt32(Compras.Campo<Control>(tela, "txtPedido").Text);
+                Compras.Consulta("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) VALUES (@e, 'CAIXA 1', @d, TRUE, 'CAIXA 1') RETURNING record_id",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => financeiro = Mestre.Ge_00_00.mestre.AbrirPrograma("Fa_10_10", 0));
+                Control caixas = Compras.Campo<Control>(financeiro, "group_caixas");
+                DataGridView pagamentos = Compras.Campo<DataGridView>(financeiro, "grid_pagamentos");
+                Func<int, int> linha = tipo => pagamentos.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["tipo"].Value) == tipo).Index;
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    Compras.Chama(financeiro, "btn_caixa_Click", caixas.Controls.Cast<Control>().First(b => b.Text == "CAIXA 1"), EventArgs.Empty);
+                    Compras.Campo<Control>(financeiro, "txt_pedido").Text = numero.ToString();
+                    Compras.Chama(financeiro, "pesquisa_pedido");
+                    Compras.Chama(financeiro, "grid_pagamentos_CellContentClick", pagamentos, new DataGridViewCellEventArgs(pagamentos.Columns["remover_pagto"].Index, linha(1)));
+                }));
+                avisos.AddRange(Compras.NoDialogo("Fi_26_00", d =>
+                {
+                    while (!d.Enabled) Application.DoEvents();
+                    Compras.Campo<Control>(d, "txtValor").Text = "45,80";
+                    Compras.Campo<RadioButton>(d, "radioParcelas").Checked = true;
+                    Compras.Campo<Control>(d, "txtCondicao").Text = "2";
+                    Compras.Campo<Control>(d, "txtIntervalo").Text = "30";
+                    Compras.Chama(d, "btnGerar_Click", d, EventArgs.Empty);
+                    Compras.Chama(d, "btnSalvar_Click", d, EventArgs.Empty);
+                }, () => Compras.Chama(financeiro, "grid_pagamentos_CellContentClick", pagamentos, new DataGridViewCellEventArgs(pagamentos.Columns["valor"].Index, linha(5)))));
+                Assert.True(Compras.Campo<Control>(financeiro, "lblValorDiferenca").Text == "0,00", string.Join("\n", avisos));
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () => Compras.Chama(financeiro, "btn_fecha_pedido_Click", financeiro, EventArgs.Empty)));
+
+                DataTable parcelas = Compras.Consulta("SELECT tipo, valor, vencimento FROM caixa_movimento WHERE empresa_id = @e AND pedido = @p AND uso = 1 ORDER BY vencimento",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Assert.True(parcelas.Rows.Count == 2, string.Join("\n", avisos));
+                Assert.All(parcelas.Rows.Cast<DataRow>(), r => Assert.Equal(5, Convert.ToInt32(r["tipo"])));
+                Assert.All(parcelas.Rows.Cast<DataRow>(), r => Assert.Equal(22.9, Convert.ToDouble(r["valor"]), 2));
+                Assert.Equal(DateTime.Today.AddDays(30), Convert.ToDateTime(parcelas.Rows[0]["vencimento"]).Date);
+                Assert.Equal(DateTime.Today.AddDays(60), Convert.ToDateTime(parcelas.Rows[1]["vencimento"]).Date);
+            }
+            finally
+            {
+                if (financeiro != null) Compras.Fecha(financeiro);
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
+        /// E-mailing the order (Ge_23_23's e-mail, portrait): a closed order of COMERCIAL CLIENTE LTDA (typed by its CNPJ) goes to
+        /// the customer's e-mail through the company's SMTP (parameter 58, pointed at a local sink) with the order's PDF.
+        /// </summary>
+        [Fact]
+        public void EmailDoPedidoEnviaOPdfAoCliente()
+        {
+            Action<object> parametro = valor => Compras.Consulta("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58 RETURNING 1",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("s", valor));
+            object antes = Compras.Consulta("SELECT campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 58", new NpgsqlParameter("e", Empresa)).Rows[0][0];
+            Form busca;
+            Form tela = AbrePedidoNovo(out busca);
+            using (var caixa = new CaixaSmtp())
+            try
+            {
+                parametro("localhost|" + caixa.Porta + "|False|mestre@localhost||mestre@localhost");
+                Compras.Campo<Control>(tela, "txtCgc").Text = "45997418000153";
+                Compras.Chama(tela, "txtCgc_Validating", tela, new System.ComponentModel.CancelEventArgs());
+                List<string> avisos = InsereProduto(busca, "0003", "2");
+                avisos.AddRange(Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty)));
+                string numero = Compras.Campo<Control>(tela, "txtPedido").Text;
+                avisos.AddRange(Compras.Respondendo(DialogResult.Yes, () =>
+                {
+                    Compras.Chama(tela, "btnEnviarEmail_MouseClick", tela, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                    Compras.Campo<ContextMenuStrip>(tela, "contextMenuStrip1").Close();
+                    Compras.Chama(tela, "btn_retrato_Click", tela, EventArgs.Empty);
+                }));
+                string mensagem;
+                Assert.True(caixa.Mensagens.TryDequeue(out mensagem), string.Join("\n", avisos));
+                Assert.Contains("compras@cliente.com.br", mensagem);
+                Assert.Contains("Pedido de Vendas " + numero, mensagem);
+                Assert.Contains("Prezado Cliente COMERCIAL CLIENTE LTDA", mensagem);
+                Assert.Contains("application/pdf; name=\"Pedido " + numero + " - Cliente COMERCIAL CLIENTE LTDA", mensagem);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                parametro(antes);
+            }
+        }
+        /// <summary>
         /// Exchange (Ge_23_05, from the order screen): a sold order is loaded by its number, one unit of its item is taken
         /// back, and the new order it makes in Ge_23_23 carries the returned unit (tipo 2); with a new product added the order
         /// closes for the difference, and the returned unit goes back into stock.

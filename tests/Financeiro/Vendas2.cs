@@ -145,7 +145,7 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
-            /// <summary>
+        /// <summary>
         /// Payment forms (Ge_23_01, opened by the order's "orçamento" in Ge_23_23) with the instalments (Ge_23_02): the
         /// order's total on BOLETO in 2 instalments 30 days apart gives two instalments of half the total, 30 and 60
         /// days ahead; confirming hands them to the order's cash movements.
@@ -622,7 +622,7 @@ namespace Tests
         /// (its title and cash movement inserted here, as the till would), found by emission and ticked, is printed on the
         /// company's bank 001 wallet with the customer and the title.
         /// </summary>
-        [Fact(Skip = "Fa_24_00's \"SELECT DISTINCT t.*, cm.banco ...\" merges cm.banco into dts4.titulos.banco of another type (DataType mismatch); not mended yet")]
+        [Fact]
         public void BoletoImprimeOTituloDoCaixaDoDia()
         {
             const int titulo = 990024;
@@ -662,12 +662,52 @@ namespace Tests
         }
 
         /// <summary>
+        /// Bank slips of remitted titles (Fa_24_00 with parameter 55 set, the "Sispag" mode): a title remitted today on the
+        /// company's bank 001 (its sispag row inserted here, as the CNAB remittance Fi_18_00 writes it) is listed with its
+        /// remittance, which the remittance filter offers.
+        /// </summary>
+        [Fact]
+        public void BoletoRemetidoListaOTituloComSuaRemessa()
+        {
+            const int titulo = 990124;
+            Func<string, DataTable> executa = sql => Compras.Consulta(sql, new NpgsqlParameter("e", Empresa), new NpgsqlParameter("t", titulo),
+                new NpgsqlParameter("v", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(30) },
+                new NpgsqlParameter("hoje", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            Form tela = null;
+            try
+            {
+                executa("UPDATE empresa_parametro SET campo_valor = 1 WHERE empresa_id = @e AND item = 55 RETURNING 1");
+                executa("INSERT INTO titulos (empresa_id, titulo, diversos_id, valor, saldo, vencimento, situacao, baixas, posicao, parcela, complemento) " +
+                    "VALUES (@e, @t, 4, 150, 150, @v, true, 0, true, 1, 'BOLETO REMETIDO') RETURNING 1");
+                executa("INSERT INTO sispag (empresa_id, titulo, cliente_id, nome, valor, vencimento, data, remessa, tipo, modelo, banco, agencia, conta, carteira, nosso_numero, ocorrencia) " +
+                    "VALUES (@e, @t, 4, 'COMERCIAL CLIENTE LTDA', 150, @v, @hoje, 77, 'RM', 'C', '001', '1234', '12345', '17', '0000077', '') RETURNING 1");
+
+                tela = Compras.Abre("Fa_24_00");
+                Compras.Campo<RadioButton>(tela, "rbEmissao").Checked = true;
+                Compras.Campo<DateTimePicker>(tela, "dateTimePicker_inicial").Value = DateTime.Today;
+                Compras.Campo<DateTimePicker>(tela, "dateTimePicker_final").Value = DateTime.Today;
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btn_filtrar_Click", tela, EventArgs.Empty));
+                DataRow linha = ((DataSet)Compras.Campo<object>(tela, "dts4")).Tables["titulos"].Select("titulo = " + titulo).FirstOrDefault();
+                Assert.True(linha != null, string.Join("\n", avisos));
+                Assert.Equal(77L, linha["remessa"]);
+                Assert.Contains(77L, Compras.Campo<ComboBox>(tela, "cbRemessa").Items.Cast<object>());
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+                executa("UPDATE empresa_parametro SET campo_valor = 0 WHERE empresa_id = @e AND item = 55 RETURNING 1");
+                executa("DELETE FROM sispag WHERE empresa_id = @e AND titulo = @t RETURNING 1");
+                executa("DELETE FROM titulos WHERE empresa_id = @e AND titulo = @t RETURNING 1");
+            }
+        }
+
+        /// <summary>
         /// E-mailing NF-e files (Ge_92_00, from the menu): today's authorised NF-e of COMERCIAL CLIENTE LTDA (inserted here with
         /// its signed XML, as the NF-e screen would keep them), ticked and sent, reaches the company's SMTP server (its
         /// settings pointed at a small sink in the test) for the customer's address with the protocol and the XML, and the
         /// note is marked as e-mailed.
         /// </summary>
-        [Fact(Skip = "nota.descricao (written by the RPS code) shadows diversos_contatos.descricao in Ge_92_00's \"SELECT ... nota.*, diversos.nome, diversos_contatos.descricao\", so the customer's address is empty; not mended yet")]
+        [Fact]
         public void EmailDaNFeEnviaOXmlAoClienteEMarcaANota()
         {
             const int nota = 990092;
@@ -675,47 +715,14 @@ namespace Tests
             chave = chave.Substring(0, 44);
             Func<string, DataTable> executa = sql => Compras.Consulta(sql, new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", nota), new NpgsqlParameter("c", chave),
                 new NpgsqlParameter("hoje", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
-            var servidor = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            servidor.Start();
-            string recebido = null;
-            var sink = new System.Threading.Thread(() =>
-            {
-                try
-                {
-                    using (var cliente = servidor.AcceptTcpClient())
-                    using (var fluxo = cliente.GetStream())
-                    {
-                        var leitor = new System.IO.StreamReader(fluxo);
-                        var escritor = new System.IO.StreamWriter(fluxo) { NewLine = "\r\n", AutoFlush = true };
-                        var dados = new System.Text.StringBuilder();
-                        escritor.WriteLine("220 localhost");
-                        string linha;
-                        while ((linha = leitor.ReadLine()) != null)
-                        {
-                            string comando = linha.ToUpperInvariant();
-                            if (comando.StartsWith("DATA"))
-                            {
-                                escritor.WriteLine("354 fim com .");
-                                while ((linha = leitor.ReadLine()) != null && linha != ".") dados.AppendLine(linha);
-                                escritor.WriteLine("250 ok");
-                            }
-                            else if (comando.StartsWith("QUIT")) { escritor.WriteLine("221 tchau"); break; }
-                            else escritor.WriteLine("250 ok");
-                        }
-                        recebido = dados.ToString();
-                    }
-                }
-                catch (Exception) { }
-            }) { IsBackground = true };
-            sink.Start();
+            var servidor = new CaixaSmtp();
             string smtp = null;
-            string arquivo = null;
             Form tela = null;
             try
             {
                 smtp = Convert.ToString(executa("SELECT campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 58").Rows[0][0]);
                 Compras.Consulta("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58 RETURNING 1", new NpgsqlParameter("e", Empresa),
-                    new NpgsqlParameter("s", "localhost|" + ((System.Net.IPEndPoint)servidor.LocalEndpoint).Port + "|False|mestre@localhost||mestre@localhost"));
+                    new NpgsqlParameter("s", "localhost|" + servidor.Porta + "|False|mestre@localhost||mestre@localhost"));
                 executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, data_emissao, cliente_id, total, status, estornada, protocolo_nfe, nfe_chave_acesso, email) " +
                     "VALUES (@e, @n, 6, 9, @hoje, 4, 20, true, false, '135260000099092', @c, false) RETURNING 1");
                 executa("INSERT INTO atividade_economica (empresa_id, nota, uso, modelo_nota, data_emissao, cliente_id, total, xml) " +
@@ -729,8 +736,8 @@ namespace Tests
                 Assert.True(linha != null, string.Join("\n", avisos));
                 linha["email"] = true;
                 avisos = Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "toolStripButton1_Click", tela, EventArgs.Empty));
-                sink.Join(20000);
-                Assert.True(recebido != null, string.Join("\n", avisos));
+                string recebido;
+                Assert.True(servidor.Mensagens.TryDequeue(out recebido), string.Join("\n", avisos));
                 Assert.Contains("compras@cliente.com.br", recebido);
                 Assert.Contains("135260000099092", recebido);
                 Assert.Contains(chave + "-procNFe.xml", recebido);
@@ -739,7 +746,7 @@ namespace Tests
             finally
             {
                 if (tela != null) Compras.Fecha(tela);
-                servidor.Stop();
+                servidor.Dispose();
                 foreach (string f in System.IO.Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, chave + "-procNFe.*", System.IO.SearchOption.AllDirectories)) System.IO.File.Delete(f);
                 executa("DELETE FROM atividade_economica WHERE empresa_id = @e AND nota = @n AND uso = 6 RETURNING 1");
                 executa("DELETE FROM nota WHERE empresa_id = @e AND nota = @n AND uso = 6 RETURNING 1");

@@ -83,17 +83,28 @@ namespace Tests
             var banco = new Mestre.classes.comandos_sql();
             NpgsqlParameter empresa = new NpgsqlParameter("e", Empresa);
             object smtpAntes = Consulta("SELECT campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 58", empresa).Rows[0][0];
-            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM clausuras_contratuais WHERE empresa_id = @e AND nome_documento = 'MODELO 97791'", new NpgsqlParameter("e", Empresa)));
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM clausuras_contratuais WHERE empresa_id = @e AND nome_documento = 'MODELO 97791';" +
+                "DELETE FROM empresa_contratos WHERE empresa_id = @e AND numero = 97791; DELETE FROM pedido WHERE empresa_id = @e AND pedido = 97791", new NpgsqlParameter("e", Empresa)));
             limpa();
-            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO clausuras_contratuais (empresa_id, nome_documento, descricao, logotipo) VALUES (@e, 'MODELO 97791', 'CONTRATO DE #nome_empresa', FALSE)", new NpgsqlParameter("e", Empresa)));
+            // the contract 97791 (of its base order) printed with the template
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO clausuras_contratuais (empresa_id, nome_documento, descricao, logotipo) VALUES (@e, 'MODELO 97791', 'CONTRATO DE #nome_empresa', FALSE);" +
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao) VALUES (@e, 1, 97791, 4, '2026-01-02');" +
+                "INSERT INTO empresa_contratos (empresa_id, numero, cliente_id, clausula_id, implantacao) SELECT @e, 97791, 97791, record_id, '01/01/2026 a 31/12/2026' FROM clausuras_contratuais WHERE empresa_id = @e AND nome_documento = 'MODELO 97791'",
+                new NpgsqlParameter("e", Empresa)));
             Form tela = Abre("Fn_06_00");
             using (var caixa = new CaixaSmtp())
             try
             {
-                // host|port|ssl|user|password: the sender is user@host
+                // host|port|ssl|user|password...: the seed's account at the sink's port; the sender is user@host
+                string[] conta = smtpAntes.ToString().Split('|');
+                conta[0] = "localhost";
+                conta[1] = caixa.Porta.ToString();
                 banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58",
-                    new NpgsqlParameter("s", "localhost|" + caixa.Porta + "|False|mestre|"), new NpgsqlParameter("e", Empresa)));
-                Campo<ComboBox>(tela, "cbModelo").Text = "MODELO 97791";
+                    new NpgsqlParameter("s", string.Join("|", conta)), new NpgsqlParameter("e", Empresa)));
+                Control numero = Campo<Control>(tela, "txtNumero");
+                numero.Text = "97791";
+                Respondendo(DialogResult.OK, () => Chama(tela, "txtNumero_PreviewKeyDown", numero, new PreviewKeyDownEventArgs(Keys.Enter)));
+                Assert.Equal("MODELO 97791", Campo<ComboBox>(tela, "cbModelo").Text);
                 Padrao3.NosDialogos(new System.Collections.Generic.Dictionary<string, Action<Form>>
                 {
                     ["Pa_16_00"] = envio =>
@@ -103,11 +114,11 @@ namespace Tests
                         Chama(envio, "tbrEmai_Click", envio, EventArgs.Empty);
                         envio.Close();
                     },
-                }, DialogResult.OK, () => Chama(tela, "btnImprimir_Click", tela, EventArgs.Empty));
+                }, DialogResult.OK, () => Campo<Button>(tela, "btnImprimir").PerformClick());
                 string mensagem = caixa.Mensagens.Single();
                 Assert.Contains("Subject: Contrato 97791", mensagem);
                 Assert.Contains("To: cliente@localhost", mensagem);
-                Assert.Contains("From: mestre@localhost", mensagem);
+                Assert.Contains("From: " + conta[3] + "@localhost", mensagem);
                 Assert.Contains("Contrato 97791.pdf", mensagem);
             }
             finally
@@ -129,9 +140,9 @@ namespace Tests
                 Assert.Equal("localhost", Campo<Control>(tela, "txtSmtp").Text);
                 Campo<Control>(tela, "txtPorta").Text = caixa.Porta.ToString();
                 Campo<RadioButton>(tela, "rb_todos").Checked = true;
-                Respondendo(DialogResult.OK, () => Chama(tela, "btnPesquisar_Click", tela, EventArgs.Empty));
+                Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btn_listar").PerformClick());
                 Campo<Control>(tela, "txtAssunto").Text = "OFERTA 97792";
-                var avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "btnEnviar_Click", tela, EventArgs.Empty));
+                var avisos = Respondendo(DialogResult.Yes, () => Campo<Button>(tela, "btn_enviar").PerformClick());
                 Assert.True(avisos.Any(a => a.Contains("enviado(s) com sucesso")), string.Join("\n", avisos));
                 string[] mensagens = caixa.Mensagens.ToArray();
                 Assert.Contains(mensagens, m => m.Contains("To: joao@exemplo.com.br"));
@@ -744,6 +755,85 @@ namespace Tests
                 Fecha(tela);
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "relatorios_crystal").ToList())
                     f.Close();
+                limpa();
+            }
+        }
+
+        /// <summary>
+        /// Exporting (Pa_05_00): the orders of the period closed are written to the text file of the output folder: one with its
+        /// note (modelo 9) as its note record (001) with the client, CFOP and totals, its item (002) and its instalment (003); one without
+        /// a note as its order record (004) and item (005); then 007.
+        /// </summary>
+        [Fact]
+        public void ExportacaoGravaONotaEItensNoArquivo()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM pedido WHERE empresa_id = @e AND pedido = 97830; DELETE FROM nota WHERE empresa_id = @e AND nota = 97830; DELETE FROM nota_item WHERE empresa_id = @e AND nota = 97830;" +
+                "DELETE FROM pedido_item WHERE empresa_id = @e AND pedido = 97831; DELETE FROM pedido WHERE empresa_id = @e AND pedido = 97831; DELETE FROM caixa_movimento WHERE empresa_id = @e AND pedido IN (97830, 97831)", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO pedido (empresa_id, uso, pedido, pedido_original, cliente_id, vendedor, emissao, lancamento, situacao, caixa, possui_nota) VALUES (@e, 1, 97830, '97830', 4, 1, '2019-04-10', '2019-04-10', TRUE, TRUE, TRUE);" +
+                "INSERT INTO nota (empresa_id, uso, nota, modelo_nota, pedido, cliente_id, data_emissao, cfop, mercadoria, total, base_icms) VALUES (@e, 1, 97830, 9, 97830, 4, '2019-04-10', '5102', 60, 60, 60);" +
+                "INSERT INTO nota_item (empresa_id, uso, nota, modelo_nota, item, codigo, produto, quantidade, unitario, status) VALUES (@e, 1, 97830, 9, 1, '0001', 'PARAFUSO SEXTAVADO 1/4', 100, 0.6, TRUE);" +
+                "INSERT INTO caixa_movimento (empresa_id, uso, pedido, nota, modelo_nota, parcela, valor, vencimento, data) VALUES (@e, 1, 97830, 97830, 9, 1, 60, '2019-05-10', '2019-04-10'), (@e, 1, 97831, 0, 0, 1, 3, '2019-05-10', '2019-04-10');" +
+                // an order closed without a note
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, vendedor, emissao, lancamento, situacao, caixa, possui_nota) VALUES (@e, 1, 97831, 4, 1, '2019-04-10', '2019-04-10', TRUE, TRUE, FALSE);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, status) VALUES (@e, 1, 97831, 1, '0002', 'PORCA SEXTAVADA 1/4', 10, 0.3, TRUE)",
+                new NpgsqlParameter("e", Empresa)));
+            string pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "exporta_97830_" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(pasta);
+            Form tela = Abre("Pa_05_00");
+            try
+            {
+                Campo<RadioButton>(tela, "radioButton_financeiro").Checked = true;
+                Campo<DateTimePicker>(tela, "dateTimePicker_inicial").Value = new DateTime(2019, 4, 10);
+                Campo<DateTimePicker>(tela, "dateTimePicker_final").Value = new DateTime(2019, 4, 10);
+                Chama(tela, "btn_filtrar_Click", tela, EventArgs.Empty);
+                Campo<Control>(tela, "txt_path_saida").Text = pasta;
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btn_gerar_Click", tela, EventArgs.Empty));
+                Assert.True(avisos.Any(a => a.Contains("gerado com sucesso")), string.Join("\n", avisos));
+                string[] linhas = System.IO.File.ReadAllLines(System.IO.Directory.GetFiles(pasta, "*.txt").Single());
+                Assert.StartsWith("00109783010042019" + "45997418000153", linhas[0]);
+                Assert.Contains("5102000060000000" + "00006000" + "00006000", linhas[0]);
+                Assert.Equal("0020978300000000001" + "010000" + "00000060" + "0000" + "0000", linhas[1]);
+                Assert.StartsWith("003097830011005201900006000", linhas[2]);
+                Assert.StartsWith("00409783110042019" + "45997418000153", linhas[3]);
+                Assert.Equal("0050978310000000002" + "001000" + "00000030" + "0000" + "0000", linhas[4]);
+                Assert.Equal("007", linhas[5]);
+            }
+            finally
+            {
+                if (!tela.IsDisposed) Fecha(tela);
+                limpa();
+                System.IO.Directory.Delete(pasta, true);
+            }
+        }
+
+        /// <summary>NCM lookup (Ge_31_40 from the product register Ge_31_00): the NCM found by the digits typed and double-clicked goes to the product's NCM.</summary>
+        [Fact]
+        public void ConsultaDeNCMLevaONCMAoProduto()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate("DELETE FROM classificacao_fiscal WHERE codigo = '97839999'");
+            limpa();
+            banco.RetornaUpdate("INSERT INTO classificacao_fiscal (empresa_id, codigo, uf, tipo) VALUES (1, '97839999', 'SP', 0)");
+            Form tela = Abre("Ge_31_00");
+            try
+            {
+                NoDialogo("Ge_31_40", ncm =>
+                {
+                    Campo<Control>(ncm, "txtNCM").Text = "9783";
+                    DataGridView grade = Campo<DataGridView>(ncm, "gridNCM");
+                    int linha = grade.CurrentCell.RowIndex;
+                    Chama(ncm, "gridNCM_CellClick", grade, new DataGridViewCellEventArgs(0, linha));
+                    Chama(ncm, "gridNCM_CellDoubleClick", grade, new DataGridViewCellEventArgs(0, linha));
+                }, () => Campo<Button>(tela, "btnNCM").PerformClick());
+                Assert.Equal("97839999", Campo<Control>(tela, "txtClassificacaoFiscal").Text);
+            }
+            finally
+            {
+                Fecha(tela);
                 limpa();
             }
         }

@@ -86,10 +86,14 @@ namespace Tests
         /// Service order (OS_01_00): a new order for a client, saved, takes a product from the product search with its
         /// quantity; the item goes into the order's sale (pedido uso 9, the order's n_os) and the stock is lowered.
         /// </summary>
-        [Fact(Skip = "passes alone; in the whole run the reload after saving now and then finds the order's CEP empty (OS_01_00.4.cs:273 Substring): the reload runs CarregaOrdem, CarregarPedido and VerificaNotaCancelada in parallel (OS_01_00.4.cs:56) over shared tables; to mend next session")]
+        [Fact]
         public void OrdemDeServicoGravaEIncluiOProdutoBaixandoOEstoque()
         {
             double estoque = Convert.ToDouble(Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @e AND codigo = '0001'", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+            // the new order's number (parameter 65) is one no sale carries yet: a production order's sale (Op_01_00) also writes its number in n_os
+            new Mestre.classes.comandos_sql().RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_valor = GREATEST(campo_valor, " +
+                "(SELECT COALESCE(MAX(n_os), 0) FROM pedido WHERE empresa_id = @e), (SELECT COALESCE(MAX(n_os), 0) FROM ordem_servico WHERE empresa_id = @e)) WHERE empresa_id = @e AND item = 65",
+                new NpgsqlParameter("e", Empresa)));
             Form tela = Abre("OS_01_00");
             try
             {
@@ -124,6 +128,10 @@ namespace Tests
                 Assert.True(item.Rows.Count == 1, string.Join("\n", avisos));
                 Assert.Equal("0001", item.Rows[0]["codigo"]);
                 Assert.Equal(2.0, Convert.ToDouble(item.Rows[0]["quantidade"]));
+                // the item's row shows the stock and may be changed (the columns the quantity's edit reads)
+                DataGridViewRow linha = Campo<DataGridView>(tela, "grid31").Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal(estoque - 2, Convert.ToDouble(linha.Cells["colEstoque"].Value), 3);
+                Assert.True(Convert.ToBoolean(linha.Cells["colPAtualizar"].Value));
                 Assert.Equal(estoque - 2, Convert.ToDouble(Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @e AND codigo = '0001'", new NpgsqlParameter("e", Empresa)).Rows[0][0]), 3);
             }
             finally
@@ -160,6 +168,9 @@ namespace Tests
                 Assert.Equal(9, Convert.ToInt32(salva.Rows[0]["cliente_id"]));
                 Assert.Equal("0001", salva.Rows[0]["codigo"]);
                 Assert.Equal(5.0, Convert.ToDouble(salva.Rows[0]["quantidade"]));
+                // the reload after saving shows the requisition's item again
+                Assert.DoesNotContain(avisos, a => a.StartsWith("Erro"));
+                Assert.Equal("0001", Campo<DataTable>(tela, "dtRequisicaoItens").Rows.Cast<DataRow>().Single()["codigo"]);
             }
             finally
             {
