@@ -95,10 +95,12 @@ namespace Tests
             using (var caixa = new CaixaSmtp())
             try
             {
-                // host|port|ssl|user|password...: the seed's account at the sink's port; the sender is user@host
+                // host|port|ssl|user|password...: the seed's account at the sink's port, with the user as Pa_16_00 reads it (it makes
+                // the sender user@host; the seed holds the full address, which the other mail senders read there)
                 string[] conta = smtpAntes.ToString().Split('|');
                 conta[0] = "localhost";
                 conta[1] = caixa.Porta.ToString();
+                conta[3] = "mestre";
                 banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58",
                     new NpgsqlParameter("s", string.Join("|", conta)), new NpgsqlParameter("e", Empresa)));
                 Control numero = Campo<Control>(tela, "txtNumero");
@@ -118,7 +120,7 @@ namespace Tests
                 string mensagem = caixa.Mensagens.Single();
                 Assert.Contains("Subject: Contrato 97791", mensagem);
                 Assert.Contains("To: cliente@localhost", mensagem);
-                Assert.Contains("From: " + conta[3] + "@localhost", mensagem);
+                Assert.Contains("From: mestre@localhost", mensagem);
                 Assert.Contains("Contrato 97791.pdf", mensagem);
             }
             finally
