@@ -6103,7 +6103,7 @@ namespace dataset
                 this.Columns.Add(this.columncodigo_servico);
                 this.columncofins = new global::System.Data.DataColumn("cofins", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncofins);
-                this.columncomissao = new global::System.Data.DataColumn("comissao", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columncomissao = new global::System.Data.DataColumn("comissao", typeof(float), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncomissao);
                 this.columnconta_despesa = new global::System.Data.DataColumn("conta_despesa", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnconta_despesa);
@@ -6510,11 +6510,11 @@ namespace dataset
                 set { this[this.tablenota_item.cofinsColumn] = value; }
             }
 
-            public double comissao
+            public float comissao
             {
                 get
                 {
-                    try { return (double)this[this.tablenota_item.comissaoColumn]; }
+                    try { return (float)this[this.tablenota_item.comissaoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'comissao' da tabela 'nota_item' é DBNull.", e);

@@ -1503,7 +1503,7 @@ namespace dataset
                 this.Columns.Add(this.columncodigo);
                 this.columncofins = new global::System.Data.DataColumn("cofins", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncofins);
-                this.columncomissao = new global::System.Data.DataColumn("comissao", typeof(double), null, global::System.Data.MappingType.Element);
+                this.columncomissao = new global::System.Data.DataColumn("comissao", typeof(float), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columncomissao);
                 this.columnconta_despesa = new global::System.Data.DataColumn("conta_despesa", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnconta_despesa);
@@ -1734,11 +1734,11 @@ namespace dataset
                 set { this[this.tablepedido_item.cofinsColumn] = value; }
             }
 
-            public double comissao
+            public float comissao
             {
                 get
                 {
-                    try { return (double)this[this.tablepedido_item.comissaoColumn]; }
+                    try { return (float)this[this.tablepedido_item.comissaoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'comissao' da tabela 'pedido_item' é DBNull.", e);
