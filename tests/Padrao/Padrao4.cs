@@ -99,6 +99,7 @@ namespace Tests
                 string[] conta = smtpAntes.ToString().Split('|');
                 conta[0] = "localhost";
                 conta[1] = caixa.Porta.ToString();
+                conta[3] = conta[3].Split('@')[0]; // Pa_16_00 alone appends @host to this field, which the seed holds as a full address for the other readers
                 banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58",
                     new NpgsqlParameter("s", string.Join("|", conta)), new NpgsqlParameter("e", Empresa)));
                 Control numero = Campo<Control>(tela, "txtNumero");
