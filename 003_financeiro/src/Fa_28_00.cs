@@ -426,7 +426,6 @@ namespace financeiro
         {
             nros_comum = string.Empty;
             dts1.comissao.Clear();
-            dts1.comissao.Columns["comissao"].DataType = dsComissao.Columns["comissao"].DataType; // the register reads comissao as real (its query casts it), the table holds double precision
             dts1.comissao.Merge(dsComissao);
 
             DataTable dtrosComuns = sql_.RetornaDataSet("SELECT pedido,nrocomum FROM corrente WHERE empresa_id =" + Empresa.ToString() +
