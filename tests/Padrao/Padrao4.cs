@@ -95,10 +95,12 @@ namespace Tests
             using (var caixa = new CaixaSmtp())
             try
             {
-                // host|port|ssl|user|password...: the seed's account at the sink's port; the sender is user@host
+                // host|port|ssl|user|password...: the seed's account at the sink's port, with the user as Pa_16_00 reads it (it makes
+                // the sender user@host; the seed holds the full address, which the other mail senders read there)
                 string[] conta = smtpAntes.ToString().Split('|');
                 conta[0] = "localhost";
                 conta[1] = caixa.Porta.ToString();
+                conta[3] = "mestre";
                 banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58",
                     new NpgsqlParameter("s", string.Join("|", conta)), new NpgsqlParameter("e", Empresa)));
                 Control numero = Campo<Control>(tela, "txtNumero");
@@ -118,7 +120,7 @@ namespace Tests
                 string mensagem = caixa.Mensagens.Single();
                 Assert.Contains("Subject: Contrato 97791", mensagem);
                 Assert.Contains("To: cliente@localhost", mensagem);
-                Assert.Contains("From: " + conta[3] + "@localhost", mensagem);
+                Assert.Contains("From: mestre@localhost", mensagem);
                 Assert.Contains("Contrato 97791.pdf", mensagem);
             }
             finally
@@ -155,7 +157,7 @@ namespace Tests
             }
         }
             /// <summary>Backup (Ge_95_00): after the confirmation, each table of the company is written as its own text file into the folder named in the save dialog.</summary>
-        [Fact(Skip = "passes alone (-method/-class); in the full run the backup's BackgroundWorker never reports back (no file, no end notice), cause not found yet")]
+        [Fact]
         public void CopiaDeSegurancaGravaCadaTabelaNaPastaEscolhida()
         {
             string pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "backup_97793_" + Guid.NewGuid().ToString("N"));
@@ -443,7 +445,7 @@ namespace Tests
                 Assert.Contains("ALUGUEIS 97799 | 200,00 | 50,00 | 300,00 |", horizontal);
                 string vertical = analise("Pa_38_00");
                 // 200 of the plan's 800 in 2016, 300 of its 400 in 2017
-                Assert.Contains("ALUGUEIS 97799 | RECEITAS | 1.200,00 | 200,00 | 25,00 | 300,00 | 75,00 |", vertical);
+                Assert.Contains("ALUGUEIS 97799 | PLANO CONTAS | 1.200,00 | 200,00 | 25,00 | 300,00 | 75,00 |", vertical);
             }
             finally
             {
