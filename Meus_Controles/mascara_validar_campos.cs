@@ -79,7 +79,8 @@ namespace Meus_Controles
                         if (!ValidacaoCampos.CNPJ(texto)) msg = "CNPJ inválido.";
                         break;
                     case TipoValida.CPF:
-                        if (!ValidacaoCampos.CPF(texto)) msg = "CPF inválido.";
+                        // "99999" is the parts' "no CPF" (Ge_23_23's receipt, BematechCupom): it leaves the field.
+                        if (texto != "99999" && !ValidacaoCampos.CPF(texto)) msg = "CPF inválido.";
                         break;
                     case TipoValida.Numero:
                         if (!ValidacaoCampos.Inteiro(texto)) msg = "Informe somente números.";

@@ -304,7 +304,7 @@ namespace Tests
         }
         /// <summary>
         /// Point of sale with a fiscal printer (parameter 36: 1 Daruma, 2 Bematech): the order's receipt ("cupom", with the buyer's
-        /// CPF) opens the receipt, the product inserted is sold on it, and closing the order through the till (Fa_10_10), with
+        /// CPF with Daruma, the default "99999", no CPF, with Bematech) opens the receipt, the product inserted is sold on it, and closing the order through the till (Fa_10_10), with
         /// the order screen still open, closes the receipt with its DINHEIRO payment.
         /// </summary>
         [Theory]
@@ -324,7 +324,7 @@ namespace Tests
                 List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
                 {
                     Compras.Chama(tela, "btn_cupom_Click", tela, EventArgs.Empty);
-                    Compras.Campo<Control>(tela, "txtCupomCpf").Text = "52998224725";
+                    if (modelo == 1) Compras.Campo<Control>(tela, "txtCupomCpf").Text = "52998224725";   // Bematech's keeps "99999", no CPF
                     Compras.Campo<Control>(tela, "btnEnvia").Focus();
                     Application.DoEvents();
                     Compras.Chama(tela, "btnEnvia_Click", tela, EventArgs.Empty);
@@ -348,7 +348,7 @@ namespace Tests
                 List<string> enviados = comandos.Skip(antes).Select(l => l.Substring(20)).ToList();
                 string tudo = string.Join("\n", avisos.Concat(enviados));
                 Assert.True(enviados.Count >= 5, tudo);
-                Assert.True(enviados[0].StartsWith("AbreCupom") && enviados[0].Contains("52998224725"), tudo);
+                Assert.True(enviados[0].StartsWith("AbreCupom") && enviados[0].Contains("52998224725") == (modelo == 1), tudo);
                 Assert.StartsWith("VendeItem(0003, ÓLEO LUBRIFICANTE 1L", enviados[1]);
                 Assert.Contains(enviados, l => l.StartsWith("IniciaFechamentoCupom("));
                 Assert.Contains(enviados, l => l.StartsWith("EfetuaFormaPagamento(") && l.Contains("45,80"));

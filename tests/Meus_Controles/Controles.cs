@@ -115,6 +115,7 @@ namespace Tests
             Assert.False(Valida(mascara_validar_campos.TipoValida.CNPJ, "99999999999999", "52998224725"));
             Assert.True(Valida(mascara_validar_campos.TipoValida.CPF, "99999999999", "52998224725"));
             Assert.False(Valida(mascara_validar_campos.TipoValida.CPF, "99999999999", "52998224726"));
+            Assert.True(Valida(mascara_validar_campos.TipoValida.CPF, "", "99999"));
         }
 
         [Fact]
