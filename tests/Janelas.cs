@@ -29,6 +29,9 @@ namespace Tests
                 principal.Fechar = true;
                 FechandoDialogos(() => principal.Dispose());
             }
+            // the closed screens' fonts are let go here, between tests, not while the next one draws (libgdiplus)
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             NaThreadDoTeste();
             Mestre.Program.ConfigurarCultura();
             principal = new Mestre.Ge_00_00 { WindowState = FormWindowState.Normal };

@@ -366,7 +366,7 @@ namespace Tests
         /// put on BOLETO (tipo 5) in 2 instalments 30 days apart, closing the order through the till keeps two movements of half
         /// the total, due in 30 and 60 days.
         /// </summary>
-        [Fact(Skip = "passes alone and with its class; in the whole run, after other tests, the payment dialog (Fi_26_00) it opens is never answered (no timer tick nor posted call reaches its modal loop) and the run hangs; waits on the dialog helpers' mend (dialogos)")]
+        [Fact]
         public void FinanceiroDoPedidoParceladoGravaAsParcelas()
         {
             Form busca;
