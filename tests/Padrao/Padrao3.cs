@@ -113,7 +113,7 @@ namespace Tests
                 "CREATE TEMP TABLE produto_filial AS SELECT * FROM estoque WHERE empresa_id = @e AND codigo = '0003';" +
                 "UPDATE produto_filial SET empresa_id = @f, quantidade = 2, record_id = nextval(pg_get_serial_sequence('estoque', 'record_id'));" +
                 "INSERT INTO estoque SELECT * FROM produto_filial; DROP TABLE produto_filial;" +
-                "INSERT INTO estoque_venda (empresa_id, codigo, tabela, valor) VALUES (@f, '0003', 1, 22.9)",
+                "INSERT INTO estoque_venda (empresa_id, codigo, tabela, valor) VALUES (@f, '0003', 1, 22.9); UPDATE estoque SET quantidade = 10 WHERE empresa_id = @e AND codigo = '0003'",
                 new NpgsqlParameter("e", Empresa), new NpgsqlParameter("f", filial)));
             Form tela = null;
             try
@@ -135,7 +135,7 @@ namespace Tests
                 Campo<TextBox>(tela, "txtQntdTransf").Text = "3";
                 var avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "btnTransferir_Click", tela, EventArgs.Empty));
                 Assert.Contains(avisos, a => a.Contains("atualizado com sucesso"));
-                Assert.Equal(antes - 3, Convert.ToDouble(Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @e AND codigo = '0003'", new NpgsqlParameter("e", Empresa)).Rows[0][0]), 3);
+                Assert.Equal(7.0, Convert.ToDouble(Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @e AND codigo = '0003'", new NpgsqlParameter("e", Empresa)).Rows[0][0]), 3);
                 Assert.Equal(5.0, Convert.ToDouble(Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @f AND codigo = '0003'", new NpgsqlParameter("f", filial)).Rows[0][0]), 3);
                 Assert.Equal(2, Consulta("SELECT * FROM pedido_item WHERE uso = 4 AND codigo = '0003' AND empresa_id IN (@e, @f)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("f", filial)).Rows.Count);
             }
