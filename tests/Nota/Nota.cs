@@ -904,6 +904,7 @@ namespace Tests
             Form escolha = null, nfe = null;
             try
             {
+                Executa("UPDATE estoque SET quantidade = 10 WHERE empresa_id = @e AND codigo = '0003'", new NpgsqlParameter("e", Empresa));
                 Venda.InsereProduto(busca, "0003", "2");
                 Respondendo(DialogResult.Yes, () => Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
                 escolha = Abre("Nt_02_50");
@@ -954,6 +955,7 @@ namespace Tests
             string antes = Mestre.Ge_00_00.mestre.primeira_entrada_caixa;
             try
             {
+                Executa("UPDATE estoque SET quantidade = 10 WHERE empresa_id = @e AND codigo = '0003'", new NpgsqlParameter("e", Empresa));
                 Venda.InsereProduto(busca, "0003", "2");
                 Respondendo(DialogResult.Yes, () => Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
                 // "Gerar financeiro": the order's instalment due in 30 days becomes a receivable (account 13), in the till open today
@@ -1102,6 +1104,7 @@ namespace Tests
             Form tela = null;
             try
             {
+                Executa("UPDATE estoque SET quantidade = 10 WHERE empresa_id = @e AND codigo = '0003'", new NpgsqlParameter("e", Empresa));
                 Venda.InsereProduto(busca, "0003", "2");
                 Respondendo(DialogResult.Yes, () => Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
                 List<string> avisos = Respondendo(DialogResult.OK, () => tela = Mestre.Ge_00_00.mestre.AbrirPrograma("Ge_76_00", 0));
