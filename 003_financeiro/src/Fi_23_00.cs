@@ -80,11 +80,10 @@ namespace financeiro
             string sql =
                 "SELECT t.record_id, t.titulo, t.parcela, t.parcelas, COALESCE(d.nome, '') AS nome, " + emissao + " AS data_emissao, t.vencimento, t.complemento, t.valor, t.saldo, " +
                 "       t.posicao, t.situacao, t.diversos_id, t.origem, t.nrocomum, t.tipo AS item_forma_pagamento, COALESCE(ti.descricao, '') AS forma_pagamento, " +
-                "       CAST(t.conta AS text) AS aux_financeiro_desp_rec, COALESCE(c.descricao, '') AS conta_financeira_desp_rec " +
+                "       CAST(NULL AS text) AS aux_financeiro_desp_rec, '' AS conta_financeira_desp_rec " +   // titulos keeps no account
                 "FROM titulos t " +
                 "LEFT JOIN diversos d ON d.record_id = t.diversos_id " +
                 "LEFT JOIN tabelasitens ti ON ti.tabela_id = 25 AND ti.item = t.tipo " +
-                "LEFT JOIN contas c ON c.empresa_id = t.empresa_id AND c.auxiliar = t.conta " +
                 "WHERE t.empresa_id = @empresa AND t.diversos_id = @titular AND " + data + " BETWEEN @inicio AND @fim";
             int[] titulos = (lista_titulos ?? "").Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).Select(s => int.TryParse(s, out int n) ? n : -1).Where(n => n >= 0).ToArray();
             if (titulos.Length > 0)
