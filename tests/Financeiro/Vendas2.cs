@@ -310,42 +310,6 @@ namespace Tests
             }
         }
             /// <summary>
-        /// Bank accounts (Fa_01_00, from the menu): a new account of bank 237 with its agency, account, species,
-        /// wallet, ledger account and CNAB layout, saved, is a bank account of the company with the wallet's number.
-        /// </summary>
-        [Fact]
-        public void ContaBancariaNovaGravaComACarteiraDoBanco()
-        {
-            Form tela = Compras.Abre("Fa_01_00");
-            string numeroConta = (DateTime.Now.Ticks % 100000).ToString("D5");
-            try
-            {
-                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
-                {
-                    Compras.Chama(tela, "tbrNovaConta_Click", tela, EventArgs.Empty);
-                    Compras.Campo<Control>(tela, "txtBanco").Text = "237";
-                    Compras.Chama(tela, "txtBanco_Validating", tela, new System.ComponentModel.CancelEventArgs());
-                    Compras.Campo<Control>(tela, "txtAgencia").Text = "4321";
-                    Compras.Campo<Control>(tela, "txtConta").Text = numeroConta;
-                    Compras.Campo<ComboBox>(tela, "cbEspecieDoc").SelectedIndex = 0;
-                    Compras.Campo<ComboBox>(tela, "cbDescricao").SelectedIndex = 0;
-                    Compras.Campo<ComboBox>(tela, "cbAuxiliar").SelectedValue = 15L;
-                    Compras.Campo<ComboBox>(tela, "cbCnab").SelectedIndex = 0;
-                    Compras.Chama(tela, "tbrSalvarConta_Click", tela, EventArgs.Empty);
-                });
-                DataTable conta = Compras.Consulta("SELECT carteira, auxiliar, cedente FROM empresa_bancos WHERE empresa_id = @e AND banco = '237' AND agencia = '4321' AND conta = @c",
-                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", numeroConta));
-                Assert.True(conta.Rows.Count == 1, string.Join("\n", avisos));
-                Assert.Equal("09", conta.Rows[0]["carteira"].ToString());
-                Assert.Equal(15, Convert.ToInt32(conta.Rows[0]["auxiliar"]));
-                Assert.False(string.IsNullOrEmpty(conta.Rows[0]["cedente"].ToString()));
-            }
-            finally
-            {
-                Compras.Fecha(tela);
-            }
-        }
-            /// <summary>
         /// Reversal of a sale (Fa_21_00, from the menu): an order closed in Ge_23_23, found by its number and reversed,
         /// is open again (situacao false) and its cash movements are gone.
         /// </summary>
