@@ -235,22 +235,16 @@ namespace nota
                 XmlElement inf = (XmlElement)ret.GetElementsByTagName("infProt")[0];
                 if (inf == null)
                     throw new Exception(ret.GetElementsByTagName("cStat")[0].InnerText + " - " + ret.GetElementsByTagName("xMotivo")[0].InnerText);
-                string cStat = inf.GetElementsByTagName("cStat")[0].InnerText;
-                string xMotivo = inf.GetElementsByTagName("xMotivo")[0].InnerText;
                 // o lote respondido sai da grade de recibos do monitor (Ge_81_00), como na consulta dos lotes
                 File.Delete(nf_e.vPastaXMLRetorno + "\\" + recibo[0].InnerText + "-pro-rec.xml");
                 File.Delete(arquivo);
-                if (cStat != "100")
-                {
-                    sql_.RetornaUpdate(comandos_sql.ComParametros("UPDATE nota SET motivo_erro_retorno_nfe = @motivo WHERE empresa_id = @empresa AND uso = 6 AND nfe_chave_acesso = @chave",
-                        new NpgsqlParameter("@motivo", cStat + " - " + xMotivo), new NpgsqlParameter("@empresa", Empresa), new NpgsqlParameter("@chave", chave_acesso)));
-                    throw new Exception(cStat + " - " + xMotivo);
-                }
-                protocolo_nfe = inf.GetElementsByTagName("nProt")[0].InnerText;
-                sql_.RetornaUpdate(comandos_sql.ComParametros("UPDATE nota SET protocolo_nfe = @protocolo, motivo_erro_retorno_nfe = '' WHERE empresa_id = @empresa AND uso = 6 AND nfe_chave_acesso = @chave",
-                    new NpgsqlParameter("@protocolo", protocolo_nfe), new NpgsqlParameter("@empresa", Empresa), new NpgsqlParameter("@chave", chave_acesso)));
+                // o protocolo, ou o motivo da rejeição, fica na nota como na consulta dos lotes do monitor
                 using (Ge_81_00 monitor = new Ge_81_00())
-                    monitor.GravaProcNFe(chave_acesso, inf.ParentNode.OuterXml);
+                    monitor.RegistraProtocolo(inf.ParentNode);
+                string cStat = inf.GetElementsByTagName("cStat")[0].InnerText;
+                if (cStat != "100")
+                    throw new Exception(cStat + " - " + inf.GetElementsByTagName("xMotivo")[0].InnerText);
+                protocolo_nfe = inf.GetElementsByTagName("nProt")[0].InnerText;
                 MessageBox.Show("NF-e " + numero_nota + " autorizada !!!\nProtocolo: " + protocolo_nfe, "SUCESSO !!", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)

@@ -64,13 +64,30 @@ namespace nota
         }
 
         /// <summary>
-        /// procNFe de uma nota autorizada fora do monitor (a NF-e do pedido, Ge_79_00): a nota enviada, na pasta
-        /// de enviadas do mês, com o protocolo (protNFe) da consulta do recibo, como na consulta dos lotes.
+        /// O protocolo (protNFe) de uma nota na resposta do recibo, da consulta dos lotes e da NF-e do pedido (Ge_79_00):
+        /// autorizada (100), a nota recebe o protocolo (nota.protocolo_nfe) e vira procNFe na pasta de enviadas do mês;
+        /// rejeitada, fica com o motivo. Devolve o infProt.
         /// </summary>
-        internal void GravaProcNFe(string chave, string protocolo)
+        internal XmlElement RegistraProtocolo(XmlNode prot)
         {
-            estrutura_retorno = protocolo;
-            montaXLM_enviados_protocolo(nf_e.vPastaXMLEnviados + "\\" + DateTime.Now.ToString("yyyyMM"), chave, false);
+            XmlElement inf = (XmlElement)((XmlElement)prot).GetElementsByTagName("infProt")[0];
+            string chave = inf.GetElementsByTagName("chNFe")[0].InnerText;
+            string cStat = inf.GetElementsByTagName("cStat")[0].InnerText;
+            if (cStat == "100")
+            {
+                sql_.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                    "UPDATE nota SET protocolo_nfe = @protocolo, motivo_erro_retorno_nfe = '' WHERE empresa_id = @empresa AND uso = 6 AND nfe_chave_acesso = @chave",
+                    new Npgsql.NpgsqlParameter("protocolo", inf.GetElementsByTagName("nProt")[0].InnerText),
+                    new Npgsql.NpgsqlParameter("empresa", Empresa), new Npgsql.NpgsqlParameter("chave", chave)));
+                estrutura_retorno = prot.OuterXml;
+                montaXLM_enviados_protocolo(nf_e.vPastaXMLEnviados + "\\" + DateTime.Now.ToString("yyyyMM"), chave, false);
+            }
+            else
+                sql_.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                    "UPDATE nota SET motivo_erro_retorno_nfe = @motivo WHERE empresa_id = @empresa AND uso = 6 AND nfe_chave_acesso = @chave",
+                    new Npgsql.NpgsqlParameter("motivo", cStat + " - " + inf.GetElementsByTagName("xMotivo")[0].InnerText),
+                    new Npgsql.NpgsqlParameter("empresa", Empresa), new Npgsql.NpgsqlParameter("chave", chave)));
+            return inf;
         }
 
         /// <summary>
@@ -99,28 +116,12 @@ namespace nota
                     continue; // lote ainda em processamento
                 foreach (XmlNode prot in protocolos)
                 {
-                    XmlElement inf = (XmlElement)((XmlElement)prot).GetElementsByTagName("infProt")[0];
+                    XmlElement inf = RegistraProtocolo(prot);
                     string chave = inf.GetElementsByTagName("chNFe")[0].InnerText;
-                    string cStat = inf.GetElementsByTagName("cStat")[0].InnerText;
-                    string xMotivo = inf.GetElementsByTagName("xMotivo")[0].InnerText;
                     DataRow dr = Table_retorno_recibo.NewRow();
                     dr["nota"] = chave.Length == 44 ? Convert.ToInt32(chave.Substring(25, 9)).ToString() : chave;
-                    dr["motivo"] = cStat + " - " + xMotivo;
+                    dr["motivo"] = inf.GetElementsByTagName("cStat")[0].InnerText + " - " + inf.GetElementsByTagName("xMotivo")[0].InnerText;
                     Table_retorno_recibo.Rows.Add(dr);
-                    if (cStat == "100")
-                    {
-                        sql_.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
-                            "UPDATE nota SET protocolo_nfe = @protocolo, motivo_erro_retorno_nfe = '' WHERE empresa_id = @empresa AND uso = 6 AND nfe_chave_acesso = @chave",
-                            new Npgsql.NpgsqlParameter("protocolo", inf.GetElementsByTagName("nProt")[0].InnerText),
-                            new Npgsql.NpgsqlParameter("empresa", Empresa), new Npgsql.NpgsqlParameter("chave", chave)));
-                        estrutura_retorno = prot.OuterXml;
-                        montaXLM_enviados_protocolo(nf_e.vPastaXMLEnviados + "\\" + DateTime.Now.ToString("yyyyMM"), chave, false);
-                    }
-                    else
-                        sql_.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
-                            "UPDATE nota SET motivo_erro_retorno_nfe = @motivo WHERE empresa_id = @empresa AND uso = 6 AND nfe_chave_acesso = @chave",
-                            new Npgsql.NpgsqlParameter("motivo", cStat + " - " + xMotivo),
-                            new Npgsql.NpgsqlParameter("empresa", Empresa), new Npgsql.NpgsqlParameter("chave", chave)));
                 }
                 // o lote respondido sai da grade de recibos
                 File.Delete(arquivo);
