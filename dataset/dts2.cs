@@ -5222,7 +5222,7 @@ namespace dataset
                 this.Columns.Add(this.columnnome);
                 this.columnstatus = new global::System.Data.DataColumn("status", typeof(bool), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnstatus);
-                this.columntecla_atalho = new global::System.Data.DataColumn("tecla_atalho", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columntecla_atalho = new global::System.Data.DataColumn("tecla_atalho", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntecla_atalho);
                 this.columnusuario = new global::System.Data.DataColumn("usuario", typeof(string), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnusuario);
@@ -5381,11 +5381,11 @@ namespace dataset
                 set { this[this.tableempresa_menu_item.statusColumn] = value; }
             }
 
-            public int tecla_atalho
+            public string tecla_atalho
             {
                 get
                 {
-                    try { return (int)this[this.tableempresa_menu_item.tecla_atalhoColumn]; }
+                    try { return (string)this[this.tableempresa_menu_item.tecla_atalhoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'tecla_atalho' da tabela 'empresa_menu_item' é DBNull.", e);

@@ -710,7 +710,7 @@ INSERT INTO empresa_menu_mestre (empresa_id, usuario, menu_mestre, status, dispo
   SELECT 1, 'ADMIN', record_id, true, true FROM menu_mestre ORDER BY record_id;
 
 INSERT INTO empresa_menu_item (empresa_id, usuario, menu_item, status, mestre_id, disponivel, tecla_atalho)
-  SELECT 1, 'ADMIN', record_id, true, mestre_id, true, 0 FROM menu_item ORDER BY record_id;
+  SELECT 1, 'ADMIN', record_id, true, mestre_id, true, '' FROM menu_item ORDER BY record_id;
 
 -- Move every sequence past the ids given above
 

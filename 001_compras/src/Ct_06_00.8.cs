@@ -490,9 +490,9 @@ namespace compras
                         pedido = proximo++;
                         f["pedido"] = pedido;
                         lote.Add(Mestre.classes.comandos_sql.ComParametros(
-                            "INSERT INTO pedido (empresa_id, pedido, uso, n_os, cliente_id, nome, cgc_cic, emissao, entrega, lancamento, venda_dia, pedido_original, " +
+                            "INSERT INTO pedido (empresa_id, pedido, uso, n_os, cliente_id, emissao, entrega, lancamento, venda_dia, pedido_original, " +
                             " plano_pagamento_id, itens, situacao, transferencia, possui_cupom, vendedor, ordem_producao, hora, atualizou_estoque) VALUES " +
-                            " (@empresa, @pedido, 8, @cotacao, @cliente, @nome, @cgc, @emissao, @entrega, @emissao, @prazo, @condicao, @plano, @itens, true, 0, false, @req, @req, @hora, false)",
+                            " (@empresa, @pedido, 8, @cotacao, @cliente, @emissao, @entrega, @emissao, @prazo, @condicao, @plano, @itens, true, 0, false, @req, @req, @hora, false)",
                             new NpgsqlParameter("empresa", Empresa), new NpgsqlParameter("pedido", pedido), new NpgsqlParameter("cotacao", numero),
                             new NpgsqlParameter("cliente", cliente), new NpgsqlParameter("nome", f["nome"].ToString()), new NpgsqlParameter("cgc", f["cgc_cic"].ToString()),
                             new NpgsqlParameter("emissao", dtEmissao.Value.Date), new NpgsqlParameter("entrega", f["entrega"] == DBNull.Value ? dtEmissao.Value.Date : Convert.ToDateTime(f["entrega"]).Date),
@@ -566,9 +566,9 @@ namespace compras
             int plano_pagamento_id, int vendedor, int uso, bool atualizou_estoque, int n_os, int ordem_producao)
         {
             return Mestre.classes.comandos_sql.ComParametros(
-                "INSERT INTO pedido (empresa_id, pedido, uso, nota, cliente_id, nome, cgc_cic, emissao, entrega, lancamento, itens, observacao, venda_dia, " +
+                "INSERT INTO pedido (empresa_id, pedido, uso, nota, cliente_id, emissao, entrega, lancamento, itens, observacao, venda_dia, " +
                 " plano_pagamento_id, vendedor, atualizou_estoque, n_os, ordem_producao, situacao, hora, possui_nota, transferencia) VALUES " +
-                " (@empresa, @pedido, @uso, @nota, @cliente, (SELECT nome FROM diversos WHERE record_id = @cliente), (SELECT cgc_cic FROM diversos WHERE record_id = @cliente), " +
+                " (@empresa, @pedido, @uso, @nota, @cliente, " +
                 " @emissao, @entrega, @emissao, @itens, @observacao, @prazo, @plano, @vendedor, @atualizou, @n_os, @ordem, true, @hora, false, 0)",
                 new NpgsqlParameter("empresa", Empresa), new NpgsqlParameter("pedido", pedido), new NpgsqlParameter("uso", (short)uso),
                 new NpgsqlParameter("nota", nota), new NpgsqlParameter("cliente", cliente_id), new NpgsqlParameter("emissao", emissao.Date),

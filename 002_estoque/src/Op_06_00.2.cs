@@ -492,13 +492,13 @@ namespace estoque
                 };
                 if (nova)
                     lote.Add(comandos_sql.ComParametros(
-                        "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, nome, cgc_cic, emissao, lancamento, nota, codigo, produto, qtd_total, total_pedido, custo_medio, " +
+                        "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, lancamento, nota, codigo, produto, qtd_total, total_pedido, custo_medio, " +
                         " total_custo, numero_mesa, observacao, pedido_original, ordem_producao, nome_vendedor, situacao, itens, hora, em_uso, atualizou_estoque) VALUES " +
-                        " (@empresa, @uso, @pedido, @cliente, @nome, @cgc, @emissao, @emissao, @nota, @codigo, @produto, @qtd, @total, @sem_benef, @peso, @forno, @especificacao, " +
+                        " (@empresa, @uso, @pedido, @cliente, @emissao, @emissao, @nota, @codigo, @produto, @qtd, @total, @sem_benef, @peso, @forno, @especificacao, " +
                         " @processo, @processo_id, @desc_processo, @situacao, @itens, @hora, false, false)", cabecalho));
                 else
                     lote.Add(comandos_sql.ComParametros(
-                        "UPDATE pedido SET cliente_id = @cliente, nome = @nome, cgc_cic = @cgc, emissao = @emissao, nota = @nota, codigo = @codigo, produto = @produto, " +
+                        "UPDATE pedido SET cliente_id = @cliente, emissao = @emissao, nota = @nota, codigo = @codigo, produto = @produto, " +
                         " qtd_total = @qtd, total_pedido = @total, custo_medio = @sem_benef, total_custo = @peso, numero_mesa = @forno, observacao = @especificacao, " +
                         " pedido_original = @processo, ordem_producao = @processo_id, nome_vendedor = @desc_processo, situacao = @situacao, itens = @itens " +
                         " WHERE empresa_id = @empresa AND uso = @uso AND pedido = @pedido", cabecalho));
@@ -612,8 +612,8 @@ namespace estoque
                     double valor = Math.Round(quantidade * unitario, 2);
                     pedido_venda = sql_padrao_.NumeroMaximo(5);
                     lote.Add(comandos_sql.ComParametros(
-                        "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, nome, cgc_cic, emissao, lancamento, nota, itens, total_pedido, situacao, n_os, ordem_producao, hora, atualizou_estoque) " +
-                        " VALUES (@empresa, 1, @pedido, @cliente, @nome, @cgc, @hoje, @hoje, @nota, 1, @valor, true, @op, @op, @hora, @atualizou)",
+                        "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, lancamento, nota, itens, total_pedido, situacao, n_os, ordem_producao, hora, atualizou_estoque) " +
+                        " VALUES (@empresa, 1, @pedido, @cliente, @hoje, @hoje, @nota, 1, @valor, true, @op, @op, @hora, @atualizou)",
                         new NpgsqlParameter("empresa", Empresa), new NpgsqlParameter("pedido", pedido_venda), new NpgsqlParameter("cliente", cliente),
                         new NpgsqlParameter("nome", txtCliente.Text), new NpgsqlParameter("cgc", txtCNPJCliente.Text), new NpgsqlParameter("hoje", DateTime.Today),
                         new NpgsqlParameter("nota", Convert.ToInt32(Numero(aprovacao["nota"]))), new NpgsqlParameter("valor", valor),
