@@ -64,7 +64,8 @@ INSERT INTO diversos_contatos (record_id, empresa_id, tipo, local, descricao, co
   (9, 7, 3, 1, 'maria@empresamodelo.com.br', ''),
   (10, 8, 1, 1, '1155556666', ''),
   (11, 2, 3, 1, '', ''),
-  (12, 7, 1, 1, '11977776666', '');
+  (12, 7, 1, 1, '11977776666', ''),
+  (13, 8, 3, 1, 'frete@rapida.com.br', '');
 -- (11: CONSUMIDOR's e-mail line, empty: Fa_17_00.cs:323-343 joins the customer's phone (tipo 1) and e-mail (tipo 3), local 1)
 -- (12: MARIA VENDEDORA's phone; Fa_28_00's seller lookup joins the seller's phone (tipo 1) and e-mail (tipo 3, row 9), local 1)
 -- what each is to the company: tipo_cadastro 1 client, 2 supplier, 3 buyer or requester (Oc_02_00, Re_08_00), 4 seller (numero = seller number), 5 carrier (10 is the card operator of Fi_02_04, Fi_02_20);
@@ -99,17 +100,27 @@ INSERT INTO unidade (record_id, abreviado, descricao, quantidade) VALUES
   (5, 'LT', 'LITRO', 1);
 INSERT INTO empresa_grupo (record_id, empresa_id, descricao, numero, tipo, grupo, sequencia, filho) VALUES
   (1, 1, 'GERAL', 0, FALSE, 0, 0, 0),
-  (2, 1, 'PEÇAS', 1, FALSE, 1, 1, 1),
-  (3, 1, 'SERVIÇOS', 2, FALSE, 2, 2, 1);
+  (2, 1, 'PEÇAS', 1, TRUE, 1, 1, 1),
+  (3, 1, 'SERVIÇOS', 2, TRUE, 2, 2, 1);
 -- 0003 starts with 100 in stock: the sales tests each sell 2 of it, and the whole run must not empty it (later tests find none)
 INSERT INTO estoque (record_id, empresa_id, codigo, codigo1, codigo_barra, nome, marca, unidade, unidade1, medida_entrada, medida_saida, quantidade, minimo, maximo, custo_mercadoria, custo_medio, valor, situacao, tipo, cf, cf_codigo, cfo_entrada, cfo_saida, icms, ipi, peso, peso_liquido, aliquota_pis, aliquota_cofins, cst_pis, cst_cofins, st, csosn, abc, local, controla_lote, decimaisq, decimaisu, moeda, nacional, web, codigo_servico, qtd_estocagem, data, id_fornecedor) VALUES
   (1, 1, '0001', '1', '7891000100103', 'PARAFUSO SEXTAVADO 1/4', 'GENÉRICA', 1, 'UN', 1, 1, 500, 10, 1000, 0.25, 0.25, 0.60, TRUE, 1, '73181500', '73181500', '1102', '5102', 18, 0, 0.01, 0.01, 1.65, 7.6, 1, 1, '00', '102', '1', 'A1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 5),
   (2, 1, '0002', '1', '7891000100110', 'PORCA SEXTAVADA 1/4', 'GENÉRICA', 1, 'UN', 1, 1, 800, 10, 2000, 0.10, 0.10, 0.30, TRUE, 1, '73181600', '73181600', '1102', '5102', 18, 0, 0.005, 0.005, 1.65, 7.6, 1, 1, '00', '102', '1', 'A2', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 5),
   (3, 1, '0003', '1', '7891000100127', 'ÓLEO LUBRIFICANTE 1L', 'LUBRIX', 5, 'LT', 5, 5, 100, 5, 100, 12.00, 12.00, 22.90, TRUE, 1, '27101932', '27101932', '1102', '5102', 18, 0, 0.9, 0.9, 1.65, 7.6, 1, 1, '00', '102', '2', 'B1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 6),
   (4, 1, '0004', '1', '7891000100134', 'CAIXA DE FERRAMENTAS', 'FERRAMAX', 2, 'CX', 2, 2, 15, 2, 30, 85.00, 85.00, 149.90, TRUE, 1, '42021900', '42021900', '1102', '5102', 18, 0, 2.5, 2.3, 1.65, 7.6, 1, 1, '00', '102', '3', 'C1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 6),
-  (5, 1, '0005', '2', '', 'MÃO DE OBRA (HORA)', '', 1, 'UN', 1, 1, 0, 0, 0, 0, 0, 80.00, TRUE, 2, '00000000', '00000000', '1933', '5933', 0, 0, 0, 0, 0, 0, 1, 1, '00', '102', '3', '', false, 0, 2, 1, TRUE, FALSE, 1401, 1, '2020-01-01', 0);
+  (5, 1, '0005', '2', '', 'MÃO DE OBRA (HORA)', '', 1, 'UN', 1, 1, 0, 0, 0, 0, 0, 80.00, TRUE, 3, '00000000', '00000000', '1933', '5933', 0, 0, 0, 0, 0, 0, 1, 1, '00', '102', '3', '', false, 0, 2, 1, TRUE, FALSE, 1401, 1, '2020-01-01', 0);
 -- the product's own id (produto_id), ceiling, ICMS value and IPI/ICMS rates, which the screens read as set
 UPDATE estoque SET produto_id = record_id, teto = 0, icmsv = 0, percentual_ipi = ipi, aliquota = icms::text;
+-- the opening stock's movement (Et_05_00 adds up a product's orders and items to its stock): one stock alignment
+-- (uso 5, tabela 5, as Et_05_00 writes it) that brings in each product's starting quantity at its cost
+INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, entrega, lancamento, hora, itens, situacao, status, caixa, tipo, destino,
+  pedido_original, transferencia, transporte_id, possui_cupom, possui_nota, nrocomum, n_os, atualizou_estoque, plano_pagamento_id, vendedor) VALUES
+  (1, 5, 1, 1, '2020-01-01', '2020-01-01', '2020-01-01', '00:00:00', 4, TRUE, TRUE, FALSE, 10, 1, '0', 0, 0, FALSE, FALSE, -1, 0, TRUE, 0, 0);
+INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, atualizou_estoque, unidade, tipo_produto, status, marca,
+  unidade_nro, desconto, teto, estoque_id, tipo, operacao, custo, despesa, decimaisq, decimaisu, tabela, produto_id, observacao)
+  SELECT empresa_id, 5, 1, record_id, codigo, nome, quantidade, custo_mercadoria, TRUE, unidade1, tipo, TRUE, marca,
+  unidade, 0, teto, record_id, 10, TRUE, FALSE, 0, decimaisq, decimaisu, 5, 1, 'SALDO INICIAL'
+  FROM estoque WHERE empresa_id = 1 AND quantidade > 0 ORDER BY record_id;
 INSERT INTO estoque_venda (record_id, empresa_id, codigo, tabela, valor, markup, data, data_final, unidade) VALUES
   (1, 1, '0001', 1, 0.60, 140, '2020-01-01', '2099-12-31', 1),
   (2, 1, '0002', 1, 0.30, 200, '2020-01-01', '2099-12-31', 1),
@@ -146,8 +157,10 @@ INSERT INTO contas (record_id, empresa_id, auxiliar, descricao, grupo, filho, si
   (16, 1, 23, 'CONTAS A PAGAR', 2, 902, 2, TRUE, TRUE, '23', '', '', true),
   (17, 1, 16, 'CARTÃO DE CRÉDITO A RECEBER', 1, 901, 5, TRUE, FALSE, '16', '', '', true),
   (18, 1, 17, 'CARTÃO DE DÉBITO A RECEBER', 1, 901, 5, TRUE, FALSE, '17', '', '', true),
-  (19, 1, 32, 'JUROS RECEBIDOS', 3, 903, 1, TRUE, FALSE, '32', '', '', true),
-  (20, 1, 44, 'DESCONTOS CONCEDIDOS', 4, 904, 1, TRUE, FALSE, '44', '', '', true);
+  (19, 1, 32, 'JUROS RECEBIDOS', 3, 903, 6, TRUE, FALSE, '32', '', '', true),
+  (20, 1, 44, 'DESCONTOS CONCEDIDOS', 4, 904, 7, TRUE, FALSE, '44', '', '', true),
+  (21, 1, 24, 'COMISSÕES A PAGAR', 2, 902, 1, TRUE, FALSE, '24', '', '', true),
+  (22, 1, 45, 'COMISSÕES SOBRE VENDAS', 4, 904, 1, TRUE, FALSE, '45', '', '', true);
 INSERT INTO centro_custo (record_id, empresa_id, auxiliar, descricao, grupo, filho, sequencia) VALUES
   (3, 1, 3, 'EMPRESA MODELO LTDA', 0, 0, 1),
   (1, 1, 1, 'ADMINISTRATIVO', 0, 3, 2),
@@ -331,7 +344,7 @@ INSERT INTO empresa_parametro (record_id, empresa_id, item, campo_valor, campo_s
   (6, 1, 6, 0, '', FALSE, 4, 1, 2),
   (7, 1, 7, 0, '', FALSE, 4, 1, 2),
   (8, 1, 8, 0, '', FALSE, 4, 1, 2),
-  (9, 1, 9, 1, '', FALSE, 4, 1, 2),
+  (9, 1, 9, 1, '24|45', FALSE, 4, 1, 2),
   (10, 1, 10, 0, '', FALSE, 4, 1, 2),
   (11, 1, 11, 2, '', FALSE, 4, 1, 2),
   (12, 1, 12, 0, '', FALSE, 4, 1, 2),
@@ -365,7 +378,7 @@ INSERT INTO empresa_parametro (record_id, empresa_id, item, campo_valor, campo_s
   (40, 1, 40, 13, '', FALSE, 4, 1, 2),
   (41, 1, 41, 1, '', FALSE, 4, 1, 2),
   (42, 1, 42, 1, '', FALSE, 4, 1, 2),
-  (43, 1, 43, 0, '', FALSE, 4, 1, 2),
+  (43, 1, 43, 1, '', FALSE, 4, 1, 2),
   (44, 1, 44, 0, '', FALSE, 4, 1, 2),
   (45, 1, 45, 0, '', FALSE, 4, 1, 2),
   (46, 1, 46, 0, '', FALSE, 4, 1, 2),
@@ -400,7 +413,7 @@ INSERT INTO empresa_parametro (record_id, empresa_id, item, campo_valor, campo_s
   (75, 1, 75, 0, '', FALSE, 4, 1, 2),
   (76, 1, 76, 0, '', FALSE, 4, 1, 2),
   (77, 1, 77, 0, '', FALSE, 4, 1, 2),
-  (78, 1, 78, 0, '1,2,3,4,5,6,8,9,10,21,22,23,24,25|false|false|false|false|false|false|0|false|1', TRUE, 4, 1, 2),
+  (78, 1, 78, 0, '1,2,3,4,5,6,8,9,10,21,22,23,24,25|false|false|false|false|false|false|1|false|1', TRUE, 4, 1, 2),
   (79, 1, 79, 0, '', FALSE, 4, 1, 2),
   (80, 1, 80, 0, '', FALSE, 4, 1, 2),
   (81, 1, 81, 0, '', FALSE, 4, 1, 2),
@@ -534,7 +547,6 @@ INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo,
   (29, 2, 'SISCOB - ARQUIVO REMESSA (COBRANÇA)', 'Fi_18_00', 0, 0, TRUE),
   (30, 2, 'MANUTENÇÃO CONTA BANCÁRIA', 'Fa_01_00', 0, 0, TRUE),
   (31, 2, 'FINANCEIRO DO PEDIDO', 'Fa_10_10', 0, 0, TRUE),
-  (32, 2, 'FINANCEIRO Fa_10_11_1', 'Fa_10_11_1', 0, 0, TRUE),
   (33, 2, 'ABERTURA DO CAIXA', 'Fa_11_00', 0, 0, TRUE),
   (36, 4, 'COMISSÃO DE VENDEDORES', 'Fa_17_03', 0, 0, TRUE),
   (37, 2, 'ESTORNO DE VENDA/COMPRA', 'Fa_21_00', 0, 0, TRUE),
@@ -547,8 +559,6 @@ INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo,
   (45, 4, 'VENDAS FATURADAS POR DEPARTAMENTO', 'Fa_37_00', 0, 0, TRUE),
   (46, 3, 'CONSULTA DE TÍTULOS', 'Fi_01_00', 0, 0, TRUE),
   (47, 2, 'BAIXA DE TÍTULOS', 'Fi_02_00', 0, 0, TRUE),
-  (50, 2, 'BAIXA DE TÍTULOS -', 'Fi_02_10', 0, 0, TRUE),
-  (51, 2, 'BAIXA PARA O CAIXA', 'Fi_02_20', 0, 0, TRUE),
   (52, 3, 'LANÇAMENTO DE TÍTULOS', 'Fi_03_01', 0, 0, TRUE),
   (53, 2, 'ESTORNO DE BAIXAS/TÍTULOS', 'Fi_04_00', 0, 0, TRUE),
   (54, 2, 'LANÇAMENTOS NO CAIXA', 'Fi_06_00', 0, 0, TRUE),
@@ -557,7 +567,6 @@ INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo,
   (58, 4, 'RELATÓRIO DE TÍTULOS', 'Fi_13_00', 0, 0, TRUE),
   (59, 4, 'RELATÓRIO DE BAIXAS DE TÍTULOS', 'Fi_14_00', 0, 0, TRUE),
   (60, 4, 'RELATÓRIO DE ESTORNO', 'Fi_16_00', 0, 0, TRUE),
-  (61, 4, 'RELATÓRIO DE ESTORNOS', 'Fi_16_10', 0, 0, TRUE),
   (62, 4, 'COMISSÃO DE VENDEDORES', 'Fi_17_00', 0, 0, TRUE),
   (63, 1, 'PARÂMETROS FINANCEIRO DO CLIENTE', 'Fi_19_00', 0, 0, TRUE),
   (64, 2, 'SISCOB - ARQUIVO RETORNO (COBRANÇA)', 'Fi_20_00', 0, 0, TRUE),
@@ -597,10 +606,8 @@ INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo,
   (108, 5, 'CARTA DE CORREÇÃO ELETRONICA DO CT-E', 'Cp_03_00', 0, 0, TRUE),
   (109, 5, 'ENTRADA DE CT-E', 'Cp_04_00', 0, 0, TRUE),
   (110, 5, 'GERENCIADOR DE NF-E', 'Df_01_00', 0, 0, TRUE),
-  (112, 5, 'PLANO DE PAGAMENTO', 'Fa_10_11', 0, 0, TRUE),
   (113, 4, 'IMPRESSÃO NOTA FISCAL', 'Ge_76_00', 0, 0, TRUE),
   (116, 5, 'NOTA FISCAL PAULISTA - MODELO 1 OU 1A', 'Ge_77_00', 0, 0, TRUE),
-  (119, 4, 'IMPRESSÃO DO DANFE', 'Ge_79_22', 0, 0, TRUE),
   (120, 5, 'FORMAÇÃO DE PREÇO E REGRAS DE CÁLCULO', 'Ge_79_50', 0, 0, TRUE),
   (122, 5, 'NOTA FISCAL ELETRÔNICA - MONITOR', 'Ge_81_00', 0, 0, TRUE),
   (123, 3, 'PESQUISA CONDUTORES', 'Md_01_00', 0, 0, TRUE),
@@ -612,7 +619,6 @@ INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo,
   (133, 3, 'PESQUISA PRESTADOR', 'Ns_05_00', 0, 0, TRUE),
   (134, 3, 'PESQUISA PRESTADOR', 'Ns_05_10', 0, 0, TRUE),
   (135, 5, 'CENTRAL DE AJUDA DA NF-E', 'Nt_01_00', 0, 0, TRUE),
-  (136, 5, 'NOTA FISCAL Nt_02_30', 'Nt_02_30', 0, 0, TRUE),
   (137, 5, 'ESCOLHA UM DOCUMENTO A EMITIR', 'Nt_02_50', 0, 0, TRUE),
   (138, 5, 'CONFIGURAÇÕES FISCAIS SAT', 'Nt_03_00', 0, 0, TRUE),
   (139, 5, 'MENSAGEM DE JUSTIFICATIVA DA NOTA(MÍNIMO 15 CARACTERES)', 'Nt_04_00', 0, 0, TRUE),
@@ -621,20 +627,16 @@ INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo,
   (144, 2, 'ORDEM DE SERVIÇO OS_01_00', 'OS_01_00', 0, 0, TRUE),
   (145, 3, 'PESQUISAR O.S.', 'OS_02_00', 0, 0, TRUE),
   (146, 2, 'FATURAMENTO DO CLIENTE', 'Fa_02_00', 0, 0, TRUE),
-  (147, 4, 'FRENTE BOLETO BANCARIO', 'Fa_06_10', 0, 0, TRUE),
   (151, 4, 'EMISSÃO BOLETO PARA CARTÓRIO', 'Fa_23_00', 0, 0, TRUE),
   (152, 4, 'IMPRESSÃO BOLETO - PAGAMENTO WELNOZO', 'Fa_29_00', 0, 0, TRUE),
   (153, 2, 'INTEGRAÇÃO DE SISTEMAS EM XML', 'Fi_25_00', 0, 0, TRUE),
   (154, 1, 'CADASTRO CLIENTE, FORNECEDOR \\ DIVERSOS', 'Ge_04_00', 0, 0, TRUE),
   (156, 1, 'CADASTRO DE FILIAIS', 'Ge_04_40', 0, 0, TRUE),
   (157, 2, 'VISUALIZAÇÃO DE ESTOQUES', 'Ge_04_50', 0, 0, TRUE),
-  (158, 2, 'CLONAR DADOS DE CLIENTES', 'Ge_04_70', 0, 0, TRUE),
   (159, 1, 'CADASTRO DE USUÁRIOS E SENHA', 'Ge_08_00', 0, 0, TRUE),
   (160, 2, 'ITENS DO PEDIDO', 'Ge_14_00', 0, 5, TRUE),
   (161, 2, 'MOVIMENTAÇÃO POR PERÍODO', 'Ge_25_00', 0, 0, TRUE),
-  (162, 2, 'TOP 10', 'Ge_31_10', 0, 0, TRUE),
   (163, 2, 'IMPORTAR PRODUTO EXCEL', 'Ge_31_30', 0, 0, TRUE),
-  (164, 3, 'CONSULTAR NCM', 'Ge_31_40', 0, 0, TRUE),
   (165, 2, 'CONTAS PADRÕES DA EMPRESA', 'Ge_47_00', 0, 0, TRUE),
   (167, 1, 'CADASTRO CENTRO DE CUSTO', 'Ge_57_00', 0, 0, TRUE),
   (168, 2, 'CLIENTES/FORNECEDORES/DIVERSOS', 'Ge_65_00', 0, 0, TRUE),
@@ -663,7 +665,7 @@ INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo,
   (193, 1, 'CADASTRO DE NCM', 'Pa_30_00', 0, 0, TRUE),
   (194, 1, 'HIERARQUIA DE USUÁRIOS', 'Pa_31_00', 0, 0, TRUE),
   (195, 1, 'COMPARATIVO DE PRODUTOS', 'Pa_32_00', 0, 0, TRUE),
-  (196, 1, 'CONCILIAÇÃO', 'Pa_33_10', 0, 0, TRUE),
+  (196, 1, 'CONCILIAÇÃO', 'Pa_33_00', 0, 0, TRUE),
   (197, 1, 'ANÁLISE HORIZONTAL', 'Pa_37_00', 0, 0, TRUE),
   (198, 1, 'ANÁLISE VERTICAL', 'Pa_38_00', 0, 0, TRUE),
   (199, 1, 'SALDO DO CAIXA - MATRIZ - FILIAL', 'Pa_44_00', 0, 0, TRUE),
@@ -702,7 +704,18 @@ INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo,
   (232, 3, 'CONSULTA DAS NOTAS DE ENTRADA', 'Df_01_20', 0, 0, TRUE),
   (233, 2, 'FECHAMENTO DO PEDIDO', 'Ge_23_01', 0, 0, TRUE),
   (234, 2, 'ENTRADA DE NOTA FISCAL DE COMPRA', 'Co_07_00', 0, 0, TRUE),
-  (235, 2, 'CONSIGNAÇÃO', 'Fa_12_00', 0, 0, TRUE);
+  (235, 2, 'CONSIGNAÇÃO', 'Fa_12_00', 0, 0, TRUE),
+  (236, 5, 'CUPOM FISCAL ELETRÔNICO (CF-E)', 'Nt_02_00', 0, 22, TRUE),
+  (237, 1, 'CADASTRO DE PRODUTOS', 'Ge_31_00', 0, 0, TRUE);
+
+-- The point of sale's anonymous consumer (Fn_19_00 takes diversos 233, '99999', for a receipt without a client; Fi_26_00 is
+-- called with it): the person, its main address and its client row of company 1, which Fn_19_00's client list joins
+INSERT INTO diversos (record_id, nome, fantasia, cgc_cic, razao, data, status, tipo_cliente, matriz, classificacao, id_carteira, endereco, numero_imovel, complemento, bairro, cidade, estado, uf, cep, inscricao_estadual, inscricao_municipal, email) VALUES
+  (233, 'CONSUMIDOR', 'CONSUMIDOR', '99999', 1, '2020-01-01', TRUE, 0, 0, '', '', '', '', '', '', 'SÃO PAULO', 'SP', 'SP', '', '', '', '');
+INSERT INTO diversos_enderecos (record_id, empresa_id, tipo_endereco, item, endereco, numero_imovel, complemento, bairro, cidade, estado, uf, cep, email) VALUES
+  (10, 233, 1, 1, '', '', '', '', 'SÃO PAULO', 'SP', 'SP', '', '');
+INSERT INTO empresa_clientes (record_id, empresa_id, cliente_id, tipo_cadastro, numero, situacao_cliente, plano_pagamento, tabela, cfo, data, data_implantacao, limite_credito, desconto, comissao_vendedor, bloqueio, vendedor_ativo, emite_nota, endereco_nota, status, observacao, observacao2, motivo_bloqueio, curva_abc, usuario_web, horario_entrega, militar, cooperado, contratado, debito_automatico, bloqueado_web, possui_nota) VALUES
+  (10, 1, 233, 1, 233, 'A', 1, 1, '5102', '2020-01-01', '2020-01-01', 0, 0, 0, false, FALSE, TRUE, 1, TRUE, '', '', '', '', '', '', 'False', 'False', 'False', 'False', 'False', TRUE);
 
 -- The user ADMIN of company 1 gets every group and every item
 

@@ -72,7 +72,7 @@ namespace financeiro
             string filtroCentro = todos ? "" : " AND auxiliar = ANY(@centros)";
 
             DataTable centros = sql_.RetornaDataSet(comandos_sql.ComParametros(
-                "SELECT * FROM centro_custo WHERE empresa_id = @empresa" + (todos ? "" : " AND (auxiliar = 0 OR auxiliar = ANY(@centros))") + " ORDER BY sequencia, descricao",
+                "SELECT * FROM centro_custo WHERE empresa_id = @empresa" + (todos ? "" : " AND (filho = 0 OR auxiliar = ANY(@centros))") + " ORDER BY sequencia, descricao",
                 Parametros())).Tables[0];
             DataTable movimentos = sql_.RetornaDataSet(comandos_sql.ComParametros(
                 "SELECT * FROM centro_custo_m WHERE empresa_id = @empresa AND uso = 1 AND tipo IN (2, 3) AND CAST(data AS date) BETWEEN @inicio AND @fim" + filtroCentro,
