@@ -1076,7 +1076,7 @@ CREATE TABLE ordem_servico (
     data_previsao date,
     defeito text,
     diagnostico text,
-    em_uso boolean,
+    em_uso boolean DEFAULT false,
     empresa_id integer,
     garantia boolean,
     motivo_cancelamento text,

@@ -242,5 +242,55 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+
+        /// <summary>
+        /// The service order (OS_01_00) reads its client's CEP and name from the join (ordem_servico has no address of its
+        /// own): a saved order shows them, its product goes into the order's sale, and Finalizar makes the sale (uso 1).
+        /// </summary>
+        [Fact]
+        public void OrdemDeServicoGravadaMostraOClienteEFinalizaAVenda()
+        {
+            Compras.Consulta("UPDATE empresa_parametro SET campo_valor = GREATEST(campo_valor, (SELECT COALESCE(MAX(n_os), 0) FROM pedido WHERE empresa_id = @e), " +
+                "(SELECT COALESCE(MAX(n_os), 0) FROM ordem_servico WHERE empresa_id = @e)) WHERE empresa_id = @e AND item = 65 RETURNING record_id", E);
+            Form tela = Compras.Abre("OS_01_00");
+            try
+            {
+                Compras.NoDialogo("Ge_63_00", d => d.BeginInvoke((Action)(() =>
+                {
+                    ((padrao.Ge_63_00)d).drRetorno = Compras.Consulta("SELECT * FROM diversos WHERE record_id = 4").Rows[0];
+                    d.Close();
+                })), () => Compras.Chama(tela, "tbrNovo_Click", tela, EventArgs.Empty));
+                Compras.Campo<Control>(tela, "txtLaudo").Text = "TROCA DO PARAFUSO";
+                System.Collections.Generic.List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "tbrSalvar_Click", tela, EventArgs.Empty));
+                int os = Convert.ToInt32(Compras.Campo<Control>(tela, "txt_numeroOS").Text);
+                Assert.True(Compras.Campo<Label>(tela, "label_cep").Text == "13010-000", string.Join("\n", avisos));
+                Assert.Equal("COMERCIAL CLIENTE LTDA", Compras.Campo<Label>(tela, "label_nome_cliente").Text);
+
+                Compras.NoDialogo("Re_05_00", d => d.BeginInvoke((Action)(() =>
+                {
+                    var busca = (padrao.Re_05_00)d;
+                    busca.radioCodigo.Checked = true;
+                    busca.txtPesquisa.Text = "0001";
+                    busca.btnFiltrar.PerformClick();
+                    busca.grid31.CurrentCell = busca.grid31.Rows[0].Cells[0];
+                    Compras.Chama(tela, "gridbusca_DoubleClick", busca.grid31, EventArgs.Empty);
+                    busca.txtQuantidade.Text = "1";
+                    busca.btnOk.PerformClick();
+                    busca.Close();
+                })), () => Compras.Chama(tela, "btnAddProduto_Click", tela, EventArgs.Empty));
+                Compras.Campo<ComboBox>(tela, "combo_vendedor").SelectedIndex = 0;
+                avisos = Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btn_finalizar_os_Click", tela, EventArgs.Empty));
+
+                Assert.True(Compras.Consulta("SELECT record_id FROM ordem_servico WHERE empresa_id = @e AND n_os = @os", E, new NpgsqlParameter("os", os)).Rows.Count == 1, string.Join("\n", avisos));
+                DataTable venda = Compras.Consulta("SELECT i.codigo FROM pedido p JOIN pedido_item i ON i.empresa_id = p.empresa_id AND i.uso = p.uso AND i.pedido = p.pedido " +
+                    "WHERE p.empresa_id = @e AND p.uso = 1 AND p.n_os = @os AND p.pedido > 0", E, new NpgsqlParameter("os", os));
+                Assert.True(venda.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("0001", venda.Rows[0]["codigo"]);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }

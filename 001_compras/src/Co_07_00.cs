@@ -804,6 +804,7 @@ namespace compras
                 item["data_emissao"] = txtDataEmissao.Value.Date;
                 if (dts4.pedido.Rows.Count > 0) item["pedido"] = dts4.pedido.Rows[0]["pedido"];
                 item["atualizou_estoque"] = ckAtualizaEstoque.Checked;
+                item["serie"] = txtSerieNfe.Text.Trim();
             }
 
             List<string> comandos = new List<string>();
@@ -811,6 +812,13 @@ namespace compras
             comandos.AddRange(sql_padrao_.UpdateNota(dts3.nota));
             comandos.AddRange(sql_padrao_.UpdateNota_item(dsNotas));
             comandos.AddRange(sql_padrao_.UpdateTabela(dts3.nota_pedido, "nota_pedido"));
+            // the order links (Co_07_10) hold a new item's temporary record_id: they take the saved item's
+            foreach (DataRow item in dsNotas.Rows)
+                if (item.RowState != DataRowState.Deleted && Convert.ToInt64(item["record_id"]) < 0)
+                    comandos.Add(comandos_sql.ComParametros("UPDATE nota_pedido SET nota_item_id = (SELECT MAX(record_id) FROM nota_item WHERE empresa_id = @empresa AND uso = 7 " +
+                        "AND nota = @nota AND cliente_id = @fornecedor AND item = @item) WHERE empresa_id = @empresa AND uso = 7 AND nota = @nota AND nota_item_id = @temporario",
+                        new NpgsqlParameter("empresa", Empresa), new NpgsqlParameter("nota", numero), new NpgsqlParameter("fornecedor", Fornecedor_id),
+                        new NpgsqlParameter("item", Convert.ToInt16(item["item"])), new NpgsqlParameter("temporario", Convert.ToInt32(item["record_id"]))));
             comandos.AddRange(sql_padrao_.UpdateMensagens(dts3.mensagens));
             comandos.AddRange(sql_padrao_.UpdateCorrente(dts1.corrente));
             comandos.AddRange(sql_padrao_.UpdateContrapartida(dts1.contrapartida));
