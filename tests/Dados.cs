@@ -292,5 +292,94 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+
+        /// <summary>
+        /// The quotation's purchase order (Ct_06_00 closing) is written without em_uso, nrocomum and the supplier's name: its
+        /// partial invoice (Co_07_00 → Co_07_10, 4 of 10) is saved, and the order opens in Oc_02_00 with the supplier of the
+        /// join and the invoiced item (nota_pedido joined to nota_item on the series and the saved item's id).
+        /// </summary>
+        [Fact]
+        public void PedidoDaCotacaoFaturadoEmParteAbreComFornecedorENota()
+        {
+            int nota = 96641;
+            Action limpa = () => Compras.Consulta("WITH a AS (DELETE FROM titulos WHERE empresa_id = @e AND nrocomum IN (SELECT nrocomum FROM nota WHERE empresa_id = @e AND uso = 7 AND nota = 96641)), " +
+                "b AS (DELETE FROM nota_item WHERE empresa_id = @e AND uso = 7 AND nota = 96641), c AS (DELETE FROM nota_pedido WHERE empresa_id = @e AND uso = 7 AND nota = 96641) " +
+                "DELETE FROM nota WHERE empresa_id = @e AND uso = 7 AND nota = 96641 RETURNING record_id", E);
+            limpa();
+            Form tela = Compras.Abre("Ct_06_00");
+            int pedido;
+            try
+            {
+                Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    Compras.Chama(tela, "IncluirFornecedor", 6, "DISTRIBUIDORA NACIONAL S/A", "33000167000101");
+                    Compras.Chama(tela, "IncluirProduto", 1, "0001", "PARAFUSO SEXTAVADO 1/4", 10.0);
+                });
+                Compras.Campo<DataTable>(tela, "dtCotacaoItens").Rows[0]["valor"] = 0.25;
+                Compras.Respondendo(DialogResult.OK, () => Compras.Campo<Button>(tela, "btnSalvarRequisicao").PerformClick());
+                int cotacao = Convert.ToInt32(Compras.Campo<TextBox>(tela, "txtNumero").Text);
+                Compras.Campo<Button>(tela, "btnMelhorPreco").PerformClick();
+                Compras.Campo<BindingSource>(tela, "fornecedoresBindingSource").Position = 0;
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Campo<Button>(tela, "btnFechar").PerformClick());
+                pedido = Convert.ToInt32(Compras.Consulta("SELECT pedido FROM pedido WHERE empresa_id = @e AND uso = 7 AND n_os = @c", E, new NpgsqlParameter("c", cotacao)).Rows[0]["pedido"]);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+
+            tela = Compras.Abre("Co_07_00");
+            try
+            {
+                Compras.Campo<Control>(tela, "txtPedido").Text = pedido.ToString();
+                Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "txtPedido_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Enter)));
+                Compras.Campo<Control>(tela, "txtNumeroNota").Text = nota.ToString();
+                DataRow item = Compras.Campo<DataTable>(tela, "dsNotas").Rows[0];
+                item["quantidade"] = 4.0;
+                item["qtd_entrada_estoque"] = 4.0;
+                item["total"] = 1.0;
+                System.Collections.Generic.List<string> avisos = Compras.NosDialogos(new System.Collections.Generic.Dictionary<string, Action<Form>>
+                {
+                    { "Co_07_10", contas =>
+                        {
+                            DataGridView formas = Compras.Campo<DataGridView>(contas, "grid31");
+                            int linha = formas.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[0].Value) != 1).Index;
+                            formas.CurrentCell = formas.Rows[linha].Cells[1];
+                            Compras.Chama(contas, "grid31_CellContentClick", formas, new DataGridViewCellEventArgs(1, linha));
+                            Compras.Chama(contas, "btnSalvar_Click", contas, EventArgs.Empty);
+                        } },
+                    { "Fi_26_00", pagamento =>
+                        {
+                            Compras.Campo<RadioButton>(pagamento, "radioParcelas").Checked = true;
+                            Compras.Campo<Control>(pagamento, "txtCondicao").Text = "30";
+                            Compras.Chama(pagamento, "btnGerar_Click", pagamento, EventArgs.Empty);
+                            Compras.Chama(pagamento, "btnSalvar_Click", pagamento, EventArgs.Empty);
+                        } },
+                }, () => Compras.Campo<Button>(tela, "btnContasPagar").PerformClick());
+                Assert.True(Compras.Consulta("SELECT record_id FROM nota WHERE empresa_id = @e AND uso = 7 AND nota = @n", E, new NpgsqlParameter("n", nota)).Rows.Count == 1, string.Join("\n", avisos));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+
+            tela = Compras.Abre("Oc_02_00");
+            try
+            {
+                Compras.Campo<Control>(tela, "txtNumero").Text = pedido.ToString();
+                System.Collections.Generic.List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "txtNumero_Validating", tela, new System.ComponentModel.CancelEventArgs()));
+                Assert.True(Compras.Campo<Control>(tela, "txtFornecedor").Text == "DISTRIBUIDORA NACIONAL S/A", string.Join("\n", avisos));
+                DataTable faturado = ((DataSet)compras.Oc_01_00.oc_01_00.dts3).Tables["nota_pedido"];
+                Assert.Equal(1, faturado.Rows.Count);
+                Assert.Equal(4.0, Convert.ToDouble(faturado.Rows[0]["quantidade"]));
+                // the order's position: 6 of the 10 still to come
+                Assert.Equal(6.0, Convert.ToDouble(Compras.Campo<DataTable>(tela, "dtSaldo").Rows.Cast<DataRow>().Single()["saldo"]));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
