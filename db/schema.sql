@@ -1206,8 +1206,7 @@ CREATE TABLE pedido_item (
     unidade text,
     unidade_nro integer,
     unitario double precision DEFAULT 0,
-    uso integer,
-    valor double precision
+    uso integer
 );
 
 CREATE TABLE pedido_item_entrega (
@@ -1337,7 +1336,6 @@ CREATE TABLE titulos (
     complemento text,
     complemento_titulo text,
     descricao text,
-    diversos_id integer,
     empresa_id integer,
     id_conciliacao text,
     modelo_nota integer,

@@ -89,7 +89,7 @@ namespace financeiro2
             Titulos = Consulta.RetornaDataSet(comandos_sql.ComParametros(
                 "SELECT " + (ckSelTitulos.Checked ? "true" : "false") + " AS selecionado, t.record_id, t.titulo, t.parcela, t.parcelas, t.pedido, t.vencimento, t.valor, t.saldo, " +
                 "       d.nome, d.cgc_cic, CAST('' AS text) AS linha_digitavel, CAST('' AS text) AS codigo_barras, CAST('' AS text) AS nosso_numero " +
-                "FROM titulos t JOIN diversos d ON d.record_id = t.diversos_id " +
+                "FROM titulos t JOIN diversos d ON d.record_id = (SELECT c.diversos_id FROM corrente c WHERE c.empresa_id = t.empresa_id AND c.numero = t.origem AND c.diversos_id > 0 LIMIT 1) " +
                 "WHERE t.empresa_id = @empresa AND t.posicao = true AND t.situacao = true AND COALESCE(t.baixas, 0) = 0 AND " + condicao +
                 " ORDER BY d.nome, t.vencimento", parametros.ToArray())).Tables[0];
             gridTitulos.DataSource = Titulos;

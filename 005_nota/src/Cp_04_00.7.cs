@@ -249,8 +249,8 @@ namespace nota
         {
             return comandos_sql.ComParametros(
                 "INSERT INTO titulos (origem, vencimento, saldo, comissao, empresa_id, valor, situacao, baixas, complemento, nrocomum, titulo, posicao, " +
-                " sispag, sequencia_duplicata, tipo, parcela, parcelas, diversos_id, nota, modelo_nota, uso, emissao) VALUES (@nrocomum, @vencimento, @valor, 0, " +
-                " @empresa, @valor, true, 0, @complemento, @nrocomum, @titulo, false, false, @seq, @tipo, @parcela, @parcelas, @diversos, @nota, 29, 29, @emissao)",
+                " sispag, sequencia_duplicata, tipo, parcela, parcelas, nota, modelo_nota, uso, emissao) VALUES (@nrocomum, @vencimento, @valor, 0, " +
+                " @empresa, @valor, true, 0, @complemento, @nrocomum, @titulo, false, false, @seq, @tipo, @parcela, @parcelas, @nota, 29, 29, @emissao)",
                 new NpgsqlParameter("nrocomum", nrocomum), new NpgsqlParameter("vencimento", vencimento), new NpgsqlParameter("valor", valor),
                 new NpgsqlParameter("empresa", Empresa), new NpgsqlParameter("titulo", seq_titulo), new NpgsqlParameter("seq", seq_duplicata),
                 new NpgsqlParameter("complemento", "CONHECIMENTO DE TRANSPORTE Nº " + pedido + " Parc: " + parcela + "/" + parcelas + " " + linha_digitavel),
