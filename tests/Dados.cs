@@ -381,5 +381,42 @@ namespace Tests
                 limpa();
             }
         }
+
+        /// <summary>
+        /// User menus (Pa_14_00): giving a user a menu he doesn't have writes its empresa_menu_item with an empty shortcut
+        /// (tecla_atalho is text: the screen writes "" there).
+        /// </summary>
+        [Fact]
+        public void MenuNovoDoUsuarioEGravado()
+        {
+            Action limpa = () => Compras.Consulta("WITH i AS (DELETE FROM empresa_menu_item WHERE empresa_id = @e AND usuario = 'VENDAS 2'), " +
+                "m AS (DELETE FROM empresa_menu_mestre WHERE empresa_id = @e AND usuario = 'VENDAS 2') DELETE FROM empresa_senhas WHERE empresa_id = @e AND usuario = 'VENDAS 2' RETURNING record_id", E);
+            limpa();
+            Compras.Consulta("INSERT INTO empresa_senhas (empresa_id, usuario, senha, tipo_usuario, tipo_senha, data) VALUES (@e, 'VENDAS 2', '123', 2, 0, @d) RETURNING record_id",
+                E, new NpgsqlParameter("d", DateTime.Today));
+            Form tela = Compras.Abre("Pa_14_00");
+            try
+            {
+                ComboBox usuario = Compras.Campo<ComboBox>(tela, "cbUsuario");
+                usuario.SelectedIndex = usuario.Items.IndexOf("VENDAS 2");
+                DataGridView grade = Compras.Campo<DataGridView>(tela, "gridRelatorios");
+                DataGridViewRow linha = grade.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["colIDRelatorios"].Value) == 1);
+                grade.CurrentCell = linha.Cells["colRelatoriosAtivar"];
+                grade.CancelEdit();
+                ((DataRowView)linha.DataBoundItem)["ativar"] = true;
+                System.Collections.Generic.List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "gridRelatorios_CellContentClick", grade,
+                    new DataGridViewCellEventArgs(linha.Cells["colRelatoriosAtivar"].ColumnIndex, linha.Index)));
+
+                DataTable menu = Compras.Consulta("SELECT status, tecla_atalho FROM empresa_menu_item WHERE empresa_id = @e AND usuario = 'VENDAS 2' AND menu_item = 1", E);
+                Assert.True(menu.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.True(Convert.ToBoolean(menu.Rows[0]["status"]));
+                Assert.Equal("", menu.Rows[0]["tecla_atalho"]);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
