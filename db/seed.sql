@@ -3,6 +3,8 @@
 -- carriers, accounts and payment plans to pick from. The program's settings: SettingEmpresa=1, SettingUsuario=ADMIN.
 -- Loaded by db/create.sh after schema.sql. Ids are given explicitly and each sequence is moved past them at the end.
 -- Countries (Brazil is pais 31: the screens filter its states by pais_id = 31), states and cities (cidades.sistema_nfse: the city's NFS-e system, 2 São Paulo, 4 Nota Carioca)
+-- (city names in capitals without accents, as the code compares them: Pr_11_00's import strips a sheet's accents; the
+-- addresses name their city as cidades does, which the NF-e and manifest screens join on)
 INSERT INTO pais (record_id, codigo_pais, nome) VALUES
   (31, '1058', 'BRASIL');
 INSERT INTO estados (record_id, uf, nome_estado, icms, pais_id) VALUES
@@ -13,22 +15,22 @@ INSERT INTO estados (record_id, uf, nome_estado, icms, pais_id) VALUES
   (5, 'SC', 'SANTA CATARINA', 17, 31),
   (6, 'RS', 'RIO GRANDE DO SUL', 17, 31);
 INSERT INTO cidades (record_id, codigo_municipio, nome_cidade, estado_id, sistema_nfse) VALUES
-  (1, '3550308', 'SÃO PAULO', 1, 2),
+  (1, '3550308', 'SAO PAULO', 1, 2),
   (2, '3509502', 'CAMPINAS', 1, 0),
   (3, '3304557', 'RIO DE JANEIRO', 2, 4),
   (4, '3106200', 'BELO HORIZONTE', 3, 0),
   (5, '4106902', 'CURITIBA', 4, 0);
 -- People and companies (diversos): 1 is the company itself
 INSERT INTO diversos (record_id, nome, fantasia, cgc_cic, razao, data, status, tipo_cliente, matriz, classificacao, id_carteira, endereco, numero_imovel, complemento, bairro, cidade, estado, uf, cep, inscricao_estadual, inscricao_municipal, email) VALUES
-  (1, 'EMPRESA MODELO LTDA', 'EMPRESA MODELO', '11222333000181', 2, '2020-01-01', TRUE, 0, 0, '', '', 'RUA DAS FLORES', '100', 'SALA 1', 'CENTRO', 'SÃO PAULO', 'SP', 'SP', '01001000', '110042490114', '12345678', 'contato@empresamodelo.com.br'),
-  (2, 'CONSUMIDOR', 'CONSUMIDOR', '99999', 1, '2020-01-01', TRUE, 0, 0, '', '', '', '', '', '', 'SÃO PAULO', 'SP', 'SP', '', '', '', ''),
-  (3, 'JOÃO DA SILVA', 'JOÃO DA SILVA', '52998224725', 1, '2020-01-01', TRUE, 0, 0, '', '', 'RUA A', '10', '', 'CENTRO', 'SÃO PAULO', 'SP', 'SP', '01002000', '', '', 'joao@exemplo.com.br'),
+  (1, 'EMPRESA MODELO LTDA', 'EMPRESA MODELO', '11222333000181', 2, '2020-01-01', TRUE, 0, 0, '', '', 'RUA DAS FLORES', '100', 'SALA 1', 'CENTRO', 'SAO PAULO', 'SP', 'SP', '01001000', '110042490114', '12345678', 'contato@empresamodelo.com.br'),
+  (2, 'CONSUMIDOR', 'CONSUMIDOR', '99999', 1, '2020-01-01', TRUE, 0, 0, '', '', '', '', '', '', 'SAO PAULO', 'SP', 'SP', '', '', '', ''),
+  (3, 'JOÃO DA SILVA', 'JOÃO DA SILVA', '52998224725', 1, '2020-01-01', TRUE, 0, 0, '', '', 'RUA A', '10', '', 'CENTRO', 'SAO PAULO', 'SP', 'SP', '01002000', '', '', 'joao@exemplo.com.br'),
   (4, 'COMERCIAL CLIENTE LTDA', 'CLIENTE LTDA', '45997418000153', 2, '2020-01-01', TRUE, 0, 0, '', '', 'AVENIDA B', '200', '', 'JARDIM', 'CAMPINAS', 'SP', 'SP', '13010000', '244123456115', '', 'compras@cliente.com.br'),
-  (5, 'FORNECEDORA DE PEÇAS LTDA', 'FORNECEDORA', '60701190000104', 2, '2020-01-01', TRUE, 0, 0, '', '', 'RUA C', '300', '', 'INDUSTRIAL', 'SÃO PAULO', 'SP', 'SP', '04001000', '111222333444', '', 'vendas@fornecedora.com.br'),
+  (5, 'FORNECEDORA DE PEÇAS LTDA', 'FORNECEDORA', '60701190000104', 2, '2020-01-01', TRUE, 0, 0, '', '', 'RUA C', '300', '', 'INDUSTRIAL', 'SAO PAULO', 'SP', 'SP', '04001000', '111222333444', '', 'vendas@fornecedora.com.br'),
   (6, 'DISTRIBUIDORA NACIONAL S/A', 'DISTRIBUIDORA', '33000167000101', 2, '2020-01-01', TRUE, 0, 0, '', '', 'RUA D', '400', '', 'CENTRO', 'RIO DE JANEIRO', 'RJ', 'RJ', '20010000', '81234567', '', 'contato@distribuidora.com.br'),
-  (7, 'MARIA VENDEDORA', 'MARIA', '11144477735', 1, '2020-01-01', TRUE, 0, 0, '', '', 'RUA E', '50', '', 'CENTRO', 'SÃO PAULO', 'SP', 'SP', '01003000', '', '', 'maria@empresamodelo.com.br'),
-  (8, 'TRANSPORTADORA RÁPIDA LTDA', 'RÁPIDA', '19131243000197', 2, '2020-01-01', TRUE, 0, 0, '', '', 'RODOVIA F', '1000', '', 'DISTRITO', 'SÃO PAULO', 'SP', 'SP', '05001000', '115566778899', '', 'frete@rapida.com.br'),
-  (9, 'OPERADORA DE CARTÕES S/A', 'CARTÕES', '01027058000191', 2, '2020-01-01', TRUE, 0, 0, '', '', '', '', '', '', 'SÃO PAULO', 'SP', 'SP', '', '', '', '');
+  (7, 'MARIA VENDEDORA', 'MARIA', '11144477735', 1, '2020-01-01', TRUE, 0, 0, '', '', 'RUA E', '50', '', 'CENTRO', 'SAO PAULO', 'SP', 'SP', '01003000', '', '', 'maria@empresamodelo.com.br'),
+  (8, 'TRANSPORTADORA RÁPIDA LTDA', 'RÁPIDA', '19131243000197', 2, '2020-01-01', TRUE, 0, 0, '', '', 'RODOVIA F', '1000', '', 'DISTRITO', 'SAO PAULO', 'SP', 'SP', '05001000', '115566778899', '', 'frete@rapida.com.br'),
+  (9, 'OPERADORA DE CARTÕES S/A', 'CARTÕES', '01027058000191', 2, '2020-01-01', TRUE, 0, 0, '', '', '', '', '', '', 'SAO PAULO', 'SP', 'SP', '', '', '', '');
 INSERT INTO diversos_juridica (record_id, empresa_id, nome_fantasia, inscricao_estadual, inscricao_municipal, cnae_fiscal, matriz_filial, matriz_id, tipo_empresa) VALUES
   (1, 1, 'EMPRESA MODELO', '110042490114', '12345678', '4751201', 1, 1, 1),
   (2, 4, 'CLIENTE LTDA', '244123456115', '', '', 1, 4, 1),
@@ -42,15 +44,15 @@ INSERT INTO diversos_fisica (record_id, empresa_id, rg, nascimento, carteira_pro
   (3, 2, '', '1980-01-01', '');
 -- tipo_endereco 1: main address (diversos_enderecos.empresa_id is the diversos record)
 INSERT INTO diversos_enderecos (record_id, empresa_id, tipo_endereco, item, endereco, numero_imovel, complemento, bairro, cidade, estado, uf, cep, email) VALUES
-  (1, 1, 1, 1, 'RUA DAS FLORES', '100', 'SALA 1', 'CENTRO', 'SÃO PAULO', 'SP', 'SP', '01001000', 'contato@empresamodelo.com.br'),
-  (2, 2, 1, 1, '', '', '', '', 'SÃO PAULO', 'SP', 'SP', '', ''),
-  (3, 3, 1, 1, 'RUA A', '10', '', 'CENTRO', 'SÃO PAULO', 'SP', 'SP', '01002000', 'joao@exemplo.com.br'),
+  (1, 1, 1, 1, 'RUA DAS FLORES', '100', 'SALA 1', 'CENTRO', 'SAO PAULO', 'SP', 'SP', '01001000', 'contato@empresamodelo.com.br'),
+  (2, 2, 1, 1, '', '', '', '', 'SAO PAULO', 'SP', 'SP', '', ''),
+  (3, 3, 1, 1, 'RUA A', '10', '', 'CENTRO', 'SAO PAULO', 'SP', 'SP', '01002000', 'joao@exemplo.com.br'),
   (4, 4, 1, 1, 'AVENIDA B', '200', '', 'JARDIM', 'CAMPINAS', 'SP', 'SP', '13010000', 'compras@cliente.com.br'),
-  (5, 5, 1, 1, 'RUA C', '300', '', 'INDUSTRIAL', 'SÃO PAULO', 'SP', 'SP', '04001000', 'vendas@fornecedora.com.br'),
+  (5, 5, 1, 1, 'RUA C', '300', '', 'INDUSTRIAL', 'SAO PAULO', 'SP', 'SP', '04001000', 'vendas@fornecedora.com.br'),
   (6, 6, 1, 1, 'RUA D', '400', '', 'CENTRO', 'RIO DE JANEIRO', 'RJ', 'RJ', '20010000', 'contato@distribuidora.com.br'),
-  (7, 7, 1, 1, 'RUA E', '50', '', 'CENTRO', 'SÃO PAULO', 'SP', 'SP', '01003000', 'maria@empresamodelo.com.br'),
-  (8, 8, 1, 1, 'RODOVIA F', '1000', '', 'DISTRITO', 'SÃO PAULO', 'SP', 'SP', '05001000', 'frete@rapida.com.br'),
-  (9, 9, 1, 1, '', '', '', '', 'SÃO PAULO', 'SP', 'SP', '', '');
+  (7, 7, 1, 1, 'RUA E', '50', '', 'CENTRO', 'SAO PAULO', 'SP', 'SP', '01003000', 'maria@empresamodelo.com.br'),
+  (8, 8, 1, 1, 'RODOVIA F', '1000', '', 'DISTRITO', 'SAO PAULO', 'SP', 'SP', '05001000', 'frete@rapida.com.br'),
+  (9, 9, 1, 1, '', '', '', '', 'SAO PAULO', 'SP', 'SP', '', '');
 -- contacts: tipo 1 phone, 3 e-mail; local 1 main
 INSERT INTO diversos_contatos (record_id, empresa_id, tipo, local, descricao, complemento) VALUES
   (1, 1, 1, 1, '1133334444', ''),
@@ -131,7 +133,9 @@ INSERT INTO moedas (record_id, empresa_id, de, para, valor, data) VALUES
   (1, 1, 1, 1, 1, '2020-01-01');
 -- Chart of accounts (contas: auxiliar is the account number the movements use; grupo = tabelasitens 35, 7 the bank
 -- accounts; situacao 3 lists a bank account for PIX/transfer payments too, and the tax/expense accounts of the NFS-e
--- taken, Ns_05_00), situacao 2 the payable titles' accounts (Fi_03_01, and the purchases' other payment forms, Fi_26_00), 5 the card accounts;
+-- taken, Ns_05_00), situacao 2 the payable titles' accounts (Fi_03_01, and the purchases' other payment forms, Fi_26_00), 5 the card accounts,
+-- 6/7 the interest/discount accounts (Fi_02_00, Fi_02_04); titulos marks the title accounts Fi_03_01 and Fi_14_00 offer (receivable situacao 1,
+-- payable 2; Fi_03_01 preselects the second when there are more, so the receivables list only CLIENTES A RECEBER);
 -- contas.filho is the plan group (plano.record_id) the account sits in (Co_07_17, Fn_02_00, Ge_47_00 hang each account under
 -- that plan node; Pa_38_00 and Ge_39_20 join d.filho = p.record_id); the plan has one root ('PLANO CONTAS', grupo = level 0, as Ge_38_00 makes it) with
 -- ATIVO, PASSIVO, RECEITAS and DESPESAS under it; the four synthetic accounts of those names (filho 0) sit in no group.
@@ -147,8 +151,8 @@ INSERT INTO contas (record_id, empresa_id, auxiliar, descricao, grupo, filho, si
   (15, 1, 43, 'SERVIÇOS TOMADOS', 3, 904, 3, TRUE, FALSE, '43', '', '', true),
   (4, 1, 13, 'CLIENTES A RECEBER', 1, 901, 1, TRUE, TRUE, '13', '', '', true),
   (5, 1, 2, 'PASSIVO', 2, 0, 1, FALSE, FALSE, '2', '', '', false),
-  (6, 1, 21, 'FORNECEDORES A PAGAR', 2, 902, 1, TRUE, TRUE, '21', '', '', true),
-  (12, 1, 5, 'FORNECEDORES DIVERSOS', 2, 902, 1, TRUE, TRUE, '5', '', '', true),
+  (6, 1, 21, 'FORNECEDORES A PAGAR', 2, 902, 1, TRUE, FALSE, '21', '', '', true),
+  (12, 1, 5, 'FORNECEDORES DIVERSOS', 2, 902, 1, TRUE, FALSE, '5', '', '', true),
   (7, 1, 3, 'RECEITAS', 3, 0, 1, FALSE, FALSE, '3', '', '', false),
   (8, 1, 31, 'VENDAS DE MERCADORIAS', 3, 903, 1, TRUE, FALSE, '31', '', '', true),
   (9, 1, 4, 'DESPESAS', 4, 0, 1, FALSE, FALSE, '4', '', '', false),
@@ -711,9 +715,9 @@ INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo,
 -- The point of sale's anonymous consumer (Fn_19_00 takes diversos 233, '99999', for a receipt without a client; Fi_26_00 is
 -- called with it): the person, its main address and its client row of company 1, which Fn_19_00's client list joins
 INSERT INTO diversos (record_id, nome, fantasia, cgc_cic, razao, data, status, tipo_cliente, matriz, classificacao, id_carteira, endereco, numero_imovel, complemento, bairro, cidade, estado, uf, cep, inscricao_estadual, inscricao_municipal, email) VALUES
-  (233, 'CONSUMIDOR', 'CONSUMIDOR', '99999', 1, '2020-01-01', TRUE, 0, 0, '', '', '', '', '', '', 'SÃO PAULO', 'SP', 'SP', '', '', '', '');
+  (233, 'CONSUMIDOR', 'CONSUMIDOR', '99999', 1, '2020-01-01', TRUE, 0, 0, '', '', '', '', '', '', 'SAO PAULO', 'SP', 'SP', '', '', '', '');
 INSERT INTO diversos_enderecos (record_id, empresa_id, tipo_endereco, item, endereco, numero_imovel, complemento, bairro, cidade, estado, uf, cep, email) VALUES
-  (10, 233, 1, 1, '', '', '', '', 'SÃO PAULO', 'SP', 'SP', '', '');
+  (10, 233, 1, 1, '', '', '', '', 'SAO PAULO', 'SP', 'SP', '', '');
 INSERT INTO empresa_clientes (record_id, empresa_id, cliente_id, tipo_cadastro, numero, situacao_cliente, plano_pagamento, tabela, cfo, data, data_implantacao, limite_credito, desconto, comissao_vendedor, bloqueio, vendedor_ativo, emite_nota, endereco_nota, status, observacao, observacao2, motivo_bloqueio, curva_abc, usuario_web, horario_entrega, militar, cooperado, contratado, debito_automatico, bloqueado_web, possui_nota) VALUES
   (10, 1, 233, 1, 233, 'A', 1, 1, '5102', '2020-01-01', '2020-01-01', 0, 0, 0, false, FALSE, TRUE, 1, TRUE, '', '', '', '', '', '', 'False', 'False', 'False', 'False', 'False', TRUE);
 

@@ -98,7 +98,7 @@ namespace financeiro
                 new NpgsqlParameter("inicio", NpgsqlDbType.Date) { Value = dataInicio.Value.Date },
                 new NpgsqlParameter("fim", NpgsqlDbType.Date) { Value = dateFinal.Value.Date }
             };
-            string sql = "SELECT p.*, d.nome AS nome_cliente, v.nome AS vendedor_nome FROM pedido p " +
+            string sql = "SELECT p.*, d.nome, d.nome AS nome_cliente, v.nome AS vendedor_nome FROM pedido p " +
                          "JOIN diversos d ON d.record_id = p.cliente_id " +
                          "LEFT JOIN empresa_clientes ec ON ec.empresa_id = p.empresa_id AND ec.tipo_cadastro = 4 AND ec.numero = p.vendedor " +
                          "LEFT JOIN diversos v ON v.record_id = ec.cliente_id " +

@@ -273,7 +273,7 @@ namespace Tests
                 "UPDATE produto_filial SET empresa_id = @f, record_id = nextval(pg_get_serial_sequence('estoque', 'record_id'));" +
                 "INSERT INTO estoque SELECT * FROM produto_filial; DROP TABLE produto_filial;" +
                 "INSERT INTO empresa_clientes (empresa_id, cliente_id, tipo_cadastro, numero, situacao_cliente, status) VALUES (@e, @f, 2, @f, 'A', TRUE);" +
-                "INSERT INTO diversos_enderecos (empresa_id, tipo_endereco, item, endereco, cidade, uf, cep) VALUES (@f, 1, 1, 'RUA DA FILIAL', 'SÃO PAULO', 'SP', '01001000');" +
+                "INSERT INTO diversos_enderecos (empresa_id, tipo_endereco, item, endereco, cidade, uf, cep) VALUES (@f, 1, 1, 'RUA DA FILIAL', 'SAO PAULO', 'SP', '01001000');" +
                 "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, entrega, situacao, itens, total_pedido, pedido_original, n_os) VALUES (@f, 1, 555, @e, now(), now(), true, 1, 9, '', 0);" +
                 "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, unidade, unidade_nro, quantidade, unitario, n_os) VALUES (@f, 1, 555, 1, '0001', 'PARAFUSO SEXTAVADO 1/4', 'UN', 1, 6, 1.5, 0)",
                 parametros));

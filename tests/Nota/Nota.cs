@@ -470,7 +470,7 @@ namespace Tests
                     Campo<ComboBox>(tela, "cbUF" + (lado == "Inicio" ? "InicioPrest" : "Termino")).Text = "SP";
                     ComboBox cidade = Campo<ComboBox>(tela, "cbCidade" + lado);
                     Chama(tela, "cbCidade" + lado + "_Click", cidade, EventArgs.Empty);
-                    cidade.SelectedIndex = cidade.Items.IndexOf(lado == "Inicio" ? "SÃO PAULO" : "CAMPINAS");
+                    cidade.SelectedIndex = cidade.Items.IndexOf(lado == "Inicio" ? "SAO PAULO" : "CAMPINAS");
                 }
                 Campo<TextBox>(tela, "txtTotalPrestServico").Text = 150.ToString("n2");
                 Campo<TextBox>(tela, "txtValReceber").Text = 150.ToString("n2");

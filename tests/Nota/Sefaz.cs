@@ -72,7 +72,7 @@ namespace Tests
                 // the loading and unloading cities added from their combos, the driver and the NF-e key typed in their grids
                 Respondendo(DialogResult.OK, () =>
                 {
-                    foreach (var lado in new[] { new[] { "cbUFDestinatario", "cbCidadeDestinatario", "SÃO PAULO", "btnAddLocPercurso_Click" }, new[] { "cbUFDesc", "cbCidadeDesc", "CAMPINAS", "btnAddLocDesc_Click" } })
+                    foreach (var lado in new[] { new[] { "cbUFDestinatario", "cbCidadeDestinatario", "SAO PAULO", "btnAddLocPercurso_Click" }, new[] { "cbUFDesc", "cbCidadeDesc", "CAMPINAS", "btnAddLocDesc_Click" } })
                     {
                         Campo<ComboBox>(tela, lado[0]).Text = "SP";
                         ComboBox cidade = Campo<ComboBox>(tela, lado[1]);
@@ -87,7 +87,7 @@ namespace Tests
                 condutores.Rows[0].Cells["colCPFCond"].Value = "52998224725";
                 condutores.Rows[0].Cells["colNomeCond"].Value = "JOAO DA SILVA";
                 notas.Rows[0].Cells["dataGridViewTextBoxColumn4"].Value = "35261211222333000181550010000881231000881234";
-                Assert.Equal(new[] { "SÃO PAULO", "CAMPINAS", "52998224725" }, new[] { md.dtLocCarr.Rows[0]["cidade"], md.dtLocDesc.Rows[0]["cidade"], condutores.Rows[0].Cells["colCPFCond"].Value });
+                Assert.Equal(new[] { "SAO PAULO", "CAMPINAS", "52998224725" }, new[] { md.dtLocCarr.Rows[0]["cidade"], md.dtLocDesc.Rows[0]["cidade"], condutores.Rows[0].Cells["colCPFCond"].Value });
                 // a plate of its own: a manifest not closed for the same plate and states blocks another
                 Campo<TextBox>(tela, "txtPlacaRodo").Text = "TST" + (DateTime.Now.Ticks % 10000).ToString("0000");
                 Respondendo(DialogResult.OK, () => md.ChamandoValidacao_Validating(tela, new System.ComponentModel.CancelEventArgs()));
@@ -338,7 +338,7 @@ namespace Tests
                 ComboBox inicio = Campo<ComboBox>(tela, "cbCidadeInicio"), fim = Campo<ComboBox>(tela, "cbCidadeTermino");
                 Chama(tela, "cbCidadeInicio_Click", inicio, EventArgs.Empty);
                 Chama(tela, "cbCidadeTermino_Click", fim, EventArgs.Empty);
-                inicio.SelectedItem = inicio.Items.Cast<object>().First(i => i.ToString() == "SÃO PAULO");
+                inicio.SelectedItem = inicio.Items.Cast<object>().First(i => i.ToString() == "SAO PAULO");
                 fim.SelectedItem = fim.Items.Cast<object>().First(i => i.ToString() == "CAMPINAS");
                 Campo<Control>(tela, "txtTotalPrestServico").Text = 500.ToString("n2");
                 Campo<Control>(tela, "txtValReceber").Text = 500.ToString("n2");

@@ -108,7 +108,7 @@ namespace Tests
                 "DELETE FROM empresa_parametro WHERE empresa_id = @f; DELETE FROM diversos_enderecos WHERE empresa_id = @f; DELETE FROM diversos WHERE record_id = @f; UPDATE estoque SET quantidade = @q WHERE empresa_id = @e AND codigo = '0003'",
                 new NpgsqlParameter("e", Empresa), new NpgsqlParameter("f", filial), new NpgsqlParameter("q", antes)));
             banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
-                "INSERT INTO diversos_enderecos (empresa_id, tipo_endereco, item, endereco, cidade, uf) VALUES (@f, 1, 1, 'RUA DA FILIAL', 'SÃO PAULO', 'SP');" +
+                "INSERT INTO diversos_enderecos (empresa_id, tipo_endereco, item, endereco, cidade, uf) VALUES (@f, 1, 1, 'RUA DA FILIAL', 'SAO PAULO', 'SP');" +
                 "INSERT INTO empresa_parametro (empresa_id, item, campo_valor) VALUES (@f, 49, 0), (@f, 9, 1);" +
                 "CREATE TEMP TABLE produto_filial AS SELECT * FROM estoque WHERE empresa_id = @e AND codigo = '0003';" +
                 "UPDATE produto_filial SET empresa_id = @f, quantidade = 2, record_id = nextval(pg_get_serial_sequence('estoque', 'record_id'));" +
