@@ -1575,6 +1575,7 @@ namespace dataset
                 this.Columns.Add(this.columnrecebido);
                 this.columnreceita = new global::System.Data.DataColumn("receita", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnreceita);
+                this.columnreceita.DefaultValue = ((int)(0));
                 this.columnseguro = new global::System.Data.DataColumn("seguro", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnseguro);
                 this.columnstatus = new global::System.Data.DataColumn("status", typeof(bool), null, global::System.Data.MappingType.Element);

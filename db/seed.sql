@@ -185,10 +185,10 @@ INSERT INTO banco_carteiras (record_id, banco_id, numero, descricao) VALUES
   (3, 3, '109', 'CARTEIRA 109 - DIRETA');
 INSERT INTO empresa_bancos (record_id, empresa_id, banco, agencia, dac_agencia, conta, dac_conta, dac_banco, carteira, cedente, auxiliar, emite_boleto, especie, aceite, local, instrucoes, nosso_numero, documento, operacao, modalidade_conta, seu_numero, cheque) VALUES
   (1, 1, '001', '1234', '5', '12345', '6', '9', '17', 'EMPRESA MODELO LTDA', 12, 0, 'DM', 'N', 'PAGÁVEL EM QUALQUER BANCO', '', '0', '', '1234567', 0, '', '');
--- Payment plans (planos_pagamento.plano is its name; planos_condicoes.dias the days of each instalment)
+-- Payment plans (planos_pagamento.plano is its number, 1, 2 ... as Fa_30_00 numbers them; planos_condicoes.dias the days of each instalment)
 INSERT INTO planos_pagamento (record_id, empresa_id, plano, juro, desconto, web, novo) VALUES
-  (1, 1, 0, 0, 0, false, FALSE),
-  (2, 1, 0, 0, 0, false, FALSE);
+  (1, 1, 1, 0, 0, false, FALSE),
+  (2, 1, 2, 0, 0, false, FALSE);
 INSERT INTO planos_condicoes (record_id, plano_id, dias) VALUES
   (1, 1, 0),
   (2, 2, 30),
@@ -754,9 +754,11 @@ INSERT INTO nota_calculos (empresa_id, tipo_nota, numero, nome_calculo, descrica
 INSERT INTO diversos_contatos (empresa_id, tipo, descricao, local) VALUES
   (2, 1, '1130000000', 1);
 -- and its print layout (nota_posicao of model 1): one position for each field numero 1..109 that Ge_76_00 prints
--- (verifica_campo), 60 to a column band, 30 characters wide; numero 3, the invoice number, takes its width from the mask.
+-- (verifica_campo), 60 to a column band, 30 characters wide; numero 3, the invoice number, takes its width from the mask;
+-- the values it prints (monta_mascara takes the decimals after the mask's comma) have one: quantities 0,000, money 0,00.
 INSERT INTO nota_posicao (empresa_id, modelo, numero, campo, mascara, linha, coluna, tamanho, ativo, layout)
-  SELECT 1, 1, n, 'CAMPO ' || n, CASE WHEN n = 3 THEN '000000' ELSE '' END, 1 + (n - 1) % 60, 1 + ((n - 1) / 60) * 40, 30, TRUE, ''
+  SELECT 1, 1, n, 'CAMPO ' || n, CASE WHEN n = 3 THEN '000000' WHEN n IN (50, 59) THEN '0,000'
+    WHEN n IN (19, 22, 25, 28, 31, 34, 37, 40, 43, 51, 52, 55, 56, 60, 61, 62, 64, 65, 66, 67, 68, 69, 70, 71, 72, 73, 74, 75, 76) THEN '0,00' ELSE '' END, 1 + (n - 1) % 60, 1 + ((n - 1) / 60) * 40, 30, TRUE, ''
   FROM generate_series(1, 109) AS n;
 -- A service (estoque tipo 3, as Ns_01_00 takes from Re_05_00; LC 116 code 1.07 as its codigo_servico 107) with its sale price.
 INSERT INTO estoque (empresa_id, codigo, codigo1, codigo_barra, nome, marca, unidade, unidade1, medida_entrada, medida_saida, quantidade, minimo, maximo, custo_mercadoria, custo_medio, valor, situacao, tipo, cf, cf_codigo, cfo_entrada, cfo_saida, icms, ipi, peso, peso_liquido, aliquota_pis, aliquota_cofins, cst_pis, cst_cofins, st, csosn, abc, local, controla_lote, decimaisq, decimaisu, moeda, nacional, web, codigo_servico, qtd_estocagem, data, id_fornecedor, teto, icmsv, percentual_ipi, aliquota, r_b_icms, cst_ipi)
