@@ -14,7 +14,7 @@ namespace nota
     /// o XML é montado e transmitido por monta_nfe (MontaNFe). As telas de apoio (Nt_02_10 volumes
     /// e veículos, Nt_02_20 pagamentos, monitor Nt_04_00, pedido/PDV) leem e escrevem por nt_02_00.
     /// </summary>
-    public class Nt_02_00 : Meus_Controles.Form_pai2
+    public partial class Nt_02_00 : Meus_Controles.Form_pai2
     {
         /// <summary>A tela aberta; definida ao criar a tela (e de novo no Load).</summary>
         public static Nt_02_00 nt_02_00 = null;
@@ -86,6 +86,7 @@ namespace nota
             gridErros.DataSource = dtErros;
             // Quem cria a tela (PDV Fn_19_00) usa nt_02_00 logo depois do CreateInstance, antes do Load.
             RegistraInstancia();
+            if (nt_02_00 == this) MontaTransporteExportacao();
         }
 
         private void InitializeComponent()
@@ -319,6 +320,7 @@ namespace nota
 
         private void CarregaNota(string sql)
         {
+            int anterior = numero_nota;
             dtErros.Rows.Clear();
             dtNota = ConsultaSQL.RetornaDataSet(sql).Tables[0];
             dsNotas.Rows.Clear();
@@ -336,6 +338,7 @@ namespace nota
 
             DataRow cab = dtNota.Rows[0];
             numero_nota = Convert.ToInt32(cab["nota"]);
+            if (numero_nota != anterior) LimpaTransporteExportacao();
             txtNota.Text = numero_nota.ToString();
             if (dtNota.Columns.Contains("pedido")) txtPedido.Text = cab["pedido"].ToString();
             if (dtNota.Columns.Contains("uso") && cab["uso"] != DBNull.Value) def_modelo_nota = Convert.ToInt32(cab["uso"]);
@@ -420,6 +423,7 @@ namespace nota
             {
                 MontaNFe.nota_gerando = numero_nota;
                 MontaNFe.chave_acesso = chave_acesso;
+                PassaTransporteExportacao();
                 MontaNFe.EnviarNotaSefaz();
             }
             catch (Exception ex)

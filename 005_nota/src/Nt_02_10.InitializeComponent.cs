@@ -622,6 +622,21 @@ namespace nota
             this.Name = "Nt_02_10";
             this.Text = "DADOS ADICIONAIS DA NF-e";
             this.KeyPreview = true;
+            // Veículo de transporte (tabVeicTransporte): as tabelas que as grades ligam (bsVeicTransp,
+            // bsReboque, bsVolumes, bsLacres) com as colunas que Nt_02_00 recebe; o item numera
+            // reboques e volumes, e o lacre guarda o item do seu volume.
+            this.dtVeiculoTransp.TableName = "dtVeiculoTransp";
+            this.dtVeiculoTransp.Columns.AddRange(new DataColumn[] { new DataColumn("placa"), new DataColumn("UF"), new DataColumn("RNTC") });
+            this.dtReboqueTransp.TableName = "dtReboqueTransp";
+            this.dtReboqueTransp.Columns.AddRange(new DataColumn[] { new DataColumn("item", typeof(int)) { AutoIncrement = true, AutoIncrementSeed = 1 },
+                new DataColumn("placa"), new DataColumn("UF"), new DataColumn("RNTC"), new DataColumn("vagao"), new DataColumn("balsa") });
+            this.dtVolumes.TableName = "dtVolumes";
+            this.dtVolumes.Columns.AddRange(new DataColumn[] { new DataColumn("item", typeof(int)) { AutoIncrement = true, AutoIncrementSeed = 1 },
+                new DataColumn("qVol", typeof(double)), new DataColumn("esp"), new DataColumn("marca"), new DataColumn("nVol"),
+                new DataColumn("pesoL", typeof(double)), new DataColumn("pesoB", typeof(double)) });
+            this.dtLacre.TableName = "dtLacre";
+            this.dtLacre.Columns.AddRange(new DataColumn[] { new DataColumn("item", typeof(int)), new DataColumn("nLacre") });
+            this.dsManual.Tables.AddRange(new DataTable[] { this.dtVeiculoTransp, this.dtReboqueTransp, this.dtVolumes, this.dtLacre });
             // As partes do designer da tela: cada uma põe os seus controles na sua aba e liga os
             // seus eventos (por isso não são ligados acima).
             this.InitializeComponentPart2();

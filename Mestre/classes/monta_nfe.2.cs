@@ -326,12 +326,12 @@ namespace Mestre.classes
                      "</vBCST><vST>" + N(tST, 2) + "</vST><vFCPST>0.00</vFCPST><vFCPSTRet>0.00</vFCPSTRet><vProd>" + N(tProd, 2) + "</vProd><vFrete>" + N(tFrete, 2) +
                      "</vFrete><vSeg>" + N(tSeg, 2) + "</vSeg><vDesc>" + N(tDesc, 2) + "</vDesc><vII>0.00</vII><vIPI>" + N(tIPI, 2) + "</vIPI><vIPIDevol>0.00</vIPIDevol><vPIS>" +
                      N(tPIS, 2) + "</vPIS><vCOFINS>" + N(tCOFINS, 2) + "</vCOFINS><vOutro>" + N(tOutro, 2) + "</vOutro><vNF>" + N(vNF, 2) + "</vNF></ICMSTot></total>");
-            x.Append("<transp><modFrete>" + (n["frete_por_conta"] == DBNull.Value ? "9" : T(n, "frete_por_conta")) + "</modFrete></transp>");
+            x.Append("<transp><modFrete>" + (n["frete_por_conta"] == DBNull.Value ? "9" : T(n, "frete_por_conta")) + "</modFrete>" + GrupoTransporte() + "</transp>");
             x.Append("<pag><detPag><tPag>" + (configuracoes.FormaPagto == 5 ? "05" : "01") + "</tPag><vPag>" + N(vNF, 2) + "</vPag></detPag></pag>");
             string infCpl = (T(n, "info_complementares") + " " + configuracoes.Msg_padrao).Trim();
             if (infCpl.Length > 0)
                 x.Append("<infAdic><infCpl>" + X(infCpl) + "</infCpl></infAdic>");
-            x.Append("</infNFe></NFe>");
+            x.Append(GrupoExportacao() + "</infNFe></NFe>");
 
             new comandos_sql().RetornaUpdate(comandos_sql.ComParametros(
                 "UPDATE nota SET nfe_chave_acesso = @chave WHERE record_id = @id",

@@ -1,0 +1,64 @@
+using System;
+using System.Data;
+using System.Text;
+
+namespace Mestre.classes
+{
+    /// <summary>monta_nfe: os grupos transp (veículo, reboques, volumes e lacres) e exporta da NF-e.</summary>
+    public partial class monta_nfe
+    {
+        /// <summary>
+        /// O que a tela da nota (Nt_02_00) entrega pelo Nt_02_10: o veículo (placa, UF, RNTC), os
+        /// reboques (placa, UF, RNTC), os volumes (item, qVol, esp, marca, nVol, pesoL, pesoB) e os
+        /// lacres (nLacre, com o item do seu volume). Vazias, a nota vai só com a modalidade do frete.
+        /// </summary>
+        public DataTable dtVeiculoTransp = new DataTable();
+        public DataTable dtReboqueTransp = new DataTable();
+        public DataTable dtVolumes = new DataTable();
+        public DataTable dtLacre = new DataTable();
+
+        /// <summary>Exportação (Nt_02_30): UF e local de embarque e local de despacho; sem a UF, não há grupo exporta.</summary>
+        public string uf_saida_pais = string.Empty;
+        public string local_exportacao = string.Empty;
+        public string local_despacho = string.Empty;
+
+        /// <summary>veicTransp, reboque e vol (com os lacres) do grupo transp, depois de modFrete.</summary>
+        private string GrupoTransporte()
+        {
+            StringBuilder x = new StringBuilder();
+            foreach (DataRow v in dtVeiculoTransp.Select())
+                x.Append(Veiculo("veicTransp", v));
+            foreach (DataRow r in dtReboqueTransp.Select())
+                x.Append(Veiculo("reboque", r));
+            foreach (DataRow v in dtVolumes.Select())
+            {
+                x.Append("<vol>");
+                if (D(v, "qVol") > 0) x.Append("<qVol>" + N(D(v, "qVol"), 0) + "</qVol>");
+                if (T(v, "esp").Length > 0) x.Append("<esp>" + X(T(v, "esp")) + "</esp>");
+                if (T(v, "marca").Length > 0) x.Append("<marca>" + X(T(v, "marca")) + "</marca>");
+                if (T(v, "nVol").Length > 0) x.Append("<nVol>" + X(T(v, "nVol")) + "</nVol>");
+                if (D(v, "pesoL") > 0) x.Append("<pesoL>" + N(D(v, "pesoL"), 3) + "</pesoL>");
+                if (D(v, "pesoB") > 0) x.Append("<pesoB>" + N(D(v, "pesoB"), 3) + "</pesoB>");
+                foreach (DataRow l in dtLacre.Select())
+                    if (T(l, "item") == T(v, "item") && T(l, "nLacre").Length > 0)
+                        x.Append("<lacres><nLacre>" + X(T(l, "nLacre")) + "</nLacre></lacres>");
+                x.Append("</vol>");
+            }
+            return x.ToString();
+        }
+
+        private static string Veiculo(string grupo, DataRow v)
+        {
+            return "<" + grupo + "><placa>" + X(T(v, "placa")).ToUpper() + "</placa><UF>" + T(v, "UF") + "</UF>" +
+                   (T(v, "RNTC").Length > 0 ? "<RNTC>" + X(T(v, "RNTC")) + "</RNTC>" : "") + "</" + grupo + ">";
+        }
+
+        /// <summary>O grupo exporta (depois de infAdic), quando a nota é de exportação.</summary>
+        private string GrupoExportacao()
+        {
+            if (uf_saida_pais.Length == 0) return string.Empty;
+            return "<exporta><UFSaidaPais>" + uf_saida_pais + "</UFSaidaPais><xLocExporta>" + X(local_exportacao) + "</xLocExporta>" +
+                   (local_despacho.Length > 0 ? "<xLocDespacho>" + X(local_despacho) + "</xLocDespacho>" : "") + "</exporta>";
+        }
+    }
+}
