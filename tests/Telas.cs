@@ -23,7 +23,7 @@ namespace Tests
             { "Df_01_30", "Df_01_20" }, { "Ge_79_10", "the note being issued (its DANFE)" },
             { "Fa_17_00", "Ge_23_23" }, { "Ge_23_02", "Ge_23_01" }, { "Ge_23_05", "Ge_23_23" }, { "Ge_23_10", "Ge_23_23" },
             { "Ge_23_24", "Ge_23_23" }, { "Fi_02_01", "Fi_02_00" }, { "Fi_02_04", "Fi_02_00" }, { "Fi_11_14", "Fi_02_10" },
-            { "Fi_11_17", "Fi_11_14" }, { "Fn_19_20", "Fn_19_00" }, { "Fa_12_00", "Ge_23_23 (open: its menu row is chosen while an order is)" }, { "Nt_02_10", "Nt_03_00 / Nt_02_30 (the tab to show and its row)" },
+            { "Fi_11_17", "Fi_11_14" }, { "Fn_19_20", "Fn_19_00" }, { "Fa_12_00", "Ge_23_23 (open: its menu row is chosen while an order is)" }, { "Nt_02_10", "Nt_03_00 / Nt_02_30 / Nt_02_00 (the tab to show and its row)" }, { "Nt_02_30", "Nt_02_00 (its export/import tab)" },
             { "Co_05_00", "Ge_14_00" }, { "Co_05_06", "Co_05_00" }, { "Co_07_10", "Co_07_00" }, { "Co_07_17", "Co_07_00" }, { "Co_07_18", "Co_07_00" }, { "Oc_01_00", "Oc_02_00" },
             { "Ge_04_10", "Ge_04_00" }, { "Et_05_10", "Et_05_00" }, { "Fi_03_30", "Fi_03_02" }, { "Nt_07_01", "Nt_07_00" }, { "Nt_07_10", "Nt_07_00" },
         };

@@ -49,6 +49,8 @@ namespace nota
             if (tabMae.SelectedTab != tabExportacao || nt_02_30 != null) return;
             nt_02_30 = new Nt_02_30();
             nt_02_30.TopLevel = false;
+            // feita direto de Form: as ligações que o Mono faz de outro modo, como a janela principal acerta ao abrir uma tela
+            Meus_Controles.LigacoesMono.Ajusta(nt_02_30);
             tabExportacao.Controls.Add(nt_02_30);
             nt_02_30.Show();
         }

@@ -998,17 +998,18 @@ namespace Tests
         }
 
         /// <summary>
-        /// Import additions (Nt_02_30 → Nt_02_10 "tabAdicionaisImp", beside the NF-e Nt_02_00): the additions icon of a DI opens
-        /// the additions tab; an addition added and filled there is handed back by Salvar Dados to the DI's additions in Nt_02_30.
+        /// Import additions (Nt_02_30 in the NF-e Nt_02_00's export/import tab → Nt_02_10 "tabAdicionaisImp"): the additions icon
+        /// of a DI opens the additions tab; an addition added and filled there is handed back by Salvar Dados to the DI's additions in Nt_02_30.
         /// </summary>
         [Fact]
         public void AdicaoDeImportacaoVoltaDoNt_02_10ParaONt_02_30()
         {
-            Form nfe = Abre("Nt_02_00");
+            var nfe = (nota.Nt_02_00)Abre("Nt_02_00");
             Form tela = null;
             try
             {
-                tela = Abre("Nt_02_30");
+                nfe.tabMae.SelectedTab = nfe.tabExportacao;
+                tela = nfe.nt_02_30;
                 DataTable dis = Campo<DataTable>(tela, "dtImportacao");
                 DataRow di = dis.NewRow();
                 di["item"] = 1;
@@ -1038,15 +1039,14 @@ namespace Tests
             }
             finally
             {
-                if (tela != null) Fecha(tela);
                 Fecha(nfe);
             }
         }
 
         /// <summary>
-        /// Export (Nt_02_30 beside the NF-e Nt_02_00): with a domestic note loaded the export is refused; with the note of a
-        /// client abroad (diversos.pais) the country follows the client, and the export panel opens with its first row, covering
-        /// the whole invoice (item 0) with quantity 0.
+        /// Export (Nt_02_30 in the NF-e Nt_02_00's export/import tab): with a domestic note loaded the export is refused; with the
+        /// note of a client abroad (diversos.pais) the country follows the client, and the export panel, started afresh for that
+        /// note, opens with its first row, covering the whole invoice (item 0) with quantity 0.
         /// </summary>
         [Fact]
         public void ExportacaoSoParaClienteDoExterior()
@@ -1055,14 +1055,14 @@ namespace Tests
                 "INSERT INTO diversos (nome, cgc_cic, status, tipo_cliente, matriz, pais) VALUES ('IMPORTER INC', '', TRUE, 0, 0, 'ESTADOS UNIDOS') RETURNING record_id")));
             Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, data_emissao, cliente_id, total, status, estornada) VALUES (@e, 98711, 21, 55, @hoje, 3, 10, true, false), (@e, 98712, 21, 55, @hoje, @c, 10, true, false)",
                 new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today), new NpgsqlParameter("c", cliente));
-            Form nfe = Abre("Nt_02_00");
-            Form tela = null;
+            var nfe = (nota.Nt_02_00)Abre("Nt_02_00");
             try
             {
                 TextBox nota = Campo<TextBox>(nfe, "txtNota");
                 nota.Text = "98711";
                 Respondendo(DialogResult.OK, () => Chama(nfe, "txtNota_PreviewKeyDown", nota, new PreviewKeyDownEventArgs(Keys.Enter)));
-                tela = Abre("Nt_02_30");
+                nfe.tabMae.SelectedTab = nfe.tabExportacao;
+                Form tela = nfe.nt_02_30;
                 CheckBox exportacao = Campo<CheckBox>(tela, "ckExportacao");
                 DataTable linhas = Campo<DataTable>(tela, "dtExportacao");
                 exportacao.Checked = true;
@@ -1074,6 +1074,9 @@ namespace Tests
                 nota.Text = "98712";
                 Respondendo(DialogResult.OK, () => Chama(nfe, "txtNota_PreviewKeyDown", nota, new PreviewKeyDownEventArgs(Keys.Enter)));
                 Assert.Equal("ESTADOS UNIDOS", Campo<ComboBox>(nfe, "cbPaisDestinatario").Text);
+                tela = nfe.nt_02_30;
+                exportacao = Campo<CheckBox>(tela, "ckExportacao");
+                linhas = Campo<DataTable>(tela, "dtExportacao");
                 exportacao.Checked = true;
                 avisos = Respondendo(DialogResult.OK, () => Chama(tela, "ckExportacao_Click", exportacao, EventArgs.Empty));
                 Assert.True(exportacao.Checked, string.Join("\n", avisos));
@@ -1084,7 +1087,6 @@ namespace Tests
             }
             finally
             {
-                if (tela != null) Fecha(tela);
                 Fecha(nfe);
                 Executa("DELETE FROM nota WHERE empresa_id = @e AND nota IN (98711, 98712) AND uso = 21", new NpgsqlParameter("e", Empresa));
             }
