@@ -131,6 +131,12 @@ namespace nota
 
             drNFe = null;
             dtItens.Rows.Clear();
+            // O pedido aberto é de outra NF-e: não vale para a que vai ser aberta (o cancelamento iria para ele).
+            if (drPedido != null && Convert.ToInt32(drPedido["numero"]) != nota)
+            {
+                drPedido = null;
+                txtPedido.Text = lblSituacao.Text = string.Empty;
+            }
             lblChave.Text = lblCliente.Text = string.Empty;
             btnEnviar.Enabled = false;
 
@@ -148,7 +154,7 @@ namespace nota
             lblCliente.Text = drNFe["nome"].ToString().Trim();
 
             DataTable itens = sql_.RetornaDataSet(comandos_sql.ComParametros(
-                "SELECT codigo, produto, quantidade FROM nota_item WHERE empresa_id = @empresa AND nota = @nota ORDER BY record_id",
+                "SELECT codigo, produto, quantidade FROM nota_item WHERE empresa_id = @empresa AND nota = @nota AND uso IS DISTINCT FROM 26 ORDER BY record_id",
                 new NpgsqlParameter("@empresa", Empresa), new NpgsqlParameter("@nota", nota))).Tables[0];
             for (int i = 0; i < itens.Rows.Count; i++)
             {
@@ -181,6 +187,17 @@ namespace nota
                 if (cbEvento.Items[i].ToString().StartsWith(drPedido["especie"].ToString().Trim())) cbEvento.SelectedIndex = i;
             txtNota.Text = drPedido["numero"].ToString();
             txtNota_PreviewKeyDown(txtNota, new PreviewKeyDownEventArgs(Keys.Return));
+
+            // As quantidades pedidas por item, gravadas com o pedido (nota_item uso 26).
+            DataTable pedidas = sql_.RetornaDataSet(comandos_sql.ComParametros(
+                "SELECT item, quantidade FROM nota_item WHERE empresa_id = @empresa AND nota = @nota AND uso = 26 AND modelo_nota = 26",
+                new NpgsqlParameter("@empresa", Empresa), new NpgsqlParameter("@nota", pedido))).Tables[0];
+            if (pedidas.Rows.Count == 0) return;
+            foreach (DataRow item in dtItens.Rows)
+            {
+                DataRow[] pedida = pedidas.Select("item = " + item["numItem"]);
+                item["qtde_prorrogar"] = pedida.Length > 0 ? Convert.ToDecimal(pedida[0]["quantidade"]) : 0m;
+            }
         }
 
         /// <summary>Monta, assina e envia o evento; registrado (135/136), grava o pedido (nota uso 26).</summary>
@@ -288,6 +305,15 @@ namespace nota
                     new NpgsqlParameter("@numero", Convert.ToInt32(drNFe["nota"])), new NpgsqlParameter("@data", DateTime.Today),
                     new NpgsqlParameter("@cliente", drNFe["cliente_id"]), new NpgsqlParameter("@evento", Evento),
                     new NpgsqlParameter("@chave", chave), new NpgsqlParameter("@protocolo", nProt), new NpgsqlParameter("@lancamento", DateTime.Now)));
+                foreach (DataRow item in dtItens.Rows)
+                {
+                    decimal qtde = item["qtde_prorrogar"] == DBNull.Value ? 0 : Convert.ToDecimal(item["qtde_prorrogar"]);
+                    if (qtde <= 0) continue;
+                    sql_.RetornaUpdate(comandos_sql.ComParametros(
+                        "INSERT INTO nota_item (empresa_id, nota, uso, modelo_nota, item, codigo, produto, quantidade) VALUES (@empresa, @nota, 26, 26, @item, @codigo, @produto, @quantidade)",
+                        new NpgsqlParameter("@empresa", Empresa), new NpgsqlParameter("@nota", (int)numero), new NpgsqlParameter("@item", Convert.ToInt16(item["numItem"])),
+                        new NpgsqlParameter("@codigo", item["codigo"].ToString()), new NpgsqlParameter("@produto", item["produto"].ToString()), new NpgsqlParameter("@quantidade", Convert.ToDouble(qtde))));
+                }
                 txtPedido.Text = numero.ToString();
                 txtPedido_PreviewKeyDown(txtPedido, new PreviewKeyDownEventArgs(Keys.Return));
             }

@@ -523,6 +523,65 @@ namespace Tests
         }
 
         /// <summary>
+        /// Cancel of an extension request (Nt_07_00, 111502): the request is made for an NF-e with the quantity typed for its item,
+        /// which is stored with it and shown again when the request is opened; with another NF-e typed after it, the cancel is
+        /// refused (no request opened for that NF-e) and the request stays open; opened again, its cancel is sent for its NF-e
+        /// and the request is cancelled.
+        /// </summary>
+        [Fact]
+        public void CancelamentoDoPedidoDeProrrogacaoSoParaOPedidoDaNFeNaTela()
+        {
+            Prepara();
+            int numero = 800000 + (int)(DateTime.Now.Ticks / 10000000 % 100000);
+            string chave;
+            string nfe = NFeAssinada(numero, 100, out chave);
+            Mestre.classes.servico_sefaz.EnviarCorpo(Mestre.classes.servico_sefaz.Endereco("NFeAutorizacao4"),
+                "<nfeDadosMsg xmlns=\"http://www.portalfiscal.inf.br/nfe/wsdl/NFeAutorizacao4\"><enviNFe xmlns=\"http://www.portalfiscal.inf.br/nfe\" versao=\"4.00\"><idLote>1</idLote><indSinc>1</indSinc>" +
+                nfe.Substring(nfe.IndexOf("<NFe")) + "</enviNFe></nfeDadosMsg>", null);
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND nota IN (@n, @n + 1); DELETE FROM nota_item WHERE empresa_id = @e AND nota IN (@n, @n + 1)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, serie, data_emissao, cliente_id, nfe_chave_acesso, protocolo_nfe, total, status, estornada) " +
+                    "VALUES (@e, @n, 6, 9, '1', @hoje, 4, @c, @p, 100, true, false), (@e, @n + 1, 6, 9, '1', @hoje, 4, '', '135000000000001', 100, true, false)", new NpgsqlParameter("e", Empresa),
+                new NpgsqlParameter("n", numero), new NpgsqlParameter("hoje", DateTime.Today), new NpgsqlParameter("c", chave), new NpgsqlParameter("p", Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave].Protocolo));
+            Executa("INSERT INTO nota_item (empresa_id, nota, uso, item, codigo, produto, quantidade, unitario, total, cfo) VALUES (@e, @n, 6, 1, '0001', 'PARAFUSO', 2, 50, 100, '5102')",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+            Form tela = Abre("Nt_07_00");
+            try
+            {
+                var nt = (nota.Nt_07_00)tela;
+                ComboBox evento = Campo<ComboBox>(tela, "cbEvento");
+                Action<string> abreNFe = n => { nt.txtNota.Text = n; Respondendo(DialogResult.OK, () => nt.txtNota_PreviewKeyDown(nt.txtNota, new PreviewKeyDownEventArgs(Keys.Enter))); };
+                abreNFe(numero.ToString());
+                Campo<DataGridView>(tela, "gridItens").Rows[0].Cells["qtde_prorrogar"].Value = 1.5m;
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnEnviar_Click", tela, EventArgs.Empty));
+                Assert.True(avisos.Any(a => a.Contains("Evento registrado")), string.Join(" / ", avisos));
+                string pedido = nt.txtPedido.Text;
+                Assert.Equal(1.5, Convert.ToDouble(Consulta("SELECT quantidade FROM nota_item WHERE empresa_id = @e AND nota = @p AND uso = 26 AND modelo_nota = 26 AND item = 1",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", Convert.ToInt32(pedido))).Rows[0][0]));
+
+                abreNFe((numero + 1).ToString());
+                evento.SelectedIndex = 2;
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnEnviar_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("Abra o pedido de prorrogação"));
+                Func<bool> aberto = () => Convert.ToBoolean(Consulta("SELECT status FROM nota WHERE empresa_id = @e AND nota = @p AND uso = 26 AND modelo_nota = 26",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", Convert.ToInt32(pedido))).Rows[0][0]);
+                Assert.True(aberto());
+
+                nt.txtPedido.Text = pedido;
+                Respondendo(DialogResult.OK, () => nt.txtPedido_PreviewKeyDown(nt.txtPedido, new PreviewKeyDownEventArgs(Keys.Enter)));
+                Assert.Equal(1.5m, Campo<DataTable>(tela, "dtItens").Rows[0]["qtde_prorrogar"]);
+                evento.SelectedIndex = 2;
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnEnviar_Click", tela, EventArgs.Empty));
+                Assert.Contains(Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave].Eventos, e => e.Contains("<tpEvento>111502</tpEvento>"));
+                Assert.False(aberto(), string.Join(" / ", avisos));
+                Assert.Equal("Cancelada", Campo<Label>(tela, "lblSituacao").Text);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
         /// NFC-e (Nt_08_00): a note of model 65 opened by its number is built as an NFC-e, signed and sent in a lot; its
         /// receipt is consulted, the stand-in's protocol is stored in the note, the nfeProc is written to the sent folder,
         /// and the screen shows the note as authorized.
