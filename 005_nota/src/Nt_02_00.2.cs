@@ -7,7 +7,7 @@ namespace nota
     /// <summary>
     /// Nt_02_00: as telas de apoio da nota. O botão Transporte abre Nt_02_10 na aba tabVeicTransporte
     /// (veículo, reboques, volumes e lacres, devolvidos em dtVeiculoTransp, dtReboqueTransp,
-    /// dtVolumes e dtLacre); a aba Exportação / Importação traz Nt_02_30 dentro da tela, como o
+    /// dtVolumes e dtLacre), o duplo clique num item a aba tabVeiculos (o veículo novo); a aba Exportação / Importação traz Nt_02_30 dentro da tela, como o
     /// MDF-e (Md_01_00) traz o seu monitor. O que elas guardam vai para o XML da nota pelo MontaNFe.
     /// </summary>
     public partial class Nt_02_00
@@ -31,6 +31,18 @@ namespace nota
             tabExportacao.AutoScroll = true;
             tabMae.TabPages.Insert(1, tabExportacao);
             tabMae.SelectedIndexChanged += new EventHandler(this.tabMae_SelectedIndexChanged);
+            // Os dados do veículo novo de cada item (Nt_02_10, aba tabVeiculos, do duplo clique no item).
+            for (int i = 0; i < Mestre.classes.monta_nfe.VeicProd.GetLength(0); i++)
+                dsNotas.Columns.Add(Mestre.classes.monta_nfe.VeicProd[i, 1]);
+            dsNotas.Columns.Add("cadastro", typeof(bool));
+            gridItens.CellDoubleClick += new DataGridViewCellEventHandler(this.gridItens_CellDoubleClick);
+        }
+
+        /// <summary>O veículo novo do item (Nt_02_10, aba tabVeiculos), gravado na linha do item.</summary>
+        private void gridItens_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0) return;
+            new Nt_02_10("tabVeiculos", "VEÍCULOS", ((DataRowView)gridItens.Rows[e.RowIndex].DataBoundItem).Row).ShowDialog();
         }
 
         /// <summary>Veículo, reboques, volumes e lacres (Nt_02_10), começando do que a nota já tem.</summary>
@@ -75,6 +87,7 @@ namespace nota
             MontaNFe.dtReboqueTransp = dtReboqueTransp;
             MontaNFe.dtVolumes = dtVolumes;
             MontaNFe.dtLacre = dtLacre;
+            MontaNFe.dtItensNota = dsNotas;
             bool exporta = nt_02_30 != null && nt_02_30.ckExportacao.Checked;
             MontaNFe.uf_saida_pais = exporta ? nt_02_30.cbUfEmbarqueExp.Text : string.Empty;
             MontaNFe.local_exportacao = exporta ? nt_02_30.txtLocalEmbarqueExp.Text.Trim() : string.Empty;

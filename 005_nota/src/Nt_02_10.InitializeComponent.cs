@@ -652,6 +652,14 @@ namespace nota
                 this.label13, this.txtDistanciaEixos, this.label14, this.txtPesoLiquido, this.label15, this.txtPesoBruto, this.label16, this.txtAnoModelo, this.label17, this.txtAnoFabricacao,
                 this.label18, this.txtCapacidadeMaxima, this.label19, this.txtSerial, this.label20, this.cbTipoVeiculo, this.label21, this.cbRestricao, this.label22, this.txtCMT });
             this.tabVeiculos.Controls.Add(pnVeiculos);
+            // Os tipos, condições e restrições do veículo (códigos do DENATRAN) nas posições em que
+            // Nt_02_10_Shown os põe; o Salvar Dados grava o código do começo do item.
+            this.cbTipoVeiculo.DropDownStyle = this.cbCondicaoVeiculo.DropDownStyle = this.cbRestricao.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cbTipoVeiculo.Items.AddRange(new object[] { "06-AUTOMÓVEL", "14-CAMINHÃO", "13-CAMIONETA", "24-CARGA/CAM", "02-CICLOMOTO", "22-ESP/ÔNIBUS",
+                "07-MICROÔNIBUS", "23-MISTO/CAM", "04-MOTOCICLO", "03-MOTONETA", "08-ÔNIBUS", "10-REBOQUE", "05-TRICICLO", "17-C. TRATOR" });
+            this.cbCondicaoVeiculo.Items.AddRange(new object[] { "1-ACABADO", "2-INACABADO", "3-SEMIACABADO" });
+            this.cbRestricao.Items.AddRange(new object[] { "0-NÃO HÁ", "1-ALIENAÇÃO FIDUCIÁRIA", "2-ARRENDAMENTO MERCANTIL", "3-RESERVA DE DOMÍNIO",
+                "4-PENHOR DE VEÍCULOS", "9-OUTRAS" });
             // Adicionais de importação (tabAdicionaisImp): a grade ligada a dtAdicoesImp, com as
             // colunas que Nt_02_30 troca com esta tela.
             this.dtAdicoesImp.TableName = "dtAdicoesImp";

@@ -17,6 +17,34 @@ namespace Mestre.classes
         public DataTable dtVolumes = new DataTable();
         public DataTable dtLacre = new DataTable();
 
+        /// <summary>Os itens da nota na tela, com o veículo novo de cada um (colunas de VeicProd; cadastro quando preenchido).</summary>
+        public DataTable dtItensNota = new DataTable();
+
+        /// <summary>Os campos do grupo veicProd e as colunas do item em que Nt_02_10 (aba tabVeiculos) os grava.</summary>
+        public static readonly string[,] VeicProd =
+        {
+            { "tpOp", "tipo_operacao" }, { "chassi", "chassi_veiculo" }, { "cCor", "cor_veiculo" }, { "xCor", "descricao_cor" }, { "pot", "potencia_motor" },
+            { "cilin", "cilindradas" }, { "pesoL", "peso_liquido" }, { "pesoB", "peso_bruto" }, { "nSerie", "serial" }, { "tpComb", "tipo_combustivel" },
+            { "nMotor", "numero_motor" }, { "CMT", "cap_max_tracao" }, { "dist", "distancia_eixos" }, { "anoMod", "ano_modelo" }, { "anoFab", "ano_fabricacao" },
+            { "tpPint", "tipo_pintura" }, { "tpVeic", "tipo_veiculo" }, { "espVeic", "especie_veiculo" }, { "VIN", "condicao_vin" }, { "condVeic", "condicao_veiculo" },
+            { "cMod", "condicao_marca" }, { "cCorDENATRAN", "codigo_cor" }, { "lota", "capacidade_maxima" }, { "tpRest", "restricao" }
+        };
+
+        /// <summary>O veicProd do item (pelo record_id de nota_item), quando o seu veículo foi preenchido na tela.</summary>
+        private string VeiculoProduto(DataRow item)
+        {
+            if (!dtItensNota.Columns.Contains("cadastro") || !dtItensNota.Columns.Contains("record_id")) return string.Empty;
+            foreach (DataRow r in dtItensNota.Select())
+            {
+                if (T(r, "record_id") != T(item, "record_id") || T(r, "cadastro") != bool.TrueString) continue;
+                StringBuilder x = new StringBuilder("<veicProd>");
+                for (int i = 0; i < VeicProd.GetLength(0); i++)
+                    x.Append("<" + VeicProd[i, 0] + ">" + X(T(r, VeicProd[i, 1])) + "</" + VeicProd[i, 0] + ">");
+                return x.Append("</veicProd>").ToString();
+            }
+            return string.Empty;
+        }
+
         /// <summary>Exportação (Nt_02_30): UF e local de embarque e local de despacho; sem a UF, não há grupo exporta.</summary>
         public string uf_saida_pais = string.Empty;
         public string local_exportacao = string.Empty;

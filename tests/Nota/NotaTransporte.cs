@@ -25,11 +25,11 @@ namespace Tests
 
         /// <summary>
         /// A note to a client abroad opened in Nt_02_00: two volumes (the first with a seal), one trailer and the vehicle typed
-        /// in Nt_02_10, and the export's place of departure typed in Nt_02_30, are in the transp and exporta groups of the
-        /// NF-e that the stand-in authorizes.
+        /// in Nt_02_10 (tabVeicTransporte), the item's new vehicle (tabVeiculos) and the export's place of departure typed in
+        /// Nt_02_30 are in the transp, veicProd and exporta groups of the NF-e that the stand-in authorizes.
         /// </summary>
         [Fact]
-        public void VolumesLacreReboqueEExportacaoVaoNaNFeAutorizada()
+        public void VolumesLacreReboqueVeiculoEExportacaoVaoNaNFeAutorizada()
         {
             Sefaz.Prepara();
             int numero = 700000 + (int)(DateTime.Now.Ticks / 10000000 % 100000);
@@ -67,6 +67,20 @@ namespace Tests
                 }, () => nfe.btnTransporte.PerformClick());
                 Assert.True(nfe.dtVolumes.Rows.Count == 2, string.Join(" / ", avisos));
 
+                // the item is a new vehicle: its data typed in Nt_02_10's tabVeiculos, from a double click on the item
+                avisos = NoDialogo("Nt_02_10", d =>
+                {
+                    foreach (string[] c in new[] { new[] { "txtChassi", "9BWZZZ377VT004251" }, new[] { "txtCodCor", "0001" }, new[] { "txtDescCorDenatram", "BRANCO" },
+                        new[] { "txtPotenciaMotor", "80" }, new[] { "txtCilindradas", "1000" }, new[] { "txtPesoLiquido", "900" }, new[] { "txtPesoBruto", "1000" },
+                        new[] { "txtSerial", "123456789" }, new[] { "txtNumeroMotor", "M123" }, new[] { "txtCMT", "1" }, new[] { "txtDistanciaEixos", "2500" },
+                        new[] { "txtTipoPintura", "S" }, new[] { "txtAnoModelo", "2026" }, new[] { "txtAnoFabricacao", "2026" }, new[] { "txtCapacidadeMaxima", "5" }, new[] { "txtMarcaModelo", "123456" } })
+                        Campo<Control>(d, c[0]).Text = c[1];
+                    foreach (string c in new[] { "cbTipoOperacao", "cbTipoCombustivel", "cbTipoVeiculo", "cbEspecie", "cbCondicaoVIN", "cbCorDenatran", "cbCondicaoVeiculo", "cbRestricao" })
+                        Campo<ComboBox>(d, c).SelectedIndex = 0;
+                    Chama(d, "btnSalvaDados_Click", d, EventArgs.Empty);
+                }, () => Chama(nfe, "gridItens_CellDoubleClick", nfe, new DataGridViewCellEventArgs(0, 0)));
+                Assert.True(Convert.ToBoolean(nfe.dsNotas.Rows[0]["cadastro"]), string.Join(" / ", avisos));
+
                 nfe.tabMae.SelectedTab = nfe.tabExportacao;
                 var exportacao = nfe.nt_02_30;
                 exportacao.ckExportacao.Checked = true;
@@ -82,6 +96,8 @@ namespace Tests
                 Assert.Contains("<veicTransp><placa>ABC1234</placa><UF>SP</UF></veicTransp><reboque><placa>XYZ9876</placa><UF>SP</UF></reboque>" +
                     "<vol><qVol>1</qVol><esp>CAIXA</esp><pesoL>12.500</pesoL><pesoB>12.500</pesoB><lacres><nLacre>LACRE-001</nLacre></lacres></vol>" +
                     "<vol><qVol>2</qVol><esp>CAIXA</esp><pesoL>12.500</pesoL><pesoB>12.500</pesoB></vol></transp>", xml);
+                Assert.Contains("<indTot>1</indTot><veicProd><tpOp>1</tpOp><chassi>9BWZZZ377VT004251</chassi><cCor>0001</cCor>", xml);
+                Assert.Contains("<tpVeic>06</tpVeic><espVeic>1</espVeic><VIN>R</VIN><condVeic>1</condVeic><cMod>123456</cMod><cCorDENATRAN>01</cCorDENATRAN><lota>5</lota><tpRest>0</tpRest></veicProd></prod>", xml);
                 Assert.Contains("<exporta><UFSaidaPais>SP</UFSaidaPais><xLocExporta>PORTO DE SANTOS</xLocExporta></exporta>", xml);
             }
             finally
