@@ -32,9 +32,10 @@ namespace nota
             tabMae.TabPages.Insert(1, tabExportacao);
             tabMae.SelectedIndexChanged += new EventHandler(this.tabMae_SelectedIndexChanged);
             // Os dados do veículo novo de cada item (Nt_02_10, aba tabVeiculos, do duplo clique no item).
+            // (fora da grade dos itens)
             for (int i = 0; i < Mestre.classes.monta_nfe.VeicProd.GetLength(0); i++)
-                dsNotas.Columns.Add(Mestre.classes.monta_nfe.VeicProd[i, 1]);
-            dsNotas.Columns.Add("cadastro", typeof(bool));
+                dsNotas.Columns.Add(Mestre.classes.monta_nfe.VeicProd[i, 1]).ColumnMapping = MappingType.Hidden;
+            dsNotas.Columns.Add("cadastro", typeof(bool)).ColumnMapping = MappingType.Hidden;
             gridItens.CellDoubleClick += new DataGridViewCellEventHandler(this.gridItens_CellDoubleClick);
         }
 
@@ -92,6 +93,7 @@ namespace nota
             MontaNFe.uf_saida_pais = exporta ? nt_02_30.cbUfEmbarqueExp.Text : string.Empty;
             MontaNFe.local_exportacao = exporta ? nt_02_30.txtLocalEmbarqueExp.Text.Trim() : string.Empty;
             MontaNFe.local_despacho = exporta ? nt_02_30.txtExpLocalDespacho.Text.Trim() : string.Empty;
+            if (exporta) MontaNFe.dtExportacao = nt_02_30.dtExportacao;
         }
     }
 }

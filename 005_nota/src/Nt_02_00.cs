@@ -349,6 +349,9 @@ namespace nota
                 "SELECT * FROM nota_item WHERE empresa_id = @empresa AND nota = @nota ORDER BY record_id",
                 new NpgsqlParameter("@empresa", Empresa),
                 new NpgsqlParameter("@nota", numero_nota))).Tables[0], true, MissingSchemaAction.Add);
+            // as colunas que o Merge trouxe entram na grade (o Mono não as acrescenta sozinho)
+            gridItens.DataSource = null;
+            gridItens.DataSource = dsNotas;
 
             if (dtNota.Columns.Contains("cliente_id"))
             {

@@ -286,7 +286,7 @@ namespace Mestre.classes
                 if (vSeg > 0) x.Append("<vSeg>" + N(vSeg, 2) + "</vSeg>");
                 if (vDesc > 0) x.Append("<vDesc>" + N(vDesc, 2) + "</vDesc>");
                 if (vOutro > 0) x.Append("<vOutro>" + N(vOutro, 2) + "</vOutro>");
-                x.Append("<indTot>1</indTot>" + VeiculoProduto(i) + "</prod><imposto>");
+                x.Append("<indTot>1</indTot>" + ExportacaoProduto(item) + VeiculoProduto(i) + "</prod><imposto>");
 
                 string orig = "0";
                 string cst = utilitarios.RetornaNumeros(T(i, "situacao_tributaria"));

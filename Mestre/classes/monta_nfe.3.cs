@@ -30,6 +30,23 @@ namespace Mestre.classes
             { "cMod", "condicao_marca" }, { "cCorDENATRAN", "codigo_cor" }, { "lota", "capacidade_maxima" }, { "tpRest", "restricao" }
         };
 
+        /// <summary>Os detExport do item (nItem), dos registros da exportação dele ou da nota toda.</summary>
+        private string ExportacaoProduto(int nItem)
+        {
+            if (uf_saida_pais.Length == 0 || !dtExportacao.Columns.Contains("item_produto")) return string.Empty;
+            StringBuilder x = new StringBuilder();
+            foreach (DataRow r in dtExportacao.Select())
+            {
+                if (T(r, "item_produto") != "0" && T(r, "item_produto") != nItem.ToString()) continue;
+                bool indireta = T(r, "nRE").Length > 0 && T(r, "chNFe").Length > 0 && D(r, "qExport") > 0;
+                if (T(r, "nDraw").Length == 0 && !indireta) continue;
+                x.Append("<detExport>" + (T(r, "nDraw").Length > 0 ? "<nDraw>" + X(T(r, "nDraw")) + "</nDraw>" : "") +
+                         (indireta ? "<exportInd><nRE>" + X(T(r, "nRE")) + "</nRE><chNFe>" + X(T(r, "chNFe")) + "</chNFe><qExport>" + N(D(r, "qExport"), 4) + "</qExport></exportInd>" : "") +
+                         "</detExport>");
+            }
+            return x.ToString();
+        }
+
         /// <summary>O veicProd do item (pelo record_id de nota_item), quando o seu veículo foi preenchido na tela.</summary>
         private string VeiculoProduto(DataRow item)
         {
@@ -47,6 +64,8 @@ namespace Mestre.classes
 
         /// <summary>Exportação (Nt_02_30): UF e local de embarque e local de despacho; sem a UF, não há grupo exporta.</summary>
         public string uf_saida_pais = string.Empty;
+        /// <summary>Os registros da exportação (nDraw, nRE, chNFe, qExport) por item (item_produto; 0 vale para todos).</summary>
+        public DataTable dtExportacao = new DataTable();
         public string local_exportacao = string.Empty;
         public string local_despacho = string.Empty;
 

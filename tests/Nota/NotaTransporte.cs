@@ -25,8 +25,8 @@ namespace Tests
 
         /// <summary>
         /// A note to a client abroad opened in Nt_02_00: two volumes (the first with a seal), one trailer and the vehicle typed
-        /// in Nt_02_10 (tabVeicTransporte), the item's new vehicle (tabVeiculos) and the export's place of departure typed in
-        /// Nt_02_30 are in the transp, veicProd and exporta groups of the NF-e that the stand-in authorizes.
+        /// in Nt_02_10 (tabVeicTransporte), the item's new vehicle (tabVeiculos) and the export's place of departure and drawback typed in
+        /// Nt_02_30 are in the transp, veicProd, detExport and exporta groups of the NF-e that the stand-in authorizes.
         /// </summary>
         [Fact]
         public void VolumesLacreReboqueVeiculoEExportacaoVaoNaNFeAutorizada()
@@ -88,6 +88,7 @@ namespace Tests
                 Assert.True(exportacao.ckExportacao.Checked, string.Join(" / ", avisos));
                 exportacao.cbUfEmbarqueExp.Text = "SP";
                 exportacao.txtLocalEmbarqueExp.Text = "PORTO DE SANTOS";
+                exportacao.gridExportacao.Rows[0].Cells["nDrawDataGridViewTextBoxColumn"].Value = "20261234567";
 
                 avisos = Respondendo(DialogResult.OK, () => nfe.btnGerarNFe_Click(nfe.btnGerarNFe, EventArgs.Empty));
                 string chave = Consulta("SELECT nfe_chave_acesso FROM nota WHERE empresa_id = @e AND nota = @n AND uso = 21", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero)).Rows[0][0].ToString();
@@ -96,7 +97,7 @@ namespace Tests
                 Assert.Contains("<veicTransp><placa>ABC1234</placa><UF>SP</UF></veicTransp><reboque><placa>XYZ9876</placa><UF>SP</UF></reboque>" +
                     "<vol><qVol>1</qVol><esp>CAIXA</esp><pesoL>12.500</pesoL><pesoB>12.500</pesoB><lacres><nLacre>LACRE-001</nLacre></lacres></vol>" +
                     "<vol><qVol>2</qVol><esp>CAIXA</esp><pesoL>12.500</pesoL><pesoB>12.500</pesoB></vol></transp>", xml);
-                Assert.Contains("<indTot>1</indTot><veicProd><tpOp>1</tpOp><chassi>9BWZZZ377VT004251</chassi><cCor>0001</cCor>", xml);
+                Assert.Contains("<indTot>1</indTot><detExport><nDraw>20261234567</nDraw></detExport><veicProd><tpOp>1</tpOp><chassi>9BWZZZ377VT004251</chassi><cCor>0001</cCor>", xml);
                 Assert.Contains("<tpVeic>06</tpVeic><espVeic>1</espVeic><VIN>R</VIN><condVeic>1</condVeic><cMod>123456</cMod><cCorDENATRAN>01</cCorDENATRAN><lota>5</lota><tpRest>0</tpRest></veicProd></prod>", xml);
                 Assert.Contains("<exporta><UFSaidaPais>SP</UFSaidaPais><xLocExporta>PORTO DE SANTOS</xLocExporta></exporta>", xml);
             }
