@@ -646,11 +646,14 @@ namespace nota
             System.Windows.Forms.FlowLayoutPanel pnVeiculos = new System.Windows.Forms.FlowLayoutPanel();
             pnVeiculos.Dock = System.Windows.Forms.DockStyle.Fill;
             pnVeiculos.AutoScroll = true;
-            pnVeiculos.Controls.AddRange(new Control[] { this.Chassi, this.txtChassi, this.label_X, this.cbCondicaoVIN, this.label1, this.txtNumeroMotor, this.label2, this.txtMarcaModelo,
-                this.label3, this.cbTipoOperacao, this.label4, this.cbTipoCombustivel, this.label5, this.cbEspecie, this.label6, this.txtCodCor, this.label7, this.txtDescCorDenatram,
-                this.label8, this.cbCorDenatran, this.label9, this.txtPotenciaMotor, this.label10, this.txtCilindradas, this.label11, this.txtTipoPintura, this.label12, this.cbCondicaoVeiculo,
-                this.label13, this.txtDistanciaEixos, this.label14, this.txtPesoLiquido, this.label15, this.txtPesoBruto, this.label16, this.txtAnoModelo, this.label17, this.txtAnoFabricacao,
-                this.label18, this.txtCapacidadeMaxima, this.label19, this.txtSerial, this.label20, this.cbTipoVeiculo, this.label21, this.cbRestricao, this.label22, this.txtCMT });
+            // cada rótulo (texto do designer) sobre o seu campo, em colunas
+            pnVeiculos.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            pnVeiculos.Controls.AddRange(new Control[] { this.label_X, this.cbTipoOperacao, this.Chassi, this.txtChassi, this.label7, this.cbTipoCombustivel,
+                this.label16, this.cbEspecie, this.label9, this.txtNumeroMotor, this.label17, this.cbCondicaoVIN, this.label1, this.txtCodCor, this.label3, this.txtDescCorDenatram,
+                this.label10, this.txtCMT, this.label19, this.cbCorDenatran, this.label2, this.txtPotenciaMotor, this.label4, this.txtCilindradas, this.label11, this.txtDistanciaEixos,
+                this.label14, this.txtTipoPintura, this.label18, this.cbCondicaoVeiculo, this.label5, this.txtPesoLiquido, this.label6, this.txtPesoBruto, this.label12, this.txtAnoModelo,
+                this.label13, this.txtAnoFabricacao, this.label20, this.txtCapacidadeMaxima, this.label8, this.txtSerial, this.label15, this.cbTipoVeiculo, this.label21, this.cbRestricao,
+                this.label22, this.txtMarcaModelo });
             this.tabVeiculos.Controls.Add(pnVeiculos);
             // Os tipos, condições e restrições do veículo (códigos do DENATRAN) nas posições em que
             // Nt_02_10_Shown os põe; o Salvar Dados grava o código do começo do item.

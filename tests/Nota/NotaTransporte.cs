@@ -59,7 +59,8 @@ namespace Tests
                         volumes.Rows[i].Cells["espDataGridViewTextBoxColumn"].Value = "CAIXA";
                     }
                     volumes.CurrentCell = volumes.Rows[0].Cells["qVolDataGridViewTextBoxColumn"];
-                    Chama(d, "btnAddLacre_Click", d, EventArgs.Empty);
+                    Chama(d, "gridVolumes_CellClick", volumes, new DataGridViewCellEventArgs(volumes.CurrentCell.ColumnIndex, 0));
+                    Campo<Button>(d, "btnAddLacre").PerformClick();
                     Campo<DataGridView>(d, "gridLacres").Rows[0].Cells["nLacreDataGridViewTextBoxColumn"].Value = "LACRE-001";
                     Chama(d, "btnAddReboque_Click", d, EventArgs.Empty);
                     Campo<DataGridView>(d, "gridReboques").Rows[0].Cells["placaDataGridViewTextBoxColumn1"].Value = "XYZ9876";
