@@ -75,10 +75,14 @@ namespace nota
             dtReboqueTransp.Rows.Clear();
             dtVolumes.Rows.Clear();
             dtLacre.Rows.Clear();
-            if (nt_02_30 == null) return;
-            nt_02_30.Dispose();
-            nt_02_30 = null;
-            tabMae_SelectedIndexChanged(tabMae, EventArgs.Empty);
+            if (nt_02_30 != null)
+            {
+                nt_02_30.Dispose();
+                nt_02_30 = null;
+                tabMae_SelectedIndexChanged(tabMae, EventArgs.Empty);
+            }
+            // o monitor (Nt_04_00) envia pelo MontaNFe a nota que esta tela mostra
+            PassaTransporteExportacao();
         }
 
         /// <summary>O transporte e, marcada em Nt_02_30, a exportação da nota que vai ser enviada.</summary>

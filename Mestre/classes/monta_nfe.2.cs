@@ -120,6 +120,8 @@ namespace Mestre.classes
             string arquivo = Path.Combine(nfe.vPastaXMLEnvio, chave_acesso + "-nfe.xml");
             xml.Save(arquivo);
             if (formulario == "Ge_79_00") nota.Ge_79_00.frmGe_79_00.chave_acesso = chave_acesso;
+            // Recepcao move o arquivo enviado pela chave da tela (sem ela ficava na pasta de envio e o monitor o enviava de novo)
+            else if (formulario == "Nt_02_00") nota.Nt_02_00.nt_02_00.chave_acesso = chave_acesso;
             nfe.Recepcao(nfe.XmlToString(arquivo), nota_gerando, formulario);
         }
 

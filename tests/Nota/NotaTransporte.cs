@@ -32,7 +32,7 @@ namespace Tests
         public void VolumesLacreReboqueVeiculoEExportacaoVaoNaNFeAutorizada()
         {
             Sefaz.Prepara();
-            int numero = 700000 + (int)(DateTime.Now.Ticks / 10000000 % 100000);
+            int numero = 300000 + (int)(DateTime.Now.Ticks / 10000000 % 100000);
             int cliente = Convert.ToInt32(new Mestre.classes.comandos_sql().RetornaScalar(Mestre.classes.comandos_sql.ComParametros(
                 "INSERT INTO diversos (nome, cgc_cic, status, tipo_cliente, matriz, endereco, numero_imovel, bairro, cidade, estado, uf, pais) " +
                 "VALUES ('IMPORTER INC', '', TRUE, 0, 0, 'MAIN STREET', '1', 'DOWNTOWN', 'MIAMI', 'EX', 'EX', 'ESTADOS UNIDOS') RETURNING record_id")));

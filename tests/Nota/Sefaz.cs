@@ -532,7 +532,7 @@ namespace Tests
         public void CancelamentoDoPedidoDeProrrogacaoSoParaOPedidoDaNFeNaTela()
         {
             Prepara();
-            int numero = 800000 + (int)(DateTime.Now.Ticks / 10000000 % 100000);
+            int numero = 400000 + (int)(DateTime.Now.Ticks / 10000000 % 100000);
             string chave;
             string nfe = NFeAssinada(numero, 100, out chave);
             Mestre.classes.servico_sefaz.EnviarCorpo(Mestre.classes.servico_sefaz.Endereco("NFeAutorizacao4"),
