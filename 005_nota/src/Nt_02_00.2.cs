@@ -7,8 +7,9 @@ namespace nota
     /// <summary>
     /// Nt_02_00: as telas de apoio da nota. O botão Transporte abre Nt_02_10 na aba tabVeicTransporte
     /// (veículo, reboques, volumes e lacres, devolvidos em dtVeiculoTransp, dtReboqueTransp,
-    /// dtVolumes e dtLacre), o duplo clique num item a aba tabVeiculos (o veículo novo); a aba Exportação / Importação traz Nt_02_30 dentro da tela, como o
-    /// MDF-e (Md_01_00) traz o seu monitor. O que elas guardam vai para o XML da nota pelo MontaNFe.
+    /// dtVolumes e dtLacre), o duplo clique num item a aba tabVeiculos (o veículo novo do item);
+    /// a aba Exportação / Importação traz Nt_02_30 dentro da tela, como o MDF-e (Md_01_00) traz o
+    /// seu monitor. O que elas guardam vai para o XML da nota pelo MontaNFe.
     /// </summary>
     public partial class Nt_02_00
     {
@@ -31,8 +32,7 @@ namespace nota
             tabExportacao.AutoScroll = true;
             tabMae.TabPages.Insert(1, tabExportacao);
             tabMae.SelectedIndexChanged += new EventHandler(this.tabMae_SelectedIndexChanged);
-            // Os dados do veículo novo de cada item (Nt_02_10, aba tabVeiculos, do duplo clique no item).
-            // (fora da grade dos itens)
+            // Os dados do veículo novo de cada item (Nt_02_10, aba tabVeiculos), fora da grade dos itens.
             for (int i = 0; i < Mestre.classes.monta_nfe.VeicProd.GetLength(0); i++)
                 dsNotas.Columns.Add(Mestre.classes.monta_nfe.VeicProd[i, 1]).ColumnMapping = MappingType.Hidden;
             dsNotas.Columns.Add("cadastro", typeof(bool)).ColumnMapping = MappingType.Hidden;
