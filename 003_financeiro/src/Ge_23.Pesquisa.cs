@@ -172,7 +172,9 @@ namespace financeiro
                 else
                     pedido_uso = false;
 
-                dtHoraEntrega.Text = dts4.pedido.Rows[0]["hora"].ToString();
+                // Mono's DateTimePicker parses Text only in its display format (HH:mm:ss) and the order keeps HH:mm: the value is set as .NET parses it
+                string hora = dts4.pedido.Rows[0]["hora"].ToString();
+                dtHoraEntrega.Value = hora.Length == 0 ? DateTime.Now : DateTime.Parse(hora);
                 Orcamento = false;
                 txtTransportadoraNota.Clear();
 
