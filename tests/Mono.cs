@@ -283,6 +283,61 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// A time picker given its time as text (Ge_23_23 loading an order, whose hour is kept as HH:mm; Mono's DateTimePicker
+        /// parses only its display format): a closed order whose hour is HH:mm, typed in a new order screen, loads with its hour.
+        /// </summary>
+        [Fact]
+        public void PedidoCarregaComAHoraDeEntrega()
+        {
+            Form busca;
+            Form tela = Venda.AbrePedidoNovo(out busca);
+            Venda.InsereProduto(busca, "0003", "1");
+            Respondendo(DialogResult.Yes, () => Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty));
+            string numero = Campo<Control>(tela, "txtPedido").Text;
+            // the hour as the paper invoice (Ge_76_00) and the quote write it
+            Consulta("UPDATE pedido SET hora = '14:30' WHERE empresa_id = @e AND uso = 1 AND pedido = @p RETURNING hora",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", Convert.ToInt32(numero)));
+            Fecha(tela);
+            tela = Abre("Ge_23_23");
+            try
+            {
+                Campo<Control>(tela, "txtPedido").Text = numero;
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "txtPedido_Validating", tela, new System.ComponentModel.CancelEventArgs()));
+                Assert.True(Campo<DataSet>(tela, "dts4").Tables["pedido"].Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("14:30", Campo<DateTimePicker>(tela, "dtHoraEntrega").Value.ToString("HH:mm"));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// The sales order's buttons (Ge_23_23): "Novo pedido" starts an order and opens the product search (Ge_23_24);
+        /// closed, "Adicionar item" opens it again, and the product picked there is the order's item.
+        /// </summary>
+        [Fact]
+        public void PedidoNovoEAdicionarItemPelosBotoes()
+        {
+            Form tela = Abre("Ge_23_23");
+            try
+            {
+                Func<Form> busca = () => Mestre.Ge_00_00.mestre.MdiChildren.FirstOrDefault(f => f.Name == "Ge_23_24" && !f.IsDisposed);
+                var avisos = Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btnNovoPedido").PerformClick());
+                Assert.True(busca() != null, string.Join("\n", avisos));
+                busca().Close();
+                avisos = Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btnAddItem").PerformClick());
+                Assert.True(busca() != null, string.Join("\n", avisos));
+                avisos = Venda.InsereProduto(busca(), "0003", "2");
+                Assert.True(Campo<DataSet>(tela, "dts4").Tables["pedido_item"].Rows.Count == 1, string.Join("\n", avisos));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
         /// <summary>Re-entrance (Pa_15_00): a screen whose Resize sets its own size opens while another screen is maximized.</summary>
         [Fact]
         public void TelaQueSeRedimensionaAbreComOutraMaximizada()

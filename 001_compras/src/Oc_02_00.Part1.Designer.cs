@@ -450,6 +450,7 @@ namespace compras
             this.btnRemTransp.Name = "btnRemTransp"; this.btnRemTransp.Text = "Remover"; this.btnRemTransp.Location = new Point(700, 35); this.btnRemTransp.Size = new Size(88, 25);
             this.btnRemTransp.Click += new EventHandler(this.btnRemTransp_Click);
             this.tabPedido.SelectedIndexChanged += new EventHandler(this.tabPedido_SelectedIndexChanged);
+            this.picAtalhos.Click += new EventHandler(this.picAtalhos_Click);
         }
     }
 }

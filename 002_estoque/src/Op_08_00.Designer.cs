@@ -616,6 +616,7 @@ namespace estoque
             this.flatTabControl1.Selected += this.tabPedido_Selected;
             this.txtCNPJForn.PreviewKeyDown += this.txtCNPJForn_PreviewKeyDown;
             this.txtNumero.PreviewKeyDown += this.txtNumero_PreviewKeyDown;
+            this.txtNumero.PreviewKeyDown += this.txtNumero_PreviewKeyDown_1;
             this.txtNumero.TextChanged += this.txtNumero_TextChanged;
             this.cbTransporte.Items.AddRange(new object[] { "M.A.", "CLIENTE", "TRANSPORTADORA" });
             this.cbOrdemEstrutura.Items.AddRange(new object[] { "Ordem de cadastro", "Tipo e nome" });

@@ -1254,6 +1254,7 @@ namespace financeiro
             this.txtCnpjCpf.Size = new global::System.Drawing.Size(130, 20);
             this.txtCnpjCpf.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtCnpjCpf_KeyUp);
             this.txtCnpjCpf.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtCnpjCpf_KeyPress);
+            this.txtCnpjCpf.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.txtCnpjCpf_PreviewKeyDown_1);
             // 
             // gridGeral
             // 

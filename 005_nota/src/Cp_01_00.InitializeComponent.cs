@@ -643,6 +643,7 @@ namespace nota
             this.bsFinanceiro.DataSource = this.ds;
             this.bsAvisos.DataMember = "dtAvisos";
             this.bsAvisos.DataSource = this.ds;
+            this.txtCTe.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.txtCTe_PreviewKeyDown);
         }
     }
 }

@@ -679,6 +679,9 @@ namespace nota
             this.btn_backup.Click += this.btn_backup_Click;
             this.btn_gravar_n_protocolo.Click += this.btn_gravar_n_protocolo_Click;
             this.btn_exporta_contabilidade.Click += this.btn_exporta_contabilidade_Click;
+            this.masked_buscarnota.KeyDown += this.masked_buscarnota_KeyDown;
+            this.txt_localizar_nota_consulta.KeyDown += this.txt_localizar_nota_consulta_KeyDown;
+            this.txt_inutilizar_inicio.Validating += this.txt_inutilizar_inicio_Validating;
             this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Name = "Ge_81_00";
             this.Text = "NOTA FISCAL ELETRÔNICA - MONITOR";

@@ -431,6 +431,7 @@ namespace requisicao
             this.btnFechar.Click += this.btnFechar_Click;
             this.btnImprimir.Click += this.btnImprimir_Click;
             this.btnImprimir.MouseClick += this.btnImprimir_MouseClick;
+            this.btnLocOC.Click += this.btnLocOC_Click;
             this.btnNovaRequisição.Click += this.btnNovaRequisição_Click;
             this.btnNovoProduto.Click += this.btnNovoProduto_Click;
             this.btnPDF.Click += this.btnPDF_Click;
