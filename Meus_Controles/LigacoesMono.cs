@@ -23,6 +23,7 @@ namespace Meus_Controles
             LigacoesMono ligacoes = new LigacoesMono(tela);
             ligacoes.RestauraDataMembers();
             ligacoes.SegueCombos(tela);
+            LigaColunasCombo(tela);
             ligacoes.SegueLinhasNovas();
         }
 
@@ -85,6 +86,51 @@ namespace Meus_Controles
                     if (m.Key.DataMember != m.Value && m.Key.DataMember.Length == 0 && m.Key.DataSource != null)
                         try { m.Key.DataMember = m.Value; }
                         catch (ArgumentException) { }
+        }
+
+        /// <summary>
+        /// A coluna de combo de uma grade ligada pelo designer a um DataSet pelo caminho ("contas.descricao", Fi_12_00): a
+        /// célula do Mono não segue o caminho e lista o próprio DataSet (um item, "DataViewManagerListItemTypeDescriptor");
+        /// liga-se à tabela do caminho. E as células das colunas de combo passam a ser CelulaComboMono.
+        /// </summary>
+        private static void LigaColunasCombo(Control pai)
+        {
+            foreach (Control c in pai.Controls)
+            {
+                DataGridView grade = c as DataGridView;
+                if (grade != null)
+                    foreach (DataGridViewColumn coluna in grade.Columns)
+                    {
+                        DataGridViewComboBoxColumn combo = coluna as DataGridViewComboBoxColumn;
+                        System.Data.DataSet ds = combo != null ? combo.DataSource as System.Data.DataSet : null;
+                        int ponto = ds != null ? (combo.DisplayMember ?? "").IndexOf('.') : -1;
+                        if (ponto <= 0 || !ds.Tables.Contains(combo.DisplayMember.Substring(0, ponto))) continue;
+                        string tabela = combo.DisplayMember.Substring(0, ponto), valor = combo.ValueMember ?? "";
+                        if (valor.StartsWith(tabela + ".", StringComparison.Ordinal)) valor = valor.Substring(ponto + 1);
+                        string mostra = combo.DisplayMember.Substring(ponto + 1);
+                        combo.DataSource = null;
+                        combo.DisplayMember = mostra;
+                        combo.ValueMember = valor;
+                        combo.DataSource = ds.Tables[tabela];
+                    }
+                if (grade != null)
+                    foreach (DataGridViewColumn coluna in grade.Columns)
+                    {
+                        DataGridViewComboBoxColumn combo = coluna as DataGridViewComboBoxColumn;
+                        if (combo == null || combo.CellTemplate == null || combo.CellTemplate.GetType() != typeof(DataGridViewComboBoxCell)) continue;
+                        DataGridViewComboBoxCell velha = (DataGridViewComboBoxCell)combo.CellTemplate;
+                        CelulaComboMono nova = new CelulaComboMono
+                        {
+                            DataSource = velha.DataSource, DisplayMember = velha.DisplayMember, ValueMember = velha.ValueMember, DisplayStyle = velha.DisplayStyle,
+                            DisplayStyleForCurrentCellOnly = velha.DisplayStyleForCurrentCellOnly, FlatStyle = velha.FlatStyle, Sorted = velha.Sorted,
+                            MaxDropDownItems = velha.MaxDropDownItems, DropDownWidth = velha.DropDownWidth, AutoComplete = velha.AutoComplete, ValueType = velha.ValueType, Tag = velha.Tag
+                        };
+                        if (velha.HasStyle) nova.Style = velha.Style;
+                        foreach (object item in velha.Items) nova.Items.Add(item);
+                        combo.CellTemplate = nova;
+                    }
+                LigaColunasCombo(c);
+            }
         }
 
         private readonly Dictionary<ComboBox, CurrencyManager> combos = new Dictionary<ComboBox, CurrencyManager>();
@@ -151,6 +197,64 @@ namespace Meus_Controles
         {
             if (cm != null && !cb.IsDisposed && cb.SelectedIndex == -1 && cm.Position >= 0 && cm.Position < cb.Items.Count)
                 cb.SelectedIndex = cm.Position;
+        }
+    }
+
+    /// <summary>
+    /// A célula de combo de uma grade, no Mono, mostra o valor cru e devolve como valor o texto escolhido: não passa pelos
+    /// DisplayMember e ValueMember da sua lista (no Fi_12_00 a conta aparecia pelo número, e a escolhida pelo nome não era
+    /// gravada). Esta faz a ida e a volta, como a do .NET, e abre a lista no item da célula.
+    /// </summary>
+    public class CelulaComboMono : DataGridViewComboBoxCell
+    {
+        private bool Mapeia
+        {
+            get { return DataSource != null && !string.IsNullOrEmpty(DisplayMember) && !string.IsNullOrEmpty(ValueMember); }
+        }
+
+        private System.Collections.IList Lista()
+        {
+            System.ComponentModel.IListSource fonte = DataSource as System.ComponentModel.IListSource;
+            return fonte != null ? fonte.GetList() : DataSource as System.Collections.IList ?? new object[0];
+        }
+
+        private static object Membro(object item, string membro)
+        {
+            System.ComponentModel.PropertyDescriptor p = System.ComponentModel.TypeDescriptor.GetProperties(item).Find(membro, true);
+            return p != null ? p.GetValue(item) : null;
+        }
+
+        private static bool Iguais(object a, object b)
+        {
+            return Equals(a, b) || (a != null && b != null && Convert.ToString(a, System.Globalization.CultureInfo.InvariantCulture) == Convert.ToString(b, System.Globalization.CultureInfo.InvariantCulture));
+        }
+
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter valueTypeConverter,
+            System.ComponentModel.TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+        {
+            if (Mapeia && value != null && value != DBNull.Value)
+                foreach (object item in Lista())
+                    if (Iguais(Membro(item, ValueMember), value))
+                        return Convert.ToString(Membro(item, DisplayMember));
+            return base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+        }
+
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter formattedValueTypeConverter,
+            System.ComponentModel.TypeConverter valueTypeConverter)
+        {
+            if (Mapeia)
+                foreach (object item in Lista())
+                    if (Convert.ToString(Membro(item, DisplayMember)) == Convert.ToString(formattedValue))
+                        return Membro(item, ValueMember);
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
+
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            ComboBox lista = DataGridView.EditingControl as ComboBox;
+            if (Mapeia && lista != null)
+                lista.SelectedIndex = lista.FindStringExact(Convert.ToString(initialFormattedValue));
         }
     }
 }

@@ -142,6 +142,42 @@ namespace Tests
         }
 
         /// <summary>
+        /// A grid's combo column bound by the designer through a DataSet path ("contas.descricao", Fi_12_00): the account and
+        /// the payment type are chosen by name in their cells' lists, and the pair is saved.
+        /// </summary>
+        [Fact]
+        public void ColunaComboPeloCaminhoDoDataSetListaATabela()
+        {
+            Form tela = Abre("Fi_12_00");
+            try
+            {
+                DataGridView grade = Campo<DataGridView>(tela, "grid31");
+                Action<string, string> escolhe = (coluna, nome) =>
+                {
+                    grade.CurrentCell = grade.CurrentRow.Cells[coluna];
+                    grade.BeginEdit(true);
+                    ComboBox lista = (ComboBox)grade.EditingControl;
+                    lista.SelectedIndex = lista.FindStringExact(nome);
+                    grade.EndEdit();
+                };
+                var avisos = Respondendo(DialogResult.OK, () =>
+                {
+                    Campo<ToolStripButton>(tela, "bindingNavigatorAddNewItem").PerformClick();
+                    escolhe("contaDataGridViewTextBoxColumn1", "FORNECEDORES DIVERSOS");
+                    escolhe("titulosDataGridViewTextBoxColumn2", "DUPLICATA");
+                    Campo<ToolStripButton>(tela, "contatitulosBindingNavigatorSaveItem").PerformClick();
+                });
+                Assert.True(Consulta("SELECT 1 FROM contatitulos t JOIN contas c ON c.auxiliar = t.conta AND c.empresa_id = t.empresa JOIN tabelasitens i ON i.record_id = t.titulos " +
+                    "WHERE t.empresa = @e AND c.descricao = 'FORNECEDORES DIVERSOS' AND i.descricao = 'DUPLICATA'", new NpgsqlParameter("e", Empresa)).Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("FORNECEDORES DIVERSOS", grade.CurrentRow.Cells["contaDataGridViewTextBoxColumn1"].FormattedValue);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
         /// BindingSource.AddNew makes the new row the current one (Fa_30_00, a grid bound to the DataSet beside the
         /// BindingSource): a new plan with the conditions 30 and 60 days keeps both when saved.
         /// </summary>
