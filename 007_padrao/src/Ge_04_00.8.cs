@@ -302,6 +302,7 @@ namespace padrao
                 txtComplemento.Text = e["complemento"].ToString().Trim();
                 txtBairro.Text = e["bairro"].ToString().Trim();
                 if (dtEstado.Rows.Count > 0) cbEstado.SelectedValue = e["estado"].ToString().Trim();
+                if (cbEstado.SelectedIndex >= 0) comboCidade_Click(cbCidade, EventArgs.Empty); // as cidades do estado, para a cidade gravada estar na lista
                 cbCidade.Text = e["cidade"].ToString().Trim();
             }
             dtEnderecosLista.Rows.Clear();

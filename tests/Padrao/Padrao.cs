@@ -256,7 +256,14 @@ namespace Tests
                 Assert.Equal(new[] { "1:1932329782", "3:novo@cliente97820.com.br" }, Consulta("SELECT tipo || ':' || descricao AS c FROM diversos_contatos WHERE empresa_id = @d AND local = 1 ORDER BY tipo",
                     new NpgsqlParameter("d", Convert.ToInt32(cliente.Rows[0]["record_id"]))).Rows.Cast<DataRow>().Select(r => r["c"].ToString()).ToArray());
 
-                // the existing registration, loaded again, saved with a new e-mail
+                // the existing registration, typed again in a new screen: its city is shown, and it saves with a new e-mail
+                Fecha(tela);
+                tela = Abre("Ge_04_00");
+                documento = Campo<Control>(tela, "txtCgcCic");
+                documento.Text = "97820000000120";
+                Respondendo(DialogResult.OK, () => Chama(tela, "txtCgcCic_Validating", documento, new System.ComponentModel.CancelEventArgs()));
+                Assert.Equal("CAMPINAS", Campo<ComboBox>(tela, "cbCidade").Text);
+                salvar = Campo<Button>(tela, "tbrSalvarDados");
                 Campo<Control>(tela, "txtEmail").Text = "outro@cliente97820.com.br";
                 Assert.Contains(Respondendo(DialogResult.OK, () => salvar.PerformClick()), a => a.Contains("atualizados"));
                 Assert.Equal(1, Consulta("SELECT * FROM diversos_contatos WHERE descricao = 'outro@cliente97820.com.br'").Rows.Count);
