@@ -52,6 +52,7 @@ namespace padrao
             re_05_00.grid31.PreviewKeyDown += new PreviewKeyDownEventHandler(gridbusca_PreviewKeyDown);
             re_05_00.grid31.DoubleClick += new EventHandler(gridbusca_DoubleClick);
             re_05_00.ShowDialog();
+            re_05_00.Dispose(); // depois do ShowDialog: desfeito dentro do duplo clique, o Mono não sai do laço modal e a tela fica travada
         }
 
         private void txtCodigo_Validating(object sender, CancelEventArgs e)
@@ -101,6 +102,7 @@ namespace padrao
             re_05_00.grid31.PreviewKeyDown += new PreviewKeyDownEventHandler(gridbusca_PreviewKeyDown);
             re_05_00.grid31.DoubleClick += new EventHandler(gridbusca_DoubleClick);
             re_05_00.ShowDialog();
+            re_05_00.Dispose(); // depois do ShowDialog: desfeito dentro do duplo clique, o Mono não sai do laço modal e a tela fica travada
         }
 
         public void gridbusca_DoubleClick(object sender, EventArgs e)
@@ -124,7 +126,6 @@ namespace padrao
             }
 
             re_05_00.Close();
-            re_05_00.Dispose();
         }
 
         private void gridbusca_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
@@ -419,6 +420,7 @@ namespace padrao
                                                 // created is sent in one call. Only a result above
                                                 // zero is treated as success.
                                                 long res = sql_.RetornaUpdate(listaComandos);
+                                                dts4.AcceptChanges(); // as linhas do destino já foram enviadas; a próxima transferência leva só as suas
 
                                                 if (res > 0)
                                             {
@@ -704,6 +706,7 @@ namespace padrao
                                 listaComandos.AddRange(sqlPadrao_.UpdateEstoque_Venda(dts3.estoque_venda));
 
                                 long res = sql_.RetornaUpdate(listaComandos);
+                                dts4.AcceptChanges(); dts3.AcceptChanges(); // o pedido do destino e o produto novo já foram enviados; a próxima transferência leva só os seus
 
                                 if (res > 0)
                                 {

@@ -52,7 +52,7 @@ namespace Tests
 
         /// <summary>
         /// Product reports: the grade listing (Pa_73_00) of the product chosen in the search lists only that product's
-        /// variants; the product listing (Pa_57_00) with its default filters lists the company's active products.
+        /// variants; the product listing (Pa_57_00) with its default filters lists the company's active products, with the fields chosen.
         /// </summary>
         [Fact]
         public void RelatoriosDeProdutosListamOEscolhidoEOsAtivos()
@@ -61,7 +61,7 @@ namespace Tests
             Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM estoque WHERE empresa_id = @e AND codigo IN ('P731', 'P732'); DELETE FROM estoque_venda WHERE empresa_id = @e AND codigo IN ('P731', 'P732')", new NpgsqlParameter("e", Empresa)));
             limpa();
             banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
-                "INSERT INTO estoque (empresa_id, codigo, codigo_barra, nome, unidade, medida_entrada, medida_saida, quantidade, situacao, tipo, grade, data) SELECT empresa_id, c, '789' || c, 'CAMISETA ' || c, unidade, medida_entrada, medida_saida, 3, TRUE, 1, 'X|AZUL ' || c, data FROM estoque, (VALUES ('P731'), ('P732')) AS v(c) WHERE empresa_id = @e AND codigo = '0001';" +
+                "INSERT INTO estoque (empresa_id, codigo, codigo_barra, nome, unidade, medida_entrada, medida_saida, quantidade, situacao, tipo, grade, data, icms, ipi) SELECT empresa_id, c, '789' || c, 'CAMISETA ' || c, unidade, medida_entrada, medida_saida, 3, TRUE, 1, 'X|AZUL ' || c, data, 17.5, 6.25 FROM estoque, (VALUES ('P731'), ('P732')) AS v(c) WHERE empresa_id = @e AND codigo = '0001';" +
                 "INSERT INTO estoque_venda (empresa_id, codigo, tabela, valor) VALUES (@e, 'P731', 1, 39.9), (@e, 'P732', 1, 41.9)", new NpgsqlParameter("e", Empresa)));
             Form grade = Abre("Pa_73_00");
             Form produtos = null;
@@ -83,8 +83,13 @@ namespace Tests
                 Assert.DoesNotContain("AZUL P732", listagem);
 
                 produtos = Abre("Pa_57_00");
+                foreach (DataRow campo in Campo<DataTable>(produtos, "dtCampos").Rows)
+                    campo["selecionado"] = campo["campo_db"].ToString() == "icms" || campo["campo_db"].ToString() == "ipi";
                 avisos = Respondendo(DialogResult.OK, () => Campo<Button>(produtos, "btnRelatorio").PerformClick());
                 listagem = Financeiro2.RelatorioAberto(avisos);
+                // the fields chosen (ICMS and IPI) head the product's line
+                Assert.Contains("campo1 = ICMS", listagem);
+                Assert.Contains("  17,5 | 6,25 |", listagem);
                 Assert.Contains("PARAFUSO SEXTAVADO 1/4", listagem);
                 Assert.Contains("CAMISETA P732", listagem);
             }
@@ -138,6 +143,14 @@ namespace Tests
                 Assert.Equal(7.0, Convert.ToDouble(Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @e AND codigo = '0003'", new NpgsqlParameter("e", Empresa)).Rows[0][0]), 3);
                 Assert.Equal(5.0, Convert.ToDouble(Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @f AND codigo = '0003'", new NpgsqlParameter("f", filial)).Rows[0][0]), 3);
                 Assert.Equal(2, Consulta("SELECT * FROM pedido_item WHERE uso = 4 AND codigo = '0003' AND empresa_id IN (@e, @f)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("f", filial)).Rows.Count);
+
+                // a second transfer on the same screen writes only its own two orders
+                Chama(tela, "txtCodigo_Validating", tela, new System.ComponentModel.CancelEventArgs());
+                Chama(tela, "txtCodigo2_Validating", tela, new System.ComponentModel.CancelEventArgs());
+                Assert.Contains(Respondendo(DialogResult.Yes, () => Chama(tela, "btnTransferir_Click", tela, EventArgs.Empty)), a => a.Contains("atualizado com sucesso"));
+                Assert.Equal(4.0, Convert.ToDouble(Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @e AND codigo = '0003'", new NpgsqlParameter("e", Empresa)).Rows[0][0]), 3);
+                Assert.Equal("4|4", Consulta("SELECT (SELECT COUNT(*) FROM pedido WHERE uso = 4 AND empresa_id IN (@e, @f)) || '|' || (SELECT COUNT(*) FROM pedido_item WHERE uso = 4 AND empresa_id IN (@e, @f))",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("f", filial)).Rows[0][0]);
             }
             finally
             {
