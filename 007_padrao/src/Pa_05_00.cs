@@ -336,8 +336,9 @@ namespace padrao
                 else
                 {
                     // For orders without a note, mercadoria_ accumulates cx.valor over the
-                    // matching rows. For example, rows of 10.00 and 15.50 give 25.50, and total_
-                    // equals mercadoria_.
+                    // matching rows of the order's first item (each item repeats the cash rows).
+                    // For example, rows of 10.00 and 15.50 give 25.50, and total_ equals mercadoria_.
+                    string primeiro_item = null;
                     for (int j = 0; j < dts4.pedido_item.Rows.Count; j++)
                     {
                         if (Convert.ToInt32(dts4.pedido_item.Rows[j]["pedido"]) == Convert.ToInt32(dts4.pedido.Rows[i]["pedido"]))
@@ -347,7 +348,10 @@ namespace padrao
                             nome_cliente = dts4.pedido_item.Rows[j]["nome"].ToString();
                             emissao_ = Convert.ToDateTime(dts4.pedido_item.Rows[j]["emissao"]);
                             cpf_cnpj_cliente_ = dts4.pedido_item.Rows[j]["cgc_cic"].ToString();
-                            mercadoria_ += Convert.ToDouble(dts4.pedido_item.Rows[j]["valor"]);
+                            string item_ = dts4.pedido_item.Rows[j]["codigo"] + "|" + dts4.pedido_item.Rows[j]["quantidade"] + "|" + dts4.pedido_item.Rows[j]["unitario"];
+                            if (primeiro_item == null) primeiro_item = item_;
+                            if (item_ == primeiro_item)
+                                mercadoria_ += Convert.ToDouble(dts4.pedido_item.Rows[j]["valor"]);
                             total_ = mercadoria_;
                         }
                     }

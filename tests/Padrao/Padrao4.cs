@@ -764,7 +764,7 @@ namespace Tests
         /// <summary>
         /// Exporting (Pa_05_00): the orders of the period closed are written to the text file of the output folder: one with its
         /// note (modelo 9) as its note record (001) with the client, CFOP and totals, its item (002) and its instalment (003); one without
-        /// a note as its order record (004) and item (005); then 007.
+        /// a note as its order record (004) with its value once and its items (005); then 007.
         /// </summary>
         [Fact]
         public void ExportacaoGravaONotaEItensNoArquivo()
@@ -778,10 +778,10 @@ namespace Tests
                 "INSERT INTO pedido (empresa_id, uso, pedido, pedido_original, cliente_id, vendedor, emissao, lancamento, situacao, caixa, possui_nota) VALUES (@e, 1, 97830, '97830', 4, 1, '2019-04-10', '2019-04-10', TRUE, TRUE, TRUE);" +
                 "INSERT INTO nota (empresa_id, uso, nota, modelo_nota, pedido, cliente_id, data_emissao, cfop, mercadoria, total, base_icms) VALUES (@e, 1, 97830, 9, 97830, 4, '2019-04-10', '5102', 60, 60, 60);" +
                 "INSERT INTO nota_item (empresa_id, uso, nota, modelo_nota, item, codigo, produto, quantidade, unitario, status) VALUES (@e, 1, 97830, 9, 1, '0001', 'PARAFUSO SEXTAVADO 1/4', 100, 0.6, TRUE);" +
-                "INSERT INTO caixa_movimento (empresa_id, uso, pedido, nota, modelo_nota, parcela, valor, vencimento, data) VALUES (@e, 1, 97830, 97830, 9, 1, 60, '2019-05-10', '2019-04-10'), (@e, 1, 97831, 0, 0, 1, 3, '2019-05-10', '2019-04-10');" +
-                // an order closed without a note
+                "INSERT INTO caixa_movimento (empresa_id, uso, pedido, nota, modelo_nota, parcela, valor, vencimento, data) VALUES (@e, 1, 97830, 97830, 9, 1, 60, '2019-05-10', '2019-04-10'), (@e, 1, 97831, 0, 0, 1, 6, '2019-05-10', '2019-04-10');" +
+                // an order closed without a note, of two items
                 "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, vendedor, emissao, lancamento, situacao, caixa, possui_nota) VALUES (@e, 1, 97831, 4, 1, '2019-04-10', '2019-04-10', TRUE, TRUE, FALSE);" +
-                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, status) VALUES (@e, 1, 97831, 1, '0002', 'PORCA SEXTAVADA 1/4', 10, 0.3, TRUE)",
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, status) VALUES (@e, 1, 97831, 1, '0002', 'PORCA SEXTAVADA 1/4', 10, 0.3, TRUE), (@e, 1, 97831, 2, '0001', 'PARAFUSO SEXTAVADO 1/4', 5, 0.6, TRUE)",
                 new NpgsqlParameter("e", Empresa)));
             string pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "exporta_97830_" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(pasta);
@@ -801,8 +801,9 @@ namespace Tests
                 Assert.Equal("0020978300000000001" + "010000" + "00000060" + "0000" + "0000", linhas[1]);
                 Assert.StartsWith("003097830011005201900006000", linhas[2]);
                 Assert.StartsWith("00409783110042019" + "45997418000153", linhas[3]);
-                Assert.Equal("0050978310000000002" + "001000" + "00000030" + "0000" + "0000", linhas[4]);
-                Assert.Equal("007", linhas[5]);
+                Assert.Contains("00000600" + "00000600", linhas[3]); // the order's value once, not once per item
+                Assert.Equal(new[] { "0050978310000000001" + "000500" + "00000060" + "0000" + "0000", "0050978310000000002" + "001000" + "00000030" + "0000" + "0000" }, linhas.Skip(4).Take(2).OrderBy(l => l).ToArray());
+                Assert.Equal("007", linhas[6]);
             }
             finally
             {
