@@ -42,7 +42,7 @@ namespace financeiro
                 return;
             }
             DataTable lancamentos = sql_.RetornaDataSet(comandos_sql.ComParametros(
-                "SELECT * FROM corrente WHERE empresa_id = @empresa AND uso = 1 AND CAST(data AS date) BETWEEN @inicio AND @fim ORDER BY data, numero",
+                "SELECT * FROM corrente WHERE empresa_id = @empresa AND CAST(data AS date) BETWEEN @inicio AND @fim ORDER BY data, numero",
                 new NpgsqlParameter("empresa", Empresa),
                 new NpgsqlParameter("inicio", NpgsqlDbType.Date) { Value = dtInicio.Value.Date },
                 new NpgsqlParameter("fim", NpgsqlDbType.Date) { Value = dtFim.Value.Date })).Tables[0];

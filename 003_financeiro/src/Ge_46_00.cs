@@ -130,11 +130,11 @@ namespace financeiro
                 new NpgsqlParameter("fim", NpgsqlDbType.Date) { Value = dateFinal.Value.Date }
             };
             DataTable saldo = sql_.RetornaDataSet(comandos_sql.ComParametros(
-                "SELECT COALESCE(SUM(valor), 0) AS saldo FROM corrente WHERE empresa_id = @empresa AND uso = 1 AND auxiliar_conta = ANY(@contas) AND CAST(data AS date) < @inicio",
+                "SELECT COALESCE(SUM(valor), 0) AS saldo FROM corrente WHERE empresa_id = @empresa AND auxiliar_conta = ANY(@contas) AND CAST(data AS date) < @inicio",
                 Parametros())).Tables[0];
             somaSaldo = saldo.Rows.Count > 0 ? Convert.ToDouble(saldo.Rows[0]["saldo"]) : 0;
             DataTable lancamentos = sql_.RetornaDataSet(comandos_sql.ComParametros(
-                "SELECT * FROM corrente WHERE empresa_id = @empresa AND uso = 1 AND auxiliar_conta = ANY(@contas) AND CAST(data AS date) BETWEEN @inicio AND @fim ORDER BY data, numero",
+                "SELECT * FROM corrente WHERE empresa_id = @empresa AND auxiliar_conta = ANY(@contas) AND CAST(data AS date) BETWEEN @inicio AND @fim ORDER BY data, numero",
                 Parametros())).Tables[0];
             if (lancamentos.Rows.Count == 0)
             {

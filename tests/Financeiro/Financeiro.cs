@@ -46,7 +46,7 @@ namespace Tests
             }
         }
         /// <summary>
-        /// Account statement (Ge_46_00 → Ge_46_10): the movements (corrente uso 1) of the chosen account in the period go to
+        /// Account statement (Ge_46_00 → Ge_46_10): the movements (corrente, uso 0 as the program's postings) of the chosen account in the period go to
         /// the report, and the balance before the period is its "Saldo" parameter.
         /// </summary>
         [Fact]
@@ -55,7 +55,7 @@ namespace Tests
             Compras.Consulta("INSERT INTO contas (empresa_id, auxiliar, descricao, grupo, filho, situacao, sub_conta, titulos, conta, financeiro) " +
                 "VALUES (@e, 9461, 'CONTA DO EXTRATO', 1, 0, 1, FALSE, FALSE, '9461', TRUE) RETURNING record_id", new NpgsqlParameter("e", Empresa));
             foreach (object[] l in new[] { new object[] { new DateTime(2026, 1, 10), 1000.0, 1L }, new object[] { new DateTime(2026, 2, 5), 300.0, 2L }, new object[] { new DateTime(2026, 2, 20), -450.0, 3L } })
-                Compras.Consulta("INSERT INTO corrente (empresa_id, uso, auxiliar_conta, data, valor, numero, historico) VALUES (@e, 1, 9461, @d, @v, @n, 'EXTRATO') RETURNING record_id",
+                Compras.Consulta("INSERT INTO corrente (empresa_id, uso, auxiliar_conta, data, valor, numero, historico) VALUES (@e, 0, 9461, @d, @v, @n, 'EXTRATO') RETURNING record_id",
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = l[0] }, new NpgsqlParameter("v", l[1]), new NpgsqlParameter("n", l[2]));
 
             Form tela = Compras.Abre("Ge_46_00");
@@ -306,7 +306,7 @@ namespace Tests
         }
         /// <summary>
         /// Trial balance of the chart of accounts (Ge_39_30 → Ge_39_20): an account's credits and debits of the period
-        /// (corrente uso 1) are shown on its line and added up to the group above it and to the root.
+        /// (corrente, uso 0 as the program's postings) are shown on its line and added up to the group above it and to the root.
         /// </summary>
         [Fact]
         public void BalanceteSomaAContaNoGrupoENaRaizDoPlano()
@@ -317,7 +317,7 @@ namespace Tests
             Compras.Consulta("INSERT INTO contas (empresa_id, auxiliar, descricao, grupo, filho, situacao, sub_conta, titulos, conta, financeiro) VALUES (@e, 9391, 'CONTA DO BALANCETE', 2, @g, 1, FALSE, FALSE, '9391', TRUE) RETURNING record_id",
                 new NpgsqlParameter("e", Empresa), new NpgsqlParameter("g", grupo));
             foreach (double v in new[] { 700.0, -200.0 })
-                Compras.Consulta("INSERT INTO corrente (empresa_id, uso, auxiliar_conta, data, valor, numero) VALUES (@e, 1, 9391, @d, @v, 93911) RETURNING record_id",
+                Compras.Consulta("INSERT INTO corrente (empresa_id, uso, auxiliar_conta, data, valor, numero) VALUES (@e, 0, 9391, @d, @v, 93911) RETURNING record_id",
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = new DateTime(2025, 5, 20) }, new NpgsqlParameter("v", v));
 
             Form tela = Compras.Abre("Ge_39_30");
