@@ -124,14 +124,19 @@ namespace Mestre.classes
             comandos_sql sql_ = new comandos_sql();
 
             DataTable dtPedido = sql_.RetornaDataSet(comandos_sql.ComParametros(
-                "SELECT record_id, nrocomum FROM pedido WHERE empresa_id = @empresa AND pedido = @pedido AND uso = 1",
+                "SELECT record_id FROM pedido WHERE empresa_id = @empresa AND pedido = @pedido AND uso = 1",
                 new NpgsqlParameter("empresa", empresa), new NpgsqlParameter("pedido", pedido))).Tables[0];
             if (dtPedido.Rows.Count == 0)
                 throw new Exception("Pedido " + pedido.ToString() + " não encontrado!");
-            long nrocomum = dtPedido.Rows[0]["nrocomum"] == DBNull.Value ? 0 : Convert.ToInt64(dtPedido.Rows[0]["nrocomum"]);
             long record_id = Convert.ToInt64(dtPedido.Rows[0]["record_id"]);
+            // O fechamento no caixa (Fa_10_10) grava o número comum de cada pagamento nos movimentos de caixa do pedido.
+            DataTable dtNumeros = sql_.RetornaDataSet(comandos_sql.ComParametros(
+                "SELECT DISTINCT nrocomum FROM caixa_movimento WHERE empresa_id = @empresa AND pedido = @pedido AND uso = 1 AND nrocomum > 0",
+                new NpgsqlParameter("empresa", empresa), new NpgsqlParameter("pedido", pedido))).Tables[0];
 
-            Confere(sql_, empresa, nrocomum, caixa_id);
+            Confere(sql_, empresa, 0, caixa_id);
+            foreach (DataRow numero in dtNumeros.Rows)
+                Confere(sql_, empresa, Convert.ToInt64(numero["nrocomum"]), 0);
 
             log_empresa log_ = new log_empresa();
             List<string> comandos = new List<string>();
@@ -146,7 +151,8 @@ namespace Mestre.classes
                 new NpgsqlParameter("empresa", empresa), new NpgsqlParameter("pedido", pedido)));
             log_.CriaLinhaLotesLog("deleteAll=>pedido = " + pedido.ToString() + " AND uso = 1", null, 0, 2, -1, pedido.ToString(), "caixa_movimento");
 
-            EstornaNumeroComum(comandos, log_, empresa, nrocomum, pedido.ToString());
+            foreach (DataRow numero in dtNumeros.Rows)
+                EstornaNumeroComum(comandos, log_, empresa, Convert.ToInt64(numero["nrocomum"]), pedido.ToString());
 
             comandos.AddRange(log_.ExecutaLoteDadosGetSQL(formulario));
             sql_.RetornaUpdate(comandos);

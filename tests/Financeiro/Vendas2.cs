@@ -310,8 +310,9 @@ namespace Tests
             }
         }
             /// <summary>
-        /// Reversal of a sale (Fa_21_00, from the menu): an order closed in Ge_23_23, found by its number and reversed,
-        /// is open again (situacao false) and its cash movements are gone.
+        /// Reversal of a sale (Fa_21_00, from the menu): an order closed in Ge_23_23 and through the till (Fa_10_10), found
+        /// by its number and reversed, is open again (situacao false), its cash movements are gone and the sale's ledger
+        /// pair is no longer active.
         /// </summary>
         [Fact]
         public void EstornoDeVendaReabreOPedidoEApagaSeuMovimento()
@@ -324,6 +325,7 @@ namespace Tests
                 Venda.InsereProduto(busca, "0003", "1");
                 Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
                 int numero = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
+                FechaNoCaixa(numero);
 
                 tela = Compras.Abre("Fa_21_00");
                 List<string> avisos = Compras.Respondendo(DialogResult.Yes, () =>
@@ -337,12 +339,33 @@ namespace Tests
                     "FROM pedido p WHERE p.empresa_id = @e AND p.uso = 1 AND p.pedido = @p", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
                 Assert.False(Convert.ToBoolean(estado.Rows[0]["situacao"]), string.Join("\n", avisos));
                 Assert.Equal(0L, Convert.ToInt64(estado.Rows[0]["movimentos"]));
+                DataTable partidas = Compras.Consulta("SELECT situacao FROM corrente WHERE empresa_id = @e AND pedido = @p AND historico = 'VENDA'",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Assert.Equal(2, partidas.Rows.Count);
+                Assert.All(partidas.Rows.Cast<DataRow>(), r => Assert.False(Convert.ToBoolean(r["situacao"])));
             }
             finally
             {
                 if (tela != null) Compras.Fecha(tela);
                 Compras.Fecha(pedido);
             }
+        }
+        /// <summary>The closed order through the till (Fa_10_10) opened today, in DINHEIRO, as the till closes it.</summary>
+        internal static void FechaNoCaixa(int numero)
+        {
+            if (Compras.Consulta("SELECT 1 FROM caixa WHERE empresa_id = @e AND usuario = 'CAIXA 1' AND abertura_dia = @d AND status", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today }).Rows.Count == 0)
+                Compras.Consulta("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) VALUES (@e, 'CAIXA 1', @d, TRUE, 'CAIXA 1') RETURNING record_id",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            Form financeiro = null;
+            Compras.Respondendo(DialogResult.OK, () =>
+            {
+                financeiro = Mestre.Ge_00_00.mestre.AbrirPrograma("Fa_10_10", 0);
+                Compras.Chama(financeiro, "btn_caixa_Click", Compras.Campo<Control>(financeiro, "group_caixas").Controls.Cast<Control>().First(b => b.Text == "CAIXA 1"), EventArgs.Empty);
+                Compras.Campo<Control>(financeiro, "txt_pedido").Text = numero.ToString();
+                Compras.Chama(financeiro, "pesquisa_pedido");
+                Compras.Chama(financeiro, "btn_fecha_pedido_Click", financeiro, EventArgs.Empty);
+            });
+            if (!financeiro.IsDisposed) Compras.Fecha(financeiro);
         }
             /// <summary>
         /// Daruma fiscal printer (Ge_70_00, from the menu, on the Daruma stand-in): the X reading and, confirmed, the
