@@ -318,6 +318,7 @@ namespace financeiro
             base.MinimizeBox = false;
             base.Name = "Ge_23_23";
             base.StartPosition = FormStartPosition.Manual;
+            this.FormClosing += new FormClosingEventHandler(this.Ge_23_23_FormClosing);
             this.Shown += new EventHandler(this.Ge_23_23_Shown);
             base.Controls.SetChildIndex(this.label38, 0);
             base.Controls.SetChildIndex(this.tabMae, 0);

@@ -106,5 +106,15 @@ namespace financeiro
         {
             panel1.Visible = false;
         }
+
+        /// <summary>
+        /// Closing the screen frees the order it shows (em_uso set when it was loaded), as starting another order does.
+        /// </summary>
+        private void Ge_23_23_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (dts4.pedido.Rows.Count > 0 && Convert.ToInt32(dts4.pedido.Rows[0]["pedido"]) != 0 && !lblUso.Visible)
+                sql_.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE pedido SET em_uso = false WHERE pedido = @pedido AND empresa_id = @empresa AND uso = 1",
+                    new Npgsql.NpgsqlParameter("pedido", Convert.ToInt32(dts4.pedido.Rows[0]["pedido"])), new Npgsql.NpgsqlParameter("empresa", Empresa_id)));
+        }
     }
 }

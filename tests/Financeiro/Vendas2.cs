@@ -350,6 +350,28 @@ namespace Tests
                 Compras.Fecha(pedido);
             }
         }
+        /// <summary>
+        /// An order loaded in Ge_23_23 is marked in use (em_uso); closing the order screen frees it, so the NF-e monitor
+        /// (Ge_81_00) may cancel its note.
+        /// </summary>
+        [Fact]
+        public void FecharATelaDoPedidoLiberaOPedidoEmUso()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            Venda.InsereProduto(busca, "0003", "1");
+            Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+            int numero = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
+            Janelas.FechandoDialogos(() => pedido.Close());
+            pedido = Compras.Abre("Ge_23_23");
+            Compras.Campo<Control>(pedido, "txtPedido").Text = numero.ToString();
+            Compras.Respondendo(DialogResult.OK, () => Compras.Chama(pedido, "txtPedido_Validating", pedido, new System.ComponentModel.CancelEventArgs()));
+            Func<bool> emUso = () => Convert.ToBoolean(Compras.Consulta("SELECT em_uso FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = @p",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero)).Rows[0][0]);
+            Assert.True(emUso());
+            Janelas.FechandoDialogos(() => pedido.Close());
+            Assert.False(emUso());
+        }
         /// <summary>The closed order through the till (Fa_10_10) opened today, in DINHEIRO, as the till closes it.</summary>
         internal static void FechaNoCaixa(int numero)
         {
