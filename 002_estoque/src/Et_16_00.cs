@@ -347,6 +347,8 @@ namespace estoque
         {
             perguntar = true;
             SalvarDados();
+            // the next update on this screen rolls up the components' costs as now saved
+            CarregarEstrutura();
         }
 
         /// <summary>

@@ -141,20 +141,21 @@ namespace Tests
         }
         /// <summary>
         /// Cost update through the bill of materials (Et_16_00): a component's new cost, typed after its code, is rolled up
-        /// to the product made of it (3 units each) and saved to both.
+        /// to the product made of it (3 units each) and saved to both; a second component's cost updated next on the same
+        /// screen is rolled up with the first one's saved cost.
         /// </summary>
         [Fact]
         public void AtualizacaoDeCustosLevaOCustoDoComponenteAoProduto()
         {
             var banco = new comandos_sql();
             Action limpa = () => banco.RetornaUpdate(new System.Collections.Generic.List<string> {
-                "DELETE FROM produtos_receita WHERE codigo = 'T1601'", "DELETE FROM estoque_venda WHERE codigo = 'T1601'", "DELETE FROM estoque WHERE codigo IN ('T1601', 'T1602')" });
+                "DELETE FROM produtos_receita WHERE codigo = 'T1601'", "DELETE FROM estoque_venda WHERE codigo = 'T1601'", "DELETE FROM estoque WHERE codigo IN ('T1601', 'T1602', 'T1603')" });
             limpa();
             NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa) };
             Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
             banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO estoque (empresa_id, codigo, nome, unidade, quantidade, custo_mercadoria, marckup, situacao, abc, tipo, qtd_estocagem) VALUES " +
-                "(@e, 'T1601', 'CONJUNTO DE TESTE', 1, 0, 6, 0, TRUE, '1', 1, 1), (@e, 'T1602', 'PEÇA DE TESTE', 1, 0, 2, 0, TRUE, '2', 1, 1)", p()));
-            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO produtos_receita (empresa_id, codigo, componente, quantidade, unidade) VALUES (@e, 'T1601', 'T1602', 3, '1')", p()));
+                "(@e, 'T1601', 'CONJUNTO DE TESTE', 1, 0, 6, 0, TRUE, '1', 1, 1), (@e, 'T1602', 'PEÇA DE TESTE', 1, 0, 2, 0, TRUE, '2', 1, 1), (@e, 'T1603', 'TAMPA DE TESTE', 1, 0, 2, 0, TRUE, '2', 1, 1)", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO produtos_receita (empresa_id, codigo, componente, quantidade, unidade) VALUES (@e, 'T1601', 'T1602', 3, '1'), (@e, 'T1601', 'T1603', 1, '1')", p()));
             banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO estoque_venda (empresa_id, codigo, tabela, valor) VALUES (@e, 'T1601', 1, 10)", p()));
             Form tela = Abre("Et_16_00");
             try
@@ -166,12 +167,19 @@ namespace Tests
                 Campo<TextBox>(tela, "txtCusto").Text = "5,00";
                 avisos.AddRange(Respondendo(DialogResult.OK, () => Chama(tela, "txtCusto_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Return))));
                 DataRow conjunto = Campo<System.Data.DataSet>(tela, "dts3").Tables["estoque"].Select("codigo = 'T1601'").Single();
-                Assert.True(15.0 == Convert.ToDouble(conjunto["custo_mercadoria"]), string.Join("\n", avisos));
+                Assert.True(17.0 == Convert.ToDouble(conjunto["custo_mercadoria"]), string.Join("\n", avisos));
 
                 avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "tbrSalvar_Click", tela, EventArgs.Empty));
                 DataTable custos = Consulta("SELECT codigo, custo_mercadoria FROM estoque WHERE codigo IN ('T1601', 'T1602') ORDER BY codigo");
-                Assert.True(15.0 == Convert.ToDouble(custos.Rows[0]["custo_mercadoria"]), string.Join("\n", avisos));
+                Assert.True(17.0 == Convert.ToDouble(custos.Rows[0]["custo_mercadoria"]), string.Join("\n", avisos));
                 Assert.Equal(5.0, Convert.ToDouble(custos.Rows[1]["custo_mercadoria"]), 3);
+
+                codigo.Text = "T1603";
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "txtCodProdPesquisa_PreviewKeyDown", codigo, new PreviewKeyDownEventArgs(Keys.Return)));
+                Campo<TextBox>(tela, "txtCusto").Text = "3,00";
+                avisos.AddRange(Respondendo(DialogResult.OK, () => Chama(tela, "txtCusto_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Return))));
+                avisos.AddRange(Respondendo(DialogResult.Yes, () => Chama(tela, "tbrSalvar_Click", tela, EventArgs.Empty)));
+                Assert.True(18.0 == Convert.ToDouble(Consulta("SELECT custo_mercadoria FROM estoque WHERE codigo = 'T1601'").Rows[0][0]), string.Join("\n", avisos));
             }
             finally
             {
