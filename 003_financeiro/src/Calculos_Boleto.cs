@@ -53,6 +53,9 @@ namespace financeiro
             // The day count since the base date. It is appended to the barcode without padding in
             // most branches, so it must have four digits for the 44-position layout to hold.
             fator_vencimento = Convert.ToInt32(data_comparacao.Days.ToString());
+            // From 22/02/2025 (day 10000) the factor starts again at 1000 (FEBRABAN), keeping its four digits.
+            if (fator_vencimento > 9999)
+                fator_vencimento -= 9000;
 
             #region "BANCO DO BRASIL"
 
@@ -448,6 +451,8 @@ namespace financeiro
                     data_base = Convert.ToDateTime("07/10/1997");
                     data_comparacao = data_vencimento.Subtract(data_base);
                     fator_vencimento = Convert.ToInt32(data_comparacao.Days.ToString());
+                    if (fator_vencimento > 9999)
+                        fator_vencimento -= 9000;
 
                     //GERA O NOSSO NÚMERO DO CLIENTE
                     if (carteira == "SR") nosso_numero = "24" + nosso_numero.PadLeft(15, '0');
