@@ -55,7 +55,7 @@ namespace financeiro
             }
             string sql =
                 "SELECT p.emissao, p.pedido, p.nota, d.nome AS cliente, pi.codigo, pi.produto, pi.quantidade, pi.unitario, " +
-                "       CAST(pi.quantidade * pi.unitario AS double precision) AS total_mercadoria, pi.valor AS total, pi.custo, " +
+                "       CAST(pi.quantidade * pi.unitario AS double precision) AS total_mercadoria, CAST(pi.quantidade * pi.unitario - COALESCE(pi.desconto, 0) AS double precision) AS total, pi.custo, " +
                 "       COALESCE((SELECT m.descricao FROM empresa_clientes ec JOIN mensagens m ON m.empresa_id = ec.empresa_id AND m.tipo = '4' AND m.sequencia = ec.id_departamento " +
                 "                 WHERE ec.empresa_id = p.empresa_id AND ec.cliente_id = p.cliente_id LIMIT 1), 'SEM DEPARTAMENTO') AS departamento, " +
                 "       COALESCE((SELECT de.estado FROM diversos_enderecos de WHERE de.empresa_id = p.cliente_id LIMIT 1), '') AS estado " +

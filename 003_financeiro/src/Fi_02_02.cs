@@ -47,7 +47,7 @@ namespace financeiro
             else
                 lblPedido.Text = "Pedido " + Pedido + " não encontrado.";
             gridItens.DataSource = sql.RetornaDataSet(comandos_sql.ComParametros(
-                "SELECT item, codigo, produto, unidade, quantidade, unitario, desconto, valor FROM pedido_item WHERE pedido = @pedido AND empresa_id = @empresa AND uso = @uso ORDER BY item",
+                "SELECT item, codigo, produto, unidade, quantidade, unitario, desconto, CAST(quantidade * unitario - COALESCE(desconto, 0) AS double precision) AS valor FROM pedido_item WHERE pedido = @pedido AND empresa_id = @empresa AND uso = @uso ORDER BY item",
                 new NpgsqlParameter("pedido", Pedido), new NpgsqlParameter("empresa", Empresa), new NpgsqlParameter("uso", uso))).Tables[0];
             gridPagamentos.DataSource = sql.RetornaDataSet(comandos_sql.ComParametros(
                 "SELECT parcela, parcelas, vencimento, nome_conta, valor FROM caixa_movimento WHERE pedido = @pedido AND empresa_id = @empresa AND uso = 1 ORDER BY parcela",

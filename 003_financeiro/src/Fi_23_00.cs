@@ -77,14 +77,16 @@ namespace financeiro
             // the title's issue is its till entry's date (titulos keeps none), as the bank-slip queries read it
             string emissao = "(SELECT MIN(cm.data) FROM caixa_movimento cm WHERE cm.empresa_id = t.empresa_id AND cm.titulo = t.titulo)";
             string data = radioVencimento.Checked ? "t.vencimento" : emissao;
+            // the title's holder is its ledger row's (titulos keeps none), as the first commit's title queries read it
+            string titular = "(SELECT c.diversos_id FROM corrente c WHERE c.empresa_id = t.empresa_id AND c.numero = t.origem ORDER BY c.record_id LIMIT 1)";
             string sql =
                 "SELECT t.record_id, t.titulo, t.parcela, t.parcelas, COALESCE(d.nome, '') AS nome, " + emissao + " AS data_emissao, t.vencimento, t.complemento, t.valor, t.saldo, " +
-                "       t.posicao, t.situacao, t.diversos_id, t.origem, t.nrocomum, t.tipo AS item_forma_pagamento, COALESCE(ti.descricao, '') AS forma_pagamento, " +
+                "       t.posicao, t.situacao, " + titular + " AS diversos_id, t.origem, t.nrocomum, t.tipo AS item_forma_pagamento, COALESCE(ti.descricao, '') AS forma_pagamento, " +
                 "       CAST(NULL AS text) AS aux_financeiro_desp_rec, '' AS conta_financeira_desp_rec " +   // titulos keeps no account
                 "FROM titulos t " +
-                "LEFT JOIN diversos d ON d.record_id = t.diversos_id " +
+                "LEFT JOIN diversos d ON d.record_id = " + titular + " " +
                 "LEFT JOIN tabelasitens ti ON ti.tabela_id = 25 AND ti.item = t.tipo " +
-                "WHERE t.empresa_id = @empresa AND t.diversos_id = @titular AND " + data + " BETWEEN @inicio AND @fim";
+                "WHERE t.empresa_id = @empresa AND " + titular + " = @titular AND " + data + " BETWEEN @inicio AND @fim";
             int[] titulos = (lista_titulos ?? "").Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).Select(s => int.TryParse(s, out int n) ? n : -1).Where(n => n >= 0).ToArray();
             if (titulos.Length > 0)
             {

@@ -57,7 +57,7 @@ namespace financeiro
                              "   Total: " + Convert.ToDouble(p["total_pedido"]).ToString("n2") +
                              "   Nota: " + p["nota"] + "   " + ((p["situacao"] != DBNull.Value && (bool)p["situacao"]) ? "FECHADO" : "ABERTO");
             gridItens.DataSource = sql.RetornaDataSet(comandos_sql.ComParametros(
-                "SELECT item, codigo, produto, unidade, quantidade, unitario, desconto, valor FROM pedido_item WHERE pedido = @pedido AND empresa_id = @empresa AND uso = 1 ORDER BY item",
+                "SELECT item, codigo, produto, unidade, quantidade, unitario, desconto, CAST(quantidade * unitario - COALESCE(desconto, 0) AS double precision) AS valor FROM pedido_item WHERE pedido = @pedido AND empresa_id = @empresa AND uso = 1 ORDER BY item",
                 new NpgsqlParameter("pedido", pedido), new NpgsqlParameter("empresa", Empresa))).Tables[0];
             gridPagamentos.DataSource = sql.RetornaDataSet(comandos_sql.ComParametros(
                 "SELECT parcela, parcelas, vencimento, nome_conta, valor FROM caixa_movimento WHERE pedido = @pedido AND empresa_id = @empresa AND uso = 1 ORDER BY parcela",

@@ -209,7 +209,7 @@ namespace Tests
                 Fecha(tela);
             }
         }
-        /// <summary>Movements per product (Et_05_00): a product's purchase and sale of the period are listed with their signed quantities.</summary>
+        /// <summary>Movements per product (Et_05_00): a product's purchase and sale of the period are listed with their signed quantities and unit prices.</summary>
         [Fact]
         public void MovimentacaoPorProdutoListaEntradaESaida()
         {
@@ -224,8 +224,8 @@ namespace Tests
             Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
             banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO estoque (empresa_id, codigo, codigo1, nome, marca, unidade, quantidade, custo_mercadoria, custo_medio, situacao) VALUES (@e, 'T0501', '1', 'BUCHA DE TESTE', 'GENÉRICA', 1, 12, 0.5, 0.5, TRUE)", p()));
             banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, situacao) VALUES (@e, 7, 96502, 5, @d, TRUE), (@e, 1, 96503, 2, @d, TRUE)", p()));
-            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, valor, operacao, atualizou_estoque) VALUES " +
-                "(@e, 7, 96502, 1, 'T0501', 'BUCHA DE TESTE', 20, 0.5, 10, TRUE, TRUE), (@e, 1, 96503, 1, 'T0501', 'BUCHA DE TESTE', 8, 1.0, 8, FALSE, TRUE)", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, operacao, atualizou_estoque) VALUES " +
+                "(@e, 7, 96502, 1, 'T0501', 'BUCHA DE TESTE', 20, 0.5, TRUE, TRUE), (@e, 1, 96503, 1, 'T0501', 'BUCHA DE TESTE', 8, 1.0, FALSE, TRUE)", p()));
             Form tela = Abre("Et_05_00");
             try
             {
@@ -240,6 +240,10 @@ namespace Tests
                 Assert.True(quantidades.Count == 2, string.Join("\n", avisos));
                 Assert.Contains(20.0, quantidades);
                 Assert.Contains(-8.0, quantidades);
+                // the value column (V. C/V) is the item's unit price
+                var valores = grade.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToDouble(r.Cells["valor"].Value)).ToList();
+                Assert.Contains(0.5, valores);
+                Assert.Contains(1.0, valores);
             }
             finally
             {
@@ -262,8 +266,8 @@ namespace Tests
             Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
             banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO estoque (empresa_id, codigo, codigo1, nome, marca, unidade, quantidade, custo_mercadoria, custo_medio, situacao) VALUES (@e, 'T0511', '1', 'ARRUELA DO RELATORIO', 'GENÉRICA', 1, 12, 0.5, 0.5, TRUE)", p()));
             banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, situacao) VALUES (@e, 7, 96512, 5, @d, TRUE), (@e, 1, 96513, 2, @d, TRUE)", p()));
-            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, valor, operacao, atualizou_estoque) VALUES " +
-                "(@e, 7, 96512, 1, 'T0511', 'ARRUELA DO RELATORIO', 20, 0.5, 10, TRUE, TRUE), (@e, 1, 96513, 1, 'T0511', 'ARRUELA DO RELATORIO', 8, 1.0, 8, FALSE, TRUE)", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, operacao, atualizou_estoque) VALUES " +
+                "(@e, 7, 96512, 1, 'T0511', 'ARRUELA DO RELATORIO', 20, 0.5, TRUE, TRUE), (@e, 1, 96513, 1, 'T0511', 'ARRUELA DO RELATORIO', 8, 1.0, FALSE, TRUE)", p()));
             Form tela = Abre("Et_05_00");
             try
             {

@@ -239,7 +239,7 @@ namespace Tests
         {
             Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, diversos_id, data, lancamento, valor, situacao) VALUES (@e, 1, 90701, 4, @d, @d, 500, FALSE) RETURNING record_id",
                 new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = new DateTime(2026, 7, 10) });
-            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, titulo, valor, saldo, complemento, vencimento, situacao, diversos_id) VALUES (@e, 90701, 90701, 500, 500, 'ESTORNO DO TESTE', @v, FALSE, 4) RETURNING record_id",
+            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, titulo, valor, saldo, complemento, vencimento, situacao) VALUES (@e, 90701, 90701, 500, 500, 'ESTORNO DO TESTE', @v, FALSE) RETURNING record_id",
                 new NpgsqlParameter("e", Empresa), new NpgsqlParameter("v", NpgsqlTypes.NpgsqlDbType.Date) { Value = new DateTime(2026, 8, 10) });
 
             Form tela = Compras.Abre("Fi_16_00");
@@ -280,8 +280,8 @@ namespace Tests
             long contaVendas = Convert.ToInt64(Compras.Consulta("SELECT auxiliar FROM contas WHERE empresa_id = @e AND descricao = 'VENDAS DE MERCADORIAS'", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
             Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status) VALUES (@e, 1, 90901, 90901, @t, @c, 5, @d, @d, 250, TRUE, TRUE) RETURNING record_id",
                 new NpgsqlParameter("e", Empresa), new NpgsqlParameter("t", titular), new NpgsqlParameter("c", contaVendas), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
-            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
-                "VALUES (@e, 90901, 90901, 909011, 250, 250, 0, 'DUPLICATA DO TESTE', @d, TRUE, TRUE, @t, 1) RETURNING record_id",
+            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, uso) " +
+                "VALUES (@e, 90901, 90901, 909011, 250, 250, 0, 'DUPLICATA DO TESTE', @d, TRUE, TRUE, 1) RETURNING record_id",
                 new NpgsqlParameter("e", Empresa), new NpgsqlParameter("t", titular), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(30) });
 
             Form tela = Compras.Abre("Fi_02_00");

@@ -112,7 +112,7 @@ namespace Tests
                 "DELETE FROM pedido_item WHERE pedido = 90601 AND uso = 1", "DELETE FROM pedido WHERE pedido = 90601 AND uso = 1" });
             Compras.Consulta("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, vendedor, situacao, emissao) VALUES (@e, 1, 90601, 4, 1, TRUE, now()) RETURNING record_id",
                 new NpgsqlParameter("e", Empresa));
-            Compras.Consulta("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, quantidade, unitario, valor) VALUES (@e, 1, 90601, 1, '0001', 12, 100, 1200) RETURNING record_id",
+            Compras.Consulta("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, quantidade, unitario) VALUES (@e, 1, 90601, 1, '0001', 12, 100) RETURNING record_id",
                 new NpgsqlParameter("e", Empresa));
             Form tela = Compras.Abre("Fn_06_00");
             try
@@ -354,8 +354,8 @@ namespace Tests
             NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", dia) };
             Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
             banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, situacao) VALUES (@e, 1, 96041, 4, @d, TRUE)", p()));
-            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, valor, operacao, atualizou_estoque, cfo) VALUES " +
-                "(@e, 1, 96041, 1, '0002', 'PORCA SEXTAVADA 1/4', 1000, 0.8, 800, FALSE, TRUE, '5102'), (@e, 1, 96041, 2, '0001', 'PARAFUSO SEXTAVADO 1/4', 100, 2, 200, FALSE, TRUE, '5102')", p()));
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, operacao, atualizou_estoque, cfo) VALUES " +
+                "(@e, 1, 96041, 1, '0002', 'PORCA SEXTAVADA 1/4', 1000, 0.8, FALSE, TRUE, '5102'), (@e, 1, 96041, 2, '0001', 'PARAFUSO SEXTAVADO 1/4', 100, 2, FALSE, TRUE, '5102')", p()));
             Form tela = Compras.Abre("Fn_04_00");
             try
             {
@@ -479,8 +479,8 @@ namespace Tests
             limpa();
             NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("v1", DateTime.Today.AddMonths(1)), new NpgsqlParameter("v2", DateTime.Today.AddMonths(2)), new NpgsqlParameter("d", DateTime.Today) };
             Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
-            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO titulos (empresa_id, titulo, diversos_id, valor, vencimento, situacao, baixas, posicao, parcela, complemento) VALUES " +
-                "(@e, 961811, 4, 250, @v1, TRUE, 0, TRUE, 1, 'PEDIDO 96181 1/2'), (@e, 961812, 4, 250, @v2, TRUE, 0, TRUE, 2, 'PEDIDO 96181 2/2')", p()));
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO titulos (empresa_id, titulo, valor, vencimento, situacao, baixas, posicao, parcela, complemento) VALUES " +
+                "(@e, 961811, 250, @v1, TRUE, 0, TRUE, 1, 'PEDIDO 96181 1/2'), (@e, 961812, 250, @v2, TRUE, 0, TRUE, 2, 'PEDIDO 96181 2/2')", p()));
             banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO caixa_movimento (empresa_id, uso, pedido, titulo, diversos_id, valor, vencimento, data, parcela, parcelas, tipo) VALUES " +
                 "(@e, 1, 96181, 961811, 4, 250, @v1, @d, 1, 2, 4), (@e, 1, 96181, 961812, 4, 250, @v2, @d, 2, 2, 4)", p()));
             Form tela = Compras.Abre("Fn_18_00");

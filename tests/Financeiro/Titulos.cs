@@ -167,8 +167,8 @@ namespace Tests
             long contaClientes = Convert.ToInt64(Compras.Consulta("SELECT auxiliar FROM contas WHERE empresa_id = @e AND descricao = 'CLIENTES A RECEBER'", new Npgsql.NpgsqlParameter("e", Empresa)).Rows[0][0]);
             Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id, nome_conta) VALUES (@e, 1, 90915, 90915, @t, @c, 5, @d, @d, 180, TRUE, TRUE, 1, 'JOÃO DA SILVA') RETURNING record_id",
                 new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("c", contaClientes), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
-            long tituloId = Convert.ToInt64(Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
-                "VALUES (@e, 90915, 90915, 909151, 180, 180, 0, 'DUPLICATA A BAIXAR', @d, TRUE, TRUE, @t, 1) RETURNING record_id",
+            long tituloId = Convert.ToInt64(Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, uso) " +
+                "VALUES (@e, 90915, 90915, 909151, 180, 180, 0, 'DUPLICATA A BAIXAR', @d, TRUE, TRUE, 1) RETURNING record_id",
                 new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(10) }).Rows[0][0]);
 
             Form tela = Compras.Abre("Fi_02_00");
@@ -227,8 +227,8 @@ namespace Tests
             int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'COMERCIAL CLIENTE LTDA'").Rows[0][0]);
             Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id) VALUES (@e, 1, 90921, 90921, @t, 13, 5, @d, @d, 420, TRUE, TRUE, 1) RETURNING record_id",
                 new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
-            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
-                "VALUES (@e, 90921, 90921, 909211, 420, 300, 1, 'CONSULTA DO TESTE', @d, TRUE, TRUE, @t, 1) RETURNING record_id",
+            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, uso) " +
+                "VALUES (@e, 90921, 90921, 909211, 420, 300, 1, 'CONSULTA DO TESTE', @d, TRUE, TRUE, 1) RETURNING record_id",
                 new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(15) });
 
             Form tela = Compras.Abre("Fi_01_00");
@@ -301,8 +301,8 @@ namespace Tests
             int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'JOÃO DA SILVA'").Rows[0][0]);
             Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id, pedido) VALUES (@e, 1, 90931, 90931, @t, 13, 5, @d, @d, 640, TRUE, TRUE, 1, 927001) RETURNING record_id",
                 new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = new DateTime(2025, 8, 12) });
-            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso, numero_duplicata, sequencia_duplicata) " +
-                "VALUES (@e, 90931, 90931, 909311, 640, 640, 0, 'AGENTE DO TESTE', @d, TRUE, TRUE, @t, 1, 0, 0) RETURNING record_id",
+            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, uso, numero_duplicata, sequencia_duplicata) " +
+                "VALUES (@e, 90931, 90931, 909311, 640, 640, 0, 'AGENTE DO TESTE', @d, TRUE, TRUE, 1, 0, 0) RETURNING record_id",
                 new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = new DateTime(2025, 9, 12) });
 
             Form tela = Compras.Abre("Fi_27_00");
@@ -344,8 +344,8 @@ namespace Tests
             {
                 Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id) VALUES (@e, 1, @n, @n, @t, 13, 5, @d, @d, @v, TRUE, TRUE, 1) RETURNING record_id",
                     new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("n", t[0]), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = t[1] }, new Npgsql.NpgsqlParameter("v", t[2]));
-                Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
-                    "VALUES (@e, @n, @n, @n * 10 + 1, @v, @v, 0, 'RELATORIO DO TESTE', @d, TRUE, TRUE, @t, 1) RETURNING record_id",
+                Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, uso) " +
+                    "VALUES (@e, @n, @n, @n * 10 + 1, @v, @v, 0, 'RELATORIO DO TESTE', @d, TRUE, TRUE, 1) RETURNING record_id",
                     new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("n", t[0]), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = ((DateTime)t[1]).AddDays(30) }, new Npgsql.NpgsqlParameter("v", t[2]));
             }
 
@@ -436,8 +436,8 @@ namespace Tests
             DateTime vencimento = new DateTime(2027, 3, 15);
             Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id) VALUES (@e, 1, 90951, 90951, @t, 13, 5, @d, @d, 880, TRUE, TRUE, 1) RETURNING record_id",
                 new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
-            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso, sispag) " +
-                "VALUES (@e, 90951, 90951, 909511, 880, 880, 0, '', @v, TRUE, TRUE, @t, 1, FALSE) RETURNING record_id",
+            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, uso, sispag) " +
+                "VALUES (@e, 90951, 90951, 909511, 880, 880, 0, '', @v, TRUE, TRUE, 1, FALSE) RETURNING record_id",
                 new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("v", vencimento));
             Compras.Consulta("INSERT INTO caixa_movimento (empresa_id, uso, titulo, nrocomum, diversos_id, data, vencimento, valor, tipo, status, pedido) VALUES (@e, 1, 909511, 90951, @t, @d, @v, 880, 5, FALSE, 0) RETURNING record_id",
                 new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today }, new Npgsql.NpgsqlParameter("v", vencimento));
@@ -468,6 +468,7 @@ namespace Tests
 
                 string[] arquivos = System.IO.Directory.GetFiles(pasta, "*", System.IO.SearchOption.AllDirectories);
                 Assert.True(arquivos.Length == 1, string.Join("\n", avisos));
+                Assert.DoesNotContain(avisos, a => a.Contains("codigo de barras"));
                 Assert.Contains("909511", System.IO.File.ReadAllText(arquivos[0]));
                 Assert.Equal(1, Compras.Consulta("SELECT * FROM sispag WHERE empresa_id = @e AND titulo = 909511 AND tipo = 'RM'", new Npgsql.NpgsqlParameter("e", Empresa)).Rows.Count);
             }
@@ -490,8 +491,8 @@ namespace Tests
                 "VALUES (@p0, 1, @p1, @p2, @p3, @p4, @p5, 1, @p6, @p6, @p7, TRUE, TRUE, @p8, @p9, @p10, 0) RETURNING record_id";
             grava(corrente, new object[] { Empresa, 90961L, 90961L, titular, 13L, "JOÃO DA SILVA", venda, 260.0, 1, false, 0L });
             grava(corrente, new object[] { Empresa, 90962L, 90961L, 0, 31L, "VENDAS DE MERCADORIAS", venda, -260.0, 1, true, 0L });
-            long titulo = Convert.ToInt64(grava("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
-                "VALUES (@p0, 90961, 90961, 909611, 260, 0, 1, 'BAIXA DO RELATORIO', @p1, TRUE, TRUE, @p2, 1) RETURNING record_id", new object[] { Empresa, baixa, titular }));
+            long titulo = Convert.ToInt64(grava("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, uso) " +
+                "VALUES (@p0, 90961, 90961, 909611, 260, 0, 1, 'BAIXA DO RELATORIO', @p1, TRUE, TRUE, 1) RETURNING record_id", new object[] { Empresa, baixa, titular }));
             grava(corrente, new object[] { Empresa, 90963L, 90963L, 0, 12L, "BANCO CONTA MOVIMENTO", baixa, 260.0, 2, true, 0L });
             grava(corrente, new object[] { Empresa, 90964L, 90963L, titular, 13L, "JOÃO DA SILVA", baixa, -260.0, 2, false, titulo });
 
@@ -532,8 +533,8 @@ namespace Tests
                 "VALUES (@p0, 1, @p1, @p2, @p3, @p4, @p5, 1, @p6, @p6, @p7, TRUE, TRUE, @p8, @p9, @p10, 0, 0) RETURNING record_id";
             grava(corrente, new object[] { Empresa, 90971L, 90971L, titular, 13L, "JOÃO DA SILVA", venda, 190.0, 1, false, 0L });
             grava(corrente, new object[] { Empresa, 90972L, 90971L, 0, 31L, "VENDAS DE MERCADORIAS", venda, -190.0, 1, true, 0L });
-            long titulo = Convert.ToInt64(grava("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
-                "VALUES (@p0, 90971, 90971, 909711, 190, 0, 1, 'BAIXA A ESTORNAR', @p1, TRUE, TRUE, @p2, 1) RETURNING record_id", new object[] { Empresa, baixa, titular }));
+            long titulo = Convert.ToInt64(grava("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, uso) " +
+                "VALUES (@p0, 90971, 90971, 909711, 190, 0, 1, 'BAIXA A ESTORNAR', @p1, TRUE, TRUE, 1) RETURNING record_id", new object[] { Empresa, baixa, titular }));
             grava("INSERT INTO caixa_movimento (empresa_id, uso, titulo, nrocomum, diversos_id, data, vencimento, valor, tipo, status, pedido) VALUES (@p0, 1, 909711, 90971, @p1, @p2, @p2, 190, 1, FALSE, 0) RETURNING record_id",
                 new object[] { Empresa, titular, venda });
             long banco = Convert.ToInt64(grava(corrente, new object[] { Empresa, 90973L, 90973L, 0, 12L, "BANCO CONTA MOVIMENTO", baixa, 190.0, 2, true, 0L }));
@@ -580,8 +581,8 @@ namespace Tests
             int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'COMERCIAL CLIENTE LTDA'").Rows[0][0]);
             Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status) VALUES (@e, 1, 90981, 90981, @t, 13, 5, @d, @d, 400, TRUE, TRUE) RETURNING record_id",
                 new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
-            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
-                "VALUES (@e, 90981, 90981, 909811, 400, 400, 0, 'DETALHE DO TESTE', @d, TRUE, TRUE, @t, 1) RETURNING record_id",
+            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, uso) " +
+                "VALUES (@e, 90981, 90981, 909811, 400, 400, 0, 'DETALHE DO TESTE', @d, TRUE, TRUE, 1) RETURNING record_id",
                 new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(20) });
 
             Form tela = Compras.Abre("Fi_02_00");
@@ -659,8 +660,8 @@ namespace Tests
                 new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
             Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id, nome_conta) VALUES (@e, 1, 90982, 90982, @t, @c, 5, @d, @d, 220, TRUE, TRUE, 1, 'JOÃO DA SILVA') RETURNING record_id",
                 new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("c", contaClientes), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
-            long tituloId = Convert.ToInt64(Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
-                "VALUES (@e, 90982, 90982, 909821, 220, 220, 0, 'DUPLICATA PARA O CAIXA', @d, TRUE, TRUE, @t, 1) RETURNING record_id",
+            long tituloId = Convert.ToInt64(Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, uso) " +
+                "VALUES (@e, 90982, 90982, 909821, 220, 220, 0, 'DUPLICATA PARA O CAIXA', @d, TRUE, TRUE, 1) RETURNING record_id",
                 new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(10) }).Rows[0][0]);
 
             Form tela = Compras.Abre("Fi_02_00");
@@ -711,8 +712,8 @@ namespace Tests
             int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE cgc_cic = '60701190000104'").Rows[0][0]);
             Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id) VALUES (@e, 1, 90983, 90983, @t, 23, 5, @d, @d, -330, TRUE, TRUE, 1) RETURNING record_id",
                 new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
-            long tituloId = Convert.ToInt64(Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
-                "VALUES (@e, 90983, 90983, 909831, 330, 330, 0, 'PAGO EM CHEQUE', @d, TRUE, FALSE, @t, 1) RETURNING record_id",
+            long tituloId = Convert.ToInt64(Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, uso) " +
+                "VALUES (@e, 90983, 90983, 909831, 330, 330, 0, 'PAGO EM CHEQUE', @d, TRUE, FALSE, 1) RETURNING record_id",
                 new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(5) }).Rows[0][0]);
 
             Form tela = Compras.Abre("Fi_02_00");
@@ -772,8 +773,8 @@ namespace Tests
             int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE cgc_cic = '60701190000104'").Rows[0][0]);
             Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id, contra) VALUES (@e, 1, 90984, 90984, @t, 23, 5, @d, @d, -275, TRUE, TRUE, 1, FALSE) RETURNING record_id",
                 new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
-            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
-                "VALUES (@e, 90984, 90984, 909841, 275, 275, 0, 'COPIA DE CHEQUE', @d, TRUE, FALSE, @t, 1) RETURNING record_id",
+            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, uso) " +
+                "VALUES (@e, 90984, 90984, 909841, 275, 275, 0, 'COPIA DE CHEQUE', @d, TRUE, FALSE, 1) RETURNING record_id",
                 new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(5) });
 
             Form tela = Compras.Abre("Fi_02_00");
@@ -834,8 +835,8 @@ namespace Tests
             DateTime vencimento = DateTime.Today.AddDays(7);
             Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id) VALUES (@e, 1, 90991, 90991, @t, 13, 5, @d, @d, 120, TRUE, TRUE, 1) RETURNING record_id",
                 new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
-            long tituloId = Convert.ToInt64(Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, diversos_id, uso) " +
-                "VALUES (@e, 90991, 90991, 909911, 120, 120, 0, 'RETORNO DO TESTE', @v, TRUE, TRUE, @t, 1) RETURNING record_id",
+            long tituloId = Convert.ToInt64(Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, uso) " +
+                "VALUES (@e, 90991, 90991, 909911, 120, 120, 0, 'RETORNO DO TESTE', @v, TRUE, TRUE, 1) RETURNING record_id",
                 new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("v", NpgsqlTypes.NpgsqlDbType.Date) { Value = vencimento }).Rows[0][0]);
             Compras.Consulta("INSERT INTO sispag (empresa_id, tipo, modelo, titulo, cliente_id, nosso_numero, valor, vencimento) VALUES (@e, 'RM', 'C', 909911, @t, '0', 120, @v) RETURNING record_id",
                 new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("v", NpgsqlTypes.NpgsqlDbType.Date) { Value = vencimento });

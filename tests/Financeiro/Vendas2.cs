@@ -641,8 +641,8 @@ namespace Tests
             Form tela = null;
             try
             {
-                executa("INSERT INTO titulos (empresa_id, titulo, diversos_id, valor, saldo, vencimento, situacao, baixas, posicao, parcela, complemento) " +
-                    "VALUES (@e, @t, 4, 150, 150, @v, true, 0, true, 1, 'BOLETO DO TESTE') RETURNING 1");
+                executa("INSERT INTO titulos (empresa_id, titulo, valor, saldo, vencimento, situacao, baixas, posicao, parcela, complemento) " +
+                    "VALUES (@e, @t, 150, 150, @v, true, 0, true, 1, 'BOLETO DO TESTE') RETURNING 1");
                 executa("INSERT INTO caixa_movimento (empresa_id, uso, titulo, diversos_id, valor, parcela, vencimento, data, banco, agencia, conta) " +
                     "VALUES (@e, 1, @t, 4, 150, 1, @v, @hoje, '001', '1234', '12345') RETURNING 1");
 
@@ -686,8 +686,8 @@ namespace Tests
             try
             {
                 executa("UPDATE empresa_parametro SET campo_valor = 1 WHERE empresa_id = @e AND item = 55 RETURNING 1");
-                executa("INSERT INTO titulos (empresa_id, titulo, diversos_id, valor, saldo, vencimento, situacao, baixas, posicao, parcela, complemento) " +
-                    "VALUES (@e, @t, 4, 150, 150, @v, true, 0, true, 1, 'BOLETO REMETIDO') RETURNING 1");
+                executa("INSERT INTO titulos (empresa_id, titulo, valor, saldo, vencimento, situacao, baixas, posicao, parcela, complemento) " +
+                    "VALUES (@e, @t, 150, 150, @v, true, 0, true, 1, 'BOLETO REMETIDO') RETURNING 1");
                 executa("INSERT INTO sispag (empresa_id, titulo, cliente_id, nome, valor, vencimento, data, remessa, tipo, modelo, banco, agencia, conta, carteira, nosso_numero, ocorrencia) " +
                     "VALUES (@e, @t, 4, 'COMERCIAL CLIENTE LTDA', 150, @v, @hoje, 77, 'RM', 'C', '001', '1234', '12345', '17', '0000077', '') RETURNING 1");
 
