@@ -192,7 +192,7 @@ namespace Tests
         }
             /// <summary>
         /// Grouping orders (Ge_22_00, from the menu, with the order screen open): two closed orders inserted and grouped
-        /// make a new order in Ge_23_23 holding their items, with both orders' total.
+        /// make a new order in Ge_23_23 holding their items, with both orders' total; closing it saves its items.
         /// </summary>
         [Fact]
         public void AgrupamentoDePedidosCriaPedidoComOsItensDosDois()
@@ -228,6 +228,13 @@ namespace Tests
                 Assert.All(vivos, r => Assert.Equal("0003", r["codigo"].ToString()));
                 Assert.True(Math.Abs(vivos.Sum(r => Convert.ToDouble(r["quantidade"])) - 3) < 1e-6, string.Join("\n", avisos));
                 Assert.Equal("68,70", Compras.Campo<Control>(pedido, "label7").Text);
+
+                avisos = Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                int agrupado = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
+                object quantidade = Compras.Consulta("SELECT SUM(quantidade) FROM pedido_item WHERE empresa_id = @e AND uso = 1 AND pedido = @p",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", agrupado)).Rows[0][0];
+                Assert.True(agrupado > segundo && quantidade != DBNull.Value, string.Join("\n", avisos));
+                Assert.Equal(3.0, Convert.ToDouble(quantidade), 4);
             }
             finally
             {
