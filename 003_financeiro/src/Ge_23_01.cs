@@ -11,8 +11,10 @@ namespace financeiro
     /// Closing of an order opened on Ge_23_23 (fechamento do pedido/orçamento): its totals, freight,
     /// discount, taxes and observation, and the payment forms the company takes, each with its value;
     /// a double click on a form opens Ge_23_02 for its instalments (kept in ds, one table per form).
-    /// Imprimir prints the quote in the chosen layout (Ge_23_10, which reads this screen through
-    /// ge_23_01); Confirmar hands the instalments to the order (Ge_23_23.ge_23_00.dts1.caixa_movimento).
+    /// Imprimir hands the instalments to the order screen (Ge_23_23.ge_23_00.dts1.caixa_movimento, which Ge_23_10 lists)
+    /// and prints the quote in the chosen layout (Ge_23_10, which reads this screen through ge_23_01). The forms are the
+    /// quote's: closing the order writes its total as one movement and the till (Fa_10_10) settles how it is paid, so
+    /// Confirmar only checks the forms add up to the total.
     /// </summary>
     public class Ge_23_01 : Meus_Controles.Form_pai2
     {
@@ -110,19 +112,6 @@ namespace financeiro
         private void btnImprimir_Click(object sender, EventArgs e)
         {
             ge_23_01 = this;
-            Ge_23_10 orcamento = new Ge_23_10(cbLayout.SelectedIndex < 0 ? 0 : cbLayout.SelectedIndex);
-            orcamento.Show();
-        }
-
-        private void btnConfirmar_Click(object sender, EventArgs e)
-        {
-            grid31.EndEdit();
-            double lancado = Math.Round(Formas.Rows.Cast<DataRow>().Sum(r => Convert.ToDouble(r["valor"])), 2);
-            if (lancado > 0 && lancado != Math.Round(Total, 2))
-            {
-                MessageBox.Show("A soma das formas de pagamento (" + lancado.ToString("n2") + ") deve ser igual ao total do pedido (" + Total.ToString("n2") + ")!", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return;
-            }
             Ge_23_23 pedido = Ge_23_23.ge_23_00;
             if (pedido != null)
             {
@@ -136,6 +125,19 @@ namespace financeiro
                     }
                     pedido.dts1.caixa_movimento.Merge(parcelas, true, MissingSchemaAction.Ignore);
                 }
+            }
+            Ge_23_10 orcamento = new Ge_23_10(cbLayout.SelectedIndex < 0 ? 0 : cbLayout.SelectedIndex);
+            orcamento.Show();
+        }
+
+        private void btnConfirmar_Click(object sender, EventArgs e)
+        {
+            grid31.EndEdit();
+            double lancado = Math.Round(Formas.Rows.Cast<DataRow>().Sum(r => Convert.ToDouble(r["valor"])), 2);
+            if (lancado > 0 && lancado != Math.Round(Total, 2))
+            {
+                MessageBox.Show("A soma das formas de pagamento (" + lancado.ToString("n2") + ") deve ser igual ao total do pedido (" + Total.ToString("n2") + ")!", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
             }
             DialogResult = DialogResult.OK;
             Close();

@@ -148,7 +148,8 @@ namespace Tests
         /// <summary>
         /// Payment forms (Ge_23_01, opened by the order's "orçamento" in Ge_23_23) with the instalments (Ge_23_02): the
         /// order's total on BOLETO in 2 instalments 30 days apart gives two instalments of half the total, 30 and 60
-        /// days ahead; confirming hands them to the order's cash movements.
+        /// days ahead, which the quote print (Ge_23_10) lists; the order's close writes its total as one movement, for the
+        /// till (Fa_10_10) to settle.
         /// </summary>
         [Fact]
         public void FormasDePagamentoParcelamOBoletoEEntregamAsParcelasAoPedido()
@@ -159,7 +160,7 @@ namespace Tests
             {
                 Venda.InsereProduto(busca, "0003", "2");
                 DataTable parcelas = null;
-                string valorForma = null;
+                string valorForma = null, listagem = null;
                 List<string> avisos2 = new List<string>();
                 List<string> avisos = Compras.NoDialogo("Ge_23_01", formas =>
                 {
@@ -175,8 +176,11 @@ namespace Tests
                         Compras.Chama(d, "btnSalvar_Click", d, EventArgs.Empty);
                     }, () => Compras.Chama(formas, "grid31_CellDoubleClick", grade, new DataGridViewCellEventArgs(0, linha)));
                     valorForma = Convert.ToString(grade.Rows[linha].Cells[2].Value);
-                    Compras.Chama(formas, "btnConfirmar_Click", formas, EventArgs.Empty);
+                    Compras.Chama(formas, "btnImprimir_Click", formas, EventArgs.Empty);
+                    Form orcamento = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "Ge_23_10");
+                    if (orcamento != null) { listagem = Listagem(orcamento, "OrcamentoViewer"); orcamento.Close(); }
                     parcelas = Compras.Campo<DataSet>(pedido, "dts1").Tables["caixa_movimento"].Copy();
+                    Compras.Chama(formas, "btnConfirmar_Click", formas, EventArgs.Empty);
                 }, () => Compras.Chama(pedido, "btnOrcamento_Click", pedido, EventArgs.Empty));
                 Assert.True(parcelas != null && parcelas.Rows.Count == 2, string.Join("\n", avisos.Concat(avisos2)) + " valor=" + valorForma);
                 Assert.Equal(45.8, Convert.ToDouble(valorForma), 2);
@@ -184,6 +188,13 @@ namespace Tests
                 Assert.Equal(DateTime.Today.AddDays(30), Convert.ToDateTime(parcelas.Rows[0]["vencimento"]).Date);
                 Assert.Equal(DateTime.Today.AddDays(60), Convert.ToDateTime(parcelas.Rows[1]["vencimento"]).Date);
                 Assert.All(parcelas.Rows.Cast<DataRow>(), r => Assert.Equal(5, Convert.ToInt32(r["tipo"])));
+                Assert.True(listagem != null && listagem.Contains("Tabela caixa_movimento (2 linhas)"), string.Join("\n", avisos) + listagem);
+
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                DataTable movimentos = Compras.Consulta("SELECT valor FROM caixa_movimento WHERE empresa_id = @e AND uso = 1 AND pedido = @p",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text)));
+                Assert.Equal(1, movimentos.Rows.Count);
+                Assert.Equal(45.8, Convert.ToDouble(movimentos.Rows[0]["valor"]), 2);
             }
             finally
             {
