@@ -647,7 +647,7 @@ namespace Tests
         /// <summary>
         /// Bank slips (Fa_24_00 → Fa_24_10, from the menu): an open receivable of today's till for COMERCIAL CLIENTE LTDA
         /// (its title and cash movement inserted here, as the till would), found by emission and ticked, is printed on the
-        /// company's bank 001 wallet with the customer and the title.
+        /// company's bank 001 wallet with the customer and the title, its bar code made without error.
         /// </summary>
         [Fact]
         public void BoletoImprimeOTituloDoCaixaDoDia()
@@ -679,6 +679,7 @@ namespace Tests
                 Assert.True(listagem != null, string.Join("\n", avisos));
                 Assert.Contains("COMERCIAL CLIENTE LTDA", listagem);
                 Assert.Contains(titulo.ToString(), listagem);
+                Assert.DoesNotContain(avisos, a => a.Contains("codigo de barras"));
             }
             finally
             {
