@@ -293,7 +293,7 @@ namespace nota
                     for (int jj = 0; jj < dsPlanos.Rows.Count; jj++)
                         if (System.Convert.ToInt32(dsPlanos.Rows[jj]["record_id"]) ==
                         System.Convert.ToInt32(financeiro.Ge_23_23.ge_23_00.dts4.pedido.Rows[0]["plano_pagamento_id"]))
-                            comboPlano.SelectedValue = System.Convert.ToInt32(dsPlanos.Rows[jj]["plano"]);
+                            comboPlano.SelectedValue = System.Convert.ToInt16(dsPlanos.Rows[jj]["plano"]); // o tipo da coluna plano: o combo do Mono não converte o valor procurado
                 }
             }
 

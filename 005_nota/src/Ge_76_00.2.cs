@@ -578,6 +578,7 @@ namespace nota
             // instead.
             espelho = true;
             rotina_imprimir();
+            espelho = false;
         }
 
         private void radioButton_calculo_manual_Click(object sender, EventArgs e)

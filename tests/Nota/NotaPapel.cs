@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Npgsql;
+using Xunit;
+using static Tests.Compras;
+
+namespace Tests
+{
+    /// <summary>The paper invoice (Ge_76_00) with its payment plan, the RPS emission (Ns_01_00) and the Nota Fiscal Paulista file (Ge_77_00).</summary>
+    [Collection("Banco")]
+    public class NotaPapel
+    {
+        private static int Empresa { get { return Mestre.Properties.Settings.Default.SettingEmpresa; } }
+
+        /// <summary>
+        /// Paper invoice of a client's closed order (Ge_23_23 → Ge_76_00): the plan (nota.Fa_10_11) opens on the order's plan
+        /// without an error, "30/60/90" generates three instalments that go to the invoice; after the mirror (Ge_76_10),
+        /// Imprimir with the duplicata ticked saves invoice and instalments and prints (nota.txt) them.
+        /// </summary>
+        [Fact]
+        public void NotaDePapelImpressaComAsParcelasDoPlano()
+        {
+            Sefaz.Prepara();
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            Form tela = null;
+            string antes = Mestre.Ge_00_00.mestre.primeira_entrada_caixa;
+            try
+            {
+                Consulta("UPDATE estoque SET quantidade = 10 WHERE empresa_id = @e AND codigo = '0003' RETURNING 1", new NpgsqlParameter("e", Empresa));
+                Consulta("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) SELECT @e, 'CAIXA 1', @d, TRUE, 'CAIXA 1' WHERE NOT EXISTS " +
+                    "(SELECT 1 FROM caixa WHERE empresa_id = @e AND usuario = 'CAIXA 1' AND abertura_dia = @d) RETURNING 1",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+                Mestre.Ge_00_00.mestre.primeira_entrada_caixa = "CAIXA 1|" + DateTime.Today;
+                Respondendo(DialogResult.OK, () =>
+                {
+                    Campo<Control>(pedido, "txtCgc").Text = "52998224725";
+                    Chama(pedido, "txtCgc_Validating", pedido, new System.ComponentModel.CancelEventArgs());
+                });
+                Venda.InsereProduto(busca, "0003", "2");
+                Respondendo(DialogResult.Yes, () => Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                int numero = Convert.ToInt32(Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 6", new NpgsqlParameter("e", Empresa)).Rows[0][0]) + 1;
+
+                List<string> avisos = Respondendo(DialogResult.OK, () => tela = Mestre.Ge_00_00.mestre.AbrirPrograma("Ge_76_00", 0));
+                Campo<MaskedTextBox>(tela, "masked_cfo").Text = "5102";
+                avisos.AddRange(Respondendo(DialogResult.OK, () => Chama(tela, "masked_cfo_Validating", tela, new System.ComponentModel.CancelEventArgs())));
+                avisos.AddRange(NosDialogos(new Dictionary<string, Action<Form>> { { "Fa_10_11", d =>
+                {
+                    ComboBox plano = Campo<ComboBox>(d, "comboPlano");
+                    plano.SelectedIndex = plano.FindStringExact("30/60/90");
+                    Chama(d, "btnGerar_Click", d, EventArgs.Empty);
+                    Chama(d, "btnAtualiza_Click", d, EventArgs.Empty);
+                } } }, () => Chama(tela, "toolStripButton_plano_Click", tela, EventArgs.Empty)));
+                DataTable parcelas = Campo<DataSet>(tela, "dts1").Tables["caixa_movimento"];
+                Assert.True(parcelas.Rows.Count == 3, string.Join("\n", avisos));
+                Assert.Empty(avisos);
+
+                NosDialogos(new Dictionary<string, Action<Form>> { { "Ge_76_10", d => d.Close() } }, () => Chama(tela, "toolStripButton_espelho_Click", tela, EventArgs.Empty));
+                Campo<CheckBox>(tela, "checkBox_imprimeDulicata").Checked = true;
+                avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "toolStripButton_imprimir_Click", tela, EventArgs.Empty));
+                Assert.Equal(new[] { "SUCESSO !!: IMPRESSÃO REALIZADA COM SUCESSO !!!" }, avisos);
+
+                DataTable nf = Consulta("SELECT total FROM nota WHERE empresa_id = @e AND modelo_nota = 1 AND nota = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+                Assert.Equal(45.8, Convert.ToDouble(nf.Rows[0]["total"]), 2);
+                DataTable titulos = Consulta("SELECT valor, vencimento FROM caixa_movimento WHERE empresa_id = @e AND nota = @n AND tipo = 5 ORDER BY vencimento",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+                Assert.Equal(new[] { 15.27, 15.27, 15.26 }, titulos.Rows.Cast<DataRow>().Select(r => Math.Round(Convert.ToDouble(r["valor"]), 2)));
+                string[] impresso = System.Text.RegularExpressions.Regex.Split(System.IO.File.ReadAllText(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "nota.txt"),
+                    System.Text.Encoding.GetEncoding(850)).Replace("\x0F", " "), @"\s+");
+                foreach (DataRow titulo in titulos.Rows)
+                    Assert.Contains(Convert.ToDateTime(titulo["vencimento"]).ToShortDateString(), impresso);
+                Assert.Equal(2, impresso.Count(l => l == "15,27"));
+                Assert.Contains("15,26", impresso);
+            }
+            finally
+            {
+                Mestre.Ge_00_00.mestre.primeira_entrada_caixa = antes;
+                if (tela != null && !tela.IsDisposed) Fecha(tela);
+                Fecha(pedido);
+            }
+        }
+    }
+}
