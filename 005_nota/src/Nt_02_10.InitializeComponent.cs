@@ -618,10 +618,31 @@ namespace nota
             this.Controls.Add(this.tabGeral);
             this.btnAddAdicoes.Click += this.btnAddAdicoes_Click;
             this.gridErros.CellContentClick += this.gridErros_CellContentClick;
+            this.btnAddReboque.Click += this.btnAddReboque_Click;
+            this.btnAddVolume.Click += this.btnAddVolume_Click;
+            this.btnAddLacre.Click += this.btnAddLacre_Click;
+            this.gridReboques.CellClick += this.gridReboques_CellClick;
+            this.gridVolumes.CellClick += this.gridVolumes_CellClick;
+            this.gridLacres.CellClick += this.gridLacres_CellClick;
             this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Name = "Nt_02_10";
             this.Text = "DADOS ADICIONAIS DA NF-e";
             this.KeyPreview = true;
+            // Veículo de transporte (tabVeicTransporte): as tabelas que as grades ligam (bsVeicTransp,
+            // bsReboque, bsVolumes, bsLacres) com as colunas que Nt_02_00 recebe; o item numera
+            // reboques e volumes, e o lacre guarda o item do seu volume.
+            this.dtVeiculoTransp.TableName = "dtVeiculoTransp";
+            this.dtVeiculoTransp.Columns.AddRange(new DataColumn[] { new DataColumn("placa"), new DataColumn("UF"), new DataColumn("RNTC") });
+            this.dtReboqueTransp.TableName = "dtReboqueTransp";
+            this.dtReboqueTransp.Columns.AddRange(new DataColumn[] { new DataColumn("item", typeof(int)) { AutoIncrement = true, AutoIncrementSeed = 1 },
+                new DataColumn("placa"), new DataColumn("UF"), new DataColumn("RNTC"), new DataColumn("vagao"), new DataColumn("balsa") });
+            this.dtVolumes.TableName = "dtVolumes";
+            this.dtVolumes.Columns.AddRange(new DataColumn[] { new DataColumn("item", typeof(int)) { AutoIncrement = true, AutoIncrementSeed = 1 },
+                new DataColumn("qVol", typeof(double)), new DataColumn("esp"), new DataColumn("marca"), new DataColumn("nVol"),
+                new DataColumn("pesoL", typeof(double)), new DataColumn("pesoB", typeof(double)) });
+            this.dtLacre.TableName = "dtLacre";
+            this.dtLacre.Columns.AddRange(new DataColumn[] { new DataColumn("item", typeof(int)), new DataColumn("nLacre") });
+            this.dsManual.Tables.AddRange(new DataTable[] { this.dtVeiculoTransp, this.dtReboqueTransp, this.dtVolumes, this.dtLacre });
             // As partes do designer da tela: cada uma põe os seus controles na sua aba e liga os
             // seus eventos (por isso não são ligados acima).
             this.InitializeComponentPart2();
@@ -631,12 +652,23 @@ namespace nota
             System.Windows.Forms.FlowLayoutPanel pnVeiculos = new System.Windows.Forms.FlowLayoutPanel();
             pnVeiculos.Dock = System.Windows.Forms.DockStyle.Fill;
             pnVeiculos.AutoScroll = true;
-            pnVeiculos.Controls.AddRange(new Control[] { this.Chassi, this.txtChassi, this.label_X, this.cbCondicaoVIN, this.label1, this.txtNumeroMotor, this.label2, this.txtMarcaModelo,
-                this.label3, this.cbTipoOperacao, this.label4, this.cbTipoCombustivel, this.label5, this.cbEspecie, this.label6, this.txtCodCor, this.label7, this.txtDescCorDenatram,
-                this.label8, this.cbCorDenatran, this.label9, this.txtPotenciaMotor, this.label10, this.txtCilindradas, this.label11, this.txtTipoPintura, this.label12, this.cbCondicaoVeiculo,
-                this.label13, this.txtDistanciaEixos, this.label14, this.txtPesoLiquido, this.label15, this.txtPesoBruto, this.label16, this.txtAnoModelo, this.label17, this.txtAnoFabricacao,
-                this.label18, this.txtCapacidadeMaxima, this.label19, this.txtSerial, this.label20, this.cbTipoVeiculo, this.label21, this.cbRestricao, this.label22, this.txtCMT });
+            // cada rótulo (texto do designer) sobre o seu campo, em colunas
+            pnVeiculos.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            pnVeiculos.Controls.AddRange(new Control[] { this.label_X, this.cbTipoOperacao, this.Chassi, this.txtChassi, this.label7, this.cbTipoCombustivel,
+                this.label16, this.cbEspecie, this.label9, this.txtNumeroMotor, this.label17, this.cbCondicaoVIN, this.label1, this.txtCodCor, this.label3, this.txtDescCorDenatram,
+                this.label10, this.txtCMT, this.label19, this.cbCorDenatran, this.label2, this.txtPotenciaMotor, this.label4, this.txtCilindradas, this.label11, this.txtDistanciaEixos,
+                this.label14, this.txtTipoPintura, this.label18, this.cbCondicaoVeiculo, this.label5, this.txtPesoLiquido, this.label6, this.txtPesoBruto, this.label12, this.txtAnoModelo,
+                this.label13, this.txtAnoFabricacao, this.label20, this.txtCapacidadeMaxima, this.label8, this.txtSerial, this.label15, this.cbTipoVeiculo, this.label21, this.cbRestricao,
+                this.label22, this.txtMarcaModelo });
             this.tabVeiculos.Controls.Add(pnVeiculos);
+            // Os tipos, condições e restrições do veículo (códigos do DENATRAN) nas posições em que
+            // Nt_02_10_Shown os põe; o Salvar Dados grava o código do começo do item.
+            this.cbTipoVeiculo.DropDownStyle = this.cbCondicaoVeiculo.DropDownStyle = this.cbRestricao.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cbTipoVeiculo.Items.AddRange(new object[] { "06-AUTOMÓVEL", "14-CAMINHÃO", "13-CAMIONETA", "24-CARGA/CAM", "02-CICLOMOTO", "22-ESP/ÔNIBUS",
+                "07-MICROÔNIBUS", "23-MISTO/CAM", "04-MOTOCICLO", "03-MOTONETA", "08-ÔNIBUS", "10-REBOQUE", "05-TRICICLO", "17-C. TRATOR" });
+            this.cbCondicaoVeiculo.Items.AddRange(new object[] { "1-ACABADO", "2-INACABADO", "3-SEMIACABADO" });
+            this.cbRestricao.Items.AddRange(new object[] { "0-NÃO HÁ", "1-ALIENAÇÃO FIDUCIÁRIA", "2-ARRENDAMENTO MERCANTIL", "3-RESERVA DE DOMÍNIO",
+                "4-PENHOR DE VEÍCULOS", "9-OUTRAS" });
             // Adicionais de importação (tabAdicionaisImp): a grade ligada a dtAdicoesImp, com as
             // colunas que Nt_02_30 troca com esta tela.
             this.dtAdicoesImp.TableName = "dtAdicoesImp";

@@ -120,6 +120,8 @@ namespace Mestre.classes
             string arquivo = Path.Combine(nfe.vPastaXMLEnvio, chave_acesso + "-nfe.xml");
             xml.Save(arquivo);
             if (formulario == "Ge_79_00") nota.Ge_79_00.frmGe_79_00.chave_acesso = chave_acesso;
+            // Recepcao move o arquivo enviado pela chave da tela (sem ela ficava na pasta de envio e o monitor o enviava de novo)
+            else if (formulario == "Nt_02_00") nota.Nt_02_00.nt_02_00.chave_acesso = chave_acesso;
             nfe.Recepcao(nfe.XmlToString(arquivo), nota_gerando, formulario);
         }
 
@@ -286,7 +288,7 @@ namespace Mestre.classes
                 if (vSeg > 0) x.Append("<vSeg>" + N(vSeg, 2) + "</vSeg>");
                 if (vDesc > 0) x.Append("<vDesc>" + N(vDesc, 2) + "</vDesc>");
                 if (vOutro > 0) x.Append("<vOutro>" + N(vOutro, 2) + "</vOutro>");
-                x.Append("<indTot>1</indTot></prod><imposto>");
+                x.Append("<indTot>1</indTot>" + ExportacaoProduto(item) + VeiculoProduto(i) + "</prod><imposto>");
 
                 string orig = "0";
                 string cst = utilitarios.RetornaNumeros(T(i, "situacao_tributaria"));
@@ -326,12 +328,12 @@ namespace Mestre.classes
                      "</vBCST><vST>" + N(tST, 2) + "</vST><vFCPST>0.00</vFCPST><vFCPSTRet>0.00</vFCPSTRet><vProd>" + N(tProd, 2) + "</vProd><vFrete>" + N(tFrete, 2) +
                      "</vFrete><vSeg>" + N(tSeg, 2) + "</vSeg><vDesc>" + N(tDesc, 2) + "</vDesc><vII>0.00</vII><vIPI>" + N(tIPI, 2) + "</vIPI><vIPIDevol>0.00</vIPIDevol><vPIS>" +
                      N(tPIS, 2) + "</vPIS><vCOFINS>" + N(tCOFINS, 2) + "</vCOFINS><vOutro>" + N(tOutro, 2) + "</vOutro><vNF>" + N(vNF, 2) + "</vNF></ICMSTot></total>");
-            x.Append("<transp><modFrete>" + (n["frete_por_conta"] == DBNull.Value ? "9" : T(n, "frete_por_conta")) + "</modFrete></transp>");
+            x.Append("<transp><modFrete>" + (n["frete_por_conta"] == DBNull.Value ? "9" : T(n, "frete_por_conta")) + "</modFrete>" + GrupoTransporte() + "</transp>");
             x.Append("<pag><detPag><tPag>" + (configuracoes.FormaPagto == 5 ? "05" : "01") + "</tPag><vPag>" + N(vNF, 2) + "</vPag></detPag></pag>");
             string infCpl = (T(n, "info_complementares") + " " + configuracoes.Msg_padrao).Trim();
             if (infCpl.Length > 0)
                 x.Append("<infAdic><infCpl>" + X(infCpl) + "</infCpl></infAdic>");
-            x.Append("</infNFe></NFe>");
+            x.Append(GrupoExportacao() + "</infNFe></NFe>");
 
             new comandos_sql().RetornaUpdate(comandos_sql.ComParametros(
                 "UPDATE nota SET nfe_chave_acesso = @chave WHERE record_id = @id",

@@ -141,20 +141,21 @@ namespace Tests
         }
         /// <summary>
         /// Cost update through the bill of materials (Et_16_00): a component's new cost, typed after its code, is rolled up
-        /// to the product made of it (3 units each) and saved to both.
+        /// to the product made of it (3 units each) and saved to both; a second component's cost updated next on the same
+        /// screen is rolled up with the first one's saved cost.
         /// </summary>
         [Fact]
         public void AtualizacaoDeCustosLevaOCustoDoComponenteAoProduto()
         {
             var banco = new comandos_sql();
             Action limpa = () => banco.RetornaUpdate(new System.Collections.Generic.List<string> {
-                "DELETE FROM produtos_receita WHERE codigo = 'T1601'", "DELETE FROM estoque_venda WHERE codigo = 'T1601'", "DELETE FROM estoque WHERE codigo IN ('T1601', 'T1602')" });
+                "DELETE FROM produtos_receita WHERE codigo = 'T1601'", "DELETE FROM estoque_venda WHERE codigo = 'T1601'", "DELETE FROM estoque WHERE codigo IN ('T1601', 'T1602', 'T1603')" });
             limpa();
             NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa) };
             Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
             banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO estoque (empresa_id, codigo, nome, unidade, quantidade, custo_mercadoria, marckup, situacao, abc, tipo, qtd_estocagem) VALUES " +
-                "(@e, 'T1601', 'CONJUNTO DE TESTE', 1, 0, 6, 0, TRUE, '1', 1, 1), (@e, 'T1602', 'PEÇA DE TESTE', 1, 0, 2, 0, TRUE, '2', 1, 1)", p()));
-            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO produtos_receita (empresa_id, codigo, componente, quantidade, unidade) VALUES (@e, 'T1601', 'T1602', 3, '1')", p()));
+                "(@e, 'T1601', 'CONJUNTO DE TESTE', 1, 0, 6, 0, TRUE, '1', 1, 1), (@e, 'T1602', 'PEÇA DE TESTE', 1, 0, 2, 0, TRUE, '2', 1, 1), (@e, 'T1603', 'TAMPA DE TESTE', 1, 0, 2, 0, TRUE, '2', 1, 1)", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO produtos_receita (empresa_id, codigo, componente, quantidade, unidade) VALUES (@e, 'T1601', 'T1602', 3, '1'), (@e, 'T1601', 'T1603', 1, '1')", p()));
             banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO estoque_venda (empresa_id, codigo, tabela, valor) VALUES (@e, 'T1601', 1, 10)", p()));
             Form tela = Abre("Et_16_00");
             try
@@ -166,12 +167,19 @@ namespace Tests
                 Campo<TextBox>(tela, "txtCusto").Text = "5,00";
                 avisos.AddRange(Respondendo(DialogResult.OK, () => Chama(tela, "txtCusto_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Return))));
                 DataRow conjunto = Campo<System.Data.DataSet>(tela, "dts3").Tables["estoque"].Select("codigo = 'T1601'").Single();
-                Assert.True(15.0 == Convert.ToDouble(conjunto["custo_mercadoria"]), string.Join("\n", avisos));
+                Assert.True(17.0 == Convert.ToDouble(conjunto["custo_mercadoria"]), string.Join("\n", avisos));
 
                 avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "tbrSalvar_Click", tela, EventArgs.Empty));
                 DataTable custos = Consulta("SELECT codigo, custo_mercadoria FROM estoque WHERE codigo IN ('T1601', 'T1602') ORDER BY codigo");
-                Assert.True(15.0 == Convert.ToDouble(custos.Rows[0]["custo_mercadoria"]), string.Join("\n", avisos));
+                Assert.True(17.0 == Convert.ToDouble(custos.Rows[0]["custo_mercadoria"]), string.Join("\n", avisos));
                 Assert.Equal(5.0, Convert.ToDouble(custos.Rows[1]["custo_mercadoria"]), 3);
+
+                codigo.Text = "T1603";
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "txtCodProdPesquisa_PreviewKeyDown", codigo, new PreviewKeyDownEventArgs(Keys.Return)));
+                Campo<TextBox>(tela, "txtCusto").Text = "3,00";
+                avisos.AddRange(Respondendo(DialogResult.OK, () => Chama(tela, "txtCusto_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Return))));
+                avisos.AddRange(Respondendo(DialogResult.Yes, () => Chama(tela, "tbrSalvar_Click", tela, EventArgs.Empty)));
+                Assert.True(18.0 == Convert.ToDouble(Consulta("SELECT custo_mercadoria FROM estoque WHERE codigo = 'T1601'").Rows[0][0]), string.Join("\n", avisos));
             }
             finally
             {
@@ -201,7 +209,7 @@ namespace Tests
                 Fecha(tela);
             }
         }
-        /// <summary>Movements per product (Et_05_00): a product's purchase and sale of the period are listed with their signed quantities.</summary>
+        /// <summary>Movements per product (Et_05_00): a product's purchase and sale of the period are listed with their signed quantities and unit prices.</summary>
         [Fact]
         public void MovimentacaoPorProdutoListaEntradaESaida()
         {
@@ -216,8 +224,8 @@ namespace Tests
             Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
             banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO estoque (empresa_id, codigo, codigo1, nome, marca, unidade, quantidade, custo_mercadoria, custo_medio, situacao) VALUES (@e, 'T0501', '1', 'BUCHA DE TESTE', 'GENÉRICA', 1, 12, 0.5, 0.5, TRUE)", p()));
             banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, situacao) VALUES (@e, 7, 96502, 5, @d, TRUE), (@e, 1, 96503, 2, @d, TRUE)", p()));
-            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, valor, operacao, atualizou_estoque) VALUES " +
-                "(@e, 7, 96502, 1, 'T0501', 'BUCHA DE TESTE', 20, 0.5, 10, TRUE, TRUE), (@e, 1, 96503, 1, 'T0501', 'BUCHA DE TESTE', 8, 1.0, 8, FALSE, TRUE)", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, operacao, atualizou_estoque) VALUES " +
+                "(@e, 7, 96502, 1, 'T0501', 'BUCHA DE TESTE', 20, 0.5, TRUE, TRUE), (@e, 1, 96503, 1, 'T0501', 'BUCHA DE TESTE', 8, 1.0, FALSE, TRUE)", p()));
             Form tela = Abre("Et_05_00");
             try
             {
@@ -232,6 +240,10 @@ namespace Tests
                 Assert.True(quantidades.Count == 2, string.Join("\n", avisos));
                 Assert.Contains(20.0, quantidades);
                 Assert.Contains(-8.0, quantidades);
+                // the value column (V. C/V) is the item's unit price
+                var valores = grade.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToDouble(r.Cells["valor"].Value)).ToList();
+                Assert.Contains(0.5, valores);
+                Assert.Contains(1.0, valores);
             }
             finally
             {
@@ -254,8 +266,8 @@ namespace Tests
             Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
             banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO estoque (empresa_id, codigo, codigo1, nome, marca, unidade, quantidade, custo_mercadoria, custo_medio, situacao) VALUES (@e, 'T0511', '1', 'ARRUELA DO RELATORIO', 'GENÉRICA', 1, 12, 0.5, 0.5, TRUE)", p()));
             banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, situacao) VALUES (@e, 7, 96512, 5, @d, TRUE), (@e, 1, 96513, 2, @d, TRUE)", p()));
-            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, valor, operacao, atualizou_estoque) VALUES " +
-                "(@e, 7, 96512, 1, 'T0511', 'ARRUELA DO RELATORIO', 20, 0.5, 10, TRUE, TRUE), (@e, 1, 96513, 1, 'T0511', 'ARRUELA DO RELATORIO', 8, 1.0, 8, FALSE, TRUE)", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, operacao, atualizou_estoque) VALUES " +
+                "(@e, 7, 96512, 1, 'T0511', 'ARRUELA DO RELATORIO', 20, 0.5, TRUE, TRUE), (@e, 1, 96513, 1, 'T0511', 'ARRUELA DO RELATORIO', 8, 1.0, FALSE, TRUE)", p()));
             Form tela = Abre("Et_05_00");
             try
             {
