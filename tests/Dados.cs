@@ -418,5 +418,35 @@ namespace Tests
                 limpa();
             }
         }
+
+        /// <summary>
+        /// Purchase requisition (Re_08_00): saved, it shows its requester again (the join's name and CNPJ, not pedido's own) and
+        /// Fechar closes it; the item UPDATE writes the columns its INSERT left to the table's defaults.
+        /// </summary>
+        [Fact]
+        public void RequisicaoDeCompraGravadaFecha()
+        {
+            Form tela = Compras.Abre("Re_08_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "rbCodigo").Checked = true;
+                Compras.Campo<TextBox>(tela, "txtCodigoBarras").Text = "0002";
+                Compras.Campo<TextBox>(tela, "txtQntdBarra").Text = "4";
+                Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "txtCodigoBarras_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Return)));
+                Compras.Campo<Control>(tela, "txtCgcReq").Text = "01027058000191";
+                Compras.Respondendo(DialogResult.Cancel, () => Compras.Chama(tela, "txtCgcComp_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Return)));
+                System.Collections.Generic.List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnSalvarRequisicao_Click", tela, EventArgs.Empty));
+                int numero = Convert.ToInt32(Compras.Campo<Control>(tela, "txtNumero").Text);
+                Assert.True(Compras.Campo<Control>(tela, "txtComprador").Text.Trim() == "OPERADORA DE CARTÕES S/A", string.Join("\n", avisos));
+
+                avisos = Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechar_Click", tela, EventArgs.Empty));
+                DataTable fechada = Compras.Consulta("SELECT situacao FROM pedido WHERE empresa_id = @e AND uso = 18 AND pedido = @p", E, new NpgsqlParameter("p", numero));
+                Assert.True(Convert.ToBoolean(fechada.Rows[0]["situacao"]), string.Join("\n", avisos));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
