@@ -1131,7 +1131,7 @@ CREATE TABLE pedido (
     pedido integer,
     pedido_original text,
     plano_pagamento_id integer,
-    possui_cupom boolean DEFAULT false,
+    possui_cupom boolean,
     possui_nota boolean,
     produto text,
     qtd_total double precision,
