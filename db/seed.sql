@@ -105,12 +105,14 @@ INSERT INTO empresa_grupo (record_id, empresa_id, descricao, numero, tipo, grupo
   (2, 1, 'PEÇAS', 1, TRUE, 1, 1, 1),
   (3, 1, 'SERVIÇOS', 2, TRUE, 2, 2, 1);
 -- 0003 starts with 100 in stock: the sales tests each sell 2 of it, and the whole run must not empty it (later tests find none)
+-- 0005 is a service (tipo 3) with hours in stock: Re_05_00's "Atualizar estoque" (checked by default) refuses a quantity above
+-- the stock for any kind (OS_01_00.4.cs btnbuscaOk_Click), while a service's stock is never lowered
 INSERT INTO estoque (record_id, empresa_id, codigo, codigo1, codigo_barra, nome, marca, unidade, unidade1, medida_entrada, medida_saida, quantidade, minimo, maximo, custo_mercadoria, custo_medio, valor, situacao, tipo, cf, cf_codigo, cfo_entrada, cfo_saida, icms, ipi, peso, peso_liquido, aliquota_pis, aliquota_cofins, cst_pis, cst_cofins, st, csosn, abc, local, controla_lote, decimaisq, decimaisu, moeda, nacional, web, codigo_servico, qtd_estocagem, data, id_fornecedor) VALUES
   (1, 1, '0001', '1', '7891000100103', 'PARAFUSO SEXTAVADO 1/4', 'GENÉRICA', 1, 'UN', 1, 1, 500, 10, 1000, 0.25, 0.25, 0.60, TRUE, 1, '73181500', '73181500', '1102', '5102', 18, 0, 0.01, 0.01, 1.65, 7.6, 1, 1, '00', '102', '1', 'A1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 5),
   (2, 1, '0002', '1', '7891000100110', 'PORCA SEXTAVADA 1/4', 'GENÉRICA', 1, 'UN', 1, 1, 800, 10, 2000, 0.10, 0.10, 0.30, TRUE, 1, '73181600', '73181600', '1102', '5102', 18, 0, 0.005, 0.005, 1.65, 7.6, 1, 1, '00', '102', '1', 'A2', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 5),
   (3, 1, '0003', '1', '7891000100127', 'ÓLEO LUBRIFICANTE 1L', 'LUBRIX', 5, 'LT', 5, 5, 100, 5, 100, 12.00, 12.00, 22.90, TRUE, 1, '27101932', '27101932', '1102', '5102', 18, 0, 0.9, 0.9, 1.65, 7.6, 1, 1, '00', '102', '2', 'B1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 6),
   (4, 1, '0004', '1', '7891000100134', 'CAIXA DE FERRAMENTAS', 'FERRAMAX', 2, 'CX', 2, 2, 15, 2, 30, 85.00, 85.00, 149.90, TRUE, 1, '42021900', '42021900', '1102', '5102', 18, 0, 2.5, 2.3, 1.65, 7.6, 1, 1, '00', '102', '3', 'C1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 6),
-  (5, 1, '0005', '2', '', 'MÃO DE OBRA (HORA)', '', 1, 'UN', 1, 1, 0, 0, 0, 0, 0, 80.00, TRUE, 3, '00000000', '00000000', '1933', '5933', 0, 0, 0, 0, 0, 0, 1, 1, '00', '102', '3', '', false, 0, 2, 1, TRUE, FALSE, 1401, 1, '2020-01-01', 0);
+  (5, 1, '0005', '2', '', 'MÃO DE OBRA (HORA)', '', 1, 'UN', 1, 1, 1000, 0, 0, 0, 0, 80.00, TRUE, 3, '00000000', '00000000', '1933', '5933', 0, 0, 0, 0, 0, 0, 1, 1, '00', '102', '3', '', false, 0, 2, 1, TRUE, FALSE, 1401, 1, '2020-01-01', 0);
 -- the product's own id (produto_id), ceiling, ICMS value and IPI/ICMS rates, which the screens read as set
 UPDATE estoque SET produto_id = record_id, teto = 0, icmsv = 0, percentual_ipi = ipi, aliquota = icms::text;
 -- the opening stock's movement (Et_05_00 adds up a product's orders and items to its stock): one stock alignment
