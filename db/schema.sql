@@ -367,7 +367,12 @@ CREATE TABLE diversos_enderecos (
     telefone_cliente text,
     tipo_endereco integer,
     uf text,
-    pais text DEFAULT 'BRASIL'
+    pais text DEFAULT 'BRASIL',
+    -- the address's street, district and city by the names Ge_77_00 reads from d.* (Ge_77_00.cs:264-267), which the other
+    -- queries give as aliases (de.endereco AS nome_rua, de.bairro AS nome_bairro, de.cidade AS nome_cidade: FI_18_00, Fn_18_00, Fa_24_00)
+    nome_rua text GENERATED ALWAYS AS (endereco) STORED,
+    nome_bairro text GENERATED ALWAYS AS (bairro) STORED,
+    nome_cidade text GENERATED ALWAYS AS (cidade) STORED
 );
 
 CREATE TABLE diversos_fisica (
