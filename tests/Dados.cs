@@ -448,5 +448,45 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+
+        /// <summary>
+        /// Cost centres (Ge_40_00 → Ge_40_10): with two sibling centres ticked, the root (filho 0, the one Ge_57_00 makes) heads
+        /// the listing and each centre keeps its own debits; without the root the second was added into the first.
+        /// </summary>
+        [Fact]
+        public void CentrosDeCustoIrmaosTemCadaUmSeusDebitos()
+        {
+            DateTime dia = new DateTime(2025, 3, 12);
+            foreach (object[] m in new[] { new object[] { 1, 70.0 }, new object[] { 2, 30.0 } })
+                Compras.Consulta("INSERT INTO centro_custo_m (empresa_id, uso, auxiliar, tipo, valor, data) VALUES (@e, 1, @a, 3, @v, @d) RETURNING record_id",
+                    E, new NpgsqlParameter("a", m[0]), new NpgsqlParameter("v", m[1]), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = dia });
+            Form tela = Compras.Abre("Ge_40_00");
+            try
+            {
+                Compras.Campo<DateTimePicker>(tela, "dtInicio").Value = dia;
+                Compras.Campo<DateTimePicker>(tela, "dtFim").Value = dia;
+                CheckedListBox centros = Compras.Campo<CheckedListBox>(tela, "listaCentros");
+                foreach (long auxiliar in new long[] { 1, 2 })
+                    centros.SetItemChecked(centros.Items.Cast<DataRowView>().ToList().FindIndex(c => Convert.ToInt64(c["auxiliar"]) == auxiliar), true);
+                DataTable linhas = null;
+                System.Collections.Generic.List<string> avisos = Compras.NoDialogo("Ge_40_10", d =>
+                {
+                    object relatorio = Compras.Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "report_centro").ReportSource;
+                    object tabela = ((CrystalDecisions.CrystalReports.Engine.ReportDocument)relatorio).Database.Tables["comissao"];
+                    linhas = (DataTable)tabela.GetType().GetProperty("Dados", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tabela);
+                    d.Close();
+                }, () => Compras.Campo<Button>(tela, "btnVisualizar").PerformClick());
+
+                Assert.True(linhas != null, string.Join("\n", avisos));
+                Assert.Equal("EMPRESA MODELO LTDA", linhas.Rows[0]["produtos"].ToString().Trim());
+                Assert.Equal(70.0, Convert.ToDouble(linhas.Select("empresa_id = 1")[0]["valor"]), 2);
+                Assert.Equal(30.0, Convert.ToDouble(linhas.Select("empresa_id = 2")[0]["valor"]), 2);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                Compras.Consulta("DELETE FROM centro_custo_m WHERE empresa_id = @e AND data = @d RETURNING record_id", E, new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = dia });
+            }
+        }
     }
 }
