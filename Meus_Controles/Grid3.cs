@@ -273,6 +273,30 @@ namespace Meus_Controles
         }
 
         /// <summary>
+        /// Colunas Fill: o Mono arredonda a largura de cada uma por si, e a soma pode passar da grade por um ou dois pixels
+        /// (Ge_43_00: 953 em 952); a barra horizontal aparece, a vertical com ela (as linhas cabem na altura exata que
+        /// Tamanho() dá), as colunas se refazem mais estreitas sem a horizontal, e as barras se revezam a cada pintura. A
+        /// coluna Fill mais larga devolve o que passou, como no .NET, em que as colunas Fill cabem na grade.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            DataGridViewColumn maisLarga = null;
+            int largura = (RowHeadersVisible ? RowHeadersWidth : 0) + (VerticalScrollBar.Visible ? VerticalScrollBar.Width : 0), preenchem = 0;
+            foreach (DataGridViewColumn c in Columns)
+            {
+                if (!c.Visible) continue;
+                largura += c.Width;
+                if (c.InheritedAutoSizeMode != DataGridViewAutoSizeColumnMode.Fill) continue;
+                preenchem++;
+                if (maisLarga == null || c.Width > maisLarga.Width) maisLarga = c;
+            }
+            int sobra = largura - Width;
+            if (sobra > 0 && sobra <= preenchem && maisLarga.Width - sobra >= maisLarga.MinimumWidth)
+                maisLarga.Width -= sobra;
+        }
+
+        /// <summary>
         /// As barras de rolagem: o Mono decide cada barra pela outra como está (a horizontal visível pede a vertical e
         /// vice-versa); numa grade em que as linhas e as colunas cabem só sem barras (Tamanho() ao fim de um AddNew),
         /// as duas se revezam a cada pintura e a tela se repinta sem fim. O .NET não mostra nenhuma; aqui também.

@@ -374,6 +374,33 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// A grid sized to its rows (Grid3.Tamanho, Ge_43_00's "Incluir cidade"): the new city's row is shown and the screen
+        /// settles (Mono's scroll bars took turns at every paint, and the grid repainted without end).
+        /// </summary>
+        [Fact]
+        public void GradeDoTamanhoDasLinhasParaDePintar()
+        {
+            Form tela = Abre("Ge_43_00");
+            try
+            {
+                object[] argumentos = { tela, 0 };
+                DataGridView grade = (DataGridView)typeof(Welnozo).GetMethod("AbreCidadesDeSP", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, argumentos);
+                int linhas = grade.Rows.Count, pinturas = 0;
+                // an endless repaint is cut short (it never lets DoEvents return)
+                grade.Paint += (s, e) => { if (++pinturas == 100) throw new InvalidOperationException("a grade não para de se pintar"); };
+                var avisos = Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btnIncluirCidade").PerformClick());
+                DateTime fim = DateTime.Now.AddSeconds(1);
+                while (DateTime.Now < fim) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                Assert.True(grade.Rows.Count == linhas + 1, string.Join("\n", avisos));
+                Assert.True(pinturas < 20, pinturas + " pinturas");
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
         /// <summary>Re-entrance (Pa_15_00): a screen whose Resize sets its own size opens while another screen is maximized.</summary>
         [Fact]
         public void TelaQueSeRedimensionaAbreComOutraMaximizada()
