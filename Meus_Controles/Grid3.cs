@@ -319,6 +319,17 @@ namespace Meus_Controles
             base.OnPaint(e);
         }
 
+        /// <summary>
+        /// O Mono, depois do evento DoubleClick, lê a posição do mouse na grade (PointToClient); uma tela que fecha e desfaz
+        /// a pesquisa no duplo clique (Ge_87_00, Ge_88_00 com o Re_05_00) terminava num ObjectDisposedException que deixava
+        /// o programa desabilitado. A grade desfeita pelo próprio evento termina aqui, como no .NET.
+        /// </summary>
+        protected override void OnDoubleClick(EventArgs e)
+        {
+            try { base.OnDoubleClick(e); }
+            catch (ObjectDisposedException) when (IsDisposed) { }
+        }
+
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
             bool cabecalhoColuna = e.RowIndex == -1 && e.ColumnIndex >= 0;

@@ -401,6 +401,39 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// A search closed and disposed by the double click that picks in it (Ge_87_00's product view, Re_05_00): the product
+        /// is picked and the program goes on (Mono read the disposed grid's mouse position after the event).
+        /// </summary>
+        [Fact]
+        public void DuploCliqueQueFechaAPesquisaEscolheOProduto()
+        {
+            Form tela = Abre("Ge_87_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbProduto").PerformClick();
+                var avisos = Janelas.NosDialogos(new System.Collections.Generic.Dictionary<string, Action<Form>>
+                {
+                    ["Re_05_00"] = f =>
+                    {
+                        Campo<RadioButton>(f, "radioCodigo").Checked = true;
+                        Campo<Control>(f, "txtPesquisa").Text = "0003";
+                        Campo<Button>(f, "btnFiltrar").PerformClick();
+                        DataGridView achados = Campo<DataGridView>(f, "grid31");
+                        achados.CurrentCell = achados.Rows[0].Cells[0];
+                        Chama(achados, "OnDoubleClick", EventArgs.Empty);
+                    }
+                }, DialogResult.OK, () => Campo<Button>(tela, "btnLocCliProd").PerformClick());
+                Assert.True(Campo<Control>(tela, "txtCodigo").Text == "0003", string.Join("\n", avisos));
+                Assert.DoesNotContain(avisos, a => a.Contains("ObjectDisposedException"));
+                Assert.True(Mestre.Ge_00_00.mestre.Enabled);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
         /// <summary>Re-entrance (Pa_15_00): a screen whose Resize sets its own size opens while another screen is maximized.</summary>
         [Fact]
         public void TelaQueSeRedimensionaAbreComOutraMaximizada()
