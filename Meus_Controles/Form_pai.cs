@@ -42,6 +42,33 @@ namespace Meus_Controles
             base.OnLoad(e);
         }
 
+        /// <summary>
+        /// Close() de uma tela que um diálogo modal desabilitou (a tela que se fecha de dentro do diálogo que abriu: Ge_76_00
+        /// e Ns_01_00 pelo Pa_08_00): o .NET a fecha; o WM_CLOSE do Mono é ignorado enquanto ela está desabilitada ou outro
+        /// diálogo modal é a janela ativa. A tela se fecha logo que esse diálogo (o último aberto) se fecha.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            Form modal = null;
+            if (m.Msg == 0x10 && (!Enabled || (ActiveForm != null && ActiveForm != this && ActiveForm.Modal)))
+                foreach (Form f in Application.OpenForms)
+                    if (f != this && f.Modal && f.Visible) modal = f;
+            if (modal != null)
+            {
+                modal.FormClosed -= FechaDepoisDoDialogo;
+                modal.FormClosed += FechaDepoisDoDialogo;
+                return;
+            }
+            base.WndProc(ref m);
+        }
+
+        private void FechaDepoisDoDialogo(object sender, FormClosedEventArgs e)
+        {
+            ((Form)sender).FormClosed -= FechaDepoisDoDialogo;
+            if (!IsDisposed && IsHandleCreated)
+                BeginInvoke((Action)Close);
+        }
+
         private bool redimensionando;
 
         /// <summary>
