@@ -98,7 +98,7 @@ namespace financeiro
                 new NpgsqlParameter("inicio", NpgsqlDbType.Date) { Value = dataInicio.Value.Date },
                 new NpgsqlParameter("fim", NpgsqlDbType.Date) { Value = dateFinal.Value.Date }
             };
-            string sql = "SELECT p.*, d.nome AS nome_cliente, v.nome AS vendedor_nome FROM pedido p " +
+            string sql = "SELECT p.*, d.nome, v.nome AS vendedor_nome FROM pedido p " +
                          "JOIN diversos d ON d.record_id = p.cliente_id " +
                          "LEFT JOIN empresa_clientes ec ON ec.empresa_id = p.empresa_id AND ec.tipo_cadastro = 4 AND ec.numero = p.vendedor " +
                          "LEFT JOIN diversos v ON v.record_id = ec.cliente_id " +
@@ -129,12 +129,9 @@ namespace financeiro
                 MessageBox.Show("Período sem movimento !", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            // The names stored on the order win; the registrations fill the ones left empty.
+            // The seller's name stored on the order wins; the registration fills it when empty.
             foreach (DataRow venda in vendas.Rows)
-            {
-                if (string.IsNullOrEmpty(venda["nome"].ToString().Trim())) venda["nome"] = venda["nome_cliente"];
                 if (string.IsNullOrEmpty(venda["nome_vendedor"].ToString().Trim())) venda["nome_vendedor"] = venda["vendedor_nome"];
-            }
             dts4.pedido.Clear();
             dts4.pedido.Merge(vendas, false, MissingSchemaAction.Ignore);
             fa_33_00 = this;

@@ -288,9 +288,9 @@ namespace financeiro
 						"AND ec2.cliente_id = p.cliente_id"
 					).Tables[0];
 			}
-			// p.* holds pedido's own nome, cgc_cic and nome_vendedor too (Ct_06_00 and Op_06_00 write them), so the customer's and the seller's come as nome1, cgc_cic1 and nome_vendedor1
+			// p.* holds pedido's own nome_vendedor too (Ct_06_00 and Op_06_00 write it), so the seller's comes as nome_vendedor1
 			foreach (DataRow linha in Pedido_.Rows)
-				foreach (string coluna in new[] { "nome", "cgc_cic", "nome_vendedor" }) linha[coluna] = linha[coluna + "1"];
+				linha["nome_vendedor"] = linha["nome_vendedor1"];
 		}
 		
 		private void Procura_itens_movimento()
