@@ -150,7 +150,7 @@ namespace financeiro2
             lblVendedor.Text = vendedor.Rows.Count > 0 ? vendedor.Rows[0]["nome"].ToString() : "";
             lblCPFVendedor.Text = vendedor.Rows.Count > 0 ? vendedor.Rows[0]["cgc_cic"].ToString() : "";
             lblQtde.Text = dts4.pedido_item.Rows.Count.ToString();
-            lblTotal.Text = dts4.pedido_item.Rows.Cast<DataRow>().Sum(r => r["valor"] == DBNull.Value ? 0 : Convert.ToDouble(r["valor"])).ToString("n2");
+            lblTotal.Text = dts4.pedido_item.Rows.Cast<DataRow>().Sum(r => r["quantidade"] == DBNull.Value || r["unitario"] == DBNull.Value ? 0 : Convert.ToDouble(r["quantidade"]) * Convert.ToDouble(r["unitario"]) - (r["desconto"] == DBNull.Value ? 0 : Convert.ToDouble(r["desconto"]))).ToString("n2");
             btnSalvarContrato.Enabled = btnPedidoFatura.Enabled = btnPedidoDevolucao.Enabled = true;
         }
 
