@@ -425,22 +425,52 @@ namespace Tests
             }
         }
         /// <summary>
-        /// CNAB remittance (Fi_18_00): the client's open receivable due in the period, with its cash movement, is listed;
-        /// ticked and sent through the company's Banco do Brasil account (wallet 17), the remittance file is written in
-        /// the output folder under the bank and wallet, with the title's number, and the title gets its remittance row (sispag RM).
+        /// CNAB remittance (Fi_18_00): the client's receivable launched by Fi_03_01 on BOLETO (its title and cash movement),
+        /// due in the period, is listed; ticked and sent through the company's Banco do Brasil account (wallet 17), the
+        /// remittance file is written in the output folder under the bank and wallet, with the title's number, its bar code
+        /// made without error, and the title gets its remittance row (sispag RM).
         /// </summary>
         [Fact]
         public void RemessaCnabGravaArquivoERegistroDoTitulo()
         {
-            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'COMERCIAL CLIENTE LTDA'").Rows[0][0]);
-            DateTime vencimento = new DateTime(2027, 3, 15);
-            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id) VALUES (@e, 1, 90951, 90951, @t, 13, 5, @d, @d, 880, TRUE, TRUE, 1) RETURNING record_id",
-                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
-            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, uso, sispag) " +
-                "VALUES (@e, 90951, 90951, 909511, 880, 880, 0, '', @v, TRUE, TRUE, 1, FALSE) RETURNING record_id",
-                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("v", vencimento));
-            Compras.Consulta("INSERT INTO caixa_movimento (empresa_id, uso, titulo, nrocomum, diversos_id, data, vencimento, valor, tipo, status, pedido) VALUES (@e, 1, 909511, 90951, @t, @d, @v, 880, 5, FALSE, 0) RETURNING record_id",
-                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today }, new Npgsql.NpgsqlParameter("v", vencimento));
+            Form lancamento = Compras.Abre("Fi_03_01");
+            try
+            {
+                Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    RadioButton aReceber = Compras.Campo<RadioButton>(lancamento, "rbCondicaoAReceber");
+                    aReceber.Checked = true;
+                    Compras.Chama(lancamento, "rbCondicaoAReceber_Click", aReceber, EventArgs.Empty);
+                    Compras.Campo<Control>(lancamento, "txtCnpjCpf").Text = "45997418000153";
+                    Compras.Chama(lancamento, "PesquisaTitular", "45997418000153");
+                    Compras.Campo<ComboBox>(lancamento, "comboFormaLancamento").SelectedValue = 5;
+                    Compras.Campo<RadioButton>(lancamento, "rbIntervaloDia").Checked = true;
+                    Compras.Campo<Control>(lancamento, "txtValorParcela").Text = "880,00";
+                    Compras.Chama(lancamento, "btnGerarParcela_Click", lancamento, EventArgs.Empty);
+                });
+                Padrao3.NosDialogos(new Dictionary<string, Action<Form>>
+                {
+                    { "Fi_03_02", f =>
+                    {
+                        ComboBox conta = Compras.Campo<ComboBox>(f, "cbConta");
+                        conta.SelectedIndex = conta.FindStringExact("VENDAS DE MERCADORIAS");
+                        Compras.Campo<Control>(f, "txtValorConta").Text = "880,00";
+                        Compras.Chama(f, "btnIncluirConta_Click", f, EventArgs.Empty);
+                        Compras.Chama(f, "gridReceitaDespesa_CellDoubleClick", f, new DataGridViewCellEventArgs(0, 0));
+                        Compras.Chama(f, "btnConfirmar_Click", f, EventArgs.Empty);
+                    } },
+                    { "Fi_03_30", f => f.Close() }
+                }, DialogResult.Yes, () => Compras.Chama(lancamento, "btnRatear_Click", lancamento, EventArgs.Empty));
+                Compras.Respondendo(DialogResult.OK, () => Compras.Chama(lancamento, "btnLancarTitulo_Click", lancamento, EventArgs.Empty));
+            }
+            finally
+            {
+                Compras.Fecha(lancamento);
+            }
+            DataTable lancado = Compras.Consulta("SELECT titulo, vencimento FROM titulos WHERE empresa_id = @e AND valor = 880 AND posicao", new Npgsql.NpgsqlParameter("e", Empresa));
+            Assert.Equal(1, lancado.Rows.Count);
+            string numero = lancado.Rows[0]["titulo"].ToString();
+            DateTime vencimento = Convert.ToDateTime(lancado.Rows[0]["vencimento"]);
             string pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "remessa_" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(pasta);
 
@@ -469,8 +499,8 @@ namespace Tests
                 string[] arquivos = System.IO.Directory.GetFiles(pasta, "*", System.IO.SearchOption.AllDirectories);
                 Assert.True(arquivos.Length == 1, string.Join("\n", avisos));
                 Assert.DoesNotContain(avisos, a => a.Contains("codigo de barras"));
-                Assert.Contains("909511", System.IO.File.ReadAllText(arquivos[0]));
-                Assert.Equal(1, Compras.Consulta("SELECT * FROM sispag WHERE empresa_id = @e AND titulo = 909511 AND tipo = 'RM'", new Npgsql.NpgsqlParameter("e", Empresa)).Rows.Count);
+                Assert.Contains(numero, System.IO.File.ReadAllText(arquivos[0]));
+                Assert.Equal(1, Compras.Consulta("SELECT * FROM sispag WHERE empresa_id = @e AND titulo = @t AND tipo = 'RM'", new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", Convert.ToInt64(numero))).Rows.Count);
             }
             finally
             {
