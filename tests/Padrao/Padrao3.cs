@@ -127,15 +127,19 @@ namespace Tests
                 Campo<ComboBox>(tela, "comboBox2").SelectedValue = filial;
                 Campo<TextBox>(tela, "txtCodigo").Text = "0003";
                 Chama(tela, "txtCodigo_Validating", tela, new System.ComponentModel.CancelEventArgs());
-                NoDialogo("Re_05_00", f =>
+                var escolha = NosDialogos(new System.Collections.Generic.Dictionary<string, Action<Form>>
                 {
-                    Campo<RadioButton>(f, "radioCodigo").Checked = true;
-                    Campo<TextBox>(f, "txtPesquisa").Text = "0003";
-                    Campo<Button>(f, "btnFiltrar").PerformClick();
-                    DataGridView achados = Campo<DataGridView>(f, "grid31");
-                    achados.CurrentCell = achados.Rows[0].Cells[0];
-                    Chama(tela, "gridbusca_DoubleClick", achados, EventArgs.Empty);
-                }, () => Chama(tela, "btnPesquisa2_Click", tela, EventArgs.Empty));
+                    ["Re_05_00"] = f =>
+                    {
+                        Campo<RadioButton>(f, "radioCodigo").Checked = true;
+                        Campo<TextBox>(f, "txtPesquisa").Text = "0003";
+                        Campo<Button>(f, "btnFiltrar").PerformClick();
+                        DataGridView achados = Campo<DataGridView>(f, "grid31");
+                        achados.CurrentCell = achados.Rows[0].Cells[0];
+                        Chama(achados, "OnDoubleClick", EventArgs.Empty); // the grid's own double click, which the screen handles
+                    },
+                }, DialogResult.OK, () => Chama(tela, "btnPesquisa2_Click", tela, EventArgs.Empty));
+                Assert.Empty(escolha);
                 Chama(tela, "txtCodigo2_Validating", tela, new System.ComponentModel.CancelEventArgs());
                 Campo<TextBox>(tela, "txtQntdTransf").Text = "3";
                 var avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "btnTransferir_Click", tela, EventArgs.Empty));
