@@ -148,7 +148,8 @@ namespace Tests
         /// <summary>
         /// Payment forms (Ge_23_01, opened by the order's "orçamento" in Ge_23_23) with the instalments (Ge_23_02): the
         /// order's total on BOLETO in 2 instalments 30 days apart gives two instalments of half the total, 30 and 60
-        /// days ahead; confirming hands them to the order's cash movements.
+        /// days ahead, which the quote print (Ge_23_10) lists; the order's close writes its total as one movement, for the
+        /// till (Fa_10_10) to settle.
         /// </summary>
         [Fact]
         public void FormasDePagamentoParcelamOBoletoEEntregamAsParcelasAoPedido()
@@ -159,7 +160,7 @@ namespace Tests
             {
                 Venda.InsereProduto(busca, "0003", "2");
                 DataTable parcelas = null;
-                string valorForma = null;
+                string valorForma = null, listagem = null;
                 List<string> avisos2 = new List<string>();
                 List<string> avisos = Compras.NoDialogo("Ge_23_01", formas =>
                 {
@@ -175,8 +176,11 @@ namespace Tests
                         Compras.Chama(d, "btnSalvar_Click", d, EventArgs.Empty);
                     }, () => Compras.Chama(formas, "grid31_CellDoubleClick", grade, new DataGridViewCellEventArgs(0, linha)));
                     valorForma = Convert.ToString(grade.Rows[linha].Cells[2].Value);
-                    Compras.Chama(formas, "btnConfirmar_Click", formas, EventArgs.Empty);
+                    Compras.Chama(formas, "btnImprimir_Click", formas, EventArgs.Empty);
+                    Form orcamento = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "Ge_23_10");
+                    if (orcamento != null) { listagem = Listagem(orcamento, "OrcamentoViewer"); orcamento.Close(); }
                     parcelas = Compras.Campo<DataSet>(pedido, "dts1").Tables["caixa_movimento"].Copy();
+                    Compras.Chama(formas, "btnConfirmar_Click", formas, EventArgs.Empty);
                 }, () => Compras.Chama(pedido, "btnOrcamento_Click", pedido, EventArgs.Empty));
                 Assert.True(parcelas != null && parcelas.Rows.Count == 2, string.Join("\n", avisos.Concat(avisos2)) + " valor=" + valorForma);
                 Assert.Equal(45.8, Convert.ToDouble(valorForma), 2);
@@ -184,6 +188,13 @@ namespace Tests
                 Assert.Equal(DateTime.Today.AddDays(30), Convert.ToDateTime(parcelas.Rows[0]["vencimento"]).Date);
                 Assert.Equal(DateTime.Today.AddDays(60), Convert.ToDateTime(parcelas.Rows[1]["vencimento"]).Date);
                 Assert.All(parcelas.Rows.Cast<DataRow>(), r => Assert.Equal(5, Convert.ToInt32(r["tipo"])));
+                Assert.True(listagem != null && listagem.Contains("Tabela caixa_movimento (2 linhas)"), string.Join("\n", avisos) + listagem);
+
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                DataTable movimentos = Compras.Consulta("SELECT valor FROM caixa_movimento WHERE empresa_id = @e AND uso = 1 AND pedido = @p",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text)));
+                Assert.Equal(1, movimentos.Rows.Count);
+                Assert.Equal(45.8, Convert.ToDouble(movimentos.Rows[0]["valor"]), 2);
             }
             finally
             {
@@ -192,7 +203,7 @@ namespace Tests
         }
             /// <summary>
         /// Grouping orders (Ge_22_00, from the menu, with the order screen open): two closed orders inserted and grouped
-        /// make a new order in Ge_23_23 holding their items, with both orders' total.
+        /// make a new order in Ge_23_23 holding their items, with both orders' total; closing it saves its items.
         /// </summary>
         [Fact]
         public void AgrupamentoDePedidosCriaPedidoComOsItensDosDois()
@@ -228,6 +239,13 @@ namespace Tests
                 Assert.All(vivos, r => Assert.Equal("0003", r["codigo"].ToString()));
                 Assert.True(Math.Abs(vivos.Sum(r => Convert.ToDouble(r["quantidade"])) - 3) < 1e-6, string.Join("\n", avisos));
                 Assert.Equal("68,70", Compras.Campo<Control>(pedido, "label7").Text);
+
+                avisos = Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                int agrupado = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
+                object quantidade = Compras.Consulta("SELECT SUM(quantidade) FROM pedido_item WHERE empresa_id = @e AND uso = 1 AND pedido = @p",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", agrupado)).Rows[0][0];
+                Assert.True(agrupado > segundo && quantidade != DBNull.Value, string.Join("\n", avisos));
+                Assert.Equal(3.0, Convert.ToDouble(quantidade), 4);
             }
             finally
             {
@@ -310,8 +328,9 @@ namespace Tests
             }
         }
             /// <summary>
-        /// Reversal of a sale (Fa_21_00, from the menu): an order closed in Ge_23_23, found by its number and reversed,
-        /// is open again (situacao false) and its cash movements are gone.
+        /// Reversal of a sale (Fa_21_00, from the menu): an order closed in Ge_23_23 and through the till (Fa_10_10), found
+        /// by its number and reversed, is open again (situacao false), its cash movements are gone and the sale's ledger
+        /// pair is no longer active.
         /// </summary>
         [Fact]
         public void EstornoDeVendaReabreOPedidoEApagaSeuMovimento()
@@ -324,6 +343,7 @@ namespace Tests
                 Venda.InsereProduto(busca, "0003", "1");
                 Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
                 int numero = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
+                FechaNoCaixa(numero);
 
                 tela = Compras.Abre("Fa_21_00");
                 List<string> avisos = Compras.Respondendo(DialogResult.Yes, () =>
@@ -337,12 +357,55 @@ namespace Tests
                     "FROM pedido p WHERE p.empresa_id = @e AND p.uso = 1 AND p.pedido = @p", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
                 Assert.False(Convert.ToBoolean(estado.Rows[0]["situacao"]), string.Join("\n", avisos));
                 Assert.Equal(0L, Convert.ToInt64(estado.Rows[0]["movimentos"]));
+                DataTable partidas = Compras.Consulta("SELECT situacao FROM corrente WHERE empresa_id = @e AND pedido = @p AND historico = 'VENDA'",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Assert.Equal(2, partidas.Rows.Count);
+                Assert.All(partidas.Rows.Cast<DataRow>(), r => Assert.False(Convert.ToBoolean(r["situacao"])));
             }
             finally
             {
                 if (tela != null) Compras.Fecha(tela);
                 Compras.Fecha(pedido);
             }
+        }
+        /// <summary>
+        /// An order loaded in Ge_23_23 is marked in use (em_uso); closing the order screen frees it, so the NF-e monitor
+        /// (Ge_81_00) may cancel its note.
+        /// </summary>
+        [Fact]
+        public void FecharATelaDoPedidoLiberaOPedidoEmUso()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            Venda.InsereProduto(busca, "0003", "1");
+            Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+            int numero = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
+            Janelas.FechandoDialogos(() => pedido.Close());
+            pedido = Compras.Abre("Ge_23_23");
+            Compras.Campo<Control>(pedido, "txtPedido").Text = numero.ToString();
+            Compras.Respondendo(DialogResult.OK, () => Compras.Chama(pedido, "txtPedido_Validating", pedido, new System.ComponentModel.CancelEventArgs()));
+            Func<bool> emUso = () => Convert.ToBoolean(Compras.Consulta("SELECT em_uso FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = @p",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero)).Rows[0][0]);
+            Assert.True(emUso());
+            Janelas.FechandoDialogos(() => pedido.Close());
+            Assert.False(emUso());
+        }
+        /// <summary>The closed order through the till (Fa_10_10) opened today, in DINHEIRO, as the till closes it.</summary>
+        internal static void FechaNoCaixa(int numero)
+        {
+            if (Compras.Consulta("SELECT 1 FROM caixa WHERE empresa_id = @e AND usuario = 'CAIXA 1' AND abertura_dia = @d AND status", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today }).Rows.Count == 0)
+                Compras.Consulta("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) VALUES (@e, 'CAIXA 1', @d, TRUE, 'CAIXA 1') RETURNING record_id",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            Form financeiro = null;
+            Compras.Respondendo(DialogResult.OK, () =>
+            {
+                financeiro = Mestre.Ge_00_00.mestre.AbrirPrograma("Fa_10_10", 0);
+                Compras.Chama(financeiro, "btn_caixa_Click", Compras.Campo<Control>(financeiro, "group_caixas").Controls.Cast<Control>().First(b => b.Text == "CAIXA 1"), EventArgs.Empty);
+                Compras.Campo<Control>(financeiro, "txt_pedido").Text = numero.ToString();
+                Compras.Chama(financeiro, "pesquisa_pedido");
+                Compras.Chama(financeiro, "btn_fecha_pedido_Click", financeiro, EventArgs.Empty);
+            });
+            if (!financeiro.IsDisposed) Compras.Fecha(financeiro);
         }
             /// <summary>
         /// Daruma fiscal printer (Ge_70_00, from the menu, on the Daruma stand-in): the X reading and, confirmed, the
@@ -584,7 +647,7 @@ namespace Tests
         /// <summary>
         /// Bank slips (Fa_24_00 → Fa_24_10, from the menu): an open receivable of today's till for COMERCIAL CLIENTE LTDA
         /// (its title and cash movement inserted here, as the till would), found by emission and ticked, is printed on the
-        /// company's bank 001 wallet with the customer and the title.
+        /// company's bank 001 wallet with the customer and the title, its bar code made without error.
         /// </summary>
         [Fact]
         public void BoletoImprimeOTituloDoCaixaDoDia()
@@ -596,8 +659,8 @@ namespace Tests
             Form tela = null;
             try
             {
-                executa("INSERT INTO titulos (empresa_id, titulo, diversos_id, valor, saldo, vencimento, situacao, baixas, posicao, parcela, complemento) " +
-                    "VALUES (@e, @t, 4, 150, 150, @v, true, 0, true, 1, 'BOLETO DO TESTE') RETURNING 1");
+                executa("INSERT INTO titulos (empresa_id, titulo, valor, saldo, vencimento, situacao, baixas, posicao, parcela, complemento) " +
+                    "VALUES (@e, @t, 150, 150, @v, true, 0, true, 1, 'BOLETO DO TESTE') RETURNING 1");
                 executa("INSERT INTO caixa_movimento (empresa_id, uso, titulo, diversos_id, valor, parcela, vencimento, data, banco, agencia, conta) " +
                     "VALUES (@e, 1, @t, 4, 150, 1, @v, @hoje, '001', '1234', '12345') RETURNING 1");
 
@@ -616,6 +679,7 @@ namespace Tests
                 Assert.True(listagem != null, string.Join("\n", avisos));
                 Assert.Contains("COMERCIAL CLIENTE LTDA", listagem);
                 Assert.Contains(titulo.ToString(), listagem);
+                Assert.DoesNotContain(avisos, a => a.Contains("codigo de barras"));
             }
             finally
             {
@@ -641,8 +705,8 @@ namespace Tests
             try
             {
                 executa("UPDATE empresa_parametro SET campo_valor = 1 WHERE empresa_id = @e AND item = 55 RETURNING 1");
-                executa("INSERT INTO titulos (empresa_id, titulo, diversos_id, valor, saldo, vencimento, situacao, baixas, posicao, parcela, complemento) " +
-                    "VALUES (@e, @t, 4, 150, 150, @v, true, 0, true, 1, 'BOLETO REMETIDO') RETURNING 1");
+                executa("INSERT INTO titulos (empresa_id, titulo, valor, saldo, vencimento, situacao, baixas, posicao, parcela, complemento) " +
+                    "VALUES (@e, @t, 150, 150, @v, true, 0, true, 1, 'BOLETO REMETIDO') RETURNING 1");
                 executa("INSERT INTO sispag (empresa_id, titulo, cliente_id, nome, valor, vencimento, data, remessa, tipo, modelo, banco, agencia, conta, carteira, nosso_numero, ocorrencia) " +
                     "VALUES (@e, @t, 4, 'COMERCIAL CLIENTE LTDA', 150, @v, @hoje, 77, 'RM', 'C', '001', '1234', '12345', '17', '0000077', '') RETURNING 1");
 
