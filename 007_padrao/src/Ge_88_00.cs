@@ -52,7 +52,6 @@ namespace padrao
             re_05_00.grid31.PreviewKeyDown += new PreviewKeyDownEventHandler(gridbusca_PreviewKeyDown);
             re_05_00.grid31.DoubleClick += new EventHandler(gridbusca_DoubleClick);
             re_05_00.ShowDialog();
-            re_05_00.Dispose(); // depois do ShowDialog: desfeito dentro do duplo clique, o Mono não sai do laço modal e a tela fica travada
         }
 
         private void txtCodigo_Validating(object sender, CancelEventArgs e)
@@ -102,7 +101,6 @@ namespace padrao
             re_05_00.grid31.PreviewKeyDown += new PreviewKeyDownEventHandler(gridbusca_PreviewKeyDown);
             re_05_00.grid31.DoubleClick += new EventHandler(gridbusca_DoubleClick);
             re_05_00.ShowDialog();
-            re_05_00.Dispose(); // depois do ShowDialog: desfeito dentro do duplo clique, o Mono não sai do laço modal e a tela fica travada
         }
 
         public void gridbusca_DoubleClick(object sender, EventArgs e)
@@ -126,6 +124,7 @@ namespace padrao
             }
 
             re_05_00.Close();
+            re_05_00.Dispose();
         }
 
         private void gridbusca_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
