@@ -225,7 +225,8 @@ namespace Mestre.classes
             if (emit == null)
                 throw new Exception("Dados do emitente não encontrados!");
             DataRow dest = ds.Tables.Contains("destinatario") && ds.Tables["destinatario"].Rows.Count > 0 ? ds.Tables["destinatario"].Rows[0] : null;
-            if (dest == null)
+            // a NFC-e (modelo 65) vai sem destinatário ao consumidor não identificado
+            if (dest == null && T(n, "modelo_nota") != "65")
                 throw new Exception("Destinatário da nota " + nota_gerando + " não encontrado!");
 
             string cnpj = utilitarios.RetornaNumeros(T(emit, "cgc_cic")).PadLeft(14, '0');
@@ -261,13 +262,16 @@ namespace Mestre.classes
                 x.Append("<xFant>" + X(T(emit, "fantasia")) + "</xFant>");
             x.Append(Endereco("enderEmit", emit) + "<IE>" + utilitarios.RetornaNumeros(T(emit, "inscricao_estadual")) + "</IE><CRT>" + (simples ? "1" : "3") + "</CRT></emit>");
 
-            x.Append("<dest>" + (docDest.Length == 11 ? "<CPF>" + docDest + "</CPF>" : "<CNPJ>" + docDest.PadLeft(14, '0') + "</CNPJ>"));
-            x.Append("<xNome>" + (ambiente == 2 ? "NF-E EMITIDA EM AMBIENTE DE HOMOLOGACAO - SEM VALOR FISCAL" : X(T(dest, "nome"))) + "</xNome>" + Endereco("enderDest", dest));
-            string ieDest = utilitarios.RetornaNumeros(T(dest, "inscricao_estadual"));
-            x.Append("<indIEDest>" + (ieDest.Length > 0 ? "1" : "9") + "</indIEDest>" + (ieDest.Length > 0 ? "<IE>" + ieDest + "</IE>" : ""));
-            if (utilitarios.ValidaEmail(T(dest, "email")))
-                x.Append("<email>" + X(T(dest, "email")) + "</email>");
-            x.Append("</dest>");
+            if (T(n, "modelo_nota") != "65" || docDest.Length == 11 || docDest.Length == 14)
+            {
+                x.Append("<dest>" + (docDest.Length == 11 ? "<CPF>" + docDest + "</CPF>" : "<CNPJ>" + docDest.PadLeft(14, '0') + "</CNPJ>"));
+                x.Append("<xNome>" + (ambiente == 2 ? "NF-E EMITIDA EM AMBIENTE DE HOMOLOGACAO - SEM VALOR FISCAL" : X(T(dest, "nome"))) + "</xNome>" + Endereco("enderDest", dest));
+                string ieDest = utilitarios.RetornaNumeros(T(dest, "inscricao_estadual"));
+                x.Append("<indIEDest>" + (ieDest.Length > 0 ? "1" : "9") + "</indIEDest>" + (ieDest.Length > 0 ? "<IE>" + ieDest + "</IE>" : ""));
+                if (utilitarios.ValidaEmail(T(dest, "email")))
+                    x.Append("<email>" + X(T(dest, "email")) + "</email>");
+                x.Append("</dest>");
+            }
 
             double tBC = 0, tICMS = 0, tBCST = 0, tST = 0, tProd = 0, tFrete = 0, tSeg = 0, tDesc = 0, tIPI = 0, tPIS = 0, tCOFINS = 0, tOutro = 0;
             int item = 0;
