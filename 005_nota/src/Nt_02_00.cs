@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -185,6 +186,7 @@ namespace nota
             this.Name = "Nt_02_00";
             this.Text = "NOTA FISCAL ELETRÔNICA";
             this.Load += new EventHandler(this.Nt_02_00_Load);
+            this.Shown += new EventHandler(this.Nt_02_00_Shown);
             this.FormClosed += new FormClosedEventHandler(this.Nt_02_00_FormClosed);
             this.ResumeLayout(false);
         }
@@ -230,6 +232,73 @@ namespace nota
             {
                 InserirErro(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// Aberta pelo PDV (form_externo Fn_19_00, com a venda gravada em dtPedido): a nota da venda é feita do pedido e
+        /// aberta; sem a visualização antes (fechar_pdv) ela é transmitida em seguida.
+        /// </summary>
+        private void Nt_02_00_Shown(object sender, EventArgs e)
+        {
+            if (form_externo != "Fn_19_00" || financeiro2.Fn_19_00.fn_19_00 == null || financeiro2.Fn_19_00.fn_19_00.dtPedido.Rows.Count == 0)
+                return;
+            int pedido = Convert.ToInt32(financeiro2.Fn_19_00.fn_19_00.dtPedido.Rows[0]["pedido"]);
+            try
+            {
+                NotaDoPedido(pedido);
+            }
+            catch (Exception ex)
+            {
+                InserirErro(ex.Message);
+                tabMae.SelectedTab = tabMonitoracao;
+                return;
+            }
+            txtPedido.Text = pedido.ToString();
+            txtPedido_PreviewKeyDown(txtPedido, new PreviewKeyDownEventArgs(Keys.Return));
+            // depois de aberta (a tela se fecha ao fim da transmissão)
+            if (fechar_pdv && btnGerarNFe.Enabled)
+                BeginInvoke((Action)(() => btnGerarNFe_Click(btnGerarNFe, EventArgs.Empty)));
+        }
+
+        /// <summary>
+        /// A nota (uso 22; modelo 65 na NFC-e, 59 no CF-e) da venda "pedido", uma vez: o próximo número das notas do
+        /// pedido (item 44), o cliente, o total e os itens do pedido (uso 1) com o NCM do estoque e o CFOP do item; as
+        /// parcelas do caixa recebem o cupom. Os cálculos da nota (Calculos_Nota) leem o pedido da tela Ge_23_23, que o
+        /// PDV não abre.
+        /// </summary>
+        private void NotaDoPedido(int pedido)
+        {
+            if (ConsultaSQL.RetornaDataSet(comandos_sql.ComParametros(
+                    "SELECT nota FROM nota WHERE empresa_id = @empresa AND pedido = @pedido AND uso = 22",
+                    new NpgsqlParameter("@empresa", Empresa), new NpgsqlParameter("@pedido", pedido))).Tables[0].Rows.Count > 0)
+                return;
+            int numero = Convert.ToInt32(ConsultaSQL.RetornaDataSet(comandos_sql.ComParametros(
+                "SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @empresa AND item = 44",
+                new NpgsqlParameter("@empresa", Empresa))).Tables[0].Rows[0]["campo_valor"]) + 1;
+            int modelo = modelo_enviado == "NFC-e" ? 65 : 59;
+            string[] comandos =
+            {
+                "INSERT INTO nota (empresa_id, nota, numero, uso, modelo_nota, serie, data_emissao, lancamento, cliente_id, pedido, total, mercadoria, itens, " +
+                "cfop, descricao_cfop, status, estornada, tipo, frete_por_conta) " +
+                "SELECT p.empresa_id, @nota, @nota, 22, @modelo, @serie, now(), now(), p.cliente_id, p.pedido, p.total_pedido, p.total_pedido, p.itens, c.codigo, c.abreviado, true, false, 2, 9 " +
+                "FROM pedido p LEFT JOIN cfo c ON c.codigo = (SELECT CAST(min(i.cfo) AS smallint) FROM pedido_item i WHERE i.empresa_id = p.empresa_id AND i.pedido = p.pedido AND i.uso = 1) " +
+                "WHERE p.empresa_id = @empresa AND p.pedido = @pedido AND p.uso = 1",
+                "INSERT INTO nota_item (empresa_id, nota, uso, modelo_nota, item, codigo, produto, unidade, quantidade, unitario, desconto, outras_despesas, total, cfo, ncm, estoque_id, status, cliente_id) " +
+                "SELECT i.empresa_id, @nota, 22, @modelo, i.item, i.codigo, i.produto, i.unidade, i.quantidade, i.unitario, i.desconto, i.outras_despesas, " +
+                "round(CAST(i.quantidade * i.unitario - i.desconto AS numeric), 2), i.cfo, e.cf_codigo, i.estoque_id, true, p.cliente_id " +
+                "FROM pedido_item i JOIN pedido p ON p.empresa_id = i.empresa_id AND p.pedido = i.pedido AND p.uso = i.uso LEFT JOIN estoque e ON e.record_id = i.estoque_id " +
+                "WHERE i.empresa_id = @empresa AND i.pedido = @pedido AND i.uso = 1 ORDER BY i.item",
+                "UPDATE caixa_movimento SET cupom = @nota, modelo_nota = @modelo WHERE empresa_id = @empresa AND pedido = @pedido AND uso = 1",
+                "UPDATE pedido SET possui_cupom = true WHERE empresa_id = @empresa AND pedido = @pedido AND uso = 1",
+                "UPDATE empresa_parametro SET campo_valor = @nota WHERE empresa_id = @empresa AND item = 44"
+            };
+            List<string> sql = new List<string>();
+            foreach (string comando in comandos)
+                sql.Add(comandos_sql.ComParametros(comando, new NpgsqlParameter("@empresa", Empresa), new NpgsqlParameter("@pedido", pedido),
+                    new NpgsqlParameter("@nota", numero), new NpgsqlParameter("@modelo", modelo),
+                    new NpgsqlParameter("@serie", modelo == 65 ? Configuracoes.Serie_nfce : Configuracoes.Serie_nota)));
+            if (ConsultaSQL.RetornaUpdate(sql) <= 0)
+                throw new Exception("Não foi possível gravar a nota do pedido " + pedido + "!");
         }
 
         /// <summary>Publica a tela aberta (nt_02_00); a tela da NFC-e (Nt_08_00) publica em nt_08_00.</summary>
@@ -421,6 +490,11 @@ namespace nota
                 MontaNFe.nota_gerando = numero_nota;
                 MontaNFe.chave_acesso = chave_acesso;
                 MontaNFe.EnviarNotaSefaz();
+                // a nota é relida depois do envio; um erro fica listado na monitoração
+                txtNota_PreviewKeyDown(txtNota, new PreviewKeyDownEventArgs(Keys.Return));
+                // aberta para imprimir (PDV, Nt_02_50): o cupom da nota autorizada é mostrado, como o monitor (Nt_04_00) o monta
+                if (impressao_direta && dtNota.Rows.Count > 0 && dtNota.Rows[0]["protocolo_nfe"].ToString().Trim() != string.Empty)
+                    relatorios_crystal.AbreTela(modelo_enviado == "CF-e" ? MontaNFe.MontaDanfeCFe(Configuracoes.Orientacao) : MontaNFe.MontaDanfeNFCe(Configuracoes.Orientacao), true, false);
             }
             catch (Exception ex)
             {
@@ -431,7 +505,6 @@ namespace nota
                 this.Cursor = Cursors.Default;
             }
 
-            txtNota_PreviewKeyDown(txtNota, new PreviewKeyDownEventArgs(Keys.Return));
             tabMae.SelectedTab = tabMonitoracao;
             if (fechar_pdv && dtErros.Rows.Count == 0) this.Close();
         }
