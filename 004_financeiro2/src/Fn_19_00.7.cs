@@ -756,7 +756,10 @@ namespace financeiro2
                 }
                 else if (this.WindowState == FormWindowState.Normal)
                 {
+                    // hidden while it leaves the main window, else Mono waits forever to map it again
+                    this.Hide();
                     this.MdiParent = null;                    
+                    this.Show();
                     this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
                     this.pnPedido.Visible = true;
                     btnMinimizar.Text = "_";
