@@ -105,12 +105,14 @@ INSERT INTO empresa_grupo (record_id, empresa_id, descricao, numero, tipo, grupo
   (2, 1, 'PEÇAS', 1, TRUE, 1, 1, 1),
   (3, 1, 'SERVIÇOS', 2, TRUE, 2, 2, 1);
 -- 0003 starts with 100 in stock: the sales tests each sell 2 of it, and the whole run must not empty it (later tests find none)
+-- 0005 is a service (tipo 3) with hours in stock: Re_05_00's "Atualizar estoque" (checked by default) refuses a quantity above
+-- the stock for any kind (OS_01_00.4.cs btnbuscaOk_Click), while a service's stock is never lowered
 INSERT INTO estoque (record_id, empresa_id, codigo, codigo1, codigo_barra, nome, marca, unidade, unidade1, medida_entrada, medida_saida, quantidade, minimo, maximo, custo_mercadoria, custo_medio, valor, situacao, tipo, cf, cf_codigo, cfo_entrada, cfo_saida, icms, ipi, peso, peso_liquido, aliquota_pis, aliquota_cofins, cst_pis, cst_cofins, st, csosn, abc, local, controla_lote, decimaisq, decimaisu, moeda, nacional, web, codigo_servico, qtd_estocagem, data, id_fornecedor) VALUES
   (1, 1, '0001', '1', '7891000100103', 'PARAFUSO SEXTAVADO 1/4', 'GENÉRICA', 1, 'UN', 1, 1, 500, 10, 1000, 0.25, 0.25, 0.60, TRUE, 1, '73181500', '73181500', '1102', '5102', 18, 0, 0.01, 0.01, 1.65, 7.6, 1, 1, '00', '102', '1', 'A1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 5),
   (2, 1, '0002', '1', '7891000100110', 'PORCA SEXTAVADA 1/4', 'GENÉRICA', 1, 'UN', 1, 1, 800, 10, 2000, 0.10, 0.10, 0.30, TRUE, 1, '73181600', '73181600', '1102', '5102', 18, 0, 0.005, 0.005, 1.65, 7.6, 1, 1, '00', '102', '1', 'A2', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 5),
   (3, 1, '0003', '1', '7891000100127', 'ÓLEO LUBRIFICANTE 1L', 'LUBRIX', 5, 'LT', 5, 5, 100, 5, 100, 12.00, 12.00, 22.90, TRUE, 1, '27101932', '27101932', '1102', '5102', 18, 0, 0.9, 0.9, 1.65, 7.6, 1, 1, '00', '102', '2', 'B1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 6),
   (4, 1, '0004', '1', '7891000100134', 'CAIXA DE FERRAMENTAS', 'FERRAMAX', 2, 'CX', 2, 2, 15, 2, 30, 85.00, 85.00, 149.90, TRUE, 1, '42021900', '42021900', '1102', '5102', 18, 0, 2.5, 2.3, 1.65, 7.6, 1, 1, '00', '102', '3', 'C1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 6),
-  (5, 1, '0005', '2', '', 'MÃO DE OBRA (HORA)', '', 1, 'UN', 1, 1, 0, 0, 0, 0, 0, 80.00, TRUE, 3, '00000000', '00000000', '1933', '5933', 0, 0, 0, 0, 0, 0, 1, 1, '00', '102', '3', '', false, 0, 2, 1, TRUE, FALSE, 1401, 1, '2020-01-01', 0);
+  (5, 1, '0005', '2', '', 'MÃO DE OBRA (HORA)', '', 1, 'UN', 1, 1, 1000, 0, 0, 0, 0, 80.00, TRUE, 3, '00000000', '00000000', '1933', '5933', 0, 0, 0, 0, 0, 0, 1, 1, '00', '102', '3', '', false, 0, 2, 1, TRUE, FALSE, 1401, 1, '2020-01-01', 0);
 -- the product's own id (produto_id), ceiling, ICMS value and IPI/ICMS rates, which the screens read as set
 UPDATE estoque SET produto_id = record_id, teto = 0, icmsv = 0, percentual_ipi = ipi, aliquota = icms::text;
 -- the opening stock's movement (Et_05_00 adds up a product's orders and items to its stock): one stock alignment
@@ -185,10 +187,10 @@ INSERT INTO banco_carteiras (record_id, banco_id, numero, descricao) VALUES
   (3, 3, '109', 'CARTEIRA 109 - DIRETA');
 INSERT INTO empresa_bancos (record_id, empresa_id, banco, agencia, dac_agencia, conta, dac_conta, dac_banco, carteira, cedente, auxiliar, emite_boleto, especie, aceite, local, instrucoes, nosso_numero, documento, operacao, modalidade_conta, seu_numero, cheque) VALUES
   (1, 1, '001', '1234', '5', '12345', '6', '9', '17', 'EMPRESA MODELO LTDA', 12, 0, 'DM', 'N', 'PAGÁVEL EM QUALQUER BANCO', '', '0', '', '1234567', 0, '', '');
--- Payment plans (planos_pagamento.plano is its name; planos_condicoes.dias the days of each instalment)
+-- Payment plans (planos_pagamento.plano is its number, 1, 2 ... as Fa_30_00 numbers them; planos_condicoes.dias the days of each instalment)
 INSERT INTO planos_pagamento (record_id, empresa_id, plano, juro, desconto, web, novo) VALUES
-  (1, 1, 0, 0, 0, false, FALSE),
-  (2, 1, 0, 0, 0, false, FALSE);
+  (1, 1, 1, 0, 0, false, FALSE),
+  (2, 1, 2, 0, 0, false, FALSE);
 INSERT INTO planos_condicoes (record_id, plano_id, dias) VALUES
   (1, 1, 0),
   (2, 2, 30),
@@ -754,9 +756,11 @@ INSERT INTO nota_calculos (empresa_id, tipo_nota, numero, nome_calculo, descrica
 INSERT INTO diversos_contatos (empresa_id, tipo, descricao, local) VALUES
   (2, 1, '1130000000', 1);
 -- and its print layout (nota_posicao of model 1): one position for each field numero 1..109 that Ge_76_00 prints
--- (verifica_campo), 60 to a column band, 30 characters wide; numero 3, the invoice number, takes its width from the mask.
+-- (verifica_campo), 60 to a column band, 30 characters wide; numero 3, the invoice number, takes its width from the mask;
+-- the values it prints (monta_mascara takes the decimals after the mask's comma) have one: quantities 0,000, money 0,00.
 INSERT INTO nota_posicao (empresa_id, modelo, numero, campo, mascara, linha, coluna, tamanho, ativo, layout)
-  SELECT 1, 1, n, 'CAMPO ' || n, CASE WHEN n = 3 THEN '000000' ELSE '' END, 1 + (n - 1) % 60, 1 + ((n - 1) / 60) * 40, 30, TRUE, ''
+  SELECT 1, 1, n, 'CAMPO ' || n, CASE WHEN n = 3 THEN '000000' WHEN n IN (50, 59) THEN '0,000'
+    WHEN n IN (19, 22, 25, 28, 31, 34, 37, 40, 43, 51, 52, 55, 56, 60, 61, 62, 64, 65, 66, 67, 68, 69, 70, 71, 72, 73, 74, 75, 76) THEN '0,00' ELSE '' END, 1 + (n - 1) % 60, 1 + ((n - 1) / 60) * 40, 30, TRUE, ''
   FROM generate_series(1, 109) AS n;
 -- A service (estoque tipo 3, as Ns_01_00 takes from Re_05_00; LC 116 code 1.07 as its codigo_servico 107) with its sale price.
 INSERT INTO estoque (empresa_id, codigo, codigo1, codigo_barra, nome, marca, unidade, unidade1, medida_entrada, medida_saida, quantidade, minimo, maximo, custo_mercadoria, custo_medio, valor, situacao, tipo, cf, cf_codigo, cfo_entrada, cfo_saida, icms, ipi, peso, peso_liquido, aliquota_pis, aliquota_cofins, cst_pis, cst_cofins, st, csosn, abc, local, controla_lote, decimaisq, decimaisu, moeda, nacional, web, codigo_servico, qtd_estocagem, data, id_fornecedor, teto, icmsv, percentual_ipi, aliquota, r_b_icms, cst_ipi)
