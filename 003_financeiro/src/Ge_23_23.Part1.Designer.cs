@@ -4,7 +4,7 @@ namespace financeiro
     {
         /// <summary>
         /// Builds the screen: part 1 creates every component the designer parts use, then parts 2 to 7 (Ge_23_23.Designer.cs, .15, .Part4.Designer, .2.Designer, .16, .3.Designer)
-        /// set them up and lay them out.
+        /// set them up and lay them out; part 8 (.Part4.Designer) places and names the header and the order buttons.
         /// </summary>
         private void InitializeComponent()
         {
@@ -15,6 +15,7 @@ namespace financeiro
             InitializeComponentPart5();
             InitializeComponentPart6();
             InitializeComponentPart7();
+            InitializeComponentPart8();
             LigarEventosPart4();
             // Combos bound to the table itself (Mono lists a DataSet itself for a "table.column" member)
             this.cbEnderecos.SelectedIndexChanged -= new System.EventHandler(this.cbEnderecos_SelectedIndexChanged);
