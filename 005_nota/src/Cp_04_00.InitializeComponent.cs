@@ -176,267 +176,264 @@ namespace nota
             this.pnFinanceiro.Controls.Add(this.gridFaturamento);
         }
 
-        /// <summary>Demais campos, por área da tela.</summary>
+        /// <summary>
+        /// Demais campos, por área da tela: cada campo no painel em que a parte 1 o cria, com o rótulo que ela cria ao
+        /// lado dele dizendo o que ele é (a coluna ou o dado do CT-e que o código lhe dá); cada painel com sua barra de título.
+        /// </summary>
         private void InitializeComponentPart4()
         {
             this.crPre.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabPreview.Controls.Add(this.crPre);
-            System.Windows.Forms.FlowLayoutPanel fluxo_pnDadosGerais = new System.Windows.Forms.FlowLayoutPanel();
-            fluxo_pnDadosGerais.Dock = System.Windows.Forms.DockStyle.Top;
-            fluxo_pnDadosGerais.AutoSize = true;
             this.btnAddCN.Name = "btnAddCN";
-            this.btnAddCN.Text = "AddCN";
             this.pnTopoItensNota.Name = "pnTopoItensNota";
-            this.pnTopoItensNota.Size = new System.Drawing.Size(300, 24);
             this.txtAdicionalFrete.Name = "txtAdicionalFrete";
-            this.txtAdicionalFrete.Width = 160;
             this.pnTopoTransportadora.Name = "pnTopoTransportadora";
-            this.pnTopoTransportadora.Size = new System.Drawing.Size(300, 24);
             this.cbTipoTransp.Name = "cbTipoTransp";
             this.cbTipoTransp.Items.AddRange(new object[] { "01-Rodoviário", "02-Aéreo", "03-Aquaviário", "04-Ferroviário", "05-Dutoviário", "06-Transporte de Pessoas", "07-Transporte de Valores", "08-Excesso de Bagagem" });
-            this.cbTipoTransp.Width = 160;
             this.lblFaturamento.Name = "lblFaturamento";
-            this.lblFaturamento.AutoSize = true;
             this.btnLocCFO.Name = "btnLocCFO";
-            this.btnLocCFO.Text = "LocCFO";
             this.txtCFOP.Name = "txtCFOP";
-            this.txtCFOP.Width = 160;
             this.txtDescricaoCFOP.Name = "txtDescricaoCFOP";
-            this.txtDescricaoCFOP.Width = 160;
             this.pnTopoCfop.Name = "pnTopoCfop";
-            this.pnTopoCfop.Size = new System.Drawing.Size(300, 24);
             this.txtChave.Name = "txtChave";
-            this.txtChave.Width = 160;
             this.cbModeloCTe.Name = "cbModeloCTe";
-            this.cbModeloCTe.Width = 160;
             this.cbModeloCTe.Items.AddRange(new object[] { "57 - Modelo Normal", "67 - Modelo OS(Serviço)" });
             this.lblSituacao.Name = "lblSituacao";
-            this.lblSituacao.AutoSize = true;
             this.txtNumeroCTe.Name = "txtNumeroCTe";
-            this.txtNumeroCTe.Width = 160;
             this.txtSerie.Name = "txtSerie";
-            this.txtSerie.Width = 160;
             this.cbTipoServico.Name = "cbTipoServico";
-            this.cbTipoServico.Width = 160;
             this.cbTipoServico.Items.AddRange(new object[] { "0 - Normal", "1 - Subcontratação", "2 - Redespacho", "3 - Redespacho Intermediário", "4 - Serviço Vinculado a Multimodal ", "6 - Transporte de Pessoas", "7 - Transporte de Valores", "8 - Excesso de Bagagem " });
             this.cbFinalidadeEmissao.Name = "cbFinalidadeEmissao";
-            this.cbFinalidadeEmissao.Width = 160;
             this.cbFinalidadeEmissao.Items.AddRange(new object[] { "0 - CT-e Normal", "1 - CT-e de Complemento de Valores", "2 - CT-e de Anulação", "3 - CT-e Substituto" });
             this.dtEmissao.Name = "dtEmissao";
-            this.dtEmissao.Width = 160;
             this.btnSalvarConfig.Name = "btnSalvarConfig";
-            this.btnSalvarConfig.Text = "SalvarConfig";
-            fluxo_pnDadosGerais.Controls.AddRange(new System.Windows.Forms.Control[] { this.btnAddCN, this.pnTopoItensNota, this.txtAdicionalFrete, this.pnTopoTransportadora, this.cbTipoTransp, this.lblFaturamento, this.btnLocCFO, this.txtCFOP, this.txtDescricaoCFOP, this.pnTopoCfop, this.txtChave, this.cbModeloCTe, this.lblSituacao, this.txtNumeroCTe, this.txtSerie, this.cbTipoServico, this.cbFinalidadeEmissao, this.dtEmissao, this.btnSalvarConfig });
-            this.pnDadosGerais.Controls.Add(fluxo_pnDadosGerais);
-            System.Windows.Forms.FlowLayoutPanel fluxo_pnImpostos = new System.Windows.Forms.FlowLayoutPanel();
-            fluxo_pnImpostos.Dock = System.Windows.Forms.DockStyle.Top;
-            fluxo_pnImpostos.AutoSize = true;
             this.txtValCarga.Name = "txtValCarga";
-            this.txtValCarga.Width = 160;
             this.lblProdPred.Name = "lblProdPred";
-            this.lblProdPred.AutoSize = true;
             this.txtValTarifaAereo.Name = "txtValTarifaAereo";
-            this.txtValTarifaAereo.Width = 160;
             this.txtValorPrestacaoAqua.Name = "txtValorPrestacaoAqua";
-            this.txtValorPrestacaoAqua.Width = 160;
             this.txtValFreteFerr.Name = "txtValFreteFerr";
-            this.txtValFreteFerr.Width = 160;
             this.txtValTarifaDuto.Name = "txtValTarifaDuto";
-            this.txtValTarifaDuto.Width = 160;
             this.cbCodSitTrib.Name = "cbCodSitTrib";
             this.cbCodSitTrib.Items.AddRange(new object[] { "00 - TRIBUTAÇÃO NORMAL DO ICMS", "20 - TRIBUTAÇÃO COM REDUÇÃO DE BC DE ICMS", "40 - ICMS ISENÇÃO", "41 - ICMS NÃO TRIBUTADO", "51 - ICMS DIFERIDO", "60 - ICMS COBRADO ANTERIORMENTE POR SUBST. TRIB", "90 - ICMS OUTROS", "90 - ICMS DEVIDO A UF DE ORIGEM DA PRESTAÇÃO", "SIMPLES NACIONAL" });
-            this.cbCodSitTrib.Width = 160;
             this.txtBase.Name = "txtBase";
-            this.txtBase.Width = 160;
             this.txtPercRedBase.Name = "txtPercRedBase";
-            this.txtPercRedBase.Width = 160;
             this.txtAliqICMS.Name = "txtAliqICMS";
-            this.txtAliqICMS.Width = 160;
             this.txtValICMS.Name = "txtValICMS";
-            this.txtValICMS.Width = 160;
             this.txtValCred.Name = "txtValCred";
-            this.txtValCred.Width = 160;
             this.txtTotalPrestServico.Name = "txtTotalPrestServico";
-            this.txtTotalPrestServico.Width = 160;
             this.txtValTotTributos.Name = "txtValTotTributos";
-            this.txtValTotTributos.Width = 160;
-            fluxo_pnImpostos.Controls.AddRange(new System.Windows.Forms.Control[] { this.txtValCarga, this.lblProdPred, this.txtValTarifaAereo, this.txtValorPrestacaoAqua, this.txtValFreteFerr, this.txtValTarifaDuto, this.cbCodSitTrib, this.txtBase, this.txtPercRedBase, this.txtAliqICMS, this.txtValICMS, this.txtValCred, this.txtTotalPrestServico, this.txtValTotTributos });
-            this.pnImpostos.Controls.Add(fluxo_pnImpostos);
-            System.Windows.Forms.FlowLayoutPanel fluxo_pnDutoviario = new System.Windows.Forms.FlowLayoutPanel();
-            fluxo_pnDutoviario.Dock = System.Windows.Forms.DockStyle.Top;
-            fluxo_pnDutoviario.AutoSize = true;
             this.txtProdutoPred.Name = "txtProdutoPred";
-            this.txtProdutoPred.Width = 160;
             this.dtFimDuto.Name = "dtFimDuto";
-            this.dtFimDuto.Width = 160;
             this.dtInicioDuto.Name = "dtInicioDuto";
-            this.dtInicioDuto.Width = 160;
-            fluxo_pnDutoviario.Controls.AddRange(new System.Windows.Forms.Control[] { this.txtProdutoPred, this.dtFimDuto, this.dtInicioDuto });
-            this.pnDutoviario.Controls.Add(fluxo_pnDutoviario);
-            System.Windows.Forms.FlowLayoutPanel fluxo_pnRodoviario = new System.Windows.Forms.FlowLayoutPanel();
-            fluxo_pnRodoviario.Dock = System.Windows.Forms.DockStyle.Top;
-            fluxo_pnRodoviario.AutoSize = true;
             this.txtRNTRC.Name = "txtRNTRC";
-            this.txtRNTRC.Width = 160;
             this.txtCIOT.Name = "txtCIOT";
-            this.txtCIOT.Width = 160;
             this.cbIndLotação.Name = "cbIndLotação";
             this.cbIndLotação.Items.AddRange(new object[] { "0 - Não", "1 - Sim" });
-            this.cbIndLotação.Width = 160;
             this.dtPrevEntrega.Name = "dtPrevEntrega";
-            this.dtPrevEntrega.Width = 160;
-            fluxo_pnRodoviario.Controls.AddRange(new System.Windows.Forms.Control[] { this.txtRNTRC, this.txtCIOT, this.cbIndLotação, this.dtPrevEntrega });
-            this.pnRodoviario.Controls.Add(fluxo_pnRodoviario);
-            System.Windows.Forms.FlowLayoutPanel fluxo_pnAereo = new System.Windows.Forms.FlowLayoutPanel();
-            fluxo_pnAereo.Dock = System.Windows.Forms.DockStyle.Top;
-            fluxo_pnAereo.AutoSize = true;
             this.txtDimensaoAereo.Name = "txtDimensaoAereo";
-            this.txtDimensaoAereo.Width = 160;
             this.cbClasseAereo.Name = "cbClasseAereo";
             this.cbClasseAereo.Items.AddRange(new object[] { "M - Tarifa Mínima", "G - Tarifa Geral", "E - Tarifa Específica" });
-            this.cbClasseAereo.Width = 160;
             this.txtMinutaAereo.Name = "txtMinutaAereo";
-            this.txtMinutaAereo.Width = 160;
             this.dtPrevEntregaAereo.Name = "dtPrevEntregaAereo";
-            this.dtPrevEntregaAereo.Width = 160;
-            fluxo_pnAereo.Controls.AddRange(new System.Windows.Forms.Control[] { this.txtDimensaoAereo, this.cbClasseAereo, this.txtMinutaAereo, this.dtPrevEntregaAereo });
-            this.pnAereo.Controls.Add(fluxo_pnAereo);
-            System.Windows.Forms.FlowLayoutPanel fluxo_pnAquaviario = new System.Windows.Forms.FlowLayoutPanel();
-            fluxo_pnAquaviario.Dock = System.Windows.Forms.DockStyle.Top;
-            fluxo_pnAquaviario.AutoSize = true;
             this.txtIdNavio.Name = "txtIdNavio";
-            this.txtIdNavio.Width = 160;
             this.txtNroControleAqua.Name = "txtNroControleAqua";
-            this.txtNroControleAqua.Width = 160;
-            fluxo_pnAquaviario.Controls.AddRange(new System.Windows.Forms.Control[] { this.txtIdNavio, this.txtNroControleAqua });
-            this.pnAquaviario.Controls.Add(fluxo_pnAquaviario);
-            System.Windows.Forms.FlowLayoutPanel fluxo_pnFerroviario = new System.Windows.Forms.FlowLayoutPanel();
-            fluxo_pnFerroviario.Dock = System.Windows.Forms.DockStyle.Top;
-            fluxo_pnFerroviario.AutoSize = true;
             this.txtFluxoFerr.Name = "txtFluxoFerr";
-            this.txtFluxoFerr.Width = 160;
             this.txtChaveFerrOrigem.Name = "txtChaveFerrOrigem";
-            this.txtChaveFerrOrigem.Width = 160;
             this.cbRespFatFerr.Name = "cbRespFatFerr";
             this.cbRespFatFerr.Items.AddRange(new object[] { "1-Ferrovia de origem", "2-Ferrovia de destino" });
-            this.cbRespFatFerr.Width = 160;
             this.cbTipoTrafegoFerr.Name = "cbTipoTrafegoFerr";
             this.cbTipoTrafegoFerr.Items.AddRange(new object[] { "0-Próprio", "1-Mútuo", "2-Rodoferroviário", "3-Rodoviário" });
-            this.cbTipoTrafegoFerr.Width = 160;
-            fluxo_pnFerroviario.Controls.AddRange(new System.Windows.Forms.Control[] { this.txtFluxoFerr, this.txtChaveFerrOrigem, this.cbRespFatFerr, this.cbTipoTrafegoFerr });
-            this.pnFerroviario.Controls.Add(fluxo_pnFerroviario);
-            System.Windows.Forms.FlowLayoutPanel fluxo_pnParticipantes = new System.Windows.Forms.FlowLayoutPanel();
-            fluxo_pnParticipantes.Dock = System.Windows.Forms.DockStyle.Top;
-            fluxo_pnParticipantes.AutoSize = true;
             this.cbFerrEmit.Name = "cbFerrEmit";
             this.cbFerrEmit.Items.AddRange(new object[] { "1-Ferrovia de origem", "2-Ferrovia de destino" });
-            this.cbFerrEmit.Width = 160;
             this.txtValReceber.Name = "txtValReceber";
-            this.txtValReceber.Width = 160;
             this.btnRemoverEmit.Name = "btnRemoverEmit";
-            this.btnRemoverEmit.Text = "RemoverEmit";
             this.btnLocEmitente.Name = "btnLocEmitente";
-            this.btnLocEmitente.Text = "LocEmitente";
             this.txtEmitente.Name = "txtEmitente";
-            this.txtEmitente.Width = 160;
             this.txtCgcCicEmitente.Name = "txtCgcCicEmitente";
-            this.txtCgcCicEmitente.Width = 160;
             this.btnRemExpedidor.Name = "btnRemExpedidor";
-            this.btnRemExpedidor.Text = "RemExpedidor";
             this.btnLocExp.Name = "btnLocExp";
-            this.btnLocExp.Text = "LocExp";
             this.btnRemoverRem.Name = "btnRemoverRem";
-            this.btnRemoverRem.Text = "RemoverRem";
             this.btnLocRemetente.Name = "btnLocRemetente";
-            this.btnLocRemetente.Text = "LocRemetente";
             this.btnRemDest.Name = "btnRemDest";
-            this.btnRemDest.Text = "RemDest";
             this.btnLocDest.Name = "btnLocDest";
-            this.btnLocDest.Text = "LocDest";
             this.btnRemRec.Name = "btnRemRec";
-            this.btnRemRec.Text = "RemRec";
             this.txtCgcCicExpedidor.Name = "txtCgcCicExpedidor";
-            this.txtCgcCicExpedidor.Width = 160;
             this.txtCgcCicRemetente.Name = "txtCgcCicRemetente";
-            this.txtCgcCicRemetente.Width = 160;
             this.txtExpedidor.Name = "txtExpedidor";
-            this.txtExpedidor.Width = 160;
             this.txtRemetente.Name = "txtRemetente";
-            this.txtRemetente.Width = 160;
             this.btnLocRec.Name = "btnLocRec";
-            this.btnLocRec.Text = "LocRec";
             this.txtCgcCicRecebedor.Name = "txtCgcCicRecebedor";
-            this.txtCgcCicRecebedor.Width = 160;
             this.txtRecebedor.Name = "txtRecebedor";
-            this.txtRecebedor.Width = 160;
             this.txtDestinatario.Name = "txtDestinatario";
-            this.txtDestinatario.Width = 160;
             this.txtCgcCicDestinatario.Name = "txtCgcCicDestinatario";
-            this.txtCgcCicDestinatario.Width = 160;
             this.pnTopoDestinatario.Name = "pnTopoDestinatario";
-            this.pnTopoDestinatario.Size = new System.Drawing.Size(300, 24);
             this.lblDadosDestinario.Name = "lblDadosDestinario";
-            this.lblDadosDestinario.AutoSize = true;
             this.btnRemTomador.Name = "btnRemTomador";
-            this.btnRemTomador.Text = "RemTomador";
             this.btnTomador.Name = "btnTomador";
-            this.btnTomador.Text = "Tomador";
             this.txtCgcCicTomador.Name = "txtCgcCicTomador";
-            this.txtCgcCicTomador.Width = 160;
             this.txtTomador.Name = "txtTomador";
-            this.txtTomador.Width = 160;
             this.cbTomador.Name = "cbTomador";
-            this.cbTomador.Width = 160;
             this.cbTomador.Items.AddRange(new object[] { "Remetente", "Expedidor", "Recebedor", "Destinatário", "Outros" });
             this.pnTopoEmitente.Name = "pnTopoEmitente";
-            this.pnTopoEmitente.Size = new System.Drawing.Size(300, 24);
             this.lblDadosEmitente.Name = "lblDadosEmitente";
-            this.lblDadosEmitente.AutoSize = true;
-            fluxo_pnParticipantes.Controls.AddRange(new System.Windows.Forms.Control[] { this.cbFerrEmit, this.txtValReceber, this.btnRemoverEmit, this.btnLocEmitente, this.txtEmitente, this.txtCgcCicEmitente, this.btnRemExpedidor, this.btnLocExp, this.btnRemoverRem, this.btnLocRemetente, this.btnRemDest, this.btnLocDest, this.btnRemRec, this.txtCgcCicExpedidor, this.txtCgcCicRemetente, this.txtExpedidor, this.txtRemetente, this.btnLocRec, this.txtCgcCicRecebedor, this.txtRecebedor, this.txtDestinatario, this.txtCgcCicDestinatario, this.pnTopoDestinatario, this.lblDadosDestinario, this.btnRemTomador, this.btnTomador, this.txtCgcCicTomador, this.txtTomador, this.cbTomador, this.pnTopoEmitente, this.lblDadosEmitente });
-            this.pnParticipantes.Controls.Add(fluxo_pnParticipantes);
-            System.Windows.Forms.FlowLayoutPanel fluxo_pnFinanceiro = new System.Windows.Forms.FlowLayoutPanel();
-            fluxo_pnFinanceiro.Dock = System.Windows.Forms.DockStyle.Top;
-            fluxo_pnFinanceiro.AutoSize = true;
             this.pnTopoFinanceiro.Name = "pnTopoFinanceiro";
-            this.pnTopoFinanceiro.Size = new System.Drawing.Size(300, 24);
             this.chNaoGeraFinanceiro.Name = "chNaoGeraFinanceiro";
             this.chNaoGeraFinanceiro.Text = "Não gera financeiro";
             this.btnFinanceiro.Name = "btnFinanceiro";
             this.btnFinanceiro.Text = "Financeiro";
             this.txtContaAuxDebito.Name = "txtContaAuxDebito";
-            this.txtContaAuxDebito.Width = 160;
-            fluxo_pnFinanceiro.Controls.AddRange(new System.Windows.Forms.Control[] { this.pnTopoFinanceiro, this.chNaoGeraFinanceiro, this.btnFinanceiro, this.txtContaAuxDebito });
-            this.pnFinanceiro.Controls.Add(fluxo_pnFinanceiro);
-            System.Windows.Forms.FlowLayoutPanel fluxo_pnCidades = new System.Windows.Forms.FlowLayoutPanel();
-            fluxo_pnCidades.Dock = System.Windows.Forms.DockStyle.Top;
-            fluxo_pnCidades.AutoSize = true;
             this.cbCidadeTermino.Name = "cbCidadeTermino";
-            this.cbCidadeTermino.Width = 160;
             this.cbCidadeInicio.Name = "cbCidadeInicio";
-            this.cbCidadeInicio.Width = 160;
             this.cbUFTermino.Name = "cbUFTermino";
-            this.cbUFTermino.Width = 160;
             this.cbUFInicioPrest.Name = "cbUFInicioPrest";
-            this.cbUFInicioPrest.Width = 160;
-            fluxo_pnCidades.Controls.AddRange(new System.Windows.Forms.Control[] { this.cbCidadeTermino, this.cbCidadeInicio, this.cbUFTermino, this.cbUFInicioPrest });
-            this.pnCidades.Controls.Add(fluxo_pnCidades);
+            // barra do alto: versão do XML e importação; o CT-e aberto (localizar, número, copiar a chave)
+            Poe(this.panel1, this.label18, 300, 14, 80, 15, "Versão XML");
+            Poe(this.panel1, this.lblVersaoXML, 380, 14, 60, 15, null);
+            Poe(this.panel1, this.btn_importXML, 450, 8, 120, 25, "Importar XML");
+            this.label_Controles.Size = new System.Drawing.Size(260, 18);
+            this.btnLocalizaCTe.Text = "...";
+            this.tabPreview.Text = "Visualização";
+            this.tabConfig.Text = "Configuração";
+            this.btnChave.Size = new System.Drawing.Size(60, 27);
+            this.btnChave.Text = "Chave";
+            // dados gerais
+            Barra(this.pnDadosGerais, this.pnTopoEmitente, this.lblDadosEmitente, "Dados Gerais");
+            Campo(this.pnDadosGerais, this.label12, "Chave de Acesso", this.txtChave, 5, 28, 320);
+            Campo(this.pnDadosGerais, this.label65, "Modelo", this.cbModeloCTe, 330, 28, 170);
+            Campo(this.pnDadosGerais, this.label2, "Número", this.txtNumeroCTe, 505, 28, 90);
+            Campo(this.pnDadosGerais, this.label9, "Série", this.txtSerie, 600, 28, 50);
+            Campo(this.pnDadosGerais, this.label1, "Emissão", this.dtEmissao, 655, 28, 150);
+            Poe(this.pnDadosGerais, this.label60, 810, 28, 80, 15, "Situação");
+            Poe(this.pnDadosGerais, this.lblSituacao, 810, 47, 100, 17, null);
+            Campo(this.pnDadosGerais, this.label70, "Tipo de Serviço", this.cbTipoServico, 5, 72, 250);
+            Campo(this.pnDadosGerais, this.label23, "Finalidade", this.cbFinalidadeEmissao, 260, 72, 250);
+            Campo(this.pnDadosGerais, this.label17, "Tomador", this.cbTomador, 515, 72, 120);
+            Poe(this.pnDadosGerais, this.btnTomador, 5, 132, 28, 22, "...");
+            Campo(this.pnDadosGerais, this.label4, "CPF/CNPJ do Tomador", this.txtCgcCicTomador, 35, 116, 140);
+            Campo(this.pnDadosGerais, this.label69, "Nome do Tomador", this.txtTomador, 180, 116, 300);
+            Poe(this.pnDadosGerais, this.btnRemTomador, 485, 132, 28, 22, "X");
+            // CFOP e início e término da prestação
+            Barra(this.pnCidades, this.pnTopoCfop, this.label31, "CFOP e Prestação");
+            Poe(this.pnCidades, this.btnLocCFO, 5, 44, 28, 22, "...");
+            Campo(this.pnCidades, this.label30, "CFOP", this.txtCFOP, 35, 28, 60);
+            Campo(this.pnCidades, this.label74, "Descrição do CFOP", this.txtDescricaoCFOP, 100, 28, 400);
+            Campo(this.pnCidades, this.label75, "UF Início", this.cbUFInicioPrest, 5, 72, 80);
+            Campo(this.pnCidades, this.label32, "Cidade de Início", this.cbCidadeInicio, 90, 72, 250);
+            Campo(this.pnCidades, this.label33, "UF Término", this.cbUFTermino, 345, 72, 80);
+            Campo(this.pnCidades, this.label29, "Cidade de Término", this.cbCidadeTermino, 430, 72, 250);
+            // participantes: localizar (...), CPF/CNPJ, nome, remover (X)
+            Barra(this.pnParticipantes, this.pnTopoDestinatario, this.lblDadosDestinario, "Participantes");
+            Participante(this.btnLocEmitente, this.label3, this.txtCgcCicEmitente, this.label10, "Emitente", this.txtEmitente, this.btnRemoverEmit, 5, 28);
+            Participante(this.btnLocRemetente, this.label27, this.txtCgcCicRemetente, this.label28, "Remetente", this.txtRemetente, this.btnRemoverRem, 480, 28);
+            Participante(this.btnLocExp, this.label24, this.txtCgcCicExpedidor, this.label20, "Expedidor", this.txtExpedidor, this.btnRemExpedidor, 5, 72);
+            Participante(this.btnLocRec, this.label25, this.txtCgcCicRecebedor, this.label26, "Recebedor", this.txtRecebedor, this.btnRemRec, 480, 72);
+            Participante(this.btnLocDest, this.label22, this.txtCgcCicDestinatario, this.label21, "Destinatário", this.txtDestinatario, this.btnRemDest, 5, 116);
+            // valores e impostos da prestação, faturamento
+            Barra(this.pnFinanceiro, this.pnTopoFinanceiro, this.lblFaturamento, "Faturamento");
+            Poe(this.pnTopoFinanceiro, this.chNaoGeraFinanceiro, 200, 3, 160, 18, null);
+            Poe(this.pnTopoFinanceiro, this.btnFinanceiro, 370, 1, 100, 22, null);
+            Campo(this.pnFinanceiro, this.label37, "Situação Tributária", this.cbCodSitTrib, 5, 28, 330);
+            Campo(this.pnFinanceiro, this.label39, "Base de Cálculo", this.txtBase, 340, 28, 100);
+            Campo(this.pnFinanceiro, this.label40, "% Redução Base", this.txtPercRedBase, 445, 28, 100);
+            Campo(this.pnFinanceiro, this.label35, "Alíquota ICMS", this.txtAliqICMS, 550, 28, 90);
+            Campo(this.pnFinanceiro, this.label38, "Valor ICMS", this.txtValICMS, 645, 28, 100);
+            Campo(this.pnFinanceiro, this.label42, "Valor Crédito", this.txtValCred, 750, 28, 100);
+            Campo(this.pnFinanceiro, this.label41, "Total da Prestação", this.txtTotalPrestServico, 5, 72, 120);
+            Campo(this.pnFinanceiro, this.label43, "Valor a Receber", this.txtValReceber, 130, 72, 120);
+            Campo(this.pnFinanceiro, this.label54, "Total de Tributos", this.txtValTotTributos, 255, 72, 120);
+            this.gridFaturamento.Dock = System.Windows.Forms.DockStyle.None;
+            Poe(this.pnFinanceiro, this.gridFaturamento, 5, 116, 960, 108, null);
+            // transporte: o modal e os dados de cada um
+            Barra(this.pnTransporte, this.pnTopoTransportadora, this.label5, "Modal");
+            Poe(this.pnTopoTransportadora, this.cbTipoTransp, 60, 1, 200, 21, null);
+            Campo(this.pnRodoviario, this.label57, "RNTRC", this.txtRNTRC, 5, 5, 120);
+            Campo(this.pnRodoviario, this.label15, "CIOT", this.txtCIOT, 130, 5, 120);
+            Campo(this.pnRodoviario, this.label14, "Lotação", this.cbIndLotação, 255, 5, 100);
+            Campo(this.pnRodoviario, this.label13, "Previsão de Entrega", this.dtPrevEntrega, 360, 5, 150);
+            Campo(this.pnAereo, this.label90, "Dimensão", this.txtDimensaoAereo, 5, 5, 120);
+            Campo(this.pnAereo, this.label81, "Valor da Tarifa", this.txtValTarifaAereo, 130, 5, 100);
+            Campo(this.pnAereo, this.label83, "Classe da Tarifa", this.cbClasseAereo, 235, 5, 170);
+            Campo(this.pnAereo, this.label8, "Minuta", this.txtMinutaAereo, 410, 5, 100);
+            Campo(this.pnAereo, this.label82, "Previsão de Entrega", this.dtPrevEntregaAereo, 515, 5, 150);
+            Campo(this.pnAquaviario, this.label72, "Valor da Prestação", this.txtValorPrestacaoAqua, 5, 5, 120);
+            Campo(this.pnAquaviario, this.label67, "Adicional ao Frete", this.txtAdicionalFrete, 130, 5, 120);
+            Campo(this.pnAquaviario, this.label77, "Navio", this.txtIdNavio, 255, 5, 150);
+            Campo(this.pnAquaviario, this.label78, "Nº de Controle", this.txtNroControleAqua, 410, 5, 120);
+            Campo(this.pnFerroviario, this.label91, "Fluxo", this.txtFluxoFerr, 5, 5, 100);
+            Campo(this.pnFerroviario, this.label86, "Chave do CT-e de Origem", this.txtChaveFerrOrigem, 110, 5, 320);
+            Campo(this.pnFerroviario, this.label85, "Valor do Frete", this.txtValFreteFerr, 435, 5, 100);
+            Campo(this.pnFerroviario, this.label84, "Ferrovia Emitente", this.cbFerrEmit, 5, 49, 170);
+            Campo(this.pnFerroviario, this.label80, "Responsável pelo Faturamento", this.cbRespFatFerr, 180, 49, 190);
+            Campo(this.pnFerroviario, this.label71, "Tipo de Tráfego", this.cbTipoTrafegoFerr, 375, 49, 170);
+            Campo(this.pnDutoviario, this.label87, "Valor da Tarifa", this.txtValTarifaDuto, 5, 5, 100);
+            Campo(this.pnDutoviario, this.label88, "Início", this.dtInicioDuto, 110, 5, 150);
+            Campo(this.pnDutoviario, this.label76, "Fim", this.dtFimDuto, 265, 5, 150);
+            // documentos do CT-e
+            Barra(this.pnDocumentos, this.pnTopoItensNota, this.label6, "Documentos");
+            // carga: valor, produto predominante, seguros e medidas
+            Barra(this.pnImpostos, this.pnTopoImpostos, this.label7, "Carga");
+            Campo(this.pnImpostos, this.label19, "Valor da Carga", this.txtValCarga, 5, 28, 120);
+            Campo(this.pnImpostos, this.lblProdPred, "Produto Predominante", this.txtProdutoPred, 130, 28, 300);
+            this.tabsSegMCVN.Location = new System.Drawing.Point(5, 72);
+            this.tabMedidasCarga.Text = "Medidas da Carga";
+            this.gridCarga.Dock = System.Windows.Forms.DockStyle.None;
+            Poe(this.tabMedidasCarga, this.gridCarga, 3, 3, 859, 100, null);
+            Poe(this.tabMedidasCarga, this.btnAddCN, 880, 42, 115, 25, "Adicionar");
+            // configuração
+            Campo(this.tabConfig, this.label11, "Conta Auxiliar de Débito", this.txtContaAuxDebito, 10, 10, 200);
+            Poe(this.tabConfig, this.btnSalvarConfig, 10, 54, 100, 25, "Salvar");
             this.pnDadosGerais.Dock = System.Windows.Forms.DockStyle.Top;
-            this.pnDadosGerais.Height = 120;
+            this.pnDadosGerais.Height = 160;
             this.pnCidades.Dock = System.Windows.Forms.DockStyle.Top;
-            this.pnCidades.Height = 120;
+            this.pnCidades.Height = 116;
             this.pnParticipantes.Dock = System.Windows.Forms.DockStyle.Top;
-            this.pnParticipantes.Height = 120;
+            this.pnParticipantes.Height = 160;
             this.pnFinanceiro.Dock = System.Windows.Forms.DockStyle.Top;
-            this.pnFinanceiro.Height = 160;
+            this.pnFinanceiro.Height = 230;
             this.pnTransporte.Dock = System.Windows.Forms.DockStyle.Top;
-            this.pnTransporte.Height = 220;
+            this.pnTransporte.Height = 150;
             this.pnDocumentos.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnDocumentos.Height = 180;
             this.pnImpostos.Dock = System.Windows.Forms.DockStyle.Top;
-            this.pnImpostos.Height = 200;
+            this.pnImpostos.Height = 215;
             this.pnDadosAdicionais.Dock = System.Windows.Forms.DockStyle.Top;
-            this.pnDadosAdicionais.Height = 80;
+            this.pnDadosAdicionais.Height = 120;
             this.tabCTe.AutoScroll = true;
+        }
+
+        /// <summary>Põe o controle no painel, no lugar e tamanho dados, com o texto dado (se houver).</summary>
+        private static void Poe(System.Windows.Forms.Control pai, System.Windows.Forms.Control controle, int x, int y, int largura, int altura, string texto)
+        {
+            pai.Controls.Add(controle);
+            controle.Location = new System.Drawing.Point(x, y);
+            controle.Size = new System.Drawing.Size(largura, altura);
+            if (texto != null) controle.Text = texto;
+        }
+
+        /// <summary>Um campo com o seu rótulo acima.</summary>
+        private static void Campo(System.Windows.Forms.Control pai, System.Windows.Forms.Label rotulo, string texto, System.Windows.Forms.Control campo, int x, int y, int largura)
+        {
+            Poe(pai, rotulo, x, y, largura + 4, 15, texto);
+            Poe(pai, campo, x, y + 16, largura, 21, null);
+        }
+
+        /// <summary>A barra de título do painel (no alto) com o seu título.</summary>
+        private static void Barra(System.Windows.Forms.Control pai, System.Windows.Forms.Panel barra, System.Windows.Forms.Label titulo, string texto)
+        {
+            pai.Controls.Add(barra);
+            barra.Dock = System.Windows.Forms.DockStyle.Top;
+            barra.Height = 24;
+            Poe(barra, titulo, 5, 5, 180, 15, texto);
+        }
+
+        /// <summary>Um participante do CT-e: localizar, CPF/CNPJ, nome e remover.</summary>
+        private void Participante(System.Windows.Forms.Control localizar, System.Windows.Forms.Label rotuloCgc, System.Windows.Forms.Control cgc,
+            System.Windows.Forms.Label rotuloNome, string nome, System.Windows.Forms.Control campoNome, System.Windows.Forms.Control remover, int x, int y)
+        {
+            Poe(this.pnParticipantes, localizar, x, y + 16, 28, 22, "...");
+            Campo(this.pnParticipantes, rotuloCgc, "CPF/CNPJ", cgc, x + 30, y, 140);
+            Campo(this.pnParticipantes, rotuloNome, nome, campoNome, x + 175, y, 250);
+            Poe(this.pnParticipantes, remover, x + 430, y + 16, 28, 22, "X");
         }
 
         /// <summary>A tela e os eventos.</summary>
@@ -446,12 +443,12 @@ namespace nota
             this.panel1.Height = 40;
             this.pnCTe.Dock = System.Windows.Forms.DockStyle.Right;
             this.pnCTe.Width = 320;
-            this.toolStrip1.Dock = System.Windows.Forms.DockStyle.Top;
             this.tabMae.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabMae.BringToFront();
             this.pnFundo.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Controls.Add(this.pnFundo);
             this.Controls.Add(this.panel1);
+            this.pnFundo.BringToFront();
             this.ClientSize = new System.Drawing.Size(1000, 650);
             this.Name = "Cp_04_00";
             this.Text = "ENTRADA DE CT-E";
