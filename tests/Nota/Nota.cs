@@ -153,12 +153,16 @@ namespace Tests
                     Campo<TextBox>(tela, "txtNomeRegra").Text = "REVENDA SP";
                     Campo<ComboBox>(tela, "cbSTICMS").SelectedIndex = 0;
                     Campo<TextBox>(tela, "txtICMS").Text = 18.ToString("n2");
+                    // the NCM, CFOP and rule pages are opened as a user would before their buttons are pressed
+                    Campo<TabControl>(tela, "tabPage").SelectedTab = Campo<TabPage>(tela, "tabNCM");
                     Campo<TextBox>(tela, "txtNCMInclui").Text = "73181500";
                     Campo<Button>(tela, "btnIncluiNCM").PerformClick();
+                    Campo<TabControl>(tela, "tabPage").SelectedTab = Campo<TabPage>(tela, "tabCFOP");
                     Campo<TextBox>(tela, "txtCFOPInclui").Text = "9999";
                     Campo<Button>(tela, "btnIncluirCFOP").PerformClick();
                     Campo<TextBox>(tela, "txtCFOPInclui").Text = "5102";
                     Campo<Button>(tela, "btnIncluirCFOP").PerformClick();
+                    Campo<TabControl>(tela, "tabPage").SelectedTab = Campo<TabPage>(tela, "tabOutros");
                     Campo<Button>(tela, "btnSalvar").PerformClick();
                 });
                 Assert.Contains(avisos, a => a.Contains("CFOP não existente"));
