@@ -122,10 +122,10 @@ namespace compras
             this.panel3.Name = "panel3";
             this.panel3.Size = new System.Drawing.Size(900, 220);
             this.label1.Name = "label1";
-            this.label1.Text = "label1";
+            this.label1.Text = "";
             this.label1.AutoSize = true;
             this.label2.Name = "label2";
-            this.label2.Text = "label2";
+            this.label2.Text = "Complemento";
             this.label2.AutoSize = true;
             this.txtComplemento.Name = "txtComplemento";
             fluxo.Controls.AddRange(new System.Windows.Forms.Control[] { this.txtClienteNome, this.txtCgcCic, this.lblValorDiferenca, this.label9, this.lblValorLancado, this.label8, this.lblTotal, this.lblValorTotal, this.label5, this.lblDesconto, this.checkBox_nao_gera_financeiro, this.grid31, this.panel1, this.panel2, this.panel3, this.label1, this.label2, this.txtComplemento });
