@@ -52,7 +52,7 @@ namespace Tests
             pedido.Columns.Add("uso", typeof(short));
             pedido.Columns.Add("pedido", typeof(int));
             pedido.Columns.Add("total_pedido", typeof(double));
-            pedido.Columns.Add("nome", typeof(string));
+            pedido.Columns.Add("observacao", typeof(string));
             pedido.Rows.Add(-1, Empresa, 1, numero, 150.25, "O'Brien");
             List<string> comandos = new List<string>();
             comandos.AddRange(sql_padrao.UpdatePedido(pedido));
@@ -61,7 +61,7 @@ namespace Tests
             DataTable gravado = Consulta("SELECT * FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = @p", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
             Assert.Equal(1, gravado.Rows.Count);
             Assert.Equal(150.25, Convert.ToDouble(gravado.Rows[0]["total_pedido"]));
-            Assert.Equal("O'Brien", gravado.Rows[0]["nome"]);
+            Assert.Equal("O'Brien", gravado.Rows[0]["observacao"]);
 
             // a changed row becomes an UPDATE; with a failing statement in the same batch nothing is kept
             gravado.Rows[0]["total_pedido"] = 99.0;
