@@ -1136,7 +1136,7 @@ CREATE TABLE pedido (
     pedido integer,
     pedido_original text,
     plano_pagamento_id integer,
-    possui_cupom boolean,
+    possui_cupom boolean DEFAULT false,
     possui_nota boolean,
     produto text,
     qtd_total double precision,

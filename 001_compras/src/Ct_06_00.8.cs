@@ -567,9 +567,9 @@ namespace compras
         {
             return Mestre.classes.comandos_sql.ComParametros(
                 "INSERT INTO pedido (empresa_id, pedido, uso, nota, cliente_id, emissao, entrega, lancamento, itens, observacao, venda_dia, " +
-                " plano_pagamento_id, vendedor, atualizou_estoque, n_os, ordem_producao, situacao, hora, possui_nota, possui_cupom, transferencia) VALUES " +
+                " plano_pagamento_id, vendedor, atualizou_estoque, n_os, ordem_producao, situacao, hora, possui_nota, transferencia) VALUES " +
                 " (@empresa, @pedido, @uso, @nota, @cliente, " +
-                " @emissao, @entrega, @emissao, @itens, @observacao, @prazo, @plano, @vendedor, @atualizou, @n_os, @ordem, true, @hora, false, false, 0)",
+                " @emissao, @entrega, @emissao, @itens, @observacao, @prazo, @plano, @vendedor, @atualizou, @n_os, @ordem, true, @hora, false, 0)",
                 new NpgsqlParameter("empresa", Empresa), new NpgsqlParameter("pedido", pedido), new NpgsqlParameter("uso", (short)uso),
                 new NpgsqlParameter("nota", nota), new NpgsqlParameter("cliente", cliente_id), new NpgsqlParameter("emissao", emissao.Date),
                 new NpgsqlParameter("entrega", emissao.Date.AddDays(venda_dia)), new NpgsqlParameter("itens", (short)itens),
