@@ -1129,7 +1129,7 @@ CREATE TABLE pedido (
     nome_vendedor text,
     nota integer,
     nrocomum bigint DEFAULT 0,
-    numero_mesa text,
+    numero_mesa text DEFAULT '0',
     observacao text,
     ordem_producao text,
     pagto_loja text,
