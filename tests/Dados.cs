@@ -253,6 +253,7 @@ namespace Tests
             Compras.Consulta("UPDATE empresa_parametro SET campo_valor = GREATEST(campo_valor, (SELECT COALESCE(MAX(n_os), 0) FROM pedido WHERE empresa_id = @e), " +
                 "(SELECT COALESCE(MAX(n_os), 0) FROM ordem_servico WHERE empresa_id = @e)) WHERE empresa_id = @e AND item = 65 RETURNING record_id", E);
             Form tela = Compras.Abre("OS_01_00");
+            int os = 0;
             try
             {
                 Compras.NoDialogo("Ge_63_00", d => d.BeginInvoke((Action)(() =>
@@ -262,7 +263,7 @@ namespace Tests
                 })), () => Compras.Chama(tela, "tbrNovo_Click", tela, EventArgs.Empty));
                 Compras.Campo<Control>(tela, "txtLaudo").Text = "TROCA DO PARAFUSO";
                 System.Collections.Generic.List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "tbrSalvar_Click", tela, EventArgs.Empty));
-                int os = Convert.ToInt32(Compras.Campo<Control>(tela, "txt_numeroOS").Text);
+                os = Convert.ToInt32(Compras.Campo<Control>(tela, "txt_numeroOS").Text);
                 Assert.True(Compras.Campo<Label>(tela, "label_cep").Text == "13010-000", string.Join("\n", avisos));
                 Assert.Equal("COMERCIAL CLIENTE LTDA", Compras.Campo<Label>(tela, "label_nome_cliente").Text);
 
@@ -290,6 +291,10 @@ namespace Tests
             finally
             {
                 Compras.Fecha(tela);
+                // its sale carries the order's number in n_os, which other jobs number from 1 too (a production order's sale)
+                Compras.Consulta("WITH i AS (DELETE FROM pedido_item i USING pedido p WHERE p.empresa_id = @e AND p.uso IN (1, 9) AND p.n_os = @os AND i.empresa_id = p.empresa_id AND i.uso = p.uso AND i.pedido = p.pedido), " +
+                    "o AS (DELETE FROM ordem_servico WHERE empresa_id = @e AND n_os = @os) " +
+                    "DELETE FROM pedido WHERE empresa_id = @e AND uso IN (1, 9) AND n_os = @os RETURNING record_id", E, new NpgsqlParameter("os", os));
             }
         }
 
