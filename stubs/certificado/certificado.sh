@@ -14,7 +14,17 @@ fi
 command -v openssl >/dev/null && command -v certmgr >/dev/null || { echo "certificado.sh: openssl and certmgr (mono-devel) are needed" >&2; exit 1; }
 tmp="$(mktemp -d)"
 trap 'rm -rf "$tmp"' EXIT
-openssl req -x509 -newkey rsa:2048 -nodes -keyout "$tmp/chave.pem" -out "$tmp/cert.pem" -days 3650 -subj "/$assunto" \
+# Mono gives the key to its TLS library as DER with each part at its full length (D as long as the modulus, P, Q, DP, DQ and
+# InverseQ half of it): a part whose leading byte is zero (about one key in forty) becomes an INTEGER with a needless zero
+# byte, the library refuses the key, and the store keeps the certificate without it ("Signing key is not loaded"). The key
+# is made again until no part is shorter.
+for tentativa in $(seq 1 100); do
+    openssl genrsa -out "$tmp/chave.pem" 2048 >/dev/null 2>&1
+    partes=$( (openssl rsa -in "$tmp/chave.pem" -traditional -outform der 2>/dev/null || openssl rsa -in "$tmp/chave.pem" -outform der 2>/dev/null) |
+        openssl asn1parse -inform der | awk -F: 'NR >= 5 && NR <= 10 { gsub(/ /, "", $NF); printf "%d ", length($NF) / 2 }')
+    [ "$partes" = "256 128 128 128 128 128 " ] && break
+done
+openssl req -x509 -new -key "$tmp/chave.pem" -out "$tmp/cert.pem" -days 3650 -subj "/$assunto" \
     -addext "keyUsage=critical,digitalSignature,nonRepudiation,keyEncipherment" >/dev/null 2>&1
 openssl x509 -in "$tmp/cert.pem" -outform der -out "$tmp/cert.cer"
 # Mono reads only the older PKCS#12 algorithms
