@@ -152,24 +152,28 @@ namespace Tests
             try
             {
                 DataGridView grade = Campo<DataGridView>(tela, "grid31");
-                Action<string, string> escolhe = (coluna, nome) =>
+                // the account is the list's first (another test may have taken an account off the titles' list)
+                Func<string, string, string> escolhe = (coluna, nome) =>
                 {
                     grade.CurrentCell = grade.CurrentRow.Cells[coluna];
                     grade.BeginEdit(true);
                     ComboBox lista = (ComboBox)grade.EditingControl;
-                    lista.SelectedIndex = lista.FindStringExact(nome);
+                    lista.SelectedIndex = nome == null ? 0 : lista.FindStringExact(nome);
+                    nome = lista.Text;
                     grade.EndEdit();
+                    return nome;
                 };
+                string conta = null;
                 var avisos = Respondendo(DialogResult.OK, () =>
                 {
                     Campo<ToolStripButton>(tela, "bindingNavigatorAddNewItem").PerformClick();
-                    escolhe("contaDataGridViewTextBoxColumn1", "FORNECEDORES DIVERSOS");
+                    conta = escolhe("contaDataGridViewTextBoxColumn1", null);
                     escolhe("titulosDataGridViewTextBoxColumn2", "DUPLICATA");
                     Campo<ToolStripButton>(tela, "contatitulosBindingNavigatorSaveItem").PerformClick();
                 });
                 Assert.True(Consulta("SELECT 1 FROM contatitulos t JOIN contas c ON c.auxiliar = t.conta AND c.empresa_id = t.empresa JOIN tabelasitens i ON i.record_id = t.titulos " +
-                    "WHERE t.empresa = @e AND c.descricao = 'FORNECEDORES DIVERSOS' AND i.descricao = 'DUPLICATA'", new NpgsqlParameter("e", Empresa)).Rows.Count == 1, string.Join("\n", avisos));
-                Assert.Equal("FORNECEDORES DIVERSOS", grade.CurrentRow.Cells["contaDataGridViewTextBoxColumn1"].FormattedValue);
+                    "WHERE t.empresa = @e AND c.descricao = @c AND i.descricao = 'DUPLICATA'", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", conta)).Rows.Count == 1, conta + "\n" + string.Join("\n", avisos));
+                Assert.Equal(conta, grade.CurrentRow.Cells["contaDataGridViewTextBoxColumn1"].FormattedValue);
             }
             finally
             {
