@@ -16,6 +16,17 @@ namespace Meus_Controles
             DrawMode = TabDrawMode.OwnerDrawFixed;
         }
 
+        /// <summary>
+        /// SelectedTab dado a uma aba que a tela tirou do controle (Nt_06_00 sem configuração tira a aba da nota, e CarregarNF
+        /// a seleciona ao gravar): o Mono avisa Selected com a aba -1 e o tratador da tela, que pinta TabPages[e.TabPageIndex],
+        /// falha ("ControlCollection does not have that many controls"). Sem aba selecionada não há o que avisar.
+        /// </summary>
+        protected override void OnSelected(TabControlEventArgs e)
+        {
+            if (e.TabPageIndex < 0) return;
+            base.OnSelected(e);
+        }
+
         public Color myBackColor
         {
             get { return corFundo; }

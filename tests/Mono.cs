@@ -438,6 +438,40 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// A tab selected after the screen took it away (Nt_06_00 without its settings removes the invoice's tab, and the save
+        /// selects it to show the invoice): the Nota Fatura is saved with no error (Mono raised Selected with tab -1).
+        /// </summary>
+        [Fact]
+        public void AbaTiradaDaTelaSelecionadaAoGravarANotaFatura()
+        {
+            Form tela = Abre("Nt_06_00");
+            try
+            {
+                var avisos = Janelas.NosDialogos(new System.Collections.Generic.Dictionary<string, Action<Form>>
+                {
+                    ["Ge_63_00"] = d => ((padrao.Ge_63_00)d).drRetorno = new sql_padrao1().CarregaDiversos(" AND d.record_id = 3", new System.Collections.Generic.List<string> { "1" }).Rows[0],
+                    ["Re_05_00"] = d =>
+                    {
+                        Campo<RadioButton>(d, "radioCodigo").Checked = true;
+                        Campo<Control>(d, "txtPesquisa").Text = "0007";
+                        Chama(d, "btnFiltrar_Click", d, EventArgs.Empty);
+                        DataGridView grade = Campo<DataGridView>(d, "grid31");
+                        grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                        Chama(tela, "gridbusca_DoubleClick", grade, EventArgs.Empty);
+                    }
+                }, DialogResult.OK, () => Campo<ToolStripButton>(tela, "tbrNovo").PerformClick());
+                Campo<CheckBox>(tela, "ckGerarFinanceiro").Checked = true;
+                Campo<MaskedTextBox>(tela, "txtNumeroVendedor").Text = Campo<DataTable>(tela, "dtVendedores").Rows[0]["numero"].ToString();
+                avisos.AddRange(Respondendo(DialogResult.OK, () => Campo<ToolStripButton>(tela, "tbrSalvarNF").PerformClick()));
+                Assert.True(avisos.Count == 1 && avisos[0].Contains("Nota Fatura gerada com sucesso"), string.Join("\n", avisos));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
         /// <summary>Re-entrance (Pa_15_00): a screen whose Resize sets its own size opens while another screen is maximized.</summary>
         [Fact]
         public void TelaQueSeRedimensionaAbreComOutraMaximizada()
