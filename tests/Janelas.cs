@@ -101,7 +101,17 @@ namespace Tests
                             // Mono drops what a BeginInvoke'd call throws: the failure is kept with the dialogs' texts
                             try { nos[dialogo.Name](dialogo); }
                             catch (Exception erro) { dialogos.Add(dialogo.Name + ": " + (erro.InnerException ?? erro)); }
-                            finally { if (!dialogo.IsDisposed && dialogo.DialogResult == DialogResult.None) dialogo.Close(); }
+                            finally
+                            {
+                                if (!dialogo.IsDisposed && dialogo.DialogResult == DialogResult.None) dialogo.Close();
+                                // a dialog that refuses to close (its FormClosing cancels) would keep ShowDialog for ever: hidden, it
+                                // ends it (under Mono), and the test is told
+                                if (!dialogo.IsDisposed && dialogo.Visible && dialogo.DialogResult == DialogResult.None)
+                                {
+                                    dialogos.Add(dialogo.Name + ": ficou aberto");
+                                    dialogo.Hide();
+                                }
+                            }
                         }));
                         continue;
                     }

@@ -62,6 +62,7 @@ namespace Tests
         {
             List<string> dialogos = new List<string>();
             Form feito = null;
+            int aberto = 0;
             Timer vigia = new Timer { Interval = 150 };
             vigia.Tick += (s, e) =>
             {
@@ -71,6 +72,13 @@ namespace Tests
                     if (f.Name == nome && (feito == null || feito == f))
                     {
                         if (feito == null) { feito = f; noDialogo(f); }
+                        // still open and idle three ticks after it was worked, it refuses to close: hidden, it ends its
+                        // ShowDialog (under Mono), and the test is told
+                        else if (f.Enabled && f.Visible && f.DialogResult == DialogResult.None && ++aberto == 3)
+                        {
+                            dialogos.Add(nome + ": ficou aberto");
+                            f.Hide();
+                        }
                         continue;
                     }
                     FieldInfo texto = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
