@@ -32,14 +32,30 @@ namespace Meus_Controles
         private string colunasDaLista = "";
         private bool religando;
 
+        private string membro = "", membroDescartado;
+
+        /// <summary>
+        /// Um DataSource novo (a grade religada, Cn_02_00): o Mono descarta o DataMember e liga a grade ao DataSet inteiro;
+        /// o .NET o mantém quando a nova fonte o tem. Aqui também.
+        /// </summary>
         protected override void OnDataSourceChanged(EventArgs e)
         {
+            string descartado = membroDescartado;
+            membroDescartado = null;
+            if (descartado != null && DataMember.Length == 0 && DataSource != null && BindingContext != null)
+                try
+                {
+                    if (BindingContext[DataSource, descartado] != null) DataMember = descartado;
+                }
+                catch (ArgumentException) { }
             base.OnDataSourceChanged(e);
             LigaLista();
         }
 
         protected override void OnDataMemberChanged(EventArgs e)
         {
+            membroDescartado = DataMember.Length == 0 && membro.Length > 0 ? membro : null;
+            membro = DataMember;
             base.OnDataMemberChanged(e);
             LigaLista();
         }

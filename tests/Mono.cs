@@ -472,6 +472,29 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// A grid bound again to its list (Cn_02_00's services, after the client's are merged): the grid keeps its table
+        /// (Mono drops a grid's DataMember at each new DataSource, and the grid showed the DataSet) and lists the service.
+        /// </summary>
+        [Fact]
+        public void GradeReligadaGuardaODataMember()
+        {
+            Form tela = Abre("Cn_02_00");
+            try
+            {
+                Control cnpj = Campo<Control>(tela, "MaskCgc");
+                cnpj.Text = "45997418000153";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "MaskCgc_Validating", cnpj, new System.ComponentModel.CancelEventArgs()));
+                DataGridView grade = Campo<DataGridView>(tela, "grid31");
+                Assert.True(grade.DataMember == "dsServicos", string.Join("\n", avisos));
+                Assert.Equal("MANUTENÇÃO MENSAL DE EQUIPAMENTOS", grade.Rows[0].Cells["servicoDataGridViewTextBoxColumn"].FormattedValue);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
         /// <summary>Re-entrance (Pa_15_00): a screen whose Resize sets its own size opens while another screen is maximized.</summary>
         [Fact]
         public void TelaQueSeRedimensionaAbreComOutraMaximizada()
