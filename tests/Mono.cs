@@ -473,25 +473,39 @@ namespace Tests
         }
 
         /// <summary>
-        /// A grid bound again to its list (Cn_02_00's services, after the client's are merged): the grid keeps its table
-        /// (Mono drops a grid's DataMember at each new DataSource, and the grid showed the DataSet) and lists the service.
+        /// A grid bound again to its list (Cn_02_00's services, after the client's are merged): a service typed into the row
+        /// that "Incluir" adds is saved (Mono dropped the grid's DataMember at the new DataSource, the grid showed the DataSet,
+        /// and a blank service was saved).
         /// </summary>
         [Fact]
-        public void GradeReligadaGuardaODataMember()
+        public void GradeReligadaGravaOServicoDigitado()
         {
+            var banco = new comandos_sql();
+            Action limpa = () => banco.RetornaUpdate("DELETE FROM empresa_servicos WHERE cliente_id = 4 AND (servico = 'SERVIÇO DIGITADO' OR servico = '')");
+            limpa();
             Form tela = Abre("Cn_02_00");
             try
             {
                 Control cnpj = Campo<Control>(tela, "MaskCgc");
-                cnpj.Text = "45997418000153";
-                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "MaskCgc_Validating", cnpj, new System.ComponentModel.CancelEventArgs()));
+                var avisos = Respondendo(DialogResult.OK, () => { cnpj.Focus(); cnpj.Text = "45997418000153"; Campo<Button>(tela, "btnAdd").Focus(); });
+                avisos.AddRange(Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btnAdd").PerformClick()));
                 DataGridView grade = Campo<DataGridView>(tela, "grid31");
-                Assert.True(grade.DataMember == "dsServicos", string.Join("\n", avisos));
-                Assert.Equal("MANUTENÇÃO MENSAL DE EQUIPAMENTOS", grade.Rows[0].Cells["servicoDataGridViewTextBoxColumn"].FormattedValue);
+                foreach (var celula in new[] { new[] { "servicoDataGridViewTextBoxColumn", "SERVIÇO DIGITADO" }, new[] { "valorDataGridViewTextBoxColumn", "150,00" } })
+                {
+                    grade.CurrentCell = grade.Rows[grade.Rows.Count - 1].Cells[celula[0]];
+                    grade.BeginEdit(true);
+                    grade.EditingControl.Text = celula[1];
+                    grade.EndEdit();
+                }
+                avisos.AddRange(Respondendo(DialogResult.OK, () => Campo<ToolStripItem>(tela, "btnSalvar").PerformClick()));
+                DataTable servico = Consulta("SELECT valor FROM empresa_servicos WHERE cliente_id = 4 AND servico = 'SERVIÇO DIGITADO'");
+                Assert.True(servico.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(150.0, Convert.ToDouble(servico.Rows[0]["valor"]), 2);
             }
             finally
             {
                 Fecha(tela);
+                limpa();
             }
         }
 
