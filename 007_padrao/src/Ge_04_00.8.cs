@@ -234,7 +234,9 @@ namespace padrao
             txtComplemento.Text = complemento;
             cbPais.Text = pais;
             cbEstado.Text = estado;
+            if (cbEstado.SelectedIndex >= 0) comboCidade_Click(cbCidade, EventArgs.Empty); // as cidades do estado, para a cidade lida estar na lista
             cbCidade.Text = cidade;
+            tbrSalvarDados.Enabled = true; // como na importação do XML desta tela: o cadastro preenchido já pode ser gravado
         }
 
         /// <summary>Whether the screen named is open in the main window (and brings it forward).</summary>

@@ -292,5 +292,44 @@ namespace Tests
                 limpa();
             }
         }
+
+        /// <summary>
+        /// The issuer of an entry NF-e (Df_01_00, its row double clicked, "cadastrar" answered yes) opens the client registration
+        /// (Ge_04_00) filled from the XML, its city chosen among the state's cities, and it saves as typed.
+        /// </summary>
+        [Fact]
+        public void EmitenteDaNotaDeEntradaAbreOCadastroComACidade()
+        {
+            string pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "emitente_" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(pasta);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(pasta, "nfe97822.xml"), "<nfeProc xmlns=\"http://www.portalfiscal.inf.br/nfe\"><NFe><infNFe versao=\"4.00\" Id=\"NFe35261297822000000122550010000978221000978220\">" +
+                "<ide><serie>1</serie><nNF>97822</nNF><dEmi>2026-12-10</dEmi></ide><emit><CNPJ>97822000000122</CNPJ><xNome>EMITENTE 97822 LTDA</xNome><enderEmit><xLgr>RUA DO EMITENTE</xLgr>" +
+                "<nro>978</nro><xBairro>CENTRO</xBairro><cMun>3509502</cMun><xMun>CAMPINAS</xMun><UF>SP</UF><CEP>13010000</CEP><fone>1932329782</fone></enderEmit><IE>244999999999</IE></emit>" +
+                "<dest><CNPJ>11222333000181</CNPJ><xNome>EMPRESA MODELO LTDA</xNome></dest><total><ICMSTot><vNF>10.00</vNF></ICMSTot></total></infNFe></NFe><protNFe><infProt><nProt>135260000097822</nProt></infProt></protNFe></nfeProc>");
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate("DELETE FROM diversos_enderecos WHERE empresa_id IN (SELECT record_id FROM diversos WHERE cgc_cic = '97822000000122');" +
+                "DELETE FROM diversos_contatos WHERE empresa_id IN (SELECT record_id FROM diversos WHERE cgc_cic = '97822000000122');" +
+                "DELETE FROM empresa_clientes WHERE cliente_id IN (SELECT record_id FROM diversos WHERE cgc_cic = '97822000000122'); DELETE FROM diversos WHERE cgc_cic = '97822000000122'");
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_string = @p WHERE empresa_id = @e AND item = 45",
+                new NpgsqlParameter("p", pasta), new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Df_01_00");
+            try
+            {
+                DataGridView notas = Campo<DataGridView>(tela, "grid31");
+                notas.CurrentCell = notas.Rows[0].Cells[0];
+                Respondendo(DialogResult.Yes, () => Chama(tela, "grid31_CellDoubleClick", notas, new DataGridViewCellEventArgs(0, 0)));
+                Form cadastro = Mestre.Ge_00_00.mestre.MdiChildren.Single(f => f.Name == "Ge_04_00");
+                Assert.Equal("RUA DO EMITENTE|SP|CAMPINAS", Campo<Control>(cadastro, "txtEndereco").Text + "|" + Campo<ComboBox>(cadastro, "cbEstado").Text + "|" + Campo<ComboBox>(cadastro, "cbCidade").Text);
+                Assert.Contains(Respondendo(DialogResult.OK, () => Campo<Button>(cadastro, "tbrSalvarDados").PerformClick()), a => a.Contains("atualizados"));
+                Assert.Equal("CAMPINAS", Consulta("SELECT e.cidade FROM diversos d JOIN diversos_enderecos e ON e.empresa_id = d.record_id AND e.tipo_endereco = 1 WHERE d.cgc_cic = '97822000000122'").Rows[0][0]);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+                System.IO.Directory.Delete(pasta, true);
+            }
+        }
     }
 }
