@@ -618,12 +618,6 @@ namespace nota
             this.Controls.Add(this.tabGeral);
             this.btnAddAdicoes.Click += this.btnAddAdicoes_Click;
             this.gridErros.CellContentClick += this.gridErros_CellContentClick;
-            this.btnAddReboque.Click += this.btnAddReboque_Click;
-            this.btnAddVolume.Click += this.btnAddVolume_Click;
-            this.btnAddLacre.Click += this.btnAddLacre_Click;
-            this.gridReboques.CellClick += this.gridReboques_CellClick;
-            this.gridVolumes.CellClick += this.gridVolumes_CellClick;
-            this.gridLacres.CellClick += this.gridLacres_CellClick;
             this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Name = "Nt_02_10";
             this.Text = "DADOS ADICIONAIS DA NF-e";

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -47,11 +48,11 @@ namespace Tests
                 nfe.txtNota.Text = numero.ToString();
                 Respondendo(DialogResult.OK, () => nfe.txtNota_PreviewKeyDown(nfe.txtNota, new PreviewKeyDownEventArgs(Keys.Enter)));
 
-                var avisos = NoDialogo("Nt_02_10", d =>
+                var avisos = NosDialogos(new Dictionary<string, Action<Form>> { { "Nt_02_10", d =>
                 {
                     Campo<TextBox>(d, "txtPlacaVeiculo").Text = "ABC1234";
-                    Chama(d, "btnAddVolume_Click", d, EventArgs.Empty);
-                    Chama(d, "btnAddVolume_Click", d, EventArgs.Empty);
+                    Campo<Button>(d, "btnAddVolume").PerformClick();
+                    Campo<Button>(d, "btnAddVolume").PerformClick();
                     DataGridView volumes = Campo<DataGridView>(d, "gridVolumes");
                     foreach (int i in new[] { 0, 1 })
                     {
@@ -62,14 +63,14 @@ namespace Tests
                     Chama(d, "gridVolumes_CellClick", volumes, new DataGridViewCellEventArgs(volumes.CurrentCell.ColumnIndex, 0));
                     Campo<Button>(d, "btnAddLacre").PerformClick();
                     Campo<DataGridView>(d, "gridLacres").Rows[0].Cells["nLacreDataGridViewTextBoxColumn"].Value = "LACRE-001";
-                    Chama(d, "btnAddReboque_Click", d, EventArgs.Empty);
+                    Campo<Button>(d, "btnAddReboque").PerformClick();
                     Campo<DataGridView>(d, "gridReboques").Rows[0].Cells["placaDataGridViewTextBoxColumn1"].Value = "XYZ9876";
                     Chama(d, "btnSalvaDados_Click", d, EventArgs.Empty);
-                }, () => nfe.btnTransporte.PerformClick());
+                } } }, () => nfe.btnTransporte.PerformClick());
                 Assert.True(nfe.dtVolumes.Rows.Count == 2, string.Join(" / ", avisos));
 
                 // the item is a new vehicle: its data typed in Nt_02_10's tabVeiculos, from a double click on the item
-                avisos = NoDialogo("Nt_02_10", d =>
+                avisos = NosDialogos(new Dictionary<string, Action<Form>> { { "Nt_02_10", d =>
                 {
                     foreach (string[] c in new[] { new[] { "txtChassi", "9BWZZZ377VT004251" }, new[] { "txtCodCor", "0001" }, new[] { "txtDescCorDenatram", "BRANCO" },
                         new[] { "txtPotenciaMotor", "80" }, new[] { "txtCilindradas", "1000" }, new[] { "txtPesoLiquido", "900" }, new[] { "txtPesoBruto", "1000" },
@@ -79,7 +80,7 @@ namespace Tests
                     foreach (string c in new[] { "cbTipoOperacao", "cbTipoCombustivel", "cbTipoVeiculo", "cbEspecie", "cbCondicaoVIN", "cbCorDenatran", "cbCondicaoVeiculo", "cbRestricao" })
                         Campo<ComboBox>(d, c).SelectedIndex = 0;
                     Chama(d, "btnSalvaDados_Click", d, EventArgs.Empty);
-                }, () => Chama(nfe, "gridItens_CellDoubleClick", nfe, new DataGridViewCellEventArgs(0, 0)));
+                } } }, () => Chama(nfe, "gridItens_CellDoubleClick", nfe, new DataGridViewCellEventArgs(0, 0)));
                 Assert.True(Convert.ToBoolean(nfe.dsNotas.Rows[0]["cadastro"]), string.Join(" / ", avisos));
 
                 nfe.tabMae.SelectedTab = nfe.tabExportacao;
