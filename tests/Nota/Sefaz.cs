@@ -209,15 +209,18 @@ namespace Tests
                 DataRow linha = monitor.Table_lote.Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["nota"]) == numero);
                 Assert.False((bool)linha["erro"]);
                 linha["integra"] = true;
+                // the receipts listed before are lots of other runs (the stand-in of this run doesn't know them): they stay
+                var antes = monitor.Table_recibo.Rows.Cast<DataRow>().Select(r => r["recibo"].ToString()).ToList();
                 avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btn_enviarLote_Click", tela, EventArgs.Empty));
-                Assert.True(monitor.Table_recibo.Rows.Count > 0, string.Join(" / ", avisos));
+                var recibos = monitor.Table_recibo.Rows.Cast<DataRow>().Select(r => r["recibo"].ToString()).Except(antes).ToList();
+                Assert.True(recibos.Count > 0, string.Join(" / ", avisos));
 
                 avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btn_consultar_proc_lotes_Click", tela, EventArgs.Empty));
                 var autorizada = Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave];
                 Assert.Equal(autorizada.Protocolo, Consulta("SELECT protocolo_nfe FROM nota WHERE empresa_id = @e AND uso = 6 AND nota = @n",
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero)).Rows[0][0].ToString());
                 Assert.Contains(monitor.Table_retorno_recibo.Rows.Cast<DataRow>(), r => r["nota"].ToString() == numero.ToString() && r["motivo"].ToString().StartsWith("100"));
-                Assert.Empty(monitor.Table_recibo.Rows);
+                Assert.DoesNotContain(monitor.Table_recibo.Rows.Cast<DataRow>(), r => recibos.Contains(r["recibo"].ToString()));
 
                 // consultation by key: the stand-in answers the authorized note with its protocol
                 Campo<Control>(tela, "txt_localizar_nota_consulta").Text = numero.ToString();
