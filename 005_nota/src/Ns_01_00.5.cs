@@ -464,6 +464,7 @@ namespace nota
                                 // named after the invoice number, and overwrites any file of the
                                 // same number.
                                 string Caminho = AppDomain.CurrentDomain.BaseDirectory + @"nota_servico\envio\" + numero_nota.ToString() + @"-env-RPS.xml";
+                                Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"nota_servico\envio\"); // a pasta que o monitor (Ns_04_20) cria ao abrir
                                 StreamWriter gwrite = File.CreateText(Caminho);
                                 gwrite.Write(monta_xml_municipio.xml_assinado);
                                 gwrite.Close();
