@@ -837,7 +837,7 @@ namespace Tests
         /// <summary>
         /// Nota Fiscal Paulista file (Ge_77_00): the cancellation file of the period carries the company (type 10), each
         /// cancelled note with its reason, number and client with the city and UF of its address (type 20) and the count of
-        /// notes (type 90).
+        /// notes (type 90); a consumer's note (CONSUMIDOR, '99999') carries the company's own address.
         /// </summary>
         [Fact]
         public void ArquivoDaNotaFiscalPaulistaDeCancelamento()
@@ -845,7 +845,8 @@ namespace Tests
             Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 1 AND status = false", new NpgsqlParameter("e", Empresa));
             Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, data_emissao, data_saida, hora_saida, serie, cfop, descricao_cfop, motivo_cancelamento, " +
                     " cliente_id, total, mercadoria, status, estornada, nota_paulista, transportadora, tipo) VALUES (@e, 88801, 1, 1, @hoje, @hoje, '10:00', '1', 5102, 'VENDA', " +
-                    " 'DESISTENCIA DO CLIENTE', 3, 100, 100, false, false, false, 0, 2)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
+                    " 'DESISTENCIA DO CLIENTE', 3, 100, 100, false, false, false, 0, 2), (@e, 88802, 1, 1, @hoje, @hoje, '11:00', '1', 5102, 'VENDA', 'ERRO DE DIGITACAO', 2, 50, 50, false, false, false, 0, 2)",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
             string arquivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "nfp_" + Guid.NewGuid().ToString("N") + ".txt");
             Form tela = Abre("Ge_77_00");
             try
@@ -860,11 +861,14 @@ namespace Tests
                 Assert.Contains(avisos, a => a.Contains("ARQUIVO GERADO COM SUCESSO"));
                 string[] linhas = System.IO.File.ReadAllLines(arquivo);
                 Assert.StartsWith("10|1,00|11222333000181|", linhas[0]);
-                string[] nota = linhas.Single(l => l.StartsWith("20|")).Split('|');
+                string[] nota = linhas.Single(l => l.StartsWith("20|C|DESISTENCIA")).Split('|');
                 Assert.Equal(new[] { "20", "C", "DESISTENCIA DO CLIENTE", "VENDA", "1", "88801" }, nota.Take(6).ToArray());
                 Assert.Equal("52998224725", nota[12]);
                 Assert.True(nota.Contains("SP") && nota.Any(c => c.Contains("PAULO")), string.Join("|", nota));
-                Assert.Equal("90|00001|00000|00000|00000|00000", linhas.Last());
+                // the consumer's note carries the company's address (the store's)
+                string[] consumidor = linhas.Single(l => l.StartsWith("20|C|ERRO DE DIGITACAO")).Split('|');
+                Assert.True(consumidor.Contains("RUA DAS FLORES") && consumidor.Contains("CENTRO"), string.Join("|", consumidor));
+                Assert.Equal("90|00002|00000|00000|00000|00000", linhas.Last());
             }
             finally
             {
