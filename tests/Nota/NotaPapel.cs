@@ -17,8 +17,8 @@ namespace Tests
 
         /// <summary>
         /// Paper invoice of a client's closed order (Ge_23_23 → Ge_76_00): the plan (nota.Fa_10_11) opens on the order's plan
-        /// without an error, "30/60/90" generates three instalments that go to the invoice; after the mirror (Ge_76_10),
-        /// Imprimir with the duplicata ticked saves invoice and instalments and prints (nota.txt) them.
+        /// without an error, "30/60/90" generates three instalments that go to the invoice and, with the duplicata ticked, to
+        /// its mirror (Ge_76_10); after the mirror, Imprimir saves invoice and instalments and prints them (nota.txt).
         /// </summary>
         [Fact]
         public void NotaDePapelImpressaComAsParcelasDoPlano()
@@ -58,8 +58,14 @@ namespace Tests
                 Assert.True(parcelas.Rows.Count == 3, string.Join("\n", avisos));
                 Assert.Empty(avisos);
 
-                NosDialogos(new Dictionary<string, Action<Form>> { { "Ge_76_10", d => d.Close() } }, () => Chama(tela, "toolStripButton_espelho_Click", tela, EventArgs.Empty));
                 Campo<CheckBox>(tela, "checkBox_imprimeDulicata").Checked = true;
+                string espelho = null;
+                NosDialogos(new Dictionary<string, Action<Form>> { { "Ge_76_10", d =>
+                {
+                    object relatorio = Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "crv").ReportSource;
+                    espelho = (string)relatorio.GetType().GetMethod("Listagem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(relatorio, null);
+                } } }, () => Chama(tela, "toolStripButton_espelho_Click", tela, EventArgs.Empty));
+                Assert.True(espelho != null && espelho.Contains("duplicata_valor1 = 15,27") && espelho.Contains("duplicata_valor3 = 15,26"), espelho);
                 avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "toolStripButton_imprimir_Click", tela, EventArgs.Empty));
                 Assert.Equal(new[] { "SUCESSO !!: IMPRESSÃO REALIZADA COM SUCESSO !!!" }, avisos);
 
