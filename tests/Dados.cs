@@ -242,5 +242,211 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+
+        /// <summary>
+        /// The service order (OS_01_00) reads its client's CEP and name from the join (ordem_servico has no address of its
+        /// own): a saved order shows them, its product goes into the order's sale, and Finalizar makes the sale (uso 1).
+        /// </summary>
+        [Fact]
+        public void OrdemDeServicoGravadaMostraOClienteEFinalizaAVenda()
+        {
+            Compras.Consulta("UPDATE empresa_parametro SET campo_valor = GREATEST(campo_valor, (SELECT COALESCE(MAX(n_os), 0) FROM pedido WHERE empresa_id = @e), " +
+                "(SELECT COALESCE(MAX(n_os), 0) FROM ordem_servico WHERE empresa_id = @e)) WHERE empresa_id = @e AND item = 65 RETURNING record_id", E);
+            Form tela = Compras.Abre("OS_01_00");
+            try
+            {
+                Compras.NoDialogo("Ge_63_00", d => d.BeginInvoke((Action)(() =>
+                {
+                    ((padrao.Ge_63_00)d).drRetorno = Compras.Consulta("SELECT * FROM diversos WHERE record_id = 4").Rows[0];
+                    d.Close();
+                })), () => Compras.Chama(tela, "tbrNovo_Click", tela, EventArgs.Empty));
+                Compras.Campo<Control>(tela, "txtLaudo").Text = "TROCA DO PARAFUSO";
+                System.Collections.Generic.List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "tbrSalvar_Click", tela, EventArgs.Empty));
+                int os = Convert.ToInt32(Compras.Campo<Control>(tela, "txt_numeroOS").Text);
+                Assert.True(Compras.Campo<Label>(tela, "label_cep").Text == "13010-000", string.Join("\n", avisos));
+                Assert.Equal("COMERCIAL CLIENTE LTDA", Compras.Campo<Label>(tela, "label_nome_cliente").Text);
+
+                Compras.NoDialogo("Re_05_00", d => d.BeginInvoke((Action)(() =>
+                {
+                    var busca = (padrao.Re_05_00)d;
+                    busca.radioCodigo.Checked = true;
+                    busca.txtPesquisa.Text = "0001";
+                    busca.btnFiltrar.PerformClick();
+                    busca.grid31.CurrentCell = busca.grid31.Rows[0].Cells[0];
+                    Compras.Chama(tela, "gridbusca_DoubleClick", busca.grid31, EventArgs.Empty);
+                    busca.txtQuantidade.Text = "1";
+                    busca.btnOk.PerformClick();
+                    busca.Close();
+                })), () => Compras.Chama(tela, "btnAddProduto_Click", tela, EventArgs.Empty));
+                Compras.Campo<ComboBox>(tela, "combo_vendedor").SelectedIndex = 0;
+                avisos = Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btn_finalizar_os_Click", tela, EventArgs.Empty));
+
+                Assert.True(Compras.Consulta("SELECT record_id FROM ordem_servico WHERE empresa_id = @e AND n_os = @os", E, new NpgsqlParameter("os", os)).Rows.Count == 1, string.Join("\n", avisos));
+                DataTable venda = Compras.Consulta("SELECT i.codigo FROM pedido p JOIN pedido_item i ON i.empresa_id = p.empresa_id AND i.uso = p.uso AND i.pedido = p.pedido " +
+                    "WHERE p.empresa_id = @e AND p.uso = 1 AND p.n_os = @os AND p.pedido > 0", E, new NpgsqlParameter("os", os));
+                Assert.True(venda.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("0001", venda.Rows[0]["codigo"]);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// The quotation's purchase order (Ct_06_00 closing) is written without em_uso, nrocomum and the supplier's name: its
+        /// partial invoice (Co_07_00 → Co_07_10, 4 of 10) is saved, and the order opens in Oc_02_00 with the supplier of the
+        /// join and the invoiced item (nota_pedido joined to nota_item on the series and the saved item's id).
+        /// </summary>
+        [Fact]
+        public void PedidoDaCotacaoFaturadoEmParteAbreComFornecedorENota()
+        {
+            int nota = 96641;
+            Action limpa = () => Compras.Consulta("WITH a AS (DELETE FROM titulos WHERE empresa_id = @e AND nrocomum IN (SELECT nrocomum FROM nota WHERE empresa_id = @e AND uso = 7 AND nota = 96641)), " +
+                "b AS (DELETE FROM nota_item WHERE empresa_id = @e AND uso = 7 AND nota = 96641), c AS (DELETE FROM nota_pedido WHERE empresa_id = @e AND uso = 7 AND nota = 96641) " +
+                "DELETE FROM nota WHERE empresa_id = @e AND uso = 7 AND nota = 96641 RETURNING record_id", E);
+            limpa();
+            Form tela = Compras.Abre("Ct_06_00");
+            int pedido;
+            try
+            {
+                Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    Compras.Chama(tela, "IncluirFornecedor", 6, "DISTRIBUIDORA NACIONAL S/A", "33000167000101");
+                    Compras.Chama(tela, "IncluirProduto", 1, "0001", "PARAFUSO SEXTAVADO 1/4", 10.0);
+                });
+                Compras.Campo<DataTable>(tela, "dtCotacaoItens").Rows[0]["valor"] = 0.25;
+                Compras.Respondendo(DialogResult.OK, () => Compras.Campo<Button>(tela, "btnSalvarRequisicao").PerformClick());
+                int cotacao = Convert.ToInt32(Compras.Campo<TextBox>(tela, "txtNumero").Text);
+                Compras.Campo<Button>(tela, "btnMelhorPreco").PerformClick();
+                Compras.Campo<BindingSource>(tela, "fornecedoresBindingSource").Position = 0;
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Campo<Button>(tela, "btnFechar").PerformClick());
+                pedido = Convert.ToInt32(Compras.Consulta("SELECT pedido FROM pedido WHERE empresa_id = @e AND uso = 7 AND n_os = @c", E, new NpgsqlParameter("c", cotacao)).Rows[0]["pedido"]);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+
+            tela = Compras.Abre("Co_07_00");
+            try
+            {
+                Compras.Campo<Control>(tela, "txtPedido").Text = pedido.ToString();
+                Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "txtPedido_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Enter)));
+                Compras.Campo<Control>(tela, "txtNumeroNota").Text = nota.ToString();
+                DataRow item = Compras.Campo<DataTable>(tela, "dsNotas").Rows[0];
+                item["quantidade"] = 4.0;
+                item["qtd_entrada_estoque"] = 4.0;
+                item["total"] = 1.0;
+                System.Collections.Generic.List<string> avisos = Compras.NosDialogos(new System.Collections.Generic.Dictionary<string, Action<Form>>
+                {
+                    { "Co_07_10", contas =>
+                        {
+                            DataGridView formas = Compras.Campo<DataGridView>(contas, "grid31");
+                            int linha = formas.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[0].Value) != 1).Index;
+                            formas.CurrentCell = formas.Rows[linha].Cells[1];
+                            Compras.Chama(contas, "grid31_CellContentClick", formas, new DataGridViewCellEventArgs(1, linha));
+                            Compras.Chama(contas, "btnSalvar_Click", contas, EventArgs.Empty);
+                        } },
+                    { "Fi_26_00", pagamento =>
+                        {
+                            Compras.Campo<RadioButton>(pagamento, "radioParcelas").Checked = true;
+                            Compras.Campo<Control>(pagamento, "txtCondicao").Text = "30";
+                            Compras.Chama(pagamento, "btnGerar_Click", pagamento, EventArgs.Empty);
+                            Compras.Chama(pagamento, "btnSalvar_Click", pagamento, EventArgs.Empty);
+                        } },
+                }, () => Compras.Campo<Button>(tela, "btnContasPagar").PerformClick());
+                Assert.True(Compras.Consulta("SELECT record_id FROM nota WHERE empresa_id = @e AND uso = 7 AND nota = @n", E, new NpgsqlParameter("n", nota)).Rows.Count == 1, string.Join("\n", avisos));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+
+            tela = Compras.Abre("Oc_02_00");
+            try
+            {
+                Compras.Campo<Control>(tela, "txtNumero").Text = pedido.ToString();
+                System.Collections.Generic.List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "txtNumero_Validating", tela, new System.ComponentModel.CancelEventArgs()));
+                Assert.True(Compras.Campo<Control>(tela, "txtFornecedor").Text == "DISTRIBUIDORA NACIONAL S/A", string.Join("\n", avisos));
+                DataTable faturado = ((DataSet)compras.Oc_01_00.oc_01_00.dts3).Tables["nota_pedido"];
+                Assert.Equal(1, faturado.Rows.Count);
+                Assert.Equal(4.0, Convert.ToDouble(faturado.Rows[0]["quantidade"]));
+                // the order's position: 6 of the 10 still to come
+                Assert.Equal(6.0, Convert.ToDouble(Compras.Campo<DataTable>(tela, "dtSaldo").Rows.Cast<DataRow>().Single()["saldo"]));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                limpa();
+            }
+        }
+
+        /// <summary>
+        /// User menus (Pa_14_00): giving a user a menu he doesn't have writes its empresa_menu_item with an empty shortcut
+        /// (tecla_atalho is text: the screen writes "" there).
+        /// </summary>
+        [Fact]
+        public void MenuNovoDoUsuarioEGravado()
+        {
+            Action limpa = () => Compras.Consulta("WITH i AS (DELETE FROM empresa_menu_item WHERE empresa_id = @e AND usuario = 'VENDAS 2'), " +
+                "m AS (DELETE FROM empresa_menu_mestre WHERE empresa_id = @e AND usuario = 'VENDAS 2') DELETE FROM empresa_senhas WHERE empresa_id = @e AND usuario = 'VENDAS 2' RETURNING record_id", E);
+            limpa();
+            Compras.Consulta("INSERT INTO empresa_senhas (empresa_id, usuario, senha, tipo_usuario, tipo_senha, data) VALUES (@e, 'VENDAS 2', '123', 2, 0, @d) RETURNING record_id",
+                E, new NpgsqlParameter("d", DateTime.Today));
+            Form tela = Compras.Abre("Pa_14_00");
+            try
+            {
+                ComboBox usuario = Compras.Campo<ComboBox>(tela, "cbUsuario");
+                usuario.SelectedIndex = usuario.Items.IndexOf("VENDAS 2");
+                DataGridView grade = Compras.Campo<DataGridView>(tela, "gridRelatorios");
+                DataGridViewRow linha = grade.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["colIDRelatorios"].Value) == 1);
+                grade.CurrentCell = linha.Cells["colRelatoriosAtivar"];
+                grade.CancelEdit();
+                ((DataRowView)linha.DataBoundItem)["ativar"] = true;
+                System.Collections.Generic.List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "gridRelatorios_CellContentClick", grade,
+                    new DataGridViewCellEventArgs(linha.Cells["colRelatoriosAtivar"].ColumnIndex, linha.Index)));
+
+                DataTable menu = Compras.Consulta("SELECT status, tecla_atalho FROM empresa_menu_item WHERE empresa_id = @e AND usuario = 'VENDAS 2' AND menu_item = 1", E);
+                Assert.True(menu.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.True(Convert.ToBoolean(menu.Rows[0]["status"]));
+                Assert.Equal("", menu.Rows[0]["tecla_atalho"]);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                limpa();
+            }
+        }
+
+        /// <summary>
+        /// Purchase requisition (Re_08_00): saved, it shows its requester again (the join's name and CNPJ, not pedido's own) and
+        /// Fechar closes it; the item UPDATE writes the columns its INSERT left to the table's defaults.
+        /// </summary>
+        [Fact]
+        public void RequisicaoDeCompraGravadaFecha()
+        {
+            Form tela = Compras.Abre("Re_08_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "rbCodigo").Checked = true;
+                Compras.Campo<TextBox>(tela, "txtCodigoBarras").Text = "0002";
+                Compras.Campo<TextBox>(tela, "txtQntdBarra").Text = "4";
+                Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "txtCodigoBarras_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Return)));
+                Compras.Campo<Control>(tela, "txtCgcReq").Text = "01027058000191";
+                Compras.Respondendo(DialogResult.Cancel, () => Compras.Chama(tela, "txtCgcComp_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Return)));
+                System.Collections.Generic.List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnSalvarRequisicao_Click", tela, EventArgs.Empty));
+                int numero = Convert.ToInt32(Compras.Campo<Control>(tela, "txtNumero").Text);
+                Assert.True(Compras.Campo<Control>(tela, "txtComprador").Text.Trim() == "OPERADORA DE CARTÕES S/A", string.Join("\n", avisos));
+
+                avisos = Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechar_Click", tela, EventArgs.Empty));
+                DataTable fechada = Compras.Consulta("SELECT situacao FROM pedido WHERE empresa_id = @e AND uso = 18 AND pedido = @p", E, new NpgsqlParameter("p", numero));
+                Assert.True(Convert.ToBoolean(fechada.Rows[0]["situacao"]), string.Join("\n", avisos));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
