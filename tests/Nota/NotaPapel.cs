@@ -18,7 +18,8 @@ namespace Tests
         /// <summary>
         /// Paper invoice of a client's closed order (Ge_23_23 → Ge_76_00): the plan (nota.Fa_10_11) opens on the order's plan
         /// without an error, "30/60/90" generates three instalments that go to the invoice and, with the duplicata ticked, to
-        /// its mirror (Ge_76_10); after the mirror, Imprimir saves invoice and instalments and prints them (nota.txt).
+        /// its mirror (Ge_76_10); after the mirror, Imprimir through the day's till (Pa_08_00) saves invoice and instalments,
+        /// prints them (nota.txt).
         /// </summary>
         [Fact]
         public void NotaDePapelImpressaComAsParcelasDoPlano()
@@ -34,7 +35,7 @@ namespace Tests
                 Consulta("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) SELECT @e, 'CAIXA 1', @d, TRUE, 'CAIXA 1' WHERE NOT EXISTS " +
                     "(SELECT 1 FROM caixa WHERE empresa_id = @e AND usuario = 'CAIXA 1' AND abertura_dia = @d) RETURNING 1",
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
-                Mestre.Ge_00_00.mestre.primeira_entrada_caixa = "CAIXA 1|" + DateTime.Today;
+                Mestre.Ge_00_00.mestre.primeira_entrada_caixa = "";
                 Respondendo(DialogResult.OK, () =>
                 {
                     Campo<Control>(pedido, "txtCgc").Text = "52998224725";
@@ -66,8 +67,15 @@ namespace Tests
                     espelho = (string)relatorio.GetType().GetMethod("Listagem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(relatorio, null);
                 } } }, () => Chama(tela, "toolStripButton_espelho_Click", tela, EventArgs.Empty));
                 Assert.True(espelho != null && espelho.Contains("duplicata_valor1 = 15,27") && espelho.Contains("duplicata_valor3 = 15,26"), espelho);
-                avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "toolStripButton_imprimir_Click", tela, EventArgs.Empty));
+                // the till of the day, confirmed with its password (Pa_08_00), prints
+                avisos = Janelas.NosDialogos(new Dictionary<string, Action<Form>> { { "Pa_08_00", d =>
+                {
+                    Campo<ComboBox>(d, "comboCaixa").Text = "CAIXA 1";
+                    Campo<TextBox>(d, "txtSenha").Text = "123";
+                    Chama(d, "btnConfirmaCaixa_Click", d, EventArgs.Empty);
+                } } }, DialogResult.Yes, () => Chama(tela, "toolStripButton_imprimir_Click", tela, EventArgs.Empty));
                 Assert.Equal(new[] { "SUCESSO !!: IMPRESSÃO REALIZADA COM SUCESSO !!!" }, avisos);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Name == "Pa_08_00");
 
                 DataTable nf = Consulta("SELECT total FROM nota WHERE empresa_id = @e AND modelo_nota = 1 AND nota = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
                 Assert.Equal(45.8, Convert.ToDouble(nf.Rows[0]["total"]), 2);
