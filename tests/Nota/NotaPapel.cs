@@ -19,7 +19,7 @@ namespace Tests
         /// Paper invoice of a client's closed order (Ge_23_23 → Ge_76_00): the plan (nota.Fa_10_11) opens on the order's plan
         /// without an error, "30/60/90" generates three instalments that go to the invoice and, with the duplicata ticked, to
         /// its mirror (Ge_76_10); after the mirror, Imprimir through the day's till (Pa_08_00) saves invoice and instalments,
-        /// prints them (nota.txt).
+        /// prints them (nota.txt) and closes.
         /// </summary>
         [Fact]
         public void NotaDePapelImpressaComAsParcelasDoPlano()
@@ -76,6 +76,7 @@ namespace Tests
                 } } }, DialogResult.Yes, () => Chama(tela, "toolStripButton_imprimir_Click", tela, EventArgs.Empty));
                 Assert.Equal(new[] { "SUCESSO !!: IMPRESSÃO REALIZADA COM SUCESSO !!!" }, avisos);
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Name == "Pa_08_00");
+                Assert.True(tela.IsDisposed);
 
                 DataTable nf = Consulta("SELECT total FROM nota WHERE empresa_id = @e AND modelo_nota = 1 AND nota = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
                 Assert.Equal(45.8, Convert.ToDouble(nf.Rows[0]["total"]), 2);
