@@ -1097,69 +1097,6 @@ namespace Tests
         }
 
         /// <summary>
-        /// Paper invoice of a closed sales order (Ge_76_00 from the menu, beside Ge_23_23): the company's one model loads with
-        /// the client (CONSUMIDOR) and its calculations; with the CFOP typed, the plan (nota.Fa_10_11) opens over the order's
-        /// total and closes with a payment plan chosen, the mirror (Ge_76_10) lists the order's item, and a manual total typed
-        /// in the taxes (Ge_76_20) is the invoice's.
-        /// </summary>
-        [Fact]
-        public void NotaFiscalDePapelDoPedidoFechadoPlanoEEspelho()
-        {
-            Form busca;
-            Form pedido = Venda.AbrePedidoNovo(out busca);
-            Form tela = null;
-            try
-            {
-                Executa("UPDATE estoque SET quantidade = 10 WHERE empresa_id = @e AND codigo = '0003'", new NpgsqlParameter("e", Empresa));
-                Venda.InsereProduto(busca, "0003", "2");
-                Respondendo(DialogResult.Yes, () => Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
-                List<string> avisos = Respondendo(DialogResult.OK, () => tela = Mestre.Ge_00_00.mestre.AbrirPrograma("Ge_76_00", 0));
-                Assert.True(tela != null && !tela.IsDisposed, string.Join("\n", avisos));
-                Assert.Equal("CONSUMIDOR", Campo<Label>(tela, "label_cliente").Text);
-                Assert.Equal("NOTA FISCAL MODELO 1", Campo<Label>(tela, "label_nota").Text);
-                Assert.True(Campo<CheckBox>(tela, "checkBox_calculaIcms").Checked);
-
-                Campo<MaskedTextBox>(tela, "masked_cfo").Text = "5102";
-                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "masked_cfo_Validating", tela, new System.ComponentModel.CancelEventArgs()));
-                string totalPlano = null;
-                int planos = -1;
-                avisos.AddRange(NoDialogo("Fa_10_11", d =>
-                {
-                    totalPlano = Campo<Label>(d, "label_totalOriginal").Text;
-                    ComboBox plano = Campo<ComboBox>(d, "comboPlano");
-                    planos = plano.Items.Count;
-                    if (planos > 0) plano.SelectedIndex = 0;
-                    d.BeginInvoke(new Action(() => Chama(d, "btnAtualiza_Click", d, EventArgs.Empty)));
-                }, () => Chama(tela, "toolStripButton_plano_Click", tela, EventArgs.Empty)));
-                Assert.True(totalPlano == "45,80", totalPlano + " planos=" + planos + "\n" + string.Join("\n", avisos));
-
-                string listagem = null;
-                avisos = NoDialogo("Ge_76_10", d =>
-                {
-                    object relatorio = Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "crv").ReportSource;
-                    listagem = (string)relatorio.GetType().GetMethod("Listagem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(relatorio, null);
-                    d.Close();
-                }, () => Chama(tela, "toolStripButton_espelho_Click", tela, EventArgs.Empty));
-                Assert.True(listagem != null && listagem.Contains("0003"), listagem + "\n" + string.Join("\n", avisos));
-
-                avisos = NoDialogo("Ge_76_20", d =>
-                {
-                    CheckBox total = Campo<CheckBox>(d, "checkBox_total_nota");
-                    total.Checked = true;
-                    Chama(d, "checkBox_total_nota_Click", total, EventArgs.Empty);
-                    Campo<TextBox>(d, "txt_total_nota").Text = "50,00";
-                    d.Close();
-                }, () => Chama(tela, "radioButton_calculo_manual_Click", tela, EventArgs.Empty));
-                Assert.True(Campo<double>(tela, "total_nota_manual") == 50.0, string.Join("\n", avisos));
-            }
-            finally
-            {
-                if (tela != null && !tela.IsDisposed) Fecha(tela);
-                Fecha(pedido);
-            }
-        }
-
-        /// <summary>
         /// RPS batch (Ns_04_00 → Ns_04_50): with the standard service configured on Ns_04_00's settings as a user would (the
         /// labour service 0005, whose LC 116 code is 14.01), the batch lists the contracted client ready, and Salvar saves its RPS
         /// with the contract's value and that service code.

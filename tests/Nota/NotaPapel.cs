@@ -18,8 +18,8 @@ namespace Tests
         /// <summary>
         /// Paper invoice of a client's closed order (Ge_23_23 → Ge_76_00): the plan (nota.Fa_10_11) opens on the order's plan
         /// without an error, "30/60/90" generates three instalments that go to the invoice and, with the duplicata ticked, to
-        /// its mirror (Ge_76_10); after the mirror, Imprimir through the day's till (Pa_08_00) saves invoice and instalments,
-        /// prints them (nota.txt) and closes.
+        /// its mirror (Ge_76_10); a manual total typed in the taxes (Ge_76_20) is the invoice's; after the mirror, Imprimir
+        /// through the day's till (Pa_08_00) saves invoice and instalments, prints them (nota.txt) and closes.
         /// </summary>
         [Fact]
         public void NotaDePapelImpressaComAsParcelasDoPlano()
@@ -54,6 +54,8 @@ namespace Tests
                     plano.SelectedIndex = plano.FindStringExact("30/60/90");
                     Chama(d, "btnGerar_Click", d, EventArgs.Empty);
                     Chama(d, "btnAtualiza_Click", d, EventArgs.Empty);
+                    // a plan that keeps itself open (as it does for a consumer's instalments) fails the test, not hangs it
+                    if (d.Visible && d.DialogResult == DialogResult.None) { d.Hide(); throw new Exception("Fa_10_11 ficou aberto"); }
                 } } }, () => Chama(tela, "toolStripButton_plano_Click", tela, EventArgs.Empty)));
                 DataTable parcelas = Campo<DataSet>(tela, "dts1").Tables["caixa_movimento"];
                 Assert.True(parcelas.Rows.Count == 3, string.Join("\n", avisos));
@@ -67,6 +69,16 @@ namespace Tests
                     espelho = (string)relatorio.GetType().GetMethod("Listagem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(relatorio, null);
                 } } }, () => Chama(tela, "toolStripButton_espelho_Click", tela, EventArgs.Empty));
                 Assert.True(espelho != null && espelho.Contains("duplicata_valor1 = 15,27") && espelho.Contains("duplicata_valor3 = 15,26"), espelho);
+                // the manual total, typed in the taxes (Ge_76_20)
+                Campo<RadioButton>(tela, "radioButton_calculo_manual").Checked = true;
+                avisos = NosDialogos(new Dictionary<string, Action<Form>> { { "Ge_76_20", d =>
+                {
+                    CheckBox total = Campo<CheckBox>(d, "checkBox_total_nota");
+                    total.Checked = true;
+                    Chama(d, "checkBox_total_nota_Click", total, EventArgs.Empty);
+                    Campo<TextBox>(d, "txt_total_nota").Text = "46,00";
+                } } }, () => Chama(tela, "radioButton_calculo_manual_Click", tela, EventArgs.Empty));
+                Assert.True(Campo<double>(tela, "total_nota_manual") == 46.0, string.Join("\n", avisos));
                 // the till of the day, confirmed with its password (Pa_08_00), prints
                 avisos = Janelas.NosDialogos(new Dictionary<string, Action<Form>> { { "Pa_08_00", d =>
                 {
@@ -74,12 +86,12 @@ namespace Tests
                     Campo<TextBox>(d, "txtSenha").Text = "123";
                     Chama(d, "btnConfirmaCaixa_Click", d, EventArgs.Empty);
                 } } }, DialogResult.Yes, () => Chama(tela, "toolStripButton_imprimir_Click", tela, EventArgs.Empty));
-                Assert.Equal(new[] { "SUCESSO !!: IMPRESSÃO REALIZADA COM SUCESSO !!!" }, avisos);
+                Assert.Equal(new[] { "ATENÇÃO !!!: Deseja realmente que os cálculos dos totais dos impostos seja na forma manual ?", "SUCESSO !!: IMPRESSÃO REALIZADA COM SUCESSO !!!" }, avisos);
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Name == "Pa_08_00");
                 Assert.True(tela.IsDisposed);
 
                 DataTable nf = Consulta("SELECT total FROM nota WHERE empresa_id = @e AND modelo_nota = 1 AND nota = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
-                Assert.Equal(45.8, Convert.ToDouble(nf.Rows[0]["total"]), 2);
+                Assert.Equal(46.0, Convert.ToDouble(nf.Rows[0]["total"]), 2);
                 DataTable titulos = Consulta("SELECT valor, vencimento FROM caixa_movimento WHERE empresa_id = @e AND nota = @n AND tipo = 5 ORDER BY vencimento",
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
                 Assert.Equal(new[] { 15.27, 15.27, 15.26 }, titulos.Rows.Cast<DataRow>().Select(r => Math.Round(Convert.ToDouble(r["valor"]), 2)));
