@@ -241,7 +241,9 @@ namespace nota
                                         lblBairroTomador, lblCidadeTomador, lblUFTomador, lblCEPTomador, lblSituacao })
                 l.Text = "";
             lblCNPJTomador.Tag = null;
-            txtSerie.Text = "1";
+            // a série dos RPS da empresa (parâmetro 33), a mesma de Ns_01_00: o monitor consulta a NFS-e pela série desta tela
+            txtSerie.Text = sql_.RetornaDataSet(comandos_sql.ComParametros("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @empresa AND item = 33",
+                new NpgsqlParameter("empresa", Empresa))).Tables[0].Rows.Cast<DataRow>().Select(r => r["campo_valor"].ToString()).DefaultIfEmpty("1").First();
             txtNFs.Text = "0";
             cbTipo.SelectedIndex = 0;
             cbTipoRPS.SelectedIndex = 0;

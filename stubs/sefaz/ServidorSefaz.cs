@@ -1,5 +1,5 @@
 // Stand-in for the tax authorities' web services (SEFAZ NF-e/NFC-e 4.00, CT-e, MDF-e, the NF-e distribution of the
-// Ambiente Nacional, the NFS-e of the Prefeitura de São Paulo) and for the server the program downloads its files from.
+// Ambiente Nacional, the NFS-e of the Prefeitura de São Paulo and of GINFES) and for the server the program downloads its files from.
 // A small local SOAP server (HttpListener) at the address of the setting SettingUrlSefaz (http://localhost:8089/sefaz/):
 // it reads the document each call sends (inside the SOAP 1.1/1.2 body), checks its XML signature with the certificate it
 // carries, and answers from it and from what it has kept: lots, receipts and protocols for the notes it authorized,
@@ -31,6 +31,7 @@ namespace Stubs.Sefaz
         const string NS_CTE = "http://www.portalfiscal.inf.br/cte";
         const string NS_MDFE = "http://www.portalfiscal.inf.br/mdfe";
         const string NS_SP = "http://www.prefeitura.sp.gov.br/nfe";
+        const string NS_GINFES = "http://www.ginfes.com.br/tipos_v03.xsd";
 
         /// <summary>Um documento autorizado: chave, modelo, número (CNPJ+modelo+série+número), XML e protocolo, situação e eventos.</summary>
         public class Documento
@@ -47,7 +48,7 @@ namespace Stubs.Sefaz
         readonly Dictionary<string, List<string>> lotes = new Dictionary<string, List<string>>();   // recibo -> protocolos (XML)
         readonly Dictionary<string, string> lotesModelo = new Dictionary<string, string>();
         readonly HashSet<string> inutilizados = new HashSet<string>();
-        readonly Dictionary<string, string> acoes = new Dictionary<string, string>();              // SOAPAction -> "estilo|elemento|ns|retorno|nsRetorno|tipo"
+        readonly Dictionary<string, string> acoes = new Dictionary<string, string>();              // SOAPAction -> "estilo|elemento|ns|retorno|nsRetorno|tipo|xmlns do retorno não qualificado"
         long sequencia = DateTime.Now.Ticks % 100000000;
 
         public string Endereco { get; private set; }
@@ -118,12 +119,13 @@ namespace Stubs.Sefaz
                     string nsRetorno = r != null && r.Namespace != null ? r.Namespace : "";
                     string chave = d.Action ?? "";
                     if (chave.Length == 0)
-                        chave = "#" + (d.RequestElementName ?? m.Name);
+                        chave = "#" + (string.IsNullOrEmpty(d.RequestElementName) ? m.Name : d.RequestElementName);
                     if (acoes.ContainsKey(chave))
                         continue;
                     bool envolvido = d.ParameterStyle == SoapParameterStyle.Wrapped || d.ParameterStyle == SoapParameterStyle.Default;
-                    acoes[chave] = (envolvido ? "W" : "B") + "|" + (d.ResponseElementName ?? m.Name + "Response") + "|" + (d.ResponseNamespace ?? nsBinding) + "|" +
-                                   retorno + "|" + nsRetorno + "|" + (m.ReturnType == typeof(string) ? "s" : "x");
+                    acoes[chave] = (envolvido ? "W" : "B") + "|" + (string.IsNullOrEmpty(d.ResponseElementName) ? m.Name + "Response" : d.ResponseElementName) + "|" + (d.ResponseNamespace ?? nsBinding) + "|" +
+                                   retorno + "|" + nsRetorno + "|" + (m.ReturnType == typeof(string) ? "s" : "x") +
+                                   "|" + (r != null && r.Form == System.Xml.Schema.XmlSchemaForm.Unqualified ? " xmlns=\"\"" : "");
                 }
             }
         }
@@ -224,7 +226,8 @@ namespace Stubs.Sefaz
             // o documento: o texto XML de um parâmetro (MensagemXML...) ou o primeiro elemento abaixo dos elementos do wsdl
             XmlDocument dados = new XmlDocument();
             dados.PreserveWhitespace = true;
-            XmlElement texto = Filhos(b).FirstOrDefault(e => !Filhos(e).Any() && e.InnerText.Trim().StartsWith("<"));
+            // (o último: o GINFES manda antes o cabeçalho, em arg0)
+            XmlElement texto = Filhos(b).LastOrDefault(e => !Filhos(e).Any() && e.InnerText.Trim().StartsWith("<"));
             if (texto != null)
                 dados.LoadXml(texto.InnerText.Trim());
             else
@@ -248,7 +251,7 @@ namespace Stubs.Sefaz
                 string[] p = info.Split('|');
                 string valor = p[5] == "s" ? System.Security.SecurityElement.Escape(resultado) : resultado;
                 if (p[0] == "W")
-                    conteudo = "<" + p[1] + " xmlns=\"" + p[2] + "\"><" + p[3] + ">" + valor + "</" + p[3] + "></" + p[1] + ">";
+                    conteudo = "<" + p[1] + " xmlns=\"" + (b.NamespaceURI.Length > 0 ? b.NamespaceURI : p[2]) + "\"><" + p[3] + p[6] + ">" + valor + "</" + p[3] + "></" + p[1] + ">";
                 else
                     conteudo = "<" + p[3] + " xmlns=\"" + p[4] + "\">" + valor + "</" + p[3] + ">";
             }
@@ -361,6 +364,9 @@ namespace Stubs.Sefaz
                 case "PedidoConsultaLote":
                 case "PedidoConsultaNFe": return ConsultaNFSe(d);
                 case "PedidoCancelamentoNFe": return CancelamentoNFSe(d);
+                // NFS-e GINFES (versão 3)
+                case "EnviarLoteRpsEnvio": return LoteGinfes(d);
+                case "ConsultarNfseRpsEnvio": return ConsultaRpsGinfes(d);
             }
             return "<retorno xmlns=\"" + ns + "\"><cStat>999</cStat><xMotivo>Rejeicao: servico " + Esc(d.LocalName) + " nao atendido</xMotivo></retorno>";
         }
@@ -722,6 +728,48 @@ namespace Stubs.Sefaz
                     erros.Append(ErroSP("1313", "NFS-e " + num + " ja cancelada"));
             }
             return RetornoSP("RetornoCancelamentoNFe", erros.Length == 0, "", erros.ToString());
+        }
+
+        // NFS-e GINFES: o lote assinado recebe um protocolo e cada RPS vira uma NFS-e numerada, consultada pelo RPS (CNPJ, série, número).
+        readonly Dictionary<string, string> nfseGinfes = new Dictionary<string, string>();   // CNPJ|série|número do RPS -> InfNfse
+
+        static string MensagemGinfes(string prefixo, string codigo, string mensagem, string correcao)
+        {
+            return "<" + prefixo + ":MensagemRetorno><" + prefixo + ":Codigo>" + codigo + "</" + prefixo + ":Codigo><" + prefixo + ":Mensagem>" + Esc(mensagem) + "</" + prefixo +
+                   ":Mensagem><" + prefixo + ":Correcao>" + Esc(correcao) + "</" + prefixo + ":Correcao></" + prefixo + ":MensagemRetorno>";
+        }
+
+        string LoteGinfes(XmlElement d)
+        {
+            string ret = "<ns3:EnviarLoteRpsResposta xmlns:ns2=\"" + NS_GINFES + "\" xmlns:ns3=\"http://www.ginfes.com.br/servico_enviar_lote_rps_resposta_v03.xsd\">";
+            string erro = ConfereAssinatura(d), cnpj = V(d, "Cnpj");
+            List<XmlElement> lista = d.GetElementsByTagName("Rps", NS_GINFES).OfType<XmlElement>().ToList();
+            if (erro.Length == 0 && lista.Count == 0)
+                erro = "Nenhum RPS no lote";
+            foreach (XmlElement rps in lista)
+                if (erro.Length == 0 && nfseGinfes.ContainsKey(cnpj + "|" + V(rps, "Serie") + "|" + V(rps, "Numero")))
+                    erro = "RPS " + V(rps, "Numero") + " já informado";
+            if (erro.Length > 0)
+                return ret + "<ns3:ListaMensagemRetorno>" + MensagemGinfes("ns2", "E10", erro, "Envie o lote assinado, com RPS ainda não informados") + "</ns3:ListaMensagemRetorno></ns3:EnviarLoteRpsResposta>";
+            string protocolo = NovoNumero("5");
+            foreach (XmlElement rps in lista)
+            {
+                numeroNfse++;
+                string verif = Convert.ToBase64String(Guid.NewGuid().ToByteArray()).Substring(0, 8).ToUpper().Replace("+", "A").Replace("/", "B");
+                nfseGinfes[cnpj + "|" + V(rps, "Serie") + "|" + V(rps, "Numero")] = "<ns4:InfNfse><ns4:Numero>" + numeroNfse + "</ns4:Numero><ns4:CodigoVerificacao>" + verif +
+                    "</ns4:CodigoVerificacao><ns4:DataEmissao>" + DateTime.Now.ToString("s") + "</ns4:DataEmissao><ns4:IdentificacaoRps><ns4:Numero>" + Esc(V(rps, "Numero")) +
+                    "</ns4:Numero><ns4:Serie>" + Esc(V(rps, "Serie")) + "</ns4:Serie><ns4:Tipo>" + Esc(V(rps, "Tipo")) + "</ns4:Tipo></ns4:IdentificacaoRps></ns4:InfNfse>";
+            }
+            return ret + "<ns3:NumeroLote>" + Esc(V(d, "NumeroLote")) + "</ns3:NumeroLote><ns3:DataRecebimento>" + DateTime.Now.ToString("s") + "</ns3:DataRecebimento><ns3:Protocolo>" +
+                   protocolo + "</ns3:Protocolo></ns3:EnviarLoteRpsResposta>";
+        }
+
+        string ConsultaRpsGinfes(XmlElement d)
+        {
+            string ret = "<ns3:ConsultarNfseRpsResposta xmlns:ns3=\"http://www.ginfes.com.br/servico_consultar_nfse_rps_resposta_v03.xsd\" xmlns:ns4=\"" + NS_GINFES + "\">", inf;
+            if (!nfseGinfes.TryGetValue(V(d, "Cnpj") + "|" + V(d, "Serie") + "|" + V(d, "Numero"), out inf))
+                return ret + "<ns3:ListaMensagemRetorno>" + MensagemGinfes("ns4", "E92", "RPS " + V(d, "Numero") + " não encontrado", "Envie o RPS antes de consultá-lo") + "</ns3:ListaMensagemRetorno></ns3:ConsultarNfseRpsResposta>";
+            return ret + "<ns3:CompNfse><ns4:Nfse>" + inf + "</ns4:Nfse></ns3:CompNfse></ns3:ConsultarNfseRpsResposta>";
         }
     }
 }

@@ -1314,14 +1314,15 @@ namespace Tests
         /// <summary>
         /// RPS emission (Ns_01_00): the service 0007 found by code in the service search (Re_05_00) and double-clicked is the
         /// RPS's item, at its sale price and with its LC 116 code; with the taker picked (Ge_63_00) and no receivable, Gerar
-        /// saves it under the next RPS number (parameter 39) and writes its signed XML to the sending folder.
+        /// saves it under the next RPS number (parameter 39) and writes its signed XML (GINFES) to the sending folder; found in
+        /// the monitor (Ns_04_20) of a company on GINFES and sent, the stand-in's protocol and NFS-e number are stored.
         /// </summary>
         [Fact]
         public void EmissaoDeRPSIncluiOServicoEscolhidoNoRe_05_00()
         {
             Sefaz.Prepara();
             int ultimo = Convert.ToInt32(Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 39", new NpgsqlParameter("e", Empresa)).Rows[0]["campo_valor"]);
-            Form tela = Abre("Ns_01_00");
+            Form tela = Abre("Ns_01_00"), emissao = null;
             try
             {
                 List<string> avisos = NoDialogo("Re_05_00", d =>
@@ -1355,9 +1356,30 @@ namespace Tests
                 Assert.Equal(3, Convert.ToInt32(rps.Rows[0]["cliente_id"]));
                 Assert.Equal(150.0, Convert.ToDouble(rps.Rows[0]["servico"]), 2);
                 Assert.Contains("<tipos:Numero>" + (ultimo + 1) + "</tipos:Numero>", System.IO.File.ReadAllText(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "nota_servico", "envio", (ultimo + 1) + "-env-RPS.xml")));
+
+                // sent from the monitor (Ns_04_00 → Ns_04_20) of a company whose city is on GINFES, the layout Ns_01_00 writes
+                Executa("UPDATE cidades SET sistema_nfse = 1 WHERE record_id = 1");
+                emissao = Abre("Ns_04_00");
+                Chama(emissao, "tbrMonitor_Click", emissao, EventArgs.Empty);
+                Form monitor = nota.Ns_04_20.ns_04_20;
+                Campo<ToolStripComboBox>(monitor, "cbTipoPesquisa").SelectedIndex = 1;
+                Campo<ToolStripTextBox>(monitor, "txtBusca").Text = (ultimo + 1).ToString();
+                Chama(monitor, "btnPesquisar_Click", monitor, EventArgs.Empty);
+                avisos = Respondendo(DialogResult.Yes, () => Chama(monitor, "tbrEnviar_Click", monitor, EventArgs.Empty));
+                // the NFS-e is consulted by the monitor's worker (ten seconds after the protocol, as GINFES asks)
+                System.ComponentModel.BackgroundWorker consulta = Campo<System.ComponentModel.BackgroundWorker>(monitor, "bgW1");
+                for (DateTime limite = DateTime.Now.AddSeconds(60); consulta.IsBusy && DateTime.Now < limite; System.Threading.Thread.Sleep(50))
+                    Application.DoEvents();
+                Application.DoEvents();
+                rps = Consulta("SELECT numero, recibo_nfe FROM nota WHERE empresa_id = @e AND uso = 12 AND nota = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", ultimo + 1));
+                Assert.True(Convert.ToInt64(rps.Rows[0]["numero"]) > 0, string.Join("\n", avisos) + "\n" + Campo<string>(monitor, "msg_erro") + "\n" + string.Join("\n", Campo<DataTable>(emissao, "dtErrosXML").Rows.Cast<DataRow>().Select(r => r["descricao"])));
+                Assert.NotEqual("", rps.Rows[0]["recibo_nfe"].ToString());
             }
             finally
             {
+                Executa("UPDATE cidades SET sistema_nfse = 2 WHERE record_id = 1");
+                if (nota.Ns_04_20.ns_04_20 != null && !nota.Ns_04_20.ns_04_20.IsDisposed) Fecha(nota.Ns_04_20.ns_04_20);
+                if (emissao != null) Fecha(emissao);
                 Fecha(tela);
             }
         }

@@ -319,6 +319,8 @@ namespace nota.classes
                 switch (GeradorXML)
                 {
                     case 1: //gerador ginfhes
+                        wsGinfesH.Url = nota_eletronica.EnderecoSefaz("https://homologacao.ginfes.com.br/ServiceGinfesImpl");
+                        wsGinfesP.Url = nota_eletronica.EnderecoSefaz("https://producao.ginfes.com.br/ServiceGinfesImpl");
                         wsGinfesH.Proxy = wp;
                         wsGinfesP.Proxy = wp;
 
