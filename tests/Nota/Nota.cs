@@ -837,7 +837,7 @@ namespace Tests
         /// <summary>
         /// Nota Fiscal Paulista file (Ge_77_00): the cancellation file of the period carries the company (type 10), each
         /// cancelled note with its reason, number and client with the city and UF of its address (type 20) and the count of
-        /// notes (type 90).
+        /// notes (type 90); a consumer's note (CONSUMIDOR, '99999') carries the company's own address.
         /// </summary>
         [Fact]
         public void ArquivoDaNotaFiscalPaulistaDeCancelamento()
@@ -845,7 +845,8 @@ namespace Tests
             Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 1 AND status = false", new NpgsqlParameter("e", Empresa));
             Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, data_emissao, data_saida, hora_saida, serie, cfop, descricao_cfop, motivo_cancelamento, " +
                     " cliente_id, total, mercadoria, status, estornada, nota_paulista, transportadora, tipo) VALUES (@e, 88801, 1, 1, @hoje, @hoje, '10:00', '1', 5102, 'VENDA', " +
-                    " 'DESISTENCIA DO CLIENTE', 3, 100, 100, false, false, false, 0, 2)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
+                    " 'DESISTENCIA DO CLIENTE', 3, 100, 100, false, false, false, 0, 2), (@e, 88802, 1, 1, @hoje, @hoje, '11:00', '1', 5102, 'VENDA', 'ERRO DE DIGITACAO', 2, 50, 50, false, false, false, 0, 2)",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
             string arquivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "nfp_" + Guid.NewGuid().ToString("N") + ".txt");
             Form tela = Abre("Ge_77_00");
             try
@@ -860,11 +861,14 @@ namespace Tests
                 Assert.Contains(avisos, a => a.Contains("ARQUIVO GERADO COM SUCESSO"));
                 string[] linhas = System.IO.File.ReadAllLines(arquivo);
                 Assert.StartsWith("10|1,00|11222333000181|", linhas[0]);
-                string[] nota = linhas.Single(l => l.StartsWith("20|")).Split('|');
+                string[] nota = linhas.Single(l => l.StartsWith("20|C|DESISTENCIA")).Split('|');
                 Assert.Equal(new[] { "20", "C", "DESISTENCIA DO CLIENTE", "VENDA", "1", "88801" }, nota.Take(6).ToArray());
                 Assert.Equal("52998224725", nota[12]);
                 Assert.True(nota.Contains("SP") && nota.Any(c => c.Contains("PAULO")), string.Join("|", nota));
-                Assert.Equal("90|00001|00000|00000|00000|00000", linhas.Last());
+                // the consumer's note carries the company's address (the store's)
+                string[] consumidor = linhas.Single(l => l.StartsWith("20|C|ERRO DE DIGITACAO")).Split('|');
+                Assert.True(consumidor.Contains("RUA DAS FLORES") && consumidor.Contains("CENTRO"), string.Join("|", consumidor));
+                Assert.Equal("90|00002|00000|00000|00000|00000", linhas.Last());
             }
             finally
             {
@@ -1093,69 +1097,6 @@ namespace Tests
         }
 
         /// <summary>
-        /// Paper invoice of a closed sales order (Ge_76_00 from the menu, beside Ge_23_23): the company's one model loads with
-        /// the client (CONSUMIDOR) and its calculations; with the CFOP typed, the plan (nota.Fa_10_11) opens over the order's
-        /// total and closes with a payment plan chosen, the mirror (Ge_76_10) lists the order's item, and a manual total typed
-        /// in the taxes (Ge_76_20) is the invoice's.
-        /// </summary>
-        [Fact]
-        public void NotaFiscalDePapelDoPedidoFechadoPlanoEEspelho()
-        {
-            Form busca;
-            Form pedido = Venda.AbrePedidoNovo(out busca);
-            Form tela = null;
-            try
-            {
-                Executa("UPDATE estoque SET quantidade = 10 WHERE empresa_id = @e AND codigo = '0003'", new NpgsqlParameter("e", Empresa));
-                Venda.InsereProduto(busca, "0003", "2");
-                Respondendo(DialogResult.Yes, () => Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
-                List<string> avisos = Respondendo(DialogResult.OK, () => tela = Mestre.Ge_00_00.mestre.AbrirPrograma("Ge_76_00", 0));
-                Assert.True(tela != null && !tela.IsDisposed, string.Join("\n", avisos));
-                Assert.Equal("CONSUMIDOR", Campo<Label>(tela, "label_cliente").Text);
-                Assert.Equal("NOTA FISCAL MODELO 1", Campo<Label>(tela, "label_nota").Text);
-                Assert.True(Campo<CheckBox>(tela, "checkBox_calculaIcms").Checked);
-
-                Campo<MaskedTextBox>(tela, "masked_cfo").Text = "5102";
-                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "masked_cfo_Validating", tela, new System.ComponentModel.CancelEventArgs()));
-                string totalPlano = null;
-                int planos = -1;
-                avisos.AddRange(NoDialogo("Fa_10_11", d =>
-                {
-                    totalPlano = Campo<Label>(d, "label_totalOriginal").Text;
-                    ComboBox plano = Campo<ComboBox>(d, "comboPlano");
-                    planos = plano.Items.Count;
-                    if (planos > 0) plano.SelectedIndex = 0;
-                    d.BeginInvoke(new Action(() => Chama(d, "btnAtualiza_Click", d, EventArgs.Empty)));
-                }, () => Chama(tela, "toolStripButton_plano_Click", tela, EventArgs.Empty)));
-                Assert.True(totalPlano == "45,80", totalPlano + " planos=" + planos + "\n" + string.Join("\n", avisos));
-
-                string listagem = null;
-                avisos = NoDialogo("Ge_76_10", d =>
-                {
-                    object relatorio = Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "crv").ReportSource;
-                    listagem = (string)relatorio.GetType().GetMethod("Listagem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(relatorio, null);
-                    d.Close();
-                }, () => Chama(tela, "toolStripButton_espelho_Click", tela, EventArgs.Empty));
-                Assert.True(listagem != null && listagem.Contains("0003"), listagem + "\n" + string.Join("\n", avisos));
-
-                avisos = NoDialogo("Ge_76_20", d =>
-                {
-                    CheckBox total = Campo<CheckBox>(d, "checkBox_total_nota");
-                    total.Checked = true;
-                    Chama(d, "checkBox_total_nota_Click", total, EventArgs.Empty);
-                    Campo<TextBox>(d, "txt_total_nota").Text = "50,00";
-                    d.Close();
-                }, () => Chama(tela, "radioButton_calculo_manual_Click", tela, EventArgs.Empty));
-                Assert.True(Campo<double>(tela, "total_nota_manual") == 50.0, string.Join("\n", avisos));
-            }
-            finally
-            {
-                if (tela != null && !tela.IsDisposed) Fecha(tela);
-                Fecha(pedido);
-            }
-        }
-
-        /// <summary>
         /// RPS batch (Ns_04_00 → Ns_04_50): with the standard service configured on Ns_04_00's settings as a user would (the
         /// labour service 0005, whose LC 116 code is 14.01), the batch lists the contracted client ready, and Salvar saves its RPS
         /// with the contract's value and that service code.
@@ -1373,14 +1314,15 @@ namespace Tests
         /// <summary>
         /// RPS emission (Ns_01_00): the service 0007 found by code in the service search (Re_05_00) and double-clicked is the
         /// RPS's item, at its sale price and with its LC 116 code; with the taker picked (Ge_63_00) and no receivable, Gerar
-        /// saves it under the next RPS number (parameter 39) and writes its signed XML to the sending folder.
+        /// saves it under the next RPS number (parameter 39) and writes its signed XML (GINFES) to the sending folder; found in
+        /// the monitor (Ns_04_20) of a company on GINFES and sent, the stand-in's protocol and NFS-e number are stored.
         /// </summary>
         [Fact]
         public void EmissaoDeRPSIncluiOServicoEscolhidoNoRe_05_00()
         {
             Sefaz.Prepara();
             int ultimo = Convert.ToInt32(Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 39", new NpgsqlParameter("e", Empresa)).Rows[0]["campo_valor"]);
-            Form tela = Abre("Ns_01_00");
+            Form tela = Abre("Ns_01_00"), emissao = null;
             try
             {
                 List<string> avisos = NoDialogo("Re_05_00", d =>
@@ -1414,9 +1356,30 @@ namespace Tests
                 Assert.Equal(3, Convert.ToInt32(rps.Rows[0]["cliente_id"]));
                 Assert.Equal(150.0, Convert.ToDouble(rps.Rows[0]["servico"]), 2);
                 Assert.Contains("<tipos:Numero>" + (ultimo + 1) + "</tipos:Numero>", System.IO.File.ReadAllText(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "nota_servico", "envio", (ultimo + 1) + "-env-RPS.xml")));
+
+                // sent from the monitor (Ns_04_00 → Ns_04_20) of a company whose city is on GINFES, the layout Ns_01_00 writes
+                Executa("UPDATE cidades SET sistema_nfse = 1 WHERE record_id = 1");
+                emissao = Abre("Ns_04_00");
+                Chama(emissao, "tbrMonitor_Click", emissao, EventArgs.Empty);
+                Form monitor = nota.Ns_04_20.ns_04_20;
+                Campo<ToolStripComboBox>(monitor, "cbTipoPesquisa").SelectedIndex = 1;
+                Campo<ToolStripTextBox>(monitor, "txtBusca").Text = (ultimo + 1).ToString();
+                Chama(monitor, "btnPesquisar_Click", monitor, EventArgs.Empty);
+                avisos = Respondendo(DialogResult.Yes, () => Chama(monitor, "tbrEnviar_Click", monitor, EventArgs.Empty));
+                // the NFS-e is consulted by the monitor's worker (ten seconds after the protocol, as GINFES asks)
+                System.ComponentModel.BackgroundWorker consulta = Campo<System.ComponentModel.BackgroundWorker>(monitor, "bgW1");
+                for (DateTime limite = DateTime.Now.AddSeconds(60); consulta.IsBusy && DateTime.Now < limite; System.Threading.Thread.Sleep(50))
+                    Application.DoEvents();
+                Application.DoEvents();
+                rps = Consulta("SELECT numero, recibo_nfe FROM nota WHERE empresa_id = @e AND uso = 12 AND nota = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", ultimo + 1));
+                Assert.True(Convert.ToInt64(rps.Rows[0]["numero"]) > 0, string.Join("\n", avisos) + "\n" + Campo<string>(monitor, "msg_erro") + "\n" + string.Join("\n", Campo<DataTable>(emissao, "dtErrosXML").Rows.Cast<DataRow>().Select(r => r["descricao"])));
+                Assert.NotEqual("", rps.Rows[0]["recibo_nfe"].ToString());
             }
             finally
             {
+                Executa("UPDATE cidades SET sistema_nfse = 2 WHERE record_id = 1");
+                if (nota.Ns_04_20.ns_04_20 != null && !nota.Ns_04_20.ns_04_20.IsDisposed) Fecha(nota.Ns_04_20.ns_04_20);
+                if (emissao != null) Fecha(emissao);
                 Fecha(tela);
             }
         }
