@@ -291,7 +291,8 @@ namespace compras
 
                         //verifica se tem item na minha lista
                         DataRow[] linha = dtXMLs.Select("chave_acesso = '" + nomeArq.Replace("-procNFe", "") + "'");
-                        if (linha.Length > 0)
+                        // só a nota ainda a manifestar: a manifestada (ou baixada depois do manifesto) mantém o seu resultado
+                        if (linha.Length > 0 && Convert.ToInt32(linha[0]["situacao"]) == 0 && !linha[0]["resultado"].ToString().StartsWith("Manifestado"))
                         {
                             linha[0]["resultado"] = "Baixado, mas não manifestado.";
                             linha[0]["situacao"] = 3;

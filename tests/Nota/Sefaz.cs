@@ -451,7 +451,7 @@ namespace Tests
                 string arquivo = Path.Combine(raiz, "nfe", "recebidas", Mestre.Properties.Settings.Default.SettingCnpj, "20" + chave.Substring(2, 2), chave.Substring(4, 2), chave + "-procNFe.xml");
                 Assert.True(File.Exists(arquivo), string.Join(" / ", avisos));
                 Assert.Contains("<nProt>" + protocolo + "</nProt>", File.ReadAllText(arquivo));
-                Assert.Contains(xmls.Rows.Cast<DataRow>(), r => r["chave_acesso"].ToString() == chave && r["arquivo"].ToString() == arquivo);
+                Assert.Contains(xmls.Rows.Cast<DataRow>(), r => r["chave_acesso"].ToString() == chave && r["arquivo"].ToString() == arquivo && r["resultado"].ToString() != "Baixado, mas não manifestado.");
             }
             finally
             {
