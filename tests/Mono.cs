@@ -152,24 +152,28 @@ namespace Tests
             try
             {
                 DataGridView grade = Campo<DataGridView>(tela, "grid31");
-                Action<string, string> escolhe = (coluna, nome) =>
+                // the account is the list's first (another test may have taken an account off the titles' list)
+                Func<string, string, string> escolhe = (coluna, nome) =>
                 {
                     grade.CurrentCell = grade.CurrentRow.Cells[coluna];
                     grade.BeginEdit(true);
                     ComboBox lista = (ComboBox)grade.EditingControl;
-                    lista.SelectedIndex = lista.FindStringExact(nome);
+                    lista.SelectedIndex = nome == null ? 0 : lista.FindStringExact(nome);
+                    nome = lista.Text;
                     grade.EndEdit();
+                    return nome;
                 };
+                string conta = null;
                 var avisos = Respondendo(DialogResult.OK, () =>
                 {
                     Campo<ToolStripButton>(tela, "bindingNavigatorAddNewItem").PerformClick();
-                    escolhe("contaDataGridViewTextBoxColumn1", "FORNECEDORES DIVERSOS");
+                    conta = escolhe("contaDataGridViewTextBoxColumn1", null);
                     escolhe("titulosDataGridViewTextBoxColumn2", "DUPLICATA");
                     Campo<ToolStripButton>(tela, "contatitulosBindingNavigatorSaveItem").PerformClick();
                 });
                 Assert.True(Consulta("SELECT 1 FROM contatitulos t JOIN contas c ON c.auxiliar = t.conta AND c.empresa_id = t.empresa JOIN tabelasitens i ON i.record_id = t.titulos " +
-                    "WHERE t.empresa = @e AND c.descricao = 'FORNECEDORES DIVERSOS' AND i.descricao = 'DUPLICATA'", new NpgsqlParameter("e", Empresa)).Rows.Count == 1, string.Join("\n", avisos));
-                Assert.Equal("FORNECEDORES DIVERSOS", grade.CurrentRow.Cells["contaDataGridViewTextBoxColumn1"].FormattedValue);
+                    "WHERE t.empresa = @e AND c.descricao = @c AND i.descricao = 'DUPLICATA'", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", conta)).Rows.Count == 1, conta + "\n" + string.Join("\n", avisos));
+                Assert.Equal(conta, grade.CurrentRow.Cells["contaDataGridViewTextBoxColumn1"].FormattedValue);
             }
             finally
             {
@@ -431,6 +435,77 @@ namespace Tests
             finally
             {
                 Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// A tab selected after the screen took it away (Nt_06_00 without its settings removes the invoice's tab, and the save
+        /// selects it to show the invoice): the Nota Fatura is saved with no error (Mono raised Selected with tab -1).
+        /// </summary>
+        [Fact]
+        public void AbaTiradaDaTelaSelecionadaAoGravarANotaFatura()
+        {
+            Form tela = Abre("Nt_06_00");
+            try
+            {
+                var avisos = Janelas.NosDialogos(new System.Collections.Generic.Dictionary<string, Action<Form>>
+                {
+                    ["Ge_63_00"] = d => ((padrao.Ge_63_00)d).drRetorno = new sql_padrao1().CarregaDiversos(" AND d.record_id = 3", new System.Collections.Generic.List<string> { "1" }).Rows[0],
+                    ["Re_05_00"] = d =>
+                    {
+                        Campo<RadioButton>(d, "radioCodigo").Checked = true;
+                        Campo<Control>(d, "txtPesquisa").Text = "0007";
+                        Chama(d, "btnFiltrar_Click", d, EventArgs.Empty);
+                        DataGridView grade = Campo<DataGridView>(d, "grid31");
+                        grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                        Chama(tela, "gridbusca_DoubleClick", grade, EventArgs.Empty);
+                    }
+                }, DialogResult.OK, () => Campo<ToolStripButton>(tela, "tbrNovo").PerformClick());
+                Campo<CheckBox>(tela, "ckGerarFinanceiro").Checked = true;
+                Campo<MaskedTextBox>(tela, "txtNumeroVendedor").Text = Campo<DataTable>(tela, "dtVendedores").Rows[0]["numero"].ToString();
+                avisos.AddRange(Respondendo(DialogResult.OK, () => Campo<ToolStripButton>(tela, "tbrSalvarNF").PerformClick()));
+                Assert.True(avisos.Count == 1 && avisos[0].Contains("Nota Fatura gerada com sucesso"), string.Join("\n", avisos));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// A grid bound again to its list (Cn_02_00's services, after the client's are merged): a service typed into the row
+        /// that "Incluir" adds is saved (Mono dropped the grid's DataMember at the new DataSource, the grid showed the DataSet,
+        /// and a blank service was saved).
+        /// </summary>
+        [Fact]
+        public void GradeReligadaGravaOServicoDigitado()
+        {
+            var banco = new comandos_sql();
+            Action limpa = () => banco.RetornaUpdate("DELETE FROM empresa_servicos WHERE cliente_id = 4 AND (servico = 'SERVIÇO DIGITADO' OR servico = '')");
+            limpa();
+            Form tela = Abre("Cn_02_00");
+            try
+            {
+                Control cnpj = Campo<Control>(tela, "MaskCgc");
+                var avisos = Respondendo(DialogResult.OK, () => { cnpj.Focus(); cnpj.Text = "45997418000153"; Campo<Button>(tela, "btnAdd").Focus(); });
+                avisos.AddRange(Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btnAdd").PerformClick()));
+                DataGridView grade = Campo<DataGridView>(tela, "grid31");
+                foreach (var celula in new[] { new[] { "servicoDataGridViewTextBoxColumn", "SERVIÇO DIGITADO" }, new[] { "valorDataGridViewTextBoxColumn", "150,00" } })
+                {
+                    grade.CurrentCell = grade.Rows[grade.Rows.Count - 1].Cells[celula[0]];
+                    grade.BeginEdit(true);
+                    grade.EditingControl.Text = celula[1];
+                    grade.EndEdit();
+                }
+                avisos.AddRange(Respondendo(DialogResult.OK, () => Campo<ToolStripItem>(tela, "btnSalvar").PerformClick()));
+                DataTable servico = Consulta("SELECT valor FROM empresa_servicos WHERE cliente_id = 4 AND servico = 'SERVIÇO DIGITADO'");
+                Assert.True(servico.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(150.0, Convert.ToDouble(servico.Rows[0]["valor"]), 2);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
             }
         }
 
