@@ -568,7 +568,7 @@ namespace Tests
                 string item = listagem.Split('\n').Single(l => l.Contains("| 97806 |"));
                 Assert.Contains("| PARAFUSO SEXTAVADO 1/4 |", item);
                 Assert.Contains("| 0,6 |", item);
-                Assert.Contains("| FATURADOS | True | True |  | MARIA VENDEDORA | 1 |", item);
+                Assert.Contains("| FATURADOS | True | True | False | MARIA VENDEDORA | 1 |", item);
                 Assert.Contains("| COMERCIAL CLIENTE LTDA |", item);
                 Assert.EndsWith("| 0,25", item.TrimEnd());
                 Assert.Contains("filtro = POR PEDIDO", listagem);
