@@ -9,9 +9,25 @@ pacotes=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 export MONO_IOMAP=all XUNIT_CONSOLE="$pacotes/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 log="$(mktemp)"
 set +e
-# a fresh, empty home folder: the program runs as for a user who never ran it (no saved preferences)
-HOME="$(mktemp -d)" xvfb-run -a mono "$XUNIT_CONSOLE" tests/bin/Debug/Tests.dll -verbose | tee "$log"
-rc=${PIPESTATUS[0]}
+for intento in 1 2 3; do
+  # a fresh, empty home folder: the program runs as for a user who never ran it (no saved preferences)
+  HOME="$(mktemp -d)" setsid xvfb-run -a mono "$XUNIT_CONSOLE" tests/bin/Debug/Tests.dll -verbose > >(tee "$log") 2>&1 &
+  pid=$!
+  # Mono's drawing library may also crash mid-run (the same double free, from the finalizer thread); Mono's crash
+  # reporter then hangs: the run is ended, and, when no test had failed, made again on a fresh database.
+  while kill -0 "$pid" 2>/dev/null; do
+    sleep 5
+    grep -q "Native Crash Reporting" "$log" && { sleep 5; kill -- -"$pid" 2>/dev/null; }
+  done
+  wait "$pid"; rc=$?
+  sleep 1
+  if grep -q "Native Crash Reporting" "$log" && ! grep -q "Finished: *Tests" "$log" && ! grep -q "\[FAIL\]" "$log" && [ "$intento" -lt 3 ]; then
+    echo "Mono crashed in libgdiplus before the run's end (above): the tests run again on a fresh database"
+    bash db/create.sh --fresh > /dev/null
+  else
+    break
+  fi
+done
 set -e
 # Mono's drawing library now and then crashes in its finalizers once the last test is done (a double free under
 # GdipDeleteFont), before the runner prints its summary: the run's own lines are counted then.
