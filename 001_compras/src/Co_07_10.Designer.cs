@@ -114,7 +114,7 @@ namespace compras
             this.checkBox_nao_gera_financeiro.Text = "Não gerar financeiro";
             this.checkBox_nao_gera_financeiro.AutoSize = true;
             this.grid31.Name = "grid31";
-            this.grid31.Size = new System.Drawing.Size(900, 220);
+            this.grid31.Size = new System.Drawing.Size(960, 300);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(900, 220);
             this.panel2.Name = "panel2";
@@ -128,8 +128,20 @@ namespace compras
             this.label2.Text = "Complemento";
             this.label2.AutoSize = true;
             this.txtComplemento.Name = "txtComplemento";
-            fluxo.Controls.AddRange(new System.Windows.Forms.Control[] { this.txtClienteNome, this.txtCgcCic, this.lblValorDiferenca, this.label9, this.lblValorLancado, this.label8, this.lblTotal, this.lblValorTotal, this.label5, this.lblDesconto, this.checkBox_nao_gera_financeiro, this.grid31, this.panel1, this.panel2, this.panel3, this.label1, this.label2, this.txtComplemento });
+            // the supplier and its CNPJ, the totals (each value after its caption), the payment types, the complement;
+            // the panel below the title strip (docked after it); the empty panels and the unexplained label1 left out
+            System.Windows.Forms.Label lblFornecedor = new System.Windows.Forms.Label { Name = "lblFornecedor", Text = "Fornecedor", AutoSize = true };
+            System.Windows.Forms.Label lblCnpj = new System.Windows.Forms.Label { Name = "lblCnpj", Text = "CNPJ/CPF", AutoSize = true };
+            this.txtClienteNome.Size = new System.Drawing.Size(400, 20);
+            this.txtCgcCic.Size = new System.Drawing.Size(150, 20);
+            this.txtComplemento.Size = new System.Drawing.Size(600, 20);
+            fluxo.Controls.AddRange(new System.Windows.Forms.Control[] { lblFornecedor, this.txtClienteNome, lblCnpj, this.txtCgcCic, this.lblTotal, this.lblValorTotal, this.label8, this.lblValorLancado, this.label9, this.lblValorDiferenca, this.label5, this.lblDesconto, this.checkBox_nao_gera_financeiro, this.grid31, this.label2, this.txtComplemento });
+            fluxo.SetFlowBreak(this.txtCgcCic, true);
+            fluxo.SetFlowBreak(this.lblDesconto, true);
+            fluxo.SetFlowBreak(this.checkBox_nao_gera_financeiro, true);
+            fluxo.SetFlowBreak(this.grid31, true);
             this.Controls.Add(fluxo);
+            fluxo.BringToFront();
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Dock = System.Windows.Forms.DockStyle.Top;
             this.Controls.Add(this.toolStrip1);
