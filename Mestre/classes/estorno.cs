@@ -129,9 +129,11 @@ namespace Mestre.classes
             if (dtPedido.Rows.Count == 0)
                 throw new Exception("Pedido " + pedido.ToString() + " não encontrado!");
             long record_id = Convert.ToInt64(dtPedido.Rows[0]["record_id"]);
-            // O fechamento no caixa (Fa_10_10) grava o número comum de cada pagamento nos movimentos de caixa do pedido.
+            // O fechamento no caixa (Fa_10_10) grava o número comum de cada pagamento nos movimentos de caixa do pedido,
+            // e o da comissão do vendedor (lançamentos e título) na comissão do pedido.
             DataTable dtNumeros = sql_.RetornaDataSet(comandos_sql.ComParametros(
-                "SELECT DISTINCT nrocomum FROM caixa_movimento WHERE empresa_id = @empresa AND pedido = @pedido AND uso = 1 AND nrocomum > 0",
+                "SELECT nrocomum FROM caixa_movimento WHERE empresa_id = @empresa AND pedido = @pedido AND uso = 1 AND nrocomum > 0 " +
+                "UNION SELECT nrocomum FROM comissao WHERE empresa_id = @empresa AND pedido = @pedido AND nrocomum > 0",
                 new NpgsqlParameter("empresa", empresa), new NpgsqlParameter("pedido", pedido))).Tables[0];
 
             Confere(sql_, empresa, 0, caixa_id);
