@@ -942,6 +942,13 @@ namespace nota
             fluxo_tabNFe.Controls.Add(this.ckMonitoracao);
             fluxo_tabNFe.Controls.Add(this.ckContabilImpostos);
             fluxo_tabNFe.SetFlowBreak(this.ckContabilImpostos, true);
+            // on this page, as the SAT and NFC-e modes (which remove Financeiro) put the accountant's e-mail in the places of the
+            // financial options they hide
+            fluxo_tabNFe.Controls.Add(this.ckGerarFinanceiro);
+            fluxo_tabNFe.Controls.Add(this.ckImprimirVencimentos);
+            fluxo_tabNFe.Controls.Add(this.label25);
+            fluxo_tabNFe.Controls.Add(this.txtEmailContador);
+            fluxo_tabNFe.SetFlowBreak(this.txtEmailContador, true);
             fluxo_tabNFe.Controls.Add(this.label3);
             fluxo_tabNFe.Controls.Add(this.cbConfigPadrao);
             fluxo_tabNFe.Controls.Add(this.lblConfiguracao);
@@ -1088,11 +1095,6 @@ namespace nota
             fluxo_tabMsgFisco.Controls.Add(this.txtMsgFisco);
             this.tabMsgFisco.Controls.Add(fluxo_tabMsgFisco);
             System.Windows.Forms.FlowLayoutPanel fluxo_tabFinanceiro = new System.Windows.Forms.FlowLayoutPanel { Dock = System.Windows.Forms.DockStyle.Fill, AutoScroll = true };
-            fluxo_tabFinanceiro.Controls.Add(this.ckGerarFinanceiro);
-            fluxo_tabFinanceiro.Controls.Add(this.ckImprimirVencimentos);
-            fluxo_tabFinanceiro.Controls.Add(this.label25);
-            fluxo_tabFinanceiro.Controls.Add(this.txtEmailContador);
-            fluxo_tabFinanceiro.SetFlowBreak(this.txtEmailContador, true);
             System.Windows.Forms.FlowLayoutPanel grupo12 = new System.Windows.Forms.FlowLayoutPanel { AutoSize = true };
             grupo12.Controls.AddRange(new System.Windows.Forms.Control[] { this.ckFinNada, this.rbFinParcImp, this.rbValImp, this.rbFinSomaFrete });
             fluxo_tabFinanceiro.Controls.Add(grupo12);
@@ -1194,6 +1196,10 @@ namespace nota
             this.Controls.Add(this.tabControl1);
             this.tabControl1.BringToFront();
             this.Controls.Add(this.toolStrip1);
+            // The series and the service-tax rates start filled: the save requires them (Nt_03_00.4.cs) where the SAT and NFC-e
+            // modes hide the series and remove the ISSQN page, and where 'not calculated' disables a rate
+            this.txtSerie.Text = this.txtSerieNFCe.Text = "1";
+            this.txtPercISSQN.Text = this.txtPercINSS.Text = this.txtPercCSLL.Text = this.txtIRRF.Text = "0,00";
             // Lists of the configuration combos (the constructor selects their first item; the ISSQN codes are saved
             // by their first character, the SAT printer type by its first four)
             this.cbTipoImpressoraSAT.Items.AddRange(new object[] { "PADR - Impressora padrão do Windows", "BEMA - Bematech MP-4200 TH" });
