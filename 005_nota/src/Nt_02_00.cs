@@ -84,6 +84,15 @@ namespace nota
         {
             InitializeComponent();
             dtErros.Columns.Add("descricao", typeof(string));
+            // the instalments' columns that the plans hand on (Nt_08_20 copies them by name; Nt_02_20 merges caixa_movimento's
+            // rows, whose types these are)
+            dtFinanceiro.Columns.Add("parcela", typeof(short));
+            dtFinanceiro.Columns.Add("vencimento", typeof(DateTime));
+            dtFinanceiro.Columns.Add("valor", typeof(double));
+            dtFinanceiro.Columns.Add("tipo", typeof(int));
+            dtFinanceiro.Columns.Add("tipo_string", typeof(string));
+            dtFinanceiro.Columns.Add("auxiliar", typeof(long));
+            dtFinanceiro.Columns.Add("nome_conta", typeof(string));
             gridErros.DataSource = dtErros;
             // Quem cria a tela (PDV Fn_19_00) usa nt_02_00 logo depois do CreateInstance, antes do Load.
             RegistraInstancia();

@@ -74,6 +74,68 @@ namespace Tests
             }
         }
 
+        /// <summary>Raises a control's event as the user's key or click does (its protected On... method).</summary>
+        private static void Evento(Control controle, string metodo, EventArgs argumentos)
+        {
+            controle.GetType().GetMethod(metodo, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { argumentos.GetType() }, null)
+                .Invoke(controle, new object[] { argumentos });
+        }
+
+        /// <summary>
+        /// NFC-e payment plan (Nt_08_00 → Nt_08_20): a note typed + Enter, Financeiro, BOLETO's value cell opens Fi_26_00, two
+        /// instalments of 30 days are made there, and "Salvar financeiro" hands them to the note (its dtFinanceiro and grid).
+        /// </summary>
+        [Fact]
+        public void NFCeRecebeAsParcelasDoPlanoDePagamento()
+        {
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND nota = 77066; DELETE FROM nota_item WHERE empresa_id = @e AND nota = 77066", new NpgsqlParameter("e", Empresa));
+            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, data_emissao, cliente_id, total, status, estornada) VALUES (@e, 77066, 22, 65, @hoje, 3, 45.8, true, false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
+            Executa("INSERT INTO nota_item (empresa_id, nota, uso, item, codigo, produto, quantidade, unitario, total, cfo) VALUES (@e, 77066, 22, 1, '0003', 'ÓLEO LUBRIFICANTE 1L', 2, 22.9, 45.8, '5102')",
+                new NpgsqlParameter("e", Empresa));
+            Form tela = Abre("Nt_08_00");
+            try
+            {
+                TextBox numero = Campo<TextBox>(tela, "txtNota");
+                var avisos = Respondendo(DialogResult.OK, () =>
+                {
+                    numero.Focus();
+                    numero.Text = "77066";
+                    Evento(numero, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Enter));
+                });
+                Assert.True(Campo<TextBox>(tela, "txtRazaoDestinatario").Text == "JOÃO DA SILVA", string.Join("\n", avisos));
+                avisos = NosDialogos(new Dictionary<string, Action<Form>>
+                {
+                    { "Nt_08_20", plano =>
+                        {
+                            DataGridView formas = Campo<DataGridView>(plano, "gridFormas");
+                            DataGridViewRow boleto = formas.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["colTipo"].Value) == 5);
+                            formas.CurrentCell = boleto.Cells[1];
+                            Evento(formas, "OnCellContentClick", new DataGridViewCellEventArgs(1, boleto.Index));
+                            Campo<Button>(plano, "btnSalvaFinanceiro").PerformClick();
+                        } },
+                    { "Fi_26_00", pagamento =>
+                        {
+                            Campo<RadioButton>(pagamento, "radioParcelas").PerformClick();
+                            Campo<Control>(pagamento, "txtCondicao").Text = "2";
+                            Campo<Control>(pagamento, "txtIntervalo").Text = "30";
+                            Campo<Button>(pagamento, "btnGerar").PerformClick();
+                            Campo<Button>(pagamento, "btnSalvar").PerformClick();
+                        } },
+                }, () => Campo<Button>(tela, "btnFinanceiro").PerformClick());
+                DataTable parcelas = ((nota.Nt_08_00)tela).dtFinanceiro;
+                Assert.True(parcelas.Rows.Count == 2, string.Join("\n", avisos));
+                Assert.All(parcelas.Rows.Cast<DataRow>(), r => Assert.Equal(5, Convert.ToInt32(r["tipo"])));
+                Assert.Equal(45.8, parcelas.Rows.Cast<DataRow>().Sum(r => Convert.ToDouble(r["valor"])), 2);
+                Assert.Equal(DateTime.Today.AddDays(60), Convert.ToDateTime(parcelas.Rows[1]["vencimento"]).Date);
+                Assert.Equal(2, Campo<DataGridView>(tela, "gridFaturamento").Rows.Count);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
         private static void Executa(string sql, params NpgsqlParameter[] p)
         {
             new Mestre.classes.comandos_sql().RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(sql, p));
