@@ -219,7 +219,7 @@ namespace os
 
         private void btnCliente_Click(object sender, EventArgs e)
         {
-            System.Reflection.Assembly assembly = System.Reflection.Assembly.LoadFrom("padrao.dll");
+            System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
             ge_04_00 = (padrao.Ge_04_00)assembly.CreateInstance("padrao.Ge_04_00");
             ge_04_00.MdiParent = Mestre.Ge_00_00.mestre;
             ge_04_00.Show();

@@ -140,6 +140,25 @@ namespace Tests
             }
         }
     
+        /// <summary>Service order (OS_01_00): its "Cliente" button opens the client register (Ge_04_00) as a child of the main window.</summary>
+        [Fact]
+        public void OrdemDeServicoAbreOCadastroDeClientes()
+        {
+            Form tela = Abre("OS_01_00");
+            Form cadastro = null;
+            try
+            {
+                Janelas.FechandoDialogos(() => Campo<Button>(tela, "btnCliente").PerformClick());
+                cadastro = tela.MdiParent.MdiChildren.FirstOrDefault(f => f is padrao.Ge_04_00);
+                Assert.NotNull(cadastro);
+            }
+            finally
+            {
+                if (cadastro != null) Fecha(cadastro);
+                Fecha(tela);
+            }
+        }
+
         /// <summary>
         /// Stockroom requisition (Re_02_00): the requester found by CPF/CNPJ and a product typed by its code with its
         /// quantity save as a requisition (pedido uso 3) with its item.
