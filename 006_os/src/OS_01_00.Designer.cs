@@ -4,7 +4,8 @@ namespace os
     {
         /// <summary>
         /// Creates the form's controls (their designer part is missing from the first commit): tool strips on top, the
-        /// first tab control filling the form, the other controls in a scrolling flow panel, and the handlers wired.
+        /// first tab control filling the form below the title strip, each page's controls in a scrolling flow panel (by
+        /// the groups and pages the code uses), and the handlers wired.
         /// </summary>
         private void InitializeComponent()
         {
@@ -360,7 +361,10 @@ namespace os
             this.atualizou_estoque.DataPropertyName = "atualizou_estoque";
             this.grid31.AutoGenerateColumns = false;
             this.grid31.DataSource = this.pedido_itemBindingSource;
-            this.grid31.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.codigoDataGridViewTextBoxColumn, this.produtoDataGridViewTextBoxColumn, this.quantidadeDataGridViewTextBoxColumn, this.unitarioDataGridViewTextBoxColumn, this.colExcluir, this.colCodigo, this.colProduto, this.cfo, this.colQtde, this.unidade, this.colUnitario, this.colTipo_produto, this.status, this.total, this.colEstoque, this.colPAtualizar, this.pis, this.cofins, this.ipi, this.atualizou_estoque });
+            // the four columns named as generated ones (codigo, produto, quantidade, unitario) are not the grid's: its own
+            // Código, Produto, Qtde and Unitário show those fields (in the grid they showed every item's code, name,
+            // quantity and price twice)
+            this.grid31.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.colExcluir, this.colCodigo, this.colProduto, this.cfo, this.colQtde, this.unidade, this.colUnitario, this.colTipo_produto, this.status, this.total, this.colEstoque, this.colPAtualizar, this.pis, this.cofins, this.ipi, this.atualizou_estoque });
             this.tabPedido.TabPages.AddRange(new System.Windows.Forms.TabPage[] { this.tabPageOrdem, this.tabProdutos, this.tabRodape });
             this.tabPageOrdem.Name = "tabPageOrdem";
             this.tabPageOrdem.Text = "Ordem de serviço";
@@ -390,57 +394,54 @@ namespace os
             this.tabMsgOS.Name = "tabMsgOS";
             this.tabMsgOS.Text = "Mensagem da O.S.";
             this.tabMsgOS.UseVisualStyleBackColor = true;
-            System.Windows.Forms.FlowLayoutPanel fluxo = new System.Windows.Forms.FlowLayoutPanel();
-            fluxo.Dock = System.Windows.Forms.DockStyle.Fill;
-            fluxo.AutoScroll = true;
             this.label2.Name = "label2";
-            this.label2.Text = "";
+            this.label2.Text = "Nome";
             this.label2.AutoSize = true;
             this.label1.Name = "label1";
-            this.label1.Text = "";
+            this.label1.Text = "CPF/CNPJ";
             this.label1.AutoSize = true;
             this.label3.Name = "label3";
-            this.label3.Text = "";
+            this.label3.Text = "Endereço";
             this.label3.AutoSize = true;
             this.btnLocCliente.Name = "btnLocCliente";
             this.btnLocCliente.Text = "Localizar cliente";
             this.label6.Name = "label6";
-            this.label6.Text = "";
+            this.label6.Text = "Complemento";
             this.label6.AutoSize = true;
             this.label8.Name = "label8";
-            this.label8.Text = "";
+            this.label8.Text = "Bairro";
             this.label8.AutoSize = true;
             this.label10.Name = "label10";
-            this.label10.Text = "";
+            this.label10.Text = "Cidade";
             this.label10.AutoSize = true;
             this.label12.Name = "label12";
-            this.label12.Text = "";
+            this.label12.Text = "UF";
             this.label12.AutoSize = true;
             this.label14.Name = "label14";
-            this.label14.Text = "";
+            this.label14.Text = "CEP";
             this.label14.AutoSize = true;
             this.label16.Name = "label16";
-            this.label16.Text = "";
+            this.label16.Text = "Fone";
             this.label16.AutoSize = true;
             this.label18.Name = "label18";
-            this.label18.Text = "";
+            this.label18.Text = "E-mail";
             this.label18.AutoSize = true;
             this.btn_procuraOS.Name = "btn_procuraOS";
             this.btn_procuraOS.Text = "Localizar O.S.";
             this.txtLaudo.Name = "txtLaudo";
             this.txt_aparencia.Name = "txt_aparencia";
             this.label31.Name = "label31";
-            this.label31.Text = "";
+            this.label31.Text = "Vendedor";
             this.label31.AutoSize = true;
             this.checkBox_garantia.Name = "checkBox_garantia";
             this.checkBox_garantia.Text = "Garantia";
             this.checkBox_garantia.AutoSize = true;
             this.cbTecnico.Name = "cbTecnico";
             this.label32.Name = "label32";
-            this.label32.Text = "";
+            this.label32.Text = "Técnico";
             this.label32.AutoSize = true;
             this.label35.Name = "label35";
-            this.label35.Text = "";
+            this.label35.Text = "Total";
             this.label35.AutoSize = true;
             this.grid31.Name = "grid31";
             this.grid31.Size = new System.Drawing.Size(900, 220);
@@ -534,7 +535,7 @@ namespace os
             this.panel6.Name = "panel6";
             this.panel6.Size = new System.Drawing.Size(900, 220);
             this.label21.Name = "label21";
-            this.label21.Text = "";
+            this.label21.Text = "Pedido";
             this.label21.AutoSize = true;
             this.txtPedido.Name = "txtPedido";
             this.combo_vendedor.Name = "combo_vendedor";
@@ -544,14 +545,14 @@ namespace os
             this.btnVoltarP.Name = "btnVoltarP";
             this.btnAvancarP.Name = "btnAvancarP";
             this.label46.Name = "label46";
-            this.label46.Text = "";
+            this.label46.Text = "Nº O.S.";
             this.label46.AutoSize = true;
             this.txtDefeito.Name = "txtDefeito";
             this.label4.Name = "label4";
             this.label4.Text = "";
             this.label4.AutoSize = true;
             this.label17.Name = "label17";
-            this.label17.Text = "";
+            this.label17.Text = "Total";
             this.label17.AutoSize = true;
             this.lblTotalGeral.Name = "lblTotalGeral";
             this.lblTotalGeral.Text = "0,00";
@@ -583,13 +584,13 @@ namespace os
             this.txtConclusão.Name = "txtConclusão";
             this.picImgSit.Name = "picImgSit";
             this.label9.Name = "label9";
-            this.label9.Text = "";
+            this.label9.Text = "Conclusão";
             this.label9.AutoSize = true;
             this.lbllblRPS.Name = "lbllblRPS";
             this.lbllblRPS.Text = "RPS:";
             this.lbllblRPS.AutoSize = true;
             this.label13.Name = "label13";
-            this.label13.Text = "";
+            this.label13.Text = "NF-e:";
             this.label13.AutoSize = true;
             this.lblNFe.Name = "lblNFe";
             this.lblNFe.Text = "";
@@ -600,7 +601,7 @@ namespace os
             this.panel18.Name = "panel18";
             this.panel18.Size = new System.Drawing.Size(900, 220);
             this.label24.Name = "label24";
-            this.label24.Text = "";
+            this.label24.Text = "Produtos";
             this.label24.AutoSize = true;
             this.label25.Name = "label25";
             this.label25.Text = "";
@@ -611,7 +612,7 @@ namespace os
             this.panel15.Name = "panel15";
             this.panel15.Size = new System.Drawing.Size(900, 220);
             this.label15.Name = "label15";
-            this.label15.Text = "";
+            this.label15.Text = "Serviços";
             this.label15.AutoSize = true;
             this.label22.Name = "label22";
             this.label22.Text = "";
@@ -623,10 +624,10 @@ namespace os
             this.ckSeparar.Text = "Separar produtos e serviços";
             this.ckSeparar.AutoSize = true;
             this.ckCampo10.Name = "ckCampo10";
-            this.ckCampo10.Text = "Campo 10";
+            this.ckCampo10.Text = "Mensagem de rodapé";
             this.ckCampo10.AutoSize = true;
             this.label23.Name = "label23";
-            this.label23.Text = "";
+            this.label23.Text = "Mensagem da O.S.";
             this.label23.AutoSize = true;
             this.panel19.Name = "panel19";
             this.panel19.Size = new System.Drawing.Size(900, 220);
@@ -709,7 +710,7 @@ namespace os
             this.label34.Text = "";
             this.label34.AutoSize = true;
             this.label36.Name = "label36";
-            this.label36.Text = "";
+            this.label36.Text = "Endereço na internet";
             this.label36.AutoSize = true;
             this.txtCampo10.Name = "txtCampo10";
             this.txtMsgOS.Name = "txtMsgOS";
@@ -748,10 +749,10 @@ namespace os
             this.txtSenha.Name = "txtSenha";
             this.cbUsuario.Name = "cbUsuario";
             this.label47.Name = "label47";
-            this.label47.Text = "";
+            this.label47.Text = "Usuário";
             this.label47.AutoSize = true;
             this.label48.Name = "label48";
-            this.label48.Text = "";
+            this.label48.Text = "Senha";
             this.label48.AutoSize = true;
             this.btnLiberarUnitario.Name = "btnLiberarUnitario";
             this.btnLiberarUnitario.Text = "Liberar unitário";
@@ -806,10 +807,109 @@ namespace os
             this.groupBoxCustom7.Size = new System.Drawing.Size(900, 220);
             this.btnCliente.Name = "btnCliente";
             this.btnCliente.Text = "Cliente";
-            fluxo.Controls.AddRange(new System.Windows.Forms.Control[] { this.label2, this.label1, this.label3, this.btnLocCliente, this.label6, this.label8, this.label10, this.label12, this.label14, this.label16, this.label18, this.btn_procuraOS, this.txtLaudo, this.label31, this.checkBox_garantia, this.cbTecnico, this.label32, this.label35, this.grid31, this.btnAddProduto, this.lblTotal, this.label_nome_cliente, this.label_cpf_cnpj, this.label_endereco, this.label_bairro, this.lblEmail, this.label_cidade, this.label_cep, this.label_fone, this.label45, this.label_uf, this.label38, this.label_complemento, this.btnSalvarConfig, this.txt_numeroOS, this.lbl1, this.txt_modelo, this.lbl2, this.txt_chassi, this.lbl3, this.txt_placa, this.lbl4, this.txt_cor, this.lbl5, this.txt_nfVenda, this.lbl6, this.txt_ano, this.lbl7, this.txt_data_venda, this.lbl8, this.txt_km, this.lbl9, this.txt_aparencia, this.panel4, this.label19, this.label20, this.panel6, this.label21, this.txtPedido, this.combo_vendedor, this.lblAtivoPV, this.btnVoltarP, this.btnAvancarP, this.label46, this.txtDefeito, this.label4, this.label17, this.lblTotalGeral, this.panel_total_produtos, this.label11, this.label43, this.dtEntrada, this.label42, this.dtPrevisao, this.ckOrc, this.lblSituacaoOS, this.panel2, this.picAtalhos, this.txtConclusão, this.picImgSit, this.label9, this.lbllblRPS, this.label13, this.lblNFe, this.lblRPS, this.panel18, this.label24, this.label25, this.lblTotProdutos, this.panel15, this.label15, this.label22, this.lblTotServicos, this.ckSeparar, this.ckCampo10, this.label23, this.panel19, this.txt_endereco_internet, this.label40, this.txtAssinaturaNome1, this.txtAssinaturaNome2, this.ckData, this.ckAss2, this.ckAss1, this.txtCampo9, this.ckCampo9, this.label5, this.txtCampo8, this.ckCampo8, this.lele, this.txtCampo7, this.ckCampo7, this.lalala, this.txtCampo6, this.ckCampo6, this.label7, this.txtCampo5, this.ckCampo5, this.label26, this.txtCampo4, this.ckCampo4, this.label27, this.txtCampo3, this.ckCampo3, this.label30, this.txtCampo2, this.ckCampo2, this.label33, this.txtCampo1, this.ckCampo1, this.label34, this.label36, this.txtCampo10, this.txtMsgOS, this.pnOutras, this.label44, this.cbPlano, this.label37, this.cbFrete, this.btnCancelaTransp, this.btnLocTransp, this.lblTransportadora, this.label41, this.label39, this.ckLiberarUnitario, this.pnSenha, this.btnCancelar, this.btnOKpnSenha, this.txtSenha, this.cbUsuario, this.label47, this.label48, this.btnLiberarUnitario, this.tabControl1, this.txtProblemasIdentificados, this.txtPossiveisCausas, this.txtServicosExecutados, this.ckOutroPlano, this.cbOutraTransp, this.ckColaborador, this.txtMsgOSPrincipal, this.ckImpostos, this.lblOutros, this.label49, this.lblSubtotal, this.label29, this.groupBoxCustom1, this.groupBoxCustom5, this.groupBoxCustom2, this.groupBoxCustom3, this.groupBoxCustom4, this.groupBoxCustom6, this.groupBoxCustom7, this.btnCliente });
+            // The order's page: its number, situation and dates; the client; the equipment (lbl1..lbl9, named from the
+            // settings, each before its field); the technician and seller; payment and carriage (pnOutras, which the code
+            // enables); the texts on their tabs. The items (the page the code adds once the order is saved) with their
+            // totals (panel_total_produtos); on Rodapé the settings btnSalvarConfig saves. Each field after a label naming
+            // it; a null breaks the row. Unexplained labels, panels and group boxes are left out.
+            System.Windows.Forms.FlowLayoutPanel Fluxo(System.Windows.Forms.Control dentro, params System.Windows.Forms.Control[] controles)
+            {
+                System.Windows.Forms.FlowLayoutPanel f = new System.Windows.Forms.FlowLayoutPanel { Dock = System.Windows.Forms.DockStyle.Fill, AutoScroll = true };
+                for (int i = 0; i < controles.Length; i++)
+                    if (controles[i] == null) f.SetFlowBreak(controles[i - 1], true);
+                    else
+                    {
+                        f.Controls.Add(controles[i]);
+                        // captions and options level with the boxes beside them
+                        if (controles[i] is System.Windows.Forms.Label || controles[i] is System.Windows.Forms.CheckBox || controles[i] is System.Windows.Forms.PictureBox)
+                            controles[i].Margin = new System.Windows.Forms.Padding(3, 6, 3, 0);
+                    }
+                dentro.Controls.Add(f);
+                return f;
+            }
+            Meus_Controles.GroupBoxCustom Grupo(Meus_Controles.GroupBoxCustom grupo, string titulo, int altura, params System.Windows.Forms.Control[] controles)
+            {
+                grupo.GroupTitle = titulo;
+                grupo.Size = new System.Drawing.Size(1200, altura);
+                grupo.Padding = new System.Windows.Forms.Padding(8, 18, 8, 4);
+                Fluxo(grupo, controles).BackColor = System.Drawing.Color.White;
+                return grupo;
+            }
+            Fluxo(this.pnOutras, this.label44, this.cbPlano, this.cbOutraTransp, this.ckOutroPlano, this.label37, this.cbFrete, null, this.btnLocTransp, this.lblTransportadora, this.btnCancelaTransp, this.ckColaborador);
+            this.pnOutras.Size = new System.Drawing.Size(1180, 60);
+            // ckOutroPlano shows it in place of cbPlano
+            this.cbOutraTransp.Visible = false;
+            this.pnOutras.Margin = new System.Windows.Forms.Padding(0);
+            Fluxo(this.tabPageOrdem,
+                this.label46, this.txt_numeroOS, this.btnVoltarP, this.btnAvancarP, this.btn_procuraOS, this.label21, this.txtPedido, this.picImgSit, this.lblSituacaoOS, this.ckOrc, this.checkBox_garantia, this.label35, this.lblTotal, null,
+                this.label43, this.dtEntrada, this.label42, this.dtPrevisao, this.label9, this.txtConclusão, this.label13, this.lblNFe, this.lbllblRPS, this.lblRPS, null,
+                Grupo(this.groupBoxCustom1, "Cliente", 110, this.btnLocCliente, this.btnCliente, this.label2, this.label_nome_cliente, this.label1, this.label_cpf_cnpj, null,
+                    this.label3, this.label_endereco, this.label6, this.label_complemento, this.label8, this.label_bairro, null,
+                    this.label10, this.label_cidade, this.label12, this.label_uf, this.label14, this.label_cep, this.label16, this.label_fone, this.label18, this.lblEmail), null,
+                Grupo(this.groupBoxCustom2, "Equipamento", 110, this.lbl1, this.txt_modelo, this.lbl2, this.txt_chassi, this.lbl3, this.txt_placa, this.lbl4, this.txt_cor, null,
+                    this.lbl5, this.txt_nfVenda, this.lbl6, this.txt_ano, this.lbl7, this.txt_data_venda, this.lbl8, this.txt_km, null, this.lbl9, this.txt_aparencia), null,
+                Grupo(this.groupBoxCustom3, "Técnico e vendedor", 54, this.label32, this.cbTecnico, this.label31, this.combo_vendedor), null,
+                Grupo(this.groupBoxCustom4, "Pagamento e transporte", 86, this.pnOutras), null,
+                this.tabControl1);
+            // the order's texts, each filling its tab
+            this.tabDefeito.Controls.Add(this.txtDefeito);
+            this.tabProblemas.Controls.Add(this.txtProblemasIdentificados);
+            this.tabPossiveis.Controls.Add(this.txtPossiveisCausas);
+            this.tabLaudo.Controls.Add(this.txtLaudo);
+            this.tabServicos.Controls.Add(this.txtServicosExecutados);
+            this.tabMsgOS.Controls.Add(this.txtMsgOSPrincipal);
+            foreach (System.Windows.Forms.TextBox texto in new System.Windows.Forms.TextBox[] { this.txtDefeito, this.txtProblemasIdentificados, this.txtPossiveisCausas, this.txtLaudo, this.txtServicosExecutados, this.txtMsgOSPrincipal })
+            {
+                texto.Multiline = true;
+                texto.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+                texto.Dock = System.Windows.Forms.DockStyle.Fill;
+            }
+            this.tabControl1.Size = new System.Drawing.Size(1200, 250);
+            Fluxo(this.panel_total_produtos, this.label24, this.lblTotProdutos, this.label15, this.lblTotServicos, this.label17, this.lblTotalGeral);
+            this.panel_total_produtos.Size = new System.Drawing.Size(1180, 30);
+            this.panel_total_produtos.Margin = new System.Windows.Forms.Padding(0);
+            Fluxo(this.tabProdutos, this.btnAddProduto, null, this.grid31, null, Grupo(this.groupBoxCustom5, "Totais", 56, this.panel_total_produtos));
+            this.grid31.Size = new System.Drawing.Size(1200, 540);
+            Fluxo(this.pnSenha, this.label47, this.cbUsuario, this.label48, this.txtSenha, this.btnOKpnSenha, this.btnCancelar);
+            this.pnSenha.Size = new System.Drawing.Size(700, 30);
+            this.pnSenha.Margin = new System.Windows.Forms.Padding(0);
+            // shown by btnLiberarUnitario, hidden by its own buttons
+            this.pnSenha.Visible = false;
+            Fluxo(this.tabRodape,
+                Grupo(this.groupBoxCustom6, "Campos do equipamento", 145, this.ckCampo1, this.txtCampo1, this.ckCampo2, this.txtCampo2, this.ckCampo3, this.txtCampo3, null,
+                    this.ckCampo4, this.txtCampo4, this.ckCampo5, this.txtCampo5, this.ckCampo6, this.txtCampo6, null,
+                    this.ckCampo7, this.txtCampo7, this.ckCampo8, this.txtCampo8, this.ckCampo9, this.txtCampo9, null, this.ckCampo10, this.txtCampo10), null,
+                Grupo(this.groupBoxCustom7, "Impressão da O.S.", 150, this.label40, this.ckAss1, this.txtAssinaturaNome1, this.ckAss2, this.txtAssinaturaNome2, this.ckData, null,
+                    this.label23, this.txtMsgOS, null, this.label36, this.txt_endereco_internet), null,
+                this.ckSeparar, this.ckImpostos, null,
+                this.ckLiberarUnitario, this.btnLiberarUnitario, this.pnSenha, null,
+                this.btnSalvarConfig);
+            this.txtMsgOS.Multiline = true;
+            this.txtMsgOS.Size = new System.Drawing.Size(800, 60);
+            this.txtCampo10.Size = new System.Drawing.Size(800, 20);
+            this.txt_endereco_internet.Size = new System.Drawing.Size(400, 20);
+            this.txt_aparencia.Size = new System.Drawing.Size(600, 20);
+            foreach (System.Windows.Forms.Control caixa in new System.Windows.Forms.Control[] { this.txt_modelo, this.txt_chassi, this.txt_placa, this.txt_cor, this.txt_nfVenda, this.txt_ano, this.txt_data_venda, this.txt_km,
+                this.txtCampo1, this.txtCampo2, this.txtCampo3, this.txtCampo4, this.txtCampo5, this.txtCampo6, this.txtCampo7, this.txtCampo8, this.txtCampo9, this.txtAssinaturaNome1, this.txtAssinaturaNome2 })
+                caixa.Size = new System.Drawing.Size(180, 20);
+            foreach (System.Windows.Forms.Control caixa in new System.Windows.Forms.Control[] { this.txt_numeroOS, this.txtPedido, this.txtConclusão })
+                caixa.Size = new System.Drawing.Size(90, 20);
+            this.cbTecnico.Size = new System.Drawing.Size(300, 21);
+            this.combo_vendedor.Size = new System.Drawing.Size(300, 21);
+            this.cbPlano.Size = new System.Drawing.Size(150, 21);
+            this.cbOutraTransp.Size = new System.Drawing.Size(150, 21);
+            this.cbFrete.Size = new System.Drawing.Size(200, 21);
+            this.dtEntrada.Size = new System.Drawing.Size(130, 20);
+            this.dtPrevisao.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtPrevisao.Size = new System.Drawing.Size(100, 20);
+            this.btnVoltarP.Size = new System.Drawing.Size(16, 23);
+            this.btnAvancarP.Size = new System.Drawing.Size(16, 23);
+            this.picImgSit.Size = new System.Drawing.Size(16, 16);
+            foreach (System.Windows.Forms.Control botao in new System.Windows.Forms.Control[] { this.btn_procuraOS, this.btnLocCliente, this.btnCliente, this.btnLocTransp, this.btnCancelaTransp, this.btnAddProduto,
+                this.btnLiberarUnitario, this.btnOKpnSenha, this.btnCancelar, this.btnSalvarConfig })
+                botao.Size = new System.Drawing.Size(140, 25);
             this.tabPedido.Name = "tabPedido";
             this.tabPedido.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabPageOrdem.Controls.Add(fluxo);
             this.Controls.Add(this.tabPedido);
             this.tabPedido.BringToFront();
             this.toolStrip1.Name = "toolStrip1";

@@ -140,6 +140,82 @@ namespace Tests
             }
         }
     
+        /// <summary>
+        /// Service order (OS_01_00) in the main window at 1250×950, maximized: its job (Novo → client → defect → Salvar → items →
+        /// report → Finalizar) is done through controls that stand inside the window on the page the user has open, and the
+        /// items grid shows each of its columns once.
+        /// </summary>
+        [Fact]
+        public void OrdemDeServicoFeitaPelosControlesAVista()
+        {
+            Consulta("UPDATE empresa_parametro SET campo_valor = GREATEST(campo_valor, (SELECT COALESCE(MAX(n_os), 0) FROM pedido WHERE empresa_id = @e), " +
+                "(SELECT COALESCE(MAX(n_os), 0) FROM ordem_servico WHERE empresa_id = @e)) WHERE empresa_id = @e AND item = 65 RETURNING record_id", new NpgsqlParameter("e", Empresa));
+            Form tela = Abre("OS_01_00");
+            tela.MdiParent.Bounds = new System.Drawing.Rectangle(0, 0, 1250, 950);
+            tela.WindowState = FormWindowState.Maximized;
+            // the control, its page opened as the user opens it, stands inside the window
+            Func<string, Control> aVista = nome =>
+            {
+                Control c = Campo<Control>(tela, nome);
+                for (Control p = c; p.Parent != null; p = p.Parent)
+                    if (p is TabPage) ((TabControl)p.Parent).SelectedTab = (TabPage)p;
+                Application.DoEvents();
+                System.Drawing.Rectangle onde = tela.RectangleToClient(c.RectangleToScreen(c.ClientRectangle));
+                Assert.True(c.Visible && tela.ClientRectangle.Contains(onde), nome + " fora da janela: " + onde);
+                return c;
+            };
+            // a field the user fills: inside the window, after the label (or on the page) naming it
+            Func<string, string, Control> campo = (nome, rotulo) =>
+            {
+                Control c = aVista(nome);
+                Assert.Equal(rotulo, (c.Parent is TabPage ? c.Parent : c.Parent.Controls[c.Parent.Controls.GetChildIndex(c) - 1]).Text);
+                return c;
+            };
+            int os = 0;
+            try
+            {
+                NoDialogo("Ge_63_00", d => d.BeginInvoke((Action)(() =>
+                {
+                    ((padrao.Ge_63_00)d).drRetorno = Consulta("SELECT * FROM diversos WHERE record_id = 4").Rows[0];
+                    d.Close();
+                })), () => Campo<ToolStrip>(tela, "toolStrip1").Items["tbrNovo"].PerformClick());
+                Assert.Equal("COMERCIAL CLIENTE LTDA", campo("label_nome_cliente", "Nome").Text);
+                campo("txtDefeito", "Defeito").Text = "NÃO LIGA";
+                var avisos = Respondendo(DialogResult.OK, () => Campo<ToolStrip>(tela, "toolStrip1").Items["tbrSalvar"].PerformClick());
+                os = Convert.ToInt32(aVista("txt_numeroOS").Text);
+
+                NoDialogo("Re_05_00", d => d.BeginInvoke((Action)(() =>
+                {
+                    var busca = (padrao.Re_05_00)d;
+                    busca.radioCodigo.Checked = true;
+                    busca.txtPesquisa.Text = "0001";
+                    busca.btnFiltrar.PerformClick();
+                    busca.grid31.CurrentCell = busca.grid31.Rows[0].Cells[0];
+                    Chama(tela, "gridbusca_DoubleClick", busca.grid31, EventArgs.Empty);
+                    busca.txtQuantidade.Text = "1";
+                    busca.btnOk.PerformClick();
+                    busca.Close();
+                })), () => ((Button)aVista("btnAddProduto")).PerformClick());
+                DataGridView grade = (DataGridView)aVista("grid31");
+                Assert.Equal(1, grade.Rows.Count);
+                var colunas = grade.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && c.DataPropertyName.Length > 0).Select(c => c.DataPropertyName).ToList();
+                Assert.Equal(colunas.Distinct().Count(), colunas.Count);
+
+                campo("txtLaudo", "Laudo").Text = "TROCA DO PARAFUSO";
+                ((ComboBox)campo("combo_vendedor", "Vendedor")).SelectedIndex = 0;
+                avisos = Respondendo(DialogResult.Yes, () => Campo<ToolStrip>(tela, "toolStrip1").Items["tbrFinalizar"].PerformClick());
+                Assert.True(Consulta("SELECT p.record_id FROM pedido p WHERE p.empresa_id = @e AND p.uso = 1 AND p.n_os = @os AND p.pedido > 0",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("os", os)).Rows.Count == 1, string.Join("\n", avisos));
+            }
+            finally
+            {
+                Fecha(tela);
+                Consulta("WITH i AS (DELETE FROM pedido_item i USING pedido p WHERE p.empresa_id = @e AND p.uso IN (1, 9) AND p.n_os = @os AND i.empresa_id = p.empresa_id AND i.uso = p.uso AND i.pedido = p.pedido), " +
+                    "o AS (DELETE FROM ordem_servico WHERE empresa_id = @e AND n_os = @os) " +
+                    "DELETE FROM pedido WHERE empresa_id = @e AND uso IN (1, 9) AND n_os = @os RETURNING record_id", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("os", os));
+            }
+        }
+
         /// <summary>Service order (OS_01_00): its "Cliente" button opens the client register (Ge_04_00) as a child of the main window.</summary>
         [Fact]
         public void OrdemDeServicoAbreOCadastroDeClientes()
