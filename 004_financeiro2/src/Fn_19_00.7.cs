@@ -756,10 +756,12 @@ namespace financeiro2
                 }
                 else if (this.WindowState == FormWindowState.Normal)
                 {
-                    // hidden while it leaves the main window, else Mono waits forever to map it again
-                    this.Hide();
-                    this.MdiParent = null;                    
-                    this.Show();
+                    // under Mono it stays a child of the main window, as Load leaves it (a shown MDI child
+                    // can't be detached there), and Mono maximizes a child only once it is the active one
+                    if (Type.GetType("Mono.Runtime") == null)
+                        this.MdiParent = null;                    
+                    else
+                        this.Activate();
                     this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
                     this.pnPedido.Visible = true;
                     btnMinimizar.Text = "_";

@@ -347,7 +347,10 @@ namespace financeiro2
 
             // Layout runs after maximizing because RedimensionarControles positions panels from
             // this.Width.
-            WindowState = FormWindowState.Maximized;
+            if (Type.GetType("Mono.Runtime") == null)
+                WindowState = FormWindowState.Maximized;
+            else // Mono only records a window state set while Shown is raised (the child keeps its size)
+                BeginInvoke((Action)(() => WindowState = FormWindowState.Maximized));
             RedimensionarControles();
         }
 
