@@ -969,7 +969,7 @@ namespace financeiro
             this.label7.Location = new System.Drawing.Point(997, 461);
             this.label7.Name = "label7";
             this.label7.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.label7.Size = new System.Drawing.Size(94, 15);
+            this.label7.Size = new System.Drawing.Size(94, 20);
             this.label7.TabIndex = 335;
             this.label7.Text = "0,00";
             this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -996,7 +996,7 @@ namespace financeiro
             this.lblProdutos.Location = new System.Drawing.Point(888, 461);
             this.lblProdutos.Name = "lblProdutos";
             this.lblProdutos.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.lblProdutos.Size = new System.Drawing.Size(94, 15);
+            this.lblProdutos.Size = new System.Drawing.Size(94, 20);
             this.lblProdutos.TabIndex = 334;
             this.lblProdutos.Text = "0,00";
             this.lblProdutos.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1023,7 +1023,7 @@ namespace financeiro
             this.lblTotalQtde.Location = new System.Drawing.Point(685, 461);
             this.lblTotalQtde.Name = "lblTotalQtde";
             this.lblTotalQtde.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.lblTotalQtde.Size = new System.Drawing.Size(94, 15);
+            this.lblTotalQtde.Size = new System.Drawing.Size(94, 20);
             this.lblTotalQtde.TabIndex = 333;
             this.lblTotalQtde.Text = "0,00";
             this.lblTotalQtde.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -1050,7 +1050,7 @@ namespace financeiro
             this.lblPeso.Location = new System.Drawing.Point(576, 461);
             this.lblPeso.Name = "lblPeso";
             this.lblPeso.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.lblPeso.Size = new System.Drawing.Size(94, 15);
+            this.lblPeso.Size = new System.Drawing.Size(94, 20);
             this.lblPeso.TabIndex = 336;
             this.lblPeso.Text = "0,00";
             this.lblPeso.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;

@@ -82,6 +82,37 @@ namespace Tests
             }
         }
         /// <summary>
+        /// Sales order (Ge_23_23): with an item inserted, the totals under Total Peso, Total Qtde, Total Produtos and Total
+        /// show their values (drawn as the label draws itself, in its red).
+        /// </summary>
+        [Fact]
+        public void PedidoDeVendaMostraOsTotais()
+        {
+            Form busca;
+            Form tela = AbrePedidoNovo(out busca);
+            try
+            {
+                List<string> avisos = InsereProduto(busca, "0003", "2");
+                foreach (string nome in new[] { "lblPeso", "lblTotalQtde", "lblProdutos", "label7" })
+                {
+                    Label total = Compras.Campo<Label>(tela, nome);
+                    int vermelhos = 0;
+                    using (System.Drawing.Bitmap imagem = new System.Drawing.Bitmap(total.Width, total.Height))
+                    {
+                        total.DrawToBitmap(imagem, new System.Drawing.Rectangle(System.Drawing.Point.Empty, total.Size));
+                        for (int x = 0; x < imagem.Width; x++)
+                            for (int y = 0; y < imagem.Height; y++)
+                                if (imagem.GetPixel(x, y).R > 150 && imagem.GetPixel(x, y).G < 100) vermelhos++;
+                    }
+                    Assert.True(total.Text != "0,00" && vermelhos > 0, nome + " \"" + total.Text + "\" " + total.Size + " " + string.Join("\n", avisos));
+                }
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
         /// The order's financials (Fa_10_10, from the menu, after the order is closed in Ge_23_23): with a till opened
         /// today, the order's payments (the DINHEIRO movement of the sale) match its total; closing it writes the double
         /// entry (the cash account, parameter 26, + the total; the product's sales account − the total), marks the order
