@@ -1,0 +1,88 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Npgsql;
+using Xunit;
+using static Tests.Compras;
+
+namespace Tests
+{
+    /// <summary>The RPS jobs of 005_nota driven through their screens: the batch (Ns_04_00 → Ns_04_50) and the emission (Ns_01_00).</summary>
+    [Collection("Banco")]
+    public class NotaRps
+    {
+        private static int Empresa { get { return Mestre.Properties.Settings.Default.SettingEmpresa; } }
+
+        private static int UltimoRps()
+        {
+            return Convert.ToInt32(Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 39", new NpgsqlParameter("e", Empresa)).Rows[0]["campo_valor"]);
+        }
+
+        /// <summary>A mouse click in the middle of the grid's cell, as the control gets it (down, up, click).</summary>
+        private static void ClicaNaCelula(DataGridView grade, DataGridViewCell celula)
+        {
+            System.Drawing.Rectangle r = grade.GetCellDisplayRectangle(celula.ColumnIndex, celula.RowIndex, false);
+            MouseEventArgs m = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            foreach (string evento in new[] { "OnMouseDown", "OnMouseUp", "OnClick", "OnMouseClick" })
+                typeof(DataGridView).GetMethod(evento, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { evento == "OnClick" ? typeof(EventArgs) : typeof(MouseEventArgs) }, null)
+                    .Invoke(grade, new object[] { m });
+        }
+
+        /// <summary>
+        /// RPS batch (Ns_04_00 → Lote → Ns_04_50), opened a second time in the session (the main window's bindings then exist
+        /// already): with the standard service saved on Ns_04_00's settings, the grid lists the contracted client, a click on its
+        /// services cell opens Ns_04_51 with the contract's service, and Salvar writes the client's RPS (nota uso 12).
+        /// </summary>
+        [Fact]
+        public void LoteDeRPSAbertoDeNovoListaOClienteEGravaSeuRPS()
+        {
+            Sefaz.Prepara();
+            nota.Ns_04_00 tela = (nota.Ns_04_00)Abre("Ns_04_00");
+            Form lote = null;
+            try
+            {
+                TabControl abas = Campo<TabControl>(tela, "tabControl1");
+                abas.SelectedTab = abas.TabPages.Cast<TabPage>().First(p => p.Text == "Configuração");
+                tela.txtCodServicoPadrao.Text = "0005";
+                tela.txtDescServPadrao.Text = "MANUTENCAO MENSAL";
+                Respondendo(DialogResult.OK, () => tela.btnSalvarConfig.PerformClick());
+                int ultimo = UltimoRps();
+
+                // the batch looked at and closed, then opened again
+                Respondendo(DialogResult.OK, () => tela.tbrLote.PerformClick());
+                Respondendo(DialogResult.OK, () => Mestre.Ge_00_00.mestre.MdiChildren.First(f => f.Name == "Ns_04_50").Close());
+                Respondendo(DialogResult.OK, () => tela.tbrLote.PerformClick());
+                lote = Mestre.Ge_00_00.mestre.MdiChildren.Single(f => f.Name == "Ns_04_50");
+
+                DataGridView grade = Campo<DataGridView>(lote, "gridServAtividade");
+                DataGridViewRow linha = grade.Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal("45997418000153", linha.Cells["colCNPJ"].FormattedValue);
+                Assert.Equal("COMERCIAL CLIENTE LTDA", linha.Cells["nomeDataGridViewTextBoxColumn"].FormattedValue);
+
+                List<string> servicos = new List<string>();
+                List<string> avisos = NoDialogo("Nt_04_51", d =>
+                {
+                    foreach (DataGridViewRow r in Campo<DataGridView>(d, "gridServAtividade").Rows)
+                        servicos.Add(r.Cells[0].FormattedValue + "|" + r.Cells[1].FormattedValue);
+                    d.Close();
+                }, () => ClicaNaCelula(grade, linha.Cells[Campo<DataGridViewColumn>(lote, "colListaServico").Index]));
+                Assert.True(servicos.SequenceEqual(new[] { "MANUTENÇÃO MENSAL DE EQUIPAMENTOS|500,00" }), string.Join("; ", servicos.Concat(avisos)));
+
+                avisos = Respondendo(DialogResult.OK, () => Campo<Button>(lote, "btnSalvar").PerformClick());
+                DataTable rps = Consulta("SELECT cliente_id, servico FROM nota WHERE empresa_id = @e AND uso = 12 AND nota > @u AND nota <= @agora",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("u", ultimo), new NpgsqlParameter("agora", UltimoRps()));
+                Assert.True(rps.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(4, Convert.ToInt32(rps.Rows[0]["cliente_id"]));
+                Assert.Equal(500.0, Convert.ToDouble(rps.Rows[0]["servico"]), 2);
+            }
+            finally
+            {
+                if (lote != null && !lote.IsDisposed) Fecha(lote);
+                Fecha(tela);
+            }
+        }
+    }
+}
