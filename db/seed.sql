@@ -202,7 +202,9 @@ INSERT INTO cfo (record_id, codigo, descricao, abreviado, tipo, duplicata, finan
   (2, 6102, 'VENDA DE MERCADORIA ADQUIRIDA DE TERCEIROS (FORA DO ESTADO)', 'VENDA FE', 1, TRUE, TRUE, TRUE, FALSE),
   (3, 1102, 'COMPRA PARA COMERCIALIZAÇÃO', 'COMPRA', 0, TRUE, TRUE, TRUE, FALSE),
   (4, 5933, 'PRESTAÇÃO DE SERVIÇO', 'SERVIÇO', 1, TRUE, TRUE, FALSE, FALSE),
-  (5, 1933, 'AQUISIÇÃO DE SERVIÇO', 'SERV ENT', 0, TRUE, TRUE, FALSE, FALSE);
+  (5, 1933, 'AQUISIÇÃO DE SERVIÇO', 'SERV ENT', 0, TRUE, TRUE, FALSE, FALSE),
+  -- 0000: the RPS's own (Ns_01_00 saves nota.cfop '0000', and loads the RPS back joined to cfo on that code)
+  (6, 0, 'PRESTAÇÃO DE SERVIÇO (RPS)', 'RPS', 1, TRUE, TRUE, FALSE, FALSE);
 -- Code lists (tabelasitens by tabela_id): 1 billing type, 2 activity, 3 street type, 4 address type, 6 contact type, 7 password type, 8 user type, 9 tax regime,
 -- 16 movement (uso), 17 registration type (tipo_cadastro), 25 payment form (as Fi_26_00 reads it: 1 cash, 2 debit card, 3 credit card, 4 cheque,
 -- 8 duplicata), 28 order type, 31 cash history,

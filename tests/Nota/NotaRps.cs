@@ -84,5 +84,49 @@ namespace Tests
                 Fecha(tela);
             }
         }
+
+        /// <summary>
+        /// RPS emission (Ns_01_00): the taker typed by CNPJ, service 0007 double-clicked in the service search (Re_05_00), no
+        /// receivable, Gerar: the RPS is saved under the next number and the screen loads it back (the reload joins the
+        /// RPS's CFOP to cfo) and shows it.
+        /// </summary>
+        [Fact]
+        public void RPSGeradoVoltaParaATela()
+        {
+            Sefaz.Prepara();
+            int ultimo = UltimoRps();
+            Form tela = Abre("Ns_01_00");
+            try
+            {
+                TextBox tomador = Campo<TextBox>(tela, "txt_tomador_cpf_cnpj");
+                tomador.Text = "45997418000153";
+                Chama(tela, "txt_tomador_cpf_cnpj_Validating", tomador, new System.ComponentModel.CancelEventArgs());
+                Assert.Equal("COMERCIAL CLIENTE LTDA", Campo<TextBox>(tela, "txt_tomador_nome").Text);
+
+                NoDialogo("Re_05_00", d =>
+                {
+                    Campo<RadioButton>(d, "radioCodigo").Checked = true;
+                    Campo<RadioButton>(d, "rbExatamente").Checked = true;
+                    Campo<TextBox>(d, "txtPesquisa").Text = "0007";
+                    Campo<Button>(d, "btnFiltrar").PerformClick();
+                    DataGridView grade = Campo<DataGridView>(d, "grid31");
+                    grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grade, new object[] { EventArgs.Empty });
+                    if (!d.IsDisposed) d.Close();
+                }, () => Campo<Button>(tela, "btn_add_servico").PerformClick());
+                Campo<TextBox>(tela, "txt_discriminacao_servico").Text = "SUPORTE TECNICO";
+                Campo<CheckBox>(tela, "checkBox_gera_financeiro").Checked = false;
+
+                List<string> avisos = Respondendo(DialogResult.OK, () => Campo<ToolStripButton>(tela, "btn_gerar_nota").PerformClick());
+                Assert.True(avisos.Any(a => a.Contains("nº " + (ultimo + 1) + " gerado com sucesso")) && !avisos.Any(a => a.Contains("não localizado")), string.Join("\n", avisos));
+                Assert.Equal((ultimo + 1).ToString(), Campo<Control>(tela, "txt_nota").Text.Trim());
+                DataTable notas = Campo<DataSet>(tela, "dts3").Tables["nota"];
+                Assert.Equal(ultimo + 1, Convert.ToInt32(notas.Rows.Cast<DataRow>().Single()["nota"]));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
     }
 }
