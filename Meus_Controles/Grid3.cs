@@ -136,29 +136,70 @@ namespace Meus_Controles
 
         /// <summary>
         /// EndEdit() dentro de CellValidating: o .NET não valida a célula de novo; o Mono valida, e a tela, que chama
-        /// EndEdit outra vez, entra em laço até estourar a pilha. A validação que já corre não começa de novo.
+        /// EndEdit outra vez, entra em laço até estourar a pilha. A validação que já corre não começa de novo, nem a do
+        /// EndEdit chamado dentro de outro. E se a tela, ao validar, terminou a edição e mudou a célula corrente (recarregou
+        /// a lista, Ge_43_00 ao incluir a cidade), o .NET não grava mais nada; o Mono gravaria o valor digitado na nova
+        /// célula corrente (outra cidade): a gravação pendente não se faz.
         /// </summary>
         protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
         {
-            if (validando) return;
+            if (validando || edicoes > 1) return;
             validando = true;
+            DataGridViewCell validada = CurrentCell;
+            bool editando = IsCurrentCellInEditMode;
             try { base.OnCellValidating(e); }
             finally { validando = false; }
+            if (editando && !IsCurrentCellInEditMode && CurrentCell != validada) e.Cancel = true;
         }
 
-        private bool terminandoEdicao;
+        private int edicoes;
 
         /// <summary>
-        /// EndEdit() dentro de CellValueChanged (Ge_43_00): o Mono grava o valor da célula ainda em edição, a gravação dispara
-        /// CellValueChanged de novo e a tela, que chama EndEdit ali, entra em laço até estourar a pilha (a pilha estourada
-        /// deixa presa a trava das janelas do Mono, e nenhum BackgroundWorker volta mais). O EndEdit que já corre não começa de novo.
+        /// EndEdit() dentro de CellValueChanged (Ge_43_00): o Mono grava de novo o valor da célula ainda em edição, e a tela
+        /// recebe CellValueChanged outra vez (ver OnCellValueChanged); o EndEdit de dentro termina a edição, como no .NET,
+        /// antes que a tela recarregue a lista (com a edição aberta, o Mono deixava a grade sem linhas).
         /// </summary>
         public new bool EndEdit()
         {
-            if (terminandoEdicao) return true;
-            terminandoEdicao = true;
+            edicoes++;
             try { return base.EndEdit(); }
-            finally { terminandoEdicao = false; }
+            finally { edicoes--; }
+        }
+
+        private DataGridViewCell celulaEditada;
+        private object valorAnunciado;
+
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            base.OnCellBeginEdit(e);
+            if (!e.Cancel) { celulaEditada = CurrentCell; valorAnunciado = CurrentCell != null ? CurrentCell.Value : null; }
+        }
+
+        /// <summary>
+        /// A célula editada gravada com o valor que já tem: o .NET não avisa (compara os valores); o Mono avisa sempre que o
+        /// valor é outro objeto, e a tela que chama EndEdit em CellValueChanged (Ge_43_00) entrava em laço até estourar a pilha
+        /// (a pilha estourada deixa presa a trava das janelas do Mono, e nenhum BackgroundWorker volta mais). Aqui como no .NET.
+        /// </summary>
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            DataGridViewCell celula = e.RowIndex >= 0 && e.ColumnIndex >= 0 && e.RowIndex < Rows.Count ? Rows[e.RowIndex].Cells[e.ColumnIndex] : null;
+            if (celula != null && celula == celulaEditada)
+            {
+                if (Equals(celula.Value, valorAnunciado)) return;
+                valorAnunciado = celula.Value;
+            }
+            base.OnCellValueChanged(e);
+        }
+
+        /// <summary>
+        /// O editor da célula que sai da grade no fim da edição (Enter, EndEdit) com o foco: o Mono passa o foco ao controle
+        /// seguinte da tela e só depois o devolve à grade (Ge_43_00: a grade de países entrava, recarregava os estados e as
+        /// cidades do primeiro, e o código digitado ia para a cidade de outro estado); o .NET o deixa na grade. Aqui também.
+        /// </summary>
+        protected override void OnControlRemoved(ControlEventArgs e)
+        {
+            if (e.Control is IDataGridViewEditingControl && e.Control.Focused) Focus();
+            base.OnControlRemoved(e);
         }
 
         protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)

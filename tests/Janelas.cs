@@ -127,6 +127,45 @@ namespace Tests
             return dialogos;
         }
 
+        /// <summary>
+        /// Types the keys (SendKeys's notation: "3550001{ENTER}") into the control that has the focus, as the keyboard does:
+        /// each key reaches the focused control through the message loop, first to its PreviewKeyDown and the form's key
+        /// processing (the grid's Enter), then to the control. SendKeys itself sends only to the active window, and under
+        /// Xvfb, with no window manager, no window is ever active; Application.DoEvents dispatches the keys without the
+        /// processing that Application.Run gives them first, done here as Run does.
+        /// </summary>
+        public static void Digita(string teclas)
+        {
+            BindingFlags estatico = BindingFlags.NonPublic | BindingFlags.Static;
+            Type xplat = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
+            typeof(SendKeys).GetMethod("Parse", estatico).Invoke(null, new object[] { teclas });
+            System.Collections.Queue fila = (System.Collections.Queue)typeof(SendKeys).GetField("keys", estatico).GetValue(null);
+            LacoDasTeclas laco = new LacoDasTeclas();
+            Application.AddMessageFilter(laco);
+            try
+            {
+                // one key message at a time, each to the control focused then, as a typist's keys come
+                foreach (object tecla in fila.ToArray())
+                {
+                    System.Collections.Queue uma = new System.Collections.Queue(new[] { tecla });
+                    xplat.GetMethod("SendInput", estatico).Invoke(null, new object[] { xplat.GetMethod("GetFocus", estatico).Invoke(null, null), uma });
+                    Application.DoEvents();
+                }
+            }
+            finally { fila.Clear(); Application.RemoveMessageFilter(laco); }
+        }
+
+        private class LacoDasTeclas : IMessageFilter
+        {
+            public bool PreFilterMessage(ref Message m)
+            {
+                // WM_KEYDOWN, WM_KEYUP, WM_CHAR, WM_SYSKEYDOWN, WM_SYSKEYUP, WM_SYSCHAR
+                if (m.Msg < 0x100 || m.Msg > 0x106 || m.Msg == 0x103) return false;
+                Control c = Control.FromHandle(m.HWnd);
+                return c != null && c.PreProcessControlMessage(ref m) == PreProcessControlState.MessageProcessed;
+            }
+        }
+
         public static Type Tela(string programa)
         {
             return typeof(Mestre.Ge_00_00).Assembly.GetTypes().FirstOrDefault(t => typeof(Form).IsAssignableFrom(t)

@@ -49,6 +49,44 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Addresses (Ge_43_00), typed as the user does: state Rio de Janeiro, Niterói's code typed over and Enter; then "Incluir
+        /// cidade", the code and the name each typed in the new row's cell and confirmed with Enter. Niterói gets its code and
+        /// the new city is saved in Rio de Janeiro; no other city changes (Mono moved the focus to the country grid, which
+        /// reloaded the states, and the code went to Belo Horizonte).
+        /// </summary>
+        [Fact]
+        public void EnderecosIncluiEAlteraACidadeDigitadaNoEstadoEscolhido()
+        {
+            Mestre.classes.comandos_sql sql_ = new Mestre.classes.comandos_sql();
+            Action limpa = () => sql_.RetornaUpdate("DELETE FROM cidades WHERE nome_cidade IN ('NITEROI', 'VOLTA REDONDA')");
+            limpa();
+            sql_.RetornaUpdate("INSERT INTO cidades (nome_cidade, codigo_municipio, estado_id, sistema_nfse) SELECT 'NITEROI', '3303302', record_id, 1 FROM estados WHERE uf = 'RJ'");
+            DataTable antes = Consulta("SELECT record_id, codigo_municipio, nome_cidade, estado_id FROM cidades WHERE nome_cidade NOT IN ('NITEROI', 'VOLTA REDONDA') ORDER BY record_id");
+            Form tela = Abre("Ge_43_00");
+            try
+            {
+                Campo<Control>(tela, "txtEstado").Focus();
+                var avisos = Respondendo(DialogResult.OK, () =>
+                {
+                    Janelas.Digita("RIO DE J{ENTER}NIT{ENTER}3303303{ENTER}");
+                    Campo<Button>(tela, "btnIncluirCidade").PerformClick();
+                    Janelas.Digita("3306305{ENTER}{RIGHT}VOLTA REDONDA{ENTER}");
+                });
+                DataTable rj = Consulta("SELECT nome_cidade, codigo_municipio FROM cidades c JOIN estados e ON e.record_id = c.estado_id WHERE e.uf = 'RJ' ORDER BY nome_cidade");
+                Assert.True(rj.Rows.Count == 3, string.Join("\n", avisos));
+                Assert.Equal("3303303", rj.Select("nome_cidade = 'NITEROI'")[0]["codigo_municipio"].ToString().Trim());
+                Assert.Equal("3306305", rj.Select("nome_cidade = 'VOLTA REDONDA'")[0]["codigo_municipio"].ToString().Trim());
+                DataTable depois = Consulta("SELECT record_id, codigo_municipio, nome_cidade, estado_id FROM cidades WHERE nome_cidade NOT IN ('NITEROI', 'VOLTA REDONDA') ORDER BY record_id");
+                Assert.Equal(antes.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)), depois.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+
         /// <summary>Client company set-up (Pr_05_00): a client without parameters gets company 1's, with the numbering and the e-mail account reset.</summary>
         [Fact]
         public void ImplantacaoCopiaOsParametrosDaEmpresaParaOCliente()
