@@ -60,6 +60,17 @@ namespace Meus_Controles
             LigaLista();
         }
 
+        /// <summary>
+        /// Uma tela aberta quando a janela principal já tem o seu BindingContext (Ns_04_50 aberto de novo, ou depois de outra
+        /// tela com ligações) o herda sem que o Mono avise a grade (BindingContextChanged): a grade não seguia a sua lista e,
+        /// quando o BindingSource recebia o seu DataMember (LigacoesMono), mostrava a linha em branco. Liga-se ao ser criada.
+        /// </summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            LigaLista();
+        }
+
         protected override void OnBindingContextChanged(EventArgs e)
         {
             base.OnBindingContextChanged(e);
@@ -129,6 +140,11 @@ namespace Meus_Controles
                 System.Data.DataRowView nova = lista.List[e.NewIndex] as System.Data.DataRowView;
                 if (nova != null && nova.IsNew) lista.Position = e.NewIndex;
             }
+            // as linhas que a lista traz: o .NET avisa RowsAdded; o Mono não (Ns_04_50 habilita Salvar e Enviar ali)
+            if (e.ListChangedType == ListChangedType.ItemAdded && e.NewIndex >= 0 && e.NewIndex < Rows.Count)
+                OnRowsAdded(new DataGridViewRowsAddedEventArgs(e.NewIndex, 1));
+            else if (e.ListChangedType == ListChangedType.Reset && Rows.Count > 0)
+                OnRowsAdded(new DataGridViewRowsAddedEventArgs(0, Rows.Count));
             SeguePosicao();
         }
 
