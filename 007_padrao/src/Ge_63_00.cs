@@ -102,7 +102,9 @@ namespace padrao
 
         /// <summary>
         /// The current row is the choice: it is left in drRetorno and the search closes, unless the caller set
-        /// fechar_tela to false to pick several rows in one visit.
+        /// fechar_tela to false to pick several rows in one visit. The search closes once the click (or key) that picked is
+        /// over, after the caller's own handlers of it, as a modal dialog closes on Windows: Mono raises FormClosed inside
+        /// Close(), and Pa_17_00 loaded its clients' data there before its DoubleClick handler had added the picked one.
         /// </summary>
         public void Escolher()
         {
@@ -110,7 +112,7 @@ namespace padrao
                 return;
             drRetorno = ((DataRowView)Diverso.Current).Row;
             if (fechar_tela)
-                Close();
+                BeginInvoke((Action)(() => { if (!IsDisposed && Visible) Close(); }));
         }
     }
 }

@@ -207,6 +207,34 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>
+        /// Client documents (Pa_17_00): a client picked in the search (Ge_63_00) by double-clicking its row is listed with its
+        /// data, its e-mail and the chosen document (under Mono the search's FormClosed, where Pa_17_00 loads its clients' data,
+        /// ran inside its Close(), before Pa_17_00's own double-click handler had added the client).
+        /// </summary>
+        [Fact]
+        public void ClienteEscolhidoComDuploCliqueVemComSeusDados()
+        {
+            Form tela = Abre("Pa_17_00");
+            try
+            {
+                var avisos = NoDialogo("Ge_63_00", d =>
+                {
+                    Campo<TextBox>(d, "txtPesquisa").Text = "COMERCIAL CLIENTE";
+                    DataGridView achados = Campo<DataGridView>(d, "grid31");
+                    achados.CurrentCell = achados.Rows[0].Cells["nome"];
+                    Chama(achados, "OnDoubleClick", EventArgs.Empty);
+                }, () => Campo<Button>(tela, "btnLocCliente").PerformClick());
+                DataGridView clientes = Campo<DataGridView>(tela, "grid");
+                Assert.True(clientes.Rows.Count == 1 && avisos.Count == 0, string.Join("\n", avisos));
+                Assert.Equal("compras@cliente.com.br", Convert.ToString(clientes.Rows[0].Cells["colDescEmail"].Value));
+                Assert.Equal(Campo<ComboBox>(tela, "cbDocs").Text, Convert.ToString(clientes.Rows[0].Cells["colDoc"].Value));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
         /// <summary>Responsible person (Pa_70_00): for the client chosen as responsible, a person added as dependant is linked to it (titular) and listed among its dependants.</summary>
         [Fact]
         public void ResponsavelListaODependenteIncluido()
