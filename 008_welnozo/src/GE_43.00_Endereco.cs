@@ -585,10 +585,13 @@ namespace welnozo {
                         {
                             this.gridCidade.EndEdit();
                             this.gridCidade.CurrentRow.Cells["modelo_nfse"].Value = string.IsNullOrEmpty(this.gridCidade.CurrentRow.Cells["modelo_nfse"].Value.ToString()) ? "1" : this.gridCidade.CurrentRow.Cells["modelo_nfse"].Value.ToString();
-                            if (!string.IsNullOrEmpty(utilitarios.RemoverAcentos(this.gridCidade.CurrentRow.Cells["colNomeCidade"].Value.ToString())))
+                            string nome = utilitarios.RemoverAcentos(this.gridCidade.CurrentRow.Cells["colNomeCidade"].Value.ToString());
+                            if (!string.IsNullOrEmpty(nome))
                             {
                                 num = this.ConsultaSQL.RetornaUpdate("INSERT INTO cidades(nome_cidade, codigo_municipio,estado_id, sistema_nfse, url_nfse) VALUES('" + TextoSql(utilitarios.RemoverAcentos(this.gridCidade.CurrentRow.Cells["colNomeCidade"].Value.ToString())) + "','" + TextoSql(Convert.ToString(this.gridCidade.CurrentRow.Cells["codigo_municipio"].Value)) + "', " + this.gridCidade.CurrentRow.Cells["colEstadoID"].Value + ", " + this.gridCidade.CurrentRow.Cells["modelo_nfse"].Value.ToString().Substring(0, 1) + ", '" + TextoSql(this.gridCidade.CurrentRow.Cells["urlNFse"].Value.ToString().ToLower()) + "')");
                                 this.CarregaCidades();
+                                // the city saved stays the current one (as bsPais after a country is added): what the edit still writes goes to it
+                                this.bsCidade.Position = this.bsCidade.Find("nome_cidade", nome);
                             }
                         }
                         catch { }

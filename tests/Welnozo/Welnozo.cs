@@ -87,6 +87,45 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Addresses (Ge_43_00), typed: state São Paulo, "Incluir cidade", the code + Enter, Tab, SANTOS + Enter; then São
+        /// Paulo's code typed over + Enter. Only those two cities are written: Campinas, the list's first, keeps system 0
+        /// (the city saved, the list reloaded and its first row current, Mono went on to save Campinas as system 1).
+        /// </summary>
+        [Fact]
+        public void EnderecosIncluirCidadeNaoMexeNaPrimeiraCidadeDoEstado()
+        {
+            Mestre.classes.comandos_sql sql_ = new Mestre.classes.comandos_sql();
+            Action limpa = () => sql_.RetornaUpdate(new System.Collections.Generic.List<string> {
+                "DELETE FROM cidades WHERE nome_cidade = 'SANTOS'", "UPDATE cidades SET codigo_municipio = '3550308' WHERE nome_cidade = 'SAO PAULO'",
+                "UPDATE cidades SET sistema_nfse = 0 WHERE nome_cidade = 'CAMPINAS'" });
+            limpa();
+            DataTable antes = Consulta("SELECT * FROM cidades WHERE nome_cidade <> 'SAO PAULO' ORDER BY record_id");
+            Form tela = Abre("Ge_43_00");
+            try
+            {
+                Campo<Control>(tela, "gridEstado").Focus();
+                var avisos = Respondendo(DialogResult.OK, () =>
+                {
+                    Janelas.Digita("{DOWN 5}{ENTER}");
+                    Campo<Button>(tela, "btnIncluirCidade").PerformClick();
+                    Janelas.Digita("3548500{ENTER}{TAB}SANTOS{ENTER}");
+                    Campo<Control>(tela, "txtCidade").Focus();
+                    Janelas.Digita("SAO{ENTER}{HOME}3550309{ENTER}");
+                });
+                DataTable sp = Consulta("SELECT c.* FROM cidades c JOIN estados e ON e.record_id = c.estado_id WHERE e.uf = 'SP' AND nome_cidade = 'SANTOS'");
+                Assert.True(sp.Rows.Count == 1 && sp.Rows[0]["codigo_municipio"].ToString() == "3548500", string.Join("\n", avisos));
+                Assert.Equal(2, Convert.ToInt32(Consulta("SELECT sistema_nfse FROM cidades WHERE codigo_municipio = '3550309'").Rows[0][0]));
+                DataTable depois = Consulta("SELECT * FROM cidades WHERE nome_cidade NOT IN ('SAO PAULO', 'SANTOS') ORDER BY record_id");
+                Assert.Equal(antes.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)), depois.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+
         /// <summary>Client company set-up (Pr_05_00): a client without parameters gets company 1's, with the numbering and the e-mail account reset.</summary>
         [Fact]
         public void ImplantacaoCopiaOsParametrosDaEmpresaParaOCliente()
