@@ -154,8 +154,8 @@ namespace nota
             lblCliente.Text = drNFe["nome"].ToString().Trim();
 
             DataTable itens = sql_.RetornaDataSet(comandos_sql.ComParametros(
-                "SELECT codigo, produto, quantidade FROM nota_item WHERE empresa_id = @empresa AND nota = @nota AND uso IS DISTINCT FROM 26 ORDER BY record_id",
-                new NpgsqlParameter("@empresa", Empresa), new NpgsqlParameter("@nota", nota))).Tables[0];
+                "SELECT codigo, produto, quantidade FROM nota_item WHERE empresa_id = @empresa AND nota = @nota AND uso = @uso AND modelo_nota = @modelo ORDER BY record_id",
+                new NpgsqlParameter("@empresa", Empresa), new NpgsqlParameter("@nota", nota), new NpgsqlParameter("@uso", 6), new NpgsqlParameter("@modelo", 9))).Tables[0];
             for (int i = 0; i < itens.Rows.Count; i++)
             {
                 decimal qtde = itens.Rows[i]["quantidade"] == DBNull.Value ? 0 : Convert.ToDecimal(itens.Rows[i]["quantidade"]);

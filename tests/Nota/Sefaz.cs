@@ -465,9 +465,10 @@ namespace Tests
         }
 
         /// <summary>
-        /// Extension request (Nt_07_00): the authorized NF-e found by its key in Nt_07_10 loads with its item; the 1st-term
-        /// request (111500) is signed and sent, the stand-in registers it, and the request is saved (nota uso 26) with the
-        /// protocol; Nt_07_01 finds it by the NF-e's number and opens it again.
+        /// Extension request (Nt_07_00): the authorized NF-e found by its key in Nt_07_10 loads with its item only (not a paper
+        /// invoice's under the same number); the 1st-term request (111500) is signed and sent with that item, the stand-in
+        /// registers it, and the request is saved (nota uso 26) with the protocol; Nt_07_01 finds it by the NF-e's number and
+        /// opens it again.
         /// </summary>
         [Fact]
         public void PedidoDeProrrogacaoRegistradoEReabertoPeloNt_07_01()
@@ -483,8 +484,9 @@ namespace Tests
             Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, serie, data_emissao, cliente_id, nfe_chave_acesso, protocolo_nfe, total, status, estornada) " +
                     "VALUES (@e, @n, 6, 9, '1', @hoje, 4, @c, @p, 100, true, false)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero),
                 new NpgsqlParameter("hoje", DateTime.Today), new NpgsqlParameter("c", chave), new NpgsqlParameter("p", Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave].Protocolo));
-            Executa("INSERT INTO nota_item (empresa_id, nota, uso, item, codigo, produto, quantidade, unitario, total, cfo) VALUES (@e, @n, 6, 1, '0001', 'PARAFUSO', 1, 100, 100, '5102')",
-                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+            // beside the NF-e's item, the item of a paper invoice (Ge_76_00: uso 1, model 1) under the same number
+            Executa("INSERT INTO nota_item (empresa_id, nota, uso, modelo_nota, item, codigo, produto, quantidade, unitario, total, cfo) VALUES (@e, @n, 6, 9, 1, '0001', 'PARAFUSO', 1, 100, 100, '5102'), " +
+                "(@e, @n, 1, 1, 1, '0003', 'ÓLEO LUBRIFICANTE 1L', 2, 22.9, 45.8, '5102')", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
             Form tela = Abre("Nt_07_00");
             try
             {
@@ -500,7 +502,8 @@ namespace Tests
                 Assert.True(Campo<Label>(tela, "lblChave").Text == chave, string.Join(" / ", avisos));
                 avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnEnviar_Click", tela, EventArgs.Empty));
                 Assert.True(avisos.Any(a => a.Contains("Evento registrado")), string.Join(" / ", avisos));
-                Assert.Contains(Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave].Eventos, e => e.Contains("<tpEvento>111500</tpEvento>"));
+                Assert.Equal(new[] { "1" }, System.Text.RegularExpressions.Regex.Matches(Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave].Eventos.Single(e => e.Contains("<tpEvento>111500</tpEvento>")),
+                    "numItem=\"(\\d+)\"").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value));
                 DataTable pedido = Consulta("SELECT nota, protocolo_nfe FROM nota WHERE empresa_id = @e AND uso = 26 AND modelo_nota = 26 AND nfe_chave_acesso = @c",
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", chave));
                 Assert.Single(pedido.Rows);
@@ -545,7 +548,7 @@ namespace Tests
             Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, serie, data_emissao, cliente_id, nfe_chave_acesso, protocolo_nfe, total, status, estornada) " +
                     "VALUES (@e, @n, 6, 9, '1', @hoje, 4, @c, @p, 100, true, false), (@e, @n + 1, 6, 9, '1', @hoje, 4, '', '135000000000001', 100, true, false)", new NpgsqlParameter("e", Empresa),
                 new NpgsqlParameter("n", numero), new NpgsqlParameter("hoje", DateTime.Today), new NpgsqlParameter("c", chave), new NpgsqlParameter("p", Stubs.Sefaz.ServidorSefaz.Atual.Documentos[chave].Protocolo));
-            Executa("INSERT INTO nota_item (empresa_id, nota, uso, item, codigo, produto, quantidade, unitario, total, cfo) VALUES (@e, @n, 6, 1, '0001', 'PARAFUSO', 2, 50, 100, '5102')",
+            Executa("INSERT INTO nota_item (empresa_id, nota, uso, modelo_nota, item, codigo, produto, quantidade, unitario, total, cfo) VALUES (@e, @n, 6, 9, 1, '0001', 'PARAFUSO', 2, 50, 100, '5102')",
                 new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
             Form tela = Abre("Nt_07_00");
             try
