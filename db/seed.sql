@@ -113,8 +113,9 @@ INSERT INTO estoque (record_id, empresa_id, codigo, codigo1, codigo_barra, nome,
   (3, 1, '0003', '1', '7891000100127', 'ÓLEO LUBRIFICANTE 1L', 'LUBRIX', 5, 'LT', 5, 5, 100, 5, 100, 12.00, 12.00, 22.90, TRUE, 1, '27101932', '27101932', '1102', '5102', 18, 0, 0.9, 0.9, 1.65, 7.6, 1, 1, '00', '102', '2', 'B1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 6),
   (4, 1, '0004', '1', '7891000100134', 'CAIXA DE FERRAMENTAS', 'FERRAMAX', 2, 'CX', 2, 2, 15, 2, 30, 85.00, 85.00, 149.90, TRUE, 1, '42021900', '42021900', '1102', '5102', 18, 0, 2.5, 2.3, 1.65, 7.6, 1, 1, '00', '102', '3', 'C1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 6),
   (5, 1, '0005', '2', '', 'MÃO DE OBRA (HORA)', '', 1, 'UN', 1, 1, 1000, 0, 0, 0, 0, 80.00, TRUE, 3, '00000000', '00000000', '1933', '5933', 0, 0, 0, 0, 0, 0, 1, 1, '00', '102', '3', '', false, 0, 2, 1, TRUE, FALSE, 1401, 1, '2020-01-01', 0);
--- the product's own id (produto_id), ceiling, ICMS value and IPI/ICMS rates, which the screens read as set
-UPDATE estoque SET produto_id = record_id, teto = 0, icmsv = 0, percentual_ipi = ipi, aliquota = icms::text;
+-- the product's own id (produto_id), ceiling, ICMS value, IPI/ICMS rates, base reduction and MVA, which the screens read as set
+-- (Ns_01_00 adds a service from Re_05_00 only with its r_b_icms; the NF-e's ICMS reads r_b_icms and iva), as Co_06_00 writes a product
+UPDATE estoque SET produto_id = record_id, teto = 0, icmsv = 0, percentual_ipi = ipi, aliquota = icms::text, r_b_icms = 0, iva = 0;
 -- the opening stock's movement (Et_05_00 adds up a product's orders and items to its stock): one stock alignment
 -- (uso 5, tabela 5, as Et_05_00 writes it) that brings in each product's starting quantity at its cost
 INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, entrega, lancamento, hora, itens, situacao, status, caixa, tipo, destino,
@@ -765,8 +766,8 @@ INSERT INTO nota_posicao (empresa_id, modelo, numero, campo, mascara, linha, col
     WHEN n IN (19, 22, 25, 28, 31, 34, 37, 40, 43, 51, 52, 55, 56, 60, 61, 62, 64, 65, 66, 67, 68, 69, 70, 71, 72, 73, 74, 75, 76) THEN '0,00' ELSE '' END, 1 + (n - 1) % 60, 1 + ((n - 1) / 60) * 40, 30, TRUE, ''
   FROM generate_series(1, 109) AS n;
 -- A service (estoque tipo 3, as Ns_01_00 takes from Re_05_00; LC 116 code 1.07 as its codigo_servico 107) with its sale price.
-INSERT INTO estoque (empresa_id, codigo, codigo1, codigo_barra, nome, marca, unidade, unidade1, medida_entrada, medida_saida, quantidade, minimo, maximo, custo_mercadoria, custo_medio, valor, situacao, tipo, cf, cf_codigo, cfo_entrada, cfo_saida, icms, ipi, peso, peso_liquido, aliquota_pis, aliquota_cofins, cst_pis, cst_cofins, st, csosn, abc, local, controla_lote, decimaisq, decimaisu, moeda, nacional, web, codigo_servico, qtd_estocagem, data, id_fornecedor, teto, icmsv, percentual_ipi, aliquota, r_b_icms, cst_ipi)
-  VALUES (1, '0007', '3', '', 'SUPORTE TÉCNICO EM INFORMÁTICA', '', 1, 'UN', 1, 1, 0, 0, 0, 0, 0, 150.00, TRUE, 3, '00000000', '00000000', '1933', '5933', 0, 0, 0, 0, 0, 0, 1, 1, '00', '102', '3', '', false, 0, 2, 1, TRUE, FALSE, 107, 1, '2020-01-01', 0, 0, 0, 0, '0', 0, '53');
+INSERT INTO estoque (empresa_id, codigo, codigo1, codigo_barra, nome, marca, unidade, unidade1, medida_entrada, medida_saida, quantidade, minimo, maximo, custo_mercadoria, custo_medio, valor, situacao, tipo, cf, cf_codigo, cfo_entrada, cfo_saida, icms, ipi, peso, peso_liquido, aliquota_pis, aliquota_cofins, cst_pis, cst_cofins, st, csosn, abc, local, controla_lote, decimaisq, decimaisu, moeda, nacional, web, codigo_servico, qtd_estocagem, data, id_fornecedor, teto, icmsv, percentual_ipi, aliquota, r_b_icms, iva, cst_ipi)
+  VALUES (1, '0007', '3', '', 'SUPORTE TÉCNICO EM INFORMÁTICA', '', 1, 'UN', 1, 1, 0, 0, 0, 0, 0, 150.00, TRUE, 3, '00000000', '00000000', '1933', '5933', 0, 0, 0, 0, 0, 0, 1, 1, '00', '102', '3', '', false, 0, 2, 1, TRUE, FALSE, 107, 1, '2020-01-01', 0, 0, 0, 0, '0', 0, 0, '53');
 UPDATE estoque SET produto_id = record_id WHERE empresa_id = 1 AND codigo = '0007';
 INSERT INTO estoque_venda (empresa_id, codigo, tabela, valor, markup, data, data_final, unidade) VALUES
   (1, '0007', 1, 150.00, 0, '2020-01-01', '2099-12-31', 1);

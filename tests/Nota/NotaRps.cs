@@ -31,6 +31,22 @@ namespace Tests
                     .Invoke(grade, new object[] { m });
         }
 
+        /// <summary>The service of the code double-clicked in Ns_01_00's service search (Re_05_00), found by its exact code.</summary>
+        private static void EscolheServico(Form tela, string codigo)
+        {
+            NoDialogo("Re_05_00", d =>
+            {
+                Campo<RadioButton>(d, "radioCodigo").Checked = true;
+                Campo<RadioButton>(d, "rbExatamente").Checked = true;
+                Campo<TextBox>(d, "txtPesquisa").Text = codigo;
+                Campo<Button>(d, "btnFiltrar").PerformClick();
+                DataGridView grade = Campo<DataGridView>(d, "grid31");
+                grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grade, new object[] { EventArgs.Empty });
+                if (!d.IsDisposed) d.Close();
+            }, () => Campo<Button>(tela, "btn_add_servico").PerformClick());
+        }
+
         /// <summary>
         /// RPS batch (Ns_04_00 → Lote → Ns_04_50), opened a second time in the session (the main window's bindings then exist
         /// already): with the standard service saved on Ns_04_00's settings, the grid lists the contracted client, a click on its
@@ -103,17 +119,7 @@ namespace Tests
                 Chama(tela, "txt_tomador_cpf_cnpj_Validating", tomador, new System.ComponentModel.CancelEventArgs());
                 Assert.Equal("COMERCIAL CLIENTE LTDA", Campo<TextBox>(tela, "txt_tomador_nome").Text);
 
-                NoDialogo("Re_05_00", d =>
-                {
-                    Campo<RadioButton>(d, "radioCodigo").Checked = true;
-                    Campo<RadioButton>(d, "rbExatamente").Checked = true;
-                    Campo<TextBox>(d, "txtPesquisa").Text = "0007";
-                    Campo<Button>(d, "btnFiltrar").PerformClick();
-                    DataGridView grade = Campo<DataGridView>(d, "grid31");
-                    grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grade, new object[] { EventArgs.Empty });
-                    if (!d.IsDisposed) d.Close();
-                }, () => Campo<Button>(tela, "btn_add_servico").PerformClick());
+                EscolheServico(tela, "0007");
                 Campo<TextBox>(tela, "txt_discriminacao_servico").Text = "SUPORTE TECNICO";
                 Campo<CheckBox>(tela, "checkBox_gera_financeiro").Checked = false;
 
@@ -122,6 +128,30 @@ namespace Tests
                 Assert.Equal((ultimo + 1).ToString(), Campo<Control>(tela, "txt_nota").Text.Trim());
                 DataTable notas = Campo<DataSet>(tela, "dts3").Tables["nota"];
                 Assert.Equal(ultimo + 1, Convert.ToInt32(notas.Rows.Cast<DataRow>().Single()["nota"]));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// RPS emission (Ns_01_00), issue 37 item 2: the seeded service 0005 (MÃO DE OBRA) double-clicked in Re_05_00 is added to
+        /// the RPS as 0007 is: its code and its name are shown.
+        /// </summary>
+        [Fact]
+        public void ServicoSemeado0005EntraNoRPS()
+        {
+            Sefaz.Prepara();
+            Form tela = Abre("Ns_01_00");
+            try
+            {
+                TextBox tomador = Campo<TextBox>(tela, "txt_tomador_cpf_cnpj");
+                tomador.Text = "45997418000153";
+                Chama(tela, "txt_tomador_cpf_cnpj_Validating", tomador, new System.ComponentModel.CancelEventArgs());
+                EscolheServico(tela, "0005");
+                Assert.Equal("Código serviço : 0005", Campo<Label>(tela, "label_codigo_servico").Text);
+                Assert.Equal("MÃO DE OBRA (HORA)", Campo<TextBox>(tela, "txt_discriminacao_servico").Text);
             }
             finally
             {
