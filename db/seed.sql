@@ -338,6 +338,7 @@ INSERT INTO nbs (record_id, codigo, descricao) VALUES
 -- 53: quantity decimals and the purchase cost settings (33 fields, as 001_compras/src/Co_07_18.cs writes them);
 -- 37: discount ceiling 100%, 38: instalment ceiling 12, 41: default unit (1);
 -- 3: default CFOP 5102, 29: decimals of unit prices, 35: 3, 47: 1, 95: discount type 1, 101: decimals of totals;
+-- 93: -1 as Fn_19_00 and Ge_23_23 write it where it is missing (0 or more would stand for item 29's decimals in the PDV and the sale);
 -- 16: purchase order counter and the output folder (campo_string, Pa_05_00); 23/24/27: interest, discount and settlement accounts (32, 44, 13);
 -- 48: purchase order footer|smtp;e-mail;port;ssl;user;password;authorizer's e-mail|authorizer|approver|purchase limit (0,00: none)|technical
 -- data|unit price flag|update cost flag (Oc_01_00); 58 and 71: smtp|port|ssl|user|password|copy to, the user being the
@@ -437,7 +438,7 @@ INSERT INTO empresa_parametro (record_id, empresa_id, item, campo_valor, campo_s
   (90, 1, 90, 0, '', FALSE, 4, 1, 2),
   (91, 1, 91, 0, '', FALSE, 4, 1, 2),
   (92, 1, 92, 0, '', FALSE, 4, 1, 2),
-  (93, 1, 93, 0, '', FALSE, 4, 1, 2),
+  (93, 1, 93, -1, '', FALSE, 4, 1, 2),
   (94, 1, 94, 0, '', FALSE, 4, 1, 2),
   (95, 1, 95, 1, '', FALSE, 4, 1, 2),
   (96, 1, 96, 0, '', FALSE, 4, 1, 2),

@@ -25,6 +25,23 @@ namespace Tests
                 .Select(c => c.Name).ToList();
         }
 
+        /// <summary>The PDV from the menu of a new main window as wide as the screen, CAIXA 1 open today.</summary>
+        private static Form AbrePdv(out Mestre.Ge_00_00 principal)
+        {
+            Sefaz.Prepara();
+            new Mestre.classes.comandos_sql().RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) SELECT @e, 'CAIXA 1', @d, TRUE, '' " +
+                "WHERE NOT EXISTS (SELECT 1 FROM caixa WHERE empresa_id = @e AND usuario = 'CAIXA 1' AND abertura_dia = @d)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today)));
+            // the program maximizes its main window; here (no window manager) it is given the screen
+            Mestre.Ge_00_00 janela = principal = Janelas.Principal();
+            principal.Bounds = Screen.PrimaryScreen.WorkingArea;
+            Form tela = null;
+            Janelas.FechandoDialogos(() => tela = janela.AbrirPrograma("Fn_19_00", 0));
+            Mestre.Ge_00_00.mestre.primeira_entrada_caixa = "CAIXA 1|" + DateTime.Today;
+            return tela;
+        }
+
         /// <summary>
         /// From the menu, in a main window as wide as the screen: two sales in a row, each paid in cash and ended with "Emitir
         /// cupom"; each NFC-e is authorized and shown, and the PDV stays in the main window, maximized, every button and total
@@ -33,17 +50,7 @@ namespace Tests
         [Fact]
         public void DuasVendasSeguidasCadaUmaComSeuCupomSemSairDoPdv()
         {
-            Sefaz.Prepara();
-            new Mestre.classes.comandos_sql().RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
-                "INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) SELECT @e, 'CAIXA 1', @d, TRUE, '' " +
-                "WHERE NOT EXISTS (SELECT 1 FROM caixa WHERE empresa_id = @e AND usuario = 'CAIXA 1' AND abertura_dia = @d)",
-                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today)));
-            // the program maximizes its main window; here (no window manager) it is given the screen
-            Mestre.Ge_00_00 principal = Janelas.Principal();
-            principal.Bounds = Screen.PrimaryScreen.WorkingArea;
-            Form tela = null;
-            Janelas.FechandoDialogos(() => tela = principal.AbrirPrograma("Fn_19_00", 0));
-            Mestre.Ge_00_00.mestre.primeira_entrada_caixa = "CAIXA 1|" + DateTime.Today;
+            Form tela = AbrePdv(out Mestre.Ge_00_00 principal);
             try
             {
                 Assert.Empty(ForaDaJanela(tela));
@@ -68,6 +75,26 @@ namespace Tests
                     Assert.True(tela.MdiParent == principal && tela.WindowState == FormWindowState.Maximized, "venda " + venda + ": " + tela.Bounds);
                     Assert.Empty(ForaDaJanela(tela));
                 }
+            }
+            finally
+            {
+                Mestre.Ge_00_00.mestre.primeira_entrada_caixa = "";
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>From the menu, 0003 (22,90) typed and Enter: its unit price shows its cents (issue 37 item 3).</summary>
+        [Fact]
+        public void PrecoUnitarioComCentavos()
+        {
+            Form tela = AbrePdv(out _);
+            try
+            {
+                Campo<ComboBox>(tela, "CB_tabela").Text = "1";
+                Campo<Control>(tela, "txt_codigo").Focus();
+                List<string> avisos = Respondendo(DialogResult.OK, () => Janelas.Digita("0003{ENTER}"));
+                DataGridViewRow item = Campo<DataGridView>(tela, "gridItens").Rows.Cast<DataGridViewRow>().Single();
+                Assert.True("22,90".Equals(item.Cells["colUnitario"].FormattedValue), item.Cells["colUnitario"].FormattedValue + " " + string.Join(" / ", avisos));
             }
             finally
             {
