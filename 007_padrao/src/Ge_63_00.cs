@@ -51,6 +51,7 @@ namespace padrao
             Controls.Add(grid31);
             Controls.Add(painelPesquisa);
             Controls.Add(label_Controles);
+            painelGradiente_Controles.SendToBack(); // the base's band docks first, above the search, not over the grid's top
             Name = "Ge_63_00";
             Text = "PESQUISA";
             ClientSize = new Size(700, 420);

@@ -210,7 +210,8 @@ namespace Tests
         /// <summary>
         /// Client documents (Pa_17_00): a client picked in the search (Ge_63_00) by double-clicking its row is listed with its
         /// data, its e-mail and the chosen document (under Mono the search's FormClosed, where Pa_17_00 loads its clients' data,
-        /// ran inside its Close(), before Pa_17_00's own double-click handler had added the client).
+        /// ran inside its Close(), before Pa_17_00's own double-click handler had added the client). The double-click is on the
+        /// first row where the grid shows it on the screen, and goes to the control there (the base's band lay over the grid's top).
         /// </summary>
         [Fact]
         public void ClienteEscolhidoComDuploCliqueVemComSeusDados()
@@ -222,8 +223,12 @@ namespace Tests
                 {
                     Campo<TextBox>(d, "txtPesquisa").Text = "COMERCIAL CLIENTE";
                     DataGridView achados = Campo<DataGridView>(d, "grid31");
-                    achados.CurrentCell = achados.Rows[0].Cells["nome"];
-                    Chama(achados, "OnDoubleClick", EventArgs.Empty);
+                    System.Drawing.Rectangle r = achados.GetCellDisplayRectangle(0, 0, false);
+                    System.Drawing.Point ponto = achados.PointToScreen(new System.Drawing.Point(r.X + r.Width / 2, r.Y + r.Height / 2));
+                    Control alvo = d.GetChildAtPoint(d.PointToClient(ponto));
+                    System.Drawing.Point p = alvo.PointToClient(ponto);
+                    foreach (int mensagem in new[] { 0x201, 0x202, 0x203, 0x202 }) // button down, up, double-click, up
+                        Chama(alvo, "WndProc", Message.Create(alvo.Handle, mensagem, (IntPtr)1, (IntPtr)(p.Y << 16 | p.X)));
                 }, () => Campo<Button>(tela, "btnLocCliente").PerformClick());
                 DataGridView clientes = Campo<DataGridView>(tela, "grid");
                 Assert.True(clientes.Rows.Count == 1 && avisos.Count == 0, string.Join("\n", avisos));
