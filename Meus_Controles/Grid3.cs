@@ -149,13 +149,16 @@ namespace Meus_Controles
         }
 
         private bool validando;
+        private DataGridViewCell gravacaoPendente;
+        private object valorDaTela;
 
         /// <summary>
         /// EndEdit() dentro de CellValidating: o .NET não valida a célula de novo; o Mono valida, e a tela, que chama
         /// EndEdit outra vez, entra em laço até estourar a pilha. A validação que já corre não começa de novo, nem a do
         /// EndEdit chamado dentro de outro. E se a tela, ao validar, terminou a edição e mudou a célula corrente (recarregou
         /// a lista, Ge_43_00 ao incluir a cidade), o .NET não grava mais nada; o Mono gravaria o valor digitado na nova
-        /// célula corrente (outra cidade): a gravação pendente não se faz.
+        /// célula corrente (outra cidade): a gravação pendente não se faz. Na mesma célula, o Mono a faz por cima do valor que a
+        /// tela deixou (Fa_28_00 zera a comissão acima do teto): o valor da tela fica, como no .NET (ver OnCellValueChanged).
         /// </summary>
         protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
         {
@@ -166,6 +169,13 @@ namespace Meus_Controles
             try { base.OnCellValidating(e); }
             finally { validando = false; }
             if (editando && !IsCurrentCellInEditMode && CurrentCell != validada) e.Cancel = true;
+            else if (editando && !IsCurrentCellInEditMode && !e.Cancel) { gravacaoPendente = validada; valorDaTela = validada.Value; }
+        }
+
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+        {
+            gravacaoPendente = null;
+            base.OnCellEndEdit(e);
         }
 
         private int edicoes;
@@ -199,6 +209,13 @@ namespace Meus_Controles
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
             DataGridViewCell celula = e.RowIndex >= 0 && e.ColumnIndex >= 0 && e.RowIndex < Rows.Count ? Rows[e.RowIndex].Cells[e.ColumnIndex] : null;
+            if (celula != null && celula == gravacaoPendente)
+            {
+                gravacaoPendente = null;
+                valorAnunciado = valorDaTela;
+                celula.Value = valorDaTela;
+                return;
+            }
             if (celula != null && celula == celulaEditada)
             {
                 if (Equals(celula.Value, valorAnunciado)) return;

@@ -746,7 +746,7 @@ namespace financeiro
             this.lblTotal.Location = new System.Drawing.Point(74, 5);
             this.lblTotal.Name = "lblTotal";
             this.lblTotal.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.lblTotal.Size = new System.Drawing.Size(101, 19);
+            this.lblTotal.Size = new System.Drawing.Size(101, 20);
             this.lblTotal.TabIndex = 165;
             this.lblTotal.Text = "0,00";
             this.lblTotal.TextAlign = System.Drawing.ContentAlignment.MiddleRight;

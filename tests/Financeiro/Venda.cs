@@ -96,21 +96,26 @@ namespace Tests
                 foreach (string nome in new[] { "lblPeso", "lblTotalQtde", "lblProdutos", "label7" })
                 {
                     Label total = Compras.Campo<Label>(tela, nome);
-                    int vermelhos = 0;
-                    using (System.Drawing.Bitmap imagem = new System.Drawing.Bitmap(total.Width, total.Height))
-                    {
-                        total.DrawToBitmap(imagem, new System.Drawing.Rectangle(System.Drawing.Point.Empty, total.Size));
-                        for (int x = 0; x < imagem.Width; x++)
-                            for (int y = 0; y < imagem.Height; y++)
-                                if (imagem.GetPixel(x, y).R > 150 && imagem.GetPixel(x, y).G < 100) vermelhos++;
-                    }
-                    Assert.True(total.Text != "0,00" && vermelhos > 0, nome + " \"" + total.Text + "\" " + total.Size + " " + string.Join("\n", avisos));
+                    Assert.True(total.Text != "0,00" && Vermelhos(total) > 0, nome + " \"" + total.Text + "\" " + total.Size + " " + string.Join("\n", avisos));
                 }
             }
             finally
             {
                 Compras.Fecha(tela);
             }
+        }
+        /// <summary>The red pixels of the label drawn as it draws itself (a value Mono draws in its red, or none).</summary>
+        internal static int Vermelhos(Label total)
+        {
+            int vermelhos = 0;
+            using (System.Drawing.Bitmap imagem = new System.Drawing.Bitmap(total.Width, total.Height))
+            {
+                total.DrawToBitmap(imagem, new System.Drawing.Rectangle(System.Drawing.Point.Empty, total.Size));
+                for (int x = 0; x < imagem.Width; x++)
+                    for (int y = 0; y < imagem.Height; y++)
+                        if (imagem.GetPixel(x, y).R > 150 && imagem.GetPixel(x, y).G < 100) vermelhos++;
+            }
+            return vermelhos;
         }
         /// <summary>
         /// The order's financials (Fa_10_10, from the menu, after the order is closed in Ge_23_23): with a till opened
@@ -220,13 +225,10 @@ namespace Tests
             }
         }
         /// <summary>
-        /// The order's financials with the seller's commission booked (Fa_10_10, parameter 9 naming the commission's
-        /// accounts, "Comissão" ticked): closing writes the commission's pair of ledger entries (− and + 2% of the total)
-        /// under the seller's name, and the payable to the seller. Then the sellers' commission register (Fa_28_00, from the
-        /// menu) puts seller 1 at 3% on each product: saved, it is one row per product and the ledger pair and payable follow.
+        /// An order (0003 ×2, its seller at 2%) closed through the till in Fa_10_10 with "Comissão" ticked, parameter 9 naming
+        /// the commission's accounts meanwhile. Returns the order's number; the notices go to "avisos".
         /// </summary>
-        [Fact]
-        public void ComissaoLancadaNoFinanceiroERepartidaPorProduto()
+        internal static int PedidoComComissaoNoFinanceiro(List<string> avisos)
         {
             Func<int, object> parametro = item => Compras.Consulta("SELECT campo_string || '|' || campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = @i",
                 new NpgsqlParameter("e", Empresa), new NpgsqlParameter("i", item)).Rows[0][0];
@@ -235,7 +237,7 @@ namespace Tests
             string antes = parametro(9).ToString().Split('|')[0];
             Form busca;
             Form tela = AbrePedidoNovo(out busca);
-            Form financeiro = null, comissoes = null;
+            Form financeiro = null;
             try
             {
                 string conta = parametro(26).ToString().Split('|').Last();
@@ -246,8 +248,7 @@ namespace Tests
                 int numero = Convert.ToInt32(Compras.Campo<Control>(tela, "txtPedido").Text);
                 Compras.Consulta("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) VALUES (@e, 'CAIXA 1', @d, TRUE, 'CAIXA 1') RETURNING record_id",
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
-
-                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () =>
                 {
                     financeiro = Mestre.Ge_00_00.mestre.AbrirPrograma("Fa_10_10", 0);
                     Control caixas = Compras.Campo<Control>(financeiro, "group_caixas");
@@ -256,7 +257,30 @@ namespace Tests
                     Compras.Chama(financeiro, "pesquisa_pedido");
                     Compras.Campo<CheckBox>(financeiro, "ckComissao").Checked = true;
                     Compras.Chama(financeiro, "btn_fecha_pedido_Click", financeiro, EventArgs.Empty);
-                });
+                }));
+                return numero;
+            }
+            finally
+            {
+                if (financeiro != null) Compras.Fecha(financeiro);
+                Compras.Fecha(tela);
+                muda9(antes);
+            }
+        }
+        /// <summary>
+        /// The order's financials with the seller's commission booked (Fa_10_10, parameter 9 naming the commission's
+        /// accounts, "Comissão" ticked): closing writes the commission's pair of ledger entries (− and + 2% of the total)
+        /// under the seller's name, and the payable to the seller. Then the sellers' commission register (Fa_28_00, from the
+        /// menu) puts seller 1 at 3% on each product: saved, it is one row per product and the ledger pair and payable follow.
+        /// </summary>
+        [Fact]
+        public void ComissaoLancadaNoFinanceiroERepartidaPorProduto()
+        {
+            List<string> avisos = new List<string>();
+            int numero = PedidoComComissaoNoFinanceiro(avisos);
+            Form comissoes = null;
+            try
+            {
                 DataTable lancamentos = Compras.Consulta("SELECT valor, nome_conta FROM corrente WHERE empresa_id = @e AND pedido = @p AND complemento = @c ORDER BY valor",
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero), new NpgsqlParameter("c", "Comissões venda " + numero));
                 Assert.True(lancamentos.Rows.Count == 2, string.Join("\n", avisos));
@@ -293,9 +317,47 @@ namespace Tests
             finally
             {
                 if (comissoes != null) Compras.Fecha(comissoes);
-                if (financeiro != null) Compras.Fecha(financeiro);
-                Compras.Fecha(tela);
-                muda9(antes);
+            }
+        }
+        /// <summary>
+        /// The sellers' commission register (Fa_28_00, from the menu) typed as the user does: seller 1's Comissão cell, 4,00 and
+        /// Enter, above the seller's ceiling (3,00, parameter 61), warns and goes back to 0,00; 2,00 and Enter gives the product's
+        /// total, shown in red under Total Geral, and Salvar writes 2% and its total.
+        /// </summary>
+        [Fact]
+        public void ComissaoDigitadaAcimaDoTetoVoltaAZero()
+        {
+            List<string> avisos = new List<string>();
+            int numero = PedidoComComissaoNoFinanceiro(avisos);
+            Form comissoes = Compras.Abre("Fa_28_00");
+            try
+            {
+                DataGridView grade = Compras.Campo<DataGridView>(comissoes, "grid32");
+                avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    Compras.Campo<Control>(comissoes, "txtPedido").Focus();
+                    Janelas.Digita(numero.ToString());
+                    Compras.Campo<Control>(comissoes, "txtNumero").Focus();
+                    Janelas.Digita("1");
+                    grade.Focus();
+                    grade.CurrentCell = grade.Rows[0].Cells["comissao"];
+                    Janelas.Digita("4,00{ENTER}");
+                });
+                Assert.Contains(avisos, a => a.Contains("acima do teto"));
+                Assert.Equal("0,00", grade.Rows[0].Cells["comissao"].FormattedValue);
+                avisos = Compras.Respondendo(DialogResult.OK, () => Janelas.Digita("2,00{ENTER}"));
+                Label total = Compras.Campo<Label>(comissoes, "lblTotal");
+                Assert.True(total.Text == "0,92" && Vermelhos(total) > 0, "\"" + total.Text + "\" " + total.Size + " " + string.Join("\n", avisos));
+                avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(comissoes, "btnSalvar_Click", comissoes, EventArgs.Empty));
+                DataTable gravada = Compras.Consulta("SELECT comissao, total FROM comissao WHERE empresa_id = @e AND pedido = @p AND tipo = 1 AND produtos = '0003'",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Assert.True(gravada.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(2.0, Convert.ToDouble(gravada.Rows[0]["comissao"]), 2);
+                Assert.Equal(0.92, Convert.ToDouble(gravada.Rows[0]["total"]), 2);
+            }
+            finally
+            {
+                Compras.Fecha(comissoes);
             }
         }
         /// <summary>
