@@ -104,10 +104,12 @@ namespace Tests
             Form tela = Abre("Ge_43_00");
             try
             {
-                Campo<Control>(tela, "gridEstado").Focus();
+                DataGridView estados = Campo<DataGridView>(tela, "gridEstado");
+                estados.Focus();
+                int linhaSp = estados.Rows.Cast<DataGridViewRow>().First(r => r.Cells["colUF"].Value?.ToString() == "SP").Index - estados.CurrentRow.Index;
                 var avisos = Respondendo(DialogResult.OK, () =>
                 {
-                    Janelas.Digita("{DOWN 5}{ENTER}");
+                    Janelas.Digita("{DOWN " + linhaSp + "}{ENTER}");
                     Campo<Button>(tela, "btnIncluirCidade").PerformClick();
                     Janelas.Digita("3548500{ENTER}{TAB}SANTOS{ENTER}");
                     Campo<Control>(tela, "txtCidade").Focus();
