@@ -343,14 +343,13 @@ namespace financeiro2
                 FormBorderStyle = FormBorderStyle.None;
                 Left = 0;
                 Top = 0;
+                WindowState = FormWindowState.Maximized;
             }
+            else // Mono only records a window state set while Shown is raised (the child keeps its size)
+                BeginInvoke((Action)(() => WindowState = FormWindowState.Maximized));
 
             // Layout runs after maximizing because RedimensionarControles positions panels from
             // this.Width.
-            if (Type.GetType("Mono.Runtime") == null)
-                WindowState = FormWindowState.Maximized;
-            else // Mono only records a window state set while Shown is raised (the child keeps its size)
-                BeginInvoke((Action)(() => WindowState = FormWindowState.Maximized));
             RedimensionarControles();
         }
 
