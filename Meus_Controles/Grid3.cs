@@ -168,8 +168,11 @@ namespace Meus_Controles
             bool editando = IsCurrentCellInEditMode;
             try { base.OnCellValidating(e); }
             finally { validando = false; }
-            if (editando && !IsCurrentCellInEditMode && CurrentCell != validada) e.Cancel = true;
-            else if (editando && !IsCurrentCellInEditMode && !e.Cancel) { gravacaoPendente = validada; valorDaTela = validada.Value; }
+            if (editando && !IsCurrentCellInEditMode)
+            {
+                if (CurrentCell != validada) e.Cancel = true;
+                else if (!e.Cancel) { gravacaoPendente = validada; valorDaTela = validada.Value; }
+            }
         }
 
         protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
