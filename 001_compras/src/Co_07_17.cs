@@ -620,9 +620,7 @@ namespace compras
                     if (totalitem < totcentro)
                     {
                         e.Cancel = true;
-                        // Column index 2 of grid33 is auxiliarDataGridViewTextBoxColumn, not the
-                        // quantity column.
-                        grid33.CurrentRow.Cells[2].Value = 0;
+                        grid33.CurrentRow.Cells["quantidadeDataGridViewTextBoxColumn2"].Value = 0;
 
                         MessageBox.Show("Valor ultrapassa a quantidade", "Atenção",
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
