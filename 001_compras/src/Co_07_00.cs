@@ -65,7 +65,7 @@ namespace compras
         public DataTable dtCentrosCusto = new DataTable();
         public DataTable dtCentroCustoFinal = new DataTable();
         public DataTable dtBkCaixaMov = new DataTable();
-        /// <summary>Expenses spread over the items (auxiliar_conta, descricao, valor).</summary>
+        /// <summary>The invoice's expenses, one row per expense account (auxiliar_conta, descricao, valor), from CalculaDespesas.</summary>
         public DataTable dtDespesas = new DataTable();
         /// <summary>Installments of the XML's bill (nDup, vencimento, valor).</summary>
         public DataTable dtCaixaXML = new DataTable();
@@ -95,9 +95,19 @@ namespace compras
             if (!dsNotas.Columns.Contains("id_unid_est"))
                 dsNotas.Columns.Add("id_unid_est", typeof(int));
 
-            dtDespesas.Columns.Add("auxiliar_conta", typeof(int));
+            dtDespesas.Columns.Add("auxiliar_conta", typeof(long));
             dtDespesas.Columns.Add("descricao", typeof(string));
             dtDespesas.Columns.Add("valor", typeof(double));
+            // One row per item and cost centre, with the columns of dts1.centro_custo_m (Co_07_10 merges it there).
+            dtCentroCustoFinal.Columns.Add("empresa_id", typeof(int));
+            dtCentroCustoFinal.Columns.Add("auxiliar", typeof(long));
+            dtCentroCustoFinal.Columns.Add("valor", typeof(double));
+            dtCentroCustoFinal.Columns.Add("data", typeof(DateTime));
+            dtCentroCustoFinal.Columns.Add("tipo", typeof(short));
+            dtCentroCustoFinal.Columns.Add("id_pedido", typeof(int));
+            dtCentroCustoFinal.Columns.Add("auxiliar_c", typeof(long));
+            dtCentroCustoFinal.Columns.Add("nrocomum", typeof(int));
+            dtCentroCustoFinal.Columns.Add("quantidade", typeof(double));
             dtCaixaXML.Columns.Add("parcela", typeof(string));
             dtCaixaXML.Columns.Add("vencimento", typeof(DateTime));
             dtCaixaXML.Columns.Add("valor", typeof(double));
@@ -872,9 +882,66 @@ namespace compras
                 MessageBox.Show("A nota " + txtNumeroNota.Text + " deste fornecedor já foi lançada!", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
+            if (radioDebito.Checked)
+            {
+                string despesas = CalculaDespesas();
+                if (despesas != "ok")
+                {
+                    MessageBox.Show(despesas, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+            }
             dtBkCaixaMov = dts1.caixa_movimento.Copy();
             Co_07_10 contas = new Co_07_10(Numero(txtTotal.Text), Numero(txtTotalDesconto.Text), 0, 0);
+            contas.dtDepesas.Merge(dtDespesas, true, MissingSchemaAction.Ignore);
             contas.ShowDialog();
+        }
+
+        /// <summary>
+        /// "Despesa": the invoice's expenses (dtDespesas, the items' totals summed by expense account) and its cost centres
+        /// (dtCentroCustoFinal, one row per item and centre of Co_07_17's split with its share of the item's value), as
+        /// the requisition's CalculaDespesas (Re_02_00) makes them; the rounding remainders go to the first rows. Returns
+        /// "ok", or the error message (also logged).
+        /// </summary>
+        public string CalculaDespesas()
+        {
+            try
+            {
+                double total_centros = 0;
+                dtDespesas.Rows.Clear();
+                dtCentroCustoFinal.Rows.Clear();
+                foreach (DataRow item in dsNotas.Rows)
+                {
+                    if (item.RowState == DataRowState.Deleted) continue;
+                    if (Numero(item["conta_despesa"]) == 0)
+                        throw new Exception("Não foi escolhida a despesa para o produto  " + item["codigo"] + " - " + item["produto"] + "!");
+                    DataRow[] despesa = dtDespesas.Select("auxiliar_conta = " + Convert.ToInt64(item["conta_despesa"]));
+                    if (despesa.Length == 0)
+                        dtDespesas.Rows.Add(item["conta_despesa"], null, Numero(item["total"]));
+                    else
+                        despesa[0]["valor"] = Numero(despesa[0]["valor"]) + Numero(item["total"]);
+                    DataRow[] centros = dtCentrosCusto.Rows.Count == 0 ? new DataRow[0]
+                        : dtCentrosCusto.Select("codigo_produto = '" + item["codigo"].ToString().Replace("'", "''") + "' and item = " + item["item"]);
+                    double quantidade_centros = Math.Round(centros.Sum(c => Numero(c["quantidade"])), casas_quantidade);
+                    if (quantidade_centros != 0 && quantidade_centros != Math.Round(Numero(item["quantidade"]), casas_quantidade))
+                        throw new Exception("A quantidade do produto " + item["codigo"] + " - " + item["produto"] + "(" + Numero(item["quantidade"]).ToString("n2") + ") não coincide com o total dos centros de custo(" + quantidade_centros.ToString("n2") + ")!");
+                    foreach (DataRow centro in centros)
+                        dtCentroCustoFinal.Rows.Add(Empresa, centro["auxiliar"], Math.Round(Numero(item["total"]) / Numero(item["quantidade"]) * Numero(centro["quantidade"]), 2),
+                            txtDataEmissao.Value.Date, 3, item["estoque_id"], centro["auxiliar_conta"], 0, centro["quantidade"]);
+                    if (centros.Length > 0) total_centros += Numero(item["total"]);
+                }
+                // the invoice's value (taxes, freight, discount) goes to the first expense; the centres keep their items' value
+                if (dtDespesas.Rows.Count > 0)
+                    dtDespesas.Rows[0]["valor"] = Math.Round(Numero(dtDespesas.Rows[0]["valor"]) + Numero(txtTotal.Text) - dtDespesas.AsEnumerable().Sum(d => Numero(d["valor"])), 2);
+                if (dtCentroCustoFinal.Rows.Count > 0)
+                    dtCentroCustoFinal.Rows[0]["valor"] = Math.Round(Numero(dtCentroCustoFinal.Rows[0]["valor"]) + total_centros - dtCentroCustoFinal.AsEnumerable().Sum(c => Numero(c["valor"])), 2);
+                return "ok";
+            }
+            catch (Exception e)
+            {
+                sql_padrao_.relata_erros(this.Name, e.Message, "CalculaDespesas()", e.StackTrace);
+                return e.Message;
+            }
         }
 
         /// <summary>Despesas e centros de custo: Co_07_17 (modo 1) over this invoice's items; its OK writes the items'
