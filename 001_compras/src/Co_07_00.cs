@@ -226,7 +226,7 @@ namespace compras
             cbContas.DataSource = contas;
             DataTable padrao = Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @empresa AND item = 21", new NpgsqlParameter("empresa", Empresa));
             if (padrao.Rows.Count > 0 && padrao.Rows[0]["campo_valor"] != DBNull.Value)
-                cbContas.SelectedValue = padrao.Rows[0]["campo_valor"];
+                cbContas.SelectedValue = Convert.ToInt64(padrao.Rows[0]["campo_valor"]);
         }
 
         /// <summary>Units (record_id, descricao, abreviado), to match the XML's unit to the item's unidade_nro.</summary>

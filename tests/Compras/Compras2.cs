@@ -359,14 +359,14 @@ namespace Tests
         /// <summary>
         /// Payables of a purchase invoice (Co_07_00 → Co_07_10 → Fi_26_00): the invoice of a purchase order, paid by a
         /// non-cash payment type in two instalments (30/60 days), is saved with its payables (titulos of the invoice's
-        /// nrocomum) summing the invoice's total.
+        /// nrocomum) summing the invoice's total, its purchase debited to the default debit account.
         /// </summary>
         [Fact]
         public void NotaDeCompraGravaComAsContasAPagar()
         {
             var banco = new comandos_sql();
             Action limpa = () => banco.RetornaUpdate(comandos_sql.ComParametros(
-                "DELETE FROM titulos WHERE empresa_id = @e AND nrocomum IN (SELECT nrocomum FROM nota WHERE empresa_id = @e AND uso = 7 AND nota = 5502 AND cliente_id = 5);" +
+                string.Join("", new[] { "titulos", "corrente", "contrapartida" }.Select(t => "DELETE FROM " + t + " WHERE empresa_id = @e AND nrocomum IN (SELECT nrocomum FROM nota WHERE empresa_id = @e AND uso = 7 AND nota = 5502 AND cliente_id = 5);")) +
                 "DELETE FROM nota_item WHERE empresa_id = @e AND nota = 5502;" +
                 "DELETE FROM nota WHERE empresa_id = @e AND uso = 7 AND nota = 5502 AND cliente_id = 5;" +
                 "DELETE FROM pedido_item WHERE empresa_id = @e AND uso = 7 AND pedido = 96605; DELETE FROM pedido WHERE empresa_id = @e AND uso = 7 AND pedido = 96605",
@@ -408,6 +408,9 @@ namespace Tests
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", Convert.ToInt64(nota.Rows[0]["nrocomum"])));
                 Assert.Equal(2, titulos.Rows.Count);
                 Assert.Equal(30.0, titulos.Rows.Cast<DataRow>().Sum(r => Convert.ToDouble(r["valor"])), 2);
+                // the purchase is debited to the screen's default debit account (parameter 21, COMPRAS DE MERCADORIAS)
+                Assert.Equal(41, Convert.ToInt32(Consulta("SELECT auxiliar_conta FROM corrente WHERE empresa_id = @e AND nrocomum = @n AND valor > 0",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", Convert.ToInt64(nota.Rows[0]["nrocomum"]))).Rows[0][0]));
             }
             finally
             {
