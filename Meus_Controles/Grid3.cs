@@ -27,6 +27,7 @@ namespace Meus_Controles
             AllowUserToAddRows = false;
         }
 
+        private static readonly bool noMono = Type.GetType("Mono.Runtime") != null;
         private CurrencyManager lista;
         private IBindingList listaAvisos;
         private string colunasDaLista = "";
@@ -140,11 +141,15 @@ namespace Meus_Controles
                 System.Data.DataRowView nova = lista.List[e.NewIndex] as System.Data.DataRowView;
                 if (nova != null && nova.IsNew) lista.Position = e.NewIndex;
             }
-            // as linhas que a lista traz: o .NET avisa RowsAdded; o Mono não (Ns_04_50 habilita Salvar e Enviar ali)
-            if (e.ListChangedType == ListChangedType.ItemAdded && e.NewIndex >= 0 && e.NewIndex < Rows.Count)
-                OnRowsAdded(new DataGridViewRowsAddedEventArgs(e.NewIndex, 1));
-            else if (e.ListChangedType == ListChangedType.Reset && Rows.Count > 0)
-                OnRowsAdded(new DataGridViewRowsAddedEventArgs(0, Rows.Count));
+            // as linhas que a lista traz: o .NET avisa RowsAdded (avisá-las aqui também as repetiria); o Mono não (Ns_04_50
+            // habilita Salvar e Enviar ali)
+            if (noMono)
+            {
+                if (e.ListChangedType == ListChangedType.ItemAdded && e.NewIndex >= 0 && e.NewIndex < Rows.Count)
+                    OnRowsAdded(new DataGridViewRowsAddedEventArgs(e.NewIndex, 1));
+                else if (e.ListChangedType == ListChangedType.Reset && Rows.Count > 0)
+                    OnRowsAdded(new DataGridViewRowsAddedEventArgs(0, Rows.Count));
+            }
             SeguePosicao();
         }
 
