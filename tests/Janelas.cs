@@ -155,6 +155,15 @@ namespace Tests
             finally { fila.Clear(); Application.RemoveMessageFilter(laco); }
         }
 
+        /// <summary>A click (or double-click) of the mouse at the point of the control (in its client coordinates), as the mouse's messages reach it.</summary>
+        public static void Clica(Control controle, System.Drawing.Point ponto, bool duplo)
+        {
+            MethodInfo wndProc = controle.GetType().GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (int mensagem in duplo ? new[] { 0x201, 0x202, 0x203, 0x202 } : new[] { 0x201, 0x202 }) // button down, up, double-click, up
+                wndProc.Invoke(controle, new object[] { Message.Create(controle.Handle, mensagem, (IntPtr)1, (IntPtr)(ponto.Y << 16 | ponto.X)) });
+            Application.DoEvents();
+        }
+
         private class LacoDasTeclas : IMessageFilter
         {
             public bool PreFilterMessage(ref Message m)

@@ -17,12 +17,10 @@ namespace Tests
     {
         private static int Empresa { get { return Mestre.Properties.Settings.Default.SettingEmpresa; } }
 
-        /// <summary>A click (or double-click) of the mouse in the middle of the area of the control, as its messages.</summary>
+        /// <summary>A click (or double-click) of the mouse in the middle of the area of the control.</summary>
         private static void Clica(Control controle, Rectangle area, bool duplo)
         {
-            foreach (int mensagem in duplo ? new[] { 0x201, 0x202, 0x203, 0x202 } : new[] { 0x201, 0x202 })
-                Chama(controle, "WndProc", Message.Create(controle.Handle, mensagem, (IntPtr)1, (IntPtr)((area.Y + area.Height / 2) << 16 | (area.X + area.Width / 2))));
-            Application.DoEvents();
+            Janelas.Clica(controle, new Point(area.X + area.Width / 2, area.Y + area.Height / 2), duplo);
         }
 
         private static void DuploCliqueNo(Form tela, string arvore, string texto)

@@ -226,9 +226,7 @@ namespace Tests
                     System.Drawing.Rectangle r = achados.GetCellDisplayRectangle(0, 0, false);
                     System.Drawing.Point ponto = achados.PointToScreen(new System.Drawing.Point(r.X + r.Width / 2, r.Y + r.Height / 2));
                     Control alvo = d.GetChildAtPoint(d.PointToClient(ponto));
-                    System.Drawing.Point p = alvo.PointToClient(ponto);
-                    foreach (int mensagem in new[] { 0x201, 0x202, 0x203, 0x202 }) // button down, up, double-click, up
-                        Chama(alvo, "WndProc", Message.Create(alvo.Handle, mensagem, (IntPtr)1, (IntPtr)(p.Y << 16 | p.X)));
+                    Janelas.Clica(alvo, alvo.PointToClient(ponto), true);
                 }, () => Campo<Button>(tela, "btnLocCliente").PerformClick());
                 DataGridView clientes = Campo<DataGridView>(tela, "grid");
                 Assert.True(clientes.Rows.Count == 1 && avisos.Count == 0, string.Join("\n", avisos));
