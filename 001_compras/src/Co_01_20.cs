@@ -1993,9 +1993,9 @@ namespace compras
                 string sIni = "", sFim = "";
 
                 // Looks for a row whose editar caption matches the start box, trying etq prefixes
-                // 101..126. ltrim with the prefix as the character set strips the leading
-                // characters that appear in it. Example: prefix 101 and etq 1013 leave 3. A later
-                // prefix that matches overwrites sIni, so the highest matching prefix wins.
+                // 101..126. The position kept in sIni is the prefix minus 100. Example: etq 1013
+                // gives position 1. A later prefix that matches overwrites sIni, so the highest
+                // matching prefix wins.
                 for (var x = 1; x <= 26; x++)
                 {
                     int xxx = 100 + x;
@@ -2012,13 +2012,13 @@ namespace compras
                     {
                         if (cons.Tabela.Rows.Count > 0)
                         {
-                            sIni = cons.Tabela.Rows[0][0].ToString();
+                            sIni = x.ToString();
                         }
                     }
                 }
 
-                // Same search for the end box; sFim ends as the trimmed etq from the highest
-                // prefix 101..126 whose caption equals cb_Ate.
+                // Same search for the end box; sFim ends as the position (prefix minus 100) of the
+                // highest prefix 101..126 whose caption equals cb_Ate.
                 for (var x = 1; x <= 26; x++)
                 {
                     int xxx = 100 + x;
@@ -2033,7 +2033,7 @@ namespace compras
                     {
                         if (cons.Tabela.Rows.Count > 0)
                         {
-                            sFim = cons.Tabela.Rows[0][0].ToString();
+                            sFim = x.ToString();
                         }
                     }
                 }
@@ -2075,17 +2075,15 @@ namespace compras
                 {
                     //MONTA RELATORIO 
                     sNomea = "";
-                    // Only one row is created and added after both loops, so the report always
-                    // gets one record holding four columns.
+                    // One row is created for each position in the range, holding its four
+                    // columns.
                     dr1 = ds1.Tables[0].NewRow();
-                    for (var col = 1; col <= 4; col++)
+                    for (var x = dIni; x <= dFim; x++)
                     {
-
-                        // Walks positions dIni..dFim for each column number. The etq searched is
+                        dr1 = ds1.Tables[0].NewRow();
+                        // Walks the column numbers for each position. The etq searched is
                         // 100+x followed by the column digit. Example: x = 3, col = 2 gives 1032.
-                        // Every pass writes the same CAMPOn cell, so the row keeps the caption of
-                        // the last position in the range that has one.
-                        for (var x = dIni; x <= dFim; x++)
+                        for (var col = 1; col <= 4; col++)
                         {
                             // x is a double, so 100 + x is a double too; for whole values ToString
                             // prints no decimal point (103, not 103.0), which keeps the etq string
@@ -2113,13 +2111,13 @@ namespace compras
                             // database.
                             dr1[sCampoz] = col;
                         }
+                        ds1.Tables[0].Rows.Add(dr1);
                     }
-                    ds1.Tables[0].Rows.Add(dr1);
 
                     ReportDocument cr = new ReportDocument();
                     // The report file is chosen from TipoEtiqueta with the same code-to-layout
-                    // mapping as Panel_Escolhe. For any other code nothing is loaded, yet
-                    // SetDataSource still runs on the empty ReportDocument.
+                    // mapping as Panel_Escolhe. For any other code nothing is loaded and the
+                    // print stops with a message.
                     switch (TipoEtiqueta)
                     {
                         case 7000:
@@ -2185,7 +2183,8 @@ namespace compras
                             cr.Load(Application.StartupPath + "/relatorio/etiquetas/A4249.rpt");
                             break;
                         default:
-                            break;
+                            lb_Mensagem.Text = "Etiqueta sem relatório!";
+                            return;
                     }
                     cr.SetDataSource(ds1);
                     // The preview form must hold a CrystalReportViewer under the control name CR;
