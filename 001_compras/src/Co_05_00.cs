@@ -340,8 +340,8 @@ namespace compras
                 grid31.Rows[i].Cells[3].Value = " ";
                 grid31.Rows[i].Cells[4].Value = " ";
             }
-            AtualizaSaldo();
             ZeraValores();
+            AtualizaSaldo();
         }
           
   
@@ -423,9 +423,10 @@ namespace compras
                             DataRow[] delRows = dts1.caixa_movimento.Select(null, null, DataViewRowState.Deleted);
                             if (delRows.Length != 0)
                             {
-                                // Only the payment row saved in IdPagamento, which is the first
-                                // row loaded from the database, is named in this delete.
-                                PedidoCompra.Add("DELETE FROM caixa_movimento WHERE record_id = " + Convert.ToInt32(IdPagamento) + " AND pedido = " + Convert.ToInt32(txtPedido.Text));
+                                // Every payment row marked Deleted is named in its own delete,
+                                // by its original record_id.
+                                foreach (DataRow drDel in delRows)
+                                    PedidoCompra.Add("DELETE FROM caixa_movimento WHERE record_id = " + Convert.ToInt32(drDel["record_id", DataRowVersion.Original]) + " AND pedido = " + Convert.ToInt32(txtPedido.Text));
                             }
 
                             if (tb2 != null)
@@ -502,12 +503,12 @@ namespace compras
 
                         DataView dvView = new DataView();
 
-                        dts1.caixa_movimento.Select(drString);
+                        DataRow[] drTipo = dts1.caixa_movimento.Select(drString);
 
-                        // This loop runs over every caixa_movimento row. Each row uses up one
-                        // title number from item 31 and gets one titulos row, and that title
-                        // number is written back into the row.
-                        for (int j = 0; j < dts1.caixa_movimento.Rows.Count; j++)
+                        // This loop runs over the caixa_movimento rows of this payment type. Each
+                        // row uses up one title number from item 31 and gets one titulos row, and
+                        // that title number is written back into the row.
+                        for (int j = 0; j < drTipo.Length; j++)
                         {
                             EmpresaParametrosTitulos = sql_.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa + "  AND  item=31").Tables[0];
                             EmpresaParametrosTitulos.Rows[0]["campo_valor"] = (int)EmpresaParametrosTitulos.Rows[0]["campo_valor"] + 1;
@@ -517,11 +518,11 @@ namespace compras
                             // The title records the debit corrente number as its origin, which
                             // ties the payable to the ledger pair below.
                             Titulos.origem = (int)EmpresaParametrosCorrente.Rows[0]["campo_valor"];
-                            Titulos.vencimento = (DateTime)dts1.caixa_movimento.Rows[j]["vencimento"];
-                            Titulos.saldo = (double)dts1.caixa_movimento.Rows[j]["valor"];
+                            Titulos.vencimento = (DateTime)drTipo[j]["vencimento"];
+                            Titulos.saldo = (double)drTipo[j]["valor"];
                             Titulos.comissao = 0.0;
                             Titulos.empresa_id = Empresa;
-                            Titulos.valor = (double)dts1.caixa_movimento.Rows[j]["valor"];
+                            Titulos.valor = (double)drTipo[j]["valor"];
                             Titulos.situacao = true;
                             Titulos.baixas = 0;
                             Titulos.complemento = "Compra - " + padrao.Ge_14_00.Vendas.dts4.pedido.Rows[0]["pedido"].ToString();
@@ -531,7 +532,7 @@ namespace compras
                             dts4.titulos.Rows.Add(Titulos);
                             //CRIA DETALHE DA TABELA CAIXA MOVIMENTO
 
-                            dts1.caixa_movimento.Rows[j]["titulo"] = (int)EmpresaParametrosTitulos.Rows[0]["campo_valor"]; 
+                            drTipo[j]["titulo"] = (int)EmpresaParametrosTitulos.Rows[0]["campo_valor"]; 
                         }
                     }
                     // acerta corrente (splits amarrador com números de controle e partidas)
@@ -693,7 +694,7 @@ namespace compras
                 dts3.estoque.Rows.Add(Produto);
                 dataset.dts3.estoque_vendaRow EstoqueVenda = dts3.estoque_venda.Newestoque_vendaRow();
                 EstoqueVenda.empresa_id = padrao.Ge_14_00.Vendas.Empresa;
-                EstoqueVenda.unidade = (int)dts5.unidade.Rows[0]["record_id"];
+                EstoqueVenda.unidade = unidade;
                 EstoqueVenda.data = System.DateTime.Today;
                 EstoqueVenda.codigo = Codigo;
                 EstoqueVenda.tabela = 1;
@@ -706,6 +707,7 @@ namespace compras
                 sql_.RetornaUpdate(sqlPadrao.UpdateEstoque_Venda(dts3.estoque_venda));
 
                 dts3.estoque.Clear();
+                dts3.estoque_venda.Clear();
                 // Quotes in the code are doubled before it goes into the LIKE text. Rows[0] of the
                 // result supplies the estoque_id below.
                 dts3.estoque.Merge(sql_.RetornaDataSet("SELECT e.*,v.tabela, v.valor, v.data_final " 
