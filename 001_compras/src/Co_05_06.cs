@@ -197,7 +197,7 @@ namespace compras
 
                     // Rejects a blank or zero instalment count before it is used as a divisor
                     // below.
-                    if (txtCondicao.Text.Trim(new char[] { '_' }) != " " && txtCondicao.Text.Trim(new char[] { '_' }) != "0")
+                    if (txtCondicao.Text.Trim(new char[] { '_', ' ' }) != "" && txtCondicao.Text.Trim(new char[] { '_' }) != "0")
                     {
 
                         int vencimento = 1;
@@ -401,6 +401,23 @@ namespace compras
             // there are checked.
             if (e.ColumnIndex == 2)
             {
+                double novo;
+                if (double.TryParse(Convert.ToString(e.FormattedValue), out novo))
+                {
+                    double somaNova = novo;
+                    for (int i = 0; i < grid31.Rows.Count; i++)
+                    {
+                        if (i != e.RowIndex)
+                            somaNova += Convert.ToDouble(grid31.Rows[i].Cells["valor"].Value);
+                    }
+
+                    if (somaNova > ValorPedido + 1)
+                    {
+                        MessageBox.Show("Valor maior que o valor do pedido", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        e.Cancel = true;
+                        return;
+                    }
+                }
                 GridValor();
             }
         }
