@@ -67,7 +67,7 @@ namespace compras
 
             dts3.empresa_parametro.Clear();
             // Loads only parameters 13, 16, 17 and 41. The ORDER BY item makes Rows[1] parameter
-            // 16 when all four exist, and that row is later used as the order's vendedor.
+            // 16 when all four exist.
             dts3.empresa_parametro.Merge(sql_.RetornaDataSet("SELECT * FROM empresa_parametro WHERE empresa_id = " + Empresa + " AND item IN (13,17,41,16) ORDER BY item").Tables[0]);
 
             //============================================
@@ -235,9 +235,9 @@ namespace compras
 
         private void btnInserir_Click(object sender, EventArgs e)
         {
-            // Only the literal text "0" counts as empty; values such as "0,00" written by Limpar
-            // pass this check.
-            if (txtUnitario.Text.Trim() == "0" | txtVenda.Text.Trim() == "0")
+            // Any text that reads as zero counts as empty, including "0,00" written by Limpar.
+            double valorUnitario, valorVenda;
+            if ((Double.TryParse(txtUnitario.Text, out valorUnitario) && valorUnitario == 0) | (Double.TryParse(txtVenda.Text, out valorVenda) && valorVenda == 0))
             {
                 MessageBox.Show("Campo valor unitário ou valor venda não informado, Verifique !", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -262,7 +262,7 @@ namespace compras
                                                  "AND situacao = true AND marca = '" + SelecionaProduto.Rows[0]["marca"].ToString().Replace("'", "''") + "'").Tables[0];
 
                     // The field s is the loop index that IncluiEstoque reads to pick the Grupos
-                    // row and number the item, so it must not be changed inside the loop.
+                    // row, so it must not be changed inside the loop.
                     for (s = 0; s < Grupos.Rows.Count; s++)
                     {
                         IncluiEstoque();
@@ -313,11 +313,11 @@ namespace compras
                 ((DataRowView)pedidoBindingSource.Current)["uso"] = 2; //Compras == last USO[2]
                 ((DataRowView)pedidoBindingSource.Current)["pedido"] = PedidoNovo;
                 ((DataRowView)pedidoBindingSource.Current)["itens"] = grid31.RowCount + 1;
-                ((DataRowView)pedidoBindingSource.Current)["cliente_id"] = (int)dts2.diversos.Rows[0]["record_id"];
+                ((DataRowView)pedidoBindingSource.Current)["cliente_id"] = (int)(dts2.diversos.Columns.Contains("idfornecedor") && dts2.diversos.Rows[0]["idfornecedor"] != DBNull.Value ? dts2.diversos.Rows[0]["idfornecedor"] : dts2.diversos.Rows[0]["record_id"]);
                 ((DataRowView)pedidoBindingSource.Current)["situacao"] = true;
                 ((DataRowView)pedidoBindingSource.Current)["emissao"] = DateTime.Now;
                 ((DataRowView)pedidoBindingSource.Current)["entrega"] = DateTime.Now;
-                ((DataRowView)pedidoBindingSource.Current)["vendedor"] = (int)dts3.empresa_parametro.Rows[1]["campo_valor"];
+                ((DataRowView)pedidoBindingSource.Current)["vendedor"] = (int)dts3.empresa_parametro.Select("item = 17")[0]["campo_valor"];
                 ((DataRowView)pedidoBindingSource.Current)["em_uso"] = false;
                 ((DataRowView)pedidoBindingSource.Current)["pedido_original"] = "";
                 ((DataRowView)pedidoBindingSource.Current)["status"] = true;
@@ -390,6 +390,8 @@ namespace compras
 
         private void toolStripButton1_Click(object sender, EventArgs e) //FECHAR PEDIDO
         {
+            if (dts4.pedido.Rows.Count == 0)
+                return;
             try//CASO EXISTA PELO MENOS UM PEDIDO, BUSCA O ÚLTIMO PEDIDO E INCREMENTA EM 1
             {
                 // The new order number is one more than the highest existing purchase order (uso =
@@ -521,11 +523,11 @@ namespace compras
                 ((DataRowView)pedidoBindingSource.Current)["uso"] = 2; //Compras == last USO[2]
                 ((DataRowView)pedidoBindingSource.Current)["pedido"] = PedidoNovo;
                 ((DataRowView)pedidoBindingSource.Current)["itens"] = grid31.RowCount;
-                ((DataRowView)pedidoBindingSource.Current)["cliente_id"] = (int)dts2.diversos.Rows[0]["record_id"];
+                ((DataRowView)pedidoBindingSource.Current)["cliente_id"] = (int)(dts2.diversos.Columns.Contains("idfornecedor") && dts2.diversos.Rows[0]["idfornecedor"] != DBNull.Value ? dts2.diversos.Rows[0]["idfornecedor"] : dts2.diversos.Rows[0]["record_id"]);
                 ((DataRowView)pedidoBindingSource.Current)["situacao"] = true;
                 ((DataRowView)pedidoBindingSource.Current)["emissao"] = DateTime.Now;
                 ((DataRowView)pedidoBindingSource.Current)["entrega"] = DateTime.Now;
-                ((DataRowView)pedidoBindingSource.Current)["vendedor"] = (int)dts3.empresa_parametro.Rows[1]["campo_valor"];
+                ((DataRowView)pedidoBindingSource.Current)["vendedor"] = (int)dts3.empresa_parametro.Select("item = 17")[0]["campo_valor"];
                 ((DataRowView)pedidoBindingSource.Current)["em_uso"] = false;
                 ((DataRowView)pedidoBindingSource.Current)["pedido_original"] = "";
                 ((DataRowView)pedidoBindingSource.Current)["status"] = true;
@@ -549,7 +551,7 @@ namespace compras
             ((DataRowView)pedido_itemBindingSource.Current)["empresa_id"] = Empresa;
             ((DataRowView)pedido_itemBindingSource.Current)["uso"] = 2; //Compras == last USO[2]		
             ((DataRowView)pedido_itemBindingSource.Current)["pedido"] = dts4.pedido.Rows[0]["pedido"];
-            ((DataRowView)pedido_itemBindingSource.Current)["item"] = s + 1;
+            ((DataRowView)pedido_itemBindingSource.Current)["item"] = grid31.RowCount;
 
             ((DataRowView)pedido_itemBindingSource.Current)["codigo"] = "";
             ((DataRowView)pedido_itemBindingSource.Current)["quantidade"] = 1;
@@ -612,6 +614,8 @@ namespace compras
 
             for (short i = 0; i < dts4.pedido_item.Rows.Count; i++)
             {
+                if (Convert.ToInt32(dts4.pedido_item.Rows[i]["estoque_id"]) != 0)
+                    continue;
                 // A new product number is drawn only when unidade_nro changes from the previous
                 // row, so consecutive rows of the same group share one number and differ only by
                 // the grade suffix.
@@ -696,7 +700,7 @@ namespace compras
 
                 dts3.estoque_vendaRow estoque_venda = dts3.estoque_venda.Newestoque_vendaRow();
                 estoque_venda.empresa_id = Empresa;
-                estoque_venda.unidade = (int)dts5.unidade.Rows[0]["record_id"];
+                estoque_venda.unidade = unidade;
                 estoque_venda.data = DateTime.Today;
                 estoque_venda.codigo = codProd;
                 estoque_venda.tabela = 1;
@@ -793,8 +797,8 @@ namespace compras
                 {
                     parar = true;
                 }
-                // Comparison with the text "0,00" relies on a comma decimal separator.
-                if (grid31.Rows[i].Cells[2].Value.ToString() == "0,00")
+                // The cost is read from the bound item row.
+                if (Convert.ToDouble(((DataRowView)grid31.Rows[i].DataBoundItem)["unitario"]) == 0)
                 {
                     parar1 = true;
                 }
@@ -830,10 +834,9 @@ namespace compras
                 // The value "99999" skips the lookup and keeps the current supplier.
                 if (txtCgc.Text != "99999")
                 {
-                    dts2.diversos.Clear();
-                    dts2.diversos.Merge(sql_.RetornaDataSet("SELECT * FROM diversos " +
-                                                         " WHERE cgc_cic = '" + txtCgc.Text.Trim(new char[] { '_' }).Replace("'", "''") + "'").Tables[0]);
-                    if (dts2.diversos.Rows.Count == 0)
+                    DataTable fornecedorEncontrado = sql_.RetornaDataSet("SELECT * FROM diversos " +
+                                                         " WHERE cgc_cic = '" + txtCgc.Text.Trim(new char[] { '_' }).Replace("'", "''") + "'").Tables[0];
+                    if (fornecedorEncontrado.Rows.Count == 0)
                     {
                         MessageBox.Show("CNPJ/CPF não cadastrado !!!", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         // An unknown CNPJ/CPF clears the field and moves the focus back to it. The
@@ -843,6 +846,8 @@ namespace compras
                     }
                     else
                     {
+                        dts2.diversos.Clear();
+                        dts2.diversos.Merge(fornecedorEncontrado);
                         txtCgc.Text = dts2.diversos.Rows[0]["cgc_cic"].ToString();
                         txtNome.Text = dts2.diversos.Rows[0]["nome"].ToString();
                     }
