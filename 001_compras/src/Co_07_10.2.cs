@@ -85,8 +85,10 @@ namespace compras
 
                     }
                 }
-                catch
+                catch (Exception es)
                 {
+                    MessageBox.Show(es.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
             }
 
@@ -231,10 +233,10 @@ namespace compras
                                 // limpa os lotes que serão atualizados
                                 for(int k = 0; k < Co_07_00.ComprasCompleto.dts4.pedido_item.Rows.Count; k ++)
                                 {
-                                    // Clears the lots on every order item, not only the matched
-                                    // one. The lots are then filled again from the invoice as the
-                                    // rows are rebuilt.
-                                    Co_07_00.ComprasCompleto.dts4.pedido_item.Rows[k]["lotes"] = "";
+                                    // Clears the lots on the matched order item only. The lots are
+                                    // then filled again from the invoice as the rows are rebuilt.
+                                    if (Co_07_00.ComprasCompleto.dts4.pedido_item.Rows[k] == aa[0])
+                                        Co_07_00.ComprasCompleto.dts4.pedido_item.Rows[k]["lotes"] = "";
                                 }
                                 g = 8;
                                 dataset.dts4.pedido_itemRow aux = _pedido_itemDataTable.Newpedido_itemRow();
@@ -270,8 +272,7 @@ namespace compras
                                 aux.decimaisu = 2;
                                 aux.tabela = 1;
                                 aux.produto_id = 0;
-                                // An empty conta_despesa is taken as 0. The other branches cast it
-                                // straight to int and throw on DBNull.
+                                // An empty conta_despesa is taken as 0.
                                 aux.conta_despesa = Convert.ToInt32((string.IsNullOrEmpty(Co_07_00.ComprasCompleto.dsNotas.Rows[i]["conta_despesa"].ToString()) ? 0 : Convert.ToInt32(Co_07_00.ComprasCompleto.dsNotas.Rows[i]["conta_despesa"].ToString())));
                                 aux.centro_custo = 0;
                                 aux.ipi = (double)Co_07_00.ComprasCompleto.dsNotas.Rows[i]["ipi_percentual"];
@@ -307,7 +308,7 @@ namespace compras
 
                                 aa[0]["lotes"] = Co_07_00.ComprasCompleto.RetornaLotes(Co_07_00.ComprasCompleto.dsNotas.Rows[i]["item"].ToString());
                                 aa[0]["atualizou_estoque"] = upd_atualizou;
-                                aa[0]["conta_despesa"] = (int)Co_07_00.ComprasCompleto.dsNotas.Rows[i]["conta_despesa"];
+                                aa[0]["conta_despesa"] = string.IsNullOrEmpty(Co_07_00.ComprasCompleto.dsNotas.Rows[i]["conta_despesa"].ToString()) ? 0 : Convert.ToInt32(Co_07_00.ComprasCompleto.dsNotas.Rows[i]["conta_despesa"].ToString());
                                 aa[0]["despesa"] = Co_07_00.ComprasCompleto.dsNotas.Rows[i]["despesa"];
                                 aa[0]["peso"] = Convert.ToDouble(custoMercadoria);
                                 aa[0]["teto"] = (double)Co_07_00.ComprasCompleto.dsNotas.Rows[i]["qtd_estocagem"];
@@ -365,7 +366,7 @@ namespace compras
                             aux.decimaisu = 2;
                             aux.tabela = 1;
                             aux.produto_id = 0;
-                            aux.conta_despesa = (int)Co_07_00.ComprasCompleto.dsNotas.Rows[i]["conta_despesa"];
+                            aux.conta_despesa = string.IsNullOrEmpty(Co_07_00.ComprasCompleto.dsNotas.Rows[i]["conta_despesa"].ToString()) ? 0 : Convert.ToInt32(Co_07_00.ComprasCompleto.dsNotas.Rows[i]["conta_despesa"].ToString());
                             aux.centro_custo = 0;
                             aux.ipi = (double)Co_07_00.ComprasCompleto.dsNotas.Rows[i]["ipi_percentual"];
                             aux.cfo = Co_07_00.ComprasCompleto.dsNotas.Rows[i]["cfo"].ToString();
@@ -579,10 +580,10 @@ namespace compras
                             if ((bool)grid31.Rows[i].Cells[4].Value && grid31.Rows[i].Cells[0].Value.ToString().Trim() != "1")
                             {// programa o desdobramento
                                 // The first payment type that is split into installments reuses
-                                // the number already reserved in MAX_Corrente. Every later one
-                                // takes the next number, so no two ledger entries get the same
-                                // numero.
-                                if (desdobramentos > 0) MAX_Corrente++;
+                                // the number already reserved in MAX_Corrente, unless an earlier
+                                // entry has already taken it. Every later one takes the next
+                                // number, so no two ledger entries get the same numero.
+                                if (desdobramentos > 0 || MAX_Corrente != NumeroComum) MAX_Corrente++;
                                 desdobramentos++;
                                 // Numeropartida keeps the number of the supplier-side entry so the
                                 // contrapartida pair can link it to the stock entry created next.
@@ -975,6 +976,7 @@ namespace compras
                     Co_07_00.ComprasCompleto.dts1.corrente.Rows.Add(c2);
                     if (Co_07_00.ComprasCompleto.radioEstoque.Checked)
                     {
+                        Numeropartida = MAX_Corrente;
                         MAX_Corrente++;
 
                         dataset.dts1.correnteRow c3 = Co_07_00.ComprasCompleto.dts1.corrente.NewcorrenteRow();
@@ -1013,8 +1015,7 @@ namespace compras
                         // CRIA CONTRAPARTIDA
                         dataset.dts1.contrapartidaRow cp = Co_07_00.ComprasCompleto.dts1.contrapartida.NewcontrapartidaRow();
                         cp.empresa_id = Empresa;
-                        // In this branch Numeropartida is the value left over from an earlier save
-                        // or from the field's default.
+                        // In this branch Numeropartida holds the number of the supplier entry c2.
                         cp.conta = Numeropartida;
                         cp.contra = MAX_Corrente;
                         cp.nrocomum = NumeroComum;
@@ -1187,6 +1188,7 @@ namespace compras
                                 c2.uso = 7;
                                 Co_07_00.ComprasCompleto.dts1.corrente.Rows.Add(c2);
 
+                                Numeropartida = MAX_Corrente;
                                 MAX_Corrente++;
                                 dataset.dts1.correnteRow c3 = Co_07_00.ComprasCompleto.dts1.corrente.NewcorrenteRow();
                                 c3.empresa_id = Empresa;
