@@ -146,15 +146,9 @@ namespace compras
 
             for (int cont = 0; cont < ds.Tables["TipoPagamentos"].Rows.Count; cont++)
             {
-                // A payment type is dropped unless it is credit card, deposit, debit card, TED or
-                // DOC (10, 7, 5, 2, 3); the "== 12" test adds nothing since 12 is already outside
-                // that set.
-                if ((Convert.ToInt32(ds.Tables["TipoPagamentos"].Rows[cont]["item"]) != 10 && //Cartão de crédito
-                    Convert.ToInt32(ds.Tables["TipoPagamentos"].Rows[cont]["item"]) != 7 &&// Depósito
-                    Convert.ToInt32(ds.Tables["TipoPagamentos"].Rows[cont]["item"]) != 5 && //cartão de débito
-                    Convert.ToInt32(ds.Tables["TipoPagamentos"].Rows[cont]["item"]) != 2 && // TED
-                    Convert.ToInt32(ds.Tables["TipoPagamentos"].Rows[cont]["item"]) != 3) || // DOC                
-                    Convert.ToInt32(ds.Tables["TipoPagamentos"].Rows[cont]["item"]) == 12 // adto
+                // Only the advance type (12) is dropped here; types 11 and 13 to 17 are checked
+                // below.
+                if (Convert.ToInt32(ds.Tables["TipoPagamentos"].Rows[cont]["item"]) == 12 // adto
                    )
                 {
                     // Delete only marks the row, so the row count stays the same and the loop
@@ -295,7 +289,7 @@ namespace compras
                     double total_forma = Convert.ToDouble(TotalcomBloqueio - Convert.ToDouble(Co_07_00.ComprasCompleto.txtIpi.Text));
 
                     //Caso todas as parcelas dos títulos estejam preenchidos no Nfe, os valores são jogados na grid.
-                    if (total_forma == Convert.ToDouble(Math.Round(valor_conta, 2)))
+                    if (Math.Round(total_forma, 2) == Convert.ToDouble(Math.Round(valor_conta, 2)))
                     {
                         for (int i = 0; i < dsPagamento.Rows.Count; i++)
                         {
@@ -423,10 +417,10 @@ namespace compras
                     dtContas.Merge(consulta.RetornaDataSet("SELECT auxiliar, descricao FROM contas c WHERE (c.empresa_id = " + Empresa + ") AND (situacao =2)").Tables[0], true, MissingSchemaAction.Add);
 
                     #endregion
+                    valor_conta = 0;
                     for (int cont = 0; cont < Co_07_00.ComprasCompleto.dtCaixaXML.Rows.Count; cont++)
                     {
-                        // valor_conta still holds the total from the block above; the file amounts
-                        // are added on top of it.
+                        // valor_conta is reset above, so it holds only the file amounts.
                         valor_conta += Convert.ToDouble(Co_07_00.ComprasCompleto.dtCaixaXML.Rows[cont]["valor"]);
                     }
 
@@ -442,7 +436,7 @@ namespace compras
 
                     // When the parent's cash entries do not match the file total, the full amount
                     // goes to the boleto row. The file installments below are built either way.
-                    if (valor_caixa != Convert.ToDouble(Math.Round(valor_conta, 2)))
+                    if (Math.Round(valor_caixa, 2) != Convert.ToDouble(Math.Round(valor_conta, 2)))
                     {
                         dts1.caixa_movimento.Rows.Clear();
 
@@ -517,9 +511,9 @@ namespace compras
                 for (int i = 0; i < dts1.caixa_movimento.Rows.Count; i++)
                     valor_lancado += Convert.ToDouble(dts1.caixa_movimento.Rows[i]["valor"]);
                 #endregion
-                // If the installments do not add up exactly to the target (plain double
-                // comparison, no rounding), the grid is cleared with the Clear button logic.
-                if (valor_lancado != TotalcomBloqueio)
+                // If the installments do not add up to the target (both rounded to two
+                // decimals), the grid is cleared with the Clear button logic.
+                if (Math.Round(valor_lancado, 2) != Math.Round(TotalcomBloqueio, 2))
                     btnLimpa_Click(new object(), new EventArgs());
 
 
