@@ -63,9 +63,6 @@ namespace compras
                 #region salvar parametros
 
                     gridCFOP.EndEdit();
-                    // The shared blocked list is cleared here and refilled only after the update
-                    // is built, so a failure below leaves it empty until reload.
-                    Co_07_00.ComprasCompleto.cfops_bloqueadas.Clear();
 
                     #region valida dados informados
                         // Deleted and detached rows are skipped here and when collecting the
@@ -146,6 +143,8 @@ namespace compras
 
                       Co_07_00.ComprasCompleto.cfops_bloqueadas.Clear();
                       Co_07_00.ComprasCompleto.cfops_bloqueadas.AddRange(cfops);
+                      Co_07_00.ComprasCompleto.cfops_bloqueadas_custo.Clear();
+                      Co_07_00.ComprasCompleto.cfops_bloqueadas_custo.AddRange(cfopsCusto);
 
                       // The whole settings array is stored as one ';'-joined string in item 53 for
                       // this company, so each value's position is its meaning: slot 25 is the
