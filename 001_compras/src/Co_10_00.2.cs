@@ -390,7 +390,7 @@ namespace compras
 
                 // Both the "-procNFe"/"-procCTe" suffixes and the "NFe"/"CTe" prefixes are
                 // removed, leaving only the 44-digit key. The key is sliced by position below.
-                string nomeArq = Path.GetFileNameWithoutExtension(arq).Replace("-procNFe", "").Replace("NFe", "").Replace("CTe", "").Replace("-procCTe", "");
+                string nomeArq = Path.GetFileNameWithoutExtension(arq).Replace("-procNFe", "").Replace("-procCTe", "").Replace("NFe", "").Replace("CTe", "");
 
                 // Key digits 2–3 are the year and 4–5 the month, shown as "MM/AA". For example, a
                 // key starting "35" + "24" + "03" gives state code 35 and "03/24".
