@@ -72,9 +72,9 @@ namespace compras
                     }
                     else
                     {
-                        // This branch reads the current row of gridXMLs, the invoice grid, not
-                        // gridXMLCte; a situation of 2 selects the out-of-deadline message.
-                        if (Convert.ToInt32(gridXMLs.CurrentRow.Cells["colSituacao"].Value.ToString()) == 2)
+                        // This branch reads the same flag of the current gridXMLCte row; a
+                        // value of 2 selects the out-of-deadline message.
+                        if (Convert.ToInt32(gridXMLCte.CurrentRow.Cells["dataGridViewTextBoxColumn9"].Value) == 2)
                         {
                             MessageBox.Show("O XML não foi baixado pois está fora do prazo! Não é possível dar entrada na nota fiscal!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
@@ -88,7 +88,7 @@ namespace compras
                 if (e.ColumnIndex == colDacte.Index)
                 {
                     // 0 is portrait and 1 is landscape, taken from rbRetrato; the value is set
-                    // here but the print call below passes the literal 1.
+                    // here and passed to the print call below.
                     int formato = 0;
                     string arq = "";
                     if (rbRetrato.Checked)
@@ -104,7 +104,7 @@ namespace compras
                         // The freight document is printed only when the XML parsed successfully; a
                         // missing file shows nothing at all.
                         if (dc.importou_sucesso)
-                            relatorios_crystal.AbreTela(cte_xml.MontaDacteXML(1, true, dc));
+                            relatorios_crystal.AbreTela(cte_xml.MontaDacteXML(formato, true, dc));
                         else
                         {
                             MessageBox.Show("Erro ao importar arquivo!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
