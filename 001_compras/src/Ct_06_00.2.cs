@@ -73,16 +73,16 @@ namespace compras
                         else
                         {
                             string[] email = gridFornecedores.CurrentRow.Cells["colEmail"].Value.ToString().Split(';');
+                            List<string> validos = new List<string>();
                             foreach (string email2 in email)
                             {
                                 if (!string.IsNullOrEmpty(email2.Trim()))
                                 {
-                                    if (!padrao.utilitarios.ValidaEmail(email2))
-                                        gridFornecedores.CurrentRow.Cells["colEmail"].Value =
-                                            gridFornecedores.CurrentRow.Cells["colEmail"].Value.ToString().
-                                            Replace(email2 + ";", "").Replace(email2, "");
+                                    if (padrao.utilitarios.ValidaEmail(email2.Trim()))
+                                        validos.Add(email2);
                                 }
                             }
+                            gridFornecedores.CurrentRow.Cells["colEmail"].Value = string.Join(";", validos);
                         }
                     }
                     break;
@@ -106,16 +106,16 @@ namespace compras
                         else
                         {
                             string[] email = gridFornecedores.CurrentRow.Cells["colEmail"].Value.ToString().Split(';');
+                            List<string> validos = new List<string>();
                             foreach (string email2 in email)
                             {
                                 if (!string.IsNullOrEmpty(email2.Trim()))
                                 {
-                                    if (!padrao.utilitarios.ValidaEmail(email2))
-                                        gridFornecedores.CurrentRow.Cells["colEmail"].Value =
-                                            gridFornecedores.CurrentRow.Cells["colEmail"].Value.ToString().
-                                            Replace(email2 + ";", "").Replace(email2, "");
+                                    if (padrao.utilitarios.ValidaEmail(email2.Trim()))
+                                        validos.Add(email2);
                                 }
                             }
+                            gridFornecedores.CurrentRow.Cells["colEmail"].Value = string.Join(";", validos);
                         }
                     }
                     break;
