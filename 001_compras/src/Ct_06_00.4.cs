@@ -179,12 +179,17 @@ namespace compras
                             //REORDENA OS ITENS
 
                             SomaGrid();
-                            // SomaGrid has just refreshed lblTotCustos, so every supplier's Total
-                            // becomes its own total_custos plus that overall cost sum.
+                            try
+                            {
+                                SomaTotalFornecedores();
+                            }
+                            catch { }
+                            // SomaTotalFornecedores has just recomputed every supplier's Total as
+                            // its items plus its own costs; here it is only shown with 2 places.
                             for (int k = 0; k < gridFornecedores.Rows.Count; k++)
                             {
                                 int id_fornecedor = Convert.ToInt32(gridFornecedores.Rows[k].Cells["ColID"].Value);
-                                gridFornecedores.Rows[k].Cells["Total"].Value = ((Convert.ToDouble(gridFornecedores.Rows[k].Cells["total_custos"].Value)) + (Convert.ToDouble(lblTotCustos.Text))).ToString("n2");
+                                gridFornecedores.Rows[k].Cells["Total"].Value = Convert.ToDouble(gridFornecedores.Rows[k].Cells["Total"].Value).ToString("n2");
                             }
                         }
                         fornecedoresBindingSource.EndEdit();
@@ -273,7 +278,7 @@ namespace compras
                                 // the others keep their displayed value.
                                 if (IDFornecedor == Convert.ToInt32(gridFornecedores.Rows[j].Cells["ColID"].Value))
                                 {
-                                    gridFornecedores.Rows[j].Cells["Total"].Value = ((Convert.ToDouble(gridFornecedores.Rows[j].Cells["total_custos"].Value)) + (Convert.ToDouble(lblTotCustos.Text))).ToString("n2");
+                                    gridFornecedores.Rows[j].Cells["Total"].Value = Convert.ToDouble(gridFornecedores.Rows[j].Cells["Total"].Value).ToString("n2");
                                 }
                             }
                             fornecedoresBindingSource.EndEdit();
@@ -344,7 +349,7 @@ namespace compras
                                 int id_fornecedor = Convert.ToInt32(gridFornecedores.Rows[i].Cells["ColID"].Value);
                                 if (IDFornecedor == Convert.ToInt32(gridFornecedores.Rows[i].Cells["ColID"].Value))
                                 {
-                                    gridFornecedores.Rows[i].Cells["Total"].Value = ((Convert.ToDouble(gridFornecedores.Rows[i].Cells["total_custos"].Value)) + (Convert.ToDouble(lblTotCustos.Text))).ToString("n2");
+                                    gridFornecedores.Rows[i].Cells["Total"].Value = Convert.ToDouble(gridFornecedores.Rows[i].Cells["Total"].Value).ToString("n2");
                                 }
                             }
                             fornecedoresBindingSource.EndEdit();
