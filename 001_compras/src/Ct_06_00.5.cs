@@ -25,8 +25,8 @@ namespace compras
                 // Loads one row per quotation line answered by a supplier order with uso = 8. The
                 // joins are inner joins, so a supplier without a tipo_endereco 1 address drops
                 // out, and one with two such addresses repeats every line. The telefone and email
-                // subqueries are scalar, so more than one matching contact raises a database
-                // error. Merging into an empty table with MissingSchemaAction.Add takes the column
+                // subqueries are scalar and return at most one matching contact each.
+                // Merging into an empty table with MissingSchemaAction.Add takes the column
                 // schema from the query result.
                 dt_proposta.Merge(Consulta_SQL.RetornaDataSet(" SELECT c.record_id, c.item, c.empresa_id, c.pedido, c.produto_id, c.codigo, c.quantidade " +
                     " , c.valor, c.escolhido, c.ipi, c.icms, c.unidade, c.cotacao, p.vendedor AS numero_requisicao " +
@@ -37,8 +37,8 @@ namespace compras
                     " , p.pedido_original AS cod_pagamento, p.venda_dia AS prazo " +
                     " , p.cliente_id AS fornecedor_id, '' AS observacao " +
                     " , d.nome AS fornecedor, d.cgc_cic, c.descricao AS material, estoque.nome AS produto2, p.uso, de.endereco, de.cep, de.cidade, de.estado, de.bairro, CAST(0 AS double precision) AS custos " +
-                    " , (SELECT dc.descricao FROM diversos_contatos dc WHERE tipo = 1 AND local = 1 AND dc.empresa_id = d.record_id) AS telefone " +
-                    " , (SELECT dc.descricao FROM diversos_contatos dc WHERE tipo = 3 AND dc.local = 1 AND dc.empresa_id = d.record_id) AS email " +
+                    " , (SELECT dc.descricao FROM diversos_contatos dc WHERE tipo = 1 AND local = 1 AND dc.empresa_id = d.record_id LIMIT 1) AS telefone " +
+                    " , (SELECT dc.descricao FROM diversos_contatos dc WHERE tipo = 3 AND dc.local = 1 AND dc.empresa_id = d.record_id LIMIT 1) AS email " +
                     " FROM cotacao c, pedido p, diversos d, estoque, diversos_enderecos de " +
                     " WHERE c.pedido = p.pedido " +
                     " AND c.empresa_id = p.empresa_id " +
@@ -246,11 +246,11 @@ namespace compras
                     str_frete = str_frete[0].ToString().Split(';');
 
                     // Row l and supplier line d move forward together (see d++ below), so row l
-                    // gets this supplier's d-th line. The supplier needs at least as many lines as
-                    // there are report rows, in the same item order, or dfr[d] throws.
+                    // gets this supplier's d-th line. Rows past the supplier's last line are left
+                    // empty for this slot.
                     for (int d = 0; d < dfr.Length; d++)
                     {
-                        for (int l = 0; l < dt_relatorio.Rows.Count; l++)
+                        for (int l = 0; l < dt_relatorio.Rows.Count && d < dfr.Length; l++)
                         {
                             // Gives the slot's grand total a value before the first pass. The loop
                             // at the end of this block overwrites it.
