@@ -512,7 +512,7 @@ namespace compras
             stringBuilder.AppendLine("Ao Departamento de Vendas <br /> <br /> <br />");
             stringBuilder.AppendLine("Vimos por meio deste e-mail solicitar a cotação de preços dos materiais que constam na relação abaixo, tanto preços à vista quanto as condições de parcelamento disponíveis, assim como prazos de entrega. <br />");
             // The values are concatenated into the URL and HTML as they are, with no encoding.
-            stringBuilder.AppendLine("Por favor, acesse o site: <a href=\"http://www.cotacao-online.example/cotacaoonline/index.php?cotacao=" + this.NroCotacao.ToString() + "&cnpj_fornecedor=" + Mestre.Properties.Settings.Default.SettingCnpj + "&cnpj_cliente=" + cnpj + "&senha=" + senha.ToString() + "\">Cotação Online Welnozo</a> e entre com os dados da cotação. <br /> <br /> <br />");
+            stringBuilder.AppendLine("Por favor, acesse o site: <a href=\"http://www.cotacao-online.example/cotacaoonline/index.php?cotacao=" + this.NroCotacao.ToString() + "&cnpj_fornecedor=" + cnpj + "&cnpj_cliente=" + Mestre.Properties.Settings.Default.SettingCnpj + "&senha=" + senha.ToString() + "\">Cotação Online Welnozo</a> e entre com os dados da cotação. <br /> <br /> <br />");
             stringBuilder.AppendLine("<strong>Atenção:</strong> Caso haja algum problema no link acima, <a href=\"http://www.cotacao-online.example/cotacaoonline/\">clique aqui </a> e entre com os dados descritos abaixo: <br /> <br /> <br />");
             stringBuilder.AppendLine("<strong>CNPJ/CPF do Fornecedor:</strong> " + cnpj + " <br />");
             stringBuilder.AppendLine("<strong>CNPJ/CPF do Cliente:</strong> " + Mestre.Properties.Settings.Default.SettingCnpj + " <br />");
