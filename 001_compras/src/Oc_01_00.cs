@@ -1209,7 +1209,13 @@ namespace compras
                 row.produto = dr[0]["nome"].ToString();
                 // Quantity is parsed from the dialog text with the current culture. The dialog
                 // resets this text to "1,000" below, which expects a comma decimal separator.
-                row.quantidade = Convert.ToDouble(re_05_00.txtQuantidade.Text);
+                double qtd;
+                if (!double.TryParse(re_05_00.txtQuantidade.Text, out qtd))
+                {
+                    MessageBox.Show("Quantidade inválida.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                row.quantidade = qtd;
 
 
                 // When the option is checked, new lines start at a unit price of 0 instead of the
@@ -1232,10 +1238,12 @@ namespace compras
                 row.item = Convert.ToInt16(oc_01_00.dts4.pedido_item.Rows.Count + 1);
                 row.estoque_id = Convert.ToInt32(dr[0]["record_id"]);
                 row.tipo_produto = Convert.ToInt32(dr[0]["tipo"].ToString());
-                // This line indexes dr_und[0] without the length check used above, so a product
-                // whose unit is not found throws here.
-                row.unidade = dr_und[0]["abreviado"].ToString();
-                row.unidade_nro = Convert.ToInt32(dr_und[0]["record_id"]);
+                // The unit fields are set only when the unit record is found.
+                if (dr_und.Length != 0)
+                {
+                    row.unidade = dr_und[0]["abreviado"].ToString();
+                    row.unidade_nro = Convert.ToInt32(dr_und[0]["record_id"]);
+                }
                 row.desconto = 0;
                 row.marca = dr[0]["marca"].ToString();
                 row.teto = 0;
@@ -1288,27 +1296,31 @@ namespace compras
 
         /// <summary>
         /// Message 16 is the Win32 WM_CLOSE message. It is caught here so the order lock is
-        /// released however the window gets closed, before the base handler runs the normal close
-        /// path.
+        /// released however the window gets closed, after the base handler runs the normal close
+        /// path and the close was not cancelled.
         /// </summary>
         protected override void WndProc(ref Message m)
         {
-            // Setting fechar and then testing it means the lock release always runs on WM_CLOSE.
+            long numeroPedido = 0;
+            bool liberaPedido = false;
+            // Setting fechar and then testing it means the order number is always read on
+            // WM_CLOSE.
             if (m.Msg == 16)
             {
                 Oc_02_00.oc_02_00.fechar = true;
                 if (Oc_02_00.oc_02_00.fechar)
                 {
-                    long numeroPedido;
                     // The lock is released only when the order number box holds a value that
                     // parses as a long. A new order with no number touches no row.
                     if (Oc_02_00.oc_02_00.txtNumero.Text != "" && long.TryParse(Oc_02_00.oc_02_00.txtNumero.Text.Trim(), out numeroPedido))
                     {
-                        this.Consulta_SQL.RetornaUpdate("UPDATE pedido SET em_uso= False WHERE pedido= " + numeroPedido.ToString() + "   AND empresa_id =" + this.Empresa.ToString() + " and uso=7");
+                        liberaPedido = true;
                     }
                 }
             }
             base.WndProc(ref m);
+            if (liberaPedido && (this.IsDisposed || !this.Visible))
+                this.Consulta_SQL.RetornaUpdate("UPDATE pedido SET em_uso= False WHERE pedido= " + numeroPedido.ToString() + "   AND empresa_id =" + this.Empresa.ToString() + " and uso=7");
         }
 
         private void grid1_DataError(object sender, DataGridViewDataErrorEventArgs e)
