@@ -368,7 +368,7 @@ namespace compras
                                 pedido_originalTextBox.Text = Oc_01_00.oc_01_00.dts4.pedido.Rows[0]["pedido_original"].ToString();
                                 AtualizaUso(Convert.ToInt32(txtNumero.Text), true);
                                 if (PedidoemUso != 0)
-                                    AtualizaUso(Convert.ToInt32(txtNumero.Text), false);
+                                    AtualizaUso(PedidoemUso, false);
                                 PedidoemUso = Convert.ToInt32(txtNumero.Text);
 
                                 ((DataTable)Oc_01_00.oc_01_00.dts4.pedido).Rows.Clear();
