@@ -51,6 +51,7 @@ namespace compras
             dts3.estoqueDataTable dtItens = new dts3.estoqueDataTable();
             TableEstoqueLogs.Clear();
             DataRow drLog;
+            bool colunasLog = false;
 
             StringBuilder codigos = new StringBuilder();
 
@@ -98,11 +99,11 @@ namespace compras
                             }
                             else
                             {
-                                // Cancelling takes this line's quantity out of the count but keeps
-                                // valor_total as stored. So the average here is the stored value
+                                // Cancelling takes this line's quantity and quantity*unitario out
+                                // of the stored totals. So the average here is the remaining value
                                 // spread over the smaller quantity.
                                 new_qtd = Convert.ToDouble(dv.ToTable().Rows[0]["total"]) - Convert.ToDouble(Oc_01_00.oc_01_00.dts4.pedido_item.Rows[i]["quantidade"]);
-                                valor_total = Convert.ToDouble(dv.ToTable().Rows[0]["valor_total"]);
+                                valor_total = Convert.ToDouble(dv.ToTable().Rows[0]["valor_total"]) - (Convert.ToDouble(Oc_01_00.oc_01_00.dts4.pedido_item.Rows[i]["quantidade"]) * Convert.ToDouble(Oc_01_00.oc_01_00.dts4.pedido_item.Rows[i]["unitario"]));
                             }
                             // A quantity of zero or below would divide by zero or give a negative
                             // cost, so the average is set to 0 instead.
@@ -150,19 +151,23 @@ namespace compras
                         {
                             try
                             {
-                                // The log table's rows and columns are cleared for every item, so
-                                // at most one row, for the last item processed, is left to be
-                                // logged below. The empty catch swallows errors from rebuilding
+                                // The log table's rows and columns are cleared and rebuilt once,
+                                // before the first item, so every item processed keeps its row to
+                                // be logged below. The empty catch swallows errors from rebuilding
                                 // the columns.
-                                TableEstoqueLogs.Rows.Clear();
-                                TableEstoqueLogs.Columns.Clear();
-                                if (gera_log)
+                                if (!colunasLog)
                                 {
-                                    TableEstoqueLogs.Columns.Add("estoque_id", typeof(int));
-                                    TableEstoqueLogs.Columns.Add("codigo", typeof(string));
-                                    TableEstoqueLogs.Columns.Add("sinal", typeof(string));
-                                    TableEstoqueLogs.Columns.Add("quantidade", typeof(double));
-                                    TableEstoqueLogs.Columns.Add("custo_medio", typeof(double));
+                                    TableEstoqueLogs.Rows.Clear();
+                                    TableEstoqueLogs.Columns.Clear();
+                                    if (gera_log)
+                                    {
+                                        TableEstoqueLogs.Columns.Add("estoque_id", typeof(int));
+                                        TableEstoqueLogs.Columns.Add("codigo", typeof(string));
+                                        TableEstoqueLogs.Columns.Add("sinal", typeof(string));
+                                        TableEstoqueLogs.Columns.Add("quantidade", typeof(double));
+                                        TableEstoqueLogs.Columns.Add("custo_medio", typeof(double));
+                                    }
+                                    colunasLog = true;
                                 }
                                 
                             }
@@ -320,9 +325,9 @@ namespace compras
                                 string strAdCustoPVenda1 = ", custo_mercadoria = " + vlCustoMercadoria.ToString().Replace(",", ".");
                                 string strAdCustoPVenda2 = ", custo_medio = " + custo_medio.ToString().Replace(",", ".");
 
-                                // Here a checked box clears both cost assignments, the opposite of
+                                // Here an unchecked box clears both cost assignments, matching
                                 // AtualizaEstoque, where the checked box adds them.
-                                if (ckAtCustoPVenda.Checked)
+                                if (!ckAtCustoPVenda.Checked)
                                 {
                                     strAdCustoPVenda1 = "";
                                     strAdCustoPVenda2 = "";
