@@ -481,7 +481,9 @@ namespace compras
                 Oc_01_00.oc_01_00.lblTotCustos.Text = TotalCustos();
                 Oc_01_00.oc_01_00.lblTotItens.Text = Convert.ToDouble(TotalGrid()).ToString("n2");
                 Oc_01_00.oc_01_00.lblTotalDesconto.Text = Convert.ToDouble(TotalDescontos()).ToString("n2");
-                Oc_01_00.oc_01_00.lblTotal.Text = (Convert.ToDouble(Oc_01_00.oc_01_00.lblTotCustos.Text) + Convert.ToDouble(Oc_01_00.oc_01_00.lblTotItens.Text)).ToString("n2");
+                CarregarTotalIPI();
+                Oc_01_00.oc_01_00.lblTotal.Text = (Convert.ToDouble(Oc_01_00.oc_01_00.lblTotCustos.Text) + Convert.ToDouble(Oc_01_00.oc_01_00.lblTotItens.Text)
+                    - Convert.ToDouble(Oc_01_00.oc_01_00.lblTotalDesconto.Text) + total_ipi).ToString("n2");
             }
         }
         public void TotaisGerais()
