@@ -38,7 +38,7 @@ namespace compras
 
 		private void grid31_CellClick(object sender, DataGridViewCellEventArgs e)
 		{
-			if (e.ColumnIndex == colAdicionar.Index)
+			if (e.ColumnIndex == colAdicionar.Index && e.RowIndex >= 0)
 			{
 				#region adiciona detalhes do pedido filial
 				Oc_01_00.oc_01_00.Novo();
@@ -60,8 +60,8 @@ namespace compras
 
 				// Stock is fetched again for the local company so product id, name, brand and type
 				// come from this company's records, not the branch's; codes are quoted with single
-				// quotes doubled. An order with no items yields an empty IN list.
-				dtEstoque = ConsultaSQL.RetornaDataSet("SELECT * FROM estoque WHERE empresa_id = " + Empresa.ToString() + " AND codigo in(" + String.Join(",", itens_pedido) + ")").Tables[0];
+				// quotes doubled. An order with no items skips this query.
+				dtEstoque = itens_pedido.Count == 0 ? new DataTable() : ConsultaSQL.RetornaDataSet("SELECT * FROM estoque WHERE empresa_id = " + Empresa.ToString() + " AND codigo in(" + String.Join(",", itens_pedido) + ")").Tables[0];
 
 				for (int i = 0; i < dt.Rows.Count; i++)                
 				{
