@@ -171,7 +171,7 @@ namespace compras
             {
                 // The value filter always limits to the emission period. The end is stretched to
                 // the last second of the final day, so orders issued later that day still match.
-                criterio = " AND p.emissao BETWEEN '" + dataInicial.Value.Date + "' AND '" + dataFinal.Value.AddDays(1).AddSeconds(-1) + "'";
+                criterio = " AND p.emissao BETWEEN '" + dataInicial.Value.Date + "' AND '" + dataFinal.Value.Date.AddDays(1).AddSeconds(-1) + "'";
 
                 // The value is formatted with the current culture's "n2" and then rewritten as an
                 // SQL decimal. This only works when the thousands separator is '.' and the decimal
@@ -205,13 +205,13 @@ namespace compras
             {
                 sSQL = " SELECT p.pedido, p.emissao,p.entrega,p.pedido_original,p.caixa, 0 as uso, p.cliente_id, d.nome as fornecedor, p.vendedor, d2.nome as comprador,SUM(pi.unitario * pi.quantidade - pi.desconto + ((pi.unitario * pi.quantidade) * (pi.ipi/100)) ) as total, '' as grupo, p.itens, p.n_os as cotacao, SUM(pi.desconto), p.transferencia as requisicao,  "
                     + " (CASE WHEN p.situacao = true then 'Fechado' else 'Aberto' end) as situacao_x, (CASE WHEN p.caixa = true then 'Fechado' else 'Aberto' end) as financeiro, cx.cupom " +
-                    " as nota, pi.desconto, (Cast('0' as double precision)) as custos, transferencia as requisicao " +
+                    " as nota, SUM(pi.desconto) as desconto, (Cast('0' as double precision)) as custos, transferencia as requisicao " +
                     "  FROM pedido p, diversos d, diversos d2, pedido_item pi, caixa_movimento cx  "
                     + "WHERE pi.n_os = 0 AND cx.parcela = 1 AND cx.empresa_id = p.empresa_id AND cx.pedido = p.pedido AND cx.uso = p.uso" +
                                " AND p.empresa_id =  pi.empresa_id and p.uso = pi.uso AND " +
                               " p.pedido = pi.pedido  AND d.record_id = p.cliente_id AND d2.record_id = p.vendedor "
                              + " AND  p.uso in (2,7) " + " AND p.empresa_id = " + Empresa + criterio + situacao + cliente
-                             + " GROUP BY p.pedido, p.emissao,p.entrega,p.pedido_original,p.caixa, d.nome , d2.nome, p.itens, p.situacao, p.vendedor, cx.pedido, cx.cupom,p.n_os, p.transferencia, pi.desconto, p.cliente_id " +
+                             + " GROUP BY p.pedido, p.emissao,p.entrega,p.pedido_original,p.caixa, d.nome , d2.nome, p.itens, p.situacao, p.vendedor, cx.pedido, cx.cupom,p.n_os, p.transferencia, p.cliente_id " +
                     "    ORDER BY " + cbOrdem.SelectedValue;
             }
             else
@@ -353,7 +353,7 @@ namespace compras
                             pedidosTipo.Add(Convert.ToInt32(dtFiltro.ToTable().Rows[i]["pedido"]));
                         }
                         DataView dtFiltroMostra = new DataView(dtPedido);
-                        dtFiltroMostra.RowFilter = "pedido in(" + String.Join(",", pedidosTipo) + ")";
+                        dtFiltroMostra.RowFilter = pedidosTipo.Count > 0 ? "pedido in(" + String.Join(",", pedidosTipo) + ")" : "1 = 0";
 
                         // The filtered rows are copied out before clearing because the view reads
                         // from dtPedido itself.
@@ -385,6 +385,10 @@ namespace compras
                                 for (int i = 0; i < dtCx.Rows.Count; i++)
                                 {
                                     dtCx.Rows[i]["uso"] = dtCx.Rows[i]["diversos_id"];
+                                }
+                                for (int i = 0; i < dtNotas.Rows.Count; i++)
+                                {
+                                    dtNotas.Rows[i]["uso"] = dtNotas.Rows[i]["cliente_id1"];
                                 }
                                 break;
                             case "Emissão":
