@@ -178,12 +178,12 @@ namespace compras
 
             for (int i = 0; i < Co_07_00.ComprasCompleto.dsNotas.Rows.Count; i++)
             {
-                // Deleted rows are skipped because reading their fields would throw. pis and
-                // cofins must be filled, or the conversion fails.
+                // Deleted rows are skipped because reading their fields would throw. Empty pis
+                // and cofins count as zero.
                 if (Co_07_00.ComprasCompleto.dsNotas.Rows[i].RowState != DataRowState.Deleted)
                 {
-                    pis = pis + Convert.ToDouble(Co_07_00.ComprasCompleto.dsNotas.Rows[i]["pis"].ToString());
-                    cofins = cofins + Convert.ToDouble(Co_07_00.ComprasCompleto.dsNotas.Rows[i]["cofins"].ToString());
+                    pis = pis + (string.IsNullOrEmpty(Co_07_00.ComprasCompleto.dsNotas.Rows[i]["pis"].ToString()) ? 0 : Convert.ToDouble(Co_07_00.ComprasCompleto.dsNotas.Rows[i]["pis"].ToString()));
+                    cofins = cofins + (string.IsNullOrEmpty(Co_07_00.ComprasCompleto.dsNotas.Rows[i]["cofins"].ToString()) ? 0 : Convert.ToDouble(Co_07_00.ComprasCompleto.dsNotas.Rows[i]["cofins"].ToString()));
 
                 }
             }
