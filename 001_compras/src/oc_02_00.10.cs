@@ -81,10 +81,15 @@ namespace compras
                 if (string.IsNullOrEmpty(txtPesqReq.Text.Trim()))
                     txtPesqReq.Text = "0";
                 // Empty input is turned into "0", and "0" means there is nothing to look up. Any
-                // other text must parse as an integer, or Convert.ToInt32 throws.
+                // other text must parse as an integer, or the user is told the number is invalid.
                 if (txtPesqReq.Text != "0")
                 {
-                    int Pedido = Convert.ToInt32(txtPesqReq.Text.Trim());
+                    int Pedido;
+                    if (!int.TryParse(txtPesqReq.Text.Trim(), out Pedido))
+                    {
+                        MessageBox.Show("Número de Requisição inválido!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        return;
+                    }
                     Oc_01_00.oc_01_00.Novo();
 
                     // Requisition rows are selected with uso 18 for this company and joined to
