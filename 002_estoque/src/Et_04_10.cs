@@ -178,18 +178,22 @@ namespace estoque {
                 rptEstoque.DataDefinition.ParameterFields["total_"].ApplyCurrentValues(paramvals);
 
                 // decimais valor
+                paramvals = new ParameterValues();
                 paramdisval = new ParameterDiscreteValue();
                 paramdisval.Value = Et_04_00.et_04_00.decimais_valor;
                 paramvals.Add(paramdisval);
                 rptEstoque.DataDefinition.ParameterFields["decimal_valor"].ApplyCurrentValues(paramvals);
 
                 // decimais quantidade
+                paramvals = new ParameterValues();
                 paramdisval = new ParameterDiscreteValue();
                 paramdisval.Value = Et_04_00.et_04_00.decimais_qtde;
                 paramvals.Add(paramdisval);
                 rptEstoque.DataDefinition.ParameterFields["decimal_quantidade"].ApplyCurrentValues(paramvals);
 
                 // Data estoque
+                paramvals = new ParameterValues();
+                paramdisval = new ParameterDiscreteValue();
                 paramdisval.Value = "Posição do estoque em " + Et_04_00.et_04_00.dtDataEstoque.Value.Date.ToString("dd/MM/yyyy");
                 paramvals.Add(paramdisval);
                 rptEstoque.DataDefinition.ParameterFields["data_estoque"].ApplyCurrentValues(paramvals);
@@ -254,6 +258,30 @@ namespace estoque {
                 paramvals.Add(paramdisval);
                 rptEstoque.DataDefinition.ParameterFields["tipoCusto"].ApplyCurrentValues(paramvals);
 
+                if (Et_04_20.et_04_20.cbOrientacao.SelectedIndex == 1) {
+                    tipoCustoGeral = 1;
+                    tipoCustoMedio = 2;
+                    tipoPrecoVenda = 3;
+
+                    paramvals = new ParameterValues();
+                    paramdisval = new ParameterDiscreteValue();
+                    paramdisval.Value = tipoCustoGeral;
+                    paramvals.Add(paramdisval);
+                    rptEstoque.DataDefinition.ParameterFields["tipoCustoGeral"].ApplyCurrentValues(paramvals);
+
+                    paramvals = new ParameterValues();
+                    paramdisval = new ParameterDiscreteValue();
+                    paramdisval.Value = tipoCustoMedio;
+                    paramvals.Add(paramdisval);
+                    rptEstoque.DataDefinition.ParameterFields["tipoCustoMedio"].ApplyCurrentValues(paramvals);
+
+                    paramvals = new ParameterValues();
+                    paramdisval = new ParameterDiscreteValue();
+                    paramdisval.Value = tipoPrecoVenda;
+                    paramvals.Add(paramdisval);
+                    rptEstoque.DataDefinition.ParameterFields["tipoPrecoVenda"].ApplyCurrentValues(paramvals);
+                }
+
                 // codigo
                 paramvals = new ParameterValues();
                 paramdisval = new ParameterDiscreteValue();
@@ -297,18 +325,22 @@ namespace estoque {
                 rptEstoque.DataDefinition.ParameterFields["total_"].ApplyCurrentValues(paramvals);
 
                 // decimais valor
+                paramvals = new ParameterValues();
                 paramdisval = new ParameterDiscreteValue();
                 paramdisval.Value = Et_04_20.et_04_20.decimais_valor;
                 paramvals.Add(paramdisval);
                 rptEstoque.DataDefinition.ParameterFields["decimal_valor"].ApplyCurrentValues(paramvals);
 
                 // decimais quantidade
+                paramvals = new ParameterValues();
                 paramdisval = new ParameterDiscreteValue();
                 paramdisval.Value = Et_04_20.et_04_20.decimais_qtde;
                 paramvals.Add(paramdisval);
                 rptEstoque.DataDefinition.ParameterFields["decimal_quantidade"].ApplyCurrentValues(paramvals);
 
                 // Data estoque
+                paramvals = new ParameterValues();
+                paramdisval = new ParameterDiscreteValue();
                 paramdisval.Value = "Posição do estoque em " + Et_04_20.et_04_20.dtDataEstoque.Value.Date.ToString("dd/MM/yyyy");
                 paramvals.Add(paramdisval);
                 rptEstoque.DataDefinition.ParameterFields["data_estoque"].ApplyCurrentValues(paramvals);
