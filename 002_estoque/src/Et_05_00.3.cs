@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using Mestre.classes;
@@ -64,7 +65,7 @@ namespace estoque
                     int ultima = dt_produto_movimentacao.Rows.Count - 1;
                     // The stock update, order header and item go out as one command list, so a
                     // zero affected-row count is treated as failure for the whole batch.
-                    comandos.Add("UPDATE estoque SET quantidade =" + dt_produto_movimentacao.Rows[ultima]["qtde_atual"]?.ToString() + " WHERE empresa_id =" + Empresa_id.ToString() + " AND codigo='" + dt_produto_estoque.Rows[0]["codigo"]?.ToString().Replace("'", "''") + "'");
+                    comandos.Add("UPDATE estoque SET quantidade =" + Convert.ToString(dt_produto_movimentacao.Rows[ultima]["qtde_atual"], CultureInfo.InvariantCulture) + " WHERE empresa_id =" + Empresa_id.ToString() + " AND codigo='" + dt_produto_estoque.Rows[0]["codigo"]?.ToString().Replace("'", "''") + "'");
                     comandos.AddRange(padrao.UpdatePedido(dts4.pedido));
                     comandos.AddRange(padrao.UpdatePedido_item(dts4.pedido_item));
                     long linhas = sql.RetornaUpdate(comandos);
@@ -363,12 +364,11 @@ namespace estoque
             }
 
             comandos_sql sql = new comandos_sql();
-            // These are the codes of products with orders in the period. The same code can come
-            // back once per matching item, and in that case it is processed and exported more than
-            // once.
-            DataTable produtos = sql.RetornaDataSet("SELECT e.codigo FROM estoque e, pedido p, pedido_item pi  WHERE e.empresa_id = " + Empresa_id.ToString()
+            // These are the codes of products with orders in the period. Each code comes back
+            // once, even when it has several matching items.
+            DataTable produtos = sql.RetornaDataSet("SELECT DISTINCT e.codigo FROM estoque e, pedido p, pedido_item pi  WHERE e.empresa_id = " + Empresa_id.ToString()
                 + " AND e.codigo = pi.codigo  AND pi.empresa_id = e.empresa_id  AND p.empresa_id = pi.empresa_id AND p.pedido = pi.pedido AND p.uso = pi.uso AND p.emissao BETWEEN '"
-                + data_inicial.Value.Date.ToString() + "' AND '" + data_final.Value.Date.ToString()).Tables[0];
+                + data_inicial.Value.Date.ToString() + "' AND '" + data_final.Value.Date.ToString() + "'").Tables[0];
             dt_produto_movimentacao.Clear();
             dt_produto_exportacao.Clear();
 
@@ -387,7 +387,7 @@ namespace estoque
                 // The uso 15 items for this product must be loaded before the movements are read.
                 MontaListaPedidosDi();
                 dt_produto_movimentacao.Clear();
-                dt_produto_movimentacao = sql.RetornaDataSet("SELECT p.venda_dia,p.emissao as lancamento, pi.*, e.custo_mercadoria,d.nome AS cliente_nome,e.custo_medio,pi.quantidade AS qtde_atual ,e.abc, ti.descricao, CASE WHEN p.hora is null then '00:00' else p.hora END AS hora,   CASE WHEN p.uso >0 then 0 else 0 END AS nota,   CASE WHEN p.uso >0 then 0 else 0 END AS cfop,   CASE WHEN p.uso >0 then '' else '' END AS tipo_movimentacao,   CASE WHEN p.uso in (1,6,5) then pi.unitario else pi.unitario END AS valor,  CASE WHEN pi.operacao = false and pi.uso != 5 then -pi.quantidade else pi.quantidade END AS quantidade_pedido FROM pedido_item pi, pedido p, estoque e, diversos d, tabelasitens ti WHERE p.empresa_id = " + Empresa_id.ToString() + " AND e.empresa_id = p.empresa_id   AND pi.empresa_id = e.empresa_id   AND pi.pedido = p.pedido   AND p.atualizou_estoque = true   AND p.uso = pi.uso  AND pi.codigo = e.codigo  AND e.codigo = '" + codigo + "' AND d.record_id = p.cliente_id   AND ti.tabela_id = 16 AND ti.item = pi.uso ORDER by p.emissao,hora,pi.record_id").Tables[0];
+                dt_produto_movimentacao = sql.RetornaDataSet("SELECT p.venda_dia,p.emissao as lancamento, pi.*, e.custo_mercadoria,d.nome AS cliente_nome,e.custo_medio,pi.quantidade AS qtde_atual ,e.abc,e.codigo1, ti.descricao, CASE WHEN p.hora is null then '00:00' else p.hora END AS hora,   CASE WHEN p.uso >0 then 0 else 0 END AS nota,   CASE WHEN p.uso >0 then 0 else 0 END AS cfop,   CASE WHEN p.uso >0 then '' else '' END AS tipo_movimentacao,   CASE WHEN p.uso in (1,6,5) then pi.unitario else pi.unitario END AS valor,  CASE WHEN pi.operacao = false and pi.uso != 5 then -pi.quantidade else pi.quantidade END AS quantidade_pedido FROM pedido_item pi, pedido p, estoque e, diversos d, tabelasitens ti WHERE p.empresa_id = " + Empresa_id.ToString() + " AND e.empresa_id = p.empresa_id   AND pi.empresa_id = e.empresa_id   AND pi.pedido = p.pedido   AND p.atualizou_estoque = true   AND p.uso = pi.uso  AND pi.codigo = e.codigo  AND e.codigo = '" + codigo + "' AND d.record_id = p.cliente_id   AND ti.tabela_id = 16 AND ti.item = pi.uso ORDER by p.emissao,hora,pi.record_id").Tables[0];
 
                 if (dt_produto_movimentacao.Rows.Count == 0)
                 {
