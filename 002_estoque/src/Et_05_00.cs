@@ -206,8 +206,8 @@ namespace estoque
                         di = di.Length == 0 ? numero_nota.ToString() : di + "," + numero_nota.ToString();
                 }
             }
-            // With no valid note numbers the query is skipped and dt_notas_com_di keeps its
-            // previous rows.
+            // With no valid note numbers the query is skipped and dt_notas_com_di is left empty.
+            dt_notas_com_di.Rows.Clear();
             if (di.Trim().Length > 0)
             {
                 DataTable dt_pedidos_com_nota = new DataTable();
@@ -218,7 +218,7 @@ namespace estoque
                 " AND pi.empresa_id = c.empresa_id " +
                 " AND pi.uso =1 " +
                 " AND pi.pedido = c.pedido " +
-                " AND pi.codigo = '" + this.txtCodigo.Text.Trim().Replace("'", "''") + "'").Tables[0];
+                " AND pi.codigo = '" + dtProdutos_di.Rows[0]["codigo"].ToString().Trim().Replace("'", "''") + "'").Tables[0];
                 // Rows are rebuilt from scratch on each call so that links from a previous product
                 // do not linger.
                 dt_notas_com_di.Rows.Clear();
@@ -228,7 +228,10 @@ namespace estoque
                     for (int l = 0; l < notas_di.Count(); l++)
                     {
                         // Only orders whose item actually updated stock are linked to a note.
-                        DataRow[] resp = dt_pedidos_com_nota.Select("nota=" + notas_di[l].ToString().Trim() + " AND atualizou_estoque = true");
+                        long nota_valida;
+                        if (!long.TryParse(notas_di[l].Trim(), out nota_valida))
+                            continue;
+                        DataRow[] resp = dt_pedidos_com_nota.Select("nota=" + nota_valida.ToString() + " AND atualizou_estoque = true");
                         for (int i2 = 0; i2 < resp.Count(); i2++)
                         {
                             DataRow nova_linha = dt_notas_com_di.NewRow();
@@ -421,7 +424,7 @@ namespace estoque
                             // decimais_valor.
                             vlrTotalPedidoC__ = Math.Round((double)dt_produto_movimentacao.Rows[i - 1]["qtde_atual"] * custo_medio, decimais_valor);
                             vlrTotalPedidoM__ = Math.Round((double)dt_produto_movimentacao.Rows[i]["quantidade_pedido"] * (double)dt_produto_movimentacao.Rows[i]["valor"], decimais_valor);
-                            custo_medio = Math.Round((vlrTotalPedidoC__ + vlrTotalPedidoM__) / (double)dt_produto_movimentacao.Rows[i]["qtde_atual"], decimais_valor);
+                            custo_medio = (double)dt_produto_movimentacao.Rows[i]["qtde_atual"] == 0 ? 0 : Math.Round((vlrTotalPedidoC__ + vlrTotalPedidoM__) / (double)dt_produto_movimentacao.Rows[i]["qtde_atual"], decimais_valor);
                             ult_vl_medio = Math.Round(Convert.ToDouble(dt_produto_movimentacao.Rows[i]["valor"]), decimais_valor);
                             dt_produto_movimentacao.Rows[i]["custo_medio"] = custo_medio;
                         }
@@ -455,12 +458,11 @@ namespace estoque
                                     }
                                     else
                                     {
-                                        // Unlike the uso 2/7 branch, this blends the previous
-                                        // balance at ult_vl_medio, the last entry value, not at
-                                        // custo_medio.
-                                        vlrTotalPedidoC__ = Math.Round((double)dt_produto_movimentacao.Rows[i - 1]["qtde_atual"] * ult_vl_medio, decimais_valor);
+                                        // Like the uso 2/7 branch, this blends the previous
+                                        // balance at custo_medio, the current average.
+                                        vlrTotalPedidoC__ = Math.Round((double)dt_produto_movimentacao.Rows[i - 1]["qtde_atual"] * custo_medio, decimais_valor);
                                         vlrTotalPedidoM__ = Math.Round((double)dt_produto_movimentacao.Rows[i]["quantidade_pedido"] * (double)dt_produto_movimentacao.Rows[i]["valor"], decimais_valor);
-                                        custo_medio = Math.Round((vlrTotalPedidoC__ + vlrTotalPedidoM__) / (double)dt_produto_movimentacao.Rows[i]["qtde_atual"], decimais_valor);
+                                        custo_medio = (double)dt_produto_movimentacao.Rows[i]["qtde_atual"] == 0 ? 0 : Math.Round((vlrTotalPedidoC__ + vlrTotalPedidoM__) / (double)dt_produto_movimentacao.Rows[i]["qtde_atual"], decimais_valor);
                                         ult_vl_medio = (double)dt_produto_movimentacao.Rows[i]["valor"];
                                         dt_produto_movimentacao.Rows[i]["custo_medio"] = custo_medio;
                                     }
