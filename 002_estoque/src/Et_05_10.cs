@@ -57,19 +57,18 @@ namespace estoque {
                         lista = lista.Length == 0 ? numero.ToString() : lista + "," + numero.ToString();
                 }
             }
-            // When no invoice numbers were found, no query runs and the table keeps its earlier
-            // rows. The callers clear it in txtCodigo_Validating only, so in the multi-product
-            // loop the previous product's rows can remain.
+            // The table is emptied first, so a product with no invoice numbers keeps no rows
+            // from the previous product.
+            dt_notas_com_di.Rows.Clear();
             if (lista.Trim().Length > 0) {
                 DataTable dtPesquisa = new DataTable();
                 Mestre.classes.comandos_sql cs = new Mestre.classes.comandos_sql();
-                // The query filters on txtCodigo, not on the product being processed. In the list
-                // modes, that is whatever product code the text box holds.
+                // The query filters on the product code of the DI items being processed.
                 dtPesquisa = cs.RetornaDataSet(" SELECT DISTINCT pi.atualizou_estoque,c.pedido,c.nota FROM caixa_movimento c,pedido_item pi " +
                                                " WHERE c.empresa_id=" + Empresa_id.ToString() + " AND c.uso =1 " +
                                                " AND c.nota in(" + lista + ") AND pi.empresa_id = c.empresa_id AND pi.uso =1 " +
                                                " AND pi.pedido = c.pedido " +
-                                               " AND pi.codigo = '" + txtCodigo.Text.Trim().Replace("'", "''") + "'").Tables[0];
+                                               " AND pi.codigo = '" + dtProdutos_di.Rows[0]["codigo"].ToString().Trim().Replace("'", "''") + "'").Tables[0];
                 dt_notas_com_di.Rows.Clear();
                 for (int i = 0; i < dtProdutos_di.Rows.Count; i++) {
                     string[] notas = dtProdutos_di.Rows[i]["observacao"].ToString().Split(',');
@@ -112,11 +111,12 @@ namespace estoque {
             // here and leave the table at AcceptChanges, so the indexes stay stable during the
             // loop.
             for (int i = 0; i < dt_produto_movimentacao.Rows.Count; i++) {
-                // For uso 23 with abc 4 the row is deleted, yet the checks below still read it.
-                // Reading a Deleted row's current value throws DeletedRowInaccessibleException, so
-                // these rows depend on how the later branches evaluate.
+                // For uso 23 with abc 4 the row is deleted and the rest of the pass skips it,
+                // since reading a Deleted row's current value throws
+                // DeletedRowInaccessibleException.
                 if (dt_produto_movimentacao.Rows[i]["uso"].ToString() == "23" && dt_produto_movimentacao.Rows[i]["abc"].ToString() == "4") {
                     dt_produto_movimentacao.Rows[i].Delete();
+                    continue;
                 }
                 else if (!(bool)dt_produto_movimentacao.Rows[i]["atualizou_estoque"])
                     dt_produto_movimentacao.Rows[i]["quantidade_pedido"] = 0;
@@ -242,17 +242,14 @@ namespace estoque {
                             dt_produto_movimentacao.Rows[i]["custo_medio"] = ldCusto_medio;
                         }
                         else {
-                            // The earlier stock is valued at ldCusto_medio_Aux, which holds the
-                            // last purchase value, not the last average. Example: previous balance
-                            // 10 at 5.00 = 50.00, plus 5 units at 8.00 = 40.00, over a new balance
-                            // of 15 gives 6.00. A new balance of 0 divides by zero and gives
-                            // Infinity or NaN, since these are doubles.
-                            ldTotal_aux = Math.Round((double)dt_produto_movimentacao.Rows[i - 1]["qtde_atual"] * ldCusto_medio_Aux, Et_05_00.et_05_00.decimais_valor);
+                            // The earlier stock is valued at ldCusto_medio, the current average.
+                            // Example: previous balance 10 at 5.00 = 50.00, plus 5 units at 8.00 =
+                            // 40.00, over a new balance of 15 gives 6.00. A new balance of 0 gives
+                            // a cost of 0.
+                            ldTotal_aux = Math.Round((double)dt_produto_movimentacao.Rows[i - 1]["qtde_atual"] * ldCusto_medio, Et_05_00.et_05_00.decimais_valor);
                             ldTotal = Math.Round((double)dt_produto_movimentacao.Rows[i]["quantidade_pedido"] *
                                       (double)dt_produto_movimentacao.Rows[i]["valor"], Et_05_00.et_05_00.decimais_valor);
-                            ldCusto_medio = Math.Round((ldTotal_aux + ldTotal) / (double)dt_produto_movimentacao.Rows[i]["qtde_atual"], Et_05_00.et_05_00.decimais_valor);
-                            // The row's raw value becomes the base for valuing stock at the next
-                            // purchase.
+                            ldCusto_medio = (double)dt_produto_movimentacao.Rows[i]["qtde_atual"] == 0 ? 0 : Math.Round((ldTotal_aux + ldTotal) / (double)dt_produto_movimentacao.Rows[i]["qtde_atual"], Et_05_00.et_05_00.decimais_valor);
                             ldCusto_medio_Aux = (double)dt_produto_movimentacao.Rows[i]["valor"];
                             dt_produto_movimentacao.Rows[i]["custo_medio"] = ldCusto_medio;
                         }
@@ -283,10 +280,10 @@ namespace estoque {
                                         ldCusto_medio = (double)dt_produto_movimentacao.Rows[i]["valor"];
                                     }
                                     else {
-                                        ldTotal_aux = Math.Round((double)dt_produto_movimentacao.Rows[i - 1]["qtde_atual"] * ldCusto_medio_Aux, Et_05_00.et_05_00.decimais_valor);
+                                        ldTotal_aux = Math.Round((double)dt_produto_movimentacao.Rows[i - 1]["qtde_atual"] * ldCusto_medio, Et_05_00.et_05_00.decimais_valor);
                                         ldTotal = Math.Round((double)dt_produto_movimentacao.Rows[i]["quantidade_pedido"] *
                                                   (double)dt_produto_movimentacao.Rows[i]["valor"], Et_05_00.et_05_00.decimais_valor);
-                                        ldCusto_medio = Math.Round((ldTotal_aux + ldTotal) / (double)dt_produto_movimentacao.Rows[i]["qtde_atual"], Et_05_00.et_05_00.decimais_valor);
+                                        ldCusto_medio = (double)dt_produto_movimentacao.Rows[i]["qtde_atual"] == 0 ? 0 : Math.Round((ldTotal_aux + ldTotal) / (double)dt_produto_movimentacao.Rows[i]["qtde_atual"], Et_05_00.et_05_00.decimais_valor);
                                         ldCusto_medio_Aux = (double)dt_produto_movimentacao.Rows[i]["valor"];
                                         dt_produto_movimentacao.Rows[i]["custo_medio"] = ldCusto_medio;
                                     }
