@@ -304,7 +304,13 @@ namespace estoque
             // is filled only later through BeginInvoke, so it is not read here.
             if(rodando_background == false)
             {
-                custo_mercadoria_at = Convert.ToDecimal(txtCusto.Text);
+                Decimal custo_digitado;
+                if (!Decimal.TryParse(txtCusto.Text, out custo_digitado))
+                {
+                    MessageBox.Show("Custo inválido!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return false;
+                }
+                custo_mercadoria_at = custo_digitado;
             }
             if (dts3.estoque.Rows.Count > 0)
             {
@@ -1072,7 +1078,7 @@ namespace estoque
                         }));
                         // The filter text is passed in, but in component mode CarregaFiltro builds
                         // its own filter from codigo_componente_pesquisado.
-                        CarregaFiltro(" AND pc.componente = '" + EscapaTexto(codigo_componente_pesquisado) + "'");
+                        CarregaFiltro(rbComponente.Checked ? " AND pc.componente = '" + EscapaTexto(codigo_componente_pesquisado) + "'" : " AND e.codigo = '" + EscapaTexto(codigo_componente_pesquisado) + "'");
 
                         custo_mercadoria_at = Convert.ToDecimal(dtDesc.Rows[0]["custo_mercadoria"]);
 
