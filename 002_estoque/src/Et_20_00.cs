@@ -56,7 +56,7 @@ namespace estoque
 
             dtNotaItens.Rows.Clear();
 
-            switch (rb.Name)
+            switch (rb.Checked ? rb.Name : "")
             {
                 case "rbPorProduto":
                     txtProduto.Enabled = true;
@@ -214,23 +214,23 @@ namespace estoque
         {
             if (e.ColumnIndex == 3)
             {
-                // Edits are committed to the grid and then to the bound DataTable before the cell
-                // value is read for the UPDATE.
+                // The typed text is taken from the validating arguments, since the edit is not
+                // yet committed to the cell value at this point.
                 gridItens.EndEdit();
                 bsNotaItem.EndEdit();
 
-                // A null balance is stored as the text "0,00" so the update below always has a
+                // An empty balance is sent as the text "0,00" so the update below always has a
                 // number to send.
-                gridItens.CurrentRow.Cells["colSaldo"].Value = (gridItens.CurrentRow.Cells["colSaldo"].Value == DBNull.Value ? "0,00" : gridItens.CurrentRow.Cells["colSaldo"].Value.ToString());
+                string saldo = string.IsNullOrEmpty(Convert.ToString(e.FormattedValue).Trim()) ? "0,00" : Convert.ToString(e.FormattedValue).Trim();
 
-                if (gridItens.CurrentRow.Cells["colSaldo"].Value != DBNull.Value)
+                if (saldo != null)
                 {
-                    if (!string.IsNullOrEmpty(gridItens.CurrentRow.Cells["colSaldo"].Value.ToString()))
+                    if (!string.IsNullOrEmpty(saldo))
                     {
                         // The cell text is in the comma-decimal display form: thousands dots are
                         // stripped and the comma becomes a point, so "1.234,50" is sent as
                         // 1234.50.
-                        string sql = "UPDATE nota_item SET saldo = " + gridItens.CurrentRow.Cells["colSaldo"].Value.ToString().Replace(".", "").Replace(",", ".") +
+                        string sql = "UPDATE nota_item SET saldo = " + saldo.Replace(".", "").Replace(",", ".") +
                                 " WHERE record_id = " + gridItens.CurrentRow.Cells["colID"].Value.ToString();
                         // A result of zero means no row matched the record_id, so the user is told
                         // the balance was not stored.
