@@ -282,6 +282,12 @@ namespace estoque
                                 // The Tag keeps the record_id that the report filter uses.
                                 txtCNPJ.Tag = dt.Rows[0]["record_id"].ToString();
                             }
+                            else
+                            {
+                                txtCliente.Clear();
+                                txtCNPJ.Tag = 0;
+                                throw new Exception("Nenhum registro encontrado!");
+                            }
                         }
                         catch (Exception)
                         {
