@@ -74,7 +74,7 @@ namespace estoque
 
         private void gridComposicao_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 // Rows with a record_id greater than zero already exist in pedido_item and are
                 // deleted there first; new rows only leave the binding source.
