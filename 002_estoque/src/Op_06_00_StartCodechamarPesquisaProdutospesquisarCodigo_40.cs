@@ -111,8 +111,8 @@ namespace estoque
                 if (drParametro.Length == 0)
                 {
 
-                    // A positive qtd_mandada overwrites the parent's quantity at every level. Zero
-                    // keeps the quantity stored in the row.
+                    // A positive qtd_mandada overwrites the main product's quantity; deeper levels
+                    // pass zero. Zero keeps the quantity stored in the row.
                     if (qtd_mandada > 0)
                         drMain["quantidade"] = qtd_mandada;
 
@@ -153,8 +153,9 @@ namespace estoque
                     drMandada["record_id"] = dr["record_id"];
                     drMandada["tipo"] = dr["tipo"];
                     drMandada["qtd_original"] = quantidade;
-                    // Fails with a decimal zero qtd_estocagem.
-                    drMandada["fator"] = 1 / Convert.ToDecimal(dr["qtd_estocagem"]);
+                    // A zero or null qtd_estocagem leaves fator at its default of 1.
+                    if (dr["qtd_estocagem"] != DBNull.Value && Convert.ToDecimal(dr["qtd_estocagem"]) != 0M)
+                        drMandada["fator"] = 1 / Convert.ToDecimal(dr["qtd_estocagem"]);
                     drMandada["estoque"] = dr["estoque"];
                     drMandada["qtd_utilizada"] = Convert.ToDecimal(dr["quantidade"]);
                     drMandada["custo_medio"] = Convert.ToDecimal(dr["custo_medio"]);
@@ -162,7 +163,7 @@ namespace estoque
 
                     // Recursion stops only at components with no children. A product that contains
                     // itself would recurse without end.
-                    VerificaFilho(drMandada, qtd_mandada);
+                    VerificaFilho(drMandada, 0);
                 }
                 else
                 {
@@ -171,7 +172,11 @@ namespace estoque
                     decimal qtd = Convert.ToDecimal(drMain["quantidade"]) * Convert.ToDecimal(dr["quantidade"]);
                     drParametro[0]["quantidade"] = Convert.ToDecimal(drParametro[0]["quantidade"]) + qtd;
                     drParametro[0]["imp_vii"] = Convert.ToDecimal(drParametro[0]["imp_vii"]) + qtd;
-                    VerificaFilho(drParametro[0], qtd_mandada);
+                    // Only the quantity added by this path is expanded into the sub-components.
+                    DataRow drParcial = dtEstrutura.NewRow();
+                    drParcial["codigo"] = drParametro[0]["codigo"];
+                    drParcial["quantidade"] = qtd;
+                    VerificaFilho(drParcial, 0);
                 }
             }
         }
