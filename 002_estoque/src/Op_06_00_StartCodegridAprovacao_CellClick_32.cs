@@ -13,7 +13,7 @@ namespace estoque
         void gridAprovacao_CellClick(Object sender, DataGridViewCellEventArgs e)
         {
             // Column 0 is the delete column. Rows that already have an order cannot be removed.
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 if (Convert.ToInt32(gridAprovacao.CurrentRow.Cells["pedido"].Value) == 0)
                 {
@@ -49,7 +49,7 @@ namespace estoque
                 }
             }
 
-            if (e.ColumnIndex == colGeraPed.Index)
+            if (e.ColumnIndex == colGeraPed.Index && e.RowIndex >= 0)
             {
                 // The button text decides the action: "Gerar Pedido" creates an order, "Baixar
                 // Est." only moves stock, and any other text reverses the order.
@@ -164,10 +164,18 @@ namespace estoque
                             }
                         }
                         //faz a atualização
+                        object atualizouAnterior = gridAprovacao.CurrentRow.Cells["atualizou_estoque"].Value;
                         gridAprovacao.CurrentRow.Cells["atualizou_estoque"].Value = false;
                         gridAprovacao.EndEdit();
                         // All stock updates are sent as one batch.
                         long retorno = ConsultaSQL.RetornaUpdate(Sqls);
+                        if (Sqls.Count > 0 && retorno == 0)
+                        {
+                            gridAprovacao.CurrentRow.Cells["atualizou_estoque"].Value = atualizouAnterior;
+                            gridAprovacao.EndEdit();
+                            MessageBox.Show("Ocorreu um erro ao tentar retornar o estoque! Tente novamente!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
 
                         dtPedConsParc.Rows.Clear();
                         dtPedConsParc.Merge(ConsultaSQL.RetornaDataSet("SELECT  p.pedido, p.emissao, cx.nota,p.total_pedido AS valor, cx.caixa_id, p.situacao "
