@@ -265,10 +265,11 @@ namespace estoque
                     stringList.Add("'" + table1.Rows[index]["componente"].ToString().Replace("'", "''") + "'");
             }
             string str = "";
-            // txtNotaEspec must hold an integer, otherwise Convert throws. 0 means no filter, as
+            // An empty or non-integer txtNotaEspec is treated as no filter. 0 means no filter, as
             // its label says. A positive value limits the search to that invoice number.
-            if (Convert.ToInt32(this.txtNotaEspec.Text.Trim()) > 0)
-                str = " AND n.nota = " + this.txtNotaEspec.Text.Trim();
+            int notaEspec;
+            if (int.TryParse(this.txtNotaEspec.Text.Trim(), out notaEspec) && notaEspec > 0)
+                str = " AND n.nota = " + notaEspec.ToString();
             // The allocation depends on this ascending order by emission date, time and number. It
             // is what makes the oldest invoice get drawn first. If the client has not been chosen,
             // the Tag is "0" and the filter matches cliente_id = 0.
@@ -309,6 +310,7 @@ namespace estoque
                             row["quantidade"] = (object)num1;
                             row["unitario"] = dataRowArray[index2]["unitario"];
                             row["codigo"] = table1.Rows[index1]["componente"];
+                            row["custo_medio"] = table1.Rows[index1]["custo_medio"];
                             this.dtNotasProduto.Rows.Add(row);
                             break;
                         }
