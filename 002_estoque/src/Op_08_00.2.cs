@@ -120,7 +120,7 @@ namespace estoque
                                 // This item cannot cover the rest, so it is used up (saldo_futuro
                                 // 0) and the search moves on to the next invoice. If the invoices
                                 // run out first, no row records the shortfall.
-                                qtd_fator = Convert.ToDouble(notas_itens[ii]["quantidade"]);
+                                qtd_fator = Convert.ToDouble(notas_itens[ii]["saldo"]);
 
                                 dtRow["saldo"] = notas_itens_saldo;
                                 dtRow["quantidade"] = Convert.ToDecimal(qtd_fator) / fator;
@@ -128,7 +128,7 @@ namespace estoque
                                 dtRow["unitario"] = notas_itens[ii]["unitario"];
                                 dtRow["unidade"] = dtEstrutura.Rows[i]["unidade"];
 
-                                qtd_aux = qtd_aux - Convert.ToDecimal(notas_itens[ii]["saldo"]);
+                                qtd_aux = qtd_aux - notas_itens_saldo;
                                 dtRow["unitario"] = notas_itens[ii]["unitario"];
                                 dtRow["codigo"] = dtEstrutura.Rows[i]["codigo"];
                                 dtSaldoEstoques.Rows.Add(dtRow);
@@ -214,9 +214,10 @@ namespace estoque
                                 dtRow["estoque"] = ((DataRowView)re_05_00.estoqueBindingSource.Current)["quantidade"].ToString();
                                 dtRow["record_id"] = ((DataRowView)re_05_00.estoqueBindingSource.Current)["record_id"].ToString();
                                 dtRow["tipo"] = ((DataRowView)re_05_00.estoqueBindingSource.Current)["abc"].ToString();
-                                // For example, qtd_estocagem 4 gives fator 0.25. A qtd_estocagem
-                                // of 0 throws DivideByZeroException.
-                                dtRow["fator"] = 1 / Convert.ToDecimal(((DataRowView)re_05_00.estoqueBindingSource.Current)["qtd_estocagem"].ToString());
+                                // For example, qtd_estocagem 4 gives fator 0.25. A zero or empty
+                                // qtd_estocagem gives fator 1.
+                                decimal qtdEstocagem;
+                                dtRow["fator"] = decimal.TryParse(((DataRowView)re_05_00.estoqueBindingSource.Current)["qtd_estocagem"].ToString(), out qtdEstocagem) && qtdEstocagem != 0 ? 1 / qtdEstocagem : 1;
                                 dtRow["qtd_utilizada"] = 1;
                                 dtEstrutura.Rows.Add(dtRow);
                                 re_05_00.lblProdutoInserido.Visible = true;
@@ -323,7 +324,7 @@ namespace estoque
         /// </summary>
         private void gridItensProduzir_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == colRemItensProd.Index)
+            if (e.ColumnIndex == colRemItensProd.Index && e.RowIndex >= 0)
             {
                 if (Convert.ToInt32(gridItensProduzir.CurrentRow.Cells["id_registroIP"].Value) > 0)
                 {
@@ -336,7 +337,7 @@ namespace estoque
         }
         private void gridEstrutura_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == colRemEstr.Index)
+            if (e.ColumnIndex == colRemEstr.Index && e.RowIndex >= 0)
             {
                 if (Convert.ToInt32(gridEstrutura.CurrentRow.Cells["id_registroiE"].Value) > 0)
                 {
@@ -351,8 +352,8 @@ namespace estoque
         }
         /// <summary>
         /// Looks up the supplier by an exact cgc_cic match. Only the length is checked: 11 for CPF,
-        /// 14 for CNPJ. When nothing matches, Tag keeps its previous value. On a validation error,
-        /// Tag becomes "0".
+        /// 14 for CNPJ. When nothing matches, Tag becomes "0" and the name is cleared. On a
+        /// validation error, Tag becomes "0".
         /// </summary>
         private void txtCNPJForn_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
@@ -372,6 +373,11 @@ namespace estoque
                         txtCNPJForn.Tag = dtCliente.Rows[0]["record_id"];
                         txtCNPJForn.Text = dtCliente.Rows[0]["cgc_cic"].ToString();
                         txtCliente.Text = dtCliente.Rows[0]["nome"].ToString();
+                    }
+                    else
+                    {
+                        txtCNPJForn.Tag = "0";
+                        txtCliente.Text = string.Empty;
                     }
                 }
                 catch (Exception w)
