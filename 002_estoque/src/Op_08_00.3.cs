@@ -240,7 +240,7 @@ namespace estoque
                             + ";" + Convert.ToDouble(dtNotasCompra.Rows[y]["quantidade"]).ToString());
 
                         dtNotasCompra.Rows[y]["utSaldoRes"] = string.IsNullOrEmpty(dtNotasCompra.Rows[y]["utSaldoRes"].ToString())
-                            ? false : true;
+                            ? false : !dtNotasCompra.Rows[y]["utSaldoRes"].ToString().Equals("False", StringComparison.OrdinalIgnoreCase);
 
                         if(Convert.ToBoolean(dtNotasCompra.Rows[y]["utSaldoRes"]))
                         lNotasVerificacao.Add(dtNotasCompra.Rows[y]["record_id_nota_item"].ToString()
@@ -475,6 +475,7 @@ namespace estoque
                             }
                             else
                             {
+                                P = dtCustos.Select("codigo = '" + dtNotasCompra.Rows[y]["codigo"]?.ToString() + "'");
                                 if (P.Length != 0)
                                     valorNota += Convert.ToDecimal(dtNotasCompra.Rows[y]["quantidade"]) * Convert.ToDecimal(dtNotasCompra.Rows[y]["unitario"]);
                             }
@@ -638,6 +639,8 @@ namespace estoque
                             if(dtEstrutura.Rows[y]["tipo"].ToString() == "4")
                             {
                                 P = dtCustos.Select("codigo = '" + dtEstrutura.Rows[y]["codigo"]?.ToString() + "'");
+                                if (P.Length == 0)
+                                    continue;
                                 DataRow[] UniInfoV = dtUnidade.Select("abreviado = '" + dtEstrutura.Rows[y]["unidade"]?.ToString() + "'");
 
                                 StrSQL = "INSERT INTO pedido_item(" +
@@ -693,6 +696,8 @@ namespace estoque
                                 if(Convert.ToBoolean(dtNotasCompra.Rows[y]["utSaldoRes"]))
                                 {
                                     P = dtCustos.Select("codigo = '" + dtNotasCompra.Rows[y]["codigo"]?.ToString() + "'");
+                                    if (P.Length == 0)
+                                        continue;
 
                                     DataRow[] uf = dtEstrutura.Select("codigo = '" + dtNotasCompra.Rows[y]["codigo"]?.ToString() + "'");
                                     DataRow[] UniInfoV;
