@@ -581,10 +581,10 @@ namespace estoque
                             {
                                 // The balance falls short, so this line is fully used
                                 // (saldo_futuro 0) and the need is reduced by its saldo. The row's
-                                // quantidade takes the invoice line's quantity, not its balance.
-                                ultima_qtd = Convert.ToDouble(r[a]["quantidade"]);
+                                // quantidade takes the invoice line's balance that was consumed.
+                                ultima_qtd = Convert.ToDouble(r[a]["saldo"]);
                                 row["saldo"] = r[a]["saldo"];
-                                row["quantidade"] = r[a]["quantidade"];
+                                row["quantidade"] = r[a]["saldo"];
                                 row["saldo_futuro"] = 0;
                                 row["unitario"] = r[a]["unitario"];
                                 fqtd -= Convert.ToDouble(r[a]["saldo"]);
@@ -624,9 +624,9 @@ namespace estoque
                         row["record_id"] = dtEst.Rows[i]["record_id"];
                         row["tipo"] = dtEst.Rows[i]["abc"];
                         // The factor is the reciprocal of the storage quantity, so qtd_estocagem 4
-                        // gives 0.25. A zero qtd_estocagem throws DivideByZeroException on decimal
-                        // division, and a null one fails in Convert.ToDecimal.
-                        row["fator"] = 1M / Convert.ToDecimal(dtEst.Rows[i]["qtd_estocagem"]);
+                        // gives 0.25. A zero or null qtd_estocagem gives fator 1.
+                        row["fator"] = dtEst.Rows[i]["qtd_estocagem"] != DBNull.Value && Convert.ToDecimal(dtEst.Rows[i]["qtd_estocagem"]) != 0M
+                            ? 1M / Convert.ToDecimal(dtEst.Rows[i]["qtd_estocagem"]) : 1M;
                         dtEstrutura.Rows.Add(row);
                     }
                     else
