@@ -147,7 +147,9 @@ namespace estoque
         private void gridOrdens_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // This writes into a shared Op_08_00 instance, loads the chosen order there, and then
-            // closes this search screen. Clicking any cell, including a header row, runs this.
+            // closes this search screen. A click on a header, or on an empty grid, does nothing.
+            if (e.RowIndex < 0 || gridOrdens.CurrentRow == null)
+                return;
             Op_08_00.op_08_00.txtNumero.Text = gridOrdens.CurrentRow.Cells["pedidoDataGridViewTextBoxColumn"].Value.ToString();
             Op_08_00.op_08_00.CarregarOP();
             this.Close();
@@ -179,6 +181,11 @@ namespace estoque
                         txtCgcCic.Tag = dtFornecedor.Rows[0]["record_id"];
                         txtCgcCic.Text = dtFornecedor.Rows[0]["cgc_cic"].ToString();
                         txtClienteNome.Text = dtFornecedor.Rows[0]["nome"].ToString();
+                    }
+                    else
+                    {
+                        txtCgcCic.Tag = "0";
+                        txtClienteNome.Text = string.Empty;
                     }
 
                 }
