@@ -136,13 +136,12 @@ namespace financeiro
             {
                 // Reads the number of the receipt still open, before IniciaFechamentoCupom, so the
                 // number stored in the cash movements and shown on screen is the one of this
-                // receipt. Convert.ToInt32 throws if the returned text is not numeric, and then
-                // nothing below runs.
-                FiscalPrinterBematech.BemaFI32.Bematech_FI_NumeroCupom(ref this.CupomBematech);
-                this.NumeroCupom = Convert.ToInt32(this.CupomBematech);
-                // IRetorno still holds the result of VerificaImpressoraLigada here, which was 1 to
-                // enter this block, so this branch is never taken. The result of
-                // Bematech_FI_NumeroCupom is not captured.
+                // receipt. The text is converted only when the printer answered; Convert.ToInt32
+                // still throws if that text is not numeric, and then nothing below runs.
+                this.IRetorno = FiscalPrinterBematech.BemaFI32.Bematech_FI_NumeroCupom(ref this.CupomBematech);
+                if (this.IRetorno == 1)
+                    this.NumeroCupom = Convert.ToInt32(this.CupomBematech);
+                // IRetorno holds the result of Bematech_FI_NumeroCupom here.
                 if (this.IRetorno != 1)
                 {
                     FiscalPrinterBematech.BemaFI32.Analisa_iRetorno(this.IRetorno);
@@ -340,8 +339,17 @@ namespace financeiro
             if (this.IRetorno == 1)
             {
                 // Despite the name, the given item number is cancelled, not necessarily the last
-                // one. The return code is kept but parar is not updated.
+                // one. The return code sets parar.
                 this.IRetorno = FiscalPrinterBematech.BemaFI32.Bematech_FI_CancelaItemGenerico(Item);
+                if (this.IRetorno != 1)
+                {
+                    FiscalPrinterBematech.BemaFI32.Analisa_iRetorno(this.IRetorno);
+                    parar = true;
+                }
+                else
+                {
+                    parar = false;
+                }
             }
             else
             {
@@ -360,9 +368,9 @@ namespace financeiro
             {
                 this.StatusCupom = "0";
                 FiscalPrinterBematech.BemaFI32.Bematech_FI_VerificaEstadoImpressora(ref this.ACK, ref this.ST1, ref this.ST2);
-                // ST1 values 2 and 3 set StatusCupom to "1". Any other value, including larger
-                // ones that combine other status bits, gives "0".
-                if ((this.ST1 >= 2) && (this.ST1 < 4))
+                // The ST1 bit with value 2 sets StatusCupom to "1", whatever other status bits are
+                // set. Without that bit, StatusCupom is "0".
+                if ((this.ST1 & 2) == 2)
                 {
                     this.StatusCupom = "1";
                 }
