@@ -256,13 +256,12 @@ namespace financeiro
             DARUMA32_CSharp.DARUMA32.Int_Retorno = DARUMA32_CSharp.DARUMA32.Daruma_FI_VerificaImpressoraLigada();
             if (DARUMA32_CSharp.DARUMA32.Int_Retorno == 1)
             {
-                DARUMA32_CSharp.DARUMA32.Daruma_FI_NumeroCupom(ref CupomDaruma);
+                DARUMA32_CSharp.DARUMA32.Int_Retorno = DARUMA32_CSharp.DARUMA32.Daruma_FI_NumeroCupom(ref CupomDaruma);
                 // Convert.ToInt32 throws if the printer returns a value that is not numeric. The
                 // number is read here, before the receipt is closed.
-                NumeroCupom = Convert.ToInt32(CupomDaruma);
-                // Int_Retorno still holds the result of VerificaImpressoraLigada at this point.
-                // Daruma_FI_NumeroCupom's return value is not stored, so this check does not
-                // reflect that call.
+                if (DARUMA32_CSharp.DARUMA32.Int_Retorno == 1)
+                    NumeroCupom = Convert.ToInt32(CupomDaruma);
+                // Int_Retorno holds the result of Daruma_FI_NumeroCupom at this point.
                 if (DARUMA32_CSharp.DARUMA32.Int_Retorno != 1)
                 {
                     DARUMA32_CSharp.DARUMA32.Daruma_Mostrar_Retorno();
@@ -276,6 +275,15 @@ namespace financeiro
                     // Closing the receipt follows a fixed order: start closing with the discount,
                     // register each payment, and then finish with the footer message.
                     DARUMA32_CSharp.DARUMA32.Int_Retorno = DARUMA32_CSharp.DARUMA32.Daruma_FI_IniciaFechamentoCupom("D", "$", fa_10_10.lblDesconto.Text);
+                    if (DARUMA32_CSharp.DARUMA32.Int_Retorno != 1)
+                    {
+                        DARUMA32_CSharp.DARUMA32.Daruma_Mostrar_Retorno();
+                        parar = true;
+                    }
+                    else
+                    {
+                        parar = false;
+                    }
 
                     for (int i = 0; i < fa_10_10.grid_pagamentos.RowCount; i++)
                     {
@@ -317,6 +325,15 @@ namespace financeiro
                     }
 
                     DARUMA32_CSharp.DARUMA32.Int_Retorno = DARUMA32_CSharp.DARUMA32.Daruma_FI_TerminaFechamentoCupom(fa_10_10.MensagemImpostoCupom + "Obrigado ! Volte Sempre !");
+                    if (DARUMA32_CSharp.DARUMA32.Int_Retorno != 1)
+                    {
+                        DARUMA32_CSharp.DARUMA32.Daruma_Mostrar_Retorno();
+                        parar = true;
+                    }
+                    else
+                    {
+                        parar = false;
+                    }
 
                 }
                 else if (ge_23_00.ClienteNotaPaulista.Rows.Count > 0)
@@ -456,8 +473,17 @@ namespace financeiro
             DARUMA32_CSharp.DARUMA32.Int_Retorno = DARUMA32_CSharp.DARUMA32.Daruma_FI_VerificaImpressoraLigada();
             if (DARUMA32_CSharp.DARUMA32.Int_Retorno == 1)
             {
-                // The result is stored in Int_Retorno but is not checked here.
+                // The result is stored in Int_Retorno and sets parar.
                 DARUMA32_CSharp.DARUMA32.Int_Retorno = DARUMA32_CSharp.DARUMA32.Daruma_FI_CancelaItemGenerico(Item);
+                if (DARUMA32_CSharp.DARUMA32.Int_Retorno != 1)
+                {
+                    DARUMA32_CSharp.DARUMA32.Daruma_Mostrar_Retorno();
+                    parar = true;
+                }
+                else
+                {
+                    parar = false;
+                }
             }
             else
             {
@@ -575,9 +601,9 @@ namespace financeiro
                 {
                     // On "Yes" the status is read again first. This recursion continues for as
                     // long as the paper is still out and the operator keeps answering "Yes". After
-                    // that, the interrupted operation is repeated using the arguments saved in the
-                    // fields.
-                    TratamentoErros(metodo);
+                    // that, the interrupted operation is repeated once, by this outermost level,
+                    // using the arguments saved in the fields.
+                    TratamentoErros("");
                     if (metodo == "AbreCupom")
                     {
                         // The retry can fail and call TratamentoErros again, so the methods can
