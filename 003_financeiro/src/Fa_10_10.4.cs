@@ -190,10 +190,12 @@ namespace financeiro {
 
                         lista_auxiliar.Clear();
                         dtCalculaValorDeCadaProduto.Rows.Clear();
-                        dtCalculaValorDeCadaProduto.Columns.Add("percentual_valor_produto", typeof(Double));
-                        dtCalculaValorDeCadaProduto.Columns.Add("total_conta", typeof(Double));
-                        dtCalculaValorDeCadaProduto.Columns.Add("auxiliar_conta_receita", typeof(int));
-                        dtCalculaValorDeCadaProduto.Columns.Add("nome_conta_receita", typeof(string));
+                        if (!dtCalculaValorDeCadaProduto.Columns.Contains("percentual_valor_produto")) {
+                            dtCalculaValorDeCadaProduto.Columns.Add("percentual_valor_produto", typeof(Double));
+                            dtCalculaValorDeCadaProduto.Columns.Add("total_conta", typeof(Double));
+                            dtCalculaValorDeCadaProduto.Columns.Add("auxiliar_conta_receita", typeof(int));
+                            dtCalculaValorDeCadaProduto.Columns.Add("nome_conta_receita", typeof(string));
+                        }
 
                         dr_pedido = Ge_23_23.ge_23_00.dts3.empresa_parametro.Select("item = 25");
 
