@@ -513,10 +513,10 @@ namespace financeiro
                 {
                     try
                     {
-                        // The first entry's convenio_id is taken as ordem_producao. Any error in
-                        // this block, such as a null or non-numeric value, is swallowed and that
-                        // grid row keeps its old value.
-                        if (dt_caixa_movimento.Rows.Count > 0) ordem_producao = Convert.ToInt32(dt_caixa_movimento.Rows[0]["convenio_id"]);
+                        // The first entry's convenio_id, when not null, is taken as ordem_producao.
+                        // Any error in this block, such as a non-numeric value, is swallowed and
+                        // that grid row keeps its old value.
+                        if (dt_caixa_movimento.Rows.Count > 0 && dt_caixa_movimento.Rows[0]["convenio_id"] != DBNull.Value) ordem_producao = Convert.ToInt32(dt_caixa_movimento.Rows[0]["convenio_id"]);
                         DataRow[] valores = dt_caixa_movimento.Select("tipo=" + grid_pagamentos.Rows[x].Cells["tipo"].Value);
                         decimal valor_e = 0;
                         for (int i = 0; i < (valores.Count()); i++)
@@ -564,10 +564,9 @@ namespace financeiro
                     }
                     Valor_pedido = Valor_pedido - remessa_conserto_;
                     lblValorTotal.Text = Valor_pedido.ToString("n2");
-                    // For an order not yet at the till, the first cash entry is overwritten with
-                    // the reduced total. This assumes dt_caixa_movimento has at least one row; an
-                    // empty table throws here.
-                    if (!(bool)dt_pedido.Rows[0]["caixa"])
+                    // For an order not yet at the till, the first cash entry, when there is one,
+                    // is overwritten with the reduced total.
+                    if (!(bool)dt_pedido.Rows[0]["caixa"] && dt_caixa_movimento.Rows.Count > 0)
                         dt_caixa_movimento.Rows[0]["valor"] = Valor_pedido;
                     break;
 
@@ -582,7 +581,7 @@ namespace financeiro
                     }
                     Valor_pedido = Valor_pedido - remessa_conserto_;
                     lblValorTotal.Text = Valor_pedido.ToString("n2");
-                    if (!(bool)dt_pedido.Rows[0]["caixa"])
+                    if (!(bool)dt_pedido.Rows[0]["caixa"] && dt_caixa_movimento.Rows.Count > 0)
                         dt_caixa_movimento.Rows[0]["valor"] = Valor_pedido;
                     break;
 
@@ -597,7 +596,7 @@ namespace financeiro
                     }
                     Valor_pedido = Valor_pedido - remessa_conserto_;
                     lblValorTotal.Text = Valor_pedido.ToString("n2");
-                    if (!(bool)dt_pedido.Rows[0]["caixa"])
+                    if (!(bool)dt_pedido.Rows[0]["caixa"] && dt_caixa_movimento.Rows.Count > 0)
                         dt_caixa_movimento.Rows[0]["valor"] = Valor_pedido;
                     break;
 
