@@ -281,7 +281,16 @@ namespace financeiro
         {
             if (!String.IsNullOrEmpty(txtValor.Text.Trim()))
             {
-                if (Decimal.Parse(txtValor.Text) >= 0)
+                decimal valorDigitado;
+                if (!Decimal.TryParse(txtValor.Text, out valorDigitado))
+                {
+                    toolTip1.ToolTipTitle = "VALOR INVÁLIDO!";
+                    toolTip1.Active = true;
+                    toolTip1.Show("Valor do lançamento inválido!", pic_info, 0);
+                    toolTip1.Show("Valor do lançamento inválido!", pic_info, 60000);
+                    txtValor.Text = valor_diferenca_.ToString("n2");
+                }
+                else if (Decimal.Parse(txtValor.Text) >= 0)
                 {
                     if (Decimal.Parse(txtValor.Text) <= total_pedido_)
                     {
