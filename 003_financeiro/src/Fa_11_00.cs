@@ -172,6 +172,7 @@ namespace financeiro
 
         private void AbreCaixa()
         {
+            IdCaixa = 0;
             var linha = dts1.caixa.NewcaixaRow();
             linha.empresa_id = Empresa;
             linha.usuario = comboUsuario.Text;
@@ -371,6 +372,7 @@ namespace financeiro
                 if (dts1.caixa_movimento.Rows.Count > 0)
                 {
                     AbreCaixa();
+                    if (IdCaixa == 0) return;
                     if (Double.Parse(txtSaldo.Text) > 0)
                     {
                         Corrente();
@@ -434,7 +436,7 @@ namespace financeiro
                     if (Fi_02_20.fi_02_20.historico_id == 3)
                     {
                         var sql_caixa = sql_.RetornaDataSet("SELECT SUM(valor) AS valor FROM caixa_movimento WHERE empresa_id =" + Empresa + " AND caixa_id =" + Fi_02_20.fi_02_20.Caixa_id + " AND tipo = 1").Tables[0];
-                        if (sql_caixa.Rows.Count > 0) Fi_02_20.fi_02_20.valor_caixa = (double)sql_caixa.Rows[0]["valor"];
+                        if (sql_caixa.Rows.Count > 0) Fi_02_20.fi_02_20.valor_caixa = sql_caixa.Rows[0]["valor"] == DBNull.Value ? 0 : Convert.ToDouble(sql_caixa.Rows[0]["valor"]);
 
                         Fi_02_20.fi_02_20.label_Controles.Text = Fi_02_20.fi_02_20.texto_controle + "  (" + teste.Rows[0]["usuario"].ToString() + ") SALDO =" + Fi_02_20.fi_02_20.valor_caixa;
                     }
