@@ -173,7 +173,7 @@ namespace financeiro
                 btnVendedor.Enabled = false;
                 txtVendedorNome.Enabled = false;
                 txtVendedorNumero.Enabled = false;
-                txtVendedorNumero.Clear(); txtVendedorNome.Clear(); Numero_Vendedor = 0;
+                txtVendedorNumero.Clear(); txtVendedorNome.Clear(); Numero_Vendedor = 0; txtVendedorNumero.Tag = 0;
 
             }
             if (rbCliente.Checked)
@@ -185,7 +185,7 @@ namespace financeiro
                 btnVendedor.Enabled = false;
                 txtVendedorNome.Enabled = false;
                 txtVendedorNumero.Enabled = false;
-                txtVendedorNumero.Clear(); txtVendedorNome.Clear(); Numero_Vendedor = 0;
+                txtVendedorNumero.Clear(); txtVendedorNome.Clear(); Numero_Vendedor = 0; txtVendedorNumero.Tag = 0;
             }
 
             if (rbVendedor.Checked)
@@ -442,7 +442,7 @@ namespace financeiro
                 }
                 //Gerar SQL para a manutenção dos dados
                 sql.Add("update pedido set situacao = false, caixa = false, emissao = '" + System.DateTime.Now.Date.ToString() +
-                    "' , lancamento ='" +System.DateTime.Now.Date.ToString() + "', hora = '" + System.DateTime.Now.Date.ToString("hh:mm") + "' , em_uso = false, atualizou_estoque = false where pedido =" 
+                    "' , lancamento ='" +System.DateTime.Now.Date.ToString() + "', hora = '" + System.DateTime.Now.ToString("HH:mm") + "' , em_uso = false, atualizou_estoque = false where pedido =" 
                     + Pedido.ToString() + " and empresa_id =" + Empresa.ToString() + " and uso = 7");
 
                 sql.Add("update pedido_item set atualizou_estoque = false, custo = false where empresa_id = " + Empresa.ToString() + " and pedido =" + Pedido.ToString() +
@@ -581,14 +581,13 @@ namespace financeiro
                         comando = "[situacao]->False [caixa]->False [emissao]->" + System.DateTime.Now.Date.ToShortDateString() +
                        " [entrega]->" + System.DateTime.Now.Date.ToShortDateString() + " [lancamento]->" + System.DateTime.Now.Date.ToShortDateString() + " [em_uso]->false [atualizou_estoque]->False";
 
-                        // The log uses the first row of the grid table, not the selected row, for
-                        // the record id and order number.
-                        sql.Add(log_.InserirGetSQL("UPDATE", "pedido", Convert.ToInt32(dtPedido.Rows[0]["record_id"].ToString()),
-                             String.Empty, this.Name, dtPedido.Rows[0]["pedido"].ToString(), comando));
+                        // The log uses the selected row for the record id and order number.
+                        sql.Add(log_.InserirGetSQL("UPDATE", "pedido", Convert.ToInt32(((DataRowView)pedidoBindingSource.Current)["record_id"].ToString()),
+                             String.Empty, this.Name, Pedido.ToString(), comando));
 
 
 
-                        string sqlItens = "SELECT * FROM pedido_item WHERE empresa_id = " + Empresa.ToString() + " and pedido =" + dtPedido.Rows[0]["pedido"].ToString() + " and uso = 7";
+                        string sqlItens = "SELECT * FROM pedido_item WHERE empresa_id = " + Empresa.ToString() + " and pedido =" + Pedido.ToString() + " and uso = 7";
                         DataTable dtItens = SQL.RetornaDataSet(sqlItens).Tables[0];
                         if (dtItens.Rows.Count > 0)
                         {
@@ -596,7 +595,7 @@ namespace financeiro
                             {
                                
                                 sql.Add(log_.InserirGetSQL("UPDATE", "pedido_item", Convert.ToInt32(dtItens.Rows[il]["record_id"]),
-                                     string.Empty, this.Name, dtPedido.Rows[0]["pedido"].ToString(), "(codigo=" + dtItens.Rows[il]["codigo"].ToString() + ") [atualizou_estoque]->False"));
+                                     string.Empty, this.Name, Pedido.ToString(), "(codigo=" + dtItens.Rows[il]["codigo"].ToString() + ") [atualizou_estoque]->False"));
                             }
                         }
                         if (dt_3.Rows.Count > 0)
@@ -604,7 +603,7 @@ namespace financeiro
                             for (int t = 0; t < dt_3.Rows.Count; t++)
                             {
                                 sql.Add(log_.InserirGetSQL("UPDATE", "estoque", Convert.ToInt32(dt_3.Rows[t]["estoque_id"]),
-                                     string.Empty, this.Name, dtPedido.Rows[0]["pedido"].ToString(), "(codigo=" + dt_3.Rows[t]["codigo"].ToString() + ") [quantidade]->" + dt_3.Rows[t]["sinal"].ToString() + Convert.ToDouble(dt_3.Rows[t]["quantidade"]).ToString("n2")
+                                     string.Empty, this.Name, Pedido.ToString(), "(codigo=" + dt_3.Rows[t]["codigo"].ToString() + ") [quantidade]->" + dt_3.Rows[t]["sinal"].ToString() + Convert.ToDouble(dt_3.Rows[t]["quantidade"]).ToString("n2")
                                      + " [custo_medio]->" + Convert.ToDouble(dt_3.Rows[t]["custo_medio"]).ToString("n2")));
                             }
                         }
