@@ -591,6 +591,7 @@ namespace financeiro
 								else
 								{
 									MessageBox.Show("Erro ao salvar dados", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Information);
+									return;
 								}
 							}
 							else
