@@ -276,12 +276,12 @@ namespace financeiro
         /// </summary>
         private void MarcarVendedores()
         {
-            // After the loop, this holds the last item's total plus frete, seguro and
+            // After the loop, this holds the sum over all items of total plus frete, seguro and
             // outras_despesas, minus desconto.
             decimal totalGeral = 0;
             for (int i = 0; i < dtProdutos.Rows.Count; i++)
             {
-                totalGeral = Convert.ToDecimal(dtProdutos.Rows[i]["total"]) + Convert.ToDecimal(dtProdutos.Rows[i]["frete"])
+                totalGeral += Convert.ToDecimal(dtProdutos.Rows[i]["total"]) + Convert.ToDecimal(dtProdutos.Rows[i]["frete"])
                      + Convert.ToDecimal(dtProdutos.Rows[i]["seguro"]) + Convert.ToDecimal(dtProdutos.Rows[i]["outras_despesas"])
                      - Convert.ToDecimal(dtProdutos.Rows[i]["desconto"]);
             }
@@ -344,6 +344,12 @@ namespace financeiro
                     // Remembered so that txtNumero_Validating reloads only when the number
                     // actually changes.
                     vendedor_numero = (int)dsVendedor.Rows[0]["numero"];
+                }
+
+                if (dsVendedor.Rows.Count == 0)
+                {
+                    tipo_ = 1;
+                    return;
                 }
 
                 DataTable dtVend_supervisor2 = sql_.RetornaDataSet(
@@ -597,12 +603,12 @@ namespace financeiro
                 if (libera)
                 {
                     long iExclusao;
-                    // In standalone mode the saved seller rows are left in place and only
-                    // supervisor rows are replaced.
+                    // In standalone mode the order's own commission rows (tipo 0) are left in
+                    // place and only seller and supervisor rows are replaced.
                     if (!bloqueiaVendedor)
                         iExclusao = sql_.RetornaUpdate("DELETE FROM comissao WHERE pedido=" + pedido.ToString() + " AND empresa_id =" + Empresa.ToString());
                     else
-                        iExclusao = sql_.RetornaUpdate("DELETE FROM comissao WHERE pedido=" + pedido.ToString() + " AND tipo = 2 AND empresa_id =" + Empresa.ToString());
+                        iExclusao = sql_.RetornaUpdate("DELETE FROM comissao WHERE pedido=" + pedido.ToString() + " AND tipo IN (1, 2) AND empresa_id =" + Empresa.ToString());
 
                     bool lTitulo = false;
 
@@ -912,6 +918,7 @@ namespace financeiro
                         if (dt.Rows.Count > 0)
                         {
                             dsVendedor.Clear();
+                            dsComissao.Clear();
                             DataRow dr = dsVendedor.NewRow();
                             dr["record_id"] = Convert.ToInt32(dt.Rows[0]["record_id"]);
                             dr["nome"] = dt.Rows[0]["nome"].ToString();
