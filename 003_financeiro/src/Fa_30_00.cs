@@ -139,7 +139,7 @@ namespace financeiro
 
                 // Every condition loaded in dts4, that is the conditions of the selected plan, is
                 // marked deleted so its DELETE statements go out with the plan's.
-                for (int i = 0; i < dts4.planos_condicoes.Rows.Count; i++)
+                for (int i = dts4.planos_condicoes.Rows.Count - 1; i >= 0; i--)
                 {
                     dts4.planos_condicoes.Rows[i].Delete();
                 }
@@ -466,6 +466,8 @@ namespace financeiro
             planoscondicoesBindingSource.EndEdit();
             // The binding position is aligned with the grid row first so the row deleted is the
             // one the user selected.
+            if (grid32.CurrentRow == null)
+                return;
             planoscondicoesBindingSource.Position = grid32.CurrentRow.Index;
             ((DataRowView)planoscondicoesBindingSource.Current).Delete();
 
