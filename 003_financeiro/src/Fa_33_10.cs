@@ -54,22 +54,26 @@ namespace financeiro
             currentParameterValues.Add(parameterDiscreteValue);
             rpt.DataDefinition.ParameterFields["data_inicial"].ApplyCurrentValues(currentParameterValues);
 
+            currentParameterValues = new ParameterValues();
             ParameterDiscreteValue parameterDiscreteValue1 = new ParameterDiscreteValue();
             parameterDiscreteValue1.Value = Fa_33_00.fa_33_00.dateFinal.Value;
             currentParameterValues.Add(parameterDiscreteValue1);
             rpt.DataDefinition.ParameterFields["data_final"].ApplyCurrentValues(currentParameterValues);
 
+            currentParameterValues = new ParameterValues();
             ParameterDiscreteValue parameterDiscreteValue2 = new ParameterDiscreteValue();
             // Takes the first row of NomeEmpresa. An empty table throws here.
             parameterDiscreteValue2.Value = Fa_33_00.fa_33_00.NomeEmpresa.Rows[0]["nome"];
             currentParameterValues.Add(parameterDiscreteValue2);
             rpt.DataDefinition.ParameterFields["nome_empresa"].ApplyCurrentValues(currentParameterValues);
 
+            currentParameterValues = new ParameterValues();
             ParameterDiscreteValue parameterDiscreteValue3 = new ParameterDiscreteValue();
             parameterDiscreteValue3.Value = Mestre.Properties.Settings.Default.SettingUsuario;
             currentParameterValues.Add(parameterDiscreteValue3);
             rpt.DataDefinition.ParameterFields["usuario"].ApplyCurrentValues(currentParameterValues);
 
+            currentParameterValues = new ParameterValues();
             ParameterDiscreteValue parameterDiscreteValue4 = new ParameterDiscreteValue();
             // With no states selected the header text is empty. Otherwise the list is prefixed,
             // e.g. "SP,RJ" becomes " Estados selecionados: SP,RJ".
@@ -77,6 +81,7 @@ namespace financeiro
             currentParameterValues.Add(parameterDiscreteValue4);
             rpt.DataDefinition.ParameterFields["estado"].ApplyCurrentValues(currentParameterValues);
 
+            currentParameterValues = new ParameterValues();
             ParameterDiscreteValue parameterDiscreteValue5 = new ParameterDiscreteValue();
             // The parameter is the inverse of the checkbox: checked sends false, unchecked sends
             // true. The column and flag parameters below follow the same rule.
@@ -84,6 +89,7 @@ namespace financeiro
             currentParameterValues.Add(parameterDiscreteValue5);
             rpt.DataDefinition.ParameterFields["grupo_estado"].ApplyCurrentValues(currentParameterValues);
 
+            currentParameterValues = new ParameterValues();
             ParameterDiscreteValue parameterDiscreteValue6 = new ParameterDiscreteValue();
             // Builds the seller caption only when the seller filter is checked. For example,
             // number 12 and name X give "VENDEDOR 12 -X". Unchecked sends an empty string.
@@ -91,56 +97,67 @@ namespace financeiro
             currentParameterValues.Add(parameterDiscreteValue6);
             rpt.DataDefinition.ParameterFields["vendedor"].ApplyCurrentValues(currentParameterValues);
 
+            currentParameterValues = new ParameterValues();
             ParameterDiscreteValue parameterDiscreteValue7 = new ParameterDiscreteValue();
             parameterDiscreteValue7.Value = Fa_33_00.fa_33_00.ck_departamento.Checked ? false : true;
             currentParameterValues.Add(parameterDiscreteValue7);
             rpt.DataDefinition.ParameterFields["departamento_invisivel"].ApplyCurrentValues(currentParameterValues);
 
+            currentParameterValues = new ParameterValues();
             ParameterDiscreteValue parameterDiscreteValue8 = new ParameterDiscreteValue();
             parameterDiscreteValue8.Value = Fa_33_00.fa_33_00.ck_emissao.Checked ? false : true;
             currentParameterValues.Add(parameterDiscreteValue8);
             rpt.DataDefinition.ParameterFields["coluna_emissao"].ApplyCurrentValues(currentParameterValues);
 
+            currentParameterValues = new ParameterValues();
             ParameterDiscreteValue parameterDiscreteValue9 = new ParameterDiscreteValue();
             parameterDiscreteValue9.Value = Fa_33_00.fa_33_00.ck_pedido.Checked ? false : true;
             currentParameterValues.Add(parameterDiscreteValue9);
             rpt.DataDefinition.ParameterFields["coluna_pedido"].ApplyCurrentValues(currentParameterValues);
 
+            currentParameterValues = new ParameterValues();
             ParameterDiscreteValue parameterDiscreteValue10 = new ParameterDiscreteValue();
             parameterDiscreteValue10.Value = Fa_33_00.fa_33_00.ck_nota.Checked ? false : true;
             currentParameterValues.Add(parameterDiscreteValue10);
             rpt.DataDefinition.ParameterFields["coluna_nota"].ApplyCurrentValues(currentParameterValues);
 
+            currentParameterValues = new ParameterValues();
             ParameterDiscreteValue parameterDiscreteValue11 = new ParameterDiscreteValue();
             parameterDiscreteValue11.Value = Fa_33_00.fa_33_00.ck_Cupom.Checked ? false : true;
             currentParameterValues.Add(parameterDiscreteValue11);
             rpt.DataDefinition.ParameterFields["coluna_cupom"].ApplyCurrentValues(currentParameterValues);
 
+            currentParameterValues = new ParameterValues();
             ParameterDiscreteValue parameterDiscreteValue12 = new ParameterDiscreteValue();
             parameterDiscreteValue12.Value = Fa_33_00.fa_33_00.ck_cliente.Checked ? false : true;
             currentParameterValues.Add(parameterDiscreteValue12);
             rpt.DataDefinition.ParameterFields["coluna_cliente"].ApplyCurrentValues(currentParameterValues);
 
+            currentParameterValues = new ParameterValues();
             ParameterDiscreteValue parameterDiscreteValue13 = new ParameterDiscreteValue();
             parameterDiscreteValue13.Value = Fa_33_00.fa_33_00.ck_vista.Checked ? false : true;
             currentParameterValues.Add(parameterDiscreteValue13);
             rpt.DataDefinition.ParameterFields["coluna_vista"].ApplyCurrentValues(currentParameterValues);
 
+            currentParameterValues = new ParameterValues();
             ParameterDiscreteValue parameterDiscreteValue14 = new ParameterDiscreteValue();
             parameterDiscreteValue14.Value = Fa_33_00.fa_33_00.ck_prazo.Checked ? false : true;
             currentParameterValues.Add(parameterDiscreteValue14);
             rpt.DataDefinition.ParameterFields["coluna_prazo"].ApplyCurrentValues(currentParameterValues);
 
+            currentParameterValues = new ParameterValues();
             ParameterDiscreteValue parameterDiscreteValue15 = new ParameterDiscreteValue();
             parameterDiscreteValue15.Value = Fa_33_00.fa_33_00.ck_total.Checked ? false : true;
             currentParameterValues.Add(parameterDiscreteValue15);
             rpt.DataDefinition.ParameterFields["coluna_total"].ApplyCurrentValues(currentParameterValues);
 
+            currentParameterValues = new ParameterValues();
             ParameterDiscreteValue parameterDiscreteValue16 = new ParameterDiscreteValue();
             parameterDiscreteValue16.Value = Fa_33_00.fa_33_00.ck_vendedor.Checked ? false : true;
             currentParameterValues.Add(parameterDiscreteValue16);
             rpt.DataDefinition.ParameterFields["coluna_vendedor"].ApplyCurrentValues(currentParameterValues);
 
+            currentParameterValues = new ParameterValues();
             ParameterDiscreteValue parameterDiscreteValue17 = new ParameterDiscreteValue();
             // Unchecked sends true to "dados_empresa". This follows the same inversion as the
             // column flags.
