@@ -403,13 +403,13 @@ namespace financeiro
             if (radioProduto.Checked == true)
                 ordenarPor = " produto Asc";
             if (radioFaturada.Checked == true)
-                ordenarPor = " qnt Asc";
+                ordenarPor = " quantidade Asc";
             if (radioEstoque.Checked == true)
                 ordenarPor = " estoque Asc";
             if (radioUnidade.Checked == true)
                 ordenarPor = " unidade Asc";
             if (radioPreco.Checked == true)
-                ordenarPor = " valor Asc";
+                ordenarPor = " unitario Asc";
             if (radioTotal.Checked == true)
                 ordenarPor = " total Asc";
             // Unlike the other options, this one is qualified with a table alias. The other names
@@ -431,6 +431,7 @@ namespace financeiro
                 "ni.quantidade, " +
                 "e.quantidade AS estoque," +
                 "ni.unitario," +
+                "ni.quantidade * ni.unitario AS total," +
                 "ni.desconto," +
                 "ni.valor_ipi," +
                 "ni.cfo,e.tipo," +
@@ -455,13 +456,14 @@ namespace financeiro
                 gerou_servico +
                 clienteFornecedor +
                 " AND n.status = true " +
+                " AND n.estornada = false " +
                 " AND n.uso in (" + uso + ") " +
                 " ORDER BY " + ordenarPor).Tables[0];
 
             dtNota.Clear();
             // The header query selects DISTINCT note columns. A note with several matching items
             // therefore appears once, and its charges are not added once per item. It also drops
-            // notes with n.estornada = true, which the item query above does not filter.
+            // notes with n.estornada = true, as the item query above does.
             dtNota = sql.RetornaDataSet
                     ("SELECT DISTINCT n.nota,n.ipi,n.seguro,n.outras,n.frete,n.icms_s,n.total_desconto" +
                     " FROM nota n " +
@@ -584,9 +586,8 @@ namespace financeiro
         }
 
         /// <summary>
-        /// After the search dialog closes, the selected id, CNPJ/CPF and name are written and then
-        /// cleared at once by the lines at the end. So the panel always ends with Tag "0" and empty
-        /// fields.
+        /// After the search dialog closes, the selected id, CNPJ/CPF and name are written. When
+        /// nothing is selected, the panel ends with Tag "0" and empty fields.
         /// </summary>
         private void radioCliente_Click(object sender, EventArgs e)
         {
@@ -607,9 +608,12 @@ namespace financeiro
 
             }  
             this.pnClienteFornecedor.Enabled = true;
-            this.txtCnpjCpf.Tag = "0";
-            this.txtCnpjCpf.Text = "";
-            this.txtRazaoNome.Text = "";
+            if (ge_63_00.drRetorno == null)
+            {
+                this.txtCnpjCpf.Tag = "0";
+                this.txtCnpjCpf.Text = "";
+                this.txtRazaoNome.Text = "";
+            }
         }
 
         /// <summary>
@@ -669,8 +673,8 @@ namespace financeiro
         }
 
         /// <summary>
-        /// This follows the same sequence as radioCliente_Click. The fields filled from the
-        /// selection are reset right after.
+        /// This follows the same sequence as radioCliente_Click. The fields are reset only when
+        /// nothing is selected.
         /// </summary>
         private void btnNome_Click(object sender, EventArgs e)
         {
@@ -689,9 +693,12 @@ namespace financeiro
 
             }
             this.pnClienteFornecedor.Enabled = true;
-            this.txtCnpjCpf.Tag = "0";
-            this.txtCnpjCpf.Text = "";
-            this.txtRazaoNome.Text = "";
+            if (ge_63_00.drRetorno == null)
+            {
+                this.txtCnpjCpf.Tag = "0";
+                this.txtCnpjCpf.Text = "";
+                this.txtRazaoNome.Text = "";
+            }
         }
 
         protected override void Dispose(bool disposing)
