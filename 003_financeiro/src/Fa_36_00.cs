@@ -210,8 +210,8 @@ namespace financeiro
 
                 String PorMarca = radioPorMarca.Checked ? " AND e.marca in(" + marcas + ")" : String.Empty;
                 String PorMarcaItens = radioPorMarca.Checked ? " AND pi.marca in(" + marcas + ")" : String.Empty;
-                string porCliente = radioCliente.Checked ? " AND p.cliente_id in(" + clientes + ")" : String.Empty;
-                string porVendedor = rbPorVendedor.Checked ? " AND p.vendedor in(" + vendedores + ")" : String.Empty; ;
+                string porCliente = radioCliente.Checked ? " AND p.cliente_id in(" + (clientes.Length == 0 ? "NULL" : clientes) + ")" : String.Empty;
+                string porVendedor = rbPorVendedor.Checked ? " AND p.vendedor in(" + (vendedores.Length == 0 ? "NULL" : vendedores) + ")" : String.Empty; ;
                 // Saída maps to uso 1 and any other choice to 7. Only the all-customers query uses
                 // this; the per-customer query always uses 1.
                 string cUso = radioSaida.Checked ? "1" : "7";
