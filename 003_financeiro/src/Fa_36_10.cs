@@ -18,6 +18,13 @@ namespace financeiro
         public Fa_36_10()
         {
             InitializeComponent();
+            this.Disposed += (s, e) =>
+            {
+                fa_36_01.Close();
+                fa_36_01.Dispose();
+                fa_36_02.Close();
+                fa_36_02.Dispose();
+            };
         }
 
         private void Fa_36_10_Shown(object sender, EventArgs e)
