@@ -16,6 +16,7 @@ namespace financeiro
         public Fa_37_10()
         {
             InitializeComponent();
+            this.Disposed += (s, e) => rpt.Dispose();
         }
 
         private void Fa_37_10_Load(object sender, EventArgs e)
