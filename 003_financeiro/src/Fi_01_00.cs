@@ -297,12 +297,11 @@ namespace financeiro
 
         public void btn_add_titular_Click(object sender, EventArgs e)
         {
-            if (cb_titular.Text.Length > 0)
+            if (cb_titular.Text.Length > 0 && cb_titular.SelectedValue != null)
             {  //adiciona um registro no datatable de clientes
                 
                 // Skips a holder already in the list, so each id appears once in the IN clause.
-                // SelectedValue is concatenated as is, so an empty selection produces an invalid
-                // Select expression.
+                // SelectedValue is concatenated as is, so text that matches no item is not added.
                 DataRow[] drs = dt_lista_titular.Select("record_id =" + cb_titular.SelectedValue);
                 if (drs.Count() == 0)
                 {
@@ -326,11 +325,11 @@ namespace financeiro
             if (f.drRetorno != null)
             {
                 //adiciona um registro no datatable de clientes
-                if (cb_titular.Text.Length > 0)
+                if (f.drRetorno["record_id"].ToString().Length > 0)
                 {
-                    // The duplicate check uses cb_titular's value while the row added comes from
-                    // the dialog, so a dialog pick is tested against the combo's current holder.
-                    DataRow[] drs = dt_lista_titular.Select("record_id =" + cb_titular.SelectedValue);
+                    // The duplicate check and the row added both use the holder picked in the
+                    // dialog.
+                    DataRow[] drs = dt_lista_titular.Select("record_id =" + f.drRetorno["record_id"]);
                     if (drs.Count() == 0)
                     {
                         DataRow dr = dt_lista_titular.NewRow();
@@ -628,7 +627,7 @@ namespace financeiro
                         " CASE WHEN cx.uso = 7 THEN cx.cupom else cx.nota END AS nota, CASE WHEN t.valor <> 0 THEN 0.00 else 0.00 END AS saldo_soma, c.historico_id " +
                         "FROM diversos d,corrente c, titulos t  LEFT JOIN caixa_movimento cx ON cx.empresa_id =t.empresa_id AND cx.titulo = t.titulo AND cx.nrocomum = t.nrocomum " +
                         " LEFT JOIN sispag s ON s.empresa_id = t.empresa_id AND s.titulo = t.titulo AND s.tipo = 'RM' "+ sisp +" WHERE t.empresa_id=c.empresa_id AND c.numero=t.origem "
-                        + cliente1 + vfiltro + filtro_data + " AND t.empresa_id= " + Empresa_id +"" +
+                        + cliente1 + (rb_nota.Checked ? " AND 1 = 0" : vfiltro) + filtro_data + " AND t.empresa_id= " + Empresa_id +"" +
                         " AND d.record_id = c.diversos_id ").Tables[0];
             if(rb_nota.Checked == true)
             {
@@ -636,10 +635,11 @@ namespace financeiro
             }
             if(rb_nota.Checked == true && !string.IsNullOrEmpty(txt_nota.Text))
             {
-                // int.Parse throws on non-numeric or over-range text, even though the SQL side
-                // already went through numero_sql; this check is only reached when the text is
+                // int.TryParse skips non-numeric or over-range text, which the SQL side already
+                // turned into NULL through numero_sql; this check is only reached when the text is
                 // non-empty.
-                if (int.Parse(txt_nota.Text) > 0)
+                int numero_nota;
+                if (int.TryParse(txt_nota.Text, out numero_nota) && numero_nota > 0)
                 {
                     string sistema_esparto = "";
                     // Purchase invoices match the note number against cx.cupom and every other
@@ -1214,8 +1214,7 @@ namespace financeiro
                     {
                         // Matches centre allocations to each expense account by the auxiliary code
                         // and nrocomum. With no allocation a single line with an empty centre is
-                        // written. dt_form_cont[0] assumes at least one financial-account row
-                        // exists.
+                        // written. With no financial-account row the account is left empty.
                         DataRow[] formas_pagamento_conta = dtCentroCusto.Select("aux_desp_rec = " + dtDespesaReceita.Rows[d]["auxiliar_conta"] + " AND nrocomum = " + dtDespesaReceita.Rows[d]["nrocomum"]);
                         DataRow[] dt_form_cont = dtContaFinanceira.Select("nrocomum = " + dtDespesaReceita.Rows[d]["nrocomum"]);
 
@@ -1229,7 +1228,7 @@ namespace financeiro
                                 linha["lotes"] = dr_form_conta["nome_conta"];
                                 linha["pedido"] = dtDespesaReceita.Rows[d]["nrocomum"];
                                 linha["tipo_produto"] = dtDespesaReceita.Rows[d]["titulo"];
-                                linha["conta_financeira"] = dt_form_cont[0]["conta_financeira"];
+                                linha["conta_financeira"] = dt_form_cont.Length > 0 ? dt_form_cont[0]["conta_financeira"] : "";
                                 dt_crystal.Rows.Add(linha);
                             }
                         }
@@ -1241,7 +1240,7 @@ namespace financeiro
                             linha["lotes"] = "";
                             linha["pedido"] = dtDespesaReceita.Rows[d]["nrocomum"];
                             linha["tipo_produto"] = dtDespesaReceita.Rows[d]["titulo"];
-                            linha["conta_financeira"] = dt_form_cont[0]["conta_financeira"];
+                            linha["conta_financeira"] = dt_form_cont.Length > 0 ? dt_form_cont[0]["conta_financeira"] : "";
                             dt_crystal.Rows.Add(linha);
                         }
 
