@@ -103,7 +103,7 @@ namespace financeiro
 
             if (rbNumeroTitulo.Checked)
             {
-                if (!String.IsNullOrEmpty(txtNumeroTitulo.Text.Trim()))
+                if (!String.IsNullOrEmpty(lista_numerica(txtNumeroTitulo.Text)))
                 {
                     // A bill-number search drops the receivable/payable sign filter, so matching
                     // bills come back on both sides.
@@ -136,9 +136,9 @@ namespace financeiro
                 string ordem = "d.nome Asc";
 
                 string lf = string.Empty;
-                // The raw text is checked again without Trim and filtered even when "Por Título"
+                // The numbers parsed from the raw text are filtered even when "Por Título"
                 // is not checked, so any number typed in the box still narrows the query.
-                if (!string.IsNullOrEmpty(txtNumeroTitulo.Text))
+                if (!string.IsNullOrEmpty(lista_numerica(txtNumeroTitulo.Text)))
                 {
                     lf = " AND t.titulo in(" + lista_numerica(txtNumeroTitulo.Text) + ")";
                 }
@@ -178,9 +178,9 @@ namespace financeiro
                 else if (cb_ordem.Text == "Nota")
                 {
                     // pg_cupom includes a trailing comma for the SELECT list, so "Nota" ordering
-                    // inserts that text into ORDER BY as it stands.
-                    if (cb_tipo_ordem.Text == "Crescente") ordem = pg_cupom + " Asc";
-                    else if (cb_tipo_ordem.Text == "Decrescente") ordem = pg_cupom + " Desc";
+                    // strips that comma before using the column in ORDER BY.
+                    if (cb_tipo_ordem.Text == "Crescente") ordem = pg_cupom.Trim().TrimEnd(',') + " Asc";
+                    else if (cb_tipo_ordem.Text == "Decrescente") ordem = pg_cupom.Trim().TrimEnd(',') + " Desc";
                 }
 
                 else if (cb_ordem.Text == "Emissão")
