@@ -184,6 +184,13 @@ namespace financeiro {
         }
 
         private void btn_anterior_Click(object sender, EventArgs e) {
+            // Back to value mode with zero percentages before loading, so carrega_campos derives
+            // the percentages from the previous bill's stored values instead of applying a leftover
+            // rate to it.
+            rb_desc_valor.Checked = true;
+            rb_juro_valor.Checked = true;
+            txt_desconto_porcento.Text = "0,00";
+            txtJuro_porcento.Text = "0,00";
 
             if (indice - 1 >= 0) {
                 selecionados_bindingSource.Position = indice - 1;
