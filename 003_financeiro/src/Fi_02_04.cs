@@ -327,7 +327,7 @@ namespace financeiro
 
             // Pending edits are committed first, then the current row is marked deleted, which
             // validation and save both skip.
-            if (e.ColumnIndex == this.excluir.Index)
+            if (e.ColumnIndex == this.excluir.Index && e.RowIndex >= 0)
             {
                 ((DataRowView)this.bsOperadora.Current).Delete();
             }
