@@ -442,15 +442,12 @@ namespace financeiro
             // company. If none exists, it throws.
             DataTable dtContaDescricao = ocomandos_sql.RetornaDataSet("SELECT descricao FROM contas WHERE empresa_id =" + Empresa_id + " AND auxiliar=" + Convert.ToInt64(dr_titulo_juro["conta_juro"]).ToString()).Tables[0];
 
-            DataTable dt_emp_ult_regs = ocomandos_sql.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id + "  AND  item=19").Tables[0];
+            DataTable dt_emp_ult_regs = ocomandos_sql.RetornaDataSet("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id=" + Empresa_id + "  AND  item=19 RETURNING *").Tables[0];
 
             // Entry numbers come from the company counter in empresa_parametro item 19. It is
-            // read, incremented in memory, written back, and the new value becomes this entry's
+            // incremented in the database in one statement, and the new value becomes this entry's
             // number. For example, a stored 1500 yields entry 1500 → 1501, and 1501 is what the
             // database keeps.
-            dt_emp_ult_regs.Rows[0]["campo_valor"] = (int)dt_emp_ult_regs.Rows[0]["campo_valor"] + 1;
-
-            ocomandos_sql.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + ((int)dt_emp_ult_regs.Rows[0]["campo_valor"]) + " WHERE empresa_id = " + Empresa_id + " AND item = 19");
 
             Int32 contador = (int)dt_emp_ult_regs.Rows[0]["campo_valor"];
 
@@ -525,11 +522,7 @@ namespace financeiro
 
             // The same counter shared with Juros (item 19) numbers discount entries. Juros and
             // discounts draw from one sequence.
-            DataTable dt_emp_ult_regs = ocomandos_sql.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id + "  AND  item=19").Tables[0];
-
-            dt_emp_ult_regs.Rows[0]["campo_valor"] = (int)dt_emp_ult_regs.Rows[0]["campo_valor"] + 1;
-
-            ocomandos_sql.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + ((int)dt_emp_ult_regs.Rows[0]["campo_valor"]) + " WHERE empresa_id = " + Empresa_id + " AND item = 19");
+            DataTable dt_emp_ult_regs = ocomandos_sql.RetornaDataSet("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id=" + Empresa_id + "  AND  item=19 RETURNING *").Tables[0];
 
             Int32 contador = (int)dt_emp_ult_regs.Rows[0]["campo_valor"];
 
