@@ -236,13 +236,8 @@ namespace financeiro
             DataTable dt_conta_juro = cd.RetornaDataSet("SELECT descricao FROM contas WHERE empresa_id ="
                     + Empresa_id.ToString() + " AND auxiliar=" + dr_titulo_juro["conta_juro"].ToString()).Tables[0];
 
-            DataTable dt_doc_x = cd.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id.ToString()
-                                                   + "  AND  item=19").Tables[0];
-
-            dt_doc_x.Rows[0]["campo_valor"] = (int)dt_doc_x.Rows[0]["campo_valor"] + 1;
-
-            cd.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + dt_doc_x.Rows[0]["campo_valor"].ToString()
-                                + " WHERE empresa_id = " + Empresa_id.ToString() + " AND item = 19");
+            DataTable dt_doc_x = cd.RetornaDataSet("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id=" + Empresa_id.ToString()
+                                                   + "  AND  item=19 RETURNING *").Tables[0];
 
             int Nr_juro = (int)dt_doc_x.Rows[0]["campo_valor"];
 
@@ -363,14 +358,8 @@ namespace financeiro
             DataTable dt_conta_desconto = cd.RetornaDataSet("SELECT descricao FROM contas WHERE empresa_id ="
                     + Empresa_id.ToString() + " AND auxiliar=" + dr_titulo_desconto["conta_desconto"].ToString()).Tables[0];
 
-            DataTable dt_doc_x = cd.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id.ToString()
-                                                   + "  AND  item=19").Tables[0];
-
-
-            dt_doc_x.Rows[0]["campo_valor"] = (int)dt_doc_x.Rows[0]["campo_valor"] + 1;
-
-            cd.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + dt_doc_x.Rows[0]["campo_valor"].ToString()
-                                + " WHERE empresa_id = " + Empresa_id.ToString() + " AND item = 19");
+            DataTable dt_doc_x = cd.RetornaDataSet("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id=" + Empresa_id.ToString()
+                                                   + "  AND  item=19 RETURNING *").Tables[0];
 
             int Nr_desconto = (int)dt_doc_x.Rows[0]["campo_valor"];
 
@@ -738,17 +727,13 @@ namespace financeiro
                                       : Convert.ToInt32(gridPagamentos.Rows[i].Cells[8].Value);
 
                         // INÍCIO CORRENTE       
-                        DataTable documento_ = cd.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id.ToString()
-                                        + "  AND  item=19").Tables[0];
+                        DataTable documento_ = cd.RetornaDataSet("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id=" + Empresa_id.ToString()
+                                        + "  AND  item=19 RETURNING *").Tables[0];
 
                         // Takes the next number from the counter in empresa_parametro item 19 by
-                        // reading it, adding one and writing it back. The UPDATE runs at once, not
+                        // adding one to it in one statement. The UPDATE runs at once, not
                         // with the batch that btn_baixar sends later, so numbers taken here stay
                         // consumed even if posting fails afterwards.
-                        documento_.Rows[0]["campo_valor"] = (int)documento_.Rows[0]["campo_valor"] + 1;
-
-                        cd.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + documento_.Rows[0]["campo_valor"].ToString()
-                                            + " WHERE empresa_id = " + Empresa_id.ToString() + " AND item = 19");
 
                         NumeroComum = (int)documento_.Rows[0]["campo_valor"];
                         Numero = (int)documento_.Rows[0]["campo_valor"];
@@ -803,15 +788,11 @@ namespace financeiro
                         for (int j = 0; j < cont_dr; j++)
                         {
                             // INICIO CORRENTE
-                            documento_ = cd.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id.ToString()
-                                        + "  AND  item=19").Tables[0];
+                            documento_ = cd.RetornaDataSet("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id=" + Empresa_id.ToString()
+                                        + "  AND  item=19 RETURNING *").Tables[0];
 
                             // Each title row takes its own number from the same counter, while
                             // NumeroComum stays that of the counter row.
-                            documento_.Rows[0]["campo_valor"] = (int)documento_.Rows[0]["campo_valor"] + 1;
-
-                            sql_update.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + documento_.Rows[0]["campo_valor"].ToString()
-                                                + " WHERE empresa_id = " + Empresa_id.ToString() + " AND item = 19");
 
                             Numero = (int)documento_.Rows[0]["campo_valor"];
 
@@ -882,7 +863,7 @@ namespace financeiro
 							// are doubled so the values stay inside the SQL string literals.
 							if (Fi_02_00.fi_02_00.titulo_conciliacao.Count > 0)
 							{
-                                if(Fi_02_00.fi_02_00.titulo_conciliacao.Contains(Convert.ToInt32(dr_selecionados[0]["titulo"])))
+                                if(Fi_02_00.fi_02_00.titulo_conciliacao.Contains(Convert.ToInt32(dr_selecionados[j]["titulo"])))
 								{
                                     sql_update9_ = ", banco_conciliacao = '" + ("" + Fi_02_00.fi_02_00.BancoConciliacao).Replace("'", "''")
                                                  + "', id_conciliacao = '" + ("" + Fi_02_00.fi_02_00.FITIDConciliacao).Replace("'", "''") + "'";
