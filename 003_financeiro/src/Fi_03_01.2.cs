@@ -392,10 +392,10 @@ public partial class Fi_03_01 : Meus_Controles.Form_pai3 {
 					ValorTituloContabil = ValorTituloContabil + Math.Round(Convert.ToDouble(dtGridReceitaDespesa.Rows[i]["valor"]), 2);
 				}
 			}
-			// The totals are compared as default-formatted strings. Each side is a sum of 2-place
-			// rounded values, so 100.1 on both sides matches, but a floating-point sum that
-			// drifts, for example 0.1+0.2, can differ from the label's value.
-			if (ValorTitulo.ToString() != ValorTituloContabil.ToString()) {
+			// The totals are compared after rounding both to 2 places. Each side is a sum of 2-place
+			// rounded values, so 100.1 on both sides matches, and a floating-point sum that
+			// drifts, for example 0.1+0.2, still matches the label's value.
+			if (Math.Round(ValorTitulo, 2) != Math.Round(ValorTituloContabil, 2)) {
 				throw new Exception("Valor total do título não coincide com o valor total contábil. Verifique!");
 			} else if (String.IsNullOrEmpty(txtRazaoNome.Text)) {
 				throw new Exception("Selecione o titular acima para que o lançamento do título seja realizado!");
