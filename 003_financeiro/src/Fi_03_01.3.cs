@@ -359,7 +359,7 @@ namespace financeiro
             {
                 comboContaFinanceira.SelectedIndex = 1;
             }
-            else
+            else if (dtContaFinanceira.Rows.Count > 0)
             {
                 comboContaFinanceira.SelectedIndex = 0;
             }
@@ -392,7 +392,7 @@ namespace financeiro
             {
                 comboContaFinanceira.SelectedIndex = 1;
             }
-            else
+            else if (dtContaFinanceira.Rows.Count > 0)
             {
                 comboContaFinanceira.SelectedIndex = 0;
             }
@@ -544,7 +544,7 @@ namespace financeiro
 
             // The delete column removes the binding source's current row. That is the clicked row
             // only if the click also moved the current position.
-            if (e.ColumnIndex == colExcluir.Index)
+            if (e.ColumnIndex == colExcluir.Index && e.RowIndex >= 0 && bsGridGeral.Current != null)
             {
                 ((DataRowView)bsGridGeral.Current).Delete();
             }
@@ -729,7 +729,7 @@ namespace financeiro
                                 }
                                 catch
                                 {
-                                    data_teste = new DateTime(DateTime.Today.Year, DateTime.Today.Month, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month));
+                                    data_teste = new DateTime(dataEmissao.Value.Year, dataEmissao.Value.Month, DateTime.DaysInMonth(dataEmissao.Value.Year, dataEmissao.Value.Month));
                                 }
 
                                 mes = data_teste.Month;
