@@ -69,7 +69,7 @@ namespace financeiro
             bsCheque.EndEdit();
 
             // The delete acts on bsCheque.Current, the row the binding source treats as current.
-            if (e.ColumnIndex == colExcluiCheque.Index) // botao excluir cheque
+            if (e.ColumnIndex == colExcluiCheque.Index && e.RowIndex >= 0 && bsCheque.Current != null) // botao excluir cheque
             {
                 ((DataRowView)bsCheque.Current).Delete();
             }
