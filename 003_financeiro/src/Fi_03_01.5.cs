@@ -80,7 +80,7 @@ namespace financeiro
                     DataTable dtTitular;
                     foreach (XmlNode item in nodeEmit)
                     {
-                        cpfCnpj = item["CNPJ"].InnerText;
+                        cpfCnpj = (item["CNPJ"] ?? item["CPF"]).InnerText;
                     }
                     foreach (XmlNode item in nodeNrNota)
                     {
