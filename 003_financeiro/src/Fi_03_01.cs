@@ -300,7 +300,7 @@ namespace financeiro
                                 ",modelo_nota,juros_dia,nosso_numero,convenio_id" +//31
                                 ",percentual_titulo,historico, banco, agencia,conta,cheque)" +
                  " VALUES( " + Empresa + "," + caixa_id + "," + tipo + ",'" + vencimento + "'" + "," + Pedido + ",4" + "," + parcela + "," + parcelas + ",'" + padrao.utilitarios.RetornaNumeros(txtCnpjCpf.Text) + "'" + //8 
-                 "," + total.ToString().Replace(".", "").Replace(",", ".") + "," + auxiliar + ",'" + EscapaAspas(txtCnpjCpf.Tag?.ToString()) + "','" + EscapaAspas(txtRazaoNome.Text.Length > 50 ? txtRazaoNome.Text.Substring(0, 50) : txtRazaoNome.Text) + "'" + ",'','','','','" + System.DateTime.Now.ToString("dd-MM-yyyy") + "','" + DateTime.Now.ToString("hh:mm") + "'" + "," + nota + "," + cupom + ",'" + System.DateTime.Now.ToString() + "',false," + nrocomum + "," + nrocomum + "," + titulo + ",0,0,0,0,0,5,'" + EscapaAspas(banco) + "','" + EscapaAspas(agencia) + "','" + EscapaAspas(conta) + "','" + EscapaAspas(cheque) + "')";
+                 "," + total.ToString().Replace(".", "").Replace(",", ".") + "," + auxiliar + ",'" + EscapaAspas(txtCnpjCpf.Tag?.ToString()) + "','" + EscapaAspas(txtRazaoNome.Text.Length > 50 ? txtRazaoNome.Text.Substring(0, 50) : txtRazaoNome.Text) + "'" + ",'','','','','" + System.DateTime.Now.ToString("dd-MM-yyyy") + "','" + DateTime.Now.ToString("HH:mm") + "'" + "," + nota + "," + cupom + ",'" + System.DateTime.Now.ToString() + "',false," + nrocomum + "," + nrocomum + "," + titulo + ",0,0,0,0,0,5,'" + EscapaAspas(banco) + "','" + EscapaAspas(agencia) + "','" + EscapaAspas(conta) + "','" + EscapaAspas(cheque) + "')";
 
             return   StrSQL;
         }
