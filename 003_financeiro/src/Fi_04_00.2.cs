@@ -124,12 +124,12 @@ namespace financeiro
                 // represents. For example, a title of 300 in a group whose non-tax titles sum to
                 // 1200 gives 25. The divisor only counts titles whose complemento does not start
                 // with "IMP.".
-                porcent = (Convert.ToDecimal(titulo_[0]["valor"]) * 100) / valor_t2;
+                porcent = valor_t2 != 0 ? (Convert.ToDecimal(titulo_[0]["valor"]) * 100) / valor_t2 : 0;
                 for (int i_ = 0; i_ < dts1.corrente.Rows.Count; i_++)
                 {
                     
                     // For payments, tax entries and the title's origin entry are handled apart
-                    // from the rest. For receipts, the balance of the first loaded title is taken
+                    // from the rest. For receipts, the balance of the selected title is taken
                     // off positive entries and spread by share over negative ones.
                     if (rb_pagamentos.Checked == true)
                     {
@@ -232,15 +232,15 @@ namespace financeiro
                             if (Convert.ToDecimal(dts1.corrente.Rows[i_]["valor"]) > 0)
                             {
 
-                                // Receipts use the first loaded title, not titulo_. The full
+                                // Receipts use the selected title, titulo_. The full
                                 // balance is taken off each positive non-type-1 entry.
-                                dts1.corrente.Rows[i_]["valor"] = Math.Round(Convert.ToDecimal(dts1.corrente.Rows[i_]["valor"]) - Convert.ToDecimal(dts4.titulos.Rows[0]["saldo"]), 2);
+                                dts1.corrente.Rows[i_]["valor"] = Math.Round(Convert.ToDecimal(dts1.corrente.Rows[i_]["valor"]) - Convert.ToDecimal(titulo_[0]["saldo"]), 2);
                                 
                             }
                             else
                             {
                                 decimal x = Convert.ToDecimal(dts1.corrente.Rows[i_]["valor"]) * 100 / valor_fixo;
-                                decimal total = Convert.ToDecimal(dts4.titulos.Rows[0]["saldo"]) * x / 100;
+                                decimal total = Convert.ToDecimal(titulo_[0]["saldo"]) * x / 100;
                                 
                                 valor += total;
 
@@ -264,7 +264,7 @@ namespace financeiro
                 // entries.
                 if (rb_recebimento.Checked == true)
                 {
-                    total_titulo__ = Convert.ToDecimal(dts4.titulos.Rows[0]["saldo"]) * -1;
+                    total_titulo__ = Convert.ToDecimal(titulo_[0]["saldo"]) * -1;
                 }
                 else
                 {
