@@ -213,6 +213,7 @@ namespace financeiro
                                     // represents. It is reset per row so one title's share never
                                     // carries into the next.
                                     perc = 0;
+                                    sql_baixa.Clear();
                                     bool situacao_caixa = true;
 
                                     // Here too an empty situacao_caixa means open. A closed
@@ -302,8 +303,9 @@ namespace financeiro
 
 
                                                             // When the rounded share exceeds the number of
-                                                            // counterparts, each counterpart gets the whole gap
-                                                            // added. Otherwise only the first one takes it.
+                                                            // counterparts, the gap is split evenly among them,
+                                                            // with any leftover on the first. Otherwise only the
+                                                            // first one takes it.
                                                             if (dividir_resto > corrente_contas.Count())
                                                             {
                                                                 for (int i = 0; i < corrente_contas.Count(); i++)
@@ -312,7 +314,9 @@ namespace financeiro
                                                                     decimal valor_rateio = 0;
 
                                                                     valor_correcao_rateio = Math.Round((Convert.ToDecimal(corrente_contas[i]["valor"]) * perc) / 100, 2);
-                                                                    valor_rateio = Math.Round(Convert.ToDecimal(corrente_contas[i]["valor"]) - valor_correcao_rateio + resto_rateio, 2);
+                                                                    valor_rateio = Math.Round(Convert.ToDecimal(corrente_contas[i]["valor"]) - valor_correcao_rateio + Math.Round(resto_rateio / corrente_contas.Count(), 2), 2);
+                                                                    if (i == 0)
+                                                                        valor_rateio += resto_rateio - Math.Round(resto_rateio / corrente_contas.Count(), 2) * corrente_contas.Count();
 
                                                                     sql_baixa.Add("UPDATE corrente SET valor = " + (valor_rateio.ToString().Replace(".", "").Replace(",", ".")) + "" + zerado_titulo + " WHERE record_id =" + corrente_contas[i]["record_id"] + "");
                                                                 }
@@ -568,9 +572,9 @@ namespace financeiro
 
                                                         if (msg2)
                                                         {
-                                                            // This path picks instalments by the row's origem
-                                                            // column, while the tax path uses nrocomum.
-                                                            sql_baixa.Add("UPDATE titulos SET situacao = false WHERE origem =" + dt_baixas.Rows[u]["origem"] + " AND empresa_id = " + Empresa_id + "");
+                                                            // Like the tax path, this path picks instalments
+                                                            // whose origem is the row's nrocomum.
+                                                            sql_baixa.Add("UPDATE titulos SET situacao = false WHERE origem =" + dt_baixas.Rows[u]["nrocomum"] + " AND empresa_id = " + Empresa_id + "");
                                                             sql_baixa.Add("UPDATE caixa_movimento SET caixa_id = -1 WHERE empresa_id =" + Empresa_id + " AND titulo =" + dt_baixas.Rows[u]["titulo"] + "");
                                                             sql_baixa.Add("UPDATE corrente SET situacao = false WHERE empresa_id =" + Empresa_id + " AND nrocomum =" + dt_baixas.Rows[u]["nrocomum"] + "");
 
@@ -595,16 +599,18 @@ namespace financeiro
                                             }
                                         }
                                     }
-                                    else
+                                    else if ((bool)dt_baixas.Rows[u]["selecionado"])
                                     {
                                         throw new Exception("O caixa para o qual esse título foi destinado já foi fechado!\n\nReabra o caixa para poder realizar o estorno!");
                                     }
-                                    // These updates run for every row whose register is open,
-                                    // whether it is selected or not. fechar keeps only the result
-                                    // of the last row.
-                                    posição++;
-                                    linhas = sql_update.RetornaUpdate(sql_baixa);
-                                    fechar = linhas > 0;
+                                    // These updates run for every selected row whose register is
+                                    // open. fechar keeps only the result of the last selected row.
+                                    if ((bool)dt_baixas.Rows[u]["selecionado"])
+                                    {
+                                        posição++;
+                                        linhas = sql_update.RetornaUpdate(sql_baixa);
+                                        fechar = linhas > 0;
+                                    }
                                 }
                                 catch (Exception a)
                                 {
