@@ -66,11 +66,12 @@ namespace financeiro
         {
             if (ck_selecionar.Checked)
             {
-                // Select all sets the flag directly and skips the salmon check done on click, so
-                // blocked rows can end up selected this way.
+                // Select all sets the flag directly and leaves out the rows marked salmon as
+                // blocked, as the check done on click does.
                 for (int i = 0; i < this.grid_estorno.Rows.Count; i++)
                 {
-                    this.grid_estorno.Rows[i].Cells["selecionar"].Value = true;
+                    if (this.grid_estorno.Rows[i].DefaultCellStyle.BackColor != Color.LightSalmon)
+                        this.grid_estorno.Rows[i].Cells["selecionar"].Value = true;
                 }
                
             }
