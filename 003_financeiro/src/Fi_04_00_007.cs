@@ -145,6 +145,7 @@ namespace financeiro
                         " AND ti.item = c.tipo " +
                         " AND c.situacao = true " +
                         " AND t.situacao = true " +
+                        " AND t.posicao = " + recebimentos + " " +
                         " AND t.complemento ilike 'IMP.%'"
                         ).Tables[0], true, System.Data.MissingSchemaAction.Add);
 
