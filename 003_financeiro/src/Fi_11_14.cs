@@ -157,8 +157,8 @@ namespace financeiro
                                         dr["complemento"] = drs[i]["complemento"].ToString();
                                         dr["nrocomum"] = drs[i]["numero"].ToString();
                                         dr["titulo"] = drs[i]["titulo"].ToString();
-                                        dr["cnpj"] = drs[0]["cgc_cic"].ToString();
-                                        dr["diversos_id"] = drs[0]["diversos_id"].ToString();
+                                        dr["cnpj"] = drs[i]["cgc_cic"].ToString();
+                                        dr["diversos_id"] = drs[i]["diversos_id"].ToString();
                                         ds.Tables["dsCheques"].Rows.Add(dr);
                                         j++;
                                     }
@@ -239,8 +239,8 @@ namespace financeiro
                                 dr["complemento"] = drs[i]["complemento"].ToString();
                                 dr["nrocomum"] = drs[i]["numero"].ToString();
                                 dr["titulo"] = drs[i]["titulo"].ToString();
-                                dr["cnpj"] = drs[0]["cgc_cic"].ToString();
-                                dr["diversos_id"] = drs[0]["diversos_id"].ToString();
+                                dr["cnpj"] = drs[i]["cgc_cic"].ToString();
+                                dr["diversos_id"] = drs[i]["diversos_id"].ToString();
                                 ds.Tables["dsCheques"].Rows.Add(dr);
                                 j++;
                             }
@@ -860,8 +860,8 @@ namespace financeiro
                 mValores2.Rows.Clear();
                 mValores2.Columns.Add("Cheque");
 
-                // The starting number is read and incremented per cheque, but it is not written
-                // into mValores2 or into any printed field.
+                // The starting number is read and incremented per cheque, and each number is
+                // written into mValores2, but not into any printed field.
                 int cheque = Convert.ToInt32(gridCNom.Rows[0].Cells["Cheque"].Value);
 
                 for (int j = 0; j < gridCC.Rows.Count; j++)
@@ -1041,6 +1041,12 @@ namespace financeiro
                     // A three-second pause between cheques, so each printed form is handed off
                     // before the next is started.
                     Thread.Sleep(3000);
+                    DataRow drImpresso = mValores2.NewRow();
+                    drImpresso["Data"] = vencimento_;
+                    drImpresso["Valor"] = Convert.ToDouble(valor_);
+                    drImpresso["nome_conta"] = nominal_;
+                    drImpresso["Cheque"] = cheque.ToString();
+                    mValores2.Rows.Add(drImpresso);
                     cheque++;
 
                     Fi_02_10.fi_02_10.ChequesImpressos = mValores2;
