@@ -148,6 +148,10 @@ namespace financeiro
             if (RE > 0)
             {
                 MessageBox.Show("Banco de dados atualizado com sucesso!", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                int posicao = contatitulosBindingSource.Position;
+                dts1.contatitulos.Clear();
+                dts1.contatitulos.Merge(sql_.RetornaDataSet("SELECT * FROM contatitulos WHERE empresa =" + Empresa.ToString() + " AND tipo = 1").Tables[0]);
+                contatitulosBindingSource.Position = posicao;
                 padrao.utilitarios.EnviarEmail("Conta X Títulos ", "<b>Alteração de Contas</b><br><br>" + string.Join("<br>", log),true);
             }
             else
