@@ -87,12 +87,12 @@ namespace financeiro
                     // is therefore listed, grouped and summed like a bill, and marked by
                     // complemento_titulo.
                     DataRow dr = dts4.titulos.NewRow();
-                    // For a negative balance, the decimal is turned back into text. Otherwise the
-                    // text is stored exactly as typed. For example, "-150" is stored as "-150" and
-                    // "150" as "150".
-                    dr["valor"] = (decimal.Parse(txtSaldoInicial.Text) < 0) ? (decimal.Parse(txtSaldoInicial.Text) * 1).ToString() : txtSaldoInicial.Text;
-                    // saldo_soma gets the same value as valor, so the running sum starts from the
-                    // opening balance.
+                    // For a negative balance, the sign is dropped and the decimal is turned back
+                    // into text. Otherwise the text is stored exactly as typed. For example, "-150"
+                    // is stored as "150" and "150" as "150".
+                    dr["valor"] = (decimal.Parse(txtSaldoInicial.Text) < 0) ? (decimal.Parse(txtSaldoInicial.Text) * -1).ToString() : txtSaldoInicial.Text;
+                    // saldo_soma keeps the typed sign, as the open-title query signs it by posicao,
+                    // so the running sum starts from the opening balance.
                     dr["saldo_soma"] = (decimal.Parse(txtSaldoInicial.Text) < 0) ? (decimal.Parse(txtSaldoInicial.Text) * 1).ToString() : txtSaldoInicial.Text;
                     // The sign sets posicao: negative gives false and positive gives true. Zero
                     // never reaches here because of the check above.
