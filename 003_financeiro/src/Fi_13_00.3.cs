@@ -187,7 +187,7 @@ namespace financeiro
 
                 // tabela_t adds pedido, empresa_clientes and mensagens to the FROM list. msg_t
                 // holds the matching join conditions, so the two must always be appended together.
-                tabela_t = " ,pedido p,empresa_clientes ec,mensagens m ";
+                tabela_t = " ,pedido p,empresa_clientes ecv,mensagens m ";
                 for (int i = 0; i < dt_lista_departamentos.Rows.Count; i++)
                 {
                     codigos = (codigos.Length == 0 ? dt_lista_departamentos.Rows[i]["sequencia"].ToString() :
@@ -195,8 +195,8 @@ namespace financeiro
                 }
                 msg_t = " AND p.empresa_id = c.empresa_id " +
                         " AND p.uso = 1 " +
-                        " AND p.pedido = c.pedido AND ec.empresa_id =p.empresa_id AND ec.numero = p.vendedor AND ec.tipo_cadastro = 4 AND m.tipo = '4' " +
-                        " AND m.sequencia = ec.id_departamento AND m.empresa_id = p.empresa_id " +
+                        " AND p.pedido = c.pedido AND ecv.empresa_id =p.empresa_id AND ecv.numero = p.vendedor AND ecv.tipo_cadastro = 4 AND m.tipo = '4' " +
+                        " AND m.sequencia = ecv.id_departamento AND m.empresa_id = p.empresa_id " +
                         " AND m.sequencia in (" + codigos + ")";
             }
             else
@@ -388,7 +388,7 @@ namespace financeiro
                 // saldo above zero take part.
                 if (tipo_relatorio == 5 || tipo_relatorio == 6)
                     Titulos = sql_.RetornaDataSet("SELECT  df.carteira_profissional AS carteira, SUM(t.valor) as valor, d.nome, SUM(t.valor) as saldo, SUM(t.valor) as saldo_soma, '' as complemento, CAST(0 AS double precision) as valor_baixa, d.cgc_cic, ec.bloqueio, d.cgc_cic   FROM " +
-                                                  " corrente c, contas co, titulos t, diversos_enderecos de, diversos d " +
+                                                  " corrente c, contas co, titulos t, diversos_enderecos de" + tabela_t + ", diversos d " +
                                                   " LEFT JOIN diversos_contatos dc ON dc.empresa_id = d.record_id AND dc.tipo = 1 AND dc.local = 1 " +
                                                   " LEFT JOIN diversos_contatos dc2 ON dc2.empresa_id = d.record_id AND dc2.tipo = 3 AND dc2.local = 1 " +
                                                   " LEFT JOIN empresa_clientes ec ON ec.cliente_id = d.record_id " +
@@ -693,7 +693,7 @@ namespace financeiro
         /// </summary>
         private void btn_add_titular_Click(object sender, EventArgs e)
         {
-            if (cb_titular.Text.Length > 0)
+            if (cb_titular.Text.Length > 0 && cb_titular.SelectedValue != null)
             {
                 DataRow[] pesquisa = dt_lista_titular.Select("record_id =" + cb_titular.SelectedValue?.ToString());
 
