@@ -544,7 +544,7 @@ namespace financeiro {
         #region Checkboxs
 
         private void btn_add_titular_Click(object sender, EventArgs e) {
-            if (cb_titular.Text.Length > 0) {
+            if (cb_titular.Text.Length > 0 && cb_titular.SelectedValue != null) {
                 var titular = dt_lista_titular.Select("record_id =" + cb_titular.SelectedValue?.ToString());
                 if (titular.Count() == 0) {
                     DataRow _newRow = dt_lista_titular.NewRow();
