@@ -116,7 +116,7 @@ namespace financeiro
                             // to two. Example: 123 gives "23" and 7 gives "07".
                             string s = sequencia_remessa.ToString().Length > 1 ? sequencia_remessa.ToString().Substring(sequencia_remessa.ToString().Length - 2) : sequencia_remessa.ToString().PadLeft(2, '0');
                             // Example: day 05, month 03, sequence 42 gives "CB050342.REM".
-                            nome_arquivo = "CB" + DateTime.Now.ToString("dd") + DateTime.Now.ToString("MM") + sequencia_remessa.ToString() + ".REM";
+                            nome_arquivo = "CB" + DateTime.Now.ToString("dd") + DateTime.Now.ToString("MM") + s + ".REM";
                             tw = new StreamWriter(nome_diretorio + "/" + nome_arquivo, true, System.Text.Encoding.ASCII);
                         }
                         break;
@@ -228,6 +228,8 @@ namespace financeiro
                 titulosBindingSource.EndEdit();
                 empresa_bancosBindingSource.EndEdit();
 
+                bool dados_salvos = false;
+
                 try
                 {
                     List<string> sql = new List<string>();
@@ -247,6 +249,8 @@ namespace financeiro
 
                     if (regAfetado < 0)
                         throw new Exception("Erro ao salvar os dados!");
+
+                    dados_salvos = true;
 
                     // Printing is offered only when emite_boleto is 0 and there are rows in
                     // dts3.nota. Every branch reloads the grid afterwards, so titles already sent
@@ -293,12 +297,17 @@ namespace financeiro
                     // sequence was never recorded, and the form closes.
                     tw.Close();
 
-                    FileInfo t = new FileInfo(txt_diretorio_arquivos.Text + "\\" + comboBancos.Text + "\\" + comboCarteira.Text + "/" + nome_arquivo);
+                    if (!dados_salvos)
+                    {
+                        FileInfo t = new FileInfo(txt_diretorio_arquivos.Text + "\\" + comboBancos.Text + "\\" + comboCarteira.Text + "/" + nome_arquivo);
 
-                    if (t.Exists)
-                        t.Delete();
+                        if (t.Exists)
+                            t.Delete();
 
-                    MessageBox.Show("Problemas ao salvar dados no banco de dados !!!\n\n" + ex.Message, "ERRO !!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("Problemas ao salvar dados no banco de dados !!!\n\n" + ex.Message, "ERRO !!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    else
+                        MessageBox.Show(ex.Message, "ERRO !!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                     Close();
                 }
@@ -314,7 +323,7 @@ namespace financeiro
             else
                 nome_emitente = dts2.diversos.Rows[0]["nome"].ToString().Trim() + espaco_emBranco.PadRight(30 - dts2.diversos.Rows[0]["nome"].ToString().Length);
 
-            padrao.utilitarios.RemoverAcentos(nome_emitente);
+            nome_emitente = padrao.utilitarios.RemoverAcentos(nome_emitente);
 
             // An 11-digit CPF fills base 9, filial "0000" and control 2. Any other length is read
             // as a 14-digit CNPJ: base 8 padded to 9, filial 4, control 2. Example: 12345678000195
