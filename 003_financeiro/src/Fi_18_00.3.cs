@@ -256,6 +256,7 @@ namespace financeiro
                                 instrucoes = "";
 
                             instrucoes2 = dts4.titulos.Rows[i]["instrucoes2"].ToString();
+                            especificos(i);
 
                             //GRAVA OS DADOS DO BOLETO PARA IMPRESSÃO
                             if (dts4.titulos.Rows[i]["tipoenvio"].ToString() == "01")
