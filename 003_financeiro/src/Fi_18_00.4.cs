@@ -39,6 +39,7 @@ namespace financeiro
             sb.AppendLine("".ToString().PadRight(5, ' '));
             sb.AppendLine("".PadRight(20, ' '));
             sb.AppendLine("".PadRight(29, ' '));
+            tw.WriteLine(sb.ToString().Replace(Environment.NewLine, string.Empty));
         }
         private void header_240_santander(string nome_emitente)
         {
@@ -241,7 +242,7 @@ namespace financeiro
                         else
                         {
                             codigo_juro = "0";
-                            valor_percentual_juro = "0";
+                            valor_percentual_juro = "0".PadLeft(15, '0');
                         }
                     }
                     // For company 60474 the interest code is forced to "2" after the choice above.
@@ -264,7 +265,7 @@ namespace financeiro
                         else
                         {
                             codigo_desconto = "0";
-                            valor_percentual_desconto = "0";
+                            valor_percentual_desconto = "0".PadLeft(15, '0');
                         }
                     }
                     
