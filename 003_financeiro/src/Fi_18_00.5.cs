@@ -52,11 +52,10 @@ namespace financeiro
                         if (string.IsNullOrEmpty(dts4.titulos.Rows[i]["codigo_juro"].ToString()) ||
                             string.IsNullOrEmpty(dts4.titulos.Rows[i]["txa_mensal_juro"].ToString()))
                         {
-                            // The value "0" is one character, not the 15-digit width used in the
-                            // other branches. It only reaches the file when codigo_juro is not
-                            // "3".
+                            // The rate is written as zeros in the same 15-digit width used in the
+                            // other branches.
                             codigo_juro = "0";// Isento
-                            valor_percentual_juro = "0";
+                            valor_percentual_juro = "0".PadLeft(15, '0');
                         }
                         else
                         {
@@ -77,12 +76,10 @@ namespace financeiro
                         if (string.IsNullOrEmpty(dts4.titulos.Rows[i]["codigo_desconto"].ToString()) ||
                             string.IsNullOrEmpty(dts4.titulos.Rows[i]["txa_mensal_desconto"].ToString()))
                         {
-                            // This branch sets the interest variables, not the discount ones.
-                            // codigo_desconto and valor_percentual_desconto therefore keep
-                            // whatever values they held before, including values left over from an
-                            // earlier title.
-                            codigo_juro = "0";// Isento
-                            valor_percentual_juro = "0";
+                            // An empty rate marks the discount as exempt ("0"), with the value
+                            // written as zeros in the full 15-digit width.
+                            codigo_desconto = "0";// Isento
+                            valor_percentual_desconto = "0".PadLeft(15, '0');
 
                         }
                         else
