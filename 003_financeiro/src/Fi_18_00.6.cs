@@ -444,7 +444,7 @@ namespace financeiro
                     // and the last 3 digits go into separate fields.
                     Segmento_Q_Santander.Append((cep_cliente.Substring(0, 5)).ToString().PadLeft(5, '0'));
                     Segmento_Q_Santander.Append((cep_cliente.Substring(5, 3)).ToString().PadLeft(3, '0'));
-                    Segmento_Q_Santander.Append(cidade_cliente.Length > 15 ? utilitarios.RemoverAcentos(cidade_cliente.Substring(0, 15)) : cidade_cliente.PadRight(15, ' ').ToString().PadRight(15, ' '));
+                    Segmento_Q_Santander.Append(cidade_cliente.Length > 15 ? utilitarios.RemoverAcentos(cidade_cliente.Substring(0, 15)) : utilitarios.RemoverAcentos(cidade_cliente.PadRight(15, ' ')).ToString().PadRight(15, ' '));
                     Segmento_Q_Santander.Append(uf_cliente.ToString());
                     Segmento_Q_Santander.Append(0);
                     Segmento_Q_Santander.Append("".PadLeft(15, '0'));
