@@ -591,8 +591,9 @@ namespace financeiro
 		private void gridMensagens_KeyDown(object sender, KeyEventArgs e)
 		{
 			this.gridMensagens.EndEdit();
-			// Needs at least two message rows, or indexing Rows[1] throws.
-			this.gridMensagens.Rows[1].Selected = true;
+			// Selects the second row only when there is one and nothing is selected yet.
+			if (this.gridMensagens.Rows.Count > 1 && this.gridMensagens.SelectedRows.Count == 0)
+				this.gridMensagens.Rows[1].Selected = true;
 			if (e.KeyCode == Keys.Return)
 			{
 				for (int i = 0; i < this.gridMensagens.Rows.Count; i++)
@@ -630,7 +631,11 @@ namespace financeiro
 			try
 			{
 				MemoryStream memoryStream = new MemoryStream(array);
-				Image image = Image.FromStream(memoryStream);
+				Image image;
+				using (Image origem = Image.FromStream(memoryStream))
+				{
+					image = new Bitmap(origem);
+				}
 				memoryStream.Close();
 				result = image;
 			}
