@@ -215,12 +215,12 @@ namespace financeiro
                     }
                 }
 
+                // dtDiversos must already hold the looked-up customer. The key handler fills
+                // it before calling this method.
+                txtCNPJ.Tag = dtDiversos.Rows[0]["record_id"].ToString();
                 if (dtEmpresaClientes.Rows.Count > 0)
                 {
-                    // dtDiversos must already hold the looked-up customer. The key handler fills
-                    // it before calling this method.
                     txtNome.Text = dtDiversos.Rows[0]["nome"].ToString();
-                    txtCNPJ.Tag = dtDiversos.Rows[0]["record_id"].ToString();
 
                     // This branch is reached only when the company row itself has no codes either.
                     // It applies fixed defaults: discount exempt, juros exempt, multa exempt, no
@@ -680,12 +680,12 @@ namespace financeiro
                     {
                         #region ---Insere o banco CEF----
                         // A new bank row takes a cliente_id one below the company's smallest one,
-                        // so it never collides with a real customer id. A smallest id of 1 gives
-                        // 0, which is replaced by -1. A smallest id of -3 gives -4.
+                        // so it never collides with a real customer id. A result of 0 or more is
+                        // replaced by -1. A smallest id of -3 gives -4.
                         string nro_novo = "";
                         DataTable dt1 = new DataTable();
                         dt1.Merge(ConsultaSQL.RetornaDataSet("SELECT MIN(cliente_id)-1 AS minimo FROM empresa_clientes WHERE empresa_id = " + Empresa + " ").Tables[0], true, MissingSchemaAction.Add);
-                        if (dt1.Rows[0]["minimo"].ToString() == "0")
+                        if (Convert.ToInt64(dt1.Rows[0]["minimo"]) >= 0)
                         {
                             nro_novo = "-1";
                         }
@@ -698,7 +698,7 @@ namespace financeiro
                         DataTable dt = new DataTable();
                         // Looks for an existing row with this bank for the customer. If one
                         // exists, it is updated instead of being added a second time.
-                        dt.Merge(ConsultaSQL.RetornaDataSet("SELECT cfo FROM empresa_clientes WHERE empresa_id = " + Empresa + " AND transportadora = " + clienteid + " AND cfo = '" + cbBanco.Text.Substring(0, 3).PadLeft(3, '0') + "' ").Tables[0], true, MissingSchemaAction.Add);
+                        dt.Merge(ConsultaSQL.RetornaDataSet("SELECT record_id, cfo FROM empresa_clientes WHERE empresa_id = " + Empresa + " AND transportadora = " + Inteiro(Convert.ToString(txtCNPJ.Tag)) + " AND cfo = '" + cbBanco.Text.Substring(0, 3).PadLeft(3, '0') + "' ").Tables[0], true, MissingSchemaAction.Add);
                         if (dt.Rows.Count <= 0)
                         {
                             StrSQL = "INSERT INTO empresa_clientes"
@@ -733,8 +733,7 @@ namespace financeiro
                         }
                         else
                         {
-                            // In this path, recordid holds whatever grid row was last clicked, not
-                            // necessarily the row found for this bank.
+                            // In this path, the row found for this bank is the one updated.
                             StrSQL = "UPDATE empresa_clientes SET "
                             + " codigo_juro = " + cbJuros.Text.Substring(0, 1)
                             + ", cfo = '" + cbBanco.Text.Substring(0, 3).PadLeft(3, '0') + "' "
@@ -749,8 +748,8 @@ namespace financeiro
                             + ", redespacho =  " + cbMulta.Text.Substring(0, 1)
                             + ", iss =  " + Numero(txtMulta.Text)
                             + " WHERE empresa_id = " + Empresa
-                            + " AND transportadora = " + clienteid
-                            + " AND record_id = " + recordid;
+                            + " AND transportadora = " + Inteiro(Convert.ToString(txtCNPJ.Tag))
+                            + " AND record_id = " + Inteiro(dt.Rows[0]["record_id"].ToString());
                             StrSqlBatch.Add(StrSQL);
                             Mestre.classes.log_empresa insere_log = new Mestre.classes.log_empresa();
                             StrSqlBatch.Add(insere_log.InserirGetSQL("UPDATE", "empresa_clientes", 0, txtCNPJ.Text, this.Name, "", txtCNPJ.Text + ", juros=" + txtJuros.Text + ", multa =" + txtMulta.Text + "desconto=" + txtDesconto.Text + "protesto=" + cbProtesto.Text + ", baixa =" + cbCodBaixa.Text));
