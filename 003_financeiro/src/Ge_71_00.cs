@@ -58,13 +58,13 @@ namespace financeiro
         private void btnCancelaCupom_Click(object sender, EventArgs e)
         {
             IRetorno = BemaFI32.Bematech_FI_NumeroCupom(ref CupomBematech);
-            // The number is converted before the return code is checked, so a failed read that
-            // leaves non-digits in the buffer throws here.
-            NumeroCupom = Convert.ToInt32(CupomBematech);
+            // The number is converted only when the printer gave it; else nothing is offered.
             if (IRetorno != 1)
             {
                 BemaFI32.Analisa_iRetorno(IRetorno);
+                return;
             } 
+            NumeroCupom = Convert.ToInt32(CupomBematech);
 
             if (DialogResult.Yes == MessageBox.Show("Deseja cancelar o cupom de número " + NumeroCupom.ToString() + " ?", "Atenção...", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
             {
@@ -162,11 +162,12 @@ namespace financeiro
         private void btnCancela_Click(object sender, EventArgs e)
         {
             IRetorno = BemaFI32.Bematech_FI_NumeroCupom(ref CupomBematech);
-            NumeroCupom = Convert.ToInt32(CupomBematech);
             if (IRetorno != 1)
             {
                 BemaFI32.Analisa_iRetorno(IRetorno);
+                return;
             }
+            NumeroCupom = Convert.ToInt32(CupomBematech);
 
             if (DialogResult.Yes == MessageBox.Show("Deseja realmente cancelar o cupom " + NumeroCupom.ToString(), "Atenção...", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
             {

@@ -33,7 +33,12 @@ namespace financeiro
   {
    int i = DARUMA32.Daruma_FI_NumeroCupom(ref Cupom);
    // The receipt offered for cancelling is the printer's number minus one, e.g. "000124" gives
-   // 123. Convert.ToInt32 throws if the buffer holds anything but digits.
+   // 123. When the printer can't give its number, nothing is offered.
+   if (i != 1)
+   {
+    DARUMA32.Daruma_Mostrar_Retorno();
+    return;
+   }
    NumeroCupom = (Convert.ToInt32(Cupom) - 1);
    //cupom_fiscal
    if (DialogResult.Yes == MessageBox.Show("Deseja cancelar o cupom de número " + NumeroCupom + " ?", "Atenção...",
@@ -158,6 +163,11 @@ namespace financeiro
   {
    // Same receipt number rule as the order-linked cancel: printer number minus one.
    int i = DARUMA32.Daruma_FI_NumeroCupom(ref Cupom);
+   if (i != 1)
+   {
+    DARUMA32.Daruma_Mostrar_Retorno();
+    return;
+   }
    NumeroCupom = (Convert.ToInt32(Cupom) - 1);
    //cupom_fiscal
    dts4.pedido.Clear();
