@@ -231,11 +231,14 @@ namespace Tests
 
                 int pedido = Convert.ToInt32(Campo<TextBox>(tela, "txtPedido").Text);
                 Assert.True(pedido > 0, string.Join("\n", avisos));
-                DataTable item = Consulta("SELECT pi.codigo, pi.unitario, pi.estoque_id, p.cliente_id FROM pedido p JOIN pedido_item pi ON pi.empresa_id = p.empresa_id " +
+                DataTable item = Consulta("SELECT pi.codigo, pi.unitario, pi.estoque_id, p.cliente_id, p.vendedor FROM pedido p JOIN pedido_item pi ON pi.empresa_id = p.empresa_id " +
                     " AND pi.uso = p.uso AND pi.pedido = p.pedido WHERE p.empresa_id = @e AND p.uso = 2 AND p.pedido = @p",
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", pedido));
                 Assert.Equal(1, item.Rows.Count);
                 Assert.Equal(2.50, Convert.ToDouble(item.Rows[0]["unitario"]), 2);
+                // the order is the default supplier's (parameter 13), bought by the default buyer (parameter 17)
+                Assert.Equal(5, Convert.ToInt32(item.Rows[0]["cliente_id"]));
+                Assert.Equal(1, Convert.ToInt32(item.Rows[0]["vendedor"]));
                 DataTable produto = Consulta("SELECT e.codigo, e.custo_mercadoria, e.quantidade, v.valor FROM estoque e JOIN estoque_venda v ON v.empresa_id = e.empresa_id " +
                     " AND v.codigo = e.codigo AND v.tabela = 1 WHERE e.record_id = @id", new NpgsqlParameter("id", Convert.ToInt32(item.Rows[0]["estoque_id"])));
                 Assert.Equal(item.Rows[0]["codigo"], produto.Rows[0]["codigo"]);
@@ -416,6 +419,10 @@ namespace Tests
                 Assert.Equal(new[] { 1.0, 2.0 }, pagamentos.Rows.Cast<DataRow>().Select(r => Math.Round(Convert.ToDouble(r["valor"]), 2)).ToArray());
                 Assert.Equal(341, Convert.ToInt32(pagamentos.Rows[0]["banco"]));
                 Assert.Equal(123456, Convert.ToInt32(pagamentos.Rows[0]["cheque"]));
+                // one payable per payment, not one per payment for each payment type
+                DataTable titulos = Consulta("SELECT valor FROM titulos WHERE empresa_id = @e AND complemento = @c ORDER BY valor",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", "Compra - " + pedido));
+                Assert.Equal(new[] { 1.0, 2.0 }, titulos.Rows.Cast<DataRow>().Select(r => Math.Round(Convert.ToDouble(r["valor"]), 2)).ToArray());
             }
             finally
             {

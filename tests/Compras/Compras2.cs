@@ -226,24 +226,26 @@ namespace Tests
     
         /// <summary>
         /// Label printing (Co_01_20): the positions 1 to 3 of the saved layout (A4251, ca_co_01_20) print through the report
-        /// stand-in with one row of the four columns' captions.
+        /// stand-in with one row of the four columns' captions; 1 to 11 (rows 101 to 103 of the layout) with a row for each.
         /// </summary>
-        [Fact]
-        public void EtiquetasImprimemAsPosicoesEscolhidas()
+        [Theory]
+        [InlineData("3", 1)]
+        [InlineData("11", 3)]
+        public void EtiquetasImprimemAsPosicoesEscolhidas(string ate, int linhas)
         {
             Form tela = Abre("Co_01_20");
             Form visualizacao = null;
             try
             {
                 Campo<ComboBox>(tela, "cb_De").Text = "1";
-                Campo<ComboBox>(tela, "cb_Ate").Text = "3";
+                Campo<ComboBox>(tela, "cb_Ate").Text = ate;
                 Respondendo(DialogResult.OK, () => Campo<Button>(tela, "bt_Imprime").PerformClick());
                 visualizacao = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "VisualizarImpressao");
                 object relatorio = ((CrystalDecisions.Windows.Forms.CrystalReportViewer)visualizacao.Controls["CR"]).ReportSource;
                 string listagem = relatorio.GetType().GetMethod("Listagem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null)
                     .Invoke(relatorio, null).ToString();
                 Assert.Contains("A4251.rpt", listagem);
-                Assert.Contains("Tabela relEtq (1 linhas)", listagem);
+                Assert.Contains("Tabela relEtq (" + linhas + " linhas)", listagem);
             }
             finally
             {
