@@ -602,5 +602,94 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// The till (Fa_10_10, from the menu): two closed orders (0003 ×2 and ×1) looked up one after the other on the same
+        /// screen; the second shows its own total.
+        /// </summary>
+        [Fact]
+        public void FinanceiroMostraOSegundoPedidoNaMesmaTela()
+        {
+            Form busca;
+            Form tela = AbrePedidoNovo(out busca);
+            Form financeiro = null;
+            try
+            {
+                InsereProduto(busca, "0003", "2");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty));
+                int primeiro = Convert.ToInt32(Compras.Campo<Control>(tela, "txtPedido").Text);
+                Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnNovoPedido_Click", tela, EventArgs.Empty));
+                busca = Mestre.Ge_00_00.mestre.MdiChildren.First(f => f.Name == "Ge_23_24");
+                InsereProduto(busca, "0003", "1");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty));
+                int segundo = Convert.ToInt32(Compras.Campo<Control>(tela, "txtPedido").Text);
+                Compras.Consulta("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) SELECT @e, 'CAIXA 1', @d, TRUE, 'CAIXA 1' " +
+                    "WHERE NOT EXISTS (SELECT 1 FROM caixa WHERE empresa_id = @e AND usuario = 'CAIXA 1' AND abertura_dia = @d) RETURNING record_id",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    financeiro = Mestre.Ge_00_00.mestre.AbrirPrograma("Fa_10_10", 0);
+                    Compras.Chama(financeiro, "btn_caixa_Click", Compras.Campo<Control>(financeiro, "group_caixas").Controls.Cast<Control>().First(b => b.Text == "CAIXA 1"), EventArgs.Empty);
+                    Compras.Campo<Control>(financeiro, "txt_pedido").Text = primeiro.ToString();
+                    Compras.Chama(financeiro, "pesquisa_pedido");
+                });
+                Assert.True(Compras.Campo<Control>(financeiro, "lblValorTotal").Text == "45,80", string.Join("\n", avisos));
+                avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    Compras.Campo<Control>(financeiro, "txt_pedido").Text = segundo.ToString();
+                    Compras.Chama(financeiro, "pesquisa_pedido");
+                });
+                Assert.True(Compras.Campo<Control>(financeiro, "lblValorTotal").Text == "22,90", string.Join("\n", avisos));
+            }
+            finally
+            {
+                if (financeiro != null && !financeiro.IsDisposed) Compras.Fecha(financeiro);
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
+        /// The sellers' commission register (Fa_28_00, from the menu) for an order not yet at the till: seller 1 at 3% saved,
+        /// then the order opened there again and saved once more, keeps one seller row for the product.
+        /// </summary>
+        [Fact]
+        public void ComissaoSalvaDuasVezesGuardaUmaLinhaDoVendedor()
+        {
+            Form busca;
+            Form tela = AbrePedidoNovo(out busca);
+            try
+            {
+                InsereProduto(busca, "0003", "2");
+                Compras.Campo<Control>(tela, "txtcomissaoVendedor").Text = "2,00";
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty));
+                int numero = Convert.ToInt32(Compras.Campo<Control>(tela, "txtPedido").Text);
+                List<string> avisos = new List<string>();
+                for (int vez = 1; vez <= 2; vez++)
+                {
+                    Form comissoes = Compras.Abre("Fa_28_00");
+                    avisos.AddRange(Compras.Respondendo(DialogResult.OK, () =>
+                    {
+                        Compras.Campo<Control>(comissoes, "txtPedido").Text = numero.ToString();
+                        Compras.Chama(comissoes, "txtPedido_Validating", comissoes, new System.ComponentModel.CancelEventArgs());
+                        if (vez == 1)
+                        {
+                            Compras.Campo<Control>(comissoes, "txtNumero").Text = "1";
+                            Compras.Chama(comissoes, "txtNumero_Validating", comissoes, new System.ComponentModel.CancelEventArgs());
+                            Compras.Campo<Control>(comissoes, "maskedTextBox1").Text = "3";
+                            Compras.Chama(comissoes, "maskedTextBox1_Validating", comissoes, new System.ComponentModel.CancelEventArgs());
+                        }
+                        Compras.Chama(comissoes, "btnSalvar_Click", comissoes, EventArgs.Empty);
+                    }));
+                    if (!comissoes.IsDisposed) Compras.Fecha(comissoes);
+                }
+                DataTable vendedor = Compras.Consulta("SELECT total FROM comissao WHERE empresa_id = @e AND pedido = @p AND tipo = 1 AND produtos = '0003'",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Assert.True(vendedor.Rows.Count == 1, vendedor.Rows.Count + " " + string.Join("\n", avisos));
+                Assert.Equal(1.37, Convert.ToDouble(vendedor.Rows[0]["total"]), 2);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
