@@ -468,5 +468,63 @@ namespace Tests
                 if (tela != null) Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// Paying a payable from the till (Fi_02_00 → Fi_02_20) with CAIXA 1 not open today: the offer to open it is taken,
+        /// and the till is opened in Fa_11_00 with a zero balance; it closes and the payment screen shows its balance, 0.
+        /// </summary>
+        [Fact]
+        public void CaixaAbertoComSaldoZeroNoPagamentoMostraOSaldo()
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE cgc_cic = '60701190000104'").Rows[0][0]);
+            Compras.Consulta("DELETE FROM caixa WHERE empresa_id = @e AND usuario = 'CAIXA 1' AND abertura_dia = @d RETURNING 1",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id) VALUES (@e, 1, 90944, 90944, @t, 23, 5, @d, @d, -70, TRUE, TRUE, 1) RETURNING record_id",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("t", titular), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, uso) " +
+                "VALUES (@e, 90944, 90944, 909441, 70, 70, 0, 'PAGO NO CAIXA', @d, TRUE, FALSE, 1) RETURNING record_id",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(5) });
+
+            Form tela = Compras.Abre("Fi_02_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "radioPagar").Checked = true;
+                Compras.Campo<RadioButton>(tela, "rbNumeroTitulo").Checked = true;
+                Compras.Campo<Control>(tela, "txtNumeroTitulo").Text = "909441";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                DataTable titulos = Compras.Campo<DataTable>(tela, "dt_titulos");
+                Assert.True(titulos.Rows.Count == 1, string.Join("\n", avisos));
+                titulos.Rows[0]["opcao"] = true;
+
+                string saldo = null;
+                avisos.AddRange(Janelas.NosDialogos(new Dictionary<string, Action<Form>>
+                {
+                    { "Fi_02_20", f =>
+                    {
+                        Compras.Chama(f, "btn_caixa_Click", Compras.Campo<Control>(f, "group_caixas").Controls.Cast<Control>().First(b => b.Text == "CAIXA 1"), EventArgs.Empty);
+                        saldo = Compras.Campo<Control>(f, "label_Controles").Text;
+                    } },
+                    { "Fa_11_00", f =>
+                    {
+                        Compras.Campo<TextBox>(f, "txtSenha").Text = "123";
+                        Compras.Chama(f, "txtSenha_Validating", f, new System.ComponentModel.CancelEventArgs());
+                        ComboBox conta = Compras.Campo<ComboBox>(f, "comboContaCaixa");
+                        conta.SelectedValue = 12L;
+                        conta.DataBindings["SelectedValue"].WriteValue();
+                        Control valor = Compras.Campo<Control>(f, "txtSaldo");
+                        valor.Text = "0,00";
+                        valor.DataBindings["Text"].WriteValue();
+                        Compras.Chama(f, "button_21_Click", f, EventArgs.Empty);
+                    } }
+                }, DialogResult.Yes, () => Compras.Chama(tela, "btn_para_caixa_Click", tela, EventArgs.Empty)));
+
+                Assert.True(Compras.Consulta("SELECT 1 FROM caixa WHERE empresa_id = @e AND usuario = 'CAIXA 1' AND abertura_dia = @d AND status",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today }).Rows.Count == 1, string.Join("\n", avisos));
+                Assert.True(saldo != null && saldo.EndsWith("SALDO =0"), saldo + " " + string.Join("\n", avisos));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
