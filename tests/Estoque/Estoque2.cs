@@ -64,6 +64,10 @@ namespace Tests
             Form tela = Abre("Et_20_00");
             try
             {
+                // Nota chosen after Produto: only the invoice box is enabled, no product search opens
+                NoDialogo("Re_05_00", busca => busca.Close(), () => Campo<RadioButton>(tela, "rbPorProduto").PerformClick());
+                var escolha = Respondendo(DialogResult.Cancel, () => Campo<RadioButton>(tela, "rbPorNota").PerformClick());
+                Assert.True(escolha.Count == 0 && Campo<TextBox>(tela, "txtNota").Enabled && !Campo<TextBox>(tela, "txtProduto").Enabled, string.Join("\n", escolha));
                 Campo<RadioButton>(tela, "rbPorNota").Checked = true;
                 Campo<TextBox>(tela, "txtNota").Text = "96607";
                 Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btnRelatorio").PerformClick());
@@ -164,6 +168,10 @@ namespace Tests
                 TextBox codigo = Campo<TextBox>(tela, "txtCodProdPesquisa");
                 codigo.Text = "T1602";
                 var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "txtCodProdPesquisa_PreviewKeyDown", codigo, new PreviewKeyDownEventArgs(Keys.Return)));
+                // an emptied cost box is refused with a notice
+                Campo<TextBox>(tela, "txtCusto").Text = "";
+                var vazio = Respondendo(DialogResult.OK, () => Chama(tela, "txtCusto_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Return)));
+                Assert.True(vazio.Any(a => a.Contains("Custo inválido")), string.Join("\n", vazio));
                 Campo<TextBox>(tela, "txtCusto").Text = "5,00";
                 avisos.AddRange(Respondendo(DialogResult.OK, () => Chama(tela, "txtCusto_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Return))));
                 DataRow conjunto = Campo<System.Data.DataSet>(tela, "dts3").Tables["estoque"].Select("codigo = 'T1601'").Single();
@@ -202,6 +210,10 @@ namespace Tests
                 string listagem = (string)documento.GetType().GetMethod("Listagem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(documento, null);
                 Assert.Contains("PARAFUSO SEXTAVADO 1/4", listagem);
                 Assert.Contains("CAIXA DE FERRAMENTAS", listagem);
+                // the decimals and the date each get their own single value
+                Assert.Matches(@"(?m)^  decimal_valor = \d+\r?$", listagem);
+                Assert.Matches(@"(?m)^  decimal_quantidade = \d+\r?$", listagem);
+                Assert.Matches(@"(?m)^  data_estoque = Posição do estoque em " + DateTime.Today.ToString("dd/MM/yyyy") + @"\r?$", listagem);
             }
             finally
             {
@@ -244,6 +256,16 @@ namespace Tests
                 var valores = grade.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToDouble(r.Cells["valor"].Value)).ToList();
                 Assert.Contains(0.5, valores);
                 Assert.Contains(1.0, valores);
+
+                // the text export of the period (its folder chosen) writes each movement of the product once
+                string pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "et_05_00_" + Guid.NewGuid().ToString("N"));
+                System.IO.Directory.CreateDirectory(pasta);
+                banco.RetornaUpdate("UPDATE pedido SET atualizou_estoque = TRUE WHERE pedido IN (96502, 96503) AND uso IN (1, 7)");
+                Campo<FolderBrowserDialog>(tela, "folderBrowserDialog1").SelectedPath = pasta;
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btn_txt_Click_1", tela, EventArgs.Empty));
+                var linhas = System.IO.Directory.GetFiles(pasta).SelectMany(System.IO.File.ReadAllLines).Where(l => l.Split('|')[11] == "T0501").ToList();
+                System.IO.Directory.Delete(pasta, true);
+                Assert.True(linhas.Count == 2, string.Join("\n", avisos.Concat(linhas)));
             }
             finally
             {
@@ -315,6 +337,15 @@ namespace Tests
                 Assert.Contains("96521", listagem);
                 Assert.Contains("03:30:00", listagem);
                 Assert.Contains("0004-CAIXA DE FERRAMENTAS", listagem);
+
+                // a CPF/CNPJ not found after a found customer: a notice, and the former customer is let go
+                Control cnpj = Campo<Control>(tela, "txtCNPJ");
+                cnpj.Text = "45997418000153";
+                Respondendo(DialogResult.OK, () => Chama(tela, "txtCNPJ_PreviewKeyDown", cnpj, new PreviewKeyDownEventArgs(Keys.Return)));
+                Assert.Equal("4", cnpj.Tag.ToString());
+                cnpj.Text = "11111111111111";
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "txtCNPJ_PreviewKeyDown", cnpj, new PreviewKeyDownEventArgs(Keys.Return)));
+                Assert.True(avisos.Any(a => a.Contains("Nenhum registro encontrado")) && cnpj.Tag.ToString() == "0", string.Join("\n", avisos));
             }
             finally
             {
