@@ -273,6 +273,42 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>Movements per product (Et_05_00): entries at differing prices blend the balance at its average cost (10 at 5, 10 at 8, 20 at 2 give 4,25).</summary>
+        [Fact]
+        public void MovimentacaoPorProdutoCalculaOCustoMedioDasEntradas()
+        {
+            var banco = new comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new System.Collections.Generic.List<string>
+            {
+                "DELETE FROM pedido_item WHERE pedido IN (96504, 96505, 96506) AND uso IN (1, 7)", "DELETE FROM pedido WHERE pedido IN (96504, 96505, 96506) AND uso IN (1, 7)",
+                "DELETE FROM estoque WHERE codigo = 'T0502'"
+            });
+            limpa();
+            NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today) };
+            Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO estoque (empresa_id, codigo, codigo1, nome, marca, unidade, quantidade, custo_mercadoria, custo_medio, situacao) VALUES (@e, 'T0502', '1', 'ANEL DE TESTE', 'GENÉRICA', 1, 40, 5, 5, TRUE)", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, situacao) VALUES (@e, 7, 96504, 5, @d, TRUE), (@e, 1, 96505, 2, @d, TRUE), (@e, 1, 96506, 2, @d, TRUE)", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, operacao, atualizou_estoque, cfo) VALUES " +
+                "(@e, 7, 96504, 1, 'T0502', 'ANEL DE TESTE', 10, 5, TRUE, TRUE, '1102'), (@e, 1, 96505, 1, 'T0502', 'ANEL DE TESTE', 10, 8, TRUE, TRUE, '1102'), (@e, 1, 96506, 1, 'T0502', 'ANEL DE TESTE', 20, 2, TRUE, TRUE, '1102')", p()));
+            Form tela = Abre("Et_05_00");
+            try
+            {
+                TextBox codigo = Campo<TextBox>(tela, "txtCodigo");
+                codigo.Text = "T0502";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "txtCodigo_Validating", codigo, new System.ComponentModel.CancelEventArgs()));
+                Campo<DateTimePicker>(tela, "data_inicial").Value = DateTime.Today.AddDays(-1);
+                Campo<DateTimePicker>(tela, "data_final").Value = DateTime.Today;
+                avisos.AddRange(Respondendo(DialogResult.OK, () => Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty)));
+                DataTable movimentos = Campo<DataTable>(tela, "dt_produto_movimentacao");
+                Assert.True(movimentos.Rows.Count == 3, string.Join("\n", avisos));
+                Assert.Equal(4.25, Convert.ToDouble(movimentos.Rows[2]["custo_medio"]), 3);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
         /// <summary>Movement report for a period (Et_05_10, opened by Et_05_00's Imprimir): a product's purchase and sale go to the report stand-in.</summary>
         [Fact]
         public void RelatorioDeMovimentacaoListaAsMovimentacoesDoProduto()
