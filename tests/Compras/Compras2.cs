@@ -225,6 +225,51 @@ namespace Tests
         }
     
         /// <summary>
+        /// Purchase order in use (Oc_02_00): the order on screen is marked in use (em_uso), and opening another releases
+        /// the first and marks the other; closing the items screen (Oc_01_00), answering No to the discard prompt, keeps it marked.
+        /// </summary>
+        [Fact]
+        public void PedidoAbertoFicaEmUsoAteSerLiberado()
+        {
+            var banco = new comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new List<string>
+            {
+                "DELETE FROM pedido_item WHERE uso = 7 AND pedido IN (96611, 96612)", "DELETE FROM pedido WHERE uso = 7 AND pedido IN (96611, 96612)"
+            });
+            limpa();
+            foreach (int numero in new[] { 96611, 96612 })
+            {
+                banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, vendedor, emissao, entrega, situacao, caixa, n_os, itens, transferencia, pedido_original, em_uso) " +
+                    "VALUES (@e, 7, @p, 5, 7, @d, @d, FALSE, FALSE, 0, 1, 0, '', FALSE)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero), new NpgsqlParameter("d", DateTime.Today)));
+                banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, desconto, ipi, n_os) " +
+                    "VALUES (@e, 7, @p, 1, '0001', 'PARAFUSO SEXTAVADO 1/4', 2, 10, 0, 0, 0)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero)));
+            }
+            Func<string> emUso = () => string.Join(",", Consulta("SELECT em_uso FROM pedido WHERE empresa_id = @e AND uso = 7 AND pedido IN (96611, 96612) ORDER BY pedido",
+                new NpgsqlParameter("e", Empresa)).Rows.Cast<DataRow>().Select(r => r["em_uso"].ToString()));
+            Form tela = Abre("Oc_02_00");
+            Form itens = compras.Oc_01_00.oc_01_00;
+            try
+            {
+                Control numero = Campo<Control>(tela, "txtNumero");
+                numero.Text = "96611";
+                Respondendo(DialogResult.OK, () => Chama(tela, "txtNumero_Validating", numero, new System.ComponentModel.CancelEventArgs()));
+                Assert.Equal("True,False", emUso());
+                numero.Text = "96612";
+                Respondendo(DialogResult.OK, () => Chama(tela, "txtNumero_Validating", numero, new System.ComponentModel.CancelEventArgs()));
+                Assert.Equal("False,True", emUso());
+
+                var avisos = Respondendo(DialogResult.No, () => itens.Close());
+                Assert.False(itens.IsDisposed, string.Join("\n", avisos));
+                Assert.Equal("False,True", emUso());
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+    
+        /// <summary>
         /// Label printing (Co_01_20): the positions 1 to 3 of the saved layout (A4251, ca_co_01_20) print through the report
         /// stand-in with one row of the four columns' captions; 1 to 11 (rows 101 to 103 of the layout) with a row for each.
         /// </summary>
