@@ -181,6 +181,40 @@ namespace Tests
             }
         }
 
+        /// <summary>Quotation (Ct_06_00): the price one supplier types for an item, and the line total the other types, make each supplier's total.</summary>
+        [Fact]
+        public void CotacaoTotalDoFornecedorSomaOsPrecosDigitados()
+        {
+            Form tela = Abre("Ct_06_00");
+            try
+            {
+                Respondendo(DialogResult.OK, () =>
+                {
+                    Chama(tela, "IncluirFornecedor", 5, "FORNECEDORA DE PEÇAS LTDA", "60701190000104");
+                    Chama(tela, "IncluirFornecedor", 6, "DISTRIBUIDORA NACIONAL S/A", "33000167000101");
+                    Chama(tela, "IncluirProduto", 1, "0001", "PARAFUSO SEXTAVADO 1/4", 100.0);
+                });
+                DataGridView grade = Campo<DataGridView>(tela, "cotacaoGrid3");
+                BindingSource fornecedores = Campo<BindingSource>(tela, "fornecedoresBindingSource");
+                DataTable totais = Campo<DataTable>(tela, "dtFornecedores");
+                foreach (var digitado in new[] { Tuple.Create(0, "valor", 0.30, 30.0), Tuple.Create(1, "colTotal", 25.0, 25.0) })
+                {
+                    fornecedores.Position = digitado.Item1;
+                    int coluna = grade.Columns[digitado.Item2].Index;
+                    grade.CurrentCell = grade.Rows[0].Cells[coluna];
+                    grade.Rows[0].Cells[coluna].Value = digitado.Item3;
+                    var validando = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
+                        BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new object[] { coluna, 0, digitado.Item3.ToString() }, null);
+                    Respondendo(DialogResult.OK, () => Chama(tela, "cotacaoGrid3_CellValidating", grade, validando));
+                    Assert.Equal(digitado.Item4, Convert.ToDouble(totais.Rows[digitado.Item1]["Total"]), 2);
+                }
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
         /// <summary>E-mail list (Ct_06_10, from a supplier of the quotation): the addresses put in the list become the supplier's e-mail, lower case, ';'-joined.</summary>
         [Fact]
         public void ListaDeEmailsPoeOsEnderecosNoFornecedorDaCotacao()
