@@ -270,6 +270,51 @@ namespace Tests
         }
     
         /// <summary>
+        /// Reversing a purchase order (Oc_02_00) that entered stock takes its quantity and its value out of the product:
+        /// the average cost goes back to the other order's (10 at 10,00 and 10 at 20,00, the second reversed: 10,00).
+        /// </summary>
+        [Fact]
+        public void EstornoDoPedidoVoltaOCustoMedioDoProduto()
+        {
+            var banco = new comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new List<string>
+            {
+                "DELETE FROM pedido_item WHERE uso = 7 AND pedido IN (96613, 96614)", "DELETE FROM pedido WHERE uso = 7 AND pedido IN (96613, 96614)",
+                "DELETE FROM estoque WHERE codigo = 'OC9661'"
+            });
+            limpa();
+            banco.RetornaUpdate(comandos_sql.ComParametros(
+                "CREATE TEMP TABLE produto_oc AS SELECT * FROM estoque WHERE empresa_id = @e AND codigo = '0001';" +
+                "UPDATE produto_oc SET codigo = 'OC9661', quantidade = 20, custo_medio = 15, record_id = nextval(pg_get_serial_sequence('estoque', 'record_id'));" +
+                "INSERT INTO estoque SELECT * FROM produto_oc; DROP TABLE produto_oc", new NpgsqlParameter("e", Empresa)));
+            int produto = Convert.ToInt32(Consulta("SELECT record_id FROM estoque WHERE codigo = 'OC9661'").Rows[0][0]);
+            foreach (int numero in new[] { 96613, 96614 })
+            {
+                banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, vendedor, emissao, entrega, situacao, caixa, n_os, itens, transferencia, pedido_original, atualizou_estoque, plano_pagamento_id) " +
+                    "VALUES (@e, 7, @p, 5, 7, @d, @d, TRUE, FALSE, 0, 1, 0, '', TRUE, 0)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero), new NpgsqlParameter("d", DateTime.Today)));
+                banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, estoque_id, quantidade, unitario, desconto, despesa, ipi, n_os, atualizou_estoque) " +
+                    "VALUES (@e, 7, @p, 1, 'OC9661', 'PARAFUSO SEXTAVADO 1/4', @i, 10, @u, 0, 0, 0, 0, TRUE)", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero),
+                    new NpgsqlParameter("i", produto), new NpgsqlParameter("u", numero == 96613 ? 10.0 : 20.0)));
+            }
+            Form tela = Abre("Oc_02_00");
+            try
+            {
+                Control numero = Campo<Control>(tela, "txtNumero");
+                numero.Text = "96614";
+                Respondendo(DialogResult.OK, () => Chama(tela, "txtNumero_Validating", numero, new System.ComponentModel.CancelEventArgs()));
+                var avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "btnEstornarPedido_Click", tela, EventArgs.Empty));
+                DataRow estoque = Consulta("SELECT quantidade, custo_medio FROM estoque WHERE codigo = 'OC9661'").Rows[0];
+                Assert.True(Convert.ToDouble(estoque["quantidade"]) == 10, string.Join("\n", avisos));
+                Assert.Equal(10.0, Convert.ToDouble(estoque["custo_medio"]), 2);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+    
+        /// <summary>
         /// Label printing (Co_01_20): the positions 1 to 3 of the saved layout (A4251, ca_co_01_20) print through the report
         /// stand-in with one row of the four columns' captions; 1 to 11 (rows 101 to 103 of the layout) with a row for each.
         /// </summary>
