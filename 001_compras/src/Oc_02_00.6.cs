@@ -186,8 +186,8 @@ namespace compras
             ((DataTable)dts2.diversos).Constraints.Clear();
             ((DataTable)dts2.diversos).Merge(Consulta_SQL.RetornaDataSet(
                 "SELECT d.record_id, d.nome, d.cgc_cic, d.razao, de.endereco, de.numero_imovel, de.cep, de.cidade, de.bairro, de.estado, " +
-                "(Select dc.descricao from diversos_contatos dc WHERE dc.empresa_id = d.record_id AND dc.tipo = 1 and dc.local =1) as fone, " +
-                "(Select dc.descricao from diversos_contatos dc WHERE dc.empresa_id = d.record_id AND dc.tipo = 3 and dc.local =1) as email, " +
+                "(Select dc.descricao from diversos_contatos dc WHERE dc.empresa_id = d.record_id AND dc.tipo = 1 and dc.local =1 LIMIT 1) as fone, " +
+                "(Select dc.descricao from diversos_contatos dc WHERE dc.empresa_id = d.record_id AND dc.tipo = 3 and dc.local =1 LIMIT 1) as email, " +
                 "(Select dj.inscricao_estadual from diversos_juridica dj WHERE dj.empresa_id = d.record_id ) as inscricao_estadual, " +
                 "(Select df.rg from diversos_fisica df WHERE df.empresa_id = d.record_id ) as rg " +
                 "FROM diversos d inner join diversos_enderecos de " +
