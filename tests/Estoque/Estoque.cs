@@ -105,6 +105,58 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Production order (Op_06_00) of a product made of a sub-assembly (2 per unit) that is made of a part (3 per unit):
+        /// 10 units need 20 sub-assemblies and 60 parts. A click on the header of the composition grid's delete column
+        /// removes no row.
+        /// </summary>
+        [Fact]
+        public void OrdemDeProducaoMultiplicaCadaNivelDaEstrutura()
+        {
+            Action limpa = () => Executa("DELETE FROM produtos_receita WHERE empresa_id = @e AND codigo IN ('0004', '0002')", new NpgsqlParameter("e", Empresa));
+            limpa();
+            Executa("INSERT INTO produtos_receita (empresa_id, codigo, componente, quantidade, unidade) VALUES (@e, '0004', '0002', 2, 1), (@e, '0002', '0001', 3, 1)", new NpgsqlParameter("e", Empresa));
+            Form tela = Abre("Op_06_00");
+            try
+            {
+                var avisos = NoDialogo("Op_06_01", op =>
+                {
+                    op.BeginInvoke((Action)(() =>
+                    {
+                        Campo<TextBox>(op, "txtCNPJCliente").Tag = "4";
+                        Campo<TextBox>(op, "txtQtdeProduto").Text = "10";
+                        TextBox codigo = Campo<TextBox>(op, "txtCodProdPesquisa");
+                        codigo.Text = "0004";
+                        Chama(op, "txtCodProdPesquisa_PreviewKeyDown", codigo, new PreviewKeyDownEventArgs(Keys.Return));
+                        Campo<Button>(op, "btnEnviarProduto").PerformClick();
+                        if (!op.IsDisposed && op.Visible) op.Close();
+                    }));
+                }, () => Campo<Button>(tela, "btnNovaOrdem").PerformClick());
+                DataTable estrutura = Campo<DataTable>(tela, "dtEstrutura");
+                Assert.True(estrutura.Select("codigo = '0002'").Length == 1, string.Join("\n", avisos));
+                Assert.Equal(20.0, Convert.ToDouble(estrutura.Select("codigo = '0002'")[0]["quantidade"]));
+                Assert.Equal(60.0, Convert.ToDouble(estrutura.Select("codigo = '0001'").Single()["quantidade"]));
+
+                Campo<TabControl>(tela, "tabOP").SelectedTab = Campo<TabPage>(tela, "tabParametros");
+                avisos = NoDialogo("Re_05_00", busca =>
+                {
+                    BindingSource produtos = (BindingSource)busca.GetType().GetField("estoqueBindingSource").GetValue(busca);
+                    produtos.Position = produtos.Find("codigo", "0001");
+                    Chama(tela, "gridPrincipais_DoubleClick", busca, EventArgs.Empty);
+                }, () => Campo<Button>(tela, "btnAddCoposicao").PerformClick());
+                DataGridView grade = Campo<DataGridView>(tela, "gridComposicao");
+                Assert.True(grade.Rows.Count == 1, string.Join("\n", avisos));
+                grade.CurrentCell = grade.Rows[0].Cells["colCodigoComp"];
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "gridComposicao_CellClick", grade, new DataGridViewCellEventArgs(0, -1)));
+                Assert.True(1 == Campo<DataTable>(tela, "dtComposicao").Rows.Count, string.Join("\n", avisos));
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+
         /// <summary>Minimum and maximum stock (Et_03_00): the limits typed for a product are saved to it.</summary>
         [Fact]
         public void EstoqueMinimoEMaximoGravaOsLimitesDoProduto()
