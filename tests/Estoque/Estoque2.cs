@@ -144,6 +144,64 @@ namespace Tests
             }
         }
         /// <summary>
+        /// Industrialisation order (Op_08_00) closed with the client's own material: the product is made of the client's
+        /// plate (abc 4, no storage quantity), which came on the client's invoice (balance 50). The plate drawn from the
+        /// invoice is listed, not reserved; closing the order makes the sale order with the product and the plate, and no
+        /// line for the invoice's left balance, whose reserve box was not ticked.
+        /// </summary>
+        [Fact]
+        public void FechamentoDaOrdemDeIndustrializacaoNaoVendeOSaldoNaoReservado()
+        {
+            var banco = new comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new System.Collections.Generic.List<string> {
+                "DELETE FROM produtos_receita WHERE codigo = '0004'", "DELETE FROM nota_item WHERE nota = 90801", "DELETE FROM nota WHERE nota = 90801",
+                "DELETE FROM estoque_venda WHERE codigo = 'T0801'", "DELETE FROM estoque WHERE codigo = 'T0801'" });
+            limpa();
+            NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa) };
+            Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO estoque (empresa_id, codigo, nome, unidade, medida_saida, medida_entrada, quantidade, custo_mercadoria, situacao, abc, tipo, qtd_estocagem, " +
+                "icmsv, percentual_ipi, aliquota_pis, aliquota_cofins, peso, cfo_saida) VALUES (@e, 'T0801', 'CHAPA DO CLIENTE', 1, 1, 1, 0, 2, TRUE, '4', 1, NULL, 0, 0, 0, 0, 1, '5902')", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO estoque_venda (empresa_id, codigo, tabela, valor) VALUES (@e, 'T0801', 1, 3)", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO produtos_receita (empresa_id, codigo, componente, quantidade, unidade) VALUES (@e, '0004', 'T0801', 1, '1')", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO nota (empresa_id, nota, tipo, uso, cliente_id, estornada, data_emissao, hora_saida) VALUES (@e, 90801, 3, 7, 4, FALSE, CURRENT_DATE, '08:00')", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO nota_item (empresa_id, nota, uso, codigo, estoque_id, quantidade, saldo, unitario, unidade) " +
+                "SELECT @e, 90801, 7, 'T0801', record_id, 50, 50, 2, 'UN' FROM estoque WHERE codigo = 'T0801'", p()));
+            Form tela = Abre("Op_08_00");
+            try
+            {
+                Respondendo(DialogResult.OK, () => Chama(tela, "Novo"));
+                TextBox cnpj = Campo<TextBox>(tela, "txtCNPJForn");
+                cnpj.Text = "45997418000153";
+                Chama(tela, "txtCNPJForn_PreviewKeyDown", cnpj, new PreviewKeyDownEventArgs(Keys.Return));
+                Campo<TabControl>(tela, "flatTabControl1").SelectedTab = Campo<TabPage>(tela, "tabItens");
+                var avisos = NoDialogo("Re_05_00", busca =>
+                {
+                    BindingSource produtos = (BindingSource)busca.GetType().GetField("estoqueBindingSource").GetValue(busca);
+                    produtos.Position = produtos.Find("codigo", "0004");
+                    Chama(tela, "gridPrincipais_DoubleClick", busca, EventArgs.Empty);
+                    busca.Close();
+                }, () => Campo<Button>(tela, "btnAddItensProd").PerformClick());
+                DataTable notas = Campo<DataTable>(tela, "dtNotasCompra");
+                Assert.True(notas.Rows.Count == 1, string.Join("\n", avisos));
+                Campo<DataTable>(tela, "dtItensProduzir").Rows[0]["quantidade"] = 1m;
+                Campo<DataTable>(tela, "dtEstrutura").Select("codigo = 'T0801'").Single()["quantidade"] = 1m;
+                Campo<TextBox>(tela, "txtAuxDebito").Text = "41";
+                Campo<TextBox>(tela, "txtAuxCred").Text = "21";
+
+                avisos = Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btnFechar").PerformClick());
+                DataTable venda = Consulta("SELECT pi.codigo, pi.quantidade FROM pedido o JOIN pedido p ON p.empresa_id = o.empresa_id AND p.uso = 1 AND p.n_os = 0 AND p.ordem_producao = o.pedido::text " +
+                    " JOIN pedido_item pi ON pi.empresa_id = p.empresa_id AND pi.uso = p.uso AND pi.pedido = p.pedido " +
+                    " WHERE o.empresa_id = @e AND o.uso = 27 AND o.situacao AND o.pedido = @o ORDER BY pi.item", p().Concat(new[] { new NpgsqlParameter("o", Convert.ToInt32(Campo<TextBox>(tela, "txtNumero").Text)) }).ToArray());
+                Assert.True(venda.Rows.Count > 0, string.Join("\n", avisos));
+                Assert.Equal(new[] { "0004", "T0801" }, venda.Rows.Cast<DataRow>().Select(r => r["codigo"].ToString()).ToArray());
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+        /// <summary>
         /// Cost update through the bill of materials (Et_16_00): a component's new cost, typed after its code, is rolled up
         /// to the product made of it (3 units each) and saved to both; a second component's cost updated next on the same
         /// screen is rolled up with the first one's saved cost.
