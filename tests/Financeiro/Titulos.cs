@@ -45,6 +45,34 @@ namespace Tests
             }
         }
         /// <summary>
+        /// Account × payment type (Fi_12_00): a row added through the navigator and saved, then saved again without
+        /// reopening the screen, stays one contatitulos row.
+        /// </summary>
+        [Fact]
+        public void ContaPorTipoDePagamentoSalvaDuasVezesNaoDuplica()
+        {
+            Form tela = Compras.Abre("Fi_12_00");
+            try
+            {
+                long conta = Convert.ToInt64(Compras.Consulta("SELECT auxiliar FROM contas WHERE empresa_id = @e AND descricao = 'FORNECEDORES A PAGAR'", new Npgsql.NpgsqlParameter("e", Empresa)).Rows[0][0]);
+                int tipo = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM tabelasitens WHERE tabela_id = 25 AND descricao = 'CHEQUE'").Rows[0][0]);
+                Compras.Campo<ToolStripButton>(tela, "bindingNavigatorAddNewItem").PerformClick();
+                DataRowView atual = (DataRowView)Compras.Campo<BindingSource>(tela, "contatitulosBindingSource").Current;
+                atual["conta"] = conta;
+                atual["titulos"] = tipo;
+                ToolStripButton salvar = Compras.Campo<ToolStripButton>(tela, "contatitulosBindingNavigatorSaveItem");
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => { salvar.PerformClick(); salvar.PerformClick(); });
+
+                DataTable salvo = Compras.Consulta("SELECT record_id FROM contatitulos WHERE empresa = @e AND conta = @c AND titulos = @t",
+                    new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("c", conta), new Npgsql.NpgsqlParameter("t", tipo));
+                Assert.True(salvo.Rows.Count == 1, salvo.Rows.Count + " linhas; " + string.Join("\n", avisos));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
         /// Postings (Ge_44_00): a posting from an account with sub-accounts (a client of the company) to one without is
         /// written, on finishing, as the double entry in corrente: the debit leg + with the client as diversos_id, the
         /// credit leg −, both sharing the debit's number (counter 19) as nrocomum, tied by two contrapartida rows.
@@ -418,6 +446,41 @@ namespace Tests
                 Assert.Equal(30, Convert.ToInt32(cliente.Rows[0]["dias_baixa"]));
                 Assert.Equal(2, Convert.ToInt32(cliente.Rows[0]["redespacho"]));
                 Assert.Equal(2.0, Convert.ToDouble(cliente.Rows[0]["iss"]), 2);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
+        /// Customer billing parameters (Fi_19_00), bank entries: a bank added for the client found by its CNPJ and then
+        /// added again with another interest rate stays one entry of that client, holding the later rate.
+        /// </summary>
+        [Fact]
+        public void ParametrosDeCobrancaBancoIncluidoDuasVezesAtualizaAEntrada()
+        {
+            Form tela = Compras.Abre("Fi_19_00");
+            try
+            {
+                Control cnpj = Compras.Campo<Control>(tela, "txtCNPJ");
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    cnpj.Text = "33000167000101";
+                    Compras.Chama(tela, "txtCNPJ_PreviewKeyDown", cnpj, new PreviewKeyDownEventArgs(Keys.Enter));
+                    Compras.Chama(tela, "btnAdd_Click", tela, EventArgs.Empty);
+                    Compras.Chama(tela, "btnSalvar_Click", tela, EventArgs.Empty);
+                    Compras.Chama(tela, "btnAdd_Click", tela, EventArgs.Empty);
+                    Compras.Campo<ComboBox>(tela, "cbJuros").SelectedIndex = 1;
+                    Compras.Campo<Control>(tela, "txtJuros").Text = "3,00";
+                    Compras.Chama(tela, "btnSalvar_Click", tela, EventArgs.Empty);
+                });
+                string banco = Compras.Campo<ComboBox>(tela, "cbBanco").Items[0].ToString().Substring(0, 3);
+
+                DataTable bancos = Compras.Consulta("SELECT codigo_juro, txa_mensal_juro FROM empresa_clientes WHERE empresa_id = @e AND cfo = @b AND transportadora = " +
+                    "(SELECT record_id FROM diversos WHERE cgc_cic = '33000167000101')", new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("b", banco));
+                Assert.True(bancos.Rows.Count == 1, bancos.Rows.Count + " entradas; " + string.Join("\n", avisos));
+                Assert.Equal(2, Convert.ToInt32(bancos.Rows[0]["codigo_juro"]));
+                Assert.Equal(3.0, Convert.ToDouble(bancos.Rows[0]["txa_mensal_juro"]), 2);
             }
             finally
             {
