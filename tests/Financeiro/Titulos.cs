@@ -398,6 +398,46 @@ namespace Tests
             }
         }
         /// <summary>
+        /// Titles report (Fi_13_00, portrait) filtered by a department added to its list: the open receivable of an order
+        /// whose seller belongs to that department is listed.
+        /// </summary>
+        [Fact]
+        public void RelatorioDeTitulosPorDepartamentoListaOTituloDoVendedor()
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'JOÃO DA SILVA'").Rows[0][0]);
+            DateTime dia = new DateTime(2025, 8, 6);
+            Compras.Consulta("INSERT INTO mensagens (empresa_id, tipo, sequencia, descricao) VALUES (@e, 4, 90951, 'DEPARTAMENTO DO TESTE') RETURNING record_id", new Npgsql.NpgsqlParameter("e", Empresa));
+            Compras.Consulta("INSERT INTO empresa_clientes (empresa_id, numero, tipo_cadastro, id_departamento) VALUES (@e, 90951, 4, 90951) RETURNING record_id", new Npgsql.NpgsqlParameter("e", Empresa));
+            Compras.Consulta("INSERT INTO pedido (empresa_id, uso, pedido, vendedor) VALUES (@e, 1, 90951, 90951) RETURNING pedido", new Npgsql.NpgsqlParameter("e", Empresa));
+            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, pedido, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id) VALUES (@e, 1, 90951, 90951, 90951, @t, 13, 5, @d, @d, 612, TRUE, TRUE, 1) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = dia });
+            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, uso) " +
+                "VALUES (@e, 90951, 90951, 909511, 612, 612, 0, 'RELATORIO POR DEPARTAMENTO', @d, TRUE, TRUE, 1) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = dia.AddDays(30) });
+
+            Form tela = Compras.Abre("Fi_13_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "radioReceber").Checked = true;
+                Compras.Campo<RadioButton>(tela, "radioEmissao").Checked = true;
+                Compras.Campo<DateTimePicker>(tela, "dataInicial").Value = new DateTime(2025, 8, 1);
+                Compras.Campo<DateTimePicker>(tela, "dataFinal").Value = new DateTime(2025, 8, 31);
+                Compras.Campo<ComboBox>(tela, "cb_departamento").SelectedValue = 90951;
+                Compras.Chama(tela, "btn_add_dpt_Click", tela, EventArgs.Empty);
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btn_retrato_Click", tela, EventArgs.Empty));
+
+                string listagem = Financeiro2.RelatorioAberto(avisos);
+                Assert.Contains("909511", listagem);
+                Assert.Contains("DEPARTAMENTO DO TESTE", listagem);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                // the seller has no registration: other tests take the company's first seller
+                Compras.Consulta("DELETE FROM empresa_clientes WHERE empresa_id = @e AND numero = 90951 AND tipo_cadastro = 4 RETURNING 1", new Npgsql.NpgsqlParameter("e", Empresa));
+            }
+        }
+        /// <summary>
         /// Customer billing parameters (Fi_19_00): the client found by its CNPJ shows its line; edited (monthly interest 2%,
         /// 5% discount until the date, protest after 10 calendar days, write-off after 30 days, 2% fine) and saved, the
         /// codes and rates are written to the client's empresa_clientes row.
