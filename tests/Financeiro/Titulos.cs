@@ -897,6 +897,73 @@ namespace Tests
         }
 
         /// <summary>
+        /// Crossed cheques (Fi_02_00 → Fi_02_10 → Fi_11_14, one cheque per bill): two payables of two payees paid by cheque
+        /// get one numbered cheque each, and each cheque row is written with its own bill's payee.
+        /// </summary>
+        [Fact]
+        public void ChequesCruzadosGravamOTitularDeCadaTitulo()
+        {
+            int[] titulares = new int[2];
+            string[] documentos = { "60701190000104", "33000167000101" };
+            for (int k = 0; k < 2; k++)
+            {
+                titulares[k] = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE cgc_cic = @c", new Npgsql.NpgsqlParameter("c", documentos[k])).Rows[0][0]);
+                Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id) VALUES (@e, 1, @n, @n, @t, 23, 5, @d, @d, -120, TRUE, TRUE, 1) RETURNING record_id",
+                    new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("n", 97986 + k), new Npgsql.NpgsqlParameter("t", titulares[k]), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+                Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, uso) " +
+                    "VALUES (@e, @n, @n, @n * 10 + 1, 120, 120, 0, 'CHEQUE CRUZADO', @d, TRUE, FALSE, 1) RETURNING record_id",
+                    new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("n", 97986 + k), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(5) });
+            }
+
+            Form tela = Compras.Abre("Fi_02_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "radioPagar").Checked = true;
+                Compras.Campo<RadioButton>(tela, "rbNumeroTitulo").Checked = true;
+                Compras.Campo<Control>(tela, "txtNumeroTitulo").Text = "979861,979871";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                DataTable titulos = Compras.Campo<DataTable>(tela, "dt_titulos");
+                Assert.True(titulos.Rows.Count == 2, string.Join("\n", avisos));
+                foreach (DataRow titulo in titulos.Rows)
+                    titulo["opcao"] = true;
+
+                avisos.AddRange(Compras.NosDialogos(new Dictionary<string, Action<Form>>
+                {
+                    { "Fi_02_10", f =>
+                    {
+                        ComboBox conta = Compras.Campo<ComboBox>(f, "comboconta");
+                        conta.SelectedIndex = conta.Items.Cast<DataRowView>().ToList().FindIndex(r => Convert.ToInt64(r["auxiliar"]) == 12);
+                        DataGridView pagamentos = Compras.Campo<DataGridView>(f, "gridPagamentos");
+                        pagamentos.CurrentCell = pagamentos.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[0].Value) == 4).Cells[1];
+                        Compras.Chama(f, "gridPagamentos_CellContentClick", pagamentos, new DataGridViewCellEventArgs(1, pagamentos.CurrentCell.RowIndex));
+                        RadioButton imprime = Compras.Campo<RadioButton>(f, "rb_lancar_titulo");
+                        imprime.Checked = true;
+                        Compras.Chama(f, "rb_bx_direto_Click", imprime, EventArgs.Empty);
+                        Compras.Chama(f, "btn_baixar_Click", f, EventArgs.Empty);
+                    } },
+                    { "Fi_11_14", f =>
+                    {
+                        Compras.Campo<RadioButton>(f, "rbCC").Checked = true;
+                        DataTable cheques = Compras.Campo<DataTable>(f, "dsCheques");
+                        for (int k = 0; k < cheques.Rows.Count; k++)
+                            cheques.Rows[k]["Historico"] = (5551 + k).ToString();
+                        Compras.Chama(f, "tbrSalvar_Click", f, EventArgs.Empty);
+                    } }
+                }, () => Compras.Chama(tela, "btn_baixar_Click", tela, EventArgs.Empty)));
+
+                DataTable gravados = Compras.Consulta("SELECT titulo, diversos_id FROM caixa_movimento WHERE empresa_id = @e AND tipo = 4 AND cheque IN ('5551', '5552') ORDER BY titulo",
+                    new Npgsql.NpgsqlParameter("e", Empresa));
+                Assert.True(gravados.Rows.Count == 2, string.Join("\n", avisos));
+                Assert.Equal(979861L, Convert.ToInt64(gravados.Rows[0]["titulo"]));
+                Assert.Equal(titulares[0], Convert.ToInt32(gravados.Rows[0]["diversos_id"]));
+                Assert.Equal(titulares[1], Convert.ToInt32(gravados.Rows[1]["diversos_id"]));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
         /// Cheque copy (Fi_11_14 → Fi_11_17): the copy of the nominal cheque numbered for a payable lists, through the report
         /// stand-in, the cheque's number and amount and the title it pays.
         /// </summary>
