@@ -53,14 +53,11 @@ namespace financeiro
 
                         // pega a corrente do dinheiro para colocar separado
                         Mestre.classes.comandos_sql cs = new Mestre.classes.comandos_sql();
-                        // Reserves one number by reading item 19, adding one and writing it back;
-                        // the written value is the number used. Rows[0] must exist and campo_valor
+                        // Reserves one number by adding one to item 19 in one statement;
+                        // the new value is the number used. Rows[0] must exist and campo_valor
                         // must be an int, or the index or cast throws. Example: a counter at 100
                         // gives 101 as both NumeroComum and Numero for this grid row.
-                        DataTable dt_parametro = cs.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id + "  AND  item=19").Tables[0];
-                        dt_parametro.Rows[0]["campo_valor"] = (int)dt_parametro.Rows[0]["campo_valor"] + 1;
-                        cs.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + dt_parametro.Rows[0]["campo_valor"] +
-                            " WHERE empresa_id = " + Empresa_id + " AND item = 19");
+                        DataTable dt_parametro = cs.RetornaDataSet("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id=" + Empresa_id + "  AND  item=19 RETURNING *").Tables[0];
                         NumeroComum = (int)dt_parametro.Rows[0]["campo_valor"];
                         // The movement below is dated DateTime.Today with "0" bank fields, while
                         // the corrente rows use the date from dateTimePicker1.
@@ -136,10 +133,7 @@ namespace financeiro
                             // Each title reserves its own Numero while NumeroComum keeps the grid
                             // row's value. Continuing the example, three titles get 102, 103 and
                             // 104, all with nrocomum 101, and the counter ends at 104.
-                            dt_parametro = cs.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id + "  AND  item=19").Tables[0];
-                            dt_parametro.Rows[0]["campo_valor"] = (int)dt_parametro.Rows[0]["campo_valor"] + 1;
-                            cs.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + dt_parametro.Rows[0]["campo_valor"] +
-                                " WHERE empresa_id = " + Empresa_id + " AND item = 19");
+                            dt_parametro = cs.RetornaDataSet("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id=" + Empresa_id + "  AND  item=19 RETURNING *").Tables[0];
                             Numero = (int)dt_parametro.Rows[0]["campo_valor"];
 
 
@@ -283,10 +277,7 @@ namespace financeiro
                             {
                                 // pega a corrente do dinheiro para colocar separado
                                 Mestre.classes.comandos_sql cs = new Mestre.classes.comandos_sql();
-                                DataTable dt_parametro = cs.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id + "  AND  item=19").Tables[0];
-                                dt_parametro.Rows[0]["campo_valor"] = (int)dt_parametro.Rows[0]["campo_valor"] + 1;
-                                cs.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + dt_parametro.Rows[0]["campo_valor"] +
-                                    " WHERE empresa_id = " + Empresa_id + " AND item = 19");
+                                DataTable dt_parametro = cs.RetornaDataSet("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id=" + Empresa_id + "  AND  item=19 RETURNING *").Tables[0];
                                 // Same reservation as in the card and cash path: one number serves
                                 // as both NumeroComum and Numero for the summary row.
                                 NumeroComum = (int)dt_parametro.Rows[0]["campo_valor"];
@@ -346,10 +337,7 @@ namespace financeiro
                                 {
                                     // Each cheque title reserves its own Numero under the
                                     // summary's NumeroComum, as in the card and cash path.
-                                    dt_parametro = cs.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id + "  AND  item=19").Tables[0];
-                                    dt_parametro.Rows[0]["campo_valor"] = (int)dt_parametro.Rows[0]["campo_valor"] + 1;
-                                    cs.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + dt_parametro.Rows[0]["campo_valor"] +
-                                        " WHERE empresa_id = " + Empresa_id + " AND item = 19");
+                                    dt_parametro = cs.RetornaDataSet("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id=" + Empresa_id + "  AND  item=19 RETURNING *").Tables[0];
                                     Numero = (int)dt_parametro.Rows[0]["campo_valor"];
 
 
@@ -439,10 +427,7 @@ namespace financeiro
                             {
                                 // pega a corrente do dinheiro para colocar separado
                                 Mestre.classes.comandos_sql cs = new Mestre.classes.comandos_sql();
-                                DataTable dt_parametro = cs.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id + "  AND  item=19").Tables[0];
-                                dt_parametro.Rows[0]["campo_valor"] = (int)dt_parametro.Rows[0]["campo_valor"] + 1;
-                                cs.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + dt_parametro.Rows[0]["campo_valor"] +
-                                    " WHERE empresa_id = " + Empresa_id + " AND item = 19");
+                                DataTable dt_parametro = cs.RetornaDataSet("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id=" + Empresa_id + "  AND  item=19 RETURNING *").Tables[0];
                                 NumeroComum = (int)dt_parametro.Rows[0]["campo_valor"];
                                 Numero = (int)dt_parametro.Rows[0]["campo_valor"];
 
@@ -490,10 +475,7 @@ namespace financeiro
                                 DataRow[] foundRows = dt_selecionados.Select("forma_pgto=" + gridPagamentos.Rows[i].Cells[0].Value);
                                 for (int cont = 0; cont < foundRows.Count(); cont++)
                                 {
-                                    dt_parametro = cs.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id + "  AND  item=19").Tables[0];
-                                    dt_parametro.Rows[0]["campo_valor"] = (int)dt_parametro.Rows[0]["campo_valor"] + 1;
-                                    cs.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + dt_parametro.Rows[0]["campo_valor"] +
-                                        " WHERE empresa_id = " + Empresa_id + " AND item = 19");
+                                    dt_parametro = cs.RetornaDataSet("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id=" + Empresa_id + "  AND  item=19 RETURNING *").Tables[0];
                                     Numero = (int)dt_parametro.Rows[0]["campo_valor"];
 
 
