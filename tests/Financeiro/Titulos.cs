@@ -184,6 +184,37 @@ namespace Tests
             }
         }
         /// <summary>
+        /// Instalments on a fixed day (Fi_03_01, "todo dia"): from an emission in February with day 30, which February
+        /// lacks, the instalments fall on the 30th of the months after the emission's (March, April).
+        /// </summary>
+        [Fact]
+        public void ParcelasNoDiaFixoSeguemOMesDaEmissao()
+        {
+            Form tela = Compras.Abre("Fi_03_01");
+            try
+            {
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    RadioButton aPagar = Compras.Campo<RadioButton>(tela, "rbCondicaoAPagar");
+                    aPagar.Checked = true;
+                    Compras.Chama(tela, "rbCondicaoAPagar_Click", aPagar, EventArgs.Empty);
+                    Compras.Campo<DateTimePicker>(tela, "dataEmissao").Value = new DateTime(2026, 2, 10);
+                    Compras.Campo<RadioButton>(tela, "rbTodoDia").Checked = true;
+                    Compras.Campo<Control>(tela, "txtTodoDia").Text = "30";
+                    Compras.Campo<ComboBox>(tela, "comboNParcela").SelectedIndex = 1;
+                    Compras.Campo<Control>(tela, "txtValorParcela").Text = "100,00";
+                    Compras.Chama(tela, "btnGerarParcela_Click", tela, EventArgs.Empty);
+                });
+                DataTable parcelas = Compras.Campo<DataTable>(tela, "dtGridGeral");
+                Assert.True(parcelas.Rows.Count == 2, string.Join("\n", avisos));
+                Assert.Equal(new[] { new DateTime(2026, 3, 30), new DateTime(2026, 4, 30) }, parcelas.Rows.Cast<DataRow>().Select(r => Convert.ToDateTime(r["vencimento"]).Date));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
         /// Settling (Fi_02_00 → Fi_02_10): an open receivable found by its number and ticked is settled in cash for its
         /// whole balance into the bank account offered first; the title is left with no balance and one settlement,
         /// and the receipt (historico 2) takes the client's account down by the title and puts the amount in the bank account, under one common number.
@@ -698,6 +729,83 @@ namespace Tests
                 DataTable lancamentos = Compras.Consulta("SELECT record_id, situacao FROM corrente WHERE record_id IN (@b, @c) ORDER BY record_id",
                     new Npgsql.NpgsqlParameter("b", banco), new Npgsql.NpgsqlParameter("c", cliente));
                 Assert.All(lancamentos.Rows.Cast<DataRow>(), r => Assert.False(Convert.ToBoolean(r["situacao"])));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
+        /// Reversal of settlements (Fi_04_00, receipts): a settled payable tax title imported from elsewhere ("IMP.") is not
+        /// listed among the receipts of its period.
+        /// </summary>
+        [Fact]
+        public void EstornoDeRecebimentosNaoListaImpostoAPagar()
+        {
+            DateTime baixa = new DateTime(2025, 6, 10);
+            long titulo = Convert.ToInt64(Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, uso) " +
+                "VALUES (@e, 90873, 90873, 908731, 50, 0, 1, 'IMP. ISS DO TESTE', @d, TRUE, FALSE, 1) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = baixa }).Rows[0][0]);
+            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, nome_conta, tipo, data, lancamento, valor, situacao, status, historico_id, titulo) " +
+                "VALUES (@e, 1, 90874, 90873, 0, 12, 'BANCO CONTA MOVIMENTO', 1, @d, @d, -50, TRUE, TRUE, 3, @t) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = baixa }, new Npgsql.NpgsqlParameter("t", titulo));
+            Compras.Consulta("INSERT INTO caixa_movimento (empresa_id, uso, titulo, nrocomum, diversos_id, auxiliar, data, vencimento, valor, tipo, status, pedido) VALUES (@e, 1, 908731, 90873, 0, 12, @d, @d, -50, 1, FALSE, 0) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = baixa });
+
+            Form tela = Compras.Abre("Fi_04_00");
+            try
+            {
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    Compras.Chama(tela, "botao_bordas1_Click", tela, EventArgs.Empty);
+                    Compras.Campo<RadioButton>(tela, "rb_recebimento").Checked = true;
+                    Compras.Campo<RadioButton>(tela, "rb_periodo").Checked = true;
+                    Compras.Campo<RadioButton>(tela, "rb_data_baixa").Checked = true;
+                    Compras.Campo<DateTimePicker>(tela, "data1").Value = new DateTime(2025, 6, 1);
+                    Compras.Campo<DateTimePicker>(tela, "data2").Value = new DateTime(2025, 6, 30);
+                    Compras.Chama(tela, "btn_pesquisar_Click", tela, EventArgs.Empty);
+                });
+                DataTable baixas = Compras.Campo<DataTable>(tela, "dt_baixas");
+                Assert.True(baixas.Select("id_titulo = " + titulo).Length == 0, string.Join("\n", avisos));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
+        /// Reversal of titles (Fi_04_00, titles): a receivable of an order (pedido, history 6) is listed as blocked, to be
+        /// reversed only through its order; "select all" leaves it unselected, as a click on it does.
+        /// </summary>
+        [Fact]
+        public void EstornoDeTitulosSelecionarTodosDeixaOTituloBloqueado()
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'JOÃO DA SILVA'").Rows[0][0]);
+            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id, pedido, nome_conta) VALUES (@e, 1, 90872, 90872, @t, 13, 1, @d, @d, 150, TRUE, TRUE, 6, 4321, 'JOÃO DA SILVA') RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, uso) " +
+                "VALUES (@e, 90872, 90872, 908721, 150, 150, 0, 'TITULO DO PEDIDO', @d, TRUE, TRUE, 1) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(30) });
+
+            Form tela = Compras.Abre("Fi_04_00");
+            try
+            {
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    Compras.Chama(tela, "btn_titulos_Click_1", tela, EventArgs.Empty);
+                    Compras.Campo<RadioButton>(tela, "rb_recebimento").Checked = true;
+                    Compras.Campo<RadioButton>(tela, "rb_filtros").Checked = true;
+                    Compras.Campo<RadioButton>(tela, "rbNumeroTitulo").Checked = true;
+                    Compras.Campo<Meus_Controles.txt_help>(tela, "txt_numero_titulo").textbox_help.Text = "908721";
+                    Compras.Chama(tela, "btn_pesquisar_Click", tela, EventArgs.Empty);
+                });
+                DataTable titulos = Compras.Campo<DataTable>(tela, "dt_baixas");
+                Assert.True(titulos.Rows.Count == 1, string.Join("\n", avisos));
+                CheckBox todos = Compras.Campo<CheckBox>(tela, "ck_selecionar");
+                todos.Checked = true;
+                Compras.Chama(tela, "ck_selecionar_Click", todos, EventArgs.Empty);
+                Compras.Campo<DataGridView>(tela, "grid_estorno").EndEdit();
+                Assert.False(Convert.ToBoolean(titulos.Rows[0]["selecionado"]));
             }
             finally
             {
