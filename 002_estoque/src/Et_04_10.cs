@@ -114,23 +114,7 @@ namespace estoque {
                     paramvals.Add(paramdisval);
                     rptEstoque.DataDefinition.ParameterFields["tipoCusto"].ApplyCurrentValues(paramvals);
                 } else {
-                    paramvals = new ParameterValues();
-                    paramdisval = new ParameterDiscreteValue();
-                    paramdisval.Value = tipoCustoGeral;
-                    paramvals.Add(paramdisval);
-                    rptEstoque.DataDefinition.ParameterFields["tipoCustoGeral"].ApplyCurrentValues(paramvals);
-
-                    paramvals = new ParameterValues();
-                    paramdisval = new ParameterDiscreteValue();
-                    paramdisval.Value = tipoCustoMedio;
-                    paramvals.Add(paramdisval);
-                    rptEstoque.DataDefinition.ParameterFields["tipoCustoMedio"].ApplyCurrentValues(paramvals);
-
-                    paramvals = new ParameterValues();
-                    paramdisval = new ParameterDiscreteValue();
-                    paramdisval.Value = tipoPrecoVenda;
-                    paramvals.Add(paramdisval);
-                    rptEstoque.DataDefinition.ParameterFields["tipoPrecoVenda"].ApplyCurrentValues(paramvals);
+                    ParametrosDosCustosPaisagem();
                 }
 
                 // codigo
@@ -262,24 +246,7 @@ namespace estoque {
                     tipoCustoGeral = 1;
                     tipoCustoMedio = 2;
                     tipoPrecoVenda = 3;
-
-                    paramvals = new ParameterValues();
-                    paramdisval = new ParameterDiscreteValue();
-                    paramdisval.Value = tipoCustoGeral;
-                    paramvals.Add(paramdisval);
-                    rptEstoque.DataDefinition.ParameterFields["tipoCustoGeral"].ApplyCurrentValues(paramvals);
-
-                    paramvals = new ParameterValues();
-                    paramdisval = new ParameterDiscreteValue();
-                    paramdisval.Value = tipoCustoMedio;
-                    paramvals.Add(paramdisval);
-                    rptEstoque.DataDefinition.ParameterFields["tipoCustoMedio"].ApplyCurrentValues(paramvals);
-
-                    paramvals = new ParameterValues();
-                    paramdisval = new ParameterDiscreteValue();
-                    paramdisval.Value = tipoPrecoVenda;
-                    paramvals.Add(paramdisval);
-                    rptEstoque.DataDefinition.ParameterFields["tipoPrecoVenda"].ApplyCurrentValues(paramvals);
+                    ParametrosDosCustosPaisagem();
                 }
 
                 // codigo
@@ -387,6 +354,30 @@ namespace estoque {
             } else {
                 return "";
             }
+        }
+
+        /// <summary>
+        /// The landscape layout's three cost parameters (general cost, average cost and sale
+        /// price), from tipoCustoGeral, tipoCustoMedio and tipoPrecoVenda.
+        /// </summary>
+        private void ParametrosDosCustosPaisagem() {
+            ParameterValues paramvals = new ParameterValues();
+            ParameterDiscreteValue paramdisval = new ParameterDiscreteValue();
+            paramdisval.Value = tipoCustoGeral;
+            paramvals.Add(paramdisval);
+            rptEstoque.DataDefinition.ParameterFields["tipoCustoGeral"].ApplyCurrentValues(paramvals);
+
+            paramvals = new ParameterValues();
+            paramdisval = new ParameterDiscreteValue();
+            paramdisval.Value = tipoCustoMedio;
+            paramvals.Add(paramdisval);
+            rptEstoque.DataDefinition.ParameterFields["tipoCustoMedio"].ApplyCurrentValues(paramvals);
+
+            paramvals = new ParameterValues();
+            paramdisval = new ParameterDiscreteValue();
+            paramdisval.Value = tipoPrecoVenda;
+            paramvals.Add(paramdisval);
+            rptEstoque.DataDefinition.ParameterFields["tipoPrecoVenda"].ApplyCurrentValues(paramvals);
         }
     }
 }
