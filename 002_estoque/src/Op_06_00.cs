@@ -66,6 +66,16 @@ namespace estoque
             }
         }
 
+        /// <summary>
+        /// The factor of a product kept in units of qtd_estocagem: its reciprocal, so 4 gives 0.25, or 1
+        /// when the product has no storage quantity (null, empty or zero).
+        /// </summary>
+        internal static decimal FatorDeEstocagem(object qtd_estocagem)
+        {
+            decimal qtd;
+            return decimal.TryParse(Convert.ToString(qtd_estocagem), out qtd) && qtd != 0 ? 1 / qtd : 1;
+        }
+
         private void btnAddCoposicao_Click(object sender, EventArgs e)
         {
             ControlePesquisar = gridComposicao;

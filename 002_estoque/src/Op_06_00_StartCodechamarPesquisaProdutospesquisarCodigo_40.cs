@@ -153,9 +153,7 @@ namespace estoque
                     drMandada["record_id"] = dr["record_id"];
                     drMandada["tipo"] = dr["tipo"];
                     drMandada["qtd_original"] = quantidade;
-                    // A zero or null qtd_estocagem leaves fator at its default of 1.
-                    if (dr["qtd_estocagem"] != DBNull.Value && Convert.ToDecimal(dr["qtd_estocagem"]) != 0M)
-                        drMandada["fator"] = 1 / Convert.ToDecimal(dr["qtd_estocagem"]);
+                    drMandada["fator"] = FatorDeEstocagem(dr["qtd_estocagem"]);
                     drMandada["estoque"] = dr["estoque"];
                     drMandada["qtd_utilizada"] = Convert.ToDecimal(dr["quantidade"]);
                     drMandada["custo_medio"] = Convert.ToDecimal(dr["custo_medio"]);

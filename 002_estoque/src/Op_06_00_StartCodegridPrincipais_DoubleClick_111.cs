@@ -69,8 +69,7 @@ namespace estoque
                                 drMestreItens["record_id"] = ((DataRowView)re_05_00.estoqueBindingSource.Current)["record_id"].ToString();
                                 // The type is taken from the abc field of the stock row.
                                 drMestreItens["tipo"] = ((DataRowView)re_05_00.estoqueBindingSource.Current)["abc"].ToString();
-                                decimal qtdEstocagem;
-                                drMestreItens["fator"] = decimal.TryParse(((DataRowView)re_05_00.estoqueBindingSource.Current)["qtd_estocagem"].ToString(), out qtdEstocagem) && qtdEstocagem != 0 ? 1 / qtdEstocagem : 1;
+                                drMestreItens["fator"] = FatorDeEstocagem(((DataRowView)re_05_00.estoqueBindingSource.Current)["qtd_estocagem"]);
                                 // A manual item counts 1 per unit and is marked so it can be told
                                 // apart from rows built from the structure.
                                 drMestreItens["qtd_utilizada"] = 1;

@@ -214,10 +214,7 @@ namespace estoque
                                 dtRow["estoque"] = ((DataRowView)re_05_00.estoqueBindingSource.Current)["quantidade"].ToString();
                                 dtRow["record_id"] = ((DataRowView)re_05_00.estoqueBindingSource.Current)["record_id"].ToString();
                                 dtRow["tipo"] = ((DataRowView)re_05_00.estoqueBindingSource.Current)["abc"].ToString();
-                                // For example, qtd_estocagem 4 gives fator 0.25. A zero or empty
-                                // qtd_estocagem gives fator 1.
-                                decimal qtdEstocagem;
-                                dtRow["fator"] = decimal.TryParse(((DataRowView)re_05_00.estoqueBindingSource.Current)["qtd_estocagem"].ToString(), out qtdEstocagem) && qtdEstocagem != 0 ? 1 / qtdEstocagem : 1;
+                                dtRow["fator"] = Op_06_00.FatorDeEstocagem(((DataRowView)re_05_00.estoqueBindingSource.Current)["qtd_estocagem"]);
                                 dtRow["qtd_utilizada"] = 1;
                                 dtEstrutura.Rows.Add(dtRow);
                                 re_05_00.lblProdutoInserido.Visible = true;

@@ -625,8 +625,7 @@ namespace estoque
                         row["tipo"] = dtEst.Rows[i]["abc"];
                         // The factor is the reciprocal of the storage quantity, so qtd_estocagem 4
                         // gives 0.25. A zero or null qtd_estocagem gives fator 1.
-                        row["fator"] = dtEst.Rows[i]["qtd_estocagem"] != DBNull.Value && Convert.ToDecimal(dtEst.Rows[i]["qtd_estocagem"]) != 0M
-                            ? 1M / Convert.ToDecimal(dtEst.Rows[i]["qtd_estocagem"]) : 1M;
+                        row["fator"] = Op_06_00.FatorDeEstocagem(dtEst.Rows[i]["qtd_estocagem"]);
                         dtEstrutura.Rows.Add(row);
                     }
                     else
