@@ -333,6 +333,7 @@ namespace financeiro
                     }
                 }
             }
+            reader.Dispose();
             // An empty file yields an empty string. The caller then skips the query and the parse.
             return string.Join(",", titulos.ToArray());
         }
@@ -425,7 +426,7 @@ namespace financeiro
                         // in the body plus the loop increment advance by two, so a 10-character
                         // field "0312000000" is checked as "03", "12", "00", "00", "00". Each code
                         // found in the bank's table is appended as "code - text".
-                        for (int w = 0; w < retorno.ToString().Length; w++)
+                        for (int w = 0; w + 1 < retorno.ToString().Length; w++)
                         {
                             for (int i1 = 0; i1 < oc.arr_ocorrencia.Count; i1++)
                             {
@@ -438,6 +439,7 @@ namespace financeiro
                         // if the title is active. Codes 03, 26 and 30 mark a rejected entry. Code
                         // 02 marks an entry that was only accepted. Any other code clears all
                         // flags.
+                        dv.RowFilter = "titulo = " + titulo.ToString();
                         if (ocorrencia_codigo == "06" || ocorrencia_codigo == "09" || ocorrencia_codigo == "17")
                         {
                             if (dv.ToTable().Rows.Count > 0)
@@ -504,7 +506,7 @@ namespace financeiro
                         }
                         ocorrencia = new StringBuilder();
 
-                        for (int w = 0; w < retorno.ToString().Length; w++)
+                        for (int w = 0; w + 1 < retorno.ToString().Length; w++)
                         {
                             for (int i1 = 0; i1 < oc.arr_ocorrencia.Count; i1++)
                             {
@@ -669,7 +671,7 @@ namespace financeiro
                         // paid, all three flags are cleared, so the row cannot be settled. For
                         // example, 100.00 + 2.00 − 0.00 = 102.00 against 101.50 paid leaves
                         // pode_baixar false.
-                        if ((valor + acrescimo - desconto) != valor_pago)
+                        if (Math.Round(valor + acrescimo - desconto, 2) != Math.Round(valor_pago, 2))
                         {
                             estornado = false;
                             retorno_erro = false;
@@ -787,7 +789,7 @@ namespace financeiro
                         }
                         // Same amount check as for bank 104. A payment that does not equal value +
                         // interest − discount clears the flags.
-                        if ((valor + acrescimo - desconto) != valor_pago)
+                        if (Math.Round(valor + acrescimo - desconto, 2) != Math.Round(valor_pago, 2))
                         {
                             estornado = false;
                             retorno_erro = false;
@@ -1005,8 +1007,7 @@ namespace financeiro
             dr = ds.Tables["arquivo_retorno"].NewRow();
 
             // Everything below runs only for detail records. Any exception inside the try, such as
-            // a bad date, a non-numeric field or no matching title where Rows[0] is read, drops
-            // the whole line without a message.
+            // a bad date or a non-numeric field, drops the whole line without a message.
             if (linha.Substring(0, 1) == "1" || (codigo_banco == "001" && linha.Substring(0, 1) == "7"))
             {
                 try
@@ -1019,9 +1020,9 @@ namespace financeiro
                             // rules.
                             vencimento = Convert.ToDateTime(linha.Substring(146, 2) + "/" + linha.Substring(148, 2) + "/" + linha.Substring(150, 2));
                             valor = Convert.ToDouble(linha.Substring(152, 13)) / 100;
-                            // The title number is read as a 32-bit integer here. Longer values
+                            // The title number is read as a 64-bit integer here. Non-numeric values
                             // raise an exception, and the line is skipped by the catch below.
-                            titulo = Convert.ToInt32(linha.Substring(116, 10));
+                            titulo = Convert.ToInt64(linha.Substring(116, 10));
                             nosso_numero = linha.Substring(126, 20);
                             desconto = Convert.ToDouble(linha.Substring(240, 13)) / 100;
                             acrescimo = Convert.ToDouble(linha.Substring(266, 13)) / 100;
@@ -1060,7 +1061,7 @@ namespace financeiro
                             // The Bradesco and BB rejection list is longer than in the 240 layout.
                             if (ocorrencia_codigo == "06" || ocorrencia_codigo == "09" || ocorrencia_codigo == "10")
                             {
-                                estornado = Convert.ToBoolean(dv.ToTable().Rows[0]["estornado"]);
+                                estornado = dv.ToTable().Rows.Count > 0 && Convert.ToBoolean(dv.ToTable().Rows[0]["estornado"]);
                                 retorno_erro = false;
                                 pendente = true;
                             }
@@ -1086,7 +1087,7 @@ namespace financeiro
                             vencimento = Convert.ToDateTime(linha.Substring(146, 2) + "/" + linha.Substring(148, 2) + "/" + linha.Substring(150, 2));
                             valor = Convert.ToDouble(linha.Substring(152, 13)) / 100;
                             string tit = linha.Substring(116, 10).Trim();
-                            titulo = Convert.ToInt32(linha.Substring(116, 10).Trim());
+                            titulo = Convert.ToInt64(linha.Substring(116, 10).Trim());
                             nosso_numero = linha.Substring(85, 9);
                             desconto = Convert.ToDouble(linha.Substring(240, 13)) / 100;
                             acrescimo = Convert.ToDouble(linha.Substring(266, 13)) / 100;
@@ -1129,7 +1130,7 @@ namespace financeiro
                             }
                             if (ocorrencia_codigo == "06" || ocorrencia_codigo == "08" || ocorrencia_codigo == "09" || ocorrencia_codigo == "10")
                             {
-                                estornado = Convert.ToBoolean(dv.ToTable().Rows[0]["estornado"]);
+                                estornado = dv.ToTable().Rows.Count > 0 && Convert.ToBoolean(dv.ToTable().Rows[0]["estornado"]);
                                 retorno_erro = false;
                                 pendente = true;
                             }
@@ -1154,7 +1155,7 @@ namespace financeiro
                         case "104":
                             vencimento = Convert.ToDateTime(linha.Substring(146, 2) + "/" + linha.Substring(148, 2) + "/" + linha.Substring(150, 2));
                             valor = Convert.ToDouble(linha.Substring(152, 13)) / 100;
-                            titulo = Convert.ToInt32(linha.Substring(116, 10));
+                            titulo = Convert.ToInt64(linha.Substring(116, 10));
                             nosso_numero = linha.Substring(62, 11);
                             desconto = Convert.ToDouble(linha.Substring(240, 13)) / 100;
                             acrescimo = Convert.ToDouble(linha.Substring(266, 13)) / 100;
@@ -1242,7 +1243,7 @@ namespace financeiro
                             }
                             else if (ocorrencia_codigo == "06" || ocorrencia_codigo == "09" || ocorrencia_codigo == "10")
                             {
-                                estornado = Convert.ToBoolean(dv.ToTable().Rows[0]["estornado"]);
+                                estornado = dv.ToTable().Rows.Count > 0 && Convert.ToBoolean(dv.ToTable().Rows[0]["estornado"]);
                                 retorno_erro = false;
                                 pendente = true;
                             }
@@ -1250,7 +1251,7 @@ namespace financeiro
                         case "001":
                             vencimento = Convert.ToDateTime(linha.Substring(146, 2) + "/" + linha.Substring(148, 2) + "/" + linha.Substring(150, 2));
                             valor = Convert.ToDouble(linha.Substring(152, 13)) / 100;
-                            titulo = Convert.ToInt32(linha.Substring(116, 10));
+                            titulo = Convert.ToInt64(linha.Substring(116, 10));
                             nosso_numero = linha.Substring(62, 10);
                             desconto = Convert.ToDouble(linha.Substring(240, 13)) / 100;
                             acrescimo = Convert.ToDouble(linha.Substring(266, 13)) / 100;
@@ -1289,7 +1290,7 @@ namespace financeiro
 
                             if (ocorrencia_codigo == "06" || ocorrencia_codigo == "09" || ocorrencia_codigo == "10")
                             {
-                                estornado = Convert.ToBoolean(dv.ToTable().Rows[0]["estornado"]);
+                                estornado = dv.ToTable().Rows.Count > 0 && Convert.ToBoolean(dv.ToTable().Rows[0]["estornado"]);
                                 retorno_erro = false;
                                 pendente = true;
                             }
@@ -1368,10 +1369,9 @@ namespace financeiro
                             }
                         }
                     }
-                    // Reads the first matched title unconditionally. When nothing matched, this
-                    // throws and the catch drops the line, so unmatched 400-layout records do not
-                    // appear in the grid.
-                    dr["complemento"] = dv.ToTable().Rows[0]["complemento"].ToString();
+                    // Reads the first matched title, when there is one.
+                    if (dv.ToTable().Rows.Count > 0)
+                        dr["complemento"] = dv.ToTable().Rows[0]["complemento"].ToString();
                     dr["ocorrencia"] = ocorrencia_codigo_aux + (ocorrencia.Length > 0 ? " - " + ocorrencia.ToString() : "");
                     dr["vencimento"] = vencimento;
                     dr["valor"] = valor;
@@ -1390,7 +1390,8 @@ namespace financeiro
                     dr["pendente"] = pendente;
                     dr["pode_baixar"] = estornado;
                     dr["baixar"] = false;
-                    dr["record_id"] = dv.ToTable().Rows[0]["record_id"].ToString();
+                    if (dv.ToTable().Rows.Count > 0)
+                        dr["record_id"] = dv.ToTable().Rows[0]["record_id"].ToString();
                     dr["tarifa_cobranca"] = tarifa_cobranca;
                     ds.Tables["arquivo_retorno"].Rows.Add(dr);
                 }
@@ -1761,9 +1762,15 @@ namespace financeiro
                                     row[0]["saldo"] = Convert.ToDouble(row[0]["saldo"]) - Convert.ToDouble(ds.Tables["arquivo_retorno"].Rows[i]["valor"]);
                                 row[0]["baixas"] = Convert.ToInt32(row[0]["baixas"]) + 1;
                                 // The caixa_movimento row for the same title supplies the
-                                // counterpart and the order. Find returns −1 when there is none,
-                                // and Current is then not that title's row.
-                                caixa_movimentoBindingSource.Position = caixa_movimentoBindingSource.Find("titulo", (ds.Tables["arquivo_retorno"].Rows[i]["titulo"].ToString().Trim()));
+                                // counterpart and the order. When there is none, the title is
+                                // reported and not settled.
+                                int pos_caixa = caixa_movimentoBindingSource.Find("titulo", (ds.Tables["arquivo_retorno"].Rows[i]["titulo"].ToString().Trim()));
+                                if (pos_caixa < 0)
+                                {
+                                    erro_ += "Título " + ds.Tables["arquivo_retorno"].Rows[i]["titulo"].ToString().Trim() + " sem movimento de caixa.\n";
+                                    continue;
+                                }
+                                caixa_movimentoBindingSource.Position = pos_caixa;
                                 desconto = Convert.ToDouble(ds.Tables["arquivo_retorno"].Rows[i]["desconto"]);
                                 acrescimo = Convert.ToDouble(ds.Tables["arquivo_retorno"].Rows[i]["acrescimo"]);
                                 tarifa = Convert.ToDouble(ds.Tables["arquivo_retorno"].Rows[i]["tarifa_cobranca"]);
