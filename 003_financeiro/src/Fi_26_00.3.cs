@@ -320,11 +320,12 @@ namespace financeiro {
                         dtCaixaMovimento.Rows.Add(drCaixa);
                     }
                 }
-                // All rows that are not deleted are counted here, including rows of other payment
-                // types. The first row of a type creates its dsTipo entry, and later rows of that
-                // type add to it.
+                // Only rows of the current payment type that are not deleted are counted here, and
+                // its earlier dsTipo entry is removed first. The first row of a type creates its
+                // dsTipo entry, and later rows of that type add to it.
+                foreach (System.Data.DataRow drTipo in ds.Tables["dsTipo"].Select("tipo = " + FormaPagto.ToString())) ds.Tables["dsTipo"].Rows.Remove(drTipo);
                 for (int x = 0; x < dtCaixaMovimento.Rows.Count; x++) {
-                    if (dtCaixaMovimento.Rows[x].RowState != System.Data.DataRowState.Deleted) {
+                    if (dtCaixaMovimento.Rows[x].RowState != System.Data.DataRowState.Deleted && dtCaixaMovimento.Rows[x]["tipo"].ToString().Trim() == FormaPagto.ToString()) {
                         // The filter is built by concatenating the tipo value into the text, so it
                         // depends on tipo being a plain number.
                         System.Data.DataRow[] linha = ds.Tables["dsTipo"].Select("tipo = " + dtCaixaMovimento.Rows[x]["tipo"]?.ToString());
