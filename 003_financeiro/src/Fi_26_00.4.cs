@@ -22,10 +22,12 @@ namespace financeiro {
                     // keeps the target's pending values. MissingSchemaAction.Add creates any
                     // column the target lacks. The same pattern is used in every case below except
                     // Ns_01_00.
-                    Fa_10_10.fa_10_10.dt_caixa_movimento.Merge(((System.Data.DataTable)dtCaixaMovimento).GetChanges(System.Data.DataRowState.Added), true, System.Data.MissingSchemaAction.Add);
+                    System.Data.DataTable novos = ((System.Data.DataTable)dtCaixaMovimento).GetChanges(System.Data.DataRowState.Added);
+                    if (novos != null)
+                        Fa_10_10.fa_10_10.dt_caixa_movimento.Merge(novos, true, System.Data.MissingSchemaAction.Add);
                     // Unlike the other cases, this one matches each dsTipo row to the payment row
-                    // of the same tipo. So every payment type entered here is copied, not just
-                    // FormaPagto. A tipo present in only one of the two tables is left untouched.
+                    // of the same tipo. dsTipo holds only FormaPagto's total, so only that row's
+                    // amount is copied. A tipo in only one of the two tables is left untouched.
                     for (int j = 0; j < ds.Tables["dsTipo"].Rows.Count; j++) {
                         for (int m = 0; m < Fa_10_10.fa_10_10.dsPagamento.Rows.Count; m++) {
                             if (ds.Tables["dsTipo"].Rows[j]["tipo"].ToString() == Fa_10_10.fa_10_10.dsPagamento.Rows[m]["tipo"].ToString()) {
@@ -76,13 +78,11 @@ namespace financeiro {
                         // The supplier default is set from the selected account first. For tipo 1
                         // it is replaced by the cash account further down.
                         compras.Co_07_10.PagamentoCompras.fornecedor_padrao = Convert.ToInt32(cbConta.SelectedValue);
-                        // The outer loop does not filter on dsTipo's tipo. Every dsTipo row is
-                        // written in turn into the row for FormaPagto, so the last dsTipo row's
-                        // valor is what remains. For example, dsTipo valores 50 then 30 leave
-                        // valor 30.
+                        // Only the dsTipo row whose tipo equals FormaPagto is written into the
+                        // row for FormaPagto, so that row's valor is what is stored.
                         for (int id = 0; id < ds.Tables["dsTipo"].Rows.Count; id++) {
                             for (int i = 0; i < compras.Co_07_10.PagamentoCompras.dsPagamento.Rows.Count; i++) {
-                                if (FormaPagto.ToString() == compras.Co_07_10.PagamentoCompras.dsPagamento.Rows[i]["tipo"].ToString()) {
+                                if (FormaPagto.ToString() == compras.Co_07_10.PagamentoCompras.dsPagamento.Rows[i]["tipo"].ToString() && FormaPagto.ToString() == ds.Tables["dsTipo"].Rows[id]["tipo"].ToString()) {
                                     
                                     if (compras.Co_07_10.PagamentoCompras.dsPagamento.Rows[i]["tipo"].ToString() == "1" || compras.Co_07_10.PagamentoCompras.dsPagamento.Rows[i]["tipo"].ToString() == "19")
                                         ge = false;
@@ -187,9 +187,10 @@ namespace financeiro {
                     for (int id = 0; id < dts1.caixa_movimento.Rows.Count; id++) {
                         nota.Ns_01_00.ns_01_00.combo_faturas.Items.Add(dts1.caixa_movimento.Rows[id]["parcela"].ToString() + " - " + Convert.ToDateTime(dts1.caixa_movimento.Rows[id]["vencimento"]).ToString("dd/MM/yyyy") + "     " + dts1.caixa_movimento.Rows[id]["valor"].ToString());
                     }
-                    // Setting SelectedIndex to 0 throws when caixa_movimento has no rows, because
-                    // the combo is then empty.
-                    nota.Ns_01_00.ns_01_00.combo_faturas.SelectedIndex = 0;
+                    // SelectedIndex is set to 0 only when the combo has entries, since
+                    // caixa_movimento may have no rows.
+                    if (nota.Ns_01_00.ns_01_00.combo_faturas.Items.Count > 0)
+                        nota.Ns_01_00.ns_01_00.combo_faturas.SelectedIndex = 0;
                     nota.Ns_01_00.ns_01_00.combo_faturas.Focus();
                     
                     break;
@@ -210,7 +211,7 @@ namespace financeiro {
                         nota.Cp_01_00.cp_01_00.nome_conta_ct = cbConta.Text;
                         for (int id = 0; id < ds.Tables["dsTipo"].Rows.Count; id++) {
                             for (int i = 0; i < nota.Cp_01_20.cp_01_20.dsPagamentos.Rows.Count; i++) {
-                                if (FormaPagto.ToString() == nota.Cp_01_20.cp_01_20.dsPagamentos.Rows[i]["tipo"].ToString()) {
+                                if (FormaPagto.ToString() == nota.Cp_01_20.cp_01_20.dsPagamentos.Rows[i]["tipo"].ToString() && FormaPagto.ToString() == ds.Tables["dsTipo"].Rows[id]["tipo"].ToString()) {
                                     // Tipos 1 and 4 are not posted here. This differs from the
                                     // purchase screens, which exempt 1 and 19.
                                     if (nota.Cp_01_20.cp_01_20.dsPagamentos.Rows[i]["tipo"].ToString() != "1" &&
@@ -524,7 +525,7 @@ namespace financeiro {
                         bool ge = false;
                         for (int id = 0; id < ds.Tables["dsTipo"].Rows.Count; id++) {
                             for (int i = 0; i < nota.Fa_10_12.fa_10_12.dsPagamentos.Rows.Count; i++) {
-                                if (FormaPagto.ToString() == nota.Fa_10_12.fa_10_12.dsPagamentos.Rows[i]["tipo"].ToString()) {
+                                if (FormaPagto.ToString() == nota.Fa_10_12.fa_10_12.dsPagamentos.Rows[i]["tipo"].ToString() && FormaPagto.ToString() == ds.Tables["dsTipo"].Rows[id]["tipo"].ToString()) {
                                     if (nota.Fa_10_12.fa_10_12.dsPagamentos.Rows[i]["tipo"].ToString() != "1" && nota.Fa_10_12.fa_10_12.dsPagamentos.Rows[i]["tipo"].ToString() != "4")
                                         ge = true;
                                     nota.Fa_10_12.fa_10_12.dsPagamentos.Rows[i]["valor"] = Math.Round(Convert.ToDouble(ds.Tables["dsTipo"].Rows[id]["valor"]), 2);
