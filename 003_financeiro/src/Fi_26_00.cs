@@ -556,6 +556,8 @@ namespace financeiro
                       
                     }
                     // Without any card account the form closes after the warning.
+                    this.Invoke((MethodInvoker)delegate
+                    {
                     if (dtCartao.Rows.Count > 0)
                     {
                         this.CartoesBindingSource.DataSource = this.dtCartao;
@@ -572,10 +574,13 @@ namespace financeiro
                     {
                         this.Close();
                     }
+                    });
                 }
             }
             // When Tipo_conta is 1, the account comes from the first title-account row. Otherwise
             // ContaPadrao is selected and the combo is enabled.
+            this.Invoke((MethodInvoker)delegate
+            {
             if (Tipo_conta == 1)
             {
                 if (dts1.contatitulos.Rows.Count > 0)
@@ -586,6 +591,7 @@ namespace financeiro
                 bsContas.Position = bsContas.Find("auxiliar", ContaPadrao);
                 this.cbConta.Enabled = true;
             }
+            });
         }
         /// <summary>
         /// terminando backgroundworker termina carregamento form
