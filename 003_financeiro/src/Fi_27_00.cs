@@ -293,9 +293,9 @@ namespace financeiro
                         this.dtTitulos.Rows[i]["titulo"] = Convert.ToInt32(dr[ii]["nrocomum"]);
 
                         // Worked example: valor_baixa 1000 and nrocomum 5 give percentual 0.05, so
-                        // valor_com = Math.Round(1000 * 0.05 / 100, 2) = 0.5. The rounding is to
+                        // valor_com = Math.Round(1000 * 0.05, 2) = 50. The rounding is to
                         // two decimals.
-                        this.dtTitulos.Rows[i]["valor_com"] = Math.Round((valor_parcela * percentual) / 100, 2);
+                        this.dtTitulos.Rows[i]["valor_com"] = Math.Round(valor_parcela * percentual, 2);
                         this.dtTitulos.Rows[i]["representante"] = dr[ii]["nome"].ToString();
                         this.dtTitulos.Rows[i]["complemento"] = dr[ii]["nome"].ToString();
                         this.dtTitulos.Rows[i]["situacao"] = dr[ii]["status"].ToString();
