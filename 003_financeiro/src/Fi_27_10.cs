@@ -56,18 +56,21 @@ namespace financeiro
 
             ParameterDiscreteValue param2 = new ParameterDiscreteValue();
             param2.Value = Fi_27_00.fi_28_00.dtFim.Value.Date.ToShortDateString();
+            crParameterValues = new ParameterValues();
             crParameterValues.Add(param2);
             rpt.DataDefinition.ParameterFields["data_final"].ApplyCurrentValues(crParameterValues);
             rptResumo.DataDefinition.ParameterFields["data_final"].ApplyCurrentValues(crParameterValues);
 
             ParameterDiscreteValue param3 = new ParameterDiscreteValue();
             param3.Value = Ge_00_00.mestre.nome_empresa;
+            crParameterValues = new ParameterValues();
             crParameterValues.Add(param3);
             rpt.DataDefinition.ParameterFields["nome_empresa"].ApplyCurrentValues(crParameterValues);
             rptResumo.DataDefinition.ParameterFields["nome_empresa"].ApplyCurrentValues(crParameterValues);
 
             ParameterDiscreteValue param4 = new ParameterDiscreteValue();
             param4.Value = Mestre.Properties.Settings.Default.SettingUsuario;
+            crParameterValues = new ParameterValues();
             crParameterValues.Add(param4);
             rpt.DataDefinition.ParameterFields["usuario"].ApplyCurrentValues(crParameterValues);
             rptResumo.DataDefinition.ParameterFields["usuario"].ApplyCurrentValues(crParameterValues);
@@ -77,6 +80,7 @@ namespace financeiro
             // report is assigned to the viewer at the end.
             if (Fi_27_00.fi_28_00.radioCompleto.Checked) param5.Value = Fi_27_00.fi_28_00.radioReceber.Checked ? "Relatório De Títulos Em Aberto Com Comissão" : "Relatório De Títulos Pagos Com Comissão";
             if (Fi_27_00.fi_28_00.radioResumo.Checked) param5.Value = Fi_27_00.fi_28_00.radioReceber.Checked ? "Relatório De Totais de Títulos Em Aberto Com Comissão" : "Relatório De Totais De Títulos Pagos Com Comissão ";
+            crParameterValues = new ParameterValues();
             crParameterValues.Add(param5);
             rpt.DataDefinition.ParameterFields["cabecalho"].ApplyCurrentValues(crParameterValues);
             rptResumo.DataDefinition.ParameterFields["cabecalho"].ApplyCurrentValues(crParameterValues);
@@ -85,41 +89,49 @@ namespace financeiro
             // per-title columns.
             ParameterDiscreteValue paramData = new ParameterDiscreteValue();
             paramData.Value = Fi_27_00.fi_28_00.ckDataPagto.Checked;
+            crParameterValues = new ParameterValues();
             crParameterValues.Add(paramData);
             rpt.DataDefinition.ParameterFields["colData"].ApplyCurrentValues(crParameterValues);
 
             ParameterDiscreteValue paramNota = new ParameterDiscreteValue();
             paramNota.Value = Fi_27_00.fi_28_00.ckNota.Checked;
+            crParameterValues = new ParameterValues();
             crParameterValues.Add(paramNota);
             rpt.DataDefinition.ParameterFields["colNota"].ApplyCurrentValues(crParameterValues);
 
             ParameterDiscreteValue paramComp = new ParameterDiscreteValue();
             paramComp.Value = Fi_27_00.fi_28_00.ckComplemento.Checked;
+            crParameterValues = new ParameterValues();
             crParameterValues.Add(paramComp);
             rpt.DataDefinition.ParameterFields["colComp"].ApplyCurrentValues(crParameterValues);
 
             ParameterDiscreteValue paramNome = new ParameterDiscreteValue();
             paramNome.Value = Fi_27_00.fi_28_00.ckNomeCliente.Checked;
+            crParameterValues = new ParameterValues();
             crParameterValues.Add(paramNome);
             rpt.DataDefinition.ParameterFields["colNome"].ApplyCurrentValues(crParameterValues);
 
             ParameterDiscreteValue paramEmissao = new ParameterDiscreteValue();
             paramEmissao.Value = Fi_27_00.fi_28_00.ckEmissao.Checked;
+            crParameterValues = new ParameterValues();
             crParameterValues.Add(paramEmissao);
             rpt.DataDefinition.ParameterFields["colEmissao"].ApplyCurrentValues(crParameterValues);
 
             ParameterDiscreteValue paramVencimento = new ParameterDiscreteValue();
             paramVencimento.Value = Fi_27_00.fi_28_00.ckVencimento.Checked;
+            crParameterValues = new ParameterValues();
             crParameterValues.Add(paramVencimento);
             rpt.DataDefinition.ParameterFields["colVencimento"].ApplyCurrentValues(crParameterValues);
 
             ParameterDiscreteValue paramPVenda = new ParameterDiscreteValue();
             paramPVenda.Value = Fi_27_00.fi_28_00.ckValorParcela.Checked;
+            crParameterValues = new ParameterValues();
             crParameterValues.Add(paramPVenda);
             rpt.DataDefinition.ParameterFields["colVparcela"].ApplyCurrentValues(crParameterValues);
 
             ParameterDiscreteValue paramVcomissao = new ParameterDiscreteValue();
             paramVcomissao.Value = Fi_27_00.fi_28_00.ckValorComissao.Checked;
+            crParameterValues = new ParameterValues();
             crParameterValues.Add(paramVcomissao);
             rpt.DataDefinition.ParameterFields["colVcomissao"].ApplyCurrentValues(crParameterValues);
 
@@ -127,6 +139,7 @@ namespace financeiro
             // The value column heading follows the chosen title type: "Saldo" for open
             // receivables, "Valor Baixa" for paid titles.
             paramTitulo.Value = Fi_27_00.fi_28_00.radioReceber.Checked ? "Saldo" : "Valor Baixa";
+            crParameterValues = new ParameterValues();
             crParameterValues.Add(paramTitulo);
             rpt.DataDefinition.ParameterFields["texto_valor"].ApplyCurrentValues(crParameterValues);
 
@@ -134,12 +147,14 @@ namespace financeiro
             // The representante flag goes to both reports, so the totals report also knows whether
             // to group by representative or by agent.
             paramRepre.Value = Fi_27_00.fi_28_00.radioRepresentante.Checked ? true : false;
+            crParameterValues = new ParameterValues();
             crParameterValues.Add(paramRepre);
             rpt.DataDefinition.ParameterFields["representante"].ApplyCurrentValues(crParameterValues);
             rptResumo.DataDefinition.ParameterFields["representante"].ApplyCurrentValues(crParameterValues);
 
             ParameterDiscreteValue paramPagar = new ParameterDiscreteValue();
             paramPagar.Value = Fi_27_00.fi_28_00.radioPagar.Checked ? true : false;
+            crParameterValues = new ParameterValues();
             crParameterValues.Add(paramPagar);
             rpt.DataDefinition.ParameterFields["colunas_pagar"].ApplyCurrentValues(crParameterValues);
 
