@@ -251,7 +251,7 @@ namespace financeiro
             else strVendedor = string.Empty;
 
             if (ckPorPeriodo.Checked)
-                strPeriodo = " AND ped.emissao BETWEEN '" + dateInicial.Value.ToString() + "' AND '" + dateFinal.Value.ToString() + "'";
+                strPeriodo = " AND ped.emissao BETWEEN '" + dateInicial.Value.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + " 00:00:00' AND '" + dateFinal.Value.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + " 23:59:59'";
             else strPeriodo = string.Empty;
         }
         private void btnPesquisar_Click(object sender, EventArgs e)
@@ -880,7 +880,7 @@ namespace financeiro
                 this.Hide();
                 for( int r= 0; r <dts4.pedido.Rows.Count;r++)
                 { 
-                    if(System.Convert.ToBoolean(dts4.pedido.Rows[r]["selecionado"])) 
+                    if(true.Equals(dts4.pedido.Rows[r]["selecionado"])) 
                     {
                         Ge_22_00.Agrupamento.txtPedido.Text = dts4.pedido.Rows[r]["pedido"].ToString();
                         Ge_22_00.Agrupamento.btnInserir_Click(new object(), new EventArgs());
