@@ -181,7 +181,7 @@ namespace financeiro
         {
             if (txtPedido.Text != "0" && !string.IsNullOrEmpty(txtPedido.Text.Trim()))
             {
-                if ((txtFator.Text != "0" || txtFator.Text.Trim('_').Length > 0) || Convert.ToInt32(txtFator.Text) > 0)
+                if (txtFator.Text.Trim('_').Trim().Length > 0 && Convert.ToInt32(txtFator.Text.Trim('_')) > 0)
                 {
                     inserirPedido = true;
                     Mestre.classes.comandos_sql sq = new Mestre.classes.comandos_sql();
@@ -233,7 +233,7 @@ namespace financeiro
                     }
                     for (int i = 0; i < dsPedido.Rows.Count; i++)
                     {
-                        if (dsPedido.Rows[i]["pedido"].ToString().Trim() == txtPedido.Text.Trim('_'))
+                        if (dsPedido.Rows[i][rbNota.Checked ? "nota" : (rbPedidoOriginal.Checked ? "pedido_original" : "pedido")].ToString().Trim() == txtPedido.Text.Trim('_'))
                         {
                             System.Windows.Forms.MessageBox.Show("Pedido já inserido !", "Atenção...", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                             inserirPedido = false;
@@ -255,7 +255,7 @@ namespace financeiro
 
                                 dr["total_pedido"] = Pedidos.Rows[y]["valor_pedido"];
                                 dr["cliente_id"] = Pedidos.Rows[y]["cliente_id"];
-                                dr["tipo"] = Pedidos.Rows[y]["tipo"];
+                                dr["tipo"] = Pedidos.Columns.Contains("tipo") ? Pedidos.Rows[y]["tipo"] : 0;
 
                                 if (rbPedidoOriginal.Checked == true)
                                     dr["pedido_original"] = Pedidos.Rows[y]["pedido_original"];
@@ -278,6 +278,7 @@ namespace financeiro
                                 {
                                     if (Pedidos.Rows.Count > 0)
                                     {
+                                        DataTable pedidosAtual = Pedidos;
                                         DataTable wd = new DataTable();
                                         wd.Merge(sq.RetornaDataSet("SELECT DISTINCT p.pedido AS pedido_devolucao FROM pedido p, pedido_item pi WHERE p.empresa_id = " + Empresa + " AND p.pedido = pi.pedido AND p.uso = pi.uso" +
                                             " AND p.empresa_id = pi.empresa_id AND p.uso = 1 AND p.pedido_original = '" + Pedidos.Rows[y]["pedido"] + "' AND pi.tipo = 12").Tables[0]);
@@ -286,6 +287,7 @@ namespace financeiro
                                             txtPedido.Text = wd.Rows[m]["pedido_devolucao"].ToString();
                                             txtPedido_PreviewKeyDown(new object(), new PreviewKeyDownEventArgs(Keys.Return));
                                         }
+                                        Pedidos = pedidosAtual;
                                     }
                                 }
                             }
@@ -395,6 +397,8 @@ namespace financeiro
                         }
                         for (int y = 0; y < dsPedido.Rows.Count; y++)
                         {
+                            if (r_pedidos.Contains(Convert.ToInt32(dsPedido.Rows[y]["pedido"])))
+                                continue;
                             r_pedidos.Add(Convert.ToInt32(dsPedido.Rows[y]["pedido"]));
                             clientes.Add(Convert.ToInt32(dsPedido.Rows[y]["cliente_id"]));
                             dts4.pedido_item.Clear();
@@ -812,8 +816,8 @@ namespace financeiro
                             {
                                 if (compras.Oc_01_00.oc_01_00.grid1.Rows[i].Cells["codigo"].Value.ToString().Trim() == dts4.pedido_item.Rows[y]["codigo"].ToString().Trim())
                                 {
-                                    compras.Oc_01_00.oc_01_00.grid1.Rows[i].Cells["quantidade"].Value = Convert.ToInt32(compras.Oc_01_00.oc_01_00.grid1.Rows[i].Cells["quantidade"].Value) + (Convert.ToInt32(dts4.pedido_item.Rows[y]["quantidade"]) * Convert.ToInt32(dsPedido.Rows[x]["fator"]));
-                                    compras.Oc_01_00.oc_01_00.grid1.Rows[i].Cells["desconto"].Value = Convert.ToInt32(compras.Oc_01_00.oc_01_00.grid1.Rows[i].Cells["desconto"].Value) + Convert.ToInt32(dts4.pedido_item.Rows[y]["desconto"]);
+                                    compras.Oc_01_00.oc_01_00.grid1.Rows[i].Cells["quantidade"].Value = Convert.ToDouble(compras.Oc_01_00.oc_01_00.grid1.Rows[i].Cells["quantidade"].Value) + (Convert.ToDouble(dts4.pedido_item.Rows[y]["quantidade"]) * Convert.ToInt32(dsPedido.Rows[x]["fator"]));
+                                    compras.Oc_01_00.oc_01_00.grid1.Rows[i].Cells["desconto"].Value = Convert.ToDouble(compras.Oc_01_00.oc_01_00.grid1.Rows[i].Cells["desconto"].Value) + Convert.ToDouble(dts4.pedido_item.Rows[y]["desconto"]);
                                     itemExist = true;
                                 }
                             }
@@ -921,7 +925,8 @@ namespace financeiro
         {
             grid31.EndEdit();
             dsPedidosBindingSource.EndEdit();
-            ((DataRowView)dsPedidosBindingSource.Current).Delete();
+            if (dsPedidosBindingSource.Current != null)
+                ((DataRowView)dsPedidosBindingSource.Current).Delete();
             dsPedidosBindingSource.EndEdit();
 
             if (grid31.RowCount == 0)
