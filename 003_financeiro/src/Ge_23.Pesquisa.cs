@@ -441,7 +441,7 @@ namespace financeiro
 
                             if (Convert.ToInt32(dts4.pedido_item.Rows[i]["conta_despesa"]) == 0)
                             {
-                                ((DataRowView)ge_23_00.pedido_itemBindingSource.Current)["conta_despesa"] = Dterro[0]["campo_valor"];
+                                dts4.pedido_item.Rows[i]["conta_despesa"] = Dterro[0]["campo_valor"];
                             }
                         }
                     }
