@@ -193,7 +193,7 @@ namespace financeiro
 					this.lancado = this.ValorPedido;
 				}
 			}
-			if (this.radioDiaFixo.Checked)
+			if (this.radioDiaFixo.Checked && int.Parse(this.txtParcelas_dia.Text) > 0)
 			{
 				if (this.ParcelaEmpresa < int.Parse(this.txtParcelas_dia.Text))
 				{
