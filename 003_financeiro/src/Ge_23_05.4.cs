@@ -89,6 +89,14 @@ namespace financeiro
                         if (!string.IsNullOrEmpty(lblNumeroVendedor.Text))
                         {
                             rowPedido["vendedor"] = lblNumeroVendedor.Text;
+
+                            if (dtClientePedido.Rows.Count == 0)
+                            {
+                                dtVendedor.Clear();
+                                dtVendedor.Merge(ConsultaSQL.RetornaDataSet("SELECT comissao_vendedor FROM empresa_clientes " +
+                                                                "WHERE empresa_id = " + Empresa +
+                                                                " AND numero = " + Convert.ToInt64(lblNumeroVendedor.Text.Trim()) + " ").Tables[0], true, MissingSchemaAction.Add);
+                            }
                         }
                         else
                         {
@@ -126,9 +134,9 @@ namespace financeiro
                         rowPedido["plano_pagamento_id"] = 0;
                         rowPedido["hora"] = DateTime.Now.Hour + ":" + Minuto;
                         // Commission comes from the customer row when there is one, and from the
-                        // salesperson lookup otherwise. That lookup only runs when no salesperson
-                        // number is shown, so this branch expects dtVendedor to have been filled
-                        // and holds at least one row.
+                        // salesperson lookup otherwise. That lookup runs for the shown or fallback
+                        // salesperson whenever there is no customer row, so this branch expects
+                        // dtVendedor to hold at least one row.
                         if (dtClientePedido.Rows.Count > 0) {
                             rowPedido["comissao_vendedor"] = comissao_vendedor;
                         }
@@ -335,7 +343,7 @@ namespace financeiro
                                     }
                                     catch (Exception error)
                                     {
-
+                                        throw;
                                     }
                                     // The flag is raised even when no batch rows were added, so
                                     // any batch-controlled item locks stock updating on.
