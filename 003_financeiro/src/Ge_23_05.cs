@@ -23,14 +23,12 @@ namespace financeiro
             // This stays empty when tipo_pesquisa_produto is outside 0 to 3. The query then
             // filters only by company and returns every product of it that has a table 1 price.
             string clausulaWhere = "";
-            // This is built before the try block for every search type, including the barcode
-            // types that never use it. It therefore needs grid31 to have a current row, and
-            // anything thrown here does not reach the warning box at the end. Quotes in the code
-            // are doubled so the value stays inside the SQL string literal.
-            string verificaCodigo = " AND e.codigo='" + re_05_00.grid31.Rows[re_05_00.grid31.CurrentRow.Index].Cells[0].Value.ToString().Replace("'", "''") + "'";
-
             try
             {
+                // This is built only for the code search types 0 and 2, which read the code
+                // selected in grid31 and therefore need it to have a current row. Quotes in the
+                // code are doubled so the value stays inside the SQL string literal.
+                string verificaCodigo = (tipo_pesquisa_produto == 0 || tipo_pesquisa_produto == 2) ? " AND e.codigo='" + re_05_00.grid31.Rows[re_05_00.grid31.CurrentRow.Index].Cells[0].Value.ToString().Replace("'", "''") + "'" : "";
 
                 // MONTA A CLÁUSULA WHERE CONFORME O TIPO DE PESQUISA
                 if (tipo_pesquisa_produto == 0)
