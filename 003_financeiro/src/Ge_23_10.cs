@@ -162,7 +162,7 @@ namespace financeiro
                     }
                     // The English layout replaces the payment method in codigo_barra with an
                     // English label. Types that are not listed keep whatever value they had.
-                    if (tipo_Relatorio == 2) //Inglês
+                    if (tipo_Relatorio == 2 && dts1.caixa_movimento.Rows[i].RowState != DataRowState.Deleted && dts1.caixa_movimento.Rows[i].RowState != DataRowState.Detached) //Inglês
                     {
                         switch (dts1.caixa_movimento.Rows[i]["tipo"])
                         {
@@ -308,9 +308,8 @@ namespace financeiro
 
             #endregion
 
-            // This single collection is shared by the parameter calls that follow, and every Add
-            // adds to it. Each ApplyCurrentValues that uses it therefore receives all the values
-            // added so far, not just the latest one.
+            // This collection is replaced before each Add in the parameter calls that follow, so
+            // each ApplyCurrentValues that uses it receives only the latest value.
             var parameter = new CrystalDecisions.Shared.ParameterValues();
 
             #region Vendedor/Cliente para Relatórios
@@ -325,6 +324,7 @@ namespace financeiro
 
             CrystalDecisions.Shared.ParameterDiscreteValue crParameterDiscreteCliente = new CrystalDecisions.Shared.ParameterDiscreteValue();
             crParameterDiscreteCliente.Value = Ge_23_23.ge_23_00.cb_clientes.Text;
+            parameter = new CrystalDecisions.Shared.ParameterValues();
             parameter.Add(crParameterDiscreteCliente);
 
             rpt_orcamento.DataDefinition.ParameterFields["cliente"].ApplyCurrentValues(parameter);
@@ -337,6 +337,7 @@ namespace financeiro
             {
                 CrystalDecisions.Shared.ParameterDiscreteValue crParameterDiscreteObservacao = new CrystalDecisions.Shared.ParameterDiscreteValue();
                 crParameterDiscreteObservacao.Value = Ge_23_01.ge_23_01.txtObservacao.Text;
+                parameter = new CrystalDecisions.Shared.ParameterValues();
                 parameter.Add(crParameterDiscreteObservacao);
                 rpt_orcamento.DataDefinition.ParameterFields["observacao"].ApplyCurrentValues(parameter);
             }
@@ -344,6 +345,7 @@ namespace financeiro
             {
                 CrystalDecisions.Shared.ParameterDiscreteValue crParameterDiscreteObservacao = new CrystalDecisions.Shared.ParameterDiscreteValue();
                 crParameterDiscreteObservacao.Value = Ge_23_23.ge_23_00.txtRodapePedido.Text;
+                parameter = new CrystalDecisions.Shared.ParameterValues();
                 parameter.Add(crParameterDiscreteObservacao);
                 rpt_orcamento.DataDefinition.ParameterFields["observacao"].ApplyCurrentValues(parameter);
             }
@@ -356,12 +358,14 @@ namespace financeiro
                 if (Ge_23_23.ge_23_00.tipo_desconto == 0)
                 {
                     crParameterDiscretedesconto.Value = Ge_23_01.ge_23_01.btnDesconto.Text;
+                    parameter = new CrystalDecisions.Shared.ParameterValues();
                     parameter.Add(crParameterDiscretedesconto);
                     rpt_orcamento.DataDefinition.ParameterFields["desconto"].ApplyCurrentValues(parameter);
                 }
                 else//tipo_desconto Item
                 {
                     crParameterDiscretedesconto.Value = Ge_23_01.ge_23_01.btnDesconto.Text;
+                    parameter = new CrystalDecisions.Shared.ParameterValues();
                     parameter.Add(crParameterDiscretedesconto);
                     rpt_orcamento.DataDefinition.ParameterFields["desconto"].ApplyCurrentValues(parameter);
                 }
@@ -370,6 +374,7 @@ namespace financeiro
             {
                 CrystalDecisions.Shared.ParameterDiscreteValue crParameterDiscretedesconto = new CrystalDecisions.Shared.ParameterDiscreteValue();
                 crParameterDiscretedesconto.Value = Ge_23_23.ge_23_00.txtDesconto.Text;
+                parameter = new CrystalDecisions.Shared.ParameterValues();
                 parameter.Add(crParameterDiscretedesconto);
                 rpt_orcamento.DataDefinition.ParameterFields["desconto"].ApplyCurrentValues(parameter);
             }
@@ -382,6 +387,7 @@ namespace financeiro
                 // When freight is not checked, "0,00" is sent, written with the Brazilian decimal
                 // comma the report expects.
                 crParameterDiscreteFrete.Value = (Ge_23_01.ge_23_01.ckFrete.Checked == true ? Ge_23_01.ge_23_01.lblFrete.Text : "0,00");
+                parameter = new CrystalDecisions.Shared.ParameterValues();
                 parameter.Add(crParameterDiscreteFrete);
                 rpt_orcamento.DataDefinition.ParameterFields["frete"].ApplyCurrentValues(parameter);
             }
@@ -389,6 +395,7 @@ namespace financeiro
             {
                 CrystalDecisions.Shared.ParameterDiscreteValue crParameterDiscreteFrete = new CrystalDecisions.Shared.ParameterDiscreteValue();
                 crParameterDiscreteFrete.Value = Ge_23_23.ge_23_00.txtFrete.Text;
+                parameter = new CrystalDecisions.Shared.ParameterValues();
                 parameter.Add(crParameterDiscreteFrete);
                 rpt_orcamento.DataDefinition.ParameterFields["frete"].ApplyCurrentValues(parameter);
             }
@@ -399,12 +406,15 @@ namespace financeiro
 
             CrystalDecisions.Shared.ParameterDiscreteValue crParameterDiscreteTipo_Cambio = new CrystalDecisions.Shared.ParameterDiscreteValue();
             crParameterDiscreteTipo_Cambio.Value = cambio;
+            parameter = new CrystalDecisions.Shared.ParameterValues();
             parameter.Add(crParameterDiscreteTipo_Cambio);
             rpt_orcamento.DataDefinition.ParameterFields["cotacao"].ApplyCurrentValues(parameter);
 
+            parameter = new CrystalDecisions.Shared.ParameterValues();
             parameter.Add(crParameterDiscreteTipo_Frete);
             rpt_orcamento.DataDefinition.ParameterFields["tipo_frete"].ApplyCurrentValues(parameter);
 
+            parameter = new CrystalDecisions.Shared.ParameterValues();
             parameter.Add(crParameterDiscreteTipo_Cambio);
             rpt_orcamento.DataDefinition.ParameterFields["cotacao"].ApplyCurrentValues(parameter);
 
@@ -412,12 +422,14 @@ namespace financeiro
             {
                 CrystalDecisions.Shared.ParameterDiscreteValue crParameterDiscretePedido = new CrystalDecisions.Shared.ParameterDiscreteValue();
                 crParameterDiscretePedido.Value = Ge_23_01.ge_23_01.Pedido;
+                parameter = new CrystalDecisions.Shared.ParameterValues();
                 parameter.Add(crParameterDiscretePedido);
             }
             else
             {
                 CrystalDecisions.Shared.ParameterDiscreteValue crParameterPedido = new CrystalDecisions.Shared.ParameterDiscreteValue();
                 crParameterPedido.Value = Ge_23_23.ge_23_00.dts4.pedido.Rows[0]["pedido"];
+                parameter = new CrystalDecisions.Shared.ParameterValues();
                 parameter.Add(crParameterPedido);
             }
 
@@ -534,9 +546,8 @@ namespace financeiro
 
                 for (int i = 0; i < dts4.pedido_item.Rows.Count; i++)
                 {
-                    // codigo_pai is compared without quotes, unlike the code filter on NotaItem3.
-                    // It therefore has to be a numeric column, or the codes have to be numeric.
-                    DataRow[] dr = dtIngredientes.Select("codigo_pai = " + dts4.pedido_item.Rows[i]["codigo"]?.ToString() + " AND item = " + dts4.pedido_item.Rows[i]["item"]?.ToString());
+                    // codigo_pai is compared as quoted text, like the code filter on NotaItem3.
+                    DataRow[] dr = dtIngredientes.Select("codigo_pai = '" + dts4.pedido_item.Rows[i]["codigo"]?.ToString() + "' AND item = " + dts4.pedido_item.Rows[i]["item"]?.ToString());
                     for (int j = 0; j < dr.Length; j++)
                     {
                         DataRow dr2 = dt3.NewRow();
