@@ -55,9 +55,11 @@ namespace financeiro
 private void txtDescPercent_TextChanged(object sender, EventArgs e)
   {
   double per = 0;
+  if (grid1.CurrentRow == null)
+      return;
   double ct = Convert.ToDouble(grid1.CurrentRow.Cells["total"].Value);
   if (!string.IsNullOrEmpty(txtDescPercent.Text.Trim()))
-      per = Convert.ToDouble(txtDescPercent.Text);
+      double.TryParse(txtDescPercent.Text, out per);
   txtDescValor.Text = (Convert.ToDecimal(ct) * (Convert.ToDecimal(per) / 100)).ToString("n2");
   }
 
@@ -305,7 +307,7 @@ private void txtOs_Validating(object sender, System.ComponentModel.CancelEventAr
               //vai verificar o modelo de leitura do scanner de centro de custo
               string[] ds_s;
               ds_s = this.txtCodigoBarra.Text.Split('₢');
-              if (ds_s.Length < 2)
+              if (ds_s.Length < 6)
                   return;
 
               string[] ds_Cod;
@@ -388,7 +390,7 @@ private void txtOs_Validating(object sender, System.ComponentModel.CancelEventAr
             if (double.Parse(this.txtcomissaoVendedor.Text) < 100)
             {
               panelUserSenha.Visible = false;
-              padrao.utilitarios.EnviarEmail("Comissão Vendedores", "<b>Pedido de venda: </b>" + txtPedido.Text + "<br><b>% Comissão:</b> " + this.txtDescPerc.Text + "%<br><br> ", true);
+              padrao.utilitarios.EnviarEmail("Comissão Vendedores", "<b>Pedido de venda: </b>" + txtPedido.Text + "<br><b>% Comissão:</b> " + this.txtcomissaoVendedor.Text + "%<br><br> ", true);
 
             }
             else
