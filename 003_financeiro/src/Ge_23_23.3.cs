@@ -59,8 +59,8 @@ namespace financeiro
                             // Splits the order freight evenly across the counted items and rounds
                             // to 2 places. Example: 10,00 over 3 items gives 3,33 each, and 10,00
                             // - 9,99 leaves 0,01 in vl1. With no counted rows qtd stays 0 and the
-                            // division throws.
-                            frete = Convert.ToDecimal(vl / qtd, new CultureInfo("pt-BR"));//converte valor decimal para que tenha 2 casas decimais
+                            // share is left at 0.
+                            frete = qtd > 0 ? Convert.ToDecimal(vl / qtd, new CultureInfo("pt-BR")) : 0;//converte valor decimal para que tenha 2 casas decimais
                             frete = Math.Round(frete, 2, MidpointRounding.ToEven);
                             // vl1 holds the rounding leftover, which may be negative when rounding
                             // goes up. Example: 10,00 over 6 gives 1,67 each, 10,02 in all, so vl1
@@ -68,10 +68,9 @@ namespace financeiro
                             vl1 = vl1 - (frete * qtd);
                             for (int i = 0; i < grid1.Rows.Count; i++)
                             {
-                                // The count above skips tipo1 2 and 12, but this loop skips only
-                                // tipo1 2. A tipo1 12 row still gets a share here, so the shares
-                                // written can differ from the total that was split.
-                                if (Convert.ToInt32(grid1.Rows[i].Cells["tipo1"].Value) != 2)
+                                // Like the count above, this loop skips tipo1 2 and 12.
+                                if (Convert.ToInt32(grid1.Rows[i].Cells["tipo1"].Value) != 2 &&
+                                    Convert.ToInt32(grid1.Rows[i].Cells["tipo1"].Value) != 12)
                                 {
                                     // Only the last grid row takes the leftover. If that row is
                                     // tipo1 2 it is skipped and the leftover is not written to any
@@ -206,7 +205,9 @@ namespace financeiro
                             {
                                 txtDescPerc.Text = "0,00";
                                 txtDesconto.Text = "0,00";
-                                CalculaDesc();
+                                double aux;
+                                if (double.TryParse(lblProdutos.Text, out aux) && double.TryParse(txtFrete.Text, out aux))
+                                    CalculaDesc();
                             }
                         }
                     }
@@ -265,7 +266,9 @@ namespace financeiro
                         {
                             txtDescPerc.Text = "0,00";
                             txtDesconto.Text = "0,00";
-                            CalculaDesc();
+                            double aux;
+                            if (double.TryParse(lblProdutos.Text, out aux) && double.TryParse(txtFrete.Text, out aux))
+                                CalculaDesc();
                         }
                     }
                 }
@@ -369,13 +372,13 @@ namespace financeiro
                             {
                                 // A negative remainder means the rows were given more than the
                                 // header value. When that excess exceeds the last row's discount,
-                                // it is taken from the first row in table order, which may be a
-                                // deleted row or a row with no discount of its own.
+                                // it is taken from the first row in table order that is not
+                                // deleted and whose discount can absorb it.
                                 if (desconto < 0 && desconto < (double)dts4.pedido_item.Rows[dts4.pedido_item.Rows.Count - 1]["desconto"])
                                 {
                                     for (int i = 0; i < dts4.pedido_item.Rows.Count; i++)
                                     {
-                                        if (desconto < (double)dts4.pedido_item.Rows[dts4.pedido_item.Rows.Count - 1]["desconto"])
+                                        if (dts4.pedido_item.Rows[i].RowState != (DataRowState.Deleted) && (double)dts4.pedido_item.Rows[i]["desconto"] + desconto >= 0)
                                         {
                                             dts4.pedido_item.Rows[i]["desconto"] = (Math.Round((double)dts4.pedido_item.Rows[i]["desconto"] + desconto, 2));
                                             break;
@@ -640,9 +643,8 @@ namespace financeiro
                                 TimeSpan ts = DateTime.Today - Convert.ToDateTime(tbPedidoAberto.Rows[0]["vencimento"]);
                                 int dias_venc = ts.Days;
 
-                                // With menssagem false, the warning and bloquear = true apply as
-                                // soon as any open title exists, even when it is not yet overdue,
-                                // because the day limit is tested only in the true branch.
+                                // With menssagem false, the warning and bloquear = true apply
+                                // once the oldest open title reaches the day limit.
                                 if (menssagem)
                                 {
                                     if (dias_venc >= Convert.ToInt32(linha4[0]["campo_string"]))
@@ -650,7 +652,7 @@ namespace financeiro
                                         MessageBox.Show("Cliente com Parcelas vencidas acima do prazo de " + Convert.ToInt32(linha4[0]["campo_string"].ToString()) + " Dias!\nTítulo vencido há " + dias_venc + " dias!");
                                     }
                                 }
-                                else
+                                else if (dias_venc >= Convert.ToInt32(linha4[0]["campo_string"]))
                                 {
                                     MessageBox.Show("Cliente com Parcelas vencidas acima do prazo de " + Convert.ToInt32(linha4[0]["campo_string"].ToString()) + " Dias!\nTítulo vencido há " + dias_venc + " dias!\n\n Venda não permitida e o cliente padrão será selecionado automaticamente!!");
                                     bloquear = true;
@@ -773,7 +775,7 @@ namespace financeiro
                     var smtpClient = new SmtpClient(smtp.Trim())
                     {
                         EnableSsl = ssl,
-                        Port = porta.Trim() != string.Empty ? Convert.ToInt32(porta.Trim()) : 0,
+                        Port = porta.Trim() != string.Empty ? Convert.ToInt32(porta.Trim()) : new SmtpClient(smtp.Trim()).Port,
                         Credentials = new NetworkCredential(emailDe.Trim(), senha.Trim())
                     };
 
