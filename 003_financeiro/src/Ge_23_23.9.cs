@@ -15,11 +15,11 @@ namespace financeiro
 {
     public partial class Ge_23_23 : Form_pai2
     {
-        public string TotalQtdProdLote(string codProduto, int item, int tipo)
+        public decimal TotalQtdProdLote(string codProduto, int item, int tipo)
         {
-            return (dtProdutosLote.AsEnumerable().AsQueryable().Where(total => total.RowState != DataRowState.Deleted
-            & total["codigo"].ToString() == codProduto && total["item"].ToString() == item.ToString() && total["tipo"].ToString() == tipo.ToString())
-                                 .Select(total => Convert.ToDouble(total["quantidade"])).Sum()).ToString("n2");
+            return dtProdutosLote.AsEnumerable().Where(total => total.RowState != DataRowState.Deleted
+            && total["codigo"].ToString() == codProduto && total["item"].ToString() == item.ToString() && total["tipo"].ToString() == tipo.ToString())
+                                 .Sum(total => Convert.ToDecimal(total["quantidade"]));
         }
 
         private bool VerificaItemValorZeroSomaPeso()
@@ -64,9 +64,9 @@ namespace financeiro
                             {
                                 if(Convert.ToInt32(dts4.pedido_item[i]["tipo"]) != 2 && Convert.ToInt32(dts4.pedido_item[i]["tipo"]) != 12)
                                 {
-                                    double total = Convert.ToDouble(TotalQtdProdLote(dts4.pedido_item.Rows[i]["codigo"].ToString(), Convert.ToInt32(dts4.pedido_item.Rows[i]["item"]), 1));
+                                    decimal total = TotalQtdProdLote(dts4.pedido_item.Rows[i]["codigo"].ToString(), Convert.ToInt32(dts4.pedido_item.Rows[i]["item"]), 1);
 
-                                    if(total != Convert.ToDouble(dts4.pedido_item.Rows[i]["quantidade"]) && Convert.ToInt32(dts4.pedido_item.Rows[i]["tipo"]) == 1)
+                                    if(total != Convert.ToDecimal(dts4.pedido_item.Rows[i]["quantidade"]) && Convert.ToInt32(dts4.pedido_item.Rows[i]["tipo"]) == 1)
                                     {
                                         lote_qtde_validade.Add(dts4.pedido_item.Rows[i]["codigo"].ToString() + "  " + dts4.pedido_item.Rows[i]["produto"].ToString());
                                     }
@@ -497,7 +497,7 @@ namespace financeiro
             if (txtRodapePedido.Text.Length <= maximo_tamanho_rodape_pedido)
             {
                 List<string> l_rodapePadrao = new List<string>();
-                l_rodapePadrao.AddRange(new string[] { txtRodapePadrao.Text.Trim().Replace("'", "''"), ckImpostos.Checked.ToString(), txtCFOP.Text,
+                l_rodapePadrao.AddRange(new string[] { txtRodapePadrao.Text.Trim().Replace("'", "''"), ckImpostos.Checked.ToString(), txtCFOP.Text.Replace("'", "''"),
                                                    ckHoraServidor.Checked.ToString(), ckMostrarEstoqueMenor.Checked.ToString(),
                                                    ckDadosTecProd.Checked.ToString(), ckMostrarDescImpPedido.Checked.ToString() });
 
