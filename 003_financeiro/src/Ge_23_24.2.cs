@@ -27,7 +27,7 @@ namespace financeiro
                 {
                     if (!radioExatamente.Checked)
                     {
-                        strPesq = radioComeca.Checked == true ? " AND e.codigo ILIKE '" + Escapa(txtPesquisa.Text) + "%'" : "AND e.codigo ILIKE '%" + Escapa(txtPesquisa.Text) + "%'";
+                        strPesq = radioComeca.Checked == true ? " AND e.codigo ILIKE '" + Escapa(txtPesquisa.Text) + "%'" : " AND e.codigo ILIKE '%" + Escapa(txtPesquisa.Text) + "%'";
                         strOrdenacao = " ORDER BY e.codigo";
                     }
                     else
@@ -97,7 +97,7 @@ namespace financeiro
                 }
                 if (radioGrupo.Checked)
                 {
-                    strPesq = "AND e.codigo1 = '" + tvGrupo.chave.ToString() + "'";
+                    strPesq = " AND e.codigo1 = '" + tvGrupo.chave.ToString() + "'";
                     strOrdenacao = " ORDER BY e.codigo";
                 }
                 if (radioTds.Checked)
@@ -154,12 +154,12 @@ namespace financeiro
                     @"SELECT e.*,ev.tabela, ev.valor, ev.data_final, pd.* " + Acrescenta_Consulta +
                     @" FROM  estoque e, estoque_venda ev, produtos_clientes pd  WHERE pd.empresa_id = " + Empresa.ToString() +
                     @" AND e.empresa_id=ev.empresa_id
-                       AND ev.tabela=" + comboTabela.SelectedValue + 
+                       AND ev.tabela=" + (comboTabela.SelectedValue ?? "1") + 
                     @" AND pd.cliente_id = " + Cliente_id.ToString() + 
                     @" AND e.codigo = ev.codigo 
                        AND pd.codigo = e.codigo 
                        AND ev.empresa_id = pd.empresa_id  
-                       ORDER BY e.nome" + limite_registro).Tables [0];
+                       " + strSaldo + @" ORDER BY e.nome" + limite_registro).Tables [0];
                 if (dtDados.Rows.Count > 0)
                 {
                     grid1.Visible = true;
@@ -404,7 +404,7 @@ namespace financeiro
                 }
             }
             //pedido_item
-            DataRow[] dr = Ge_23_23.ge_23_00.dts4.pedido_item.Select("codigo = '" + cod + "'");
+            DataRow[] dr = Ge_23_23.ge_23_00.dts4.pedido_item.Select("codigo = '" + cod + "' AND item = " + item.ToString());
             if (dr.Length > 0)
             {
                 foreach (var del in dr)
