@@ -59,7 +59,7 @@ namespace financeiro
                 dr.sequencia = (Int16)plano_ordenado.Rows[0]["sequencia"];
                 dr.grupo = (Int16)plano_ordenado.Rows[0]["grupo"];
                 dr.empresa_id = (int)plano_ordenado.Rows[0]["empresa_id"];
-                dr["plano2"] = plano_ordenado.Rows[0]["empresa_id"];
+                dr["plano2"] = -1;
                 dr["id_plano_sint"] = (int)plano_ordenado.Rows[0]["id_plano_sint"];
                 this.dts4.plano.Rows.Add(dr);
                 dts1.contas.Rows.Clear();
