@@ -283,9 +283,7 @@ namespace financeiro
             for (int i = 0; i < dv.ToTable().Rows.Count; i++)
             {
                 dtCC.ImportRow(dv.ToTable().Rows[i]);
-                // record_id is narrowed to Int16 here, so ids above 32767 throw an overflow
-                // exception.
-                total = Convert.ToDouble(dv.ToTable().Rows[i]["valor"]) + BuscaValores(Convert.ToInt16(dv.ToTable().Rows[i]["record_id"]));
+                total = Convert.ToDouble(dv.ToTable().Rows[i]["valor"]) + BuscaValores(Convert.ToInt32(dv.ToTable().Rows[i]["record_id"]));
                 totalg = Convert.ToDouble(dv.ToTable().Rows[i]["total"]) + BuscaCreditos(Convert.ToInt32(dv.ToTable().Rows[i]["record_id"]));
                 dtCC.Rows[dtCC.Rows.Count - 1]["valor"] = total;
                 dtCC.Rows[dtCC.Rows.Count - 1]["total"] = totalg;
@@ -297,14 +295,14 @@ namespace financeiro
         /// Sums debits for all descendants of id, recursively; a centre that is its own ancestor
         /// would recurse without end.
         /// </summary>
-        public double BuscaValores(short id)
+        public double BuscaValores(int id)
         {
             DataView dv = new DataView(dts1.comissao);
             dv.RowFilter = "vendedor = " + id;
             double total = 0;
             for (int i = 0; i < dv.ToTable().Rows.Count; i++)
             {
-                total = total + Convert.ToDouble(dv.ToTable().Rows[i]["valor"]) + BuscaValores(Convert.ToInt16(dv.ToTable().Rows[i]["record_id"]));
+                total = total + Convert.ToDouble(dv.ToTable().Rows[i]["valor"]) + BuscaValores(Convert.ToInt32(dv.ToTable().Rows[i]["record_id"]));
             }
             return total;
         }
