@@ -19,6 +19,7 @@ namespace financeiro
         public static Ge_44_00 ge_44_00;
         int Empresa_id = Mestre.Properties.Settings.Default.SettingEmpresa;
         int idAnterior = 0;
+        int ultimo_id = 0;
         
         Boolean Fechar = false;
         bool gera_log = false;
@@ -244,7 +245,7 @@ namespace financeiro
             if (Fechar == false)
             {
 
-                if (ContaDebito.Rows.Count > 0)
+                if (ContaDebito.Rows.Count > 0 && combo_debitar.SelectedValue != null)
                 {
                     this.ContaDebitoBindingSource.EndEdit();
                     DataRow[] rows;
@@ -252,7 +253,7 @@ namespace financeiro
                     // needs a sub-account, which is a client linked to the company.
                     rows = dtContas.Select("auxiliar = " + combo_debitar.SelectedValue?.ToString());
 
-                    if ((Boolean)rows[0]["sub_conta"] == true)
+                    if (rows.Length > 0 && (Boolean)rows[0]["sub_conta"] == true)
                     {
 
                         comandos_sql sql1 = new comandos_sql();
@@ -386,9 +387,9 @@ namespace financeiro
                     {
 
                         DataRow drow = dt_lancamentos.NewRow();
-                        // The row id is the row count plus one. Cost-centre rows and the finalise
-                        // step find the posting by this id.
-                        drow["id"] = dt_lancamentos.Rows.Count + 1;
+                        // The row id comes from a counter that only grows. Cost-centre rows and the
+                        // finalise step find the posting by this id.
+                        drow["id"] = ++ultimo_id;
                         drow["conta_debito"] = combo_debitar.SelectedValue;
                         drow["conta_credito"] = combo_creditar.SelectedValue;
                         drow["sub_conta_debito"] = combo_aux_debitar.Enabled == true ? combo_aux_debitar.SelectedValue : 0;
@@ -607,7 +608,7 @@ namespace financeiro
                         }
                         
                         DataRow drow = dt_lancamentos.NewRow();
-                        drow["id"] = dt_lancamentos.Rows.Count + 1;
+                        drow["id"] = ++ultimo_id;
                         // A missing code is stored as "-1" because the column is an int and cannot
                         // hold an empty string.
                         drow["conta_debito"] = (String.IsNullOrEmpty(auxiliar_debito.ToString()) ? "-1" : auxiliar_debito.ToString());
@@ -668,6 +669,7 @@ namespace financeiro
                 if (valor_ok)
                 {
                     comandos_sql busca = new comandos_sql();
+                    dts1.Clear();
                     //passando por cada linha da tabela para fazer os lançamentos na contabilidade
                     for (int i = 0; i < dt_lancamentos.Rows.Count; i++)
                     {
@@ -1032,14 +1034,18 @@ namespace financeiro
                 valor = 0;
                 try
                 {
-                    // A positive amount clears any earlier error on the row. Zero, negative or
-                    // unparseable input sets the error and writes -1 back into the cell.
+                    // A positive amount clears any earlier error on the row when its accounts are
+                    // valid. Zero, negative or unparseable input sets the error and writes -1 back
+                    // into the cell.
                     if (Convert.ToDecimal(grid31.CurrentCell.Value) > 0)
                     {
                         valor = Convert.ToDecimal(grid31.CurrentCell.Value);
                          
-                        grid31.CurrentRow.Cells["erro"].Value = false;
-                        grid31.CurrentRow.Cells["mensagem_erro"].Value = "";
+                        if (contas_validas(grid31.CurrentRow))
+                        {
+                            grid31.CurrentRow.Cells["erro"].Value = false;
+                            grid31.CurrentRow.Cells["mensagem_erro"].Value = "";
+                        }
                     }
                     else
                     {
@@ -1062,13 +1068,16 @@ namespace financeiro
                 grid31.EndEdit();
                 lancamentosBindingSource.EndEdit();
                 // An unparseable date is replaced by now and the row is flagged; a parseable one
-                // clears the row's error flag.
+                // clears the row's error flag when its accounts are valid.
                 DateTime data = DateTime.Now;
                 try
                 {
                     data = Convert.ToDateTime(grid31.CurrentCell.Value);
-                    grid31.CurrentRow.Cells["erro"].Value = false;
-                    grid31.CurrentRow.Cells["mensagem_erro"].Value = "";
+                    if (contas_validas(grid31.CurrentRow))
+                    {
+                        grid31.CurrentRow.Cells["erro"].Value = false;
+                        grid31.CurrentRow.Cells["mensagem_erro"].Value = "";
+                    }
                 }
                 catch
                 {
@@ -1080,6 +1089,19 @@ namespace financeiro
                 
                 verifica_erro_grid();
             }
+        }
+
+        private bool contas_validas(DataGridViewRow linha)
+        {
+            DataRowView item = linha.DataBoundItem as DataRowView;
+            if (item == null) return true;
+            foreach (string lado in new[] { "debito", "credito" })
+            {
+                DataRow[] conta = dtContas.Select("auxiliar =" + item.Row["conta_" + lado].ToString());
+                if (conta.Length == 0) return false;
+                if ((Boolean)conta[0]["sub_conta"] == true && Convert.ToInt32(item.Row["sub_conta_" + lado]) <= 0) return false;
+            }
+            return true;
         }
 
         private void Ge_44_00_FormClosing(object sender, FormClosingEventArgs e)
