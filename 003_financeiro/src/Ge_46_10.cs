@@ -58,6 +58,7 @@ namespace financeiro
             //Saldo
             var Valor3 = new ParameterDiscreteValue();
             Valor3.Value = Ge_46_00.ge_46_00.somaSaldo;
+            Valor2 = new ParameterValues();
             Valor2.Add(Valor3);
             rpt_Extrato.DataDefinition.ParameterFields["Saldo"].ApplyCurrentValues(Valor2);
 
@@ -86,6 +87,7 @@ namespace financeiro
             // When the multi-account panel is visible, the report title shows "DIVERSAS" instead
             // of a single account name.
             if (Ge_46_00.ge_46_00.painelVarias.Visible) pv1CC.Value = "DIVERSAS"; else pv1CC.Value = Ge_46_00.ge_46_00.combo_conta.Text;
+            Valor2 = new ParameterValues();
             Valor2.Add(pv1CC);
             rpt_Extrato.DataDefinition.ParameterFields["nome_conta"].ApplyCurrentValues(Valor2);
             rpt_ExtratoDiversos.DataDefinition.ParameterFields["nome_conta"].ApplyCurrentValues(Valor2);
@@ -95,6 +97,7 @@ namespace financeiro
             //nome subconta
             var pv2sub = new ParameterDiscreteValue();
             pv2sub.Value = Ge_46_00.ge_46_00.combo_sub_conta.Text;
+            Valor2 = new ParameterValues();
             Valor2.Add(pv2sub);
             rpt_Extrato.DataDefinition.ParameterFields["nome_subconta"].ApplyCurrentValues(Valor2);
 
@@ -111,6 +114,7 @@ namespace financeiro
                 pv3sub.Value = true;
             }
 
+            Valor2 = new ParameterValues();
             Valor2.Add(pv3sub);
             rpt_Extrato.DataDefinition.ParameterFields["possui_subconta"].ApplyCurrentValues(Valor2);
             rpt_ExtratoDiversos.DataDefinition.ParameterFields["possui_subconta"].ApplyCurrentValues(Valor2);
@@ -140,30 +144,35 @@ namespace financeiro
             //ParameterValues Valores extra
             var pv1Ext = new ParameterDiscreteValue();
             pv1Ext.Value = debitos;
+            Valor2 = new ParameterValues();
             Valor2.Add(pv1Ext);
             rpt_ExtratoDiversos.DataDefinition.ParameterFields["TotDebitos"].ApplyCurrentValues(Valor2);
             rpt_ExtratoDiversosRes.DataDefinition.ParameterFields["TotDebitos"].ApplyCurrentValues(Valor2);
 
             var pv2Ext = new ParameterDiscreteValue();
             pv2Ext.Value = creditos;
+            Valor2 = new ParameterValues();
             Valor2.Add(pv2Ext);
             rpt_ExtratoDiversos.DataDefinition.ParameterFields["TotCreditos"].ApplyCurrentValues(Valor2);
             rpt_ExtratoDiversosRes.DataDefinition.ParameterFields["TotCreditos"].ApplyCurrentValues(Valor2);
 
             var pv3Ext = new ParameterDiscreteValue();
             pv3Ext.Value = totalG;
+            Valor2 = new ParameterValues();
             Valor2.Add(pv3Ext);
             rpt_ExtratoDiversos.DataDefinition.ParameterFields["TotGeral"].ApplyCurrentValues(Valor2);
             rpt_ExtratoDiversosRes.DataDefinition.ParameterFields["TotGeral"].ApplyCurrentValues(Valor2);
 
             var pv4Ext = new ParameterDiscreteValue();
             pv4Ext.Value = totalP;
+            Valor2 = new ParameterValues();
             Valor2.Add(pv4Ext);
             rpt_ExtratoDiversos.DataDefinition.ParameterFields["TotPeriodo"].ApplyCurrentValues(Valor2);
             rpt_ExtratoDiversosRes.DataDefinition.ParameterFields["TotPeriodo"].ApplyCurrentValues(Valor2);
 
             var pv5Ext = new ParameterDiscreteValue();
             pv5Ext.Value = Ge_46_00.ge_46_00.somaSaldo;
+            Valor2 = new ParameterValues();
             Valor2.Add(pv5Ext);
             rpt_ExtratoDiversos.DataDefinition.ParameterFields["SaldoAnt"].ApplyCurrentValues(Valor2);
             rpt_ExtratoDiversosRes.DataDefinition.ParameterFields["SaldoAnt"].ApplyCurrentValues(Valor2);
