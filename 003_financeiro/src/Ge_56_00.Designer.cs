@@ -50,7 +50,7 @@ namespace financeiro
             };
 
 
-            System.Threading.Tasks.Parallel.Invoke(() => CarregaGrupos(), () => CarregaTabelas());
+            System.Threading.Tasks.Parallel.Invoke(options, () => CarregaGrupos(), () => CarregaTabelas());
 
 
             comandos_sql ConsultaSql = new comandos_sql();
@@ -871,9 +871,9 @@ namespace financeiro
                         break;
                     }
 
-                    preco = preco.Replace(",", ".");
+                    preco = preco?.Replace(",", ".");
 
-                    if (!string.IsNullOrEmpty(codigo.Trim()))
+                    if (!string.IsNullOrEmpty(codigo.Trim()) && !string.IsNullOrEmpty(preco))
                     {
                         DataRow[] dlinha = dts3.estoque_venda.Select("codigo = '" + codigo + "'");
                         if (dlinha.Length != 0)
