@@ -130,9 +130,6 @@ namespace financeiro
         {
             if (rbVenda.Checked)
             {
-                // The formatted percentage is not used below. The conversion still throws on text
-                // that is not a number, and this happens before any confirmation is shown.
-                string percentual = Convert.ToDouble(txtPercentual.Text).ToString("n2") + "%";
                 if (DialogResult.Yes == MessageBox.Show("Deseja atualizar o preço de venda do(s) produto(s) da tabela " + Ge_56_00.ge_56_00.comboTabelas.Text + "?", "Alterar Preço", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
                     try
@@ -400,6 +397,7 @@ namespace financeiro
             rbManual.Checked = false;
             rbManual.Enabled = false;
             rbAutomatico.Checked = true;
+            rbAutomatico_Click(rbAutomatico, EventArgs.Empty);
             btnPrecoCusto.Enabled = false;
 
         }
