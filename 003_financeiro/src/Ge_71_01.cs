@@ -156,9 +156,9 @@ namespace financeiro
         {
             DataTable dtPagto = sql_.RetornaDataSet("SELECT * FROM contatitulos WHERE empresa =" + Empresa.ToString() + " AND tipo = 3").Tables[0];
 
-            // When the company has no links of type 3, neither table is refreshed, so rows cleared
-            // from the database can still remain in both.
-            if (dtPagto.Rows.Count > 0)
+            // Both tables are refreshed even when the company has no links of type 3, so rows
+            // cleared from the database do not remain in either.
+            if (dtPagto != null)
             {
                 for(int a = 0; a < dsPagtoImp.Rows.Count; a ++)
                 {
@@ -300,6 +300,7 @@ namespace financeiro
                         }
                     }
                 }
+                vincula_pagamentos();
                 MessageBox.Show("Banco de dados atualizado com sucesso !", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
