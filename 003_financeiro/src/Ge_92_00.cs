@@ -469,7 +469,7 @@ namespace financeiro
                                 // with no break, so a file earlier in the listing overwrites a
                                 // later match.
                                 if (files[i1].ToString().Substring(0, 44) == dts3.nota.Rows[i]["nfe_chave_acesso"].ToString().Trim() &&
-                                    files[i1].Name.Length > 44 || files[i1].ToString().Length == 75 || files[i1].ToString().Length == 66)
+                                    (files[i1].Name.Length > 44 || files[i1].ToString().Length == 75 || files[i1].ToString().Length == 66))
                                 {
                                     // Active notes need the authorised XML; cancelled notes
                                     // (status false) need a cancellation or cancellation-event XML
@@ -545,9 +545,9 @@ namespace financeiro
                             }
                         #endregion
                         }
-                        // As a last resort the signed XML stored in the database is written to
+                        // As a last resort, for an active note, the signed XML stored in the database is written to
                         // disk under the month of emission, not the month of sending.
-                        if (!localizado)
+                        if (!localizado && (bool)dts3.nota.Rows[i]["status"])
                         {
                             var path_ = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory.ToString(),
                                 "nota_eletronica\\enviados\\", Settings.Default.SettingCnpj);
