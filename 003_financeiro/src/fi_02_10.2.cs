@@ -220,9 +220,9 @@ namespace financeiro
                         {
                             if ((int)gridPagamentos.Rows[i].Cells[6].Value > 0)
                             {
-                                // Any exception from LancaTitulo is discarded. The corrente,
-                                // contrapartida and movement rows already added for this grid row
-                                // stay in the dataset, and the saldo updates stay in the list.
+                                // Any exception from LancaTitulo is passed on to the caller. The
+                                // corrente, contrapartida and movement rows already added for this
+                                // grid row stay in the dataset.
                                 try
                                 {
                                     // Passes the full Cells[1] amount, the Cells[6] value and the
@@ -238,6 +238,7 @@ namespace financeiro
                                 }
                                 catch (Exception)
                                 {
+                                    throw;
                                 }
                             }
                         }
