@@ -245,9 +245,9 @@ namespace financeiro
                     }
                     else
                     {
-                        // Only the first match is compared, so the center counts as already used
-                        // only when that first match belongs to this expense.
-                        if (Despesa == (int)fh[0]["NumeroDespesa"])
+                        // Every match is compared, so the center counts as already used when any
+                        // match belongs to this expense.
+                        if (Array.Exists(fh, r => Despesa == (int)r["NumeroDespesa"]))
                             MessageBox.Show("Conta ja selecionada !!!");
                         else
                         {
@@ -274,7 +274,8 @@ namespace financeiro
             // Column 1 is the value column. Values must be strictly positive.
             if (e.ColumnIndex == 1)
             {
-                if (Convert.ToDouble(e.FormattedValue) <= 0)
+                double valor;
+                if (!double.TryParse(Convert.ToString(e.FormattedValue), out valor) || valor <= 0)
                 {
                     MessageBox.Show("Valor não pode ser zero ou negativo !!!", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     e.Cancel = true;
