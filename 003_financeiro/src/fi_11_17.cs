@@ -84,9 +84,8 @@ namespace financeiro
                     }
                     else
                     {
-                        // This dr array is reused by the rbCC and rbPersonalizado branches. Those
-                        // branches index it by the dsCheques row number, so dr must have at least
-                        // as many rows as dsCheques.
+                        // The rbCC and rbPersonalizado branches look up each cheque's own title
+                        // among the selected rows instead of indexing this dr array.
                         dr = Fi_02_10.fi_02_10.dt_selecionados.Select("numero > 0"); //titulo valido retorna numero maior que 0
                         for (int i = 0; i < dr.Count(); i++)
                         {
@@ -265,12 +264,13 @@ namespace financeiro
                     else if (Fi_11_14.fi_11_14.rbCC.Checked == true)
                     {
                         // rbCC builds one header, one title row and a set of split lines for each
-                        // dsCheques row. The dr[i] guard skips cheques whose matching selected
-                        // title is not cash.
+                        // dsCheques row. The guard skips cheques whose selected title is not
+                        // cash.
                         tp_rel = 1; //cheque comum
                         for (int i = 0; i < Fi_11_14.fi_11_14.ds.Tables["dsCheques"].Rows.Count; i++)
                         {
-                            if ((int)dr[i]["forma_pgto"] == 4) 
+                            DataRow[] drTitulo = Fi_02_10.fi_02_10.dt_selecionados.Select("titulo = " + Fi_11_14.fi_11_14.ds.Tables["dsCheques"].Rows[i]["titulo"].ToString());
+                            if (drTitulo.Length > 0 && (int)drTitulo[0]["forma_pgto"] == 4) 
                             {
                                 dataset.dts3.estoqueRow r_estoque = dts3.estoque.NewestoqueRow();
                                 r_estoque.codigo = Fi_02_10.fi_02_10.comboconta.Text;
@@ -314,7 +314,7 @@ namespace financeiro
                                 {
                                     bool xContra = Convert.ToBoolean(dv1.ToTable().Rows[a]["contra"]) == false;
                                     if (Fi_02_00.fi_02_00.radioPagar.Checked == true)
-                                        oV.RowFilter = "tipo = " + dr[i]["tipo"].ToString() + " AND contra = " + xContra + " and contrac = " + dv1.ToTable().Rows[a]["numero"] + "";
+                                        oV.RowFilter = "tipo = " + drTitulo[0]["tipo"].ToString() + " AND contra = " + xContra + " and contrac = " + dv1.ToTable().Rows[a]["numero"] + "";
                                     else
                                         oV.RowFilter = "contra = " + xContra + " and contrac = " + dv1.ToTable().Rows[a]["numero"] + "";
                                     for (int b = 0; b < oV.ToTable().Rows.Count; b++)
@@ -386,11 +386,12 @@ namespace financeiro
                             double aa = 0;
                             double valor_pgto = 0;
                             double xdesc = 1;
+                            DataRow[] drTitulo = Fi_02_10.fi_02_10.dt_selecionados.Select("titulo = " + Fi_11_14.fi_11_14.ds.Tables["dsCheques"].Rows[i]["titulo"].ToString());
                             for (int a = 0; a < dv1.ToTable().Rows.Count; a++)
                             {
                                 bool xContra = Convert.ToBoolean(dv1.ToTable().Rows[a]["contra"]) == false;
                                 if (Fi_02_00.fi_02_00.radioPagar.Checked == true)
-                                    oV.RowFilter = "tipo = " + dr[i]["tipo"].ToString() + " AND contra = " + xContra + " and contrac = " + dv1.ToTable().Rows[a]["numero"] + "";
+                                    oV.RowFilter = "tipo = " + drTitulo[0]["tipo"].ToString() + " AND contra = " + xContra + " and contrac = " + dv1.ToTable().Rows[a]["numero"] + "";
                                 else
                                     oV.RowFilter = "contra = " + xContra + " and contrac = " + dv1.ToTable().Rows[a]["numero"] + "";
                                 for (int b = 0; b < oV.ToTable().Rows.Count; b++)
@@ -650,11 +651,10 @@ namespace financeiro
                                         r1.nome_administradora = dv1.ToTable().Rows[0]["nome_conta"].ToString().Trim();
                                         r1.linha_digitavel = dv1.ToTable().Rows[0]["complemento"].ToString();
                                         r1.nrocomum = Convert.ToInt32(Fi_11_14.fi_11_14.ds.Tables["dsCheques"].Rows[0][5].ToString().Trim()); // nrocomum do cheque
-                                        // numero and titulo here come from dsCheques row i, where
-                                        // i is the index of the cash title. dsCheques must have at
-                                        // least that many rows.
-                                        r1.numero = Convert.ToInt32(Fi_11_14.fi_11_14.ds.Tables["dsCheques"].Rows[i][5].ToString()); // nrocomum do cheque
-                                        r1.titulo = Convert.ToInt32(Fi_11_14.fi_11_14.ds.Tables["dsCheques"].Rows[i]["titulo"].ToString());
+                                        // numero and titulo here come from the first dsCheques
+                                        // row, as in the split lines above.
+                                        r1.numero = Convert.ToInt32(Fi_11_14.fi_11_14.ds.Tables["dsCheques"].Rows[0][5].ToString()); // nrocomum do cheque
+                                        r1.titulo = Convert.ToInt32(Fi_11_14.fi_11_14.ds.Tables["dsCheques"].Rows[0]["titulo"].ToString());
                                         r1.auxiliar = Convert.ToInt32(dv1.ToTable().Rows[0]["auxiliar_conta"].ToString().Trim());
                                         r1["topoDespesas"] = Fi_02_00.fi_02_00.radioPagar.Checked ? "DESPESAS A PAGAR" : "RECEITAS A RECEBER";
                                         dts1.caixa_movimento.Rows.Add(r1);
@@ -672,8 +672,8 @@ namespace financeiro
                                     // For complementos of up to three characters, nrocomum comes
                                     // from the selected row, not from the cheque.
                                     r1.nrocomum = Convert.ToInt32(dv1.ToTable().Rows[0]["numero"].ToString().Trim());
-                                    r1.numero = Convert.ToInt32(Fi_11_14.fi_11_14.ds.Tables["dsCheques"].Rows[i][5].ToString()); 
-                                    r1.titulo = Convert.ToInt32(Fi_11_14.fi_11_14.ds.Tables["dsCheques"].Rows[i]["titulo"].ToString());
+                                    r1.numero = Convert.ToInt32(Fi_11_14.fi_11_14.ds.Tables["dsCheques"].Rows[0][5].ToString()); 
+                                    r1.titulo = Convert.ToInt32(Fi_11_14.fi_11_14.ds.Tables["dsCheques"].Rows[0]["titulo"].ToString());
                                     r1.auxiliar = Convert.ToInt32(dv1.ToTable().Rows[0]["auxiliar_conta"].ToString().Trim());
                                     r1["topoDespesas"] = Fi_02_00.fi_02_00.radioPagar.Checked ? "DESPESAS A PAGAR" : "RECEITAS A RECEBER";
                                     dts1.caixa_movimento.Rows.Add(r1);
