@@ -83,6 +83,7 @@ namespace financeiro
             panel_contas.Visible = true;
             panel_titulos.Visible = true;
             ck_cidade.Visible = true;
+            painel_departamento.Visible = true;
         }
 
         private void btn_selecionar_colunas_Click(object sender, EventArgs e)
