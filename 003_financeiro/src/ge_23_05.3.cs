@@ -78,17 +78,16 @@ namespace financeiro
                                         {
                                             existe_produto = true;
 
-                                            // Math.Round without digits rounds to a whole number
-                                            // with banker's rounding. For example, 0.4 + 1.3 gives
-                                            // 2, and 1.5 + 1 gives 2. The check below compares
+                                            // The total is rounded to the product's quantity
+                                            // decimals. The check below compares
                                             // this rounded total with the sold quantity.
-                                            var calculo    = Math.Round((System.Convert.ToDouble(dtTrocaVenda.Rows[i]["quantidade"]) + qtd_troca_produto));
+                                            var calculo    = Math.Round((System.Convert.ToDouble(dtTrocaVenda.Rows[i]["quantidade"]) + qtd_troca_produto), System.Convert.ToInt32(dtTrocaVenda.Rows[i]["decimaisq"]));
 
                                             if (calculo <= quantidade_produto)
                                             {                                                                                            
                                                 // SOMAR A QUANTIDADE
 
-                                                dtTrocaVenda.Rows[i]["quantidade"]  = Math.Round((System.Convert.ToDouble(dtTrocaVenda.Rows[i]["quantidade"]) + qtd_troca_produto));                                                
+                                                dtTrocaVenda.Rows[i]["quantidade"]  = calculo;
                                                 // RECALCULAR VALOR UNITARIO E DESCONTO                                            
 
                                                 if (System.Convert.ToDouble(dtTrocaVenda.Rows[i]["quantidade"]) == (System.Convert.ToDouble(quantidade_produto)))
@@ -231,11 +230,12 @@ namespace financeiro
                             // the code are doubled so the literal stays well formed.
                             dtrGrid31.Merge(Consulta_SQL.RetornaDataSet("SELECT * FROM produtos_lote WHERE codigo = '" + codigo_produto.ToString().Replace("'", "''") + "'  AND empresa_id = " + Empresa.ToString() + " ORDER BY validade ASC").Tables[0], true, MissingSchemaAction.Add);
 
+                            // The previous product's lots are cleared before the new product's
+                            // lots are loaded.
+                            dtLote.Clear();
+
                             if (dtrGrid31.Rows.Count > 0)
                             {
-                               // The previous product's lots are cleared only when the new product
-                               // has lots.
-                               dtLote.Clear(); 
 
                                for (int i = 0; i < dtrGrid31.Rows.Count; i++)
                                 {
@@ -295,7 +295,7 @@ namespace financeiro
         /// </summary>
         private void gridTrocaVenda_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == excluir.Index)
+            if (e.ColumnIndex == excluir.Index && e.RowIndex >= 0 && this.bsTrocaVenda.Current != null)
             {
                 ((DataRowView)this.bsTrocaVenda.Current).Delete();
                 // RECALCULA O VALOR DO PRODUTO
