@@ -79,8 +79,9 @@ namespace financeiro
      if (DARUMA32.Int_Retorno != 1)
      {
       DARUMA32.Daruma_Mostrar_Retorno();
+      return;
      }
-     // Runs after the printer cancel, whatever its return code. The casts expect pedido and
+     // Runs only after a successful printer cancel. The casts expect pedido and
      // caixa_id to be int in the first merged row.
      estorno estorno = new estorno("Ge_70_00", (int)dts4.pedido.Rows[0]["pedido"], Empresa, (int)dts4.pedido.Rows[0]["caixa_id"]);
     }
