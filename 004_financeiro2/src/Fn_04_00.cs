@@ -128,9 +128,10 @@ namespace financeiro2
                             // placed in the IN or NOT IN list.
                             lsCFOP.Add("'" + lstFiltroCFOP.Items[i].ToString().Replace("'", "''") + "'");
                         }
-                        // If the list is empty, the SQL ends up as "in ()", which the database
-                        // rejects, and the report query fails.
-                        if (rbExibir.Checked)
+                        // If the list is empty, no CFOP filter is applied.
+                        if (lsCFOP.Count == 0)
+                            agrup4 = "";
+                        else if (rbExibir.Checked)
                             agrup4 = " AND pi.cfo in (" + String.Join(", ", lsCFOP) + ")";
                         else
                             agrup4 = " AND pi.cfo not in (" + String.Join(", ", lsCFOP) + ")";
