@@ -270,13 +270,12 @@ namespace financeiro2
                 System.Data.DataTable dtDePara = consulta.RetornaDataSet("SELECT pc.cliente_id, pc.codigo_fornecedor, pc.codigo as codigo_original,  e.*, u.abreviado " +
                                                                " FROM produtos_clientes pc, estoque e, unidade u " +
                                                                "  WHERE e.codigo = pc.codigo_fornecedor AND e.empresa_id = pc.empresa_id" +
-                                                               "   AND e.empresa_id = " + Empresa.ToString() + " AND pc.cliente_id = " + Empresa.ToString() +
+                                                               "   AND e.empresa_id = " + Empresa.ToString() + " AND pc.cliente_id = " + cliente_id.ToString() +
                                                                "   AND u.record_id = e.medida_saida AND pc.codigo in (" + string.Join(",", lista) + ") ").Tables[0];
 
-                // The check compares counts only. One code that matches two stock rows can hide
-                // another code that has no match, and repeated codes in the items make the counts
-                // differ even when every code is mapped.
-                if (dtDePara.Rows.Count != lista.Count)
+                // The check compares the number of distinct item codes with the number of
+                // distinct codes that have a mapping.
+                if (dtDePara.DefaultView.ToTable(true, "codigo_original").Rows.Count != new System.Collections.Generic.HashSet<string>(lista).Count)
                     throw new Exception("Existem produtos não associados! Favor associar os produtos!");
 
                 dataset.dts4.pedidoDataTable dtPedido = new dataset.dts4.pedidoDataTable();
