@@ -243,6 +243,8 @@ namespace financeiro2
                 txtCNPJEmitente.Tag = ge_63_00.drRetorno["record_id"].ToString().Replace(".", "").Replace("-", "").Replace("/", "");
                 txtCNPJEmitente.Text = utilitarios.RetornaMascaraCPFCNPJ(ge_63_00.drRetorno["cgc_cic"].ToString()).Replace(".", "").Replace("-", "").Replace("/", "");
                 txtRazaoNomeEmitente.Text = utilitarios.RemoverCaracteresEspeciais(utilitarios.RemoverAcentos(ge_63_00.drRetorno["nome"].ToString()));
+                dtEmitente.Rows.Clear();
+                dtEmitente.Merge(Consulta_SQL.RetornaDataSet(comandos_sql.ComParametros("SELECT d.record_id, d.cgc_cic, d.nome, (de.endereco || ', ' || de.numero_imovel) as endereco, de.cidade, de.estado " + " FROM diversos d, diversos_enderecos de " + " WHERE d.record_id = de.empresa_id AND d.record_id = @emitente", new Npgsql.NpgsqlParameter("emitente", Convert.ToInt32(txtCNPJEmitente.Tag)))).Tables[0], true, MissingSchemaAction.Add);
                 txtCNPJEmitente.Focus();
             }
         }
@@ -351,9 +353,9 @@ namespace financeiro2
                 dataRow["nome_emitente"] = txtRazaoNomeEmitente.Text;
                 // The place-and-date line uses today's date, while vencimento_t uses the due date.
                 dataRow["cidade_data"] = cbCidade.Text + ", " + DateTime.Now.Day + " de " + utilitarios.PegaNomeMes(DateTime.Now.Month, false) + " de " + DateTime.Now.Year;
-                // This reads the first emitente row loaded in Shown, so at least one row must
-                // exist by the time of printing.
-                dataRow["endereco"] = dtEmitente.Rows[0]["endereco"];
+                // This reads the first address row of the selected emitente, and stays blank when
+                // the emitente has no address row.
+                dataRow["endereco"] = (dtEmitente.Rows.Count > 0) ? dtEmitente.Rows[0]["endereco"] : "";
                 dtTitulos.Rows.Add(dataRow);
                 Fn_14_10 relatorio = new Fn_14_10();
                 relatorio.Database.Tables["titulos"].SetDataSource(dtTitulos);
