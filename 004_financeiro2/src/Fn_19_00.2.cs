@@ -816,7 +816,7 @@ namespace financeiro2
 
         private void gridItens_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (ColDel.Index == e.ColumnIndex)
+            if (ColDel.Index == e.ColumnIndex && e.RowIndex >= 0)
             {
                 try
                 {
