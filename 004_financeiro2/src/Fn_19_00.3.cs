@@ -92,9 +92,9 @@ namespace financeiro2
 			decimal vTotalDosItens = Convert.ToDecimal(lbl_total_vendas.Text.Replace("R$", ""));
 			decimal vTotalItem = 0;
 			decimal vPercItem = 0;
-			// This value is read before the surcharge is recomputed from the percentage further
-			// down. The per-row split and the final check both use this earlier amount.
-			decimal vAcrescimoDinheiro = Convert.ToDecimal(txt_acresc_dinheiro.Text.Replace("R$", ""));
+			// This value is taken from the percentage, the same way the surcharge field is
+			// rebuilt further down. The per-row split uses this amount.
+			decimal vAcrescimoDinheiro = Convert.ToDecimal((vTotalDosItens * (Convert.ToDecimal(txt_acresc_porcento.Text) / 100)).ToString("n2"));
 			decimal vValorAcrescItem = 0;
 			int i = 0;
 			bool vRegraNovoAcresc = false;
@@ -189,8 +189,8 @@ namespace financeiro2
 			if (vRegraNovoAcresc)
 			{
 				
-				// The money field is rebuilt from the percentage only after the rows were filled.
-				// A changed percentage reaches the rows on the next call.
+				// The money field is rebuilt from the percentage after the rows were filled.
+				// The rows were split from the same percentage above.
 				txt_acresc_dinheiro.Text = (vTotalBruto * (Convert.ToDecimal(this.txt_acresc_porcento.Text) / 100)).ToString("n2");
 				lbl_liquido.Text = (Convert.ToDecimal(lbl_total_vendas.Text.Replace("R$", "")) + Convert.ToDecimal(txt_acresc_dinheiro.Text) - Convert.ToDecimal(txt_desc_dinheiro.Text)).ToString("c2");
 				lbl_diferenca.Text = Convert.ToDecimal(lbl_liquido.Text.Replace("R$", "")).ToString("c2");
@@ -203,6 +203,7 @@ namespace financeiro2
 				lbl_diferenca.Text = Convert.ToDecimal(lbl_liquido.Text.Replace("R$", "")).ToString("c2");
 			}
 	
+			vAcrescimoDinheiro = Convert.ToDecimal(txt_acresc_dinheiro.Text);
 			//verificando se o valor bate
 			decimal vTotalAcrescRows = 0;
 			for (int r = 0; r < dtItens.Rows.Count; r++)
@@ -336,8 +337,7 @@ namespace financeiro2
 			decimal vValorEntregaDiferenca = 0;
 			decimal vValorEntregaItem = 0;
 
-			// A blank fee or exactly "0,00" returns early. In that case any frete values already
-			// in the rows stay as they were.
+			// A blank fee or exactly "0,00" sets the frete of every live row to zero.
 			if (txtEntrega.Text.Trim().Length > 0 && txtEntrega.Text.Trim() != "0,00")
 			{
 				if (this.dtItens.Rows.Count > 0)
@@ -379,6 +379,16 @@ namespace financeiro2
 							}
 						}
 
+					}
+				}
+			}
+			else
+			{
+				for (int r = 0; r < dtItens.Rows.Count; r++)
+				{
+					if (!(dtItens.Rows[r].RowState == DataRowState.Deleted || dtItens.Rows[r].RowState == DataRowState.Detached))
+					{
+						dtItens.Rows[r]["frete"] = 0;
 					}
 				}
 			}
@@ -518,15 +528,15 @@ namespace financeiro2
 
 								if (vRegraNovoDesc)
 								{
-									// After approval, the money value is rebuilt from the rounded
-									// percentage. A typed 12.50 on 100.00 therefore becomes 12.00.
-									this.txt_desc_dinheiro.Text = (Convert.ToDecimal(this.lbl_total_vendas.Text.Replace("R$", "")) * (Convert.ToDecimal(this.txt_desc_porcento.Text) / 100)).ToString("n2");
+									// After approval, the typed money value is kept. A typed 12.50
+									// on 100.00 therefore stays 12.50.
+									this.txt_desc_dinheiro.Text = Convert.ToDecimal(this.txt_desc_dinheiro.Text).ToString("n2");
 									lbl_liquido.Text = (Convert.ToDecimal(lbl_total_vendas.Text.Replace("R$", "")) - Convert.ToDecimal(txt_desc_dinheiro.Text) + Convert.ToDecimal(txt_acresc_dinheiro.Text)).ToString("c2");
 									lbl_diferenca.Text = Convert.ToDecimal(lbl_liquido.Text.Replace("R$", "")).ToString("c2");
 								}
 								else
 								{
-									this.txt_desc_dinheiro.Text = (Convert.ToDecimal(this.lbl_total_vendas.Text.Replace("R$", "")) * (Convert.ToDecimal(this.txt_desc_porcento.Text) / 100)).ToString("n2");
+									this.txt_desc_dinheiro.Text = Convert.ToDecimal(this.txt_desc_dinheiro.Text).ToString("n2");
 									lbl_liquido.Text = (Convert.ToDecimal(lbl_total_vendas.Text.Replace("R$", "")) - Convert.ToDecimal(txt_desc_dinheiro.Text)).ToString("c2");
 									lbl_diferenca.Text = Convert.ToDecimal(lbl_liquido.Text.Replace("R$", "")).ToString("c2");
 								}
