@@ -116,7 +116,7 @@ namespace financeiro2
 
                 // Must run before limparDados so the order number of the previously shown order is
                 // still readable and its em_uso lock gets released.
-                if (dtPedido.Rows.Count > 0)                
+                if (dtPedido.Rows.Count > 0 && !Convert.ToBoolean(dtPedido.Rows[0]["em_uso"]))
                     AtualizarUso(false, Convert.ToInt32(dtPedido.Rows[0]["pedido"]));                
 
                 limparDados();
@@ -331,7 +331,7 @@ namespace financeiro2
 
                         lbl_troco.Text = Convert.ToDouble(dtPedido.Rows[0]["valor_troco"]).ToString("c2");
 
-                        lbl_liquido.Text = (Convert.ToDecimal(dtPedido.Rows[0]["total"]) + Convert.ToDecimal(txtEntrega.Text.Trim())).ToString("c2");
+                        lbl_liquido.Text = (Convert.ToDecimal(dtPedido.Rows[0]["total"]) + valorEntrega).ToString("c2");
 
                         txtEntrega.Text = valorEntrega.ToString();
                         txt_acresc_dinheiro.Text = Convert.ToDouble(dtPedido.Rows[0]["comissao_vendedor"]).ToString("n2");
@@ -603,7 +603,7 @@ namespace financeiro2
             {
                 double i = Convert.ToDouble(dtFinanceiro.Compute("sum(valor)", ""));
                 lbl_total_recebido.Text = i.ToString("n2");
-                lbl_diferenca.Text = (Convert.ToDecimal(lbl_liquido.Text) - Convert.ToDecimal(i)).ToString("n2");
+                lbl_diferenca.Text = (Convert.ToDecimal(lbl_liquido.Text.Replace("R$", "")) - Convert.ToDecimal(i)).ToString("n2");
 
             }
             catch
