@@ -146,7 +146,7 @@ namespace financeiro2
                                         // 8 to 2 and records 6.
                                         if (QTD_SEPARAR <= Convert.ToDouble(Lote[i]["quantidade"]))
                                         {
-                                            Query_SQL.Add("UPDATE produtos_lote SET quantidade = " + (Convert.ToDouble(Lote[i]["quantidade"]) - QTD_SEPARAR) +
+                                            Query_SQL.Add("UPDATE produtos_lote SET quantidade = " + CorrigirValor(Convert.ToDouble(Lote[i]["quantidade"]) - QTD_SEPARAR) +
                                                                                             " WHERE record_id = " + Lote[i]["record_id"] +
                                                                                             " AND lote = '" + Lote[i]["lote"].ToString().Replace("'", "''") + "' " +
                                                                                             " AND codigo = '" + Lote[i]["codigo"].ToString().Replace("'", "''") + "'  ");
@@ -399,9 +399,11 @@ namespace financeiro2
                         //Aqui pega o resto da divisão do acréscimo, pois por exemplo se o acréscimo for de 100 reais, e as parcelas totais(no financeiro) forem 30, ele so ira lançar 99,90 reais
                         decimal ResultadoDesconto = Convert.ToDecimal(txt_acresc_dinheiro.Text) - Convert.ToDecimal(ValorDividido * dtFinanceiro.Rows.Count);
 
-                        // Declared outside the loop, so forms 1 and 4 do not reset it and reuse
-                        // whatever id the previous form set. It starts at 0.
+                        // Declared outside the loop. Forms 1 and 4 set it to the customer, and the
+                        // other forms set it when they find a payment row. It starts at 0.
                         int Diversos_id = 0;
+
+                        int Nro_Titulo_comissao = 0;
 
                         for (int i = 0; i < Formas_pagamento.Count; i++)
                         {
@@ -415,6 +417,7 @@ namespace financeiro2
                             {
                                 Numero_conta_caixa = aux_conta_caixa;
                                 Nome_fantasia = CB_nome_cliente.Text.Trim();
+                                Diversos_id = Convert.ToInt32(txt_CNPJ_cliente.Tag);
                             }
                             else
                             {
@@ -516,11 +519,9 @@ namespace financeiro2
                                 Query_SQL.Add(CriaSQLContraPartida(Nro_comum, Nro_Corrente, Nro_Corrente));
                             }
 
-                            int Nro_Titulo_comissao = 0;
-
-                            // The commission pair is queued inside the per-form loop, once for
-                            // each payment form, whenever all three conditions hold.
-                            if (gerar_titulo_acrescimo && Convert.ToDouble(txt_acresc_dinheiro.Text) > 0 && !somar_acrescimo_total)
+                            // The commission pair is queued inside the per-form loop, only for
+                            // the first payment form, whenever all three conditions hold.
+                            if (gerar_titulo_acrescimo && Convert.ToDouble(txt_acresc_dinheiro.Text) > 0 && !somar_acrescimo_total && i == 0)
                             {
                                 Nro_comum = Nro_comum + 1;
                                 Nro_Titulo_comissao = Nro_comum;
@@ -568,7 +569,7 @@ namespace financeiro2
 
                                 if (Convert.ToInt32(Titulos_venda.ToTable().Rows[x]["tipo"]) == 2 || Convert.ToInt32(Titulos_venda.ToTable().Rows[x]["tipo"]) == 3)
                                 {
-                                    Titulos_venda.ToTable().Rows[x]["conta"] = Titulos_venda.ToTable().Rows[x]["auxiliar"];
+                                    Titulos_venda[x].Row["conta"] = Titulos_venda[x].Row["auxiliar"];
                                 }
 
                                 //Caixa movimento SQL 
@@ -677,9 +678,12 @@ namespace financeiro2
                             Pedido_gerado.ToString() + ", 0, '|', 0)");
 
                         //Atualiza os parâmetros 
-                        Query_SQL.Add("UPDATE empresa_parametro SET campo_valor  = " + Pedido_gerado.ToString() +
-                                                            " WHERE item = 5 " +
-                                                            " AND empresa_id = " + Empresa.ToString());
+                        if (dtPedido.Rows.Count == 0)
+                        {
+                            Query_SQL.Add("UPDATE empresa_parametro SET campo_valor  = " + Pedido_gerado.ToString() +
+                                                                " WHERE item = 5 " +
+                                                                " AND empresa_id = " + Empresa.ToString());
+                        }
 
                         Query_SQL.Add("UPDATE empresa_parametro SET campo_valor  = " + Nro_comum.ToString() +
                                         " WHERE item = 19 AND empresa_id = " + Empresa.ToString());
