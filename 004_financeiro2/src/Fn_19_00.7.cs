@@ -68,9 +68,15 @@ namespace financeiro2
             {
                 if (!String.IsNullOrEmpty(txt_loc_pedido.Text))
                 {
-                    // A non-numeric value throws here. The second argument is 0 for the order
+                    // A non-numeric value shows a message and searches nothing. The second argument is 0 for the order
                     // field and 1 for the receipt field.
-                    PesquisaPedido(Convert.ToInt32(txt_loc_pedido.Text.Trim()), 0);
+                    int numero_pedido;
+                    if (!int.TryParse(txt_loc_pedido.Text.Trim(), out numero_pedido))
+                    {
+                        MessageBox.Show("Preencha o campo corretamente!");
+                        return;
+                    }
+                    PesquisaPedido(numero_pedido, 0);
                     
                     HabilitarPaineis(true);
                     painelDadosCliente.Visible = false;
@@ -85,7 +91,13 @@ namespace financeiro2
             {
                 if (!String.IsNullOrEmpty(txt_loc_cupom.Text))
                 {
-                    PesquisaPedido(Convert.ToInt32(txt_loc_cupom.Text.Trim()), 1);
+                    int numero_cupom;
+                    if (!int.TryParse(txt_loc_cupom.Text.Trim(), out numero_cupom))
+                    {
+                        MessageBox.Show("Preencha o campo corretamente!");
+                        return;
+                    }
+                    PesquisaPedido(numero_cupom, 1);
                     
                     HabilitarPaineis(true);
                     painelDadosCliente.Visible = false;
@@ -224,9 +236,12 @@ namespace financeiro2
 
                 if (!String.IsNullOrEmpty(txt_cnpj_vendedor.Text))
                 {
-                    // The seller number is put into the filter without quotes, so it must be
-                    // numeric text.
-                    DataRow[] drs = dtVendedores.Select("numero_vendedor = " + txt_cnpj_vendedor.Text.Trim() + " ");
+                    // The seller number is put into the filter without quotes, so only numeric
+                    // text is looked up; other text counts as no match.
+                    long numero_vendedor;
+                    DataRow[] drs = long.TryParse(txt_cnpj_vendedor.Text.Trim(), out numero_vendedor)
+                        ? dtVendedores.Select("numero_vendedor = " + txt_cnpj_vendedor.Text.Trim() + " ")
+                        : new DataRow[0];
 
 
                     if (drs.Length != 0)
@@ -257,7 +272,7 @@ namespace financeiro2
 
         private void CB_nome_vendedor_SelectedIndexChanged(object sender, EventArgs e)
         {
-            DataRow[] drs = dtVendedores.Select("nome_vendedor = '" + CB_nome_vendedor.Text.Trim() + "'");
+            DataRow[] drs = dtVendedores.Select("nome_vendedor = '" + LiteralTexto(CB_nome_vendedor.Text.Trim()) + "'");
             if (drs.Length != 0)
             {
                 txt_cnpj_vendedor.Text = drs[0]["numero_vendedor"].ToString();
@@ -598,13 +613,17 @@ namespace financeiro2
                     {//o pedido esta com caixa fechado, somente o gerente pode estornar                       
                         // Manager approval applies only when the order's caixa flag is set, the
                         // user type is not 2 and somente_gerente_estorna is on. A refused approval
-                        // throws, and nothing further in this branch runs.
+                        // shows a message, and nothing further in this branch runs.
                         if (Mestre.Ge_00_00.mestre.TipoUsuario != 2 && somente_gerente_estorna)
                         {
                             padrao.Pa_20_00 auth = new padrao.Pa_20_00();//apenas o gerente tem acesso
                             auth.ShowDialog();
                             if (!auth.libera)
-                                throw new Exception("Somente o gerente pode estornar um pedido cujo financeiro esteja fechado!");
+                            {
+                                MessageBox.Show("Somente o gerente pode estornar um pedido cujo financeiro esteja fechado!", "Atenção!",
+                                                MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                return;
+                            }
                         }
                     }
 
