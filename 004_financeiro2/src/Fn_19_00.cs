@@ -97,10 +97,13 @@ namespace financeiro2
                 if (Convert.ToDecimal(txt_desc_porcento.Text) > 0)
                 {
                     // Example: a total of R$ 200,00 at 5% gives a discount of 10,00, and with a
-                    // 3,00 surcharge the net is 193,00. "R$" is stripped before parsing, so the
-                    // rest of the label must parse in the current culture.
+                    // 3,00 surcharge and the flag in parameter 78 on, the net is 193,00. "R$" is
+                    // stripped before parsing, so the rest of the label must parse in the current culture.
                     txt_desc_dinheiro.Text = (Convert.ToDecimal(lbl_total_vendas.Text.Replace("R$", "")) * (Convert.ToDecimal(txt_desc_porcento.Text) / 100)).ToString("n2");
-                    lbl_liquido.Text = (Convert.ToDecimal(lbl_total_vendas.Text.Replace("R$", "")) - Convert.ToDecimal(txt_desc_dinheiro.Text) + Convert.ToDecimal(txt_acresc_dinheiro.Text)).ToString("c2");
+                    DataRow[] dados_acrescimo = dtParametros.Select("item = 78");
+                    string[] campos_acrescimo = dados_acrescimo.Length > 0 ? dados_acrescimo[0]["campo_string"].ToString().Split('|') : new string[0];
+                    bool.TryParse(campos_acrescimo.Length > 8 ? campos_acrescimo[8] : "", out liberou_formula_acrescimo);
+                    lbl_liquido.Text = (Convert.ToDecimal(lbl_total_vendas.Text.Replace("R$", "")) - Convert.ToDecimal(txt_desc_dinheiro.Text) + (liberou_formula_acrescimo ? Convert.ToDecimal(txt_acresc_dinheiro.Text) : 0m)).ToString("c2");
                     // The difference is reset to the full net.
                     lbl_diferenca.Text = Convert.ToDecimal(lbl_liquido.Text.Replace("R$", "")).ToString("c2");
 
@@ -143,8 +146,8 @@ namespace financeiro2
                                 }
                                 else
                                 {
-                                    // Without the flag, the net leaves out the surcharge, unlike
-                                    // the first computation above, which always adds it.
+                                    // Without the flag, the net leaves out the surcharge, as in
+                                    // the first computation above.
                                     txt_desc_dinheiro.Text = (Convert.ToDecimal(lbl_total_vendas.Text.Replace("R$", "")) * (Convert.ToDecimal(txt_desc_porcento.Text) / 100)).ToString("n2");
                                     lbl_liquido.Text = (Convert.ToDecimal(lbl_total_vendas.Text.Replace("R$", "")) - Convert.ToDecimal(txt_desc_dinheiro.Text)).ToString("c2");
                                     lbl_diferenca.Text = Convert.ToDecimal(lbl_liquido.Text.Replace("R$", "")).ToString("c2");
