@@ -222,8 +222,9 @@ namespace financeiro2
 
         private void txt_taxaLimiteDesc_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // An empty field counts as 0, so the parse below does not fail.
-            if (String.IsNullOrEmpty(txt_taxaLimiteDesc.Text))
+            // An empty or unreadable field counts as 0, so the parse below does not fail.
+            double valor;
+            if (String.IsNullOrWhiteSpace(txt_taxaLimiteDesc.Text) || !Double.TryParse(txt_taxaLimiteDesc.Text, out valor))
             {
                 txt_taxaLimiteDesc.Text = "0";
             }
@@ -277,9 +278,9 @@ namespace financeiro2
                 if (!senha.libera)
                 {
                     // Click fires after the check state has already toggled, so the toggle is
-                    // undone before the exception leaves the handler.
+                    // undone before the warning is shown.
                     ckGerenteEstorna.Checked = !ckGerenteEstorna.Checked;
-                    throw new Exception("Somente o gerente pode liberar essa opção!");
+                    MessageBox.Show("Somente o gerente pode liberar essa opção!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }                
             }
         }
