@@ -157,10 +157,13 @@ namespace financeiro2
                         }
                     }
 
-                    // Only children of the first row by record_id are attached here, and they go
-                    // under the last root created above. These are the same node only when the
-                    // first row is also the last root.
+                    // Only children of the first row by record_id are attached here, under the
+                    // root whose Tag matches that row.
                     string codigo = dtCarregaCentroCusto.Rows[0]["record_id"].ToString();
+                    TreeNode nodePai = nodeMestre;
+                    foreach (TreeNode tn in tvCentro.Nodes)
+                        if (tn.Tag.ToString() == codigo)
+                            nodePai = tn;
 
                     for (int i = 0; i < dtCarregaCentroCusto.Rows.Count; i++)
                     {
@@ -173,10 +176,10 @@ namespace financeiro2
                             nodeItem.Text = dtCarregaCentroCusto.Rows[i]["auxiliar"].ToString() + " - " + dtCarregaCentroCusto.Rows[i]["descricao"].ToString() + "    ";
                             nodeItem.ForeColor = Color.Navy;
 
-                            // nodeMestre still holds the last root added in the first loop. If no
+                            // nodePai falls back to the last root added in the first loop. If no
                             // row has filho 0, it is null here and the exception is shown by the
                             // catch.
-                            tvCentro.Nodes[nodeMestre.Index].Nodes.Add(nodeItem);
+                            tvCentro.Nodes[nodePai.Index].Nodes.Add(nodeItem);
                         }
                     }
 
@@ -433,7 +436,7 @@ namespace financeiro2
 
             // Delete only marks the row as Deleted while its state is unchanged from load. Every
             // loop over dtGridCentroCusto skips Deleted and Detached rows for that reason.
-            if (e.ColumnIndex == colExcluir5.Index)
+            if (e.ColumnIndex == colExcluir5.Index && e.RowIndex >= 0)
             {
                 DataRowView DRV5 = (DataRowView)bsCentroCusto.Current;
                 DRV5.Delete();
@@ -509,15 +512,18 @@ namespace financeiro2
                                 }
                                 else
                                 {
-                                    // Only the first stored row for this account is compared. An
-                                    // equal date updates that record by record_id. Any other date
-                                    // inserts a new row, even if a later stored row has the same
-                                    // date.
-                                    if (Convert.ToDateTime(dtGridCentroCusto.Rows[j]["data"]) == Convert.ToDateTime(dtCatalogo[0]["data"]))
+                                    // Every stored row for this account is compared. An equal
+                                    // date updates the first such record by record_id. Any other
+                                    // date inserts a new row.
+                                    DataRow drIgual = null;
+                                    foreach (DataRow drC in dtCatalogo)
+                                        if (drIgual == null && Convert.ToDateTime(dtGridCentroCusto.Rows[j]["data"]) == Convert.ToDateTime(drC["data"]))
+                                            drIgual = drC;
+                                    if (drIgual != null)
                                     {
                                         // Same dot and comma swap as CriaSQLCentroCusto, applied
                                         // to the cell's string form.
-                                        strSQLMatriz.Add("UPDATE centro_custo_m SET valor = " + dtGridCentroCusto.Rows[j]["valor"].ToString().Replace(".", "").Replace(",", ".") + " WHERE empresa_id = " + Empresa + " AND record_id = " + Convert.ToInt32(dtCatalogo[0]["record_id"]) + " ");
+                                        strSQLMatriz.Add("UPDATE centro_custo_m SET valor = " + dtGridCentroCusto.Rows[j]["valor"].ToString().Replace(".", "").Replace(",", ".") + " WHERE empresa_id = " + Empresa + " AND record_id = " + Convert.ToInt32(drIgual["record_id"]) + " ");
                                     }
                                     else
                                     {
