@@ -115,6 +115,12 @@ namespace financeiro2
             //funçao para percorrer nodes
             GetCheckedNodes(this.treeView_estrutura.Nodes);
 
+            if (ids_planos_selecionados.Count == 0)
+            {
+                MessageBox.Show("Nenhum registro encontrado", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+
             corrente.Merge(consultasql.RetornaDataSet("SELECT DISTINCT c.auxiliar_conta, c.valor, c.record_id, co.filho, c.nome_conta, c.historico_id,c.complemento, c.data " +
                     "FROM corrente c, contas co " +
                     " WHERE c.empresa_id = co.empresa_id AND c.auxiliar_conta = co.auxiliar AND c.empresa_id=" + Empresa +
