@@ -194,8 +194,8 @@ namespace nota
                     }
 
                     // v_icms is not rounded on the row. The substitution tax below subtracts it,
-                    // so it must be computed first. It still holds its old value when the ICMS
-                    // rate is zero.
+                    // so it must be computed first. It is set to zero when the ICMS rate is
+                    // zero.
                     v_icms = b_icms * (Convert.ToDouble(dr["icms_percentual"]) / 100);
 
                     B_Icms_cabeca = Math.Round(B_Icms_cabeca + b_icms, 2);
@@ -207,6 +207,7 @@ namespace nota
                 }
                 else
                 {
+                    v_icms = 0;
                     dr["v_icms"] = 0;
                     dr["r_b_icms_per"] = 0;
                     dr["r_b_icms_valor"] = 0;
