@@ -206,10 +206,11 @@ namespace nota
                         else
                         {
                             Ge_76_00.frmGe_76_00.dts2.diversos_enderecos.Clear();
-                            // The fallback reads Rows[0] without a count check, so the customer
-                            // must have a type 1 address when no type 2 exists.
+                            // When the customer has neither a type 2 nor a type 1 address, the
+                            // delivery address is left empty.
                             Ge_76_00.frmGe_76_00.dts2.diversos_enderecos.Merge(sql_.RetornaDataSet("SELECT d.*, c.codigo_municipio FROM diversos_enderecos d, cidades c, estados e WHERE d.empresa_id= " +
                             Convert.ToInt32(financeiro.Ge_23_23.ge_23_00.dts4.pedido.Rows[0]["cliente_id"]) + " AND  d.tipo_endereco = 1 AND d.cidade = c.nome_cidade and trim(d.estado) = trim(e.uf) and c.estado_id = e.record_id").Tables[0]);
+                            if (Ge_76_00.frmGe_76_00.dts2.diversos_enderecos.Rows.Count > 0)
                             endereco_entrega = Ge_76_00.frmGe_76_00.dts2.diversos_enderecos.Rows[0]["endereco"].ToString() + "," + Ge_76_00.frmGe_76_00.dts2.diversos_enderecos.Rows[0]["numero_imovel"].ToString() + " , " + Ge_76_00.frmGe_76_00.dts2.diversos_enderecos.Rows[0]["bairro"].ToString() + " , " + Ge_76_00.frmGe_76_00.dts2.diversos_enderecos.Rows[0]["cidade"].ToString() + " , " + Ge_76_00.frmGe_76_00.dts2.diversos_enderecos.Rows[0]["estado"].ToString() + " , " + Ge_76_00.frmGe_76_00.dts2.diversos_enderecos.Rows[0]["cep"].ToString();
                             Ge_76_00.frmGe_76_00.msg_CFO = endereco_entrega.Length > 126 ? endereco_entrega.Substring(0, 126) : endereco_entrega;
                         }
@@ -826,9 +827,9 @@ namespace nota
                             Ge_79_00.frmGe_79_00.textBox_mensagem5.Text = fci_final.ToString().Substring(80, 80);
                             Ge_79_00.frmGe_79_00.textBox_mensagem6.Text = fci_final.ToString().Substring(160, tamanho);
                         }
-                        else if (fci_final.ToString().Length < 320)
+                        else
                         {
-                            int tamanho = fci_final.ToString().Length - 240;
+                            int tamanho = Math.Min(fci_final.ToString().Length - 240, 80);
                             Ge_79_00.frmGe_79_00.textBox_mensagem4.Text = "FCI: " + fci_final.ToString().Substring(0, 80);
                             Ge_79_00.frmGe_79_00.textBox_mensagem5.Text = fci_final.ToString().Substring(80, 80);
                             Ge_79_00.frmGe_79_00.textBox_mensagem6.Text = fci_final.ToString().Substring(160, 80);
