@@ -2469,7 +2469,7 @@ namespace nota
                         if (Ge_79_00.frmGe_79_00.checkBox_calculaIPI.Checked == true)
                         {
 
-                            dr["icms_percentual"] = Convert.ToDouble(Ge_79_00.frmGe_79_00.ClienteEnderecotelefone.Rows[0]["icms"]);
+                            dr["ipi_percentual"] = Convert.ToDouble(((DataRowView)Ge_79_00.frmGe_79_00.estoqueBindingSource.Current)["percentual_ipi"]);
                         }
                         else
                             dr["ipi_percentual"] = 0;
@@ -3496,7 +3496,7 @@ namespace nota
                     //IPI
                     if (Ge_79_00.frmGe_79_00.checkBox_calculaIPI.Checked == true)
                     {
-                        dr["icms_percentual"] = Convert.ToDouble(Ge_79_00.frmGe_79_00.ClienteEnderecotelefone.Rows[0]["icms"]);
+                        dr["ipi_percentual"] = Convert.ToDouble(((DataRowView)Ge_79_00.frmGe_79_00.estoqueBindingSource.Current)["percentual_ipi"]);
                     }
                     else
                         dr["ipi_percentual"] = 0;
@@ -3769,7 +3769,7 @@ namespace nota
                     //IPI
                     if (Ge_79_00.frmGe_79_00.checkBox_calculaIPI.Checked == true)
                     {
-                        dr["icms_percentual"] = Convert.ToDouble(Ge_79_00.frmGe_79_00.ClienteEnderecotelefone.Rows[0]["icms"]);
+                        dr["ipi_percentual"] = Convert.ToDouble(((DataRowView)Ge_79_00.frmGe_79_00.estoqueBindingSource.Current)["percentual_ipi"]);
                     }
                     else
                         dr["ipi_percentual"] = 0;
@@ -3894,7 +3894,7 @@ namespace nota
                     //IPI
                     if (Ge_79_00.frmGe_79_00.checkBox_calculaIPI.Checked == true)
                     {
-                        dr["icms_percentual"] = Convert.ToDouble(Ge_79_00.frmGe_79_00.ClienteEnderecotelefone.Rows[0]["icms"]);
+                        dr["ipi_percentual"] = Convert.ToDouble(((DataRowView)Ge_79_00.frmGe_79_00.estoqueBindingSource.Current)["percentual_ipi"]);
                     }
                     else
                         dr["ipi_percentual"] = 0;
@@ -4045,7 +4045,7 @@ namespace nota
                     //IPI
                     if (Ge_79_00.frmGe_79_00.checkBox_calculaIPI.Checked == true)
                     {
-                        dr["icms_percentual"] = Convert.ToDouble(Ge_79_00.frmGe_79_00.ClienteEnderecotelefone.Rows[0]["icms"]);
+                        dr["ipi_percentual"] = Convert.ToDouble(((DataRowView)Ge_79_00.frmGe_79_00.estoqueBindingSource.Current)["percentual_ipi"]);
                     }
                     else
                         dr["ipi_percentual"] = 0;
