@@ -284,9 +284,8 @@ namespace nota
 
 
 
-                    // Both branches read the percentage field, so ISS is always charged at
-                    // whatever rate is typed, checked or not; an empty or non-numeric field throws
-                    // FormatException here.
+                    // ISS is charged at the typed rate only when the box is checked; an empty or
+                    // non-numeric field then throws FormatException here.
                     if (Ge_76_00.frmGe_76_00.checkBox_calculaISS.Checked)
                     {
                         drCabeca["aliquota_iss"] = Convert.ToDouble(Ge_76_00.frmGe_76_00.masked_percentualISS.Text);
@@ -294,8 +293,8 @@ namespace nota
                     }
                     else
                     {
-                        drCabeca["aliquota_iss"] = Convert.ToDouble(Ge_76_00.frmGe_76_00.masked_percentualISS.Text);
-                        drCabeca["iss"] = Math.Round(total_servico_soma * (Convert.ToDouble(drCabeca["aliquota_iss"]) / 100), 3);
+                        drCabeca["aliquota_iss"] = 0;
+                        drCabeca["iss"] = 0;
                     }
 
                     if (Ge_76_00.frmGe_76_00.checkBox_calculaIRRF.Checked)
@@ -367,8 +366,8 @@ namespace nota
                     }
                     else
                     {
-                        drCabeca["aliquota_iss"] = Convert.ToDouble(Ge_76_00.frmGe_76_00.masked_percentualISS.Text);
-                        drCabeca["iss"] = Math.Round(total_servico_soma1 * (Convert.ToDouble(drCabeca["aliquota_iss"]) / 100), 3);
+                        drCabeca["aliquota_iss"] = 0;
+                        drCabeca["iss"] = 0;
                     }
 
                     if (Ge_76_00.frmGe_76_00.checkBox_calculaIRRF.Checked)
