@@ -140,7 +140,8 @@ namespace nota
                 }
 
                 //cnpj do cliente
-                var cnpj_cliente = utilitarios.RetornaNumeros(Ge_79_00.frmGe_79_00.ClienteEnderecotelefone.Rows[0]["cgc_cic"].ToString());
+                var cnpj_cliente = Ge_79_00.frmGe_79_00.ClienteEnderecotelefone.Rows.Count > 0 ?
+                    utilitarios.RetornaNumeros(Ge_79_00.frmGe_79_00.ClienteEnderecotelefone.Rows[0]["cgc_cic"].ToString()) : "";
 
                 // An 11-digit document is taken as a natural person. Any other length, including
                 // an empty one, is treated as a legal entity.
