@@ -290,12 +290,11 @@ namespace nota
 
                     if (formulario == "Ge_79_00")
                     {
-                        // Freight, insurance and other expenses always come from the first order
-                        // item, not from the matching one, so every invoice line gets the same
-                        // values.
-                        dr["frete"] = financeiro.Ge_23_23.ge_23_00.dts4.pedido_item.Rows[0]["frete"];
-                        dr["seguro"] = financeiro.Ge_23_23.ge_23_00.dts4.pedido_item.Rows[0]["seguro"];
-                        dr["outras_despesas"] = financeiro.Ge_23_23.ge_23_00.dts4.pedido_item.Rows[0]["outras_despesas"];
+                        // Freight, insurance and other expenses come from the order item at the
+                        // same position as this line.
+                        dr["frete"] = financeiro.Ge_23_23.ge_23_00.dts4.pedido_item.Rows[corpo.Rows.IndexOf(linhacob)]["frete"];
+                        dr["seguro"] = financeiro.Ge_23_23.ge_23_00.dts4.pedido_item.Rows[corpo.Rows.IndexOf(linhacob)]["seguro"];
+                        dr["outras_despesas"] = financeiro.Ge_23_23.ge_23_00.dts4.pedido_item.Rows[corpo.Rows.IndexOf(linhacob)]["outras_despesas"];
                     }
 
                     // ALTERAÇÃO CONFORME PIS CONTRIBUIÇÃO 5%
@@ -517,8 +516,8 @@ namespace nota
                                     dr["base_cofins"] = Ge_79_00.frmGe_79_00.dsManual.Tables["manual"].Rows[i]["base_cofins"];
                                     dr["base_ipi"] = Ge_79_00.frmGe_79_00.dsManual.Tables["manual"].Rows[i]["base_ipi"];
                                     // Only the first 3 characters of the manual framing code are
-                                    // kept. A shorter value throws here.
-                                    dr["cenq"] = Ge_79_00.frmGe_79_00.dsManual.Tables["manual"].Rows[i]["cenq"].ToString().Substring(0, 3);
+                                    // kept. A shorter value is kept as is.
+                                    dr["cenq"] = Ge_79_00.frmGe_79_00.dsManual.Tables["manual"].Rows[i]["cenq"].ToString().Length > 3 ? Ge_79_00.frmGe_79_00.dsManual.Tables["manual"].Rows[i]["cenq"].ToString().Substring(0, 3) : Ge_79_00.frmGe_79_00.dsManual.Tables["manual"].Rows[i]["cenq"].ToString();
 
                                     dr["unid_comercial"] = Ge_79_00.frmGe_79_00.dsManual.Tables["manual"].Rows[i]["unid_comercial"].ToString();
 
@@ -693,7 +692,7 @@ namespace nota
             if (formulario == "Ge_76_00")
             {
                 // CFOPs below 4000 set the invoice type to 2, and all others set it to 1,
-                // following the type comment above.
+                // as stored notes are read back (Fi_25_00 takes 2 as tpNF 0, an entry).
                 if (Convert.ToInt32(Ge_76_00.frmGe_76_00.masked_cfo.Text) < 4000) drCabeca["tipo"] = 2;
                 else drCabeca["tipo"] = 1;
             }
