@@ -692,8 +692,9 @@ namespace nota
                                         // The PDF is named after the 44-digit key, inside the
                                         // folder the user picked.
                                         String caminho = f.SelectedPath + "\\" + gridArquivos.CurrentRow.Cells["chave"].Value.ToString() + ".pdf";
+                                        rbRetratoArquivos_Click(rbRetratoArquivos, EventArgs.Empty);
                                         CriaPDF(caminho);
-                                        if (DialogResult.Yes == MessageBox.Show("Arquivo gerado com sucesso! Deseja visualizá-lo?", "Criar PDF", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+                                        if (File.Exists(caminho) && DialogResult.Yes == MessageBox.Show("Arquivo gerado com sucesso! Deseja visualizá-lo?", "Criar PDF", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                                             System.Diagnostics.Process.Start(caminho);
                                     }
                                 }
@@ -851,7 +852,7 @@ namespace nota
                                                 enviCTe += @"</retCTe>";
                                                 enviCTe += @"</procCTe>";
 
-                                                string pathenv = Path.Combine(AppDomain.CurrentDomain.BaseDirectory.ToString(), "cte", "enviados", DateTime.Now.ToString("yyyyMM"));
+                                                string pathenv = Path.Combine(this.enviado, DateTime.Now.ToString("yyyyMM"));
                                                 if (!Directory.Exists(pathenv)) Directory.CreateDirectory(pathenv);
                                                 string nomeArq = Cp_01_00.cp_01_00.cte_funcoes.chave_inutilizacao.ToString() + ".inu_cte.xml";
                                                 // File.CreateText overwrites any file that already
@@ -1183,7 +1184,7 @@ namespace nota
                             // first so that the new one holds only the current files.
                             if (File.Exists(caminho + ".zip"))
                                 File.Delete(caminho + ".zip");
-                            string pasta = enviado;
+                            string pasta = Path.GetDirectoryName(caminho);
                             System.IO.DirectoryInfo source = new System.IO.DirectoryInfo(pasta);
                             // Find all files in the source directory, 
                             // including all subdirectories
