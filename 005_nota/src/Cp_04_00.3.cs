@@ -165,8 +165,8 @@ namespace nota
                         txtDescricaoCFOP.Text = dtCTe.Rows[0]["descricao_cfop"].ToString();
                         dtEmissao.Value = Convert.ToDateTime(dtCTe.Rows[0]["data_emissao"]);
                         // The iss column holds the payer combo index. Index 4 is the only option
-                        // that shows the separate payer fields, and it requires drTomador, which
-                        // throws if the csll party was not found.
+                        // that shows the separate payer fields, which are filled from drTomador,
+                        // or left empty if the csll party was not found.
                         cbTomador.SelectedIndex = Convert.ToInt32(dtCTe.Rows[0]["iss"]);
                         if (cbTomador.SelectedIndex == 4)
                         {
@@ -176,9 +176,18 @@ namespace nota
                             txtTomador.Visible = true;
                             label12.Visible = true;
                             label65.Visible = true;
-                            txtCgcCicTomador.Text = drTomador["cgc_cic"].ToString();
-                            txtCgcCicTomador.Tag = drTomador["record_id"].ToString();
-                            txtTomador.Text = drTomador["nome"].ToString();
+                            if (drTomador != null)
+                            {
+                                txtCgcCicTomador.Text = drTomador["cgc_cic"].ToString();
+                                txtCgcCicTomador.Tag = drTomador["record_id"].ToString();
+                                txtTomador.Text = drTomador["nome"].ToString();
+                            }
+                            else
+                            {
+                                txtCgcCicTomador.Text = "";
+                                txtCgcCicTomador.Tag = 0;
+                                txtTomador.Text = "";
+                            }
                         }
                         else
                         {
