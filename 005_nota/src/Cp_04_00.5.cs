@@ -171,7 +171,6 @@ namespace nota
 			dadosCTe.dtSeguro.Merge(this.dtSeguro, preserveChanges: true, MissingSchemaAction.Add);
 			dadosCTe.dtMotorista.Merge(this.dtMotorista, preserveChanges: true, MissingSchemaAction.Add);
 			dadosCTe.dtQtdCarga.Merge(this.dtQtdCarga, preserveChanges: true, MissingSchemaAction.Add);
-			dadosCTe.dtNotas.Merge(this.dtNotas, preserveChanges: true, MissingSchemaAction.Add);
 			dadosCTe.situacao = this.lblSituacao.Text;
 			return dadosCTe;
 		}
