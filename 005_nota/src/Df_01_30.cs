@@ -24,6 +24,7 @@ namespace nota
         private void Df_01_30_Shown(object sender, EventArgs e)
         {
             Df_01_40 rpt_nota = new Df_01_40();
+            this.FormClosed += (s, args) => { rpt_nota.Close(); rpt_nota.Dispose(); };
 
             //DATA SETS
            
