@@ -411,10 +411,14 @@ namespace nota
         {
             if (e.KeyCode == Keys.Return)
             {
-                if (localiza_cfo())
+                try
                 {
-                    
+                    if (localiza_cfo())
+                    {
+                        
+                    }
                 }
+                catch { }
             }
         }
 
@@ -490,6 +494,8 @@ namespace nota
                                                                 + " AND diversos.record_id =" + id_transportadora.ToString()).Tables[0]);
             // The labels read the binding source's current row, which the merge above has just
             // filled.
+            if (diversosBindingSource.Current == null)
+                return;
             label_nomeTransportadora.Text = (diversosBindingSource.Current as DataRowView)["nome"].ToString();
             label_enderecoTransportadora.Text = (diversosBindingSource.Current as DataRowView)["rua"].ToString();
             label_cidadeTransportadora.Text = (diversosBindingSource.Current as DataRowView)["cidade"].ToString();
