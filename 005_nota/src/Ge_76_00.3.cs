@@ -21,8 +21,8 @@ namespace nota
  {
   private void nota_mensagem()
   { 
-   // Existing message rows are updated in place by their sequence; when none exist, rows are
-   // created only for non-empty texts.
+   // Existing message rows are updated in place by their sequence; rows are then created only
+   // for non-empty texts whose sequence has no row yet.
    if (dts3.mensagens.Rows.Count > 0)
    { 
     for (int i = 0; i < dts3.mensagens.Rows.Count; i++)
@@ -99,11 +99,10 @@ namespace nota
      }            
     }
    }
-   else
    { 
     DataRow dr;	
     // Empty text boxes create no row, so the saved sequences can have gaps.
-    if (textBox_mensagem1.Text != string.Empty)
+    if (textBox_mensagem1.Text != string.Empty && dts3.mensagens.Select("sequencia = 1").Length == 0)
     {
      dr = dts3.mensagens.NewmensagensRow();
      dr["empresa_id"] = Empresa;
@@ -115,7 +114,7 @@ namespace nota
      dr["modelo_nota"] = modelo_nota_selecionada;	
      dts3.mensagens.Rows.Add(dr);
     }
-    if (textBox_mensagem2.Text != string.Empty)
+    if (textBox_mensagem2.Text != string.Empty && dts3.mensagens.Select("sequencia = 2").Length == 0)
     {
      dr = dts3.mensagens.NewmensagensRow();
      dr["empresa_id"] = Empresa;
@@ -126,7 +125,7 @@ namespace nota
      dr["modelo_nota"] = modelo_nota_selecionada;	
      dts3.mensagens.Rows.Add(dr);
     }
-    if (textBox_mensagem3.Text != string.Empty)
+    if (textBox_mensagem3.Text != string.Empty && dts3.mensagens.Select("sequencia = 3").Length == 0)
     {
      dr = dts3.mensagens.NewmensagensRow();
      dr["empresa_id"] = Empresa;
@@ -137,7 +136,7 @@ namespace nota
      dr["modelo_nota"] = modelo_nota_selecionada;	
      dts3.mensagens.Rows.Add(dr);
     }
-    if (textBox_mensagem4.Text != string.Empty)
+    if (textBox_mensagem4.Text != string.Empty && dts3.mensagens.Select("sequencia = 4").Length == 0)
     {
      dr = dts3.mensagens.NewmensagensRow();
      dr["empresa_id"] = Empresa;
@@ -148,7 +147,7 @@ namespace nota
      dr["modelo_nota"] = modelo_nota_selecionada;	
      dts3.mensagens.Rows.Add(dr);
     }
-    if (textBox_mensagem5.Text != string.Empty)
+    if (textBox_mensagem5.Text != string.Empty && dts3.mensagens.Select("sequencia = 5").Length == 0)
     {
      dr = dts3.mensagens.NewmensagensRow();
      dr["empresa_id"] = Empresa;
@@ -159,7 +158,7 @@ namespace nota
      dr["modelo_nota"] = modelo_nota_selecionada;	
      dts3.mensagens.Rows.Add(dr);
     }
-    if (textBox_mensagem6.Text != string.Empty)
+    if (textBox_mensagem6.Text != string.Empty && dts3.mensagens.Select("sequencia = 6").Length == 0)
     {
      dr = dts3.mensagens.NewmensagensRow();
      dr["empresa_id"] = Empresa;
@@ -170,7 +169,7 @@ namespace nota
      dr["modelo_nota"] = modelo_nota_selecionada;	
      dts3.mensagens.Rows.Add(dr);
     }
-    if (textBox_mensagem7.Text != string.Empty)
+    if (textBox_mensagem7.Text != string.Empty && dts3.mensagens.Select("sequencia = 7").Length == 0)
     {
      dr = dts3.mensagens.NewmensagensRow();
      dr["empresa_id"] = Empresa;
@@ -183,7 +182,7 @@ namespace nota
     }
     // The check runs on the untrimmed value, so text made only of spaces still creates a row
     // holding an empty description.
-    if (adicional1 != string.Empty)
+    if (adicional1 != string.Empty && dts3.mensagens.Select("sequencia = 8").Length == 0)
     {
      dr = dts3.mensagens.NewmensagensRow();
      dr["empresa_id"] = Empresa;
@@ -194,7 +193,7 @@ namespace nota
      dr["modelo_nota"] = modelo_nota_selecionada;		
      dts3.mensagens.Rows.Add(dr);
     }
-    if (adicional2 != string.Empty)
+    if (adicional2 != string.Empty && dts3.mensagens.Select("sequencia = 9").Length == 0)
     {
      dr = dts3.mensagens.NewmensagensRow();
      dr["empresa_id"] = Empresa;
@@ -205,7 +204,7 @@ namespace nota
      dr["modelo_nota"] = modelo_nota_selecionada;		
      dts3.mensagens.Rows.Add(dr);
     }
-    if (adicional3 != string.Empty)
+    if (adicional3 != string.Empty && dts3.mensagens.Select("sequencia = 10").Length == 0)
     {
      dr = dts3.mensagens.NewmensagensRow();
      dr["empresa_id"] = Empresa;
@@ -216,7 +215,7 @@ namespace nota
      dr["modelo_nota"] = modelo_nota_selecionada;		
      dts3.mensagens.Rows.Add(dr);
     }
-    if (adicional4 != string.Empty)
+    if (adicional4 != string.Empty && dts3.mensagens.Select("sequencia = 11").Length == 0)
     {
      dr = dts3.mensagens.NewmensagensRow();
      dr["empresa_id"] = Empresa;
@@ -553,7 +552,10 @@ namespace nota
     // Only open receivables are adjusted, each by the same per-instalment gap as the cash
     // movements.
     if (Convert.ToBoolean(dts4.titulos.Rows[i]["situacao"]) == true)      
+    {
      dts4.titulos.Rows[i]["valor"] = Math.Round(Convert.ToDouble(dts4.titulos.Rows[i]["valor"]) + resto_total_original_final, 2);    
+     dts4.titulos.Rows[i]["saldo"] = Math.Round(Convert.ToDouble(dts4.titulos.Rows[i]["saldo"]) + resto_total_original_final, 2);
+    }
    }
   }       
  }
