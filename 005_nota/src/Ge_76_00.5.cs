@@ -140,7 +140,7 @@ namespace nota
                     nota_posicaoBindingSource.Position = nota_posicaoBindingSource.Find("numero", 14);
                     tamanho_ = Convert.ToInt32(((DataRowView)nota_posicaoBindingSource.Current)["tamanho"]);
                         // The phone is trimmed before the cut to the field width.
-                        if (dts3.nota[0]["telefone"].ToString().Length > tamanho_) resultado = dts3.nota[0]["telefone"].ToString().Trim().Substring(0, tamanho_);
+                        if (dts3.nota[0]["telefone"].ToString().Trim().Length > tamanho_) resultado = dts3.nota[0]["telefone"].ToString().Trim().Substring(0, tamanho_);
                         else resultado = dts3.nota[0]["telefone"].ToString().Trim().Substring(0, dts3.nota[0]["telefone"].ToString().Trim().Length);
                     break;
 
@@ -1043,10 +1043,14 @@ namespace nota
                     break;
 
                 case 81: // CPF/CNPJ Transportadora
-                    // The carrier document is always laid out as a 14-digit CNPJ whenever it is
-                    // not empty. Text shorter than 14 characters makes Substring throw.
+                    // An 11-character carrier document is laid out as a CPF, and any other
+                    // non-empty one as a 14-digit CNPJ. Other text shorter than 14 characters
+                    // makes Substring throw.
                     if (string.IsNullOrEmpty(label_cnpjcpfTranportadora.Text))
                         resultado = null;
+                    else if (label_cnpjcpfTranportadora.Text.Length == 11) resultado = label_cnpjcpfTranportadora.Text.Substring(0, 3) +
+                            "." + label_cnpjcpfTranportadora.Text.Substring(3, 3) + "." + label_cnpjcpfTranportadora.Text.Substring(6, 3) +
+                            "-" + label_cnpjcpfTranportadora.Text.Substring(9, 2);
                     else resultado = label_cnpjcpfTranportadora.Text.Substring(0, 2) + "." + label_cnpjcpfTranportadora.Text.Substring(2, 3) +
                             "." + label_cnpjcpfTranportadora.Text.Substring(5, 3) + "/" + label_cnpjcpfTranportadora.Text.Substring(8, 4) +
                             "-" + label_cnpjcpfTranportadora.Text.Substring(12, 2);
