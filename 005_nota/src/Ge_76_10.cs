@@ -144,7 +144,7 @@ namespace nota
             CrystalDecisions.Shared.ParameterDiscreteValue parameterDiscreteValue_duplicata_valor1 = new CrystalDecisions.Shared.ParameterDiscreteValue();
             // Installment amounts print only when the duplicate checkbox is ticked. Otherwise a
             // single space is sent, so the parameter is never left without a current value.
-            if (Ge_76_00.frmGe_76_00.checkBox_imprimeDulicata.Checked)
+            if (Ge_76_00.frmGe_76_00.checkBox_imprimeDulicata.Checked && Ge_76_00.frmGe_76_00.dts1.caixa_movimento.Rows.Count > 0)
                 parameterDiscreteValue_duplicata_valor1.Value = Convert.ToDouble(Ge_76_00.frmGe_76_00.dts1.caixa_movimento.Rows[0]["valor"]).ToString("n2");
             else
                 parameterDiscreteValue_duplicata_valor1.Value = " ";
@@ -155,7 +155,7 @@ namespace nota
             CrystalDecisions.Shared.ParameterDiscreteValue parameterDiscreteValue_duplicata_vencimento1 = new CrystalDecisions.Shared.ParameterDiscreteValue();
             // The due date is taken as the row value's ToString, so its format is whatever the
             // column type produces. It is gated by the same checkbox as the amount.
-            if (Ge_76_00.frmGe_76_00.checkBox_imprimeDulicata.Checked)
+            if (Ge_76_00.frmGe_76_00.checkBox_imprimeDulicata.Checked && Ge_76_00.frmGe_76_00.dts1.caixa_movimento.Rows.Count > 0)
                 parameterDiscreteValue_duplicata_vencimento1.Value = Ge_76_00.frmGe_76_00.dts1.caixa_movimento.Rows[0]["vencimento"].ToString();
             else
                 parameterDiscreteValue_duplicata_vencimento1.Value = " ";
@@ -897,6 +897,14 @@ namespace nota
         {
             Ge_76_00.frmGe_76_00.dts3.nota.Clear();
             Ge_76_00.frmGe_76_00.dts3.nota_item.Clear();
+
+            CrystalDecisions.CrystalReports.Engine.ReportDocument relatorio_ = crv.ReportSource as CrystalDecisions.CrystalReports.Engine.ReportDocument;
+            if (relatorio_ != null)
+            {
+                crv.ReportSource = null;
+                relatorio_.Close();
+                relatorio_.Dispose();
+            }
         }
     }
 }
