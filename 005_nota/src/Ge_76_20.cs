@@ -286,6 +286,21 @@ namespace nota
 
         private void Ge_76_20_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (valor_invalido(checkBox_bc_icms.Checked, txt_bc_icms.Text) ||
+                valor_invalido(checkBox_valor_icms.Checked, txt_valor_icms.Text) ||
+                valor_invalido(checkBox_base_icms_s.Checked, txt_bc_icms_s.Text) ||
+                valor_invalido(checkBox_valor_icms_s.Checked, txt_valor_icms_s.Text) ||
+                valor_invalido(checkBox_total_produtos.Checked, txt_total_produtos.Text) ||
+                valor_invalido(checkBox_frete.Checked, txt_frete.Text) ||
+                valor_invalido(checkBox_seguro.Checked, txt_seguro.Text) ||
+                valor_invalido(checkBox_outras.Checked, txt_outras.Text) ||
+                valor_invalido(checkBox_total_ipi.Checked, txt_total_ipi.Text) ||
+                valor_invalido(checkBox_total_nota.Checked, txt_total_nota.Text))
+            {
+                MessageBox.Show("Informe um valor numérico válido.");
+                e.Cancel = true;
+                return;
+            }
             // This must compare against the same literal used in the Shown handler, so that values
             // are loaded from and saved to the same screen. Any other value of formulario,
             // including null, is sent to Ge_79_00.
@@ -320,6 +335,12 @@ namespace nota
                 Ge_79_00.frmGe_79_00.total_ipi_manual = this.checkBox_total_ipi.Checked ? Convert.ToDouble(txt_total_ipi.Text) : -1;
                 Ge_79_00.frmGe_79_00.total_nota_manual = this.checkBox_total_nota.Checked ? Convert.ToDouble(txt_total_nota.Text) : -1;
             }
+        }
+
+        private bool valor_invalido(bool marcado, string texto)
+        {
+            double valor;
+            return marcado && !double.TryParse(texto, out valor);
         }
 
         /// <summary>
