@@ -178,6 +178,7 @@ namespace nota
                 qde_tipo40 = 0;
                 qde_tipo50 = 0;
                 qde_tipo60 = 0;
+                ERRO_ = String.Empty;
 
                 MySaveFileDialog.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
                 MySaveFileDialog.DefaultExt = "txt";
