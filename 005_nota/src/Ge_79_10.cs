@@ -147,8 +147,10 @@ namespace nota {
 
             DadosGerais.Rows.Clear();
 
-            // The carrier id is concatenated straight from nota. If that value is empty, the IN
-            // list ends with a trailing comma.
+            string transp_ = dts3.nota.Rows[0]["transportadora"]?.ToString().Trim();
+
+            // The carrier id is concatenated straight from nota. An invoice without a carrier
+            // lists the company alone.
             DadosGerais = qualquer.RetornaDataSet("SELECT d.record_id, d.nome, d.cgc_cic, dj.inscricao_estadual, dj.nome_fantasia,"+
                     " dj.inscricao_municipal, dj.inscricao_estadual_st, dj.cnae_fiscal,"+
                     "de.numero_imovel, de.cep, de.complemento, de.endereco as rua, de.bairro, de.cidade, de.estado as uf,"+
@@ -157,8 +159,8 @@ namespace nota {
                     " estados e, pais p,diversos_contatos dc, cidades c "+ 
                     " WHERE d.record_id = dj.empresa_id AND d.record_id = de.empresa_id"+ 
                     " AND e.uf = de.estado AND c.nome_cidade = de.cidade "+ 
-                    " AND e.pais_id = p.record_id AND (d.record_id in (" + Empresa.ToString() + ", " +
-                    dts3.nota.Rows[0]["transportadora"]?.ToString() + ")) "+ 
+                    " AND e.pais_id = p.record_id AND (d.record_id in (" + Empresa.ToString() +
+                    (string.IsNullOrEmpty(transp_) ? "" : ", " + transp_) + ")) "+ 
                     " AND dc.empresa_id = d.record_id AND dc.tipo = 1 ORDER BY de.tipo_endereco, dc.local").Tables[0];
 
 
@@ -173,17 +175,18 @@ namespace nota {
             if (df.ToTable().Rows.Count > 0)
                 DadosEmitente.Rows.Add(df.ToTable().Rows[0].ItemArray);
 
-            df.RowFilter = "record_id = " + dts3.nota.Rows[0]["transportadora"]?.ToString();
+            if (!string.IsNullOrEmpty(transp_))
+                df.RowFilter = "record_id = " + transp_;
 
             DadosTransportadora = DadosGerais.Clone();
 
-            if (df.ToTable().Rows.Count > 0)
+            if (!string.IsNullOrEmpty(transp_) && df.ToTable().Rows.Count > 0)
                 DadosTransportadora.Rows.Add(df.ToTable().Rows[0].ItemArray);
 
             // If no joined row exists for the carrier, the carrier is looked up as an individual
             // through diversos_fisica. This result has no fone, record_id or codigo_municipio
             // columns. Later code reads only nome, cgc_cic, rua, numero_imovel, cidade and uf.
-            if (DadosTransportadora.Rows.Count == 0)
+            if (DadosTransportadora.Rows.Count == 0 && !string.IsNullOrEmpty(transp_))
                 DadosTransportadora = qualquer.RetornaDataSet("SELECT d.nome, d.cgc_cic, df.carteira_profissional, df.rg, df.nascimento,"+
                     "de.numero_imovel, de.cep, de.complemento ,de.endereco AS rua, "+
                     " de.bairro, de.cidade,  de.estado as uf, p.nome AS pais "+
@@ -1211,6 +1214,7 @@ namespace nota {
                         }
 
                         ((DataTable)dts3.nota).Rows[0]["info_comp2"] = info_comp3;
+                        ((DataTable)dts3.nota).Rows[0]["mostra_info2"] = mostra_infos;
 
                         // Only layout 0 receives infcpl. The continuation text reaches the report
                         // through the info_comp2 column of nota row 0, not through a parameter.
