@@ -250,7 +250,7 @@ namespace nota
                 }
                 else
                 {
-                    txtICMS.Enabled = false;
+                    txtMVA.Enabled = false;
                     ckICMSIPIbASEicms.Checked = false;
                     ckICMSIPIbASEicms.Enabled = false;
                     ckFreteICMS.Checked = false;
@@ -259,7 +259,7 @@ namespace nota
                     ckSeguroICMS.Enabled = false;
                     ckOutrasICMS.Checked = false;
                     ckOutrasICMS.Enabled = false;
-                    txtICMS.Text = "0,00";
+                    txtMVA.Text = "0,00";
                 }
                 lsMVA.Clear();
                 // Base reduction stays open only for 201, 202 and 900. Any other code sets the
