@@ -70,7 +70,11 @@ namespace nota
             // The handler is attached each time an editing control is shown. The grid reuses its
             // editing control, so the same KeyPress handler can end up attached more than once.
             if (e.Control is DataGridViewTextBoxEditingControl)
+            {
                 e.Control.KeyPress += new KeyPressEventHandler(gridEstrutura_KeyPress);
+                // The cost cell is editable only when the current row's colEdita_valor flag is true.
+                ((TextBox)e.Control).ReadOnly = gridEstrutura.CurrentCell.OwningColumn == colCustoEstr && !Convert.ToBoolean(gridEstrutura.CurrentRow.Cells["colEdita_valor"].Value);
+            }
         }
         private void gridEstrutura_KeyPress(object sender, KeyPressEventArgs e)
         {
