@@ -447,6 +447,20 @@ namespace nota
             // Moving focus off the grid pushes any pending cell edit into the bound row before the
             // rows are read.
             ckCalcMan.Focus();
+            // EndEdit commits the current cell so its value is part of the check, of the totals and
+            // of the table copied back.
+            gridItens.EndEdit();
+
+            // The whole save is refused on the first row above 2; rows are checked before the
+            // totals are zeroed, so the invoice form's fields are left untouched.
+            foreach (DataRow linha in dtICMSUFDest.Rows)
+            {
+                if (Convert.ToDecimal(linha["pFCPUFDest"]) > 2m)
+                {
+                    MessageBox.Show("Percentual de Fundo de Combate à Pobreza não pode ser maior que 2%!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
+            }
             // Totals are zeroed before the loop so a second save does not add on top of the first;
             // they are rebuilt from every row of the local table.
             Ge_79_00.frmGe_79_00.totalICMSPartUFDest = 0m;
@@ -454,20 +468,9 @@ namespace nota
             Ge_79_00.frmGe_79_00.totalICMSCombPobre = 0m;
             Ge_79_00.frmGe_79_00.total_vFCP = 0m;
             Ge_79_00.frmGe_79_00.TotalvICMSDeson = 0d;
-            // EndEdit commits the current cell so its value is part of the totals and of the table
-            // copied back.
-            gridItens.EndEdit();
 
             foreach (DataRow linha in dtICMSUFDest.Rows)
             {
-                // The whole save is refused on the first row above 2, and totals already
-                // accumulated for earlier rows stay in the invoice form's fields, since they were
-                // zeroed before the loop and nothing restores them.
-                if (Convert.ToDecimal(linha["pFCPUFDest"]) > 2m)
-                {
-                    MessageBox.Show("Percentual de Fundo de Combate à Pobreza não pode ser maior que 2%!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    return;
-                }
                 Ge_79_00.frmGe_79_00.totalICMSCombPobre += Convert.ToDecimal(linha["vFCPUFDest"]);
                 Ge_79_00.frmGe_79_00.totalICMSPartUFDest += Convert.ToDecimal(linha["vICMSUFDest"]);
                 Ge_79_00.frmGe_79_00.totalICMSPartUFRem += Convert.ToDecimal(linha["vICMSUFRemet"]);
