@@ -78,7 +78,7 @@ namespace nota
                         foreach (var item in nodeList)
                         {
                             XmlElement itemElement = (XmlElement)item;
-                            destinatario_cnpj = itemElement.GetElementsByTagName("CNPJ")[0].InnerText;
+                            destinatario_cnpj = (itemElement.GetElementsByTagName("CNPJ")[0] ?? itemElement.GetElementsByTagName("CPF")[0]).InnerText;
                             destinatario_nome = itemElement.GetElementsByTagName("xNome")[0].InnerText;
                         }
 
@@ -167,10 +167,10 @@ namespace nota
 
             if (ds.Tables.Contains("transporta"))
             {
-                if (ds.Tables["transp"].Columns.Contains("CNPJ")) lCnpj.Add("'" + ds.Tables["dest"].Rows[0]["transp"].ToString().Replace("'", "''") + "'");
+                if (ds.Tables["transporta"].Columns.Contains("CNPJ")) lCnpj.Add("'" + ds.Tables["transporta"].Rows[0]["CNPJ"].ToString().Replace("'", "''") + "'");
             }
 
-            DataTable dt = sql_.RetornaDataSet("SELECT d.cgc_cic, d.nome, dc.descricao, ec.curva_abc " +
+            DataTable dt = lCnpj.Count == 0 ? new DataTable() : sql_.RetornaDataSet("SELECT d.cgc_cic, d.nome, dc.descricao, ec.curva_abc " +
             " FROM diversos d, diversos_contatos dc, empresa_clientes ec " +
             " WHERE d.record_id = dc.empresa_id " +
             " AND ec.cliente_id = d.record_id " +
@@ -336,7 +336,7 @@ namespace nota
                     for (int i = nfini; i <= nffin; i++)
                     {
                         long retorno = sql_.RetornaUpdate("UPDATE nota SET status = false, motivo_cancelamento = '" + txt_justificativa2.Text.Trim().Replace("'", "''") + "', resposta_situacao = '" + xMotivo.Replace("'", "''") + "' " +
-                            " WHERE nota = " + i + " AND uso = 6 ANd empresa_id = " + Empresa);
+                            " WHERE nota = " + i + " AND uso = 6 ANd empresa_id = " + Empresa + " AND modelo_nota = 9");
 
                         Mestre.classes.estorno estorno = new Mestre.classes.estorno("Ge_81_00", i.ToString(), 9, Empresa, caixa_id);
 
