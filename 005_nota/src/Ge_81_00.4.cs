@@ -386,9 +386,10 @@ namespace nota
                                 return;
                             }
 
+                            List<string> comandos = new List<string>();
                             if (dtXml.Rows.Count > 0)
                             {
-                                sql.RetornaUpdate("DELETE FROM atividade_economica WHERE uso = 6 AND modelo_nota = 9 AND empresa_id  = " + Empresa + " AND nota = " + dtNota.Rows[0]["nota"]);
+                                comandos.Add("DELETE FROM atividade_economica WHERE uso = 6 AND modelo_nota = 9 AND empresa_id  = " + Empresa + " AND nota = " + dtNota.Rows[0]["nota"]);
                             }
 
                             string dataEmissao = ds.Tables["ide"].Rows[0]["dhEmi"].ToString();
@@ -396,7 +397,8 @@ namespace nota
 
                             string sqlInsert = "INSERT INTO atividade_economica (empresa_id,nota,xml,situacao,email, cliente_id,data_emissao,data_hora_autorizacao,total,pedido,uso,modelo_nota) VALUES (" + Empresa + "," + dtNota.Rows[0]["nota"] + ",'" + conteudoXml.Replace("'", "''") + "',8,false," + dtNota.Rows[0]["cliente_id"] + ", '" + Convert.ToDateTime(dataEmissao).ToString("dd/MM/yyyy HH:mm:ss") + "', '" + Convert.ToDateTime(dataAutorizacao).ToString("dd/MM/yyyy HH:mm:ss") + "', " + Convert.ToDouble(dtNota.Rows[0]["total"]).ToString().Replace(".", "").Replace(",", ".") + "," + dtNota.Rows[0]["pedido"] + ", 6,9)";
 
-                            long gravou = sql.RetornaUpdate(sqlInsert);
+                            comandos.Add(sqlInsert);
+                            long gravou = sql.RetornaUpdate(comandos);
 
                             if (gravou > 0)
                             {
