@@ -499,10 +499,9 @@ namespace nota
                 string link = (Path.Combine(padrao.utilitarios.endereco_servidor, "schemas_mdfe300.zip"));
                 string zip = (Path.Combine(caminho, "schemas_mdfe300.zip"));
 
-                // The check uses only the bare name "schemas_mdfe300", which resolves against the
-                // current working directory and not the mdfe folder, so whether the download runs
-                // depends on that directory.
-                if (!Directory.Exists(Path.GetFileNameWithoutExtension(zip)))
+                // The check looks for the "schemas_mdfe300" folder inside the mdfe folder, and the
+                // download runs only when that folder is missing.
+                if (!Directory.Exists(Path.Combine(caminho, Path.GetFileNameWithoutExtension(zip))))
                 {
                     if (!Directory.Exists(caminho))
                         Directory.CreateDirectory(caminho);
