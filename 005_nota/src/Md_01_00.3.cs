@@ -387,6 +387,7 @@ namespace nota
 
                 for (int i = 0; i < dtReboque.Rows.Count; i++)
                 {
+                    if (dtReboque.Rows[i].RowState != DataRowState.Deleted && dtReboque.Rows[i].RowState != DataRowState.Detached)
                     {
                         if (Convert.ToBoolean(dtReboque.Rows[i]["proprietario"]) == false)
                         {
@@ -410,7 +411,7 @@ namespace nota
                     }
                     if (string.IsNullOrEmpty(dtPedagio.Rows[i]["nCompra"].ToString()))
                         InserirErro("Número do comprovante de compra é inválido!", gridCondutores, tabMDFe, tabValePedagio, null);
-                    else if (Convert.ToInt32(dtPedagio.Rows[i]["nCompra"].ToString()) == 0)
+                    else if (dtPedagio.Rows[i]["nCompra"].ToString().Trim().Trim('0').Length == 0)
                         InserirErro("Número do comprovante de compra é inválido!", gridCondutores, tabMDFe, tabValePedagio, null);
                 }
 
