@@ -100,19 +100,13 @@ namespace nota
                             ge_63_00.ShowDialog();
                             if (ge_63_00.drRetorno != null)
                             {
-                                DataRow[] dr = dtCondutor.Select("CPF = '" + ge_63_00.drRetorno["cgc_cic"].ToString() + "'");
-                                if (dr.Length == 0)
-                                {
-                                    gridReboques.CurrentRow.Cells["colCNPJReb"].Value = ge_63_00.drRetorno["cgc_cic"];
-                                    gridReboques.CurrentRow.Cells["colNomeReb"].Value = ge_63_00.drRetorno["nome"];
-                                    gridReboques.CurrentRow.Cells["colIEReb"].Value = ge_63_00.drRetorno["inscricao_estadual"];
-                                    gridReboques.CurrentRow.Cells["colUFReb"].Value = ge_63_00.drRetorno["estado"];
-                                    // A newly chosen owner always starts with owner type "0 -
-                                    // TAC-Agregado", which the user can change afterwards.
-                                    gridReboques.CurrentRow.Cells["colTpProReb"].Value = "0 - TAC-Agregado";
-                                }
-                                else
-                                    MessageBox.Show("Condutor já existe!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                gridReboques.CurrentRow.Cells["colCNPJReb"].Value = ge_63_00.drRetorno["cgc_cic"];
+                                gridReboques.CurrentRow.Cells["colNomeReb"].Value = ge_63_00.drRetorno["nome"];
+                                gridReboques.CurrentRow.Cells["colIEReb"].Value = ge_63_00.drRetorno["inscricao_estadual"];
+                                gridReboques.CurrentRow.Cells["colUFReb"].Value = ge_63_00.drRetorno["estado"];
+                                // A newly chosen owner always starts with owner type "0 -
+                                // TAC-Agregado", which the user can change afterwards.
+                                gridReboques.CurrentRow.Cells["colTpProReb"].Value = "0 - TAC-Agregado";
                             }
                         }
                         break;
@@ -536,6 +530,7 @@ namespace nota
             x.WriteElementString("ImprimeQRCode", ckQRCode.Checked.ToString());
             x.WriteEndElement();
             x.WriteEndElement();
+            w.Close();
             w = x;
             w.Flush();
             w.Close();
@@ -591,7 +586,8 @@ namespace nota
                     // an index out of range, throws and falls into the catch below.
                     cbOrientacao.SelectedIndex = Convert.ToInt32(VerificaCampo(dsTeste, "parametros", "orientacao", "0")) - 1;
                     txtEmailContador.Text = VerificaCampo(dsTeste, "parametros", "emailContador", "");
-                    txtApoliceSeguro.Text = txtRNTRCPadrao.Text = VerificaCampo(dsTeste, "parametros", "RNTRCPadrao", "");
+                    txtApoliceSeguro.Text = VerificaCampo(dsTeste, "parametros", "apoliceSeguro", "");
+                    txtRNTRCPadrao.Text = VerificaCampo(dsTeste, "parametros", "RNTRCPadrao", "");
                     ckQRCode.Checked = Convert.ToBoolean(VerificaCampo(dsTeste, "parametros", "ImprimeQRCode", "false"));
                     // Anything other than "2" selects production. A missing element defaults to
                     // "2", so an incomplete configuration falls back to homologation.
