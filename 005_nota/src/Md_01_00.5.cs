@@ -260,7 +260,7 @@ namespace nota
                     {
                         gridNFe.EndEdit();
                         long numeroNota;
-                        if (!string.IsNullOrEmpty(gridNFe.CurrentRow.Cells["nNota"].Value.ToString())
+                        if (!string.IsNullOrEmpty(gridNFe.CurrentRow.Cells["nNota"].Value?.ToString())
                             && long.TryParse(gridNFe.CurrentRow.Cells["nNota"].Value.ToString(), out numeroNota))
                         {
                             // Only an invoice of this company with the matched USO and model
