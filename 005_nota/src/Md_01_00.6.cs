@@ -264,8 +264,8 @@ namespace nota
                                         drProprietarioVeicPrincipal = dtProprietario.NewRow();
                                         // The existence of a CNPJ column only shows that some prop
                                         // row had one. For an owner identified by CPF in that
-                                        // table, the value read here is DBNull.
-                                        if (dsMDFe.Tables["prop"].Columns.Contains("CNPJ"))
+                                        // table, the CNPJ is DBNull, so the CPF column is read.
+                                        if (dsMDFe.Tables["prop"].Columns.Contains("CNPJ") && (drProp[0]["CNPJ"] != DBNull.Value || !dsMDFe.Tables["prop"].Columns.Contains("CPF")))
                                         {
                                             drProprietarioVeicPrincipal["cgc_cic"] = drProp[0]["CNPJ"];
                                         }
@@ -313,19 +313,18 @@ namespace nota
                                 for (int RB = 0; RB < dsMDFe.Tables["veicReboque"].Rows.Count; RB++)
                                 {
                                     DataRow NovaLinha8 = dtReboque.NewRow();
-                                    // VerificaCampo reads one fixed row of the whole table, not
-                                    // row RB. With several trailers, the cInt, capKG, capM3 and
-                                    // tpCar values are therefore the same for every trailer; only
-                                    // placa and tara come from the trailer's own row.
-                                    NovaLinha8["cInt"] = VerificaCampo(dsMDFe, "veicReboque", "cInt", "");
+                                    // The cInt, capKG, capM3 and tpCar values are read from row
+                                    // RB, like placa and tara. The UF still comes from
+                                    // VerificaCampo, which reads one fixed row of the whole table.
+                                    NovaLinha8["cInt"] = CampoLinha(dsMDFe.Tables["veicReboque"].Rows[RB], "cInt", "");
                                     NovaLinha8["placa"] = dsMDFe.Tables["veicReboque"].Rows[RB]["placa"].ToString();
                                     // Decimal points from the XML are changed to commas so the
                                     // grid shows and parses them in the comma-decimal culture the
                                     // screen uses. The same conversion is applied to toll values
                                     // and totals.
                                     NovaLinha8["tara"] = dsMDFe.Tables["veicReboque"].Rows[RB]["tara"].ToString().Replace(".", ",");
-                                    NovaLinha8["capKG"] = VerificaCampo(dsMDFe, "veicReboque", "capKG", "0");
-                                    NovaLinha8["capM3"] = VerificaCampo(dsMDFe, "veicReboque", "capM3", "0");
+                                    NovaLinha8["capKG"] = CampoLinha(dsMDFe.Tables["veicReboque"].Rows[RB], "capKG", "0");
+                                    NovaLinha8["capM3"] = CampoLinha(dsMDFe.Tables["veicReboque"].Rows[RB], "capM3", "0");
                                     NovaLinha8["proprietario"] = true;
                                     string selecionado = "";
                                     for (int CC = 0; CC < coCarro.Items.Count; CC++)
@@ -333,7 +332,7 @@ namespace nota
                                         // The body type is matched against the 2-character prefix
                                         // of the column's combo items. An item shorter than two
                                         // characters makes Substring throw.
-                                        if (VerificaCampo(dsMDFe, "veicReboque", "tpCar", "0") == coCarro.Items[CC].ToString().Substring(0, 2))
+                                        if (CampoLinha(dsMDFe.Tables["veicReboque"].Rows[RB], "tpCar", "0") == coCarro.Items[CC].ToString().Substring(0, 2))
                                         {
                                             selecionado = coCarro.Items[CC].ToString();
                                         }
@@ -486,10 +485,10 @@ namespace nota
                                     DataRow NovaLinha15 = dtVagoes.NewRow();
                                     NovaLinha15["pesoBC"] = dsMDFe.Tables["vag"].Rows[vg]["pesoBC"];
                                     NovaLinha15["pesoR"] = dsMDFe.Tables["vag"].Rows[vg]["pesoR"];
-                                    NovaLinha15["tpVag"] = VerificaCampo(dsMDFe, "vag", "tpVag", "");
+                                    NovaLinha15["tpVag"] = CampoLinha(dsMDFe.Tables["vag"].Rows[vg], "tpVag", "");
                                     NovaLinha15["serie"] = dsMDFe.Tables["vag"].Rows[vg]["serie"];
                                     NovaLinha15["nVag"] = dsMDFe.Tables["vag"].Rows[vg]["nVag"];
-                                    NovaLinha15["nSeq"] = VerificaCampo(dsMDFe, "vag", "nSeq", "");
+                                    NovaLinha15["nSeq"] = CampoLinha(dsMDFe.Tables["vag"].Rows[vg], "nSeq", "");
                                     NovaLinha15["TU"] = dsMDFe.Tables["vag"].Rows[vg]["TU"];
                                     dtVagoes.Rows.Add(NovaLinha15);
                                 }
@@ -571,23 +570,25 @@ namespace nota
                                 for (int SG = 0; SG < dsMDFe.Tables["seg"].Rows.Count; SG++)
                                 {
                                     DataRow dtNR_seg = dtSeguroCarga.NewRow();
-                                    // Responsibility and insurer fields are read once, not per seg
-                                    // row, so every insurance row repeats the same responsible
-                                    // party and insurer. The check compares against "1", while the
+                                    // Responsibility and insurer fields are read from the infResp
+                                    // and infSeg rows linked to seg row SG through seg_Id. The
+                                    // check compares against "1", while the
                                     // fallback text only keeps the default from matching.
-                                    if (VerificaCampo(dsMDFe, "infResp", "respSeg", "1- Emitente do MDF-e") == "1")
+                                    DataRow drResp = LinhaFilha(dsMDFe, "infResp", "seg_Id", SG);
+                                    DataRow drInfSeg = LinhaFilha(dsMDFe, "infSeg", "seg_Id", SG);
+                                    if (CampoLinha(drResp, "respSeg", "1- Emitente do MDF-e") == "1")
                                         dtNR_seg["respSeg"] = "1-Emitente do MDF-e";
                                     else
                                         dtNR_seg["respSeg"] = "2-Responsável pela contratação do serviço de transporte (contratante)";
 
                                     // infResp is used without a Contains check, so a seg element
                                     // without infResp throws here.
-                                    if (dsMDFe.Tables["infResp"].Columns.Contains("CNPJ"))
-                                        dtNR_seg["CNPJ"] = VerificaCampo(dsMDFe, "infResp", "CNPJ", "");
+                                    if (dsMDFe.Tables["infResp"].Columns.Contains("CNPJ") && (CampoLinha(drResp, "CNPJ", "") != "" || !dsMDFe.Tables["infResp"].Columns.Contains("CPF")))
+                                        dtNR_seg["CNPJ"] = CampoLinha(drResp, "CNPJ", "");
                                     else if (dsMDFe.Tables["infResp"].Columns.Contains("CPF"))
-                                        dtNR_seg["CNPJ"] = VerificaCampo(dsMDFe, "infResp", "CPF", "");
-                                    dtNR_seg["xSeg"] = VerificaCampo(dsMDFe, "infSeg", "xSeg", "");
-                                    dtNR_seg["CNPJ_Seguradora"] = VerificaCampo(dsMDFe, "infSeg", "CNPJ", "");
+                                        dtNR_seg["CNPJ"] = CampoLinha(drResp, "CPF", "");
+                                    dtNR_seg["xSeg"] = CampoLinha(drInfSeg, "xSeg", "");
+                                    dtNR_seg["CNPJ_Seguradora"] = CampoLinha(drInfSeg, "CNPJ", "");
                                     dtSeguroCarga.Rows.Add(dtNR_seg);
                                 }
                                 txtApoliceSeg.Text = VerificaCampo(dsMDFe, "seg", "nApol", "");
@@ -749,6 +750,21 @@ namespace nota
             }
             // With an empty combo this throws, because there is no item 0.
             return cb.Items[0].ToString();
+        }
+
+        private string CampoLinha(DataRow linha, string campo, string valorPadrao)
+        {
+            if (linha == null || !linha.Table.Columns.Contains(campo) || linha[campo] == DBNull.Value)
+                return valorPadrao;
+            return linha[campo].ToString();
+        }
+
+        private DataRow LinhaFilha(DataSet ds, string tabela, string colunaPai, int indice)
+        {
+            if (!ds.Tables.Contains(tabela) || !ds.Tables[tabela].Columns.Contains(colunaPai))
+                return null;
+            DataRow[] linhas = ds.Tables[tabela].Select(colunaPai + " = " + indice.ToString());
+            return linhas.Length > 0 ? linhas[0] : null;
         }
     }
 
