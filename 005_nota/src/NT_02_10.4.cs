@@ -127,9 +127,9 @@ namespace nota
                         if (cbCampoClonar.Text == "NCM")
                             ncms = Nt_03_00.nt_03_00.dsConfig.dtICMSporCFO.Select("ncm = '" + cbNCMOrigem.Text.Trim() + "'");
                         else if (cbCampoClonar.Text == "CFOP")
-                            ncms = Nt_03_00.nt_03_00.dsConfig.dtICMSporCFO.Select("cfop = '" + cbNCMOrigem.Text.Trim() + "'");
+                            ncms = Nt_03_00.nt_03_00.dsConfig.dtICMSporCFO.Select("CFO = '" + cbNCMOrigem.Text.Trim() + "'");
                         else if (cbCampoClonar.Text == "Produto")
-                            ncms = Nt_03_00.nt_03_00.dsConfig.dtICMSporCFO.Select("produto = '" + cbNCMOrigem.Text.Trim() + "'");
+                            ncms = Nt_03_00.nt_03_00.dsConfig.dtICMSporCFO.Select("cod_produto = '" + cbNCMOrigem.Text.Trim() + "'");
                         else if (cbCampoClonar.Text == "UF")
                             ncms = Nt_03_00.nt_03_00.dsConfig.dtICMSporCFO.Select("estado = '" + cbNCMOrigem.Text.Trim() + "'");
 
@@ -224,10 +224,16 @@ namespace nota
                         break;
 
                     case "substituicao":
-                        // Substitution rules are always searched by NCM, whatever field is chosen
-                        // to clone. An empty match returns without closing the form, unlike the
-                        // other cases.
-                        ncms = Nt_03_00.nt_03_00.dsConfig.dtSubstituicao.Select("ncm = '" + cbNCMOrigem.Text.Trim() + "'");
+                        // Substitution rules are searched by the field chosen to clone. An empty
+                        // match returns without closing the form, unlike the other cases.
+                        if (cbCampoClonar.Text == "NCM")
+                            ncms = Nt_03_00.nt_03_00.dsConfig.dtSubstituicao.Select("ncm = '" + cbNCMOrigem.Text.Trim() + "'");
+                        else if (cbCampoClonar.Text == "CFOP")
+                            ncms = Nt_03_00.nt_03_00.dsConfig.dtSubstituicao.Select("cfop = '" + cbNCMOrigem.Text.Trim() + "'");
+                        else if (cbCampoClonar.Text == "Produto")
+                            ncms = Nt_03_00.nt_03_00.dsConfig.dtSubstituicao.Select("produto = '" + cbNCMOrigem.Text.Trim() + "'");
+                        else if (cbCampoClonar.Text == "UF")
+                            ncms = Nt_03_00.nt_03_00.dsConfig.dtSubstituicao.Select("estado = '" + cbNCMOrigem.Text.Trim() + "'");
                         if (ncms.Length == 0)
                             return;
 
@@ -240,8 +246,8 @@ namespace nota
                                 row["perc_subst"] = item["perc_subst"];
                                 row["MVA"] = item["MVA"];
 
-                                // Only NCM, CFOP and Produto can be targets here. UF has no
-                                // branch, so estado is copied only when default values are kept.
+                                // NCM, CFOP and Produto are set here. For UF the target is
+                                // set after estado is copied from the source below.
                                 if (cbCampoClonar.Text == "NCM")
                                     row["NCM"] = lstDestino.Items[lst].ToString().Replace("=", "").Replace("[", "").Replace("]", "").Replace("!", "").Replace("#", "") + cbOperadorDestino.Text;
                                 else
@@ -257,11 +263,14 @@ namespace nota
                                 else
                                     row["produto"] = item["produto"];
 
-                                // With overrides on, contribuinte, pessoa, regime and estado are
-                                // not copied and stay at the new row's defaults. Only the else
-                                // branch copies them.
+                                // contribuinte, pessoa, regime and estado are copied from the
+                                // source in both branches.
                                 if (!ckClonePadroes.Checked)
                                 {
+                                    row["contribuinte"] = item["contribuinte"];
+                                    row["pessoa"] = item["pessoa"];
+                                    row["regime"] = item["regime"];
+                                    row["estado"] = item["estado"];
                                     DataRow[] newrows = dtCloneValor.Select("original = 'MVA'");
                                     if (newrows.Length != 0)
                                     {
@@ -331,6 +340,8 @@ namespace nota
                                     row["regime"] = item["regime"];
                                     row["estado"] = item["estado"];
                                 }
+                                if (cbCampoClonar.Text == "UF")
+                                    row["estado"] = lstDestino.Items[lst].ToString();
 
                                 // The form is not closed after a substitution clone, so it stays
                                 // open for more copies.
