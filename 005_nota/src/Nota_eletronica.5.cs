@@ -831,6 +831,12 @@ namespace nota
                         this.SVCR_AutorizacaoH.nfeCabecMsgValue = SVCR_AutorizacaoH_cabeca;
                         this.SVCR_AutorizacaoH.Url = RetornaWebServiceScan(vUF.ToString(), vAmbiente.ToString(), this.cVersaoDados, "1", "2");
                     }
+                    else if (this.cVersaoDados == "4.00")
+                    {
+                        wsContRSAutoriza = new wsContRSAut400.NFeAutorizacao4();
+                        this.wsContRSAutoriza.ClientCertificates.Add(this.oCertificado);
+                        this.wsContRSAutoriza.Url = RetornaWebServiceScan(vUF.ToString(), vAmbiente.ToString(), this.cVersaoDados, "1", "2");
+                    }
                 }
                 // AN - AMBIENTE NACIONAL ou SVAN - SEFAZ VIRTUAL - AMBIENTE NACIONAL
                 else
