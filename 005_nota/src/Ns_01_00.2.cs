@@ -402,11 +402,11 @@ namespace nota
 
                 // The column holds the service location as "UF|city". A value that is missing from
                 // the combo is added first so that its text can still be shown. A value with no
-                // '|' throws at split[1].
+                // '|' is not shown.
                 if (!String.IsNullOrEmpty(dts3.nota.Rows[0]["nfe_chave_acesso"].ToString()))
                 {
                     string[] split = dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Split('|');
-                    if (split.Length > 0)
+                    if (split.Length > 1)
                     {
                         if (cbUFPrestacao.Items.Contains(split[0]))
                             cbUFPrestacao.Text = split[0];
@@ -523,8 +523,8 @@ namespace nota
                 string str = "codigo='" + grd.Rows[grd.CurrentRow.Index].Cells[0].Value.ToString() + "'";
                 DataRow[] drEstoque = re_05_00.dtEstoque.Select(str);
                 DataRow[] drUnidade = re_05_00.dtUnidade.Select("record_id='" + drEstoque[0]["unidade"].ToString() + "'");
-                // Only stock items of tipo 3 (services) are accepted. The empty catch below
-                // silently drops any failure, such as a code without a unit, without a sale price,
+                // Only stock items of tipo 3 (services) are accepted. The catch below
+                // reports any failure, such as a code without a unit, without a sale price,
                 // or a quantity that is not numeric.
                 if (drEstoque[0]["tipo"].ToString() != "3")
                 {
@@ -533,15 +533,16 @@ namespace nota
                 else
                 {
 
+                    // The price comes from estoque_venda for this company, not from the grid. A
+                    // missing row throws at Rows[0], and the catch below reports it.
+                    string str_sql_ = "SELECT valor FROM estoque_venda WHERE empresa_id=" + Empresa + " AND codigo='" + drEstoque[0]["codigo"].ToString().Replace("'", "''") + "'";
+                    Double _unitario = Convert.ToDouble(sql_.RetornaDataSet(str_sql_).Tables[0].Rows[0]["valor"]);
+                    Double _quantidade = Convert.ToDouble(re_05_00.txtQuantidade.Text);
+
                     // In single-item mode the new service replaces the existing item rather than
                     // being added.
                     if (ns_01_00.qtde_permitida == 1)
                         ns_01_00.dts3.nota_item.Clear();
-
-                    // The price comes from estoque_venda for this company, not from the grid. A
-                    // missing row throws at Rows[0], and the empty catch swallows it.
-                    string str_sql_ = "SELECT valor FROM estoque_venda WHERE empresa_id=" + Empresa + " AND codigo='" + drEstoque[0]["codigo"].ToString().Replace("'", "''") + "'";
-                    Double _unitario = Convert.ToDouble(sql_.RetornaDataSet(str_sql_).Tables[0].Rows[0]["valor"]);
 
                     dataset.dts3.nota_itemRow dr = ns_01_00.dts3.nota_item.Newnota_itemRow();
                     dr.empresa_id = Empresa;
@@ -562,7 +563,7 @@ namespace nota
                     dr.ipi = 0;
                     dr.destino = 0;
                     dr.estoque_id = Convert.ToInt32(drEstoque[0]["record_id"]);
-                    dr.quantidade = Convert.ToDouble(re_05_00.txtQuantidade.Text);
+                    dr.quantidade = _quantidade;
                     dr.ipi_percentual = Convert.ToDouble(drEstoque[0]["percentual_ipi"]);
                     dr.icms_percentual = Convert.ToDouble(drEstoque[0]["icmsv"]);
                     dr.unitario = _unitario; // preco
@@ -604,7 +605,10 @@ namespace nota
                 }
 
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "ATENÇÃO !!!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
         }
 
         void gridbusca_PreviewKeyDown(object sender, System.Windows.Forms.PreviewKeyDownEventArgs e)
