@@ -268,7 +268,7 @@ namespace nota
 
                     // NullReferenceException is taken to mean the sales order screen behind
                     // financeiro.Ge_23_23.ge_23_00 is not open. The form shows a message and
-                    // closes. Any other exception is swallowed and the stage simply stops
+                    // closes. Any other exception is shown in a message and the stage stops
                     // part-way.
                     try
                     {
@@ -322,10 +322,11 @@ namespace nota
                             for (int i = 0; i < dtPedidoItemOriginal.Rows.Count; i++)
                             {
 
-                                // Quantity comes from the live pedido_item row and the unit price
-                                // from the snapshot, rounded to three places. For example, 3 ×
-                                // 12,345 gives 37,035.
-                                double subtotal = Math.Round(Convert.ToDouble(financeiro.Ge_23_23.ge_23_00.dts4.pedido_item.Rows[i]["quantidade"]) * Convert.ToDouble(dtPedidoItemOriginal.Rows[i]["unitario"]), 3);
+                                // Quantity comes from the live pedido_item row while that row
+                                // exists, otherwise from the snapshot, and the unit price from the
+                                // snapshot, rounded to three places. For example, 3 × 12,345 gives
+                                // 37,035.
+                                double subtotal = Math.Round(Convert.ToDouble(i < financeiro.Ge_23_23.ge_23_00.dts4.pedido_item.Rows.Count ? financeiro.Ge_23_23.ge_23_00.dts4.pedido_item.Rows[i]["quantidade"] : dtPedidoItemOriginal.Rows[i]["quantidade"]) * Convert.ToDouble(dtPedidoItemOriginal.Rows[i]["unitario"]), 3);
 
                                 // Items whose code starts with BEN (case-insensitive) add to tb,
                                 // and items starting with DESC add to td. Others only appear in
@@ -437,8 +438,9 @@ namespace nota
 
                         Close();
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
                     break;
@@ -488,12 +490,12 @@ namespace nota
 
                             StringBuilder sb = new StringBuilder();
 
-                            // Prices come from the snapshot and quantities from the live table, as
-                            // in the block above.
+                            // Prices come from the snapshot and quantities from the live table
+                            // while its rows exist, as in the block above.
                             for (int i = 0; i < dtPedidoItemOriginal.Rows.Count; i++)
                             {
 
-                                double subtotal = Math.Round(Convert.ToDouble(financeiro.Ge_23_23.ge_23_00.dts4.pedido_item.Rows[i]["quantidade"]) * Convert.ToDouble(dtPedidoItemOriginal.Rows[i]["unitario"]), 3);
+                                double subtotal = Math.Round(Convert.ToDouble(i < financeiro.Ge_23_23.ge_23_00.dts4.pedido_item.Rows.Count ? financeiro.Ge_23_23.ge_23_00.dts4.pedido_item.Rows[i]["quantidade"] : dtPedidoItemOriginal.Rows[i]["quantidade"]) * Convert.ToDouble(dtPedidoItemOriginal.Rows[i]["unitario"]), 3);
 
                                 if (dtPedidoItemOriginal.Rows[i]["codigo"].ToString().ToUpper().StartsWith("BEN")) tb += subtotal;
                                 else if (dtPedidoItemOriginal.Rows[i]["codigo"].ToString().ToUpper().StartsWith("DESC")) td += subtotal;
@@ -742,8 +744,9 @@ namespace nota
 
                         Close();
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
                     break;
@@ -865,9 +868,17 @@ namespace nota
 
 
 
-                        // The net here reads the PIS, COFINS and CSLL boxes as they stand before
-                        // the recalculation just below, so these new values first affect the net
-                        // on the next pass.
+                        txt_valor_pis.Text = (Convert.ToDouble(txt_aliquota_pis.Text) / 100 *
+                        Convert.ToDouble(valor_pedido)).ToString("n2");
+
+                        txt_valor_cofins.Text = (Convert.ToDouble(txt_aliquota_cofins.Text) / 100 *
+                        Convert.ToDouble(valor_pedido)).ToString("n2");
+
+                        txt_valor_csll.Text = (Convert.ToDouble(txt_aliquota_csll.Text) / 100 *
+                        Convert.ToDouble(valor_pedido)).ToString("n2");
+
+                        // The net here reads the PIS, COFINS and CSLL boxes after the
+                        // recalculation just above, so it includes these new values.
                         txt_valor_liquido.Text = Math.Round(
               Convert.ToDouble(txt_total_servico.Text) -
               Convert.ToDouble(txt_valor_pis.Text) - Convert.ToDouble(txt_valor_cofins.Text) -
@@ -877,15 +888,6 @@ namespace nota
 
                         txt_base_calculo.Text = Math.Round(
                                                    Convert.ToDouble(txt_total_servico.Text) - Convert.ToDouble(txt_deducao.Text) - Convert.ToDouble(txt_desc_incondicionado.Text), 2).ToString("n2");
-
-                        txt_valor_pis.Text = (Convert.ToDouble(txt_aliquota_pis.Text) / 100 *
-                        Convert.ToDouble(valor_pedido)).ToString("n2");
-
-                        txt_valor_cofins.Text = (Convert.ToDouble(txt_aliquota_cofins.Text) / 100 *
-                        Convert.ToDouble(valor_pedido)).ToString("n2");
-
-                        txt_valor_csll.Text = (Convert.ToDouble(txt_aliquota_csll.Text) / 100 *
-                        Convert.ToDouble(valor_pedido)).ToString("n2");
 
                         txt_total_receber.Text = txt_valor_liquido.Text;
 
@@ -1110,8 +1112,13 @@ namespace nota
                             txt_aliquota_inss.Visible = false;
                         }
 
-                        // The net reads the INSS box before it is recomputed just below, so a new
-                        // INSS amount reaches the net only on the next pass.
+                        // INSS on the gross service total. For example, 5,50 % of 2000,00 gives
+                        // 110,00.
+                        txt_valor_inss.Text = (Convert.ToDouble(txt_aliquota_inss.Text) / 100 *
+                          Convert.ToDouble(txt_total_servico.Text)).ToString("n2");
+
+                        // The net reads the INSS box after it is recomputed just above, so it
+                        // includes the new INSS amount.
                         txt_valor_liquido.Text = Math.Round(
                Convert.ToDouble(txt_total_servico.Text) -
                Convert.ToDouble(txt_valor_pis.Text) - Convert.ToDouble(txt_valor_cofins.Text) -
@@ -1121,11 +1128,6 @@ namespace nota
 
                         txt_base_calculo.Text = Math.Round(
                                                    Convert.ToDouble(txt_total_servico.Text) - Convert.ToDouble(txt_deducao.Text) - Convert.ToDouble(txt_desc_incondicionado.Text), 2).ToString("n2");
-
-                        // INSS on the gross service total. For example, 5,50 % of 2000,00 gives
-                        // 110,00.
-                        txt_valor_inss.Text = (Convert.ToDouble(txt_aliquota_inss.Text) / 100 *
-                          Convert.ToDouble(txt_total_servico.Text)).ToString("n2");
 
                         txt_total_receber.Text = txt_valor_liquido.Text;
 
@@ -1845,8 +1847,17 @@ namespace nota
                         double valor_pedido = Convert.ToDouble(financeiro.Ge_23_23.ge_23_00.dts4.pedido_item.Rows[0]["quantidade"]) *
                                      Convert.ToDouble(financeiro.Ge_23_23.ge_23_00.dts4.pedido_item.Rows[0]["unitario"]);
 
-                        // The net reads the PIS, COFINS and CSLL boxes before they are recomputed
-                        // just below.
+                        txt_valor_pis.Text = (Convert.ToDouble(txt_aliquota_pis.Text) / 100 *
+                              Convert.ToDouble(valor_pedido)).ToString("n2");
+
+                        txt_valor_cofins.Text = (Convert.ToDouble(txt_aliquota_cofins.Text) / 100 *
+                        Convert.ToDouble(valor_pedido)).ToString("n2");
+
+                        txt_valor_csll.Text = (Convert.ToDouble(txt_aliquota_csll.Text) / 100 *
+                        Convert.ToDouble(valor_pedido)).ToString("n2");
+
+                        // The net reads the PIS, COFINS and CSLL boxes after they are recomputed
+                        // just above.
                         txt_valor_liquido.Text = Math.Round(
                             Convert.ToDouble(txt_total_servico.Text) -
                             Convert.ToDouble(txt_valor_pis.Text) - Convert.ToDouble(txt_valor_cofins.Text) -
@@ -1856,15 +1867,6 @@ namespace nota
 
                         txt_base_calculo.Text = Math.Round(
                             Convert.ToDouble(txt_total_servico.Text) - Convert.ToDouble(txt_deducao.Text) - Convert.ToDouble(txt_desc_incondicionado.Text), 2).ToString("n2");
-
-                        txt_valor_pis.Text = (Convert.ToDouble(txt_aliquota_pis.Text) / 100 *
-                              Convert.ToDouble(valor_pedido)).ToString("n2");
-
-                        txt_valor_cofins.Text = (Convert.ToDouble(txt_aliquota_cofins.Text) / 100 *
-                        Convert.ToDouble(valor_pedido)).ToString("n2");
-
-                        txt_valor_csll.Text = (Convert.ToDouble(txt_aliquota_csll.Text) / 100 *
-                        Convert.ToDouble(valor_pedido)).ToString("n2");
 
                         txt_total_receber.Text = txt_valor_liquido.Text;
 
