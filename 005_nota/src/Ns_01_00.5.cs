@@ -135,11 +135,10 @@ namespace nota
                         "SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa.ToString()
                         + "  AND  item=19").Tables[0];
 
-            // The counter stored under item 19 is the last booking number used; this takes the
-            // next one and the following one becomes the counterpart (partida) that every tax
-            // booking links to. With a stored 500, max_numero_corrente starts at 501 and the
-            // counterpart is 502.
-            max_numero_corrente = Convert.ToInt32(dt_empresa.Rows[0]["campo_valor"]) + 1;
+            // The counter stored under item 19 is the last booking number used; the next one
+            // becomes the counterpart (partida) that every tax booking links to. With a stored
+            // 500, max_numero_corrente starts at 500 and the counterpart is 501.
+            max_numero_corrente = Convert.ToInt32(dt_empresa.Rows[0]["campo_valor"]);
             int max_numero_corrente_contra_partida;
             max_numero_corrente_contra_partida = max_numero_corrente + 1;
 
@@ -208,9 +207,9 @@ namespace nota
         }
         public void CriaCorrente(int partida, int aux_deb, double valor, string desc, int titulo, int diversos_id)
         {
-            // Advances first, so the first booking takes the number right after the counterpart.
-            // With a counterpart of 502, the general booking gets 503 and the ISS booking gets
-            // 504.
+            // Advances first, so the first booking takes the counterpart number.
+            // With a counterpart of 501, the general booking gets 501 and the ISS booking gets
+            // 502.
             max_numero_corrente++;
             int numero_comum = Convert.ToInt32(this.dts1.corrente.Rows[0]["nrocomum"]);
             // Tax titles fall due on the first receivable's due date. With no receivable rows they
