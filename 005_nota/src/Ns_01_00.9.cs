@@ -76,7 +76,7 @@ namespace nota
                 nota.DataDefinition.ParameterFields["email_tomador"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(TableDadosTomador.Rows[0]["email"].ToString()));
                 nota.DataDefinition.ParameterFields["iss_retido"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(txt_valor_iss_retido.Text));
                 nota.DataDefinition.ParameterFields["incentivador"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(combo_incentivador_cultural.Text));
-                nota.DataDefinition.ParameterFields["regime_tributacao"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(combo_operacao.Text));
+                nota.DataDefinition.ParameterFields["regime_tributacao"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(combo_tributacao.Text));
                 nota.DataDefinition.ParameterFields["natureza_operacao"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(combo_operacao.Text));
                 nota.DataDefinition.ParameterFields["total_servico"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(Convert.ToDouble(txt_total_servico.Text.Trim()).ToString("n2")));
 
