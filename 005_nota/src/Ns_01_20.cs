@@ -179,7 +179,7 @@ namespace nota
                 DataRow[] foundRowsParam;
                 // Only the first item-66 row is used.
                 foundRowsParam = Ns_01_00.ns_01_00.DtParametros.Select("item = 66");
-                string[] dadosParam = foundRowsParam[0]["campo_string"].ToString().Split(',');
+                string[] dadosParam = foundRowsParam.Length > 0 ? foundRowsParam[0]["campo_string"].ToString().Split(',') : new string[0];
                 // If the stored string has fewer than eight fields or a value that does not parse,
                 // the exception is swallowed. Fields assigned before the failure keep the saved
                 // value, and the rest keep the defaults set above.
@@ -243,7 +243,7 @@ namespace nota
         private void gridART_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // Only a click on the image column deletes. Other cells are left to normal editing.
-            if (this.dataGridViewImageColumn5.Index == e.ColumnIndex)
+            if (this.dataGridViewImageColumn5.Index == e.ColumnIndex && e.RowIndex >= 0)
             {
                 // A row that already exists in the database is deleted at once, not on Save. The
                 // grid row is removed only if the DELETE reported an affected row.
