@@ -1199,5 +1199,118 @@ namespace Tests
                 if (tela != null && !tela.IsDisposed) Compras.Fecha(tela);
             }
         }
+        /// <summary>Inserts a sent receivable (corrente, titulos, sispag 'RM') for the CNAB return tests, number = origem = titulo.</summary>
+        private static void TituloDoRetorno(int numero, double valor, bool ativo)
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'JOÃO DA SILVA'").Rows[0][0]);
+            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id) VALUES (@e, 1, @n, @n, @t, 13, 5, @d, @d, @v, TRUE, TRUE, 1) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("n", numero), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("v", valor), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, uso) VALUES (@e, @n, @n, @n, @v, @v, 0, 'RETORNO DO TESTE', @d, @a, TRUE, 1) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("n", numero), new Npgsql.NpgsqlParameter("v", valor), new Npgsql.NpgsqlParameter("a", ativo), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+            Compras.Consulta("INSERT INTO sispag (empresa_id, tipo, modelo, titulo, cliente_id, nosso_numero, valor, vencimento) VALUES (@e, 'RM', 'C', @n, @t, '0', @v, @d) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("n", numero), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("v", valor), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+        }
+
+        private static void ApagaTitulosDoRetorno(int de, int ate)
+        {
+            foreach (string tabela in new[] { "sispag WHERE titulo", "titulos WHERE titulo", "corrente WHERE numero" })
+                Compras.Consulta("DELETE FROM " + tabela + " BETWEEN @de AND @ate AND empresa_id = @e RETURNING record_id",
+                    new Npgsql.NpgsqlParameter("de", de), new Npgsql.NpgsqlParameter("ate", ate), new Npgsql.NpgsqlParameter("e", Empresa));
+        }
+
+        /// <summary>Loads the return file of these lines in the open Fi_20_00 through its file dialog; returns the grid's table.</summary>
+        private static DataTable CarregaRetorno(Form tela, List<string> avisos, params string[] linhas)
+        {
+            string arquivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "retorno_" + Guid.NewGuid().ToString("N") + ".ret");
+            System.IO.File.WriteAllLines(arquivo, linhas.Select(l => l.PadRight(linhas.Max(x => x.Length) > 240 ? 400 : 240)));
+            Func<Control, IEnumerable<Control>> todos = null;
+            todos = c => c.Controls.Cast<Control>().SelectMany(f => new[] { f }.Concat(todos(f)));
+            avisos.AddRange(Compras.NoDialogo("", d =>
+            {
+                todos(d).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = arquivo;
+                todos(d).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            }, () => Compras.Chama(tela, "btn_filtrar_Click", tela, EventArgs.Empty)));
+            return Compras.Campo<DataSet>(tela, "ds").Tables["arquivo_retorno"];
+        }
+
+        /// <summary>
+        /// CNAB return (Fi_20_00): a Bradesco 400-position return line for a title the company does not have is listed as
+        /// "TITULO NÃO LOCALIZADO", not left out of the grid.
+        /// </summary>
+        [Fact]
+        public void RetornoCnab400ListaOTituloNaoLocalizado()
+        {
+            string detalhe = "1".PadRight(22) + "09".PadRight(86) + "06" + "".PadRight(6) + "0000091199" + "00000000000000091199" + DateTime.Today.ToString("ddMMyy") + "0000000012000";
+            detalhe = detalhe.PadRight(240) + "0000000000000" + "0000000012000" + "0000000000000" + "".PadRight(39) + "0000000000";
+            Form tela = null;
+            List<string> avisos = Compras.Respondendo(DialogResult.OK, () => tela = Compras.Abre("Fi_20_00"));
+            try
+            {
+                DataTable retorno = CarregaRetorno(tela, avisos, "02RETORNO01COBRANCA".PadRight(76) + "237" + "BRADESCO".PadRight(29) + "00001", detalhe);
+                Assert.True(retorno.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("TITULO NÃO LOCALIZADO", retorno.Rows[0]["nome"].ToString());
+                Assert.False(Convert.ToBoolean(retorno.Rows[0]["titulo_localizado"]));
+            }
+            finally
+            {
+                if (tela != null && !tela.IsDisposed) Compras.Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// CNAB return (Fi_20_00): a Banco do Brasil 240-position return paying two titles, the first no longer active,
+        /// with the return-code field left blank, is read: the inactive title is shown as "EST. SIST." and only the active
+        /// one can be settled.
+        /// </summary>
+        [Fact]
+        public void RetornoCnab240DoBrasilLiberaSoOTituloAtivo()
+        {
+            TituloDoRetorno(91121, 120, false);
+            TituloDoRetorno(91122, 120, true);
+            Func<int, string> t = n => "0010001300001T 06" + "012345" + "000000012345" + "6 " + n.ToString().PadLeft(20, '0') + "1" + n.ToString().PadLeft(15, '0') +
+                DateTime.Today.ToString("ddMMyyyy") + "000000000012000" + "000000000" + n.ToString().PadLeft(25, '0');
+            string u = "0010001300002U 06" + "000000000000000" + "000000000000000" + "".PadRight(30) + "000000000012000" + "000000000000000";
+            Form tela = null;
+            List<string> avisos = Compras.Respondendo(DialogResult.OK, () => tela = Compras.Abre("Fi_20_00"));
+            try
+            {
+                DataTable retorno = CarregaRetorno(tela, avisos, "00100000".PadRight(157) + "000001", t(91121), u, t(91122), u);
+                Assert.True(retorno.Rows.Count == 2, string.Join("\n", avisos));
+                Assert.StartsWith("EST. SIST.", retorno.Rows[0]["nome"].ToString());
+                Assert.False(Convert.ToBoolean(retorno.Rows[0]["pode_baixar"]));
+                Assert.True(Convert.ToBoolean(retorno.Rows[1]["titulo_localizado"]) && Convert.ToBoolean(retorno.Rows[1]["pode_baixar"]), string.Join("|", retorno.Rows[1].ItemArray));
+            }
+            finally
+            {
+                if (tela != null && !tela.IsDisposed) Compras.Fecha(tela);
+                ApagaTitulosDoRetorno(91121, 91122);
+            }
+        }
+
+        /// <summary>
+        /// CNAB return (Fi_20_00): a Caixa 240-position return paying 10,10 plus 0,20 of interest with 10,30 matches the
+        /// title to the cent, so the title can be settled.
+        /// </summary>
+        [Fact]
+        public void RetornoCnab240DaCaixaPagoComJurosPodeSerBaixado()
+        {
+            TituloDoRetorno(91131, 10.10, true);
+            string t = "1040001300001T 06" + "".PadRight(24) + "91131".PadLeft(15, '0') + "1 " + "91131".PadLeft(11, '0') + "".PadRight(4) +
+                DateTime.Today.ToString("ddMMyyyy") + "000000000001010";
+            string u = "1040001300002U 06" + "000000000000020" + "000000000000000" + "".PadRight(30) + "000000000001030" + "000000000000000";
+            Form tela = null;
+            List<string> avisos = Compras.Respondendo(DialogResult.OK, () => tela = Compras.Abre("Fi_20_00"));
+            try
+            {
+                DataTable retorno = CarregaRetorno(tela, avisos, "10400000".PadRight(157) + "000001", t, u);
+                Assert.True(retorno.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.True(Convert.ToBoolean(retorno.Rows[0]["titulo_localizado"]) && Convert.ToBoolean(retorno.Rows[0]["pode_baixar"]), string.Join("|", retorno.Rows[0].ItemArray));
+            }
+            finally
+            {
+                if (tela != null && !tela.IsDisposed) Compras.Fecha(tela);
+                ApagaTitulosDoRetorno(91131, 91131);
+            }
+        }
     }
 }
