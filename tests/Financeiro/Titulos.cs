@@ -1312,5 +1312,47 @@ namespace Tests
                 ApagaTitulosDoRetorno(91131, 91131);
             }
         }
+        /// <summary>
+        /// Representatives' commissions (Fi_27_00 → Fi_27_10): a representative with 5 % for the client's state in the
+        /// month gets 32,00 on a 640,00 receivable of that month.
+        /// </summary>
+        [Fact]
+        public void ComissaoDoRepresentanteAplicaOPercentualDoEstado()
+        {
+            int titular = Convert.ToInt32(Compras.Consulta("SELECT record_id FROM diversos WHERE nome = 'JOÃO DA SILVA'").Rows[0][0]);
+            DateTime dia = new DateTime(2025, 7, 10);
+            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, numero, nrocomum, diversos_id, auxiliar_conta, tipo, data, lancamento, valor, situacao, status, historico_id, pedido) VALUES (@e, 1, 91141, 91141, @t, 13, 5, @d, @d, 640, TRUE, TRUE, 1, 91141) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("t", titular), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = dia });
+            Compras.Consulta("INSERT INTO titulos (empresa_id, origem, nrocomum, titulo, valor, saldo, baixas, complemento, vencimento, situacao, posicao, uso, numero_duplicata, sequencia_duplicata) " +
+                "VALUES (@e, 91141, 91141, 91141, 640, 640, 0, 'REPRESENTANTE DO TESTE', @d, TRUE, TRUE, 1, 0, 0) RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = dia.AddDays(30) });
+            Compras.Consulta("INSERT INTO centro_custo_m (empresa_id, tipo, auxiliar, auxiliar_c, data, nrocomum, pedido) SELECT @e, 10, e.record_id, d.record_id, @d, 5, 91141 FROM estados e, diversos d WHERE e.uf = 'SP' AND d.nome = 'MARIA VENDEDORA' RETURNING record_id",
+                new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = dia });
+
+            Form tela = Compras.Abre("Fi_27_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "radioReceber").Checked = true;
+                Compras.Campo<RadioButton>(tela, "radioEmissao").Checked = true;
+                Compras.Campo<RadioButton>(tela, "radioVendedor").Checked = true;
+                Compras.Campo<RadioButton>(tela, "radioRepresentante").Checked = true;
+                Compras.Campo<DateTimePicker>(tela, "dtInicio").Value = new DateTime(2025, 7, 1);
+                Compras.Campo<DateTimePicker>(tela, "dtFim").Value = new DateTime(2025, 7, 31);
+                Compras.Campo<DataTable>(tela, "dsStatus").Select("nome = 'MARIA VENDEDORA'")[0]["status"] = true;
+                List<string> avisos = Compras.NoDialogo("Fi_28_10", d => d.Close(), () => Compras.Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+
+                DataRow[] titulo = Compras.Campo<DataTable>(tela, "dtTitulos").Select("pedido = 91141");
+                Assert.True(titulo.Length == 1, string.Join("\n", avisos));
+                Assert.Equal("MARIA VENDEDORA", titulo[0]["representante"].ToString());
+                Assert.Equal(32.0, Convert.ToDouble(titulo[0]["valor_com"]), 2);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                Compras.Consulta("DELETE FROM centro_custo_m WHERE empresa_id = @e AND tipo = 10 AND pedido = 91141 RETURNING record_id", new Npgsql.NpgsqlParameter("e", Empresa));
+                Compras.Consulta("DELETE FROM titulos WHERE empresa_id = @e AND titulo = 91141 RETURNING record_id", new Npgsql.NpgsqlParameter("e", Empresa));
+                Compras.Consulta("DELETE FROM corrente WHERE empresa_id = @e AND numero = 91141 RETURNING record_id", new Npgsql.NpgsqlParameter("e", Empresa));
+            }
+        }
     }
 }
