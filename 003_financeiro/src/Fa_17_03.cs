@@ -177,8 +177,7 @@ namespace financeiro
 
                     ParameterDiscreteValue Usr = new ParameterDiscreteValue();
                     Usr.Value = Mestre.Properties.Settings.Default.SettingUsuario;
-                    // pfv is reused, so it now holds two values when applied to "usuario"; the
-                    // company name value is still in the collection.
+                    pfv = new ParameterValues();
                     pfv.Add(Usr);
                     report.DataDefinition.ParameterFields["usuario"].ApplyCurrentValues(pfv);
 
