@@ -1354,5 +1354,25 @@ namespace Tests
                 Compras.Consulta("DELETE FROM corrente WHERE empresa_id = @e AND numero = 91141 RETURNING record_id", new Npgsql.NpgsqlParameter("e", Empresa));
             }
         }
+        /// <summary>
+        /// Titles report (Fi_13_00): the column choice opened and closed with its close label brings the department
+        /// filter back with the other filters.
+        /// </summary>
+        [Fact]
+        public void RelatorioDeTitulosMostraODepartamentoAoFecharAsColunas()
+        {
+            Form tela = Compras.Abre("Fi_13_00");
+            try
+            {
+                Compras.Chama(tela, "btn_selecionar_colunas_Click", tela, EventArgs.Empty);
+                Assert.False(Compras.Campo<Control>(tela, "painel_departamento").Visible);
+                Compras.Chama(tela, "lbl_fechar_Click", tela, EventArgs.Empty);
+                Assert.True(Compras.Campo<Control>(tela, "painel_departamento").Visible);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
