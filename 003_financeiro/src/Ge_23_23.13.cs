@@ -137,10 +137,12 @@ namespace financeiro
         private void txtDescValor_TextChanged(object sender, EventArgs e)
         {
             double valor = 0;
+            if (grid1.CurrentRow == null)
+                return;
             double val_sub = Convert.ToDouble(grid1.CurrentRow.Cells["total"].Value);
 
             if (!String.IsNullOrEmpty(txtDescValor.Text.Trim()))
-                valor = Convert.ToDouble(txtDescValor.Text);
+                double.TryParse(txtDescValor.Text, out valor);
 
             txtDescPercent.Text = ((Convert.ToDecimal(valor) * 100) / Convert.ToDecimal(val_sub)).ToString("n2");
         }
