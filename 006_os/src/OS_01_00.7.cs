@@ -243,9 +243,9 @@ namespace os
                 SmtpClient servidor = new SmtpClient(smtp.Trim());
 
                 servidor.EnableSsl = ssl;
-                // An empty port gives 0. A non-numeric port throws and is reported by the catch
+                // An empty port keeps the default. A non-numeric port throws and is reported by the catch
                 // below.
-                servidor.Port = porta.Trim() != string.Empty ? Convert.ToInt32(porta.Trim()) : 0;
+                servidor.Port = porta.Trim() != string.Empty ? Convert.ToInt32(porta.Trim()) : servidor.Port;
                 // The sender address is also used as the login user name.
                 servidor.Credentials = new System.Net.NetworkCredential(emailDe.Trim(), senha.Trim());
                 servidor.Send(email);
