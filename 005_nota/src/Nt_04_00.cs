@@ -1402,9 +1402,9 @@ namespace nota
                                         nota.Attachments.Add(new Attachment(_caminho + ".zip"));
                                         SmtpClient cliente = new SmtpClient(Nt_02_00.nt_02_00.ConfigEmail.Smtp);
                                         cliente.EnableSsl = Nt_02_00.nt_02_00.ConfigEmail.Ssl.ToString().ToLower() == "true";
-                                        // An empty Porta gives port 0. Ssl is compared as text,
+                                        // An empty Porta keeps the default port. Ssl is compared as text,
                                         // case-insensitively, with "true".
-                                        cliente.Port = Nt_02_00.nt_02_00.ConfigEmail.Porta.ToString().Trim() != String.Empty ? Convert.ToInt32(Nt_02_00.nt_02_00.ConfigEmail.Porta.ToString().Trim()) : 0;
+                                        cliente.Port = Nt_02_00.nt_02_00.ConfigEmail.Porta.ToString().Trim() != String.Empty ? Convert.ToInt32(Nt_02_00.nt_02_00.ConfigEmail.Porta.ToString().Trim()) : cliente.Port;
                                         cliente.Credentials = new System.Net.NetworkCredential(Nt_02_00.nt_02_00.ConfigEmail.Email, Nt_02_00.nt_02_00.ConfigEmail.Senha);
                                         cliente.Send(nota);
                                     }
@@ -1418,7 +1418,7 @@ namespace nota
                                         nota.Attachments.Add(new Attachment(_caminho + ".zip"));
                                         SmtpClient cliente = new SmtpClient(Nt_08_00.nt_08_00.ConfigEmail.Smtp);
                                         cliente.EnableSsl = Nt_08_00.nt_08_00.ConfigEmail.Ssl.ToString().ToLower() == "true";
-                                        cliente.Port = Nt_08_00.nt_08_00.ConfigEmail.Porta.ToString().Trim() != String.Empty ? Convert.ToInt32(Nt_08_00.nt_08_00.ConfigEmail.Porta.ToString().Trim()) : 0;
+                                        cliente.Port = Nt_08_00.nt_08_00.ConfigEmail.Porta.ToString().Trim() != String.Empty ? Convert.ToInt32(Nt_08_00.nt_08_00.ConfigEmail.Porta.ToString().Trim()) : cliente.Port;
                                         cliente.Credentials = new System.Net.NetworkCredential(Nt_08_00.nt_08_00.ConfigEmail.Email, Nt_08_00.nt_08_00.ConfigEmail.Senha);
                                         cliente.Send(nota);
                                     }
