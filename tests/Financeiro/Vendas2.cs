@@ -487,6 +487,7 @@ namespace Tests
                 Assert.Contains("MARIA VENDEDORA", listagem);
                 Assert.Contains("CONSUMIDOR", listagem);
                 Assert.Contains("REAL(R$)", listagem);
+                Assert.Matches(@"(?m)^\s*cliente = [^;\r\n]*CONSUMIDOR[^;\r\n]*\r?$", listagem);
             }
             finally
             {
@@ -780,6 +781,55 @@ namespace Tests
                 executa("DELETE FROM nota WHERE empresa_id = @e AND nota = @n AND uso = 6 RETURNING 1");
                 if (smtp != null) Compras.Consulta("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58 RETURNING 1",
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("s", smtp));
+            }
+        }
+            /// <summary>
+        /// Grouping (Ge_22_00) of one exchange order, whose items are of two types (the returned unit, tipo 2, and the new
+        /// product, tipo 1): the order lists once per type, but the new order in Ge_23_23 holds each of its items once.
+        /// </summary>
+        [Fact]
+        public void AgrupamentoDePedidoComDoisTiposDeItemCopiaCadaItemUmaVez()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            Form tela = null;
+            try
+            {
+                Venda.InsereProduto(busca, "0003", "2");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                string vendido = Compras.Campo<Control>(pedido, "txtPedido").Text;
+                Compras.NoDialogo("Ge_23_05", d => d.BeginInvoke((Action)(() =>
+                {
+                    Compras.Respondendo(DialogResult.Yes, () =>
+                    {
+                        Compras.Campo<Control>(d, "txtNumeroPedido").Text = vendido;
+                        Compras.Chama(d, "txtNumeroPedido_PreviewKeyDown", d, new PreviewKeyDownEventArgs(Keys.Enter));
+                        DataGridView itens = Compras.Campo<DataGridView>(d, "gridProdutoPedido");
+                        itens.CurrentCell = itens.Rows[0].Cells["qtd_troca"];
+                        Compras.Chama(d, "gridProdutoPedido_CellClick", itens, new DataGridViewCellEventArgs(itens.Columns["btn_troca"].Index, 0));
+                        Compras.Chama(d, "btnGerarPedido_Click", d, EventArgs.Empty);
+                    });
+                    d.Close();
+                })), () => Compras.Chama(pedido, "btnTrocar_Click", pedido, EventArgs.Empty));
+                Venda.InsereProduto(busca, "0004", "1");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                string troca = Compras.Campo<Control>(pedido, "txtPedido").Text;
+
+                List<string> avisos = Compras.Respondendo(DialogResult.Yes, () =>
+                {
+                    tela = Mestre.Ge_00_00.mestre.AbrirPrograma("Ge_22_00", 0);
+                    Compras.Campo<Control>(tela, "txtPedido").Text = troca;
+                    Compras.Chama(tela, "btnInserir_Click", tela, EventArgs.Empty);
+                    Compras.Chama(tela, "btnAgrupar_Click", tela, EventArgs.Empty);
+                });
+                List<DataRow> vivos = Compras.Campo<DataSet>(pedido, "dts4").Tables["pedido_item"].Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).ToList();
+                Assert.True(vivos.Count == 2, string.Join("\n", avisos.Concat(vivos.Select(r => r["codigo"] + " x" + r["quantidade"]))));
+                Assert.Equal(new[] { "0003", "0004" }, vivos.Select(r => r["codigo"].ToString()).OrderBy(c => c));
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+                Compras.Fecha(pedido);
             }
         }
 }
