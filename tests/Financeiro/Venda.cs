@@ -691,5 +691,36 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// Product search (Ge_23_24, opened by a new order) in the customer's own products, with the stock filter
+        /// "quantity > 100": of the customer's two products, the one holding more than 100 is listed, the other is not.
+        /// </summary>
+        [Fact]
+        public void PesquisaPorClienteComFiltroDeEstoqueListaSoOsProdutosComSaldo()
+        {
+            Form busca;
+            Form tela = AbrePedidoNovo(out busca);
+            int cliente = Compras.Campo<int>(busca, "Cliente_id");
+            try
+            {
+                Compras.Consulta("INSERT INTO produtos_clientes (cliente_id, codigo, codigo_fornecedor, empresa_id) VALUES (@c, '0001', '', @e), (@c, '0004', '', @e) RETURNING 1",
+                    new NpgsqlParameter("c", cliente), new NpgsqlParameter("e", Empresa));
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    Compras.Campo<RadioButton>(busca, "radioPorCliente").Checked = true;
+                    Compras.Campo<RadioButton>(busca, "radioQntdadeMaior").Checked = true;
+                    Compras.Campo<Control>(busca, "txtQntd").Text = "100";
+                    Compras.Chama(busca, "btnFiltrar_Click", busca, EventArgs.Empty);
+                });
+                List<string> codigos = Compras.Campo<DataSet>(busca, "dts3").Tables["estoque"].Rows.Cast<DataRow>().Select(r => r["codigo"].ToString()).ToList();
+                Assert.True(codigos.SequenceEqual(new[] { "0001" }), string.Join("\n", avisos.Concat(codigos)));
+            }
+            finally
+            {
+                Compras.Consulta("DELETE FROM produtos_clientes WHERE cliente_id = @c AND empresa_id = @e AND codigo IN ('0001', '0004') RETURNING 1",
+                    new NpgsqlParameter("c", cliente), new NpgsqlParameter("e", Empresa));
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
