@@ -36,7 +36,7 @@ namespace financeiro2
         /// </summary>
         public void NovoPedido()
         {
-            if (dtPedido.Rows.Count > 0)
+            if (dtPedido.Rows.Count > 0 && !Convert.ToBoolean(dtPedido.Rows[0]["em_uso"]))
             {                
                 AtualizarUso(false, Convert.ToInt32(dtPedido.Rows[0]["pedido"]));
             }
@@ -149,7 +149,7 @@ namespace financeiro2
             if (result == System.Windows.Forms.DialogResult.Yes)
             {
                 // Releases the order's in-use flag before the form closes.
-                if (dtPedido.Rows.Count > 0)
+                if (dtPedido.Rows.Count > 0 && !Convert.ToBoolean(dtPedido.Rows[0]["em_uso"]))
                 {                    
                     AtualizarUso(false, Convert.ToInt32(dtPedido.Rows[0]["pedido"]));
                 }
@@ -550,7 +550,7 @@ namespace financeiro2
         /// </summary>
         private void Nt_02_00_0_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if (dtPedido.Rows.Count > 0)
+            if (dtPedido.Rows.Count > 0 && !Convert.ToBoolean(dtPedido.Rows[0]["em_uso"]))
             {                
                 AtualizarUso(false, Convert.ToInt32(dtPedido.Rows[0]["pedido"]));
             }
