@@ -546,5 +546,145 @@ namespace Tests
                 Compras.Consulta("UPDATE empresa_parametro SET campo_string = @s WHERE item = 2 AND empresa_id = @e RETURNING item", new NpgsqlParameter("s", antes), new NpgsqlParameter("e", Empresa));
             }
         }
+
+        /// <summary>Promissory note (Fn_14_00): an issuer chosen through the search prints with its own address, not the company's.</summary>
+        [Fact]
+        public void NotaPromissoriaDeOutroEmitenteImprimeOEnderecoDele()
+        {
+            Form tela = Compras.Abre("Fn_14_00");
+            try
+            {
+                Compras.NoDialogo("Ge_63_00", d => d.BeginInvoke((Action)(() =>
+                {
+                    ((padrao.Ge_63_00)d).drRetorno = Compras.Consulta("SELECT * FROM diversos WHERE record_id = 4").Rows[0];
+                    d.Close();
+                })), () => Compras.Chama(tela, "btnPesquisa_Click", tela, EventArgs.Empty));
+                Compras.Campo<TextBox>(tela, "txtCNPJCredor").Text = "60701190000104";
+                Compras.Campo<TextBox>(tela, "txtCgcCic").Text = "33000167000101";
+                Compras.Campo<ComboBox>(tela, "cbEstado").SelectedValue = 1;
+                Compras.Chama(tela, "cbCidade_Click", tela, EventArgs.Empty);
+                Compras.Campo<ComboBox>(tela, "cbCidade").SelectedIndex = 0;
+                Compras.Campo<TextBox>(tela, "txtValor").Text = "100,00";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnImprimir_Click", tela, EventArgs.Empty));
+                string listagem = RelatorioAberto(avisos);
+                Assert.Contains("AVENIDA B, 200", listagem);
+                Assert.DoesNotContain("RUA DAS FLORES", listagem);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// Contract (Fn_06_00): "Pedido fatura" maps the order's product codes through the codes of the order's client
+        /// (produtos_clientes) and makes the invoice order with the company's product.
+        /// </summary>
+        [Fact]
+        public void PedidoFaturaDoContratoUsaOsCodigosDoClienteDoPedido()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            List<string> avisos = new List<string>();
+            Action limpa = () => banco.RetornaUpdate(new List<string> { "DELETE FROM produtos_clientes WHERE codigo = 'PC91401'",
+                "DELETE FROM pedido_item WHERE uso = 1 AND (pedido = 91401 OR codigo = '0001' AND pedido IN (SELECT pedido FROM pedido WHERE uso = 1 AND pedido_original = 'CT0000'))",
+                "DELETE FROM pedido WHERE uso = 1 AND (pedido = 91401 OR pedido_original = 'CT0000' AND cliente_id = 4)" });
+            limpa();
+            NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa) };
+            Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, vendedor, situacao, emissao) VALUES (@e, 1, 91401, 4, 1, TRUE, now())", p()));
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, quantidade, unitario) VALUES (@e, 1, 91401, 1, 'PC91401', 3, 10)", p()));
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO produtos_clientes (empresa_id, cliente_id, codigo, codigo_fornecedor) VALUES (@e, 4, 'PC91401', '0001')", p()));
+            Form tela = Compras.Abre("Fn_06_00");
+            try
+            {
+                Compras.Campo<Control>(tela, "txtPedido").Text = "91401";
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnLocPedido_Click", tela, EventArgs.Empty)));
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnPedidoFatura_Click", tela, EventArgs.Empty)));
+                DataTable fatura = Compras.Consulta("SELECT pi.codigo, pi.quantidade FROM pedido p JOIN pedido_item pi ON pi.empresa_id = p.empresa_id AND pi.uso = p.uso AND pi.pedido = p.pedido " +
+                    "WHERE p.empresa_id = @e AND p.uso = 1 AND p.pedido_original = 'CT0000' AND p.cliente_id = 4", p());
+                Assert.True(fatura.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal("0001", fatura.Rows[0]["codigo"].ToString());
+                Assert.Equal(3.0, Convert.ToDouble(fatura.Rows[0]["quantidade"]), 2);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                limpa();
+            }
+        }
+
+        /// <summary>
+        /// Forecast for cost centres (Fn_19_30): a centre with forecasts of two months already stored gets the current
+        /// month's one updated with the new amount, not a second forecast of the month.
+        /// </summary>
+        [Fact]
+        public void PrevistoDoCentroDeCustoAtualizaOMesJaLancado()
+        {
+            DateTime mes = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
+            Action limpa = () => new Mestre.classes.comandos_sql().RetornaUpdate(new List<string> { "DELETE FROM centro_custo_m WHERE auxiliar = 91401", "DELETE FROM centro_custo WHERE auxiliar = 91401" });
+            limpa();
+            int centro = Convert.ToInt32(Compras.Consulta("INSERT INTO centro_custo (empresa_id, auxiliar, descricao, grupo, filho, sequencia) VALUES (@e, 91401, 'PREVISTO DO TESTE', 1, 3, 4) RETURNING record_id",
+                new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+            foreach (DateTime data in new[] { mes.AddMonths(-1), mes })
+                Compras.Consulta("INSERT INTO centro_custo_m (empresa_id, auxiliar, valor, data, tipo) VALUES (@e, 91401, 100, @d, 4) RETURNING record_id",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", data));
+            Form tela = Compras.Abre("Fn_19_30");
+            try
+            {
+                TreeView arvore = Compras.Campo<TreeView>(tela, "tvCentro");
+                Func<TreeNodeCollection, TreeNode> acha = null;
+                acha = nos => nos.Cast<TreeNode>().Select(n => n.Tag?.ToString() == centro.ToString() ? n : acha(n.Nodes)).FirstOrDefault(n => n != null);
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                    Compras.Chama(tela, "tvCentro_NodeMouseDoubleClick", arvore, new TreeNodeMouseClickEventArgs(acha(arvore.Nodes), MouseButtons.Left, 2, 0, 0)));
+                DataTable grade = Compras.Campo<DataTable>(tela, "dtGridCentroCusto");
+                Assert.True(grade.Rows.Count == 1, string.Join("\n", avisos));
+                grade.Rows[0]["valor"] = 250.5;
+                avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnLancarPrevisto_Click", tela, EventArgs.Empty));
+
+                DataTable previsto = Compras.Consulta("SELECT valor FROM centro_custo_m WHERE empresa_id = @e AND auxiliar = 91401 AND data = @d",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", mes));
+                Assert.True(previsto.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(250.5, Convert.ToDouble(previsto.Rows[0]["valor"]), 2);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                limpa();
+            }
+        }
+
+        /// <summary>ABC curve (Fn_04_00): with the CFOP list emptied, the curve is made of every CFOP.</summary>
+        [Fact]
+        public void CurvaAbcSemCfopsNaListaGeraORelatorio()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new List<string> { "DELETE FROM pedido_item WHERE pedido = 91402 AND uso = 1", "DELETE FROM pedido WHERE pedido = 91402 AND uso = 1" });
+            limpa();
+            DateTime dia = new DateTime(2019, 7, 14);
+            NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", dia) };
+            Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, situacao) VALUES (@e, 1, 91402, 4, @d, TRUE)", p()));
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, operacao, atualizou_estoque, cfo) VALUES " +
+                "(@e, 1, 91402, 1, '0001', 'PARAFUSO SEXTAVADO 1/4', 10, 2, FALSE, TRUE, '5102')", p()));
+            Form tela = Compras.Abre("Fn_04_00");
+            try
+            {
+                Compras.Campo<TabControl>(tela, "flatTabControl1").SelectedTab = Compras.Campo<TabPage>(tela, "tabCurva");
+                Compras.Campo<RadioButton>(tela, "rbValor").Checked = true;
+                Compras.Campo<ListBox>(tela, "lstFiltroCFOP").Items.Clear();
+                Compras.Campo<DateTimePicker>(tela, "dtInicio").Value = dia;
+                Compras.Campo<DateTimePicker>(tela, "dtFim").Value = dia;
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Form relatorio = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Any());
+                Assert.True(relatorio != null, string.Join("\n", avisos));
+                relatorio.Close();
+                Assert.Equal("0001", Compras.Campo<System.Data.DataSet>(tela, "dts3").Tables["nota_item"].Rows[0]["dado1"].ToString());
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                limpa();
+            }
+        }
     }
 }
