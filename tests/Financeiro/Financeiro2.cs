@@ -686,5 +686,54 @@ namespace Tests
                 limpa();
             }
         }
+
+        /// <summary>
+        /// PDV (Fn_19_00): an open order paid in cash, found by its number (lower than the order counter) and closed, keeps its
+        /// number, and the order counter (parameter 5) stays where it was, so the next sale takes no used number.
+        /// </summary>
+        [Fact]
+        public void PdvFechaPedidoLancadoSemVoltarOContadorDePedidos()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", DateTime.Today) };
+            Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
+            Func<int> contador = () => Convert.ToInt32(Compras.Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 5", p()).Rows[0][0]);
+            int antes = contador();
+            double estoque = Convert.ToDouble(Compras.Consulta("SELECT quantidade FROM estoque WHERE empresa_id = @e AND codigo = '0001'", p()).Rows[0][0]);
+            Action limpa = () => banco.RetornaUpdate(new List<string> {
+                "DELETE FROM contrapartida WHERE empresa_id = " + Empresa + " AND nrocomum IN (SELECT nrocomum FROM corrente WHERE empresa_id = " + Empresa + " AND pedido = 91410)",
+                "DELETE FROM corrente WHERE empresa_id = " + Empresa + " AND pedido = 91410", "DELETE FROM caixa_movimento WHERE empresa_id = " + Empresa + " AND uso = 1 AND pedido = 91410",
+                "DELETE FROM mensagens WHERE empresa_id = " + Empresa + " AND tipo = 7 AND numero = 91410",
+                "DELETE FROM pedido_item WHERE uso = 1 AND pedido = 91410", "DELETE FROM pedido WHERE uso = 1 AND pedido = 91410" });
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) SELECT @e, 'CAIXA 1', @d, TRUE, '' " +
+                "WHERE NOT EXISTS (SELECT 1 FROM caixa WHERE empresa_id = @e AND usuario = 'CAIXA 1' AND abertura_dia = @d)", p()));
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, vendedor, situacao, status, emissao, total_pedido, valor_troco, comissao_vendedor, atualizou_estoque) " +
+                "VALUES (@e, 1, 91410, 233, 0, FALSE, TRUE, now(), 1.2, 0, 0, FALSE)", p()));
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, unidade, unidade_nro, tipo, outras_despesas, frete, desconto, atualizou_estoque) " +
+                "VALUES (@e, 1, 91410, 1, '0001', 'PARAFUSO SEXTAVADO 1/4', 2, 0.6, 'UN', 1, 1, 0, 0, 0, FALSE)", p()));
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO caixa_movimento (empresa_id, uso, pedido, parcela, parcelas, tipo, valor, auxiliar, diversos_id, cnpj_cic, nome_conta, cupom, data, vencimento) " +
+                "VALUES (@e, 1, 91410, 1, 1, 1, 1.2, 11, 233, '99999', 'CONSUMIDOR-99999', 0, now(), @d)", p()));
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_valor = 91499 WHERE empresa_id = @e AND item = 5", p()));
+            Form tela = Compras.Abre("Fn_19_00");
+            Mestre.Ge_00_00.mestre.primeira_entrada_caixa = "CAIXA 1|" + DateTime.Today;
+            try
+            {
+                Compras.Campo<Control>(tela, "txt_loc_pedido").Text = "91410";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "txt_loc_pedido_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Return)));
+                Assert.True(Compras.Campo<DataTable>(tela, "dtItens").Rows.Count == 1, string.Join("\n", avisos));
+                avisos.AddRange(Compras.Respondendo(DialogResult.No, () => Compras.Chama(tela, "btn_fechar_venda_Click", tela, EventArgs.Empty)));
+                Assert.True(Convert.ToBoolean(Compras.Consulta("SELECT situacao FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = 91410", p()).Rows[0][0]), string.Join("\n", avisos));
+                Assert.Equal(91499, contador());
+            }
+            finally
+            {
+                Mestre.Ge_00_00.mestre.primeira_entrada_caixa = "";
+                Compras.Fecha(tela);
+                limpa();
+                banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_valor = " + antes + " WHERE empresa_id = @e AND item = 5", p()));
+                banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE estoque SET quantidade = @q WHERE empresa_id = @e AND codigo = '0001'", p().Concat(new[] { new NpgsqlParameter("q", estoque) }).ToArray()));
+            }
+        }
     }
 }
