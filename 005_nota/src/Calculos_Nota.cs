@@ -79,6 +79,9 @@ namespace nota
                 if ((bool)linhacob["status"] == true)
                 {
                     dr = NotaItem3.NewRow();
+                    // The item's own ICMS starts at zero, so a line without ICMS does not take the
+                    // previous line's into its substitution tax.
+                    v_icms = 0;
                     if (formulario == "Ge_76_00")
                     {
                         // Find positions the stock binding source on the product, and every later
