@@ -1445,5 +1445,83 @@ namespace Tests
             Assert.Contains("Certificado", m.msg_erro);
             Assert.Equal("", m.xml_assinado);
         }
+
+        /// <summary>
+        /// CT-e as a model (Cp_01_00 "Importar CT-e"): a stored CT-e whose cargo has two quantities (weight and units) is
+        /// taken as the model, and each quantity comes back with its own unit and amount.
+        /// </summary>
+        [Fact]
+        public void CTeImportadoComoModeloTrazCadaQuantidadeDaCarga()
+        {
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 11 AND nota = 91500; DELETE FROM nota_calculos WHERE empresa_id = @e AND tipo_nota = 14 AND numero = 91500; " +
+                    "INSERT INTO nota (empresa_id, nota, uso, iss, cliente_id, transportadora, csll, sequencia_duplicata, ii, nota_paulista, tipo_notapaulista, outras, telefone, data_emissao) " +
+                    "VALUES (@e, 91500, 11, 0, 3, 5, 0, 0, 0, false, 0, 0, '', @hoje); " +
+                    "INSERT INTO nota_calculos (empresa_id, tipo_nota, numero, descricao) VALUES (@e, 14, 91500, @xml)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today),
+                new NpgsqlParameter("xml", "<CTe xmlns=\"http://www.portalfiscal.inf.br/cte\"><infCte versao=\"3.00\"><ide><CFOP>5353</CFOP><natOp>PRESTACAO DE SERVICO</natOp><mod>57</mod><tpCTe>0</tpCTe><tpServ>0</tpServ>" +
+                    "<UFIni>SP</UFIni><xMunIni>SAO PAULO</xMunIni><UFFim>SP</UFFim><xMunFim>CAMPINAS</xMunFim></ide><infCTeNorm><infCarga><vCarga>1000.00</vCarga><proPred>PECAS</proPred>" +
+                    "<infQ><cUnid>01</cUnid><tpMed>PESO BRUTO</tpMed><qCarga>50.0000</qCarga></infQ><infQ><cUnid>03</cUnid><tpMed>CAIXAS</tpMed><qCarga>3.0000</qCarga></infQ></infCarga></infCTeNorm></infCte></CTe>"));
+            Form tela = Abre("Cp_01_00");
+            try
+            {
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "ImportarCTe", 91500));
+                DataTable carga = Campo<DataTable>(tela, "dtQtdCarga");
+                Assert.True(carga.Rows.Count == 2, string.Join("\n", avisos));
+                Assert.Equal(new[] { "01-KG|PESO BRUTO|50", "03-UNIDADE|CAIXAS|3" },
+                    carga.Rows.Cast<DataRow>().Select(r => r["cod_unid_medido"] + "|" + r["unid_medida"] + "|" + Convert.ToDouble(r["qtd_carga"])).ToArray());
+            }
+            finally
+            {
+                Fecha(tela);
+                Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 11 AND nota = 91500; DELETE FROM nota_calculos WHERE empresa_id = @e AND tipo_nota = 14 AND numero = 91500",
+                    new NpgsqlParameter("e", Empresa));
+            }
+        }
+
+        /// <summary>
+        /// CT-e entry (Cp_04_00): an entry saved from its XML whose payer (index 4, another party) was since removed loads
+        /// again with the payer left blank, and the DACTE's data carry its NF-e once.
+        /// </summary>
+        [Fact]
+        public void EntradaDeCTeComTomadorRemovidoCarregaComAsNotasUmaVez()
+        {
+            string xml = "<cteProc xmlns=\"http://www.portalfiscal.inf.br/cte\"><CTe><infCte versao=\"3.00\" Id=\"CTe35261260701190000104570010000915001000915006\"><ide><cUF>35</cUF><CFOP>5353</CFOP><natOp>PRESTACAO DE SERVICO</natOp><mod>57</mod><serie>1</serie><nCT>91500</nCT><dhEmi>2026-12-10T09:30:00-03:00</dhEmi><tpCTe>0</tpCTe><tpServ>0</tpServ><UFIni>SP</UFIni><xMunIni>SAO PAULO</xMunIni><UFFim>SP</UFFim><xMunFim>CAMPINAS</xMunFim><toma3><toma>3</toma></toma3></ide>" +
+                "<emit><CNPJ>60701190000104</CNPJ><xNome>FORNECEDORA DE PECAS LTDA</xNome></emit><rem><CNPJ>11222333000181</CNPJ><xNome>EMPRESA MODELO LTDA</xNome></rem><dest><CPF>52998224725</CPF><xNome>JOAO DA SILVA</xNome></dest>" +
+                "<vPrest><vTPrest>150.00</vTPrest><vRec>150.00</vRec></vPrest><imp><ICMS><ICMS00><CST>00</CST><vBC>150.00</vBC><pICMS>12.00</pICMS><vICMS>18.00</vICMS></ICMS00></ICMS></imp>" +
+                "<infCTeNorm><infCarga><vCarga>1000.00</vCarga><proPred>PECAS</proPred><infQ><cUnid>01</cUnid><tpMed>PESO</tpMed><qCarga>50.0000</qCarga></infQ></infCarga><infDoc><infNFe><chave>35261211222333000181550010000012341000012345</chave></infNFe></infDoc><infModal versaoModal=\"3.00\"><rodo><RNTRC>12345678</RNTRC></rodo></infModal></infCTeNorm></infCte></CTe><protCTe><infProt><nProt>135260000000001</nProt></infProt></protCTe></cteProc>";
+            string arq = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cte91500.xml");
+            System.IO.File.WriteAllText(arq, xml);
+            string limpa = "DELETE FROM nota WHERE empresa_id = @e AND uso = 29 AND nota = 91500; DELETE FROM nota_calculos WHERE empresa_id = @e AND tipo_nota = 29 AND numero = 91500; " +
+                "DELETE FROM caixa_movimento WHERE empresa_id = @e AND uso = 29 AND pedido = 91500";
+            Executa(limpa, new NpgsqlParameter("e", Empresa));
+            Form tela = Abre("Cp_04_00");
+            try
+            {
+                var avisos = Respondendo(DialogResult.OK, () =>
+                {
+                    Chama(tela, "ImportarXML", arq);
+                    Campo<CheckBox>(tela, "chNaoGeraFinanceiro").Checked = true;
+                    Chama(tela, "SalvarDados");
+                });
+                Executa("UPDATE nota SET iss = 4, csll = 91599 WHERE empresa_id = @e AND uso = 29 AND nota = 91500", new NpgsqlParameter("e", Empresa));
+                Assert.True(Consulta("SELECT 1 FROM nota WHERE empresa_id = @e AND uso = 29 AND nota = 91500", new NpgsqlParameter("e", Empresa)).Rows.Count == 1, string.Join("\n", avisos));
+
+                avisos = Respondendo(DialogResult.OK, () =>
+                {
+                    Campo<TextBox>(tela, "txtCTe").Text = "91500";
+                    Chama(tela, "CarregarCTe");
+                });
+                Assert.True(avisos.Count == 0, string.Join("\n", avisos));
+                Assert.Equal(4, Campo<ComboBox>(tela, "cbTomador").SelectedIndex);
+                Assert.Equal("", Campo<TextBox>(tela, "txtTomador").Text);
+                Mestre.classes.DadosCTe dados = (Mestre.classes.DadosCTe)Chama(tela, "MontaDadosCTe");
+                Assert.Equal(1, dados.dtNotas.Rows.Count);
+            }
+            finally
+            {
+                Fecha(tela);
+                Executa(limpa, new NpgsqlParameter("e", Empresa));
+            }
+        }
     }
 }
