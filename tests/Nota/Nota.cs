@@ -1523,5 +1523,54 @@ namespace Tests
                 Executa(limpa, new NpgsqlParameter("e", Empresa));
             }
         }
+
+        /// <summary>
+        /// NF-e of an order (Ge_23_23 → Nt_02_50 "nfe" → Ge_79_00): the order's freight of 10,01 typed on two items is split
+        /// 5,00 and 5,01, and the note's calculation gives each item its own share.
+        /// </summary>
+        [Fact]
+        public void NFeDoPedidoDaACadaItemSeuFrete()
+        {
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            Form escolha = null, nfe = null;
+            int numero = 0;
+            DataTable estoque = Consulta("SELECT codigo, quantidade FROM estoque WHERE empresa_id = @e AND codigo IN ('0003', '0004')", new NpgsqlParameter("e", Empresa));
+            try
+            {
+                Executa("UPDATE estoque SET quantidade = 10 WHERE empresa_id = @e AND codigo IN ('0003', '0004')", new NpgsqlParameter("e", Empresa));
+                Venda.InsereProduto(busca, "0003", "2");
+                Venda.InsereProduto(busca, "0004", "1");
+                Campo<TextBox>(pedido, "txtFrete").Text = "10,01";
+                Chama(pedido, "txtFrete_Validating", pedido, new System.ComponentModel.CancelEventArgs());
+                Respondendo(DialogResult.Yes, () => Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                numero = Convert.ToInt32(Campo<Control>(pedido, "txtPedido").Text);
+                escolha = Abre("Nt_02_50");
+                ListView lista = Campo<ListView>(escolha, "lvItens");
+                ListViewItem item = lista.Items.Cast<ListViewItem>().First(i => i.Tag.ToString() == "nfe");
+                Respondendo(DialogResult.OK, () => Chama(escolha, "lvItens_MouseClick", lista, new MouseEventArgs(MouseButtons.Left, 1, item.Bounds.X + 2, item.Bounds.Y + 2, 0)));
+                nfe = Mestre.Ge_00_00.mestre.MdiChildren.First(f => f.Name == "Ge_79_00");
+                nota.Ge_79_00 ge_79_00 = (nota.Ge_79_00)nfe;
+                ge_79_00.masked_cfo.Text = "5102";
+                ge_79_00.masked_cfo_Validating(ge_79_00.masked_cfo, new System.ComponentModel.CancelEventArgs());
+                DataSet dts4 = Campo<DataSet>(pedido, "dts4");
+                List<string> avisos = Respondendo(DialogResult.OK, () => ge_79_00.calc_nota.calculos(Empresa, 9, dts4.Tables["pedido"], dts4.Tables["pedido_item"],
+                    Consulta("SELECT * FROM empresa_parametro WHERE empresa_id = @e AND item = 44", new NpgsqlParameter("e", Empresa)), 6, "Ge_79_00"));
+                Assert.True(ge_79_00.calc_nota.NotaItem3.Rows.Count == 2, string.Join("\n", avisos));
+                Assert.Equal(new[] { "0003|5", "0004|5,01" }, ge_79_00.calc_nota.NotaItem3.Rows.Cast<DataRow>().Select(r => r["codigo"] + "|" + Convert.ToDouble(r["frete"])).ToArray());
+            }
+            finally
+            {
+                if (nfe != null) Fecha(nfe);
+                if (escolha != null && !escolha.IsDisposed) Fecha(escolha);
+                Fecha(pedido);
+                Executa("DELETE FROM pedido_item WHERE empresa_id = @e AND uso = 1 AND pedido = @p; DELETE FROM caixa_movimento WHERE empresa_id = @e AND uso = 1 AND pedido = @p; " +
+                        "DELETE FROM comissao WHERE empresa_id = @e AND pedido = @p; DELETE FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = @p",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                foreach (DataRow r in estoque.Rows)
+                    Executa("UPDATE estoque SET quantidade = @q WHERE empresa_id = @e AND codigo = @c",
+                        new NpgsqlParameter("e", Empresa), new NpgsqlParameter("q", r["quantidade"]), new NpgsqlParameter("c", r["codigo"]));
+            }
+        }
     }
 }
