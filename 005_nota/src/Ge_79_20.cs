@@ -387,6 +387,8 @@ namespace nota
 
             DadosEmitente = new DataTable();
             DadosTransportadora = new DataTable();
+            // An invoice without a carrier is read as carrier 0, which matches no row.
+            string transportadora_ = dts3.nota.Rows[0]["transportadora"].ToString().Trim() == "" ? "0" : dts3.nota.Rows[0]["transportadora"].ToString();
 
             DataTable dt = cs.RetornaDataSet("SELECT d.record_id, d.nome, d.cgc_cic, dj.inscricao_estadual, dj.inscricao_estadual_st, dj.nome_fantasia, dj.inscricao_municipal, dj.cnae_fiscal" +
                 ",de.numero_imovel, de.cep, de.complemento, de.endereco as rua, de.bairro, de.cidade, de.estado as uf" +
@@ -395,7 +397,7 @@ namespace nota
                 " estados e, pais p,diversos_contatos dc, cidades c" +
                 " WHERE d.record_id = dj.empresa_id AND d.record_id = de.empresa_id AND" +
                 " e.uf = de.estado AND c.nome_cidade = de.cidade AND " +
-                " e.pais_id = p.record_id AND (d.record_id in (" + Empresa + ", " + dts3.nota.Rows[0]["transportadora"] + ")) " +
+                " e.pais_id = p.record_id AND (d.record_id in (" + Empresa + ", " + transportadora_ + ")) " +
                 " AND dc.empresa_id = d.record_id AND dc.tipo = 1 ORDER BY de.tipo_endereco, dc.local").Tables[0];
 
             DataView dtv = new DataView(dt);
@@ -408,10 +410,7 @@ namespace nota
             if (dtv.ToTable().Rows.Count > 0)
                 DadosEmitente.Rows.Add(dtv.ToTable().Rows[0].ItemArray);
 
-            // An empty carrier value turns this filter into "record_id = ", which is not a valid
-            // filter expression. This line, and the IN list above, assume the invoice always has a
-            // carrier id.
-            dtv.RowFilter = "record_id = " + dts3.nota.Rows[0]["transportadora"];
+            dtv.RowFilter = "record_id = " + transportadora_;
 
             DadosTransportadora = dt.Clone();
             if (dtv.ToTable().Rows.Count > 0)
@@ -424,7 +423,7 @@ namespace nota
                 DadosTransportadora = cs.RetornaDataSet("SELECT d.nome, d.cgc_cic, df.carteira_profissional, df.rg, df.nascimento, " +
                     " de.numero_imovel, de.cep, de.complemento ,de.endereco AS rua,  de.bairro, de.cidade, " +
                     " de.estado as uf, p.nome AS pais  FROM diversos d, diversos_fisica df, diversos_enderecos de, estados e, pais p" +
-                    " WHERE d.record_id = df.empresa_id AND d.record_id = de.empresa_id AND de.estado = e.uf AND e.pais_id = p.record_id AND d.record_id = " + dts3.nota.Rows[0]["transportadora"]).Tables[0];
+                    " WHERE d.record_id = df.empresa_id AND d.record_id = de.empresa_id AND de.estado = e.uf AND e.pais_id = p.record_id AND d.record_id = " + transportadora_).Tables[0];
         }
 
 
