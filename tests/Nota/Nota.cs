@@ -282,8 +282,12 @@ namespace Tests
             try
             {
                 tela.GetType().GetField("Nota", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).SetValue(tela, 77001);
+                // with the carrier 0, then without a carrier at all
+                foreach (object transportadora in new object[] { 0, DBNull.Value })
                 foreach (var danfe in new[] { new[] { "Ge_79_10", "btn_retrato_Click" }, new[] { "Ge_79_20", "btn_paisagem_Click" } })
                 {
+                    Executa("UPDATE nota SET transportadora = @t WHERE empresa_id = @e AND nota = 77001 AND uso = 6", new NpgsqlParameter("e", Empresa),
+                        new NpgsqlParameter("t", NpgsqlTypes.NpgsqlDbType.Integer) { Value = transportadora });
                     string listagem = null;
                     bool imprime = false;
                     string arquivo = System.IO.Path.GetTempFileName();
@@ -939,6 +943,15 @@ namespace Tests
                 Assert.Equal(1, ge_79_00.dtICMSUFDest.Rows.Count);
                 Assert.Equal(20m, Convert.ToDecimal(ge_79_00.dtICMSUFDest.Rows[0]["pICMSUFDest"]));
                 Assert.Equal(Math.Round(45.8m * (20m - inter) / 100m, 2), Math.Round(ge_79_00.totalICMSPartUFDest, 2));
+                // a fund percentage above 2 is refused, and the invoice keeps the totals it had
+                decimal parte = ge_79_00.totalICMSPartUFDest;
+                avisos = NosDialogos(new Dictionary<string, Action<Form>> { { "Ge_79_60", d =>
+                {
+                    Campo<DataTable>(d, "dtICMSUFDest").Rows[0]["pFCPUFDest"] = 3m;
+                    Chama(d, "btnSalvar_Click", d, EventArgs.Empty);
+                } } }, () => Chama(nfe, "btnDifal_Click", nfe, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("não pode ser maior que 2%"));
+                Assert.Equal(parte, ge_79_00.totalICMSPartUFDest);
             }
             finally
             {
