@@ -76,9 +76,13 @@ namespace Tests
                     CheckBox total = Campo<CheckBox>(d, "checkBox_total_nota");
                     total.Checked = true;
                     Chama(d, "checkBox_total_nota_Click", total, EventArgs.Empty);
+                    // ticked and holding a lone minus sign, the total is asked for again and the dialog stays open for it
+                    Campo<TextBox>(d, "txt_total_nota").Text = "-";
+                    d.Close();
                     Campo<TextBox>(d, "txt_total_nota").Text = "46,00";
                 } } }, () => Chama(tela, "radioButton_calculo_manual_Click", tela, EventArgs.Empty));
                 Assert.True(Campo<double>(tela, "total_nota_manual") == 46.0, string.Join("\n", avisos));
+                Assert.Contains(avisos, a => a.Contains("Informe um valor numérico válido."));
                 // the till of the day, confirmed with its password (Pa_08_00), prints
                 avisos = Janelas.NosDialogos(new Dictionary<string, Action<Form>> { { "Pa_08_00", d =>
                 {
