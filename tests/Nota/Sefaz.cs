@@ -627,5 +627,52 @@ namespace Tests
                 Fecha(tela);
             }
         }
+        /// <summary>
+        /// NF-e monitor (Ge_81_00), stored XML of a note sent again from a file: a note without an order, whose new row
+        /// cannot be written, keeps the XML it had.
+        /// </summary>
+        [Fact]
+        public void XMLDaNotaSemPedidoNaoSePerdeAoGravarDeNovo()
+        {
+            Prepara();
+            string arquivo = Path.Combine(Path.GetTempPath(), "nfe91600_" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(arquivo, "<nfeProc><NFe><infNFe><ide><nNF>91600</nNF><dhEmi>2026-12-15T10:00:00-03:00</dhEmi></ide></infNFe></NFe>" +
+                "<protNFe><infProt><dhRecbto>2026-12-15T10:05:00-03:00</dhRecbto></infProt></protNFe></nfeProc>");
+            Executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, serie, data_emissao, cliente_id, total, status, estornada) VALUES (@e, 91600, 6, 9, '1', @hoje, 3, 100, true, false); " +
+                    "INSERT INTO atividade_economica (empresa_id, nota, uso, modelo_nota, xml, situacao) VALUES (@e, 91600, 6, 9, '<guardado/>', 8)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
+            Form tela = Abre("Ge_81_00");
+            Timer vigia = new Timer { Interval = 30 };
+            vigia.Tick += (s, e) =>
+            {
+                Form abrir = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Text == "Open");
+                if (abrir == null) return;
+                vigia.Stop();
+                var controles = new System.Collections.Generic.List<Control>();
+                Action<Control> junta = null;
+                junta = c => { foreach (Control x in c.Controls) { controles.Add(x); junta(x); } };
+                junta(abrir);
+                controles.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList && !c.Text.Contains("*")).Text = arquivo;
+                controles.OfType<Button>().First(x => x.Text == "Open").PerformClick();
+            };
+            try
+            {
+                Campo<Control>(tela, "txt_localizar_nota_consulta").Text = "91600";
+                vigia.Start();
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnLocaArqXML_Click", tela, EventArgs.Empty));
+                string guardado = Consulta("SELECT string_agg(xml, ',') FROM atividade_economica WHERE empresa_id = @e AND nota = 91600 AND uso = 6 AND modelo_nota = 9",
+                    new NpgsqlParameter("e", Empresa)).Rows[0][0].ToString();
+                Assert.True(guardado == "<guardado/>", guardado + " / " + string.Join(" / ", avisos));
+            }
+            finally
+            {
+                vigia.Stop();
+                vigia.Dispose();
+                Fecha(tela);
+                File.Delete(arquivo);
+                Executa("DELETE FROM nota WHERE empresa_id = @e AND nota = 91600 AND uso = 6; DELETE FROM atividade_economica WHERE empresa_id = @e AND nota = 91600 AND uso = 6",
+                    new NpgsqlParameter("e", Empresa));
+            }
+        }
     }
 }
