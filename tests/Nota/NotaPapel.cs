@@ -46,6 +46,8 @@ namespace Tests
                 int numero = Convert.ToInt32(Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 6", new NpgsqlParameter("e", Empresa)).Rows[0][0]) + 1;
 
                 List<string> avisos = Respondendo(DialogResult.OK, () => tela = Mestre.Ge_00_00.mestre.AbrirPrograma("Ge_76_00", 0));
+                // Enter in the CFOP box still empty is no error
+                Chama(tela, "masked_cfo_KeyDown", tela, new KeyEventArgs(Keys.Return));
                 Campo<MaskedTextBox>(tela, "masked_cfo").Text = "5102";
                 avisos.AddRange(Respondendo(DialogResult.OK, () => Chama(tela, "masked_cfo_Validating", tela, new System.ComponentModel.CancelEventArgs())));
                 avisos.AddRange(NosDialogos(new Dictionary<string, Action<Form>> { { "Fa_10_11", d =>
@@ -71,8 +73,10 @@ namespace Tests
                 Assert.True(espelho != null && espelho.Contains("duplicata_valor1 = 15,27") && espelho.Contains("duplicata_valor3 = 15,26"), espelho);
                 // the manual total, typed in the taxes (Ge_76_20)
                 Campo<RadioButton>(tela, "radioButton_calculo_manual").Checked = true;
+                Form impostos = null;
                 avisos = NosDialogos(new Dictionary<string, Action<Form>> { { "Ge_76_20", d =>
                 {
+                    impostos = d;
                     CheckBox total = Campo<CheckBox>(d, "checkBox_total_nota");
                     total.Checked = true;
                     Chama(d, "checkBox_total_nota_Click", total, EventArgs.Empty);
@@ -81,6 +85,8 @@ namespace Tests
                     d.Close();
                     Campo<TextBox>(d, "txt_total_nota").Text = "46,00";
                 } } }, () => Chama(tela, "radioButton_calculo_manual_Click", tela, EventArgs.Empty));
+                // Ge_76_00 leaves the dialog undisposed; its box's error mark must not outlive the run
+                impostos?.Dispose();
                 Assert.True(Campo<double>(tela, "total_nota_manual") == 46.0, string.Join("\n", avisos));
                 Assert.Contains(avisos, a => a.Contains("Informe um valor numérico válido."));
                 // the till of the day, confirmed with its password (Pa_08_00), prints
