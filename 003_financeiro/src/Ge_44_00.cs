@@ -322,12 +322,12 @@ namespace financeiro
             if (Fechar == false)
             {
 
-                if (ContaCredito.Rows.Count > 0)
+                if (ContaCredito.Rows.Count > 0 && combo_creditar.SelectedValue != null)
                 {
                     this.ContaCreditoBindingSource.EndEdit();
                     DataRow[] rows;
                     rows = dtContas.Select("auxiliar = " + combo_creditar.SelectedValue?.ToString());
-                    if ((Boolean)rows[0]["sub_conta"] == true)
+                    if (rows.Length > 0 && (Boolean)rows[0]["sub_conta"] == true)
                     {
                         comandos_sql sql1 = new comandos_sql();
                         SubContaCredito.Rows.Clear();
