@@ -1374,5 +1374,36 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+
+        /// <summary>
+        /// Postings (Ge_44_00): a group filter that leaves no account (a group without accounts) empties the account combo;
+        /// its change (raised by hand: Mono's combo does not raise it when its list empties) disables the sub-account combo,
+        /// on the debit and on the credit side, instead of failing on the empty choice.
+        /// </summary>
+        [Fact]
+        public void LancamentoContabilFiltroSemContasDesabilitaASubConta()
+        {
+            Compras.Consulta("INSERT INTO tabelasitens (tabela_id, item, descricao) VALUES (35, 91300, 'GRUPO SEM CONTAS') RETURNING record_id");
+            Form tela = null;
+            try
+            {
+                tela = Compras.Abre("Ge_44_00");
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    Compras.Campo<ComboBox>(tela, "cbFiltraDeb").SelectedValue = 91300;
+                    Compras.Campo<ComboBox>(tela, "cbFiltraCred").SelectedValue = 91300;
+                    Compras.Chama(tela, "combo_debitar_SelectedIndexChanged", tela, EventArgs.Empty);
+                    Compras.Chama(tela, "combo_creditar_SelectedIndexChanged", tela, EventArgs.Empty);
+                });
+                Assert.Equal(0, Compras.Campo<ComboBox>(tela, "combo_debitar").Items.Count);
+                Assert.False(Compras.Campo<ComboBox>(tela, "combo_aux_debitar").Enabled, string.Join("\n", avisos));
+                Assert.False(Compras.Campo<ComboBox>(tela, "combo_aux_creditar").Enabled);
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+                Compras.Consulta("DELETE FROM tabelasitens WHERE tabela_id = 35 AND item = 91300 RETURNING record_id");
+            }
+        }
     }
 }
