@@ -105,10 +105,10 @@ namespace financeiro
 
             ParallelOptions optionsall = new ParallelOptions();
             optionsall.TaskScheduler = TaskScheduler.FromCurrentSynchronizationContext();
-            // The four lookups run in parallel and each one fills only its own field.
+            // The four lookups run on the UI thread's scheduler, as dsGrupos is bound to the group combos.
             // Parallel.Invoke returns only after all of them finish, so the bindings below see
             // complete tables.
-            Parallel.Invoke(() => Carrega_lanc_padrao(), () => carrega_grupos(), () => carrega_contas(), () => carrega_parametros());
+            Parallel.Invoke(optionsall, () => Carrega_lanc_padrao(), () => carrega_grupos(), () => carrega_contas(), () => carrega_parametros());
             lanc_padraoBindingSource.DataSource = dt_lanc_padrao;
             grid_lanc_padrao.DataSource = lanc_padraoBindingSource;
 
