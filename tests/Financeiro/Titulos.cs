@@ -1405,5 +1405,36 @@ namespace Tests
                 Compras.Consulta("DELETE FROM tabelasitens WHERE tabela_id = 35 AND item = 91300 RETURNING record_id");
             }
         }
+        /// <summary>
+        /// Postings (Ge_44_00): after a posting is removed from the grid, the next one added gets an id of its own, so the
+        /// cost-centre rows (tied to a posting by that id) cannot attach to two postings.
+        /// </summary>
+        [Fact]
+        public void LancamentoContabilRemovidoNaoRepeteOIdDoProximo()
+        {
+            Form tela = Compras.Abre("Ge_44_00");
+            try
+            {
+                ComboBox debito = Compras.Campo<ComboBox>(tela, "combo_debitar"), credito = Compras.Campo<ComboBox>(tela, "combo_creditar");
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    debito.SelectedIndex = debito.FindStringExact("DESPESAS  (4)");
+                    credito.SelectedIndex = credito.FindStringExact("BANCO DO BRASIL C/C  (15)");
+                    Compras.Campo<TextBox>(tela, "Txt_Valor").Text = "10,00";
+                    Compras.Chama(tela, "btn_salvar_Click", tela, EventArgs.Empty);
+                    Compras.Chama(tela, "btn_salvar_Click", tela, EventArgs.Empty);
+                    Compras.Campo<BindingSource>(tela, "lancamentosBindingSource").Position = 0;
+                    Compras.Chama(tela, "grid31_CellContentClick", tela, new DataGridViewCellEventArgs(Compras.Campo<DataGridViewColumn>(tela, "remover").Index, 0));
+                    Compras.Chama(tela, "btn_salvar_Click", tela, EventArgs.Empty);
+                });
+                DataTable lancamentos = Compras.Campo<DataTable>(tela, "dt_lancamentos");
+                Assert.True(lancamentos.Rows.Count == 2, string.Join("\n", avisos));
+                Assert.NotEqual(lancamentos.Rows[0]["id"], lancamentos.Rows[1]["id"]);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
