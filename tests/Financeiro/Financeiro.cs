@@ -74,7 +74,7 @@ namespace Tests
 
                 Assert.True(listagem != null, string.Join("\n", avisos));
                 Assert.Contains("Tabela corrente (2 linhas)", listagem);
-                Assert.EndsWith("; 1000", listagem.Split('\n').Select(l => l.Trim()).First(l => l.StartsWith("Saldo = ")));
+                Assert.Equal("Saldo = 1000", listagem.Split('\n').Select(l => l.Trim()).First(l => l.StartsWith("Saldo = ")));
                 Assert.Contains("nome_conta = ", listagem);
                 Assert.Contains("CONTA DO EXTRATO", listagem);
                 Assert.DoesNotContain("| 1000 |", listagem);
