@@ -526,5 +526,43 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// Cost centre listing (Ge_40_00 → Ge_40_10): a centre whose record id is above 32767 is listed with its debits,
+        /// the report being built as for any other centre.
+        /// </summary>
+        [Fact]
+        public void ListagemDeCentroDeCustoComIdGrandeSomaSeusDebitos()
+        {
+            DateTime dia = new DateTime(2025, 7, 10);
+            Compras.Consulta("INSERT INTO centro_custo (record_id, auxiliar, descricao, empresa_id, filho, grupo, sequencia) VALUES (91300, 91300, 'CENTRO DE ID GRANDE', @e, 3, 1, 9) RETURNING record_id",
+                new NpgsqlParameter("e", Empresa));
+            Compras.Consulta("INSERT INTO centro_custo_m (empresa_id, uso, auxiliar, tipo, valor, data) VALUES (@e, 1, 91300, 3, 45, @d) RETURNING record_id",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = dia });
+            Form tela = Compras.Abre("Ge_40_00");
+            try
+            {
+                Compras.Campo<DateTimePicker>(tela, "dtInicio").Value = dia;
+                Compras.Campo<DateTimePicker>(tela, "dtFim").Value = dia;
+                CheckedListBox centros = Compras.Campo<CheckedListBox>(tela, "listaCentros");
+                centros.SetItemChecked(centros.Items.Cast<DataRowView>().ToList().FindIndex(c => Convert.ToInt64(c["auxiliar"]) == 91300), true);
+                DataTable linhas = null;
+                List<string> avisos = Compras.NoDialogo("Ge_40_10", d =>
+                {
+                    object relatorio = Compras.Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "report_centro").ReportSource;
+                    object tabela = ((CrystalDecisions.CrystalReports.Engine.ReportDocument)relatorio).Database.Tables["comissao"];
+                    linhas = (DataTable)tabela.GetType().GetProperty("Dados", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tabela);
+                    d.Close();
+                }, () => Compras.Campo<Button>(tela, "btnVisualizar").PerformClick());
+
+                Assert.True(linhas != null, string.Join("\n", avisos));
+                Assert.Equal(45.0, Convert.ToDouble(linhas.Select("empresa_id = 91300")[0]["valor"]), 2);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                Compras.Consulta("DELETE FROM centro_custo_m WHERE empresa_id = @e AND auxiliar = 91300 RETURNING record_id", new NpgsqlParameter("e", Empresa));
+                Compras.Consulta("DELETE FROM centro_custo WHERE record_id = 91300 RETURNING record_id");
+            }
+        }
     }
 }
