@@ -123,5 +123,39 @@ namespace Tests
                 Para(monitor);
             }
         }
+
+        /// <summary>
+        /// Printer × payment form (Ge_71_01): a link saved twice stays one contatitulos row; cleared with its "Limpar" cell,
+        /// the company's last link is gone from the database and from the screen.
+        /// </summary>
+        [Fact]
+        public void VinculoSalvoDuasVezesNaoDuplicaELimpoSaiDaTela()
+        {
+            ACBrMonitor.MonitorArquivos monitor = ACBrMonitor.MonitorArquivos.Iniciar();
+            Form tela = null;
+            Func<DataTable> vinculos = () => Compras.Consulta("SELECT conta FROM contatitulos WHERE empresa = @e AND tipo = 3 AND titulos = 1", new NpgsqlParameter("e", Empresa));
+            try
+            {
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => tela = Compras.Abre("Ge_71_01"));
+                DataTable formas = Compras.Campo<DataTable>(tela, "dsPagtoImp");
+                DataRow dinheiro = formas.Rows.Cast<DataRow>().Single(r => r["item"].ToString() == "DINHEIRO");
+                dinheiro["forma"] = Convert.ToInt32(Compras.Campo<DataTable>(tela, "dsFormas").Select("descricao = 'DINHEIRO'")[0]["item"]);
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnSalvar_Click", tela, EventArgs.Empty)));
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnSalvar_Click", tela, EventArgs.Empty)));
+                Assert.True(vinculos().Rows.Count == 1, string.Join("\n", avisos));
+
+                DataGridView grade = Compras.Campo<DataGridView>(tela, "grid31");
+                grade.CurrentCell = grade.Rows[formas.Rows.IndexOf(dinheiro)].Cells[3];
+                Compras.Chama(tela, "grid31_CellContentClick", grade, new DataGridViewCellEventArgs(3, grade.CurrentCell.RowIndex));
+                Assert.Equal(0, vinculos().Rows.Count);
+                Assert.Equal(0, Convert.ToInt32(dinheiro["forma"]));
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+                Para(monitor);
+                Compras.Consulta("DELETE FROM contatitulos WHERE empresa = @e AND tipo = 3 RETURNING conta", new NpgsqlParameter("e", Empresa));
+            }
+        }
     }
 }
