@@ -564,5 +564,39 @@ namespace Tests
                 Compras.Consulta("DELETE FROM centro_custo WHERE record_id = 91300 RETURNING record_id");
             }
         }
+        /// <summary>
+        /// Trial balance (Ge_39_30 → Ge_39_20): a movement of the account whose number equals the company's id (outside the
+        /// plan's tree) is not added to the root of the plan.
+        /// </summary>
+        [Fact]
+        public void BalanceteNaoSomaNaRaizAContaDeNumeroIgualAEmpresa()
+        {
+            DateTime dia = new DateTime(2019, 9, 13);
+            Compras.Consulta("INSERT INTO corrente (empresa_id, uso, auxiliar_conta, data, valor, numero) VALUES (@e, 0, @e, @d, 500, 91300) RETURNING record_id",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = dia });
+            Form tela = Compras.Abre("Ge_39_30");
+            try
+            {
+                Compras.Campo<DateTimePicker>(tela, "dtInicio").Value = dia;
+                Compras.Campo<DateTimePicker>(tela, "dtFim").Value = dia;
+                DataTable linhas = null;
+                List<string> avisos = Compras.NoDialogo("Ge_39_20", d =>
+                {
+                    object relatorio = Compras.Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "Report_plano").ReportSource;
+                    object tabela = ((CrystalDecisions.CrystalReports.Engine.ReportDocument)relatorio).Database.Tables["caixa_movimento"];
+                    linhas = ((DataTable)tabela.GetType().GetProperty("Dados", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tabela)).Copy();
+                    d.Close();
+                }, () => Compras.Campo<Button>(tela, "btnVisualizar").PerformClick());
+
+                Assert.True(linhas != null, string.Join("\n", avisos));
+                Assert.Equal(0.0, Convert.ToDouble(linhas.Rows[0]["valor"]), 2);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                Compras.Consulta("DELETE FROM corrente WHERE empresa_id = @e AND numero = 91300 AND data = @d RETURNING record_id",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = dia });
+            }
+        }
     }
 }
