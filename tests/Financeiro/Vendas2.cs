@@ -879,5 +879,39 @@ namespace Tests
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("s", smtp));
             }
         }
+        /// <summary>
+        /// Sales prices' mass change (Ge_56_00 → Ge_56_10): from the manual sale mode, the cost option turns the automatic
+        /// mode on with its percentage and Calculate enabled, so the cost can be changed.
+        /// </summary>
+        [Fact]
+        public void AlteracaoDePrecoDoModoManualParaOCustoLiberaOPercentual()
+        {
+            Form tela = Compras.Abre("Ge_56_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "radioCodigo").Checked = true;
+                Compras.Campo<Control>(tela, "txtPesquisa").Text = "0005";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                Compras.Campo<DataSet>(tela, "dts3").Tables["estoque_venda"].Rows.Cast<DataRow>().Single(r => r["codigo"].ToString() == "0005")["selecionado"] = true;
+                bool percentual = false, calcular = false;
+                avisos.AddRange(Compras.NoDialogo("Ge_56_10", d =>
+                {
+                    RadioButton manual = Compras.Campo<RadioButton>(d, "rbManual"), custo = Compras.Campo<RadioButton>(d, "rbCusto");
+                    manual.Checked = true;
+                    Compras.Chama(d, "rbAutomatico_Click", manual, EventArgs.Empty);
+                    custo.Checked = true;
+                    Compras.Chama(d, "rbCusto_Click", custo, EventArgs.Empty);
+                    percentual = Compras.Campo<Control>(d, "painelPercentual").Enabled;
+                    calcular = Compras.Campo<Control>(d, "btnCalcular").Enabled;
+                    d.Close();
+                }, () => Compras.Chama(tela, "tbrAlteraPreco_Click", tela, EventArgs.Empty)));
+                Assert.True(percentual, string.Join("\n", avisos));
+                Assert.True(calcular);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
 }
 }
