@@ -913,5 +913,32 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// Sales prices' mass change (Ge_56_00 → Ge_56_10): with the percentage left empty, saving the sale prices asks and
+        /// saves them (the percentage is not used there).
+        /// </summary>
+        [Fact]
+        public void AlteracaoDePrecoComPercentualVazioSalvaOsPrecos()
+        {
+            Form tela = Compras.Abre("Ge_56_00");
+            try
+            {
+                Compras.Campo<RadioButton>(tela, "radioCodigo").Checked = true;
+                Compras.Campo<Control>(tela, "txtPesquisa").Text = "0005";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                Compras.Campo<DataSet>(tela, "dts3").Tables["estoque_venda"].Rows.Cast<DataRow>().Single(r => r["codigo"].ToString() == "0005")["selecionado"] = true;
+                avisos.AddRange(Compras.NoDialogo("Ge_56_10", d =>
+                {
+                    Compras.Campo<RadioButton>(d, "rbVenda").Checked = true;
+                    Compras.Campo<Control>(d, "txtPercentual").Text = "";
+                    avisos.AddRange(Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(d, "btnAtualizar_Click", d, EventArgs.Empty)));
+                }, () => Compras.Chama(tela, "tbrAlteraPreco_Click", tela, EventArgs.Empty)));
+                Assert.Contains(avisos, a => a.Contains("atualizada com sucesso"));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
 }
 }
