@@ -633,9 +633,9 @@ namespace financeiro
                                 var smtp = new SmtpClient(sep[0].ToString().Trim());
 
                                 smtp.EnableSsl = sep[2].ToString().ToLower().Trim() == "true"; ;
-                                // A blank port field gives 0 here rather than failing in
+                                // A blank port field keeps the default port rather than failing in
                                 // Convert.ToInt32.
-                                smtp.Port = sep[1].ToString().Trim() != string.Empty ? Convert.ToInt32(sep[1]) : 0;
+                                smtp.Port = sep[1].ToString().Trim() != string.Empty ? Convert.ToInt32(sep[1]) : smtp.Port;
                                 smtp.Credentials = new NetworkCredential(sep[3].Trim(), sep[4].Trim());
                                 smtp.Send(msg);
                                 // Counts successful sends for the final success message.
