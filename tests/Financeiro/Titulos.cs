@@ -1436,5 +1436,38 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// Postings (Ge_44_00): a spreadsheet row whose debit account is unknown is flagged; a valid amount typed in its
+        /// value cell afterwards keeps the flag, so finishing leaves the row out.
+        /// </summary>
+        [Fact]
+        public void LancamentoImportadoComContaInvalidaContinuaComErroAoCorrigirOValor()
+        {
+            string planilha = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "lancamentos_" + Guid.NewGuid().ToString("N") + ".csv");
+            System.IO.File.WriteAllText(planilha, "debito;credito;data;valor;complemento\n91399;15;2026-04-10;10;IMPORTADA\n");
+            Form tela = Compras.Abre("Ge_44_00");
+            try
+            {
+                Compras.Campo<OpenFileDialog>(tela, "openFileDialog").FileName = planilha;
+                Func<Control, Button> abrir = null;
+                abrir = c => c.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Open") ?? c.Controls.Cast<Control>().Select(abrir).FirstOrDefault(b => b != null);
+                List<string> avisos = Compras.NoDialogo("", d => abrir(d).PerformClick(), () => Compras.Chama(tela, "btn_importar_excel_Click", tela, EventArgs.Empty));
+                avisos.AddRange(Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btn_importar_Click", tela, EventArgs.Empty)));
+                DataTable lancamentos = Compras.Campo<DataTable>(tela, "dt_lancamentos");
+                Assert.True(lancamentos.Rows.Count == 1 && (bool)lancamentos.Rows[0]["erro"], string.Join("\n", avisos));
+
+                DataGridView grade = Compras.Campo<DataGridView>(tela, "grid31");
+                int valor = Compras.Campo<DataGridViewColumn>(tela, "coluna_valor").Index;
+                grade.CurrentCell = grade.Rows[0].Cells[valor];
+                // leaving the cell validates it (raised by hand: its arguments' constructor is internal)
+                Compras.Chama(tela, "grid31_CellValidating", grade, Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs), BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { valor, 0, "10" }, null));
+                Assert.True((bool)lancamentos.Rows[0]["erro"]);
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                System.IO.File.Delete(planilha);
+            }
+        }
     }
 }
