@@ -177,9 +177,7 @@ namespace financeiro2
                         row["sequencia"] = plano_ordenado.Rows[0]["sequencia"];
                         row["grupo"] = plano_ordenado.Rows[0]["grupo"];
                         row["empresa_id"] = plano_ordenado.Rows[0]["empresa_id"];
-                        // The root row gets empresa_id in plano2, so it is matched against
-                        // auxiliar_conta like an account.
-                        row["plano2"] = plano_ordenado.Rows[0]["empresa_id"];
+                        row["plano2"] = -1;
                         row["id_plano_sint"] = (Int32)plano_ordenado.Rows[0]["id_plano_sint"]; 
                         row["sitentico"] = true;
                         this.dtPlano2.Rows.Add(row);
