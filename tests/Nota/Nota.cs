@@ -1585,5 +1585,34 @@ namespace Tests
                         new NpgsqlParameter("e", Empresa), new NpgsqlParameter("q", r["quantidade"]), new NpgsqlParameter("c", r["codigo"]));
             }
         }
+
+        /// <summary>
+        /// NFS-e settings (Ns_01_00 → Ns_01_20), issue 45: a click on the header of the delete column, with a saved
+        /// work/ART code selected, deletes nothing.
+        /// </summary>
+        [Fact]
+        public void CliqueNoCabecalhoDaExclusaoNaoApagaOCodigoDaObra()
+        {
+            int id = Convert.ToInt32(Consulta("INSERT INTO mensagens (empresa_id, tipo, descricao) VALUES (@e, 23, '91700|91701|OBRA DE TESTE') RETURNING record_id",
+                new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+            Form tela = Abre("Ns_01_00");
+            try
+            {
+                NoDialogo("Ns_01_20", d =>
+                {
+                    DataGridView grade = Campo<DataGridView>(d, "gridART");
+                    grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["colID"].Value) == id).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    // the grid of Windows raises CellClick with row -1 for a header click (Mono's raises none)
+                    Chama(d, "gridART_CellClick", grade, new DataGridViewCellEventArgs(Campo<DataGridViewColumn>(d, "dataGridViewImageColumn5").Index, -1));
+                    if (!d.IsDisposed) d.Close();
+                }, () => Chama(tela, "imgConfig_Click", tela, EventArgs.Empty));
+                Assert.Single(Consulta("SELECT record_id FROM mensagens WHERE record_id = @r", new NpgsqlParameter("r", id)).Rows);
+            }
+            finally
+            {
+                Fecha(tela);
+                Executa("DELETE FROM mensagens WHERE record_id = @r", new NpgsqlParameter("r", id));
+            }
+        }
     }
 }

@@ -158,5 +158,37 @@ namespace Tests
                 Fecha(tela);
             }
         }
+
+        /// <summary>
+        /// RPS emission (Ns_01_00), issue 45: with service 0007 on the RPS, service 0005 double-clicked in Re_05_00 with a
+        /// quantity that is no number is refused with a message, and 0007 stays the RPS's item.
+        /// </summary>
+        [Fact]
+        public void ServicoComQuantidadeInvalidaNaoTiraOItemDoRPS()
+        {
+            Sefaz.Prepara();
+            Form tela = Abre("Ns_01_00");
+            try
+            {
+                EscolheServico(tela, "0007");
+                List<string> avisos = NosDialogos(new Dictionary<string, Action<Form>> { { "Re_05_00", d =>
+                {
+                    Campo<RadioButton>(d, "radioCodigo").Checked = true;
+                    Campo<RadioButton>(d, "rbExatamente").Checked = true;
+                    Campo<TextBox>(d, "txtPesquisa").Text = "0005";
+                    Campo<Button>(d, "btnFiltrar").PerformClick();
+                    Campo<TextBox>(d, "txtQuantidade").Text = "um";
+                    DataGridView grade = Campo<DataGridView>(d, "grid31");
+                    grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grade, new object[] { EventArgs.Empty });
+                } } }, () => Campo<Button>(tela, "btn_add_servico").PerformClick());
+                Assert.Equal(new[] { "0007" }, Campo<DataSet>(tela, "dts3").Tables["nota_item"].Rows.Cast<DataRow>().Select(r => r["codigo"].ToString()));
+                Assert.NotEmpty(avisos);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
     }
 }

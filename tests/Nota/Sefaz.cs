@@ -674,5 +674,34 @@ namespace Tests
                     new NpgsqlParameter("e", Empresa));
             }
         }
+
+        /// <summary>
+        /// MDF-e settings (Md_01_00, issue 45): the policy number and the default RNTRC saved on the settings tab come back
+        /// each in its own box when the screen is opened again.
+        /// </summary>
+        [Fact]
+        public void ApoliceDoMDFeGravadaVoltaAoAbrir()
+        {
+            Prepara();
+            DataTable antes = Consulta("SELECT descricao FROM nota_calculos WHERE empresa_id = @e AND tipo_nota = 11 AND numero = 51", new NpgsqlParameter("e", Empresa));
+            Form tela = Abre("Md_01_00");
+            try
+            {
+                Campo<TextBox>(tela, "txtApoliceSeguro").Text = "91700";
+                Campo<TextBox>(tela, "txtRNTRCPadrao").Text = "91700123";
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnSalvaConfig_Click", tela, EventArgs.Empty));
+                Fecha(tela);
+                tela = Abre("Md_01_00");
+                Assert.Equal(new[] { "91700", "91700123" }, new[] { Campo<TextBox>(tela, "txtApoliceSeguro").Text, Campo<TextBox>(tela, "txtRNTRCPadrao").Text });
+            }
+            finally
+            {
+                Fecha(tela);
+                Executa("DELETE FROM nota_calculos WHERE empresa_id = @e AND tipo_nota = 11 AND numero = 51", new NpgsqlParameter("e", Empresa));
+                if (antes.Rows.Count > 0)
+                    Executa("INSERT INTO nota_calculos(empresa_id, tipo_nota, nome_calculo, ativo, percentual, numero, selecionado, descricao) VALUES (@e, 11, 'CONFIG_MDFE', true, 0, 51, true, @d)",
+                        new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", antes.Rows[0]["descricao"]));
+            }
+        }
     }
 }
