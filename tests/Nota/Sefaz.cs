@@ -703,5 +703,55 @@ namespace Tests
                         new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", antes.Rows[0]["descricao"]));
             }
         }
+
+        /// <summary>
+        /// MDF-e (Md_01_00, issue 45): a manifest with two trailers of their own internal codes and capacities is saved and
+        /// loaded back; each trailer keeps its own code and capacity.
+        /// </summary>
+        [Fact]
+        public void MDFeComDoisReboquesVoltaComOsDadosDeCadaUm()
+        {
+            Prepara();
+            Form tela = Abre("Md_01_00");
+            var md = (nota.Md_01_00)tela;
+            try
+            {
+                Respondendo(DialogResult.OK, () =>
+                {
+                    foreach (var lado in new[] { new[] { "cbUFDestinatario", "cbCidadeDestinatario", "SAO PAULO", "btnAddLocPercurso_Click" }, new[] { "cbUFDesc", "cbCidadeDesc", "CAMPINAS", "btnAddLocDesc_Click" } })
+                    {
+                        Campo<ComboBox>(tela, lado[0]).Text = "SP";
+                        ComboBox cidade = Campo<ComboBox>(tela, lado[1]);
+                        Chama(tela, lado[1] + "_Click", cidade, EventArgs.Empty);
+                        cidade.SelectedIndex = cidade.Items.IndexOf(lado[2]);
+                        Chama(tela, lado[3], tela, EventArgs.Empty);
+                    }
+                    Chama(tela, "btnAddCondutor_Click", tela, EventArgs.Empty);
+                    Chama(tela, "btnAddNF_Click", tela, EventArgs.Empty);
+                    Chama(tela, "btnAddReboque_Click", tela, EventArgs.Empty);
+                    Chama(tela, "btnAddReboque_Click", tela, EventArgs.Empty);
+                });
+                Campo<DataGridView>(tela, "gridCondutores").Rows[0].Cells["colCPFCond"].Value = "52998224725";
+                Campo<DataGridView>(tela, "gridCondutores").Rows[0].Cells["colNomeCond"].Value = "JOAO DA SILVA";
+                Campo<DataGridView>(tela, "gridNFe").Rows[0].Cells["dataGridViewTextBoxColumn4"].Value = "35261211222333000181550010000881231000881234";
+                Campo<TextBox>(tela, "txtPlacaRodo").Text = "TST" + (DateTime.Now.Ticks % 10000).ToString("0000");
+                for (int i = 0; i < 2; i++)
+                {
+                    md.dtReboque.Rows[i]["cInt"] = "9170" + (i + 1);
+                    md.dtReboque.Rows[i]["placa"] = "REB917" + i;
+                    md.dtReboque.Rows[i]["capKG"] = 1000 * (i + 1);
+                }
+                var avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "tbrSalvarMDFe_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("MDFe salvo com sucesso"));
+                Assert.Equal(new[] { "91701|1000", "91702|2000" }, md.dtReboque.Rows.Cast<DataRow>().Select(r => r["cInt"] + "|" + r["capKG"]));
+            }
+            finally
+            {
+                Fecha(tela);
+                if (md.numero_mdfe > 0)
+                    Executa("DELETE FROM nota_calculos WHERE empresa_id = @e AND tipo_nota = 12 AND numero = @n; UPDATE empresa_parametro SET campo_valor = @n - 1 WHERE item = 1 AND empresa_id = @e AND campo_valor = @n",
+                        new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", md.numero_mdfe));
+            }
+        }
     }
 }
