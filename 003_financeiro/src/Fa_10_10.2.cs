@@ -38,9 +38,9 @@ namespace financeiro
             var uiScheduler = TaskScheduler.FromCurrentSynchronizationContext();
             paralel.TaskScheduler = uiScheduler;
             // Parallel.Invoke blocks until all four loaders finish, so the tables read below are
-            // already filled. The paralel options carrying the UI scheduler are never passed to
-            // it, so the loaders run on pool threads, not the UI thread.
-            Parallel.Invoke(()=> carrega_itens(), ()=> carrega_caixa_movimento(), ()=> carrega_dados_cliente(),()=> Carrega_comissoes());
+            // already filled. The paralel options carry the UI scheduler, so the loaders run on
+            // the UI thread, where verifica_orc marks grid_pagamentos.
+            Parallel.Invoke(paralel, ()=> carrega_itens(), ()=> carrega_caixa_movimento(), ()=> carrega_dados_cliente(),()=> Carrega_comissoes());
 
             #region carregar dados
             
