@@ -734,13 +734,15 @@ namespace Tests
         /// E-mailing NF-e files (Ge_92_00, from the menu): today's authorised NF-e of COMERCIAL CLIENTE LTDA (inserted here with
         /// its signed XML, as the NF-e screen would keep them), ticked and sent, reaches the company's SMTP server (its
         /// settings pointed at a small sink in the test) for the customer's address with the protocol and the XML, and the
-        /// note is marked as e-mailed.
+        /// note is marked as e-mailed. A cancelled NF-e whose cancellation file is not on disk is not sent with its authorised
+        /// XML kept in the database as the cancellation's confirmation; it is reported as not found.
         /// </summary>
-        [Fact]
-        public void EmailDaNFeEnviaOXmlAoClienteEMarcaANota()
+        [Theory]
+        [InlineData(990092, true, "135260000099092")]
+        [InlineData(91300, false, "135260000091300")]
+        public void EmailDaNFeEnviaOXmlAoClienteEMarcaANota(int nota, bool autorizada, string protocolo)
         {
-            const int nota = 990092;
-            string chave = "3526121122233300018155001000" + nota + "1000000000";
+            string chave = "3526121122233300018155001000" + nota.ToString("D6") + "1000000000";
             chave = chave.Substring(0, 44);
             Func<string, DataTable> executa = sql => Compras.Consulta(sql, new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", nota), new NpgsqlParameter("c", chave),
                 new NpgsqlParameter("hoje", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
@@ -752,8 +754,9 @@ namespace Tests
                 smtp = Convert.ToString(executa("SELECT campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 58").Rows[0][0]);
                 Compras.Consulta("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58 RETURNING 1", new NpgsqlParameter("e", Empresa),
                     new NpgsqlParameter("s", "localhost|" + servidor.Porta + "|False|mestre@localhost||mestre@localhost"));
-                executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, data_emissao, cliente_id, total, status, estornada, protocolo_nfe, nfe_chave_acesso, email) " +
-                    "VALUES (@e, @n, 6, 9, @hoje, 4, 20, true, false, '135260000099092', @c, false) RETURNING 1");
+                Compras.Consulta("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, data_emissao, cliente_id, total, status, estornada, protocolo_nfe, nfe_chave_acesso, email) " +
+                    "VALUES (@e, @n, 6, 9, @hoje, 4, 20, @a, false, @p, @c, false) RETURNING 1", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", nota), new NpgsqlParameter("c", chave),
+                    new NpgsqlParameter("hoje", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today }, new NpgsqlParameter("a", autorizada), new NpgsqlParameter("p", protocolo));
                 executa("INSERT INTO atividade_economica (empresa_id, nota, uso, modelo_nota, data_emissao, cliente_id, total, xml) " +
                     "VALUES (@e, @n, 6, 9, @hoje, 4, 20, '<nfeProc><NFe><infNFe Id=\"NFe' || @c || '\"/></NFe></nfeProc>') RETURNING 1");
 
@@ -765,10 +768,16 @@ namespace Tests
                 Assert.True(linha != null, string.Join("\n", avisos));
                 linha["email"] = true;
                 avisos = Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "toolStripButton1_Click", tela, EventArgs.Empty));
+                if (!autorizada)
+                {
+                    Assert.DoesNotContain(chave, string.Join("\n", servidor.Mensagens));
+                    Assert.Contains(avisos, a => a.Contains("não foi localizado") && a.Contains(nota.ToString()));
+                    return;
+                }
                 string recebido;
                 Assert.True(servidor.Mensagens.TryDequeue(out recebido), string.Join("\n", avisos));
                 Assert.Contains("compras@cliente.com.br", recebido);
-                Assert.Contains("135260000099092", recebido);
+                Assert.Contains(protocolo, recebido);
                 Assert.Contains(chave + "-procNFe.xml", recebido);
                 Assert.True((bool)executa("SELECT email FROM nota WHERE empresa_id = @e AND nota = @n AND uso = 6").Rows[0][0], string.Join("\n", avisos));
             }
@@ -833,52 +842,6 @@ namespace Tests
             }
         }
 
-        /// <summary>
-        /// E-mailing NF-e files (Ge_92_00): a cancelled NF-e whose cancellation file is not on disk is not sent with its
-        /// authorised XML kept in the database as the cancellation's confirmation; it is reported as not found.
-        /// </summary>
-        [Fact]
-        public void EmailDaNFeCanceladaSemSeuArquivoNaoEnviaOXmlAutorizado()
-        {
-            const int nota = 91300;
-            string chave = ("35261211222333000181550010000" + nota + "1000000000000000").Substring(0, 44);
-            Func<string, DataTable> executa = sql => Compras.Consulta(sql, new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", nota), new NpgsqlParameter("c", chave),
-                new NpgsqlParameter("hoje", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
-            var servidor = new CaixaSmtp();
-            string smtp = null;
-            Form tela = null;
-            try
-            {
-                smtp = Convert.ToString(executa("SELECT campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 58").Rows[0][0]);
-                Compras.Consulta("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58 RETURNING 1", new NpgsqlParameter("e", Empresa),
-                    new NpgsqlParameter("s", "localhost|" + servidor.Porta + "|False|mestre@localhost||mestre@localhost"));
-                executa("INSERT INTO nota (empresa_id, nota, uso, modelo_nota, data_emissao, cliente_id, total, status, estornada, protocolo_nfe, nfe_chave_acesso, email) " +
-                    "VALUES (@e, @n, 6, 9, @hoje, 4, 20, false, false, '135260000091300', @c, false) RETURNING 1");
-                executa("INSERT INTO atividade_economica (empresa_id, nota, uso, modelo_nota, data_emissao, cliente_id, total, xml) " +
-                    "VALUES (@e, @n, 6, 9, @hoje, 4, 20, '<nfeProc><NFe><infNFe Id=\"NFe' || @c || '\"/></NFe></nfeProc>') RETURNING 1");
-
-                tela = Compras.Abre("Ge_92_00");
-                Compras.Campo<DateTimePicker>(tela, "dateTimePicker_inicial").Value = DateTime.Today;
-                Compras.Campo<DateTimePicker>(tela, "dateTimePicker_final").Value = DateTime.Today;
-                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btn_filtrar_Click", tela, EventArgs.Empty));
-                DataRow linha = ((DataSet)Compras.Campo<object>(tela, "dts3")).Tables["nota"].Select("nota = " + nota).FirstOrDefault();
-                Assert.True(linha != null, string.Join("\n", avisos));
-                linha["email"] = true;
-                avisos = Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "toolStripButton1_Click", tela, EventArgs.Empty));
-                Assert.DoesNotContain(chave, string.Join("\n", servidor.Mensagens));
-                Assert.Contains(avisos, a => a.Contains("não foi localizado") && a.Contains(nota.ToString()));
-            }
-            finally
-            {
-                if (tela != null) Compras.Fecha(tela);
-                servidor.Dispose();
-                foreach (string f in System.IO.Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, chave + "-procNFe.*", System.IO.SearchOption.AllDirectories)) System.IO.File.Delete(f);
-                executa("DELETE FROM atividade_economica WHERE empresa_id = @e AND nota = @n AND uso = 6 RETURNING 1");
-                executa("DELETE FROM nota WHERE empresa_id = @e AND nota = @n AND uso = 6 RETURNING 1");
-                if (smtp != null) Compras.Consulta("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58 RETURNING 1",
-                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("s", smtp));
-            }
-        }
         /// <summary>
         /// Sales prices' mass change (Ge_56_00 → Ge_56_10): from the manual sale mode, the cost option turns the automatic
         /// mode on with its percentage and Calculate enabled, so the cost can be changed.
