@@ -191,7 +191,8 @@ namespace Tests
         }
         /// <summary>
         /// Cost centre listing (Ge_40_00 → Ge_40_10): for the ticked centre, the period's debits (centro_custo_m tipo 3),
-        /// credits (tipo 2) and forecast (tipo 4) go to the report's row, with the share of the forecast used.
+        /// credits (tipo 2) and forecast (tipo 4) go to the report's row, with the share of the forecast used; a centre whose
+        /// record id is above 32767, ticked too, is listed with its debits.
         /// </summary>
         [Fact]
         public void ListagemDeCentroDeCustoSomaDebitosCreditosEPrevisto()
@@ -200,6 +201,10 @@ namespace Tests
                 Compras.Consulta("INSERT INTO centro_custo_m (empresa_id, uso, auxiliar, tipo, valor, data) VALUES (@e, 1, 1, @t, @v, @d) RETURNING record_id",
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("t", m[0]), new NpgsqlParameter("v", m[1]),
                     new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = new DateTime(2026, 4, 15) });
+            Compras.Consulta("INSERT INTO centro_custo (record_id, auxiliar, descricao, empresa_id, filho, grupo, sequencia) VALUES (91300, 91300, 'CENTRO DE ID GRANDE', @e, 3, 1, 9) RETURNING record_id",
+                new NpgsqlParameter("e", Empresa));
+            Compras.Consulta("INSERT INTO centro_custo_m (empresa_id, uso, auxiliar, tipo, valor, data) VALUES (@e, 1, 91300, 3, 45, @d) RETURNING record_id",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = new DateTime(2026, 4, 15) });
 
             Form tela = Compras.Abre("Ge_40_00");
             try
@@ -208,6 +213,7 @@ namespace Tests
                 Compras.Campo<DateTimePicker>(tela, "dtFim").Value = new DateTime(2026, 4, 30);
                 CheckedListBox centros = Compras.Campo<CheckedListBox>(tela, "listaCentros");
                 centros.SetItemChecked(centros.Items.Cast<DataRowView>().ToList().FindIndex(c => Convert.ToInt64(c["auxiliar"]) == 1), true);
+                centros.SetItemChecked(centros.Items.Cast<DataRowView>().ToList().FindIndex(c => Convert.ToInt64(c["auxiliar"]) == 91300), true);
                 DataTable linhas = null;
                 List<string> avisos = Compras.NoDialogo("Ge_40_10", d =>
                 {
@@ -224,10 +230,13 @@ namespace Tests
                 Assert.Equal(100.0, Convert.ToDouble(centro["total"]), 2);
                 Assert.Equal(400.0, Convert.ToDouble(centro["previsto"]), 2);
                 Assert.Equal(50.0, Convert.ToDouble(centro["percentual_previsto"]), 2);
+                Assert.Equal(45.0, Convert.ToDouble(linhas.Select("empresa_id = 91300")[0]["valor"]), 2);
             }
             finally
             {
                 Compras.Fecha(tela);
+                Compras.Consulta("DELETE FROM centro_custo_m WHERE empresa_id = @e AND auxiliar = 91300 RETURNING record_id", new NpgsqlParameter("e", Empresa));
+                Compras.Consulta("DELETE FROM centro_custo WHERE record_id = 91300 RETURNING record_id");
             }
         }
         /// <summary>
@@ -524,44 +533,6 @@ namespace Tests
             finally
             {
                 Compras.Fecha(tela);
-            }
-        }
-        /// <summary>
-        /// Cost centre listing (Ge_40_00 → Ge_40_10): a centre whose record id is above 32767 is listed with its debits,
-        /// the report being built as for any other centre.
-        /// </summary>
-        [Fact]
-        public void ListagemDeCentroDeCustoComIdGrandeSomaSeusDebitos()
-        {
-            DateTime dia = new DateTime(2025, 7, 10);
-            Compras.Consulta("INSERT INTO centro_custo (record_id, auxiliar, descricao, empresa_id, filho, grupo, sequencia) VALUES (91300, 91300, 'CENTRO DE ID GRANDE', @e, 3, 1, 9) RETURNING record_id",
-                new NpgsqlParameter("e", Empresa));
-            Compras.Consulta("INSERT INTO centro_custo_m (empresa_id, uso, auxiliar, tipo, valor, data) VALUES (@e, 1, 91300, 3, 45, @d) RETURNING record_id",
-                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = dia });
-            Form tela = Compras.Abre("Ge_40_00");
-            try
-            {
-                Compras.Campo<DateTimePicker>(tela, "dtInicio").Value = dia;
-                Compras.Campo<DateTimePicker>(tela, "dtFim").Value = dia;
-                CheckedListBox centros = Compras.Campo<CheckedListBox>(tela, "listaCentros");
-                centros.SetItemChecked(centros.Items.Cast<DataRowView>().ToList().FindIndex(c => Convert.ToInt64(c["auxiliar"]) == 91300), true);
-                DataTable linhas = null;
-                List<string> avisos = Compras.NoDialogo("Ge_40_10", d =>
-                {
-                    object relatorio = Compras.Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "report_centro").ReportSource;
-                    object tabela = ((CrystalDecisions.CrystalReports.Engine.ReportDocument)relatorio).Database.Tables["comissao"];
-                    linhas = (DataTable)tabela.GetType().GetProperty("Dados", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tabela);
-                    d.Close();
-                }, () => Compras.Campo<Button>(tela, "btnVisualizar").PerformClick());
-
-                Assert.True(linhas != null, string.Join("\n", avisos));
-                Assert.Equal(45.0, Convert.ToDouble(linhas.Select("empresa_id = 91300")[0]["valor"]), 2);
-            }
-            finally
-            {
-                Compras.Fecha(tela);
-                Compras.Consulta("DELETE FROM centro_custo_m WHERE empresa_id = @e AND auxiliar = 91300 RETURNING record_id", new NpgsqlParameter("e", Empresa));
-                Compras.Consulta("DELETE FROM centro_custo WHERE record_id = 91300 RETURNING record_id");
             }
         }
         /// <summary>

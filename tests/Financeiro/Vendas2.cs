@@ -844,10 +844,11 @@ namespace Tests
 
         /// <summary>
         /// Sales prices' mass change (Ge_56_00 → Ge_56_10): from the manual sale mode, the cost option turns the automatic
-        /// mode on with its percentage and Calculate enabled, so the cost can be changed.
+        /// mode on with its percentage and Calculate enabled, so the cost can be changed; with the percentage left empty,
+        /// saving the sale prices asks and saves them (the percentage is not used there).
         /// </summary>
         [Fact]
-        public void AlteracaoDePrecoDoModoManualParaOCustoLiberaOPercentual()
+        public void AlteracaoDePrecoLiberaOPercentualDoCustoESalvaSemPercentual()
         {
             Form tela = Compras.Abre("Ge_56_00");
             try
@@ -866,36 +867,13 @@ namespace Tests
                     Compras.Chama(d, "rbCusto_Click", custo, EventArgs.Empty);
                     percentual = Compras.Campo<Control>(d, "painelPercentual").Enabled;
                     calcular = Compras.Campo<Control>(d, "btnCalcular").Enabled;
-                    d.Close();
-                }, () => Compras.Chama(tela, "tbrAlteraPreco_Click", tela, EventArgs.Empty)));
-                Assert.True(percentual, string.Join("\n", avisos));
-                Assert.True(calcular);
-            }
-            finally
-            {
-                Compras.Fecha(tela);
-            }
-        }
-        /// <summary>
-        /// Sales prices' mass change (Ge_56_00 → Ge_56_10): with the percentage left empty, saving the sale prices asks and
-        /// saves them (the percentage is not used there).
-        /// </summary>
-        [Fact]
-        public void AlteracaoDePrecoComPercentualVazioSalvaOsPrecos()
-        {
-            Form tela = Compras.Abre("Ge_56_00");
-            try
-            {
-                Compras.Campo<RadioButton>(tela, "radioCodigo").Checked = true;
-                Compras.Campo<Control>(tela, "txtPesquisa").Text = "0005";
-                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
-                Compras.Campo<DataSet>(tela, "dts3").Tables["estoque_venda"].Rows.Cast<DataRow>().Single(r => r["codigo"].ToString() == "0005")["selecionado"] = true;
-                avisos.AddRange(Compras.NoDialogo("Ge_56_10", d =>
-                {
                     Compras.Campo<RadioButton>(d, "rbVenda").Checked = true;
                     Compras.Campo<Control>(d, "txtPercentual").Text = "";
                     avisos.AddRange(Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(d, "btnAtualizar_Click", d, EventArgs.Empty)));
+                    if (!d.IsDisposed) d.Close();
                 }, () => Compras.Chama(tela, "tbrAlteraPreco_Click", tela, EventArgs.Empty)));
+                Assert.True(percentual, string.Join("\n", avisos));
+                Assert.True(calcular);
                 Assert.Contains(avisos, a => a.Contains("atualizada com sucesso"));
             }
             finally
