@@ -50,9 +50,9 @@ namespace nota
 
             MemoryStream cStream = new MemoryStream();
             xtw = new XmlTextWriter(x);
-            // The only reference to the file writer is replaced here by the string writer, so
-            // everything below is written only to x. The file created above stays open and
-            // receives no content.
+            // The file writer is closed and its reference replaced here by the string writer, so
+            // everything below is written only to x. The file created above receives no content.
+            xtwd.Close();
             xtwd = xtw;
             xtw.WriteStartDocument();
             xtw.WriteStartElement("configuracoes");
