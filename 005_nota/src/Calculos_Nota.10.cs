@@ -320,7 +320,9 @@ namespace nota
                     else
                     {
                         // With no ICMS all three item fields are zeroed, so stale values from an
-                        // earlier pass do not carry into the row.
+                        // earlier pass do not carry into the row, nor the item's own ICMS into its
+                        // substitution tax below.
+                        v_icms = 0;
                         dr["v_icms"] = 0;
                         dr["r_b_icms_per"] = 0;
                         dr["r_b_icms_valor"] = 0;
