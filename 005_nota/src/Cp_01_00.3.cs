@@ -314,9 +314,9 @@ namespace nota
                         {
                             var linha3 = dtVagao.NewRow();
                             linha3["nVag"] = dsCTe.Tables["detVag"].Rows[k]["nVag"];
-                            linha3["pesoR"] = Convert.ToDouble(CampoLinha(dsCTe.Tables["detVag"], k,
+                            linha3["pesoR"] = Convert.ToDouble(Md_01_00.CampoLinha(dsCTe.Tables["detVag"].Rows[k],
                                 "pesoR", "0,00").ToString().Replace(".", ",")).ToString("n2");
-                            linha3["pesoBC"] = Convert.ToDouble(CampoLinha(dsCTe.Tables["detVag"], k,
+                            linha3["pesoBC"] = Convert.ToDouble(Md_01_00.CampoLinha(dsCTe.Tables["detVag"].Rows[k],
                                 "pesoBC", "0,00").ToString().Replace(".", ",")).ToString("n2");
                             this.dtVagao.Rows.Add(linha3);
                         }
@@ -424,10 +424,10 @@ namespace nota
                     for (int k = 0; k < dsCTe.Tables["infQ"].Rows.Count; k++)
                     {
                         var linha5 = dtQtdCarga.NewRow();
-                        linha5["cod_unid_medido"] = RetornaUnidMedida(CampoLinha(dsCTe.Tables["infQ"], k,
+                        linha5["cod_unid_medido"] = RetornaUnidMedida(Md_01_00.CampoLinha(dsCTe.Tables["infQ"].Rows[k],
                             "cUnid", "01"));
-                        linha5["unid_medida"] = CampoLinha(dsCTe.Tables["infQ"], k, "tpMed", "Kg");
-                        linha5["qtd_carga"] = Convert.ToDouble(CampoLinha(dsCTe.Tables["infQ"], k,
+                        linha5["unid_medida"] = Md_01_00.CampoLinha(dsCTe.Tables["infQ"].Rows[k], "tpMed", "Kg");
+                        linha5["qtd_carga"] = Convert.ToDouble(Md_01_00.CampoLinha(dsCTe.Tables["infQ"].Rows[k],
                             "qCarga", "0,00").ToString().Replace(".", ",")).ToString("n2");
                         this.dtQtdCarga.Rows.Add(linha5);
                     }
@@ -574,13 +574,6 @@ namespace nota
             // Triggers validation directly with a fresh CancelEventArgs, so the imported values
             // are checked before the user edits anything.
             ChamandoValidacao_Validating(new object(), new System.ComponentModel.CancelEventArgs());
-        }
-
-        private static string CampoLinha(System.Data.DataTable tabela, int linha, string campo, string padrao)
-        {
-            if (!tabela.Columns.Contains(campo) || tabela.Rows[linha][campo] == DBNull.Value)
-                return padrao;
-            return tabela.Rows[linha][campo].ToString();
         }
     }
 }

@@ -752,7 +752,7 @@ namespace nota
             return cb.Items[0].ToString();
         }
 
-        private string CampoLinha(DataRow linha, string campo, string valorPadrao)
+        internal static string CampoLinha(DataRow linha, string campo, string valorPadrao)
         {
             if (linha == null || !linha.Table.Columns.Contains(campo) || linha[campo] == DBNull.Value)
                 return valorPadrao;
