@@ -169,6 +169,8 @@ namespace nota
         private void grid_monitoracao_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             grid_monitoracao.EndEdit();
+            if (e.RowIndex < 0)
+                return;
             int nota = Convert.ToInt32(Convert.ToInt32(grid_monitoracao.CurrentRow.Cells["nota"].Value));
             switch (grid_monitoracao.Columns[e.ColumnIndex].Name)
             {
@@ -238,7 +240,7 @@ namespace nota
                                     break;
                                 
                                 case 4:
-                                    System.Diagnostics.Process.Start("https://notacarioca.rio.gov.br/nfse.aspx?ccm=" + Ns_04_00.ns_04_00.dtEmitente.Rows[0]["inscricao_municipal"].ToString() + "&nf=" + txtNFs.Text + "&cod=" + grid_monitoracao.CurrentRow.Cells["colProtocolo"].Value.ToString().Trim());
+                                    System.Diagnostics.Process.Start("https://notacarioca.rio.gov.br/nfse.aspx?ccm=" + Ns_04_00.ns_04_00.dtEmitente.Rows[0]["inscricao_municipal"].ToString() + "&nf=" + grid_monitoracao.CurrentRow.Cells["numero"].Value.ToString().Trim() + "&cod=" + grid_monitoracao.CurrentRow.Cells["colProtocolo"].Value.ToString().Trim());
                                     break;
                                 case 5:
                                     System.Diagnostics.Process.Start("http://saomanuel.sistemas4r.com.br/CS/Em_Impressao_Nfe.aspx?id=" + grid_monitoracao.CurrentRow.Cells["colProtocolo"].Value.ToString().Trim());
@@ -1510,7 +1512,7 @@ namespace nota
                                     NFS_e = atualCaixa[1];
                                     cod_verificacao = atualCaixa[2];
 
-                                    RPS_enviando = Convert.ToInt32(NFS_e);
+                                    int numero_nfse_gerada = Convert.ToInt32(NFS_e);
                                     StrSQL = "UPDATE nota SET motivo_erro_retorno_nfe = '', numero=" + NFS_e + ",protocolo_nfe='" + cod_verificacao.Replace("'", "''") + "'  WHERE modelo_nota=12 AND nota=" + RPS_enviando.ToString() + " AND empresa_id= " + Empresa.ToString();
                                     long atual = ConsultaSQL.RetornaUpdate(StrSQL);
                                     rps_protocolado = RPS_enviando;
@@ -1566,8 +1568,11 @@ namespace nota
                     msg_erro = nf_s.ErroRetorno;
             }
 
-            MonitoracaoBindingSource.Sort = "nota DESC";
-            ColorirGrid();
+            this.Invoke((MethodInvoker)delegate
+            {
+                MonitoracaoBindingSource.Sort = "nota DESC";
+                ColorirGrid();
+            });
         }
         public int tomador_busca = 0;
 
@@ -1735,7 +1740,13 @@ namespace nota
             if (enviar_Lista_RPS.Contains(rps_protocolado))
                 enviar_Lista_RPS.Remove(rps_protocolado);
             if (enviar_Lista_RPS.Count > 0)
-                EnviarLote(enviar_Lista_RPS[0]);
+            {
+                int proximo_rps = enviar_Lista_RPS[0];
+                enviar_Lista_RPS.RemoveAt(0);
+                DataTable reciboRPS = ConsultaSQL.RetornaDataSet(comandos_sql.ComParametros("SELECT recibo_nfe FROM nota WHERE modelo_nota=12 AND nota=@nota AND empresa_id=@empresa",
+                    new NpgsqlParameter("nota", proximo_rps), new NpgsqlParameter("empresa", Empresa))).Tables[0];
+                ChamaConsultaLote(reciboRPS.Rows.Count > 0 ? reciboRPS.Rows[0]["recibo_nfe"].ToString() : "", proximo_rps);
+            }
             try
             {
                 if (Ns_04_00.ns_04_00.Verifica_Aberto("Ge_23_23"))
