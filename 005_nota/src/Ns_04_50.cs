@@ -568,7 +568,6 @@ namespace nota
                         Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                         Type.Missing, Type.Missing);
                     worksheet = workbook.Worksheets[this.txtPlanilha.Text];
-                    worksheet = (Excel.Worksheet)workbook.ActiveSheet;
 
                     int row = 1;
                     var cnpjs = new List<string>();
