@@ -77,7 +77,7 @@ namespace nota
                         StrSQL.Add(@"INSERT INTO nota(nota, empresa_id, iss, imposto_renda, inss, pis, cofins, csll, itens, cliente_id, lancamento, status,  uf_veiculo, aliquota_inss, aliquota_iss, peso_liquido, total_desconto, descricao_cfop, cfop, serie, servico, tipo, peso_bruto, quantidade,  total, seguro, outras, di, gerou_financeiro, sequencia_duplicata, motivo_cancelamento, irrf, nfe_chave_acesso, recibo_nfe, protocolo_nfe,  lote_nfe, motivo_erro_retorno_nfe, estornada, duplicata, email, destino, nrocomum, uf_embarque, local_embarque, ii, modelo_nota,  nota_paulista, data_notapaulista, tipo_notapaulista, telefone, financeiro, frete, ipi, mercadoria, icms_s, icms, base_icms_s, uso, numero,  marca, especie, placa_veiculo, frete_por_conta, inscricao_estadual, inscricao_estadual_t, base_icms, transportadora, hora_saida, data_saida,  data_emissao, pedido)  VALUES(" + numero_RPS + ", " + Empresa + ", " + ConverteValor(txtValorISS.Text) + ", " +
                             ConverteValor(txtValorIRRF.Text) + ", " + ConverteValor(txtValorINSS.Text) + ", " + ConverteValor(txtValorPIS.Text) + ", " +
                             ConverteValor(txtValorCofins.Text) + ", " + ConverteValor(txtValorCSLL.Text) + ", 1, " + lblCNPJCPFPrestador.Tag + ", '" +
-                            DateTime.Now + "', true, '', 0, " + ConverteValor(txtAliquotaISS.Text) + ", " +
+                            DateTime.Now + "', true, '', " + ConverteValor(txtAliquotaInss.Text) + ", " + ConverteValor(txtAliquotaISS.Text) + ", " +
                             (chLancaIss.Checked ? $"{combContaImposto.SelectedValue}" : "0") + ", 0, '', " + dtUnidade.Rows[0]["unidade"] + ",'" + EscapaSql(txtNSerie.Text.Trim()) + "', " +
                             ConverteValor(txtTotalServico.Text) + ", 0, " + $"{combDespesa.SelectedValue}" + ", 0, " + ConverteValor(txtTotalPagar.Text) + ", 0, " + ConverteValor(txtDeducao.Text) + ",'" +
                             EscapaSql(txtCodigoItem.Text) + "', true, " + 0 + ",'',0, '" + EscapaSql(combUF.Text) + "|" + EscapaSql(combCidade.Text) + "', '" + EscapaSql(txtCodigoServico.Text) + "', '', " + conta_financeira + ", '', false, " + (chLancaIss.Checked ? rbNaoMunicipal.Checked : true) + ", " +
@@ -263,6 +263,7 @@ namespace nota
                             record_contra++;
                             StrSQL.Add(this.StrSQL = CriaSQLTitulos(record_id, rec, record_contra, dataVencimentoImposto.Value, Convert.ToDouble(txtValorISSRetido.Text), 8, 1, "", 0, 0, 1, "RPS nº " + txtNRPS.Text + " - IMPOSTO ISS"));
                         }
+                        record_idcontrapartida = record_id;
                         int record_uso = Convert.ToInt32(combDespesa.SelectedValue);
                         string uso = combDespesa.Text;
                         record_id++;
