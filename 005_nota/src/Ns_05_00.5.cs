@@ -47,7 +47,7 @@ namespace nota
             "auxiliar,diversos_id,nome_conta, hora,nota,cupom,data,status,numero,nrocomum, titulo,modelo_nota,historico, banco, agencia,conta,cheque) " +
             "VALUES( " + Empresa.ToString() + "," + caixa_id.ToString() + "," + tipo.ToString() + ",'" + vencimento.ToString() + "'," + Pedido.ToString() + ",28," +
             parcela.ToString() + "," + this.dtFinanceiro.Rows.Count.ToString() + ",'" + TextoSQL(padrao.utilitarios.RetornaNumeros(this.lblCNPJCPFPrestador.Text)) + "'," + total.ToString().Replace(".", "").Replace(",", ".") + "," + auxiliar.ToString() +
-            ",'" + TextoSQL(this.lblCNPJCPFPrestador.Tag?.ToString()) + "','" + TextoSQL(lblRazaoSocialPrestador.Text.Length > 50 ? lblRazaoSocialPrestador.Text.Substring(0, 50) : lblRazaoSocialPrestador.Text) + "','" + DateTime.Now.ToString("hh:mm") +
+            ",'" + TextoSQL(this.lblCNPJCPFPrestador.Tag?.ToString()) + "','" + TextoSQL(lblRazaoSocialPrestador.Text.Length > 50 ? lblRazaoSocialPrestador.Text.Substring(0, 50) : lblRazaoSocialPrestador.Text) + "','" + DateTime.Now.ToString("HH:mm") +
             "'," + nota.ToString() + "," + cupom.ToString() + ",'" + DateTime.Now.ToString() + "',false," + nrocomum.ToString() + "," + nrocomum.ToString() +
             "," + titulo + ",28,23, '" + TextoSQL(banco) + "','" + TextoSQL(agencia) + "','" + TextoSQL(conta) + "','" + TextoSQL(cheque) + "')";
         }
