@@ -277,7 +277,9 @@ namespace nota
             // The hidden colid column is bound to record_id. The main invoice screen is reached
             // through the static Ns_05_00.ns_05_00, so that field must be set before this window
             // is used. This window closes once the note is handed over.
-            var record_id = Convert.ToInt32(gridPesquisaRps.CurrentRow.Cells["colid"].Value);
+            if (e.RowIndex < 0)
+                return;
+            var record_id = Convert.ToInt32(gridPesquisaRps.Rows[e.RowIndex].Cells["colid"].Value);
             Ns_05_00.ns_05_00.PesquisaNota(record_id, "", 2);
             Close();
         }
