@@ -89,8 +89,9 @@ namespace nota
             dr = ds.Tables["cabecalho"].NewRow();
             // Max over every loaded row, questions and answers alike, plus one, so a new
             // question's sequencia never clashes with an existing entry; an empty table gives
-            // DBNull and Convert throws.
-            dr["sequencia"] = Convert.ToInt32(dts3.mensagens.Compute("Max(sequencia)", "")) + 1;
+            // DBNull, which counts as zero.
+            object max_sequencia = dts3.mensagens.Compute("Max(sequencia)", "");
+            dr["sequencia"] = (max_sequencia == DBNull.Value ? 0 : Convert.ToInt32(max_sequencia)) + 1;
             sequencia_selecionada = Convert.ToInt32(dr["sequencia"]);
             dr["numero"] = 0;
             ds.Tables["cabecalho"].Rows.Add(dr);
@@ -132,6 +133,9 @@ namespace nota
 
         private void localiza_resposta(int linha)
         {
+            index_selecionado = -1;
+            if (linha < grid31.Rows.Count)
+                sequencia_selecionada = Convert.ToInt32(grid31.Rows[linha].Cells[1].Value);
             for (int i = 0; i < ds.Tables["respostas"].Rows.Count; i++)
             {
                 // Matches by the hidden sequencia cell, not by row position. When several answers
@@ -153,8 +157,9 @@ namespace nota
         private void txt_resposta_Validated(object sender, EventArgs e)
         {
             // Writes back by index, so index_selecionado must still point at the answer shown; it
-            // is only set when a grid row finds a matching answer.
-            ds.Tables["respostas"].Rows[index_selecionado]["descricao_r"] = txt_resposta.Text;
+            // is -1 when the grid row has no matching answer.
+            if (index_selecionado >= 0)
+                ds.Tables["respostas"].Rows[index_selecionado]["descricao_r"] = txt_resposta.Text;
         }
 
         private void btn_salvar_Click(object sender, EventArgs e)
@@ -164,7 +169,7 @@ namespace nota
             grid31.Focus();
 
             // Rows with numero 0 are questions and take their text from cabecalho; all other rows
-            // are answers and take it from respostas, matched by sequencia.
+            // are answers and take it from respostas, matched by sequencia and numero.
             for (int i = 0; i < dts3.mensagens.Rows.Count; i++)
             {
                 if (Convert.ToInt32(dts3.mensagens.Rows[i]["numero"]) == 0)
@@ -179,7 +184,8 @@ namespace nota
                 {
                     for (int num = 0; num < ds.Tables["respostas"].Rows.Count; num++)
                     {
-                        if (Convert.ToInt32(ds.Tables["respostas"].Rows[num]["sequencia_r"]) == Convert.ToInt32(dts3.mensagens.Rows[i]["sequencia"]))
+                        if (Convert.ToInt32(ds.Tables["respostas"].Rows[num]["sequencia_r"]) == Convert.ToInt32(dts3.mensagens.Rows[i]["sequencia"])
+                            && Convert.ToInt32(ds.Tables["respostas"].Rows[num]["numero_r"]) == Convert.ToInt32(dts3.mensagens.Rows[i]["numero"]))
                             dts3.mensagens.Rows[i]["descricao"] = ds.Tables["respostas"].Rows[num]["descricao_r"].ToString();
                     }
                 }
