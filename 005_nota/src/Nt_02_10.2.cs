@@ -188,6 +188,8 @@ namespace nota
                         gridImportacaoAdicioanis.EndEdit();
                         for (int i = 0; i < dtAdicoesImp.Rows.Count; i++)
                         {
+                            if (dtAdicoesImp.Rows[i].RowState == DataRowState.Deleted)
+                                continue;
                             // Each addition needs its number, sequence and manufacturer code. The
                             // first missing field stops the save, and nothing has been copied yet
                             // at that point.
