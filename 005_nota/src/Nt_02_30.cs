@@ -81,6 +81,8 @@ namespace nota
             // selected product's item, which the filter in gridExportProd_CellClick matches on.
             if (!ckPorProdExp.Checked)
                 dr["item_produto"] = 0;
+            else if (bsImpProd.Current == null)
+                return;
             else
                 dr["item_produto"] = ((DataRowView)bsImpProd.Current)["item"];
 
@@ -180,6 +182,8 @@ namespace nota
 
             if (!ckPorProdImport.Checked)
                 dr["item_produto"] = 0;
+            else if (bsImpProd.Current == null)
+                return;
             else
                 dr["item_produto"] = ((DataRowView)bsImpProd.Current)["item"];
 
@@ -417,8 +421,15 @@ namespace nota
         private void btnCalcularII_Click(object sender, EventArgs e)
         {
             // Empty input becomes "0" and is written back, so the confirmation shows the rate
-            // actually used. Non-numeric text makes Convert.ToDecimal throw.
+            // actually used. Non-numeric text is refused with a message.
             txtPercII.Text = String.IsNullOrEmpty(txtPercII.Text.Trim()) ? "0" : txtPercII.Text.Trim();
+
+            decimal percII;
+            if (!decimal.TryParse(txtPercII.Text, out percII))
+            {
+                MessageBox.Show("Percentual inválido!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
 
             if (MessageBox.Show("Deseja calcular o imposto de importação para todos os itens da grade com o percentual " + txtPercII.Text + "?", "Atenção!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
