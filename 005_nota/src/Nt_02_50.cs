@@ -108,7 +108,7 @@ namespace nota
         }
 
         /// <summary>
-        /// Returns false only when the client's pais_id equals "31". The lookup uses the type 1
+        /// Returns false when the client's pais_id equals "31" or no client row is found. The lookup uses the type 1
         /// address of the client whose CPF/CNPJ is in the order screen, and single quotes are
         /// doubled for the SQL literal. The code reads the first row of the result.
         /// </summary>
@@ -116,7 +116,7 @@ namespace nota
         {
             DataTable dtb_local = ConsultaSQL.RetornaDataSet("SELECT e.pais_id FROM diversos_enderecos de, diversos d, estados e WHERE d.record_id = de.empresa_id AND e.uf = de.estado AND tipo_endereco = 1 AND d.cgc_cic = '"
                                                       + financeiro.Ge_23_23.ge_23_00.txtCgc.Text.Replace("'", "''") + "'").Tables[0];
-            if (dtb_local.Rows[0]["pais_id"].ToString() == "31")
+            if (dtb_local.Rows.Count == 0 || dtb_local.Rows[0]["pais_id"].ToString() == "31")
                 return false;
             else
                 return true;
@@ -124,8 +124,8 @@ namespace nota
 
         /// <summary>
         /// tipo 1 means import and requires a CFOP starting with 3; tipo 2 means export and
-        /// requires 7. Every branch returns during the first row it reads, so the loop does not go
-        /// past that row. An empty item table returns true.
+        /// requires 7. A row with the right prefix moves on to the next row; a wrong one returns
+        /// after the user's answer. An empty item table returns true.
         /// </summary>
         public bool VerificaCFOP(int tipo)
         {
@@ -158,7 +158,7 @@ namespace nota
                         }
                     }
                     else
-                        return true;
+                        continue;
                 }
                 else if (tipo == 2)
                 {
@@ -184,7 +184,7 @@ namespace nota
                         }
                     }
                     else
-                        return true;
+                        continue;
                 }
             }
 
