@@ -307,10 +307,10 @@ namespace nota
             dtParametro.Merge(ConsultaSQL.RetornaDataSet("SELECT * FROM empresa_parametro WHERE empresa_id = " + Empresa.ToString() + " AND item in(58,35)").Tables[0], true, MissingSchemaAction.Add);
             if (dtParametro.Rows.Count > 0)
             {
-                // Rows.Count > 0 may be true with only item 35 present; then dr is empty and dr[0]
-                // throws.
+                // Rows.Count > 0 may be true with only item 35 present; then dr is empty and the
+                // e-mail fields are left as they are.
                 DataRow[] dr = dtParametro.Select("item = 58");
-                if (!string.IsNullOrEmpty(dr[0]["campo_string"].ToString().Trim()))
+                if (dr.Length > 0 && !string.IsNullOrEmpty(dr[0]["campo_string"].ToString().Trim()))
                 {
                     // Stored layout is smtp|port|ssl|user|password|recipient. Index 5 is optional
                     // and checked by length, but indexes 0 to 4 are read unguarded, so a value
