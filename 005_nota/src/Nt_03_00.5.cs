@@ -259,8 +259,8 @@ namespace nota
             xtw.WriteElementString("issRet", cbISSRetido.SelectedIndex.ToString());
             xtw.WriteElementString("incFiscal", cbIncentivoFiscal.SelectedIndex.ToString());
             // Only the first character of the combo text is kept, for example "1 - ..." becomes
-            // "1". This throws if the text is empty.
-            xtw.WriteElementString("CodRegTribISSQN", cbCodRegTribISSQN.Text.Substring(0, 1));
+            // "1". An empty text is written as an empty value.
+            xtw.WriteElementString("CodRegTribISSQN", cbCodRegTribISSQN.Text.Substring(0, Math.Min(1, cbCodRegTribISSQN.Text.Length)));
             xtw.WriteElementString("calINSS", rbNCINSS.Checked ? "0" : "1");
             xtw.WriteElementString("aliqINSS", RetornaZero(txtPercINSS.Text));
             
@@ -590,9 +590,9 @@ namespace nota
 
             xtw.WriteElementString("impressaoDireta", ckImpressaoDireta.Checked.ToString());
             xtw.WriteElementString("serieEquip", txtSerieEquip.Text);
-            // The first four characters of the printer type text are kept. This throws when the
-            // text is shorter than four characters.
-            xtw.WriteElementString("tipo_impressoraSAT", cbTipoImpressoraSAT.Text.Substring(0, 4));
+            // The first four characters of the printer type text are kept. A text shorter than
+            // four characters is kept whole.
+            xtw.WriteElementString("tipo_impressoraSAT", cbTipoImpressoraSAT.Text.Substring(0, Math.Min(4, cbTipoImpressoraSAT.Text.Length)));
             xtw.WriteElementString("porta_impressora", cbPortaImpressora.Text);
             xtw.WriteElementString("impressora_padrao", cbImpressoras.Text);
 
