@@ -793,7 +793,7 @@ namespace nota
                                                                 "Atenção!", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                         {
                             Cursor = Cursors.WaitCursor;
-                            try
+                            if (Nt_02_00.nt_02_00 != null)
                             {
                                 // MontaNFe is pointed at this note and key before EnviarNotaSefaz.
                                 // The number is then written back into txtNota so the form reloads
@@ -804,7 +804,7 @@ namespace nota
                                 Nt_02_00.nt_02_00.txtNota.Text = gridArquivos.CurrentRow.Cells["notaDataGridViewTextBoxColumn"].Value.ToString();
                                 Nt_02_00.nt_02_00.txtNota_PreviewKeyDown("txtNota", new PreviewKeyDownEventArgs(Keys.Return));
                             }
-                            catch
+                            else
                             {
                                 Nt_08_00.nt_08_00.MontaNFe.nota_gerando = Convert.ToInt32(gridArquivos.CurrentRow.Cells["notaDataGridViewTextBoxColumn"].Value);
                                 Nt_08_00.nt_08_00.MontaNFe.chave_acesso = gridArquivos.CurrentRow.Cells["chave"].Value.ToString();
@@ -1278,7 +1278,7 @@ namespace nota
                     }
                     else
                     {
-                        if (Nt_08_00.nt_08_00.Configuracoes.Orientacao == 0)
+                        if (Nt_08_00.nt_08_00.Configuracoes.Orientacao == 2)
                             ((Ge_79_31)(crArquivos.ReportSource)).Export();
                         else
                             ((Ge_79_32)(crArquivos.ReportSource)).Export();
