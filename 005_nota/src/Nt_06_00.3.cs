@@ -171,7 +171,7 @@ namespace nota
                         {
                             sql = "UPDATE pedido_item  SET produto = '" + dtServicos.Rows[i]["Produto"].ToString().Replace("'", "''") + "', unitario = " + dtServicos.Rows[i]["valor"].ToString().Replace(".", "").Replace(",", ".") +
                                 ", quantidade = " + dtServicos.Rows[i]["quantidade"].ToString().Replace(".", "").Replace(",", ".") + " WHERE pedido = " + dtPedido.Rows[0]["pedido"] +
-                                " AND uso = 1 AND empresa_id = " + Empresa;
+                                " AND uso = 1 AND empresa_id = " + Empresa + " AND record_id = " + dtServicos.Rows[i]["record_id"];
                             sqlTotal.Add(sql);
                         }
                     }   
@@ -214,6 +214,8 @@ namespace nota
                             pa0800.ShowDialog();
                             if (!String.IsNullOrEmpty(Mestre.Ge_00_00.mestre.primeira_entrada_caixa))
                                 caixa_id = pa0800.verifica_caixa();
+                            else
+                                throw new Exception("Caixa não Aberto!");
                         }
                         else
                         {
