@@ -307,15 +307,17 @@ namespace nota
                 cbVendedores.ValueMember = "numero";
 
                 // Item 9 holds the default salesperson number. If that number has no matching row
-                // in dtVendedores, dr_vend is empty, the index throws, and the catch below closes
-                // the form.
+                // in dtVendedores, dr_vend is empty and no default salesperson is selected.
                 DataRow[] drVendedores = dtEmpresaParametro.Select("item = 9");
                 if (drVendedores.Length != 0)
                 {
                     DataRow[] dr_vend = dtVendedores.Select("numero = " + drVendedores[0]["campo_valor"].ToString());
-                    cbVendedores.Text = dr_vend[0]["nome"].ToString();
-                    txtNumeroVendedor.Text = dr_vend[0]["numero"].ToString();
-                    nro_vendedorPadrao = Convert.ToInt32(dr_vend[0]["numero"]);
+                    if (dr_vend.Length != 0)
+                    {
+                        cbVendedores.Text = dr_vend[0]["nome"].ToString();
+                        txtNumeroVendedor.Text = dr_vend[0]["numero"].ToString();
+                        nro_vendedorPadrao = Convert.ToInt32(dr_vend[0]["numero"]);
+                    }
                 }
 
                 // Item 72 is the debit account for this invoice type. Both a stored value of zero
@@ -541,16 +543,19 @@ namespace nota
                 double valor = 0;
                 if (dt_serv.Rows.Count > 0)
                     valor = Convert.ToDouble(dt_serv.Rows[0]["valor"]);
+                else
+                    dt_serv = ConsultaSQL.RetornaDataSet(Mestre.classes.comandos_sql.ComParametros("SELECT e.unidade AS unidade_nro, u.abreviado AS unidade FROM estoque e, unidade u " +
+                        "WHERE e.unidade = u.record_id AND e.record_id = @id", new NpgsqlParameter("id", estoque_id))).Tables[0];
                        
                 DataRow dr = dtServicos.NewRow();
                 dr["estoque_id"] = estoque_id;
                 dr["codigo_servico"] = codigo;
                 dr["produto"] = descricao;
                 dr["valor"] = valor;
-                // Reads row 0 even when no price row was found, so a service with no table-1 price
-                // throws here. The caller swallows that exception and no line is added.
-                dr["unidade"] = dt_serv.Rows[0]["unidade"];
-                dr["unidade_nro"] = dt_serv.Rows[0]["unidade_nro"];
+                // When no price row was found, the line is added with a zero price and the stock
+                // item's own unit (the default unit if it has none).
+                dr["unidade"] = dt_serv.Rows.Count > 0 ? dt_serv.Rows[0]["unidade"] : unidade_padrao;
+                dr["unidade_nro"] = dt_serv.Rows.Count > 0 ? dt_serv.Rows[0]["unidade_nro"] : Convert.ToInt32(cod_unidade_padrao);
                 // A new line always starts with quantity 1 and the table price.
                 dr["quantidade"] = 1;
                 dtServicos.Rows.Add(dr);
@@ -583,7 +588,7 @@ namespace nota
         }
         private void gridServicos_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (gridServicos.Columns[e.ColumnIndex].Name == "colExcluirProduto")
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && gridServicos.Columns[e.ColumnIndex].Name == "colExcluirProduto")
             {
                 ((DataRowView)bsServicos.Current).Delete();
                 CalculaTotal();
