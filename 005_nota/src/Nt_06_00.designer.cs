@@ -125,7 +125,8 @@ namespace nota
         {
             if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Tab)
             {
-                var founded = dtVendedores.Select("numero = " + txtNumeroVendedor.Text);
+                int numeroDigitado;
+                var founded = int.TryParse(txtNumeroVendedor.Text, out numeroDigitado) ? dtVendedores.Select("numero = " + numeroDigitado.ToString()) : new DataRow[0];
                 if (founded.Length > 0)
                 {
                     cbVendedores.Text = founded[0]["Nome"].ToString();
