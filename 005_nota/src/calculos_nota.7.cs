@@ -876,7 +876,7 @@ namespace nota
                             // For clients in MT with this setting on, the margin comes from the
                             // client's CNAE and replaces any margin from the rules. This needs an
                             // IE row for the client.
-                            if (Configuracoes.UtilizarCNAE_MT && Ge_79_00.frmGe_79_00.ClienteEnderecotelefone.Rows[0]["uf"].ToString() == "MT")
+                            if (Configuracoes.UtilizarCNAE_MT && Ge_79_00.frmGe_79_00.ClienteEnderecotelefone.Rows[0]["uf"].ToString() == "MT" && Ge_79_00.frmGe_79_00.IEcliente.Rows.Count > 0)
                             {
                                 Mestre.classes.busca_aliquota_cnae cnae = new Mestre.classes.busca_aliquota_cnae();
                                 iva = Convert.ToDecimal(cnae.Retorna_Cnae(padrao.utilitarios.RetornaNumeros(Ge_79_00.frmGe_79_00.IEcliente.Rows[0]["cnae_fiscal"].ToString())));
