@@ -56,13 +56,13 @@ namespace nota
         private string cVersaoDados_cce = "1.00"; //versão da carta de correção
 
         /// <summary>
-        /// The single versao argument sets both the NFe layout version and the correction-letter
-        /// version, so the defaults "3.10" and "1.00" never survive construction. Routing code only
+        /// The versao argument sets the NFe layout version, so the default "3.10" never survives
+        /// construction; the correction-letter version stays "1.00". Routing code only
         /// recognises "3.10" and "4.00".
         /// </summary>
         public carta_correcao(string versao, bool util_ssl)
         {
-            cVersaoDados_cce = versao;
+            cVersaoDados_cce = "1.00";
             cVersaoDados = versao;
             utilizar_ssl = util_ssl;
         }
@@ -819,7 +819,7 @@ namespace nota
                                 break;
 
                             case 26: //PE
-                                urlsvc = "https://nfe.sefaz.pe.gov.br/nfe-service/services/NfeConsulta2"; //Consulta
+                                urlsvc = "https://nfehomolog.sefaz.pe.gov.br/nfe-service/services/NfeConsulta2"; //Consulta
                                 break;
                         }
                     }
@@ -1026,7 +1026,7 @@ namespace nota
                     else if (vUF == 15 || vUF == 21 || vUF == 22)
                     {
                         //URL da WSE de recepção do evento p/ ambiente de homologação 12.SVAN
-                        urlsvc = "https://hom.nfe.fazenda.gov.br/nfedownloadnf/nfedownloadnf.asmx";
+                        urlsvc = "https://hom.sefazvirtual.fazenda.gov.br/RecepcaoEvento/RecepcaoEvento.asmx";
                     }
                     else
                     {
