@@ -908,7 +908,7 @@ namespace nota.classes
                     xmlGerado = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>";
                     xmlGerado += "<ConsultarLoteRpsEnvio xmlns:tc=\"http://www.issnetonline.com.br/webserviceabrasf/vsd/tipos_complexos.xsd\" xmlns:ts=\"http://www.issnetonline.com.br/webserviceabrasf/vsd/tipos_simples.xsd\" xmlns=\"http://www.issnetonline.com.br/webserviceabrasf/vsd/servico_consultar_lote_rps_envio.xsd\">";
                     xmlGerado += "<Prestador>";
-                    xmlGerado += "<Cnpj>" + cnpj_ + "</tc:Cnpj>"; ;
+                    xmlGerado += "<tc:Cnpj>" + cnpj_ + "</tc:Cnpj>"; ;
                     xmlGerado += "<tc:InscricaoMunicipal>" + inscricao_municipal_ + "</tc:InscricaoMunicipal>";
                     xmlGerado += "</Prestador>";
                     xmlGerado += "<Protocolo>" + protocolo_ + "</Protocolo>";
@@ -1124,8 +1124,11 @@ namespace nota.classes
                 else if (GeradorXML != 5)
                 {
 
-                    Assinar(XmlNfeDadosMsg, "", oCertificado);
-                    VerificaAssinaturaXml();
+                    if (GeradorXML != 2) // 2: request already signed in monta_xml_cancelamento
+                    {
+                        Assinar(XmlNfeDadosMsg, "", oCertificado);
+                        VerificaAssinaturaXml();
+                    }
 
                     if (string.IsNullOrEmpty(msg_erro))
                     {
@@ -1679,7 +1682,7 @@ namespace nota.classes
                                 }
                                 else if (GeradorXML == 5)
                                 {
-                                    if (pUri != "nao")
+                                    if (!string.IsNullOrEmpty(pUri) && pUri != "nao")
                                     {
                                         // This reads the fifth child of LoteRps, so a batch with
                                         // fewer children throws here and ends up as code 6.
