@@ -312,8 +312,8 @@ namespace nota
                                     DataRow dr = dtVagao.NewRow();
                                     // nVag is read from each detVag row.
                                     dr["nVag"] = dsCTe.Tables["detVag"].Rows[vg]["nVag"];
-                                    dr["pesoR"] = Convert.ToDouble(VerificaCampo(dsCTe, "detVag", "pesoR", "0,00").ToString().Replace(".", ",")).ToString("n2");
-                                    dr["pesoBC"] = Convert.ToDouble(VerificaCampo(dsCTe, "detVag", "pesoBC", "0,00").ToString().Replace(".", ",")).ToString("n2");
+                                    dr["pesoR"] = Convert.ToDouble((dsCTe.Tables["detVag"].Columns.Contains("pesoR") ? dsCTe.Tables["detVag"].Rows[vg]["pesoR"].ToString() : "0,00").Replace(".", ",")).ToString("n2");
+                                    dr["pesoBC"] = Convert.ToDouble((dsCTe.Tables["detVag"].Columns.Contains("pesoBC") ? dsCTe.Tables["detVag"].Rows[vg]["pesoBC"].ToString() : "0,00").Replace(".", ",")).ToString("n2");
                                     dtVagao.Rows.Add(dr);
                                 }
 
@@ -499,6 +499,13 @@ namespace nota
                             txtProdutoPred.Text = VerificaCampo(dsCTe, "infServico", "xDescServ", "");
                         }
                     }
+                    else
+                    {
+                        MessageBox.Show("CT-e não encontrado!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        Novo();
+                        txtCTe.Focus();
+                        return;
+                    }
                     // Only the first veicNovos row is loaded into dtVeiculos.
                     if (dsCTe.Tables.Contains("veicNovos")) 
                     {
@@ -664,7 +671,7 @@ namespace nota
                     else if (dsCTe.Tables.Contains("ICMS90"))
                     {
                         cbCodSitTrib2.Text = "90 - ICMS OUTROS";
-                        txtPercRedBase2.Text = Convert.ToDouble(VerificaCampo(dsCTe, "ICMS90", "pRedBC", "0,00")).ToString("n2");
+                        txtPercRedBase2.Text = Convert.ToDouble(VerificaCampo(dsCTe, "ICMS90", "pRedBC", "0,00").Replace(".", ",")).ToString("n2");
                         txtBase2.Text = dsCTe.Tables["ICMS90"].Rows[0]["vBC"].ToString();
                         txtAliqICMS2.Text = dsCTe.Tables["ICMS90"].Rows[0]["pICMS"].ToString();
                         txtValICMS2.Text = dsCTe.Tables["ICMS90"].Rows[0]["vICMS"].ToString();
@@ -696,7 +703,7 @@ namespace nota
                         cp_01_00.txtICMSCombPobreza.Text = Convert.ToDouble(dsCTe.Tables["ICMSUFFim"].Rows[0]["pFCPUFFim"].ToString().Replace(".", ",")).ToString("n2");
                         cp_01_00.txtAliqIntUFFim.Text = Convert.ToDouble(dsCTe.Tables["ICMSUFFim"].Rows[0]["pICMSUFFim"].ToString().Replace(".", ",")).ToString("n2");
                         cp_01_00.txtAliqInterUF.Text = Convert.ToDouble(dsCTe.Tables["ICMSUFFim"].Rows[0]["pICMSInter"].ToString().Replace(".", ",")).ToString("n2");
-                        cp_01_00.txtPartilhaICMS.Text = Convert.ToDouble(VerificaCampo(dsCTe, "ICMSUFFim", "pICMSInterPart", "0,00")).ToString("n2");
+                        cp_01_00.txtPartilhaICMS.Text = Convert.ToDouble(VerificaCampo(dsCTe, "ICMSUFFim", "pICMSInterPart", "0,00").Replace(".", ",")).ToString("n2");
                         cp_01_00.txtValICMSCombPobreza.Text = Convert.ToDouble(dsCTe.Tables["ICMSUFFim"].Rows[0]["vFCPUFFim"].ToString().Replace(".", ",")).ToString("n2");
                         cp_01_00.txtValICMSPartFim.Text = Convert.ToDouble(dsCTe.Tables["ICMSUFFim"].Rows[0]["vICMSUFFim"].ToString().Replace(".", ",")).ToString("n2");
                         cp_01_00.txtValIcmsPartInicio.Text = Convert.ToDouble(dsCTe.Tables["ICMSUFFim"].Rows[0]["vICMSUFIni"].ToString().Replace(".", ",")).ToString("n2");
