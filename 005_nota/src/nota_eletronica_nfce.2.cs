@@ -312,9 +312,9 @@ namespace nota
 
             CriaLinhaWebService("35", "https://homologacao.nfce.fazenda.sp.gov.br/ws/nfestatusservico2.asmx", tipo, versao, versao_cte);
             CriaLinhaWebService("50", "https://homologacao.nfe.ms.gov.br/homologacao/services2/NfeStatusServico2", tipo, versao, versao_cte);
-            CriaLinhaWebService("43", "https://homologacao.nfe.sefaz.rs.gov.br/ws/NfeConsulta/NfeConsulta2.asmx", tipo, versao, versao_cte);
-            CriaLinhaWebService("31", "https://hnfe.fazenda.mg.gov.br/nfe2/services/NfeInutilizacao2", tipo, versao, versao_cte);
-            CriaLinhaWebService("41", "https://homologacao.nfe.fazenda.pr.gov.br/nfe/NFeInutilizacao3?wsdl", tipo, versao, versao_cte);
+            CriaLinhaWebService("43", "https://homologacao.nfe.sefaz.rs.gov.br/ws/NfeStatusServico/NfeStatusServico2.asmx", tipo, versao, versao_cte);
+            CriaLinhaWebService("31", "https://hnfe.fazenda.mg.gov.br/nfe2/services/NfeStatus2", tipo, versao, versao_cte);
+            CriaLinhaWebService("41", "https://homologacao.nfe.fazenda.pr.gov.br/nfe/NFeStatusServico3?wsdl", tipo, versao, versao_cte);
             CriaLinhaWebService("13", "https://homnfe.sefaz.am.gov.br/services2/services/NfeStatusServico2", tipo, versao, versao_cte);
             CriaLinhaWebService("29", "https://hnfe.sefaz.ba.gov.br/webservices/NfeStatusServico/NfeStatusServico.asmx", tipo, versao, versao_cte);
             // This row is added with an empty address.
@@ -455,8 +455,8 @@ namespace nota
             //AMBIENTE DE HOMOLOGAÇÃO
 
             versao = "2";
-            // In this events test block, state 23 has an address, unlike in the other "3.10" test
-            // blocks.
+            // In this events test block, as in the other "3.10" test blocks, state 23 has no
+            // address.
             versao_cte = "3.10";
             tipo = "5";
 
@@ -467,7 +467,7 @@ namespace nota
             CriaLinhaWebService("41", "https://homologacao.nfe.fazenda.pr.gov.br/nfe/NFeRecepcaoEvento?wsdl", tipo, versao, versao_cte);
             CriaLinhaWebService("13", "https://homnfe.sefaz.am.gov.br/services2/services/RecepcaoEvento", tipo, versao, versao_cte);
             CriaLinhaWebService("29", "https://hnfe.sefaz.ba.gov.br/webservices/sre/recepcaoevento.asmx", tipo, versao, versao_cte);
-            CriaLinhaWebService("23", "https://nfe.sefaz.mt.gov.br/nfews/v2/services/RecepcaoEvento?wsdl", tipo, versao, versao_cte);
+            CriaLinhaWebService("23", "", tipo, versao, versao_cte);
             CriaLinhaWebService("52", "https://homolog.sefaz.go.gov.br/nfe/services/v2/RecepcaoEvento?wsdl", tipo, versao, versao_cte);
             CriaLinhaWebService("51", "https://homologacao.sefaz.mt.gov.br/nfews/v2/services/RecepcaoEvento?wsdl", tipo, versao, versao_cte);
             CriaLinhaWebService("26", "https://nfehomolog.sefaz.pe.gov.br/nfe-service/services/RecepcaoEvento", tipo, versao, versao_cte);
@@ -544,11 +544,11 @@ namespace nota
             CriaLinhaWebService("35", "https://homologacao.nfe.fazenda.sp.gov.br/ws/nfeconsulta4.asmx", tipo, versao, versao_cte);
             CriaLinhaWebService("50", "https://homologacao.nfe.ms.gov.br/ws/NFeConsultaProtocolo4", tipo, versao, versao_cte);
             CriaLinhaWebService("43", "https://nfe-homologacao.sefazrs.rs.gov.br/ws/NfeConsulta/NfeConsulta4.asmx", tipo, versao, versao_cte);
-            CriaLinhaWebService("31", "https://hnfe.fazenda.mg.gov.br/nfe2/services/NFeAutorizacao4", tipo, versao, versao_cte);
-            CriaLinhaWebService("41", "https://homologacao.nfe.sefa.pr.gov.br/nfe/NFeAutorizacao4", tipo, versao, versao_cte);
+            CriaLinhaWebService("31", "https://hnfe.fazenda.mg.gov.br/nfe2/services/NFeConsultaProtocolo4", tipo, versao, versao_cte);
+            CriaLinhaWebService("41", "https://homologacao.nfe.sefa.pr.gov.br/nfe/NFeConsultaProtocolo4", tipo, versao, versao_cte);
             CriaLinhaWebService("13", "", tipo, versao, versao_cte);
             CriaLinhaWebService("29", "", tipo, versao, versao_cte);
-            CriaLinhaWebService("23", "https://nfeh.sefaz.ce.gov.br/nfe4/services/NFeAutorizacao4?WSDL", tipo, versao, versao_cte);
+            CriaLinhaWebService("23", "https://nfeh.sefaz.ce.gov.br/nfe4/services/NFeConsultaProtocolo4?WSDL", tipo, versao, versao_cte);
             CriaLinhaWebService("52", "https://homolog.sefaz.go.gov.br/nfe/services/NFeConsultaProtocolo4?wsdl", tipo, versao, versao_cte);
             CriaLinhaWebService("51", "", tipo, versao, versao_cte);
             CriaLinhaWebService("26", "", tipo, versao, versao_cte);
@@ -683,14 +683,14 @@ namespace nota
             versao_cte = "4.00";
             tipo = "2";
             CriaLinhaWebService("35", "https://homologacao.nfce.fazenda.sp.gov.br/ws/nferetautorizacao.asmx", tipo, versao, versao_cte);
-            CriaLinhaWebService("50", "https://homologacao.nfe.ms.gov.br/ws/NFeAutorizacao4", tipo, versao, versao_cte);
-            CriaLinhaWebService("43", "https://nfe-homologacao.sefazrs.rs.gov.br/ws/NfeAutorizacao/NFeAutorizacao4.asmx", tipo, versao, versao_cte);
-            CriaLinhaWebService("31", "https://hnfe.fazenda.mg.gov.br/nfe2/services/NFeAutorizacao4", tipo, versao, versao_cte);
-            CriaLinhaWebService("41", "https://homologacao.nfe.sefa.pr.gov.br/nfe/NFeAutorizacao4", tipo, versao, versao_cte);
+            CriaLinhaWebService("50", "https://homologacao.nfe.ms.gov.br/ws/NFeRetAutorizacao4", tipo, versao, versao_cte);
+            CriaLinhaWebService("43", "https://nfe-homologacao.sefazrs.rs.gov.br/ws/NfeRetAutorizacao/NFeRetAutorizacao4.asmx", tipo, versao, versao_cte);
+            CriaLinhaWebService("31", "https://hnfe.fazenda.mg.gov.br/nfe2/services/NFeRetAutorizacao4", tipo, versao, versao_cte);
+            CriaLinhaWebService("41", "https://homologacao.nfe.sefa.pr.gov.br/nfe/NFeRetAutorizacao4", tipo, versao, versao_cte);
             CriaLinhaWebService("13", "", tipo, versao, versao_cte);
             CriaLinhaWebService("29", "", tipo, versao, versao_cte);
-            CriaLinhaWebService("23", "https://nfeh.sefaz.ce.gov.br/nfe4/services/NFeAutorizacao4?WSDL", tipo, versao, versao_cte);
-            CriaLinhaWebService("52", "https://homolog.sefaz.go.gov.br/nfe/services/NFeAutorizacao4?wsdl", tipo, versao, versao_cte);
+            CriaLinhaWebService("23", "https://nfeh.sefaz.ce.gov.br/nfe4/services/NFeRetAutorizacao4?WSDL", tipo, versao, versao_cte);
+            CriaLinhaWebService("52", "https://homolog.sefaz.go.gov.br/nfe/services/NFeRetAutorizacao4?wsdl", tipo, versao, versao_cte);
             CriaLinhaWebService("51", "", tipo, versao, versao_cte);
             CriaLinhaWebService("26", "", tipo, versao, versao_cte);
             CriaLinhaWebService("21", "", tipo, versao, versao_cte);
@@ -795,7 +795,7 @@ namespace nota
             CriaLinhaWebService("31", "", tipo, versao, versao_cte);
             CriaLinhaWebService("41", "", tipo, versao, versao_cte);
             CriaLinhaWebService("13", "", tipo, versao, versao_cte);
-            CriaLinhaWebService("29", "https://nfe.sefaz.ba.gov.br/webservices/NFeStatusServico4/NFeStatusServico4.asmx", tipo, versao, versao_cte);
+            CriaLinhaWebService("29", "https://nfe.sefaz.ba.gov.br/webservices/NFeInutilizacao4/NFeInutilizacao4.asmx", tipo, versao, versao_cte);
             CriaLinhaWebService("23", "", tipo, versao, versao_cte);
             CriaLinhaWebService("52", "", tipo, versao, versao_cte);
             CriaLinhaWebService("51", "https://nfe.sefaz.mt.gov.br/nfews/v2/services/NfeInutilizacao4?wsdl", tipo, versao, versao_cte);
@@ -824,7 +824,7 @@ namespace nota
             versao_cte = "4.00";
             tipo = "3";
 
-            CriaLinhaWebService("35", "https://homologacao.nfe.fazenda.sp.gov.br/ws/nfeautorizacao4.asmx", tipo, versao, versao_cte);
+            CriaLinhaWebService("35", "https://homologacao.nfe.fazenda.sp.gov.br/ws/nfeinutilizacao4.asmx", tipo, versao, versao_cte);
             CriaLinhaWebService("50", "https://homologacao.nfe.ms.gov.br/ws/NFeInutilizacao4", tipo, versao, versao_cte);
             CriaLinhaWebService("43", "https://nfe-homologacao.sefazrs.rs.gov.br/ws/nfeinutilizacao/nfeinutilizacao4.asmx", tipo, versao, versao_cte);
             CriaLinhaWebService("31", "https://hnfe.fazenda.mg.gov.br/nfe2/services/NFeInutilizacao4", tipo, versao, versao_cte);
@@ -899,7 +899,7 @@ namespace nota
             CriaLinhaWebService("35", "https://homologacao.nfe.fazenda.sp.gov.br/ws/nferecepcaoevento4.asmx", tipo, versao, versao_cte);
             CriaLinhaWebService("50", "https://homologacao.nfe.ms.gov.br/ws/NFeRecepcaoEvento4", tipo, versao, versao_cte);
             CriaLinhaWebService("43", "https://nfe-homologacao.sefazrs.rs.gov.br/ws/recepcaoevento/recepcaoevento4.asmx", tipo, versao, versao_cte);
-            CriaLinhaWebService("31", "https://hnfe.fazenda.mg.gov.br/nfe2/services/NFeAutorizacao4", tipo, versao, versao_cte);
+            CriaLinhaWebService("31", "https://hnfe.fazenda.mg.gov.br/nfe2/services/NFeRecepcaoEvento4", tipo, versao, versao_cte);
             CriaLinhaWebService("41", "https://homologacao.nfe.sefa.pr.gov.br/nfe/NFeRecepcaoEvento4", tipo, versao, versao_cte);
             CriaLinhaWebService("13", "", tipo, versao, versao_cte);
             CriaLinhaWebService("29", "", tipo, versao, versao_cte);
