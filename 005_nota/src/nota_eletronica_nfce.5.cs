@@ -452,7 +452,7 @@ namespace nota
             "<serie>" + Convert.ToInt32(xSerie).ToString().Trim() + "</serie>" +
             "<nNFIni>" + Convert.ToInt32(xNotaInicial).ToString().Trim() + "</nNFIni>" +
             "<nNFFin>" + Convert.ToInt32(xNotaFinal).ToString().Trim() + "</nNFFin>" +
-            "<xJust>" + xJustificativa.Trim() + "</xJust>" +
+            "<xJust>" + System.Security.SecurityElement.Escape(xJustificativa.Trim()) + "</xJust>" +
             "</infInut></inutNFe>";
 
             // Substring(2) removes the "ID" prefix added above, so the file is named after the raw
@@ -579,7 +579,7 @@ namespace nota
                 store.Open(OpenFlags.OpenExistingOnly);
                 X509Certificate2Collection collection = store.Certificates;
                 // The certificate is looked up again by subject. When several certificates share a
-                // subject, the first store match signs, which need not be the one passed in.
+                // subject, the match with the thumbprint of the one passed in signs, else the first.
                 X509Certificate2Collection collection1 = collection.Find(X509FindType.FindBySubjectDistinguishedName, x509Subject, false);
 
                 if (collection1.Count == 0)
@@ -591,6 +591,11 @@ namespace nota
                 {
 
                     x509 = collection1[0];
+                    foreach (X509Certificate2 candidato in collection1)
+                    {
+                        if (pCertificado != null && candidato.Thumbprint == pCertificado.Thumbprint)
+                            x509 = candidato;
+                    }
                     string chavePrivada = x509.GetKeyAlgorithm().ToString();
                     XmlDocument doc = new XmlDocument();
                     // Whitespace between elements is dropped at load, so the digest and the
