@@ -224,9 +224,18 @@ namespace nota
                 }
                 else  //Se não for SCAN e nem SVC, segue o fluxo normal de retornar o webservice do estado
                 {
+                    if (cVersaoDados == "4.00")
+                    {
+                        //Parâmetros
+                        Status400 = new wsNFCeStatus400.NFeStatusServico4();
+
+                        //Parâmetros
+                        Status400.ClientCertificates.Add(oCertificado);
+                        Status400.Url = RetornaWebService(vUF.ToString(), vAmbiente.ToString(), cVersaoDados, "4");
+                    }
                     // Bahia (code 29) gets its own proxy type. Every other state shares the same
                     // proxy, and only the URL returned for vUF differs.
-                    if (vUF == 29) //29-Bahia
+                    else if (vUF == 29) //29-Bahia
                     {
                         //Cabeçalho
                         StatusBa_cabeca = new wsStatusBa.nfeCabecMsg();
@@ -260,7 +269,7 @@ namespace nota
                         //Parâmetros
                         StatusP.ClientCertificates.Add(oCertificado);
                         StatusP.nfeCabecMsgValue = StatusP_cabeca;
-                        // In production, the state path picks its client from vUF alone.
+                        // In production, below 4.00, the state path picks its client from vUF alone.
                         // cVersaoDados reaches the service only through the header and the URL
                         // lookup.
                         StatusP.Url = RetornaWebService(vUF.ToString(), vAmbiente.ToString(), cVersaoDados, "4");
@@ -720,10 +729,10 @@ namespace nota
 
                         //Parâmetros
                         retAutorizacao400.ClientCertificates.Add(oCertificado);
-                        // The service code passed here differs from the one used in the
+                        // The service code passed here matches the one used in the
                         // homologation branch for the same client. The lookup returns whatever
                         // address is registered under that code.
-                        retAutorizacao400.Url = RetornaWebService(vUF.ToString(), vAmbiente.ToString(), cVersaoDados, "5");
+                        retAutorizacao400.Url = RetornaWebService(vUF.ToString(), vAmbiente.ToString(), cVersaoDados, "2");
                     }
                 }
             }
