@@ -128,9 +128,9 @@ namespace nota
             codigo_ = sql_.RetornaDataSet(str_sql).Tables[0].Rows[0]["codigo_servico"].ToString();
             for (int r = 0; r < combo_servico_municipio.Items.Count; r++)
             {
-                // The match is a prefix test with no break, so the last matching entry wins. For
-                // example, code "1" matches both "1 - ..." and "10 - ...".
-                if (combo_servico_municipio.Items[r].ToString().StartsWith(codigo_))
+                // The match includes the " - " separator, so code "1" matches "1 - ..." but not
+                // "10 - ...".
+                if (combo_servico_municipio.Items[r].ToString().StartsWith(codigo_ + " - "))
                 {
                     combo_servico_municipio.SelectedIndex = r;
                 }
@@ -390,9 +390,10 @@ namespace nota
         }
         public void txt_nota_Validating(object sender, CancelEventArgs e)
         {
-            // The text must be a valid integer, because Convert.ToInt32 throws otherwise. Zero
-            // means a new invoice and loads nothing.
-            if (Convert.ToInt32(txt_nota.Text) > 0)
+            // Text that is not a valid integer loads nothing. Zero means a new invoice and loads
+            // nothing.
+            int numero_digitado;
+            if (int.TryParse(txt_nota.Text, out numero_digitado) && numero_digitado > 0)
             {
                 if (pedido_)
                 {
