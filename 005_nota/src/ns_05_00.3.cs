@@ -298,7 +298,7 @@ namespace nota
 				if (dataTable4.Rows.Count > 0)
 				{
 					NumeroComum1 = Convert.ToInt32(dataTable4.Rows[0]["nrocomum"]);
-					DataEmissao = Convert.ToDateTime(dataTable4.Rows[0]["emissao"]).ToString("dd//MM/yyyy");
+					DataEmissao = Convert.ToDateTime(dataTable4.Rows[0]["emissao"]).ToString("dd/MM/yyyy");
 				}
 				DataTable dataTable5 = new DataTable();
 				dataTable5.Merge(ConsultaSQL.RetornaDataSet("SELECT * FROM titulos WHERE empresa_id = " + Empresa + " AND nrocomum = " + Conversions.ToString(NumeroComum1) + " ").Tables[0], true, MissingSchemaAction.Add);
