@@ -247,8 +247,9 @@ namespace os
             label_uf.Text = dtLocaliza.Rows[0]["estado"].ToString();
             label_cidade.Text = dtLocaliza.Rows[0]["cidade"].ToString();
             // Assumes the CEP is stored as at least 5 bare digits, e.g. "12345678" becomes
-            // "12345-678". A shorter value throws.
-            label_cep.Text = dtLocaliza.Rows[0]["cep"].ToString().Substring(0, 5) + "-" + dtLocaliza.Rows[0]["cep"].ToString().Substring(5);
+            // "12345-678". A shorter value is shown as stored.
+            string cep = dtLocaliza.Rows[0]["cep"].ToString();
+            label_cep.Text = cep.Length >= 5 ? cep.Substring(0, 5) + "-" + cep.Substring(5) : cep;
             lblEmail.Text = dtLocaliza.Rows[0]["email"].ToString();
             label_fone.Text = dtLocaliza.Rows[0]["fone"].ToString();
             // Once a client is loaded, the order can be edited and saved, but not printed until it
