@@ -243,8 +243,8 @@ namespace os
 
                 ordem_servicoBindingSource.EndEdit();
 
-                // Failures while writing the order are only logged here. The method carries on,
-                // updates the orders and reports success.
+                // Failures while writing the order are logged here and passed on, so the save
+                // reports the error and returns false.
                 try
                 {
                     
@@ -258,6 +258,7 @@ namespace os
                 catch (Exception ex)
                 {
                     padrao.relata_erros(Name, ex.Message, "Salvar()", ex.StackTrace);                    
+                    throw;
                 }finally{
                     sql_.con.Close();
                     sql_.con.Dispose();
