@@ -59,6 +59,9 @@ namespace os
                         () => VerificaNotaCancelada()
                     );
 
+                    if (dts3.ordem_servico.Rows.Count > 0)
+                        cliente_id = Convert.ToInt32(dts3.ordem_servico.Rows[0]["cliente_id"]);
+
                     DataTable dt = new DataTable();
                     sql_padrao1 sql = new sql_padrao1();
 
@@ -269,8 +272,9 @@ namespace os
                         label_cidade.Text = dts3.ordem_servico.Rows[0]["cidade"].ToString();
                         // The postal code is shown as 5 digits, a dash, then the rest. For
                         // example, 12345678 becomes 12345-678. A value shorter than 5 characters
-                        // makes Substring throw.
-                        label_cep.Text = dts3.ordem_servico.Rows[0]["cep"].ToString().Substring(0, 5) + "-" + dts3.ordem_servico.Rows[0]["cep"].ToString().Substring(5);
+                        // is shown as it is.
+                        string cep = dts3.ordem_servico.Rows[0]["cep"].ToString();
+                        label_cep.Text = cep.Length >= 5 ? cep.Substring(0, 5) + "-" + cep.Substring(5) : cep;
                         label_fone.Text = dts3.ordem_servico.Rows[0]["fone"].ToString();
                         txt_modelo.Text = dts3.ordem_servico.Rows[0]["adicional1"].ToString();
                         txt_chassi.Text = dts3.ordem_servico.Rows[0]["adicional2"].ToString();
