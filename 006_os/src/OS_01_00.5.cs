@@ -56,7 +56,7 @@ namespace os
                                 decimal estoque_auxiliar = Convert.ToDecimal(grid31.Rows[grid31.CurrentRow.Index].Cells["colQtde"].EditedFormattedValue) - Convert.ToDecimal(grid31.Rows[grid31.CurrentRow.Index].Cells["colQtde"].Value);
                                 if (autoriza_estoque_zero == true)
                                 {
-                                    if (Convert.ToDouble(grid31.Rows[grid31.CurrentRow.Index].Cells["colQtde"].EditedFormattedValue) > Convert.ToDouble(grid31.Rows[grid31.CurrentRow.Index].Cells["colEstoque"].Value))
+                                    if (Convert.ToDouble(grid31.Rows[grid31.CurrentRow.Index].Cells["colQtde"].EditedFormattedValue) > Convert.ToDouble(grid31.Rows[grid31.CurrentRow.Index].Cells["colEstoque"].Value) + Convert.ToDouble(grid31.Rows[grid31.CurrentRow.Index].Cells["colQtde"].Value))
                                     {
                                         // Cancel keeps the cell in edit mode. The throw sends the
                                         // message to the catch below, which shows it.
@@ -301,9 +301,8 @@ namespace os
                                     ((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE_NFS]["uso"] = 1;
                                     #endregion
                                     // One running total covers products and services together.
-                                    // Later it is written to every live pedido row, so with split
-                                    // orders both headers get the same sum. For example, 2 × 10.00
-                                    // plus 1 × 50.00 gives 70.00 on each.
+                                    // Header totals are later summed per order from its own items,
+                                    // so split orders each get their own sum.
                                     Total_Pedido_NFe += Convert.ToDecimal(((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE_NFS]["quantidade"]) * Convert.ToDecimal(((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE_NFS]["unitario"]);
                                 }
                             }
@@ -439,8 +438,8 @@ namespace os
 
                                 #region "Preenche os dados no pedido em cima do cursor"
                                 // Without splitting, every item goes to pedido_nfe and is numbered
-                                // in one sequence, services included. No total is added up on this
-                                // path, so Total_Pedido_NFe stays 0 here.
+                                // in one sequence, services included. The header total is summed
+                                // from these items further down.
                                 int numProduto = 1;
                                 for (int preencher_pedido_NFE = 0; preencher_pedido_NFE < ((DataTable)dts4.pedido_item).Rows.Count; preencher_pedido_NFE++)
                                 {
@@ -497,7 +496,13 @@ namespace os
                         {
                             if (((DataTable)dts4.pedido).Rows[atualiza_total].RowState != DataRowState.Deleted && ((DataTable)dts4.pedido).Rows[atualiza_total].RowState != DataRowState.Detached)
                             {
-                                ((DataTable)dts4.pedido).Rows[atualiza_total]["total_pedido"] = Total_Pedido_NFe;
+                                decimal total_do_pedido = 0;
+                                foreach (DataRow item_total in ((DataTable)dts4.pedido_item).Rows)
+                                {
+                                    if (item_total.RowState != DataRowState.Deleted && item_total.RowState != DataRowState.Detached && item_total["pedido"].ToString() == ((DataTable)dts4.pedido).Rows[atualiza_total]["pedido"].ToString())
+                                        total_do_pedido += Convert.ToDecimal(item_total["quantidade"]) * Convert.ToDecimal(item_total["unitario"]);
+                                }
+                                ((DataTable)dts4.pedido).Rows[atualiza_total]["total_pedido"] = total_do_pedido;
                             }
                         }
 
