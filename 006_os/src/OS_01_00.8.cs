@@ -47,7 +47,7 @@ namespace os
 
             #region parametros
 
-            rel.DataDefinition.ParameterFields["vendedor"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(combo_vendedor.Text.Split('-')[1]));
+            rel.DataDefinition.ParameterFields["vendedor"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(combo_vendedor.Text.Split('-').Length > 1 ? combo_vendedor.Text.Split('-')[1] : combo_vendedor.Text));
 
             rel.DataDefinition.ParameterFields["garantia"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(checkBox_garantia.Checked ? "Sim(X) Não( )" : "Sim( ) Não(X)"));
             rel.DataDefinition.ParameterFields["situacao"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(lblSituacaoOS.Text));
@@ -323,7 +323,7 @@ namespace os
             rel.DataDefinition.ParameterFields["cep_emitente"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(utilitarios.RetornaMascaraCep(dts2.diversos_enderecos.Rows[0]["cep"].ToString())));
             rel.DataDefinition.ParameterFields["fone_emitente"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(dts2.diversos_enderecos.Rows[0]["fone"].ToString()));
             rel.DataDefinition.ParameterFields["email_emitente"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(dts2.diversos_enderecos.Rows[0]["email"].ToString()));
-            rel.DataDefinition.ParameterFields["conclusao"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(Convert.ToDateTime(dts3.ordem_servico.Rows[0]["data_conclusao"]).ToString("dd/MM/yyyy")));
+            rel.DataDefinition.ParameterFields["conclusao"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(dts3.ordem_servico.Rows[0]["data_conclusao"] == DBNull.Value ? "" : Convert.ToDateTime(dts3.ordem_servico.Rows[0]["data_conclusao"]).ToString("dd/MM/yyyy")));
             rel.DataDefinition.ParameterFields["razao_social"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(label_nome_cliente.Text));
             rel.DataDefinition.ParameterFields["cnpj_cpf_cliente"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(label_cpf_cnpj.Text));
             rel.DataDefinition.ParameterFields["assinatura1"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(txtAssinaturaNome1.Text));
