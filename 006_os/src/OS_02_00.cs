@@ -197,7 +197,7 @@ namespace os
                 {
                     DataGridViewRow tempVariante = this.grid31.Rows[i];
                     dts3.ordem_servico.Rows[i]["pedido"] = dts3.ordem_servico.Rows[i]["pedido"].ToString().Replace("{", "").Replace("}", "").Replace(",", "/");                    
-                    switch (dts3.ordem_servico.Rows[i]["situacao"].ToString())
+                    switch (((DataRowView)tempVariante.DataBoundItem)["situacao"].ToString())
                     {
                         case "0":
                             tempVariante.DefaultCellStyle.BackColor = Color.Green;
