@@ -37,7 +37,7 @@ namespace padrao
                 // rows. An order with several matching movements repeats its items once per
                 // movement. The picker values are pasted in as text in the current culture's
                 // format, so the database must read that format. BETWEEN is inclusive, and the
-                // values include their time of day.
+                // start value is taken at midnight and the end value includes its time of day.
                 dts4.pedido_item.Merge(sql_.RetornaDataSet(" SELECT  pi.* ,  cm.vencimento, cm.nosso_numero, " +
                                           " cm.juros_dia, cm.valor, cm.codigo_barra, cm.data, " +
                                           " cm.linha_digitavel, eb.agencia, eb.conta, eb.especie, " +
@@ -65,7 +65,7 @@ namespace padrao
                                           " AND de.tipo_endereco=1" +
                                           " AND de.estado=es.uf" +
                                           " AND pe.empresa_id=" + Mestre.Properties.Settings.Default.SettingEmpresa +
-                                          " AND pe.emissao BETWEEN '" + Fa_06_00.FormularioBoleto.dateTimePicker1.Value + "' AND '" + Fa_06_00.FormularioBoleto.dateTimePicker2.Value + "' " +
+                                          " AND pe.emissao BETWEEN '" + Fa_06_00.FormularioBoleto.dateTimePicker1.Value.Date + "' AND '" + Fa_06_00.FormularioBoleto.dateTimePicker2.Value + "' " +
                                           " ORDER BY pi.pedido, pi.item").Tables[0]);
 
                 // Close does not end this handler, so the return is needed to keep an empty report
