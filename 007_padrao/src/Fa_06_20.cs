@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
@@ -28,8 +29,8 @@ namespace padrao
             // Clear before Merge so earlier rows do not pile up.
             dts4.pedido_item.Clear();
             // One row per order item with its movement, bank account and address data. Only
-            // address type 1 is joined. Dates are inserted as text in the current culture's
-            // format, including the time of day. BETWEEN includes both ends.
+            // address type 1 is joined. Dates are inserted as culture-independent text without
+            // the time of day. The range covers both picked days in full.
             dts4.pedido_item.Merge(sql_.RetornaDataSet(" SELECT  pi.* ,  cm.vencimento, cm.nosso_numero, " +
                                       " cm.juros_dia, cm.valor, cm.codigo_barra, cm.data, " +
                                       "cm.linha_digitavel, eb.agencia, eb.conta, eb.especie, " +
@@ -57,7 +58,7 @@ namespace padrao
                                       " AND de.tipo_endereco=1" +
                                       " AND de.estado=es.uf" +
                                       " AND pe.empresa_id=" + Mestre.Properties.Settings.Default.SettingEmpresa +
-                                      " AND pe.emissao BETWEEN '" + Fa_06_00.FormularioBoleto.dateTimePicker1.Value + "' AND '" + Fa_06_00.FormularioBoleto.dateTimePicker2.Value + "' " +
+                                      " AND pe.emissao >= '" + Fa_06_00.FormularioBoleto.dateTimePicker1.Value.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' AND pe.emissao < '" + Fa_06_00.FormularioBoleto.dateTimePicker2.Value.Date.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' " +
                                       " ORDER BY pi.pedido, pi.item").Tables[0]);
 
             // Close does not end the handler; return stops the report from being built on no rows.
