@@ -33,8 +33,13 @@ namespace padrao
 		private void button1_Click(object sender, EventArgs e)
 		{
 			//se não for localizado dados de caixa_movimento retorna mensagem e abandona método
+            if (Pedido.Text.Trim() == "")
+            {
+                MessageBox.Show("Informe o número do pedido !!!");
+                return;
+            }
             dts1.caixa_movimento.Clear();
-            dts1.caixa_movimento.Merge(sql_.RetornaDataSet("SELECT * FROM caixa_movimento  WHERE pedido =  " + Pedido.Text + " AND empresa_id = " + Empresa + " AND  uso = 1  ORDER BY parcela ").Tables[0]);
+            dts1.caixa_movimento.Merge(sql_.RetornaDataSet("SELECT * FROM caixa_movimento  WHERE pedido =  " + Pedido.Text.Trim() + " AND empresa_id = " + Empresa + " AND  uso = 1  ORDER BY parcela ").Tables[0]);
 			if (dts1.caixa_movimento.Rows.Count == 0)
 			{
 				MessageBox.Show("Sem movimento !!!");
