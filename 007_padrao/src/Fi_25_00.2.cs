@@ -262,6 +262,7 @@ namespace padrao
                             dts1.caixa_movimento.Merge( Consulta.RetornaDataSet(@"SELECT * FROM caixa_movimento "+
                                 @" WHERE nota = " + dts3.nota.Rows[i]["nota"] + @" AND empresa_id = " + Empresa + @" AND "+
                                 @" uso = " + i_uso.ToString()+" AND modelo_nota = "+ dts3.nota.Rows[i]["modelo_nota"] + @" ORDER BY parcela ").Tables[0]);
+                            dts3.mensagens.Rows.Clear();
                             if (radioButton_entradas.Checked) //Somente para entradas
                             {
                                 if (dts1.caixa_movimento.Rows.Count > 0)
@@ -277,9 +278,8 @@ namespace padrao
                             String sResSeguro = "0.00";
                             String sResOutras = "0.00";
                             nota_erro = Convert.ToInt32(dts3.nota.Rows[i]["nota"]);
-                            // dts3.mensagens is refreshed only in the entries mode when
-                            // installments exist. Otherwise it keeps whatever rows it held before
-                            // this invoice.
+                            // dts3.mensagens is cleared for each invoice and refilled only in the
+                            // entries mode when installments exist.
                             if(dts3.mensagens.Rows.Count>0)
                             {
                                 // "descricao" is read as up to three '|'-separated parts, each
@@ -298,8 +298,8 @@ namespace padrao
                                 if (sMensagem.Length > 2) saux3 = sMensagem[2].Split(';');
                                 else saux3 = new string[] { "OUTRAS", "0" };
                                 DataView view = new DataView(dts3.nota_item);
-                                view.RowFilter = "nota = " + dts3.nota.Rows[i]["nota"];
-                                // The item count comes only from the invoice number. With no items
+                                view.RowFilter = "nota = " + dts3.nota.Rows[i]["nota"] + " AND cliente_id = " + dts3.nota.Rows[i]["cliente_id"];
+                                // The item count comes from the invoice number and party. With no items
                                 // it is 0, and the shares become infinity or NaN; no row matches
                                 // below, so nothing is written from them.
                                 int pro = (view.ToTable().Rows.Count);
@@ -316,26 +316,28 @@ namespace padrao
                                 sResFrete = (Math.Round(Convert.ToDouble(saux1[1]) - (Convert.ToDouble(sAux) * pro), 2)).ToString();
                                 sResSeguro = (Math.Round(Convert.ToDouble(saux2[1]) - (Convert.ToDouble(sPerFrete) * pro), 2)).ToString();
                                 sResOutras = (Math.Round(Convert.ToDouble(saux3[1]) - (Convert.ToDouble(sPerSeguro) * pro), 2)).ToString();
+                                bool primeiro = true;
                                 for (int f=0; f < dts3.nota_item.Rows.Count; f++)
                                 {
                                     if (Convert.ToInt32(dts3.nota_item.Rows[f]["nota"]) == Convert.ToInt32(dts3.nota.Rows[i]["nota"]) &&
                                         Convert.ToInt32(dts3.nota_item.Rows[f]["cliente_id"]) == Convert.ToInt32(dts3.nota.Rows[i]["cliente_id"]))
                                     {
-                                        // The leftover is added only when the matching row sits at
-                                        // index 0 of nota_item and the leftover is positive. Every
-                                        // other matching row gets the plain share.
-                                        if(f == 0 && Convert.ToDouble(sResFrete) > 0)
+                                        // The leftover is added only to the first matching row and
+                                        // only when the leftover is positive. Every other matching
+                                        // row gets the plain share.
+                                        if(primeiro && Convert.ToDouble(sResFrete) > 0)
                                             dts3.nota_item.Rows[f]["frete"] = Convert.ToDouble( sAux) + Convert.ToDouble(sResFrete);
                                         else
                                             dts3.nota_item.Rows[f]["frete"] = sAux;
-                                        if (f == 0 && Convert.ToDouble(sResSeguro) > 0)
+                                        if (primeiro && Convert.ToDouble(sResSeguro) > 0)
                                             dts3.nota_item.Rows[f]["seguro"] = Convert.ToDouble(sPerFrete) + Convert.ToDouble(sResSeguro);
                                         else
                                             dts3.nota_item.Rows[f]["seguro"] = sPerFrete;
-                                        if (f == 0 && Convert.ToDouble(sPerSeguro) > 0)
+                                        if (primeiro && Convert.ToDouble(sPerSeguro) > 0)
                                             dts3.nota_item.Rows[f]["outras_despesas"] = Convert.ToDouble(sPerSeguro) + Convert.ToDouble(sResOutras);
                                         else
                                             dts3.nota_item.Rows[f]["outras_despesas"] = sPerSeguro;
+                                        primeiro = false;
                                     }
                                 }
                             }
@@ -840,12 +842,12 @@ namespace padrao
                                         xml.WriteElementString("vCOFINS", Math.Abs(Convert.ToDouble(item["unitario"]) * Convert.ToDouble(item["quantidade"]) * (Convert.ToDouble(item["aliquota_cofins"]) / 100)).ToString("##############0.00").Replace(',', '.'));
                                         xml.WriteEndElement();
                                     }
-                                    if (item["cst_pis"].ToString().PadLeft(2, '0') == "03")
+                                    if (item["cst_cofins"].ToString().PadLeft(2, '0') == "03")
                                     {
-                                        xml.WriteStartElement("PISAliq");
-                                        xml.WriteElementString("CST", item["cst_pis"].ToString().PadLeft(2, '0'));
+                                        xml.WriteStartElement("COFINSAliq");
+                                        xml.WriteElementString("CST", item["cst_cofins"].ToString().PadLeft(2, '0'));
                                         xml.WriteElementString("qBCProd", Convert.ToDouble(item["quantidade"]).ToString("##############0.00").Replace(',', '.'));
-                                        xml.WriteElementString("vAliqProd", Math.Abs(Convert.ToDouble(item["unitario"]) * Convert.ToDouble(item["quantidade"]) * (Convert.ToDouble(item["aliquota_pis"]) / 100)).ToString("##############0.00").Replace(',', '.'));
+                                        xml.WriteElementString("vAliqProd", Math.Abs(Convert.ToDouble(item["unitario"]) * Convert.ToDouble(item["quantidade"]) * (Convert.ToDouble(item["aliquota_cofins"]) / 100)).ToString("##############0.00").Replace(',', '.'));
                                         xml.WriteElementString("vCOFINS", Math.Abs(Convert.ToDouble(item["unitario"]) * Convert.ToDouble(item["quantidade"]) * (Convert.ToDouble(item["aliquota_cofins"]) / 100)).ToString("##############0.00").Replace(',', '.'));
                                         xml.WriteEndElement();
                                     }
@@ -1046,12 +1048,10 @@ namespace padrao
                             if (dts3.mensagens.Rows.Count > 0)
                             {
                                 string[] sMensagem = dts3.mensagens[0]["descricao"].ToString().Split('|');
-                                // In this branch all three parts are indexed directly. A
-                                // description with fewer than three '|' parts throws, and the
-                                // whole export falls into the outer catch.
-                                string[] saux1 = sMensagem[0].Split(';');
-                                string[] saux2 = sMensagem[1].Split(';');
-                                string[] saux3 = sMensagem[2].Split(';');
+                                // Missing parts default to zero, as in the uso 7 branch.
+                                string[] saux1 = sMensagem.Length > 1 ? sMensagem[0].Split(';') : new string[] { "FRETE", "0" };
+                                string[] saux2 = sMensagem.Length > 1 ? sMensagem[1].Split(';') : new string[] { "SEGURO", "0" };
+                                string[] saux3 = sMensagem.Length > 2 ? sMensagem[2].Split(';') : new string[] { "OUTRAS", "0" };
                                 DataView view = new DataView(dts3.nota_item);
                                 view.RowFilter = "nota = " + dts3.nota.Rows[i]["nota"];
                                 int pro = (view.ToTable().Rows.Count);
@@ -1519,12 +1519,12 @@ namespace padrao
                                         xml.WriteElementString("vCOFINS", Math.Abs(Convert.ToDouble(item["unitario"]) * Convert.ToDouble(item["quantidade"]) * (Convert.ToDouble(item["aliquota_cofins"]) / 100)).ToString("##############0.00").Replace(',', '.'));
                                         xml.WriteEndElement();
                                     }
-                                    if (item["cst_pis"].ToString().PadLeft(2, '0') == "03")
+                                    if (item["cst_cofins"].ToString().PadLeft(2, '0') == "03")
                                     {
-                                        xml.WriteStartElement("PISAliq");
-                                        xml.WriteElementString("CST", item["cst_pis"].ToString().PadLeft(2, '0'));
+                                        xml.WriteStartElement("COFINSAliq");
+                                        xml.WriteElementString("CST", item["cst_cofins"].ToString().PadLeft(2, '0'));
                                         xml.WriteElementString("qBCProd", Convert.ToDouble(item["quantidade"]).ToString("##############0.00").Replace(',', '.'));
-                                        xml.WriteElementString("vAliqProd", Math.Abs(Convert.ToDouble(item["unitario"]) * Convert.ToDouble(item["quantidade"]) * (Convert.ToDouble(item["aliquota_pis"]) / 100)).ToString("##############0.00").Replace(',', '.'));
+                                        xml.WriteElementString("vAliqProd", Math.Abs(Convert.ToDouble(item["unitario"]) * Convert.ToDouble(item["quantidade"]) * (Convert.ToDouble(item["aliquota_cofins"]) / 100)).ToString("##############0.00").Replace(',', '.'));
                                         xml.WriteElementString("vCOFINS", Math.Abs(Convert.ToDouble(item["unitario"]) * Convert.ToDouble(item["quantidade"]) * (Convert.ToDouble(item["aliquota_cofins"]) / 100)).ToString("##############0.00").Replace(',', '.'));
                                         xml.WriteEndElement();
                                     }
