@@ -126,12 +126,11 @@ namespace padrao {
             txt_path_entrada.Text = rows1.Length == 0? @" C:\Integração XML\Entrada" : rows1[0]["campo_string"].ToString();
 
             // If item 45 exists with a positive campo_valor, electronic sales are preselected
-            // instead of printed sales. A null campo_valor would make Convert.ToInt32 return 0 and
-            // keep the default.
+            // instead of printed sales. A null campo_valor is skipped and keeps the default.
             DataRow[] rows2 = ((DataTable)dts3.empresa_parametro).Select("item = 45");
             if (rows2.Length != 0) {
 
-                if (Convert.ToInt32(rows2[0]["campo_valor"]) > 0) {
+                if (rows2[0]["campo_valor"] != DBNull.Value && Convert.ToInt32(rows2[0]["campo_valor"]) > 0) {
                     radio_saida_eletronica.Checked = true;
                     radioButton_saida_1a.Checked = false;
 
