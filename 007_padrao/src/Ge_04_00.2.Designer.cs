@@ -360,7 +360,8 @@ namespace padrao
         {
             if (gridContasBancarias.Rows.Count > 0)
             {
-                if (gridContasBancarias.Columns[e.ColumnIndex].Name == "colRemoverContasBancarias")
+                if (e.RowIndex >= 0 && gridContasBancarias.Columns[e.ColumnIndex].Name == "colRemoverContasBancarias"
+                    && System.Windows.Forms.DialogResult.Yes == MessageBox.Show("Deseja excluir definitivamente esta conta bancária?", "Atenção!", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
                     if (Convert.ToInt32(gridContasBancarias.CurrentRow.Cells["record_id"].Value) > 0)
                     {
