@@ -37,7 +37,6 @@ namespace padrao
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message.ToString(), "Localização indisponível para exibição no Mapa !!!!");
-                    this.Close();
                 }
             }
         }
