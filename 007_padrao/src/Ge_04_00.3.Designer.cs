@@ -144,7 +144,7 @@ namespace padrao {
                 case "btnFichaFinanceira":
                     System.Reflection.Assembly executavel = System.Reflection.Assembly.GetExecutingAssembly();
                     financeiro.Fi_01_00 fichaFinanceira = (financeiro.Fi_01_00)executavel.CreateInstance("financeiro.Fi_01_00");
-                    verifica_form("Fi_01_00");
+                    abrir = !verifica_form("Fi_01_00");
                     if (abrir)
                     {
                         fichaFinanceira.MdiParent = Mestre.Ge_00_00.mestre;
@@ -155,6 +155,7 @@ namespace padrao {
                     }
                     else
                     {
+                        fichaFinanceira = (financeiro.Fi_01_00)Application.OpenForms["Fi_01_00"];
                         fichaFinanceira.Focus();
                         fichaFinanceira.chamada_fora = true;
                         fichaFinanceira.nome_fora = txtNome.Text;
@@ -285,7 +286,7 @@ namespace padrao {
                         foreach (System.Xml.XmlNode xn2 in node)
                         {
                             System.Xml.XmlElement element2 = (System.Xml.XmlElement)xn2;
-                            cgc = element2.GetElementsByTagName("CNPJ")[0].InnerText;
+                            cgc = element2.GetElementsByTagName("CNPJ").Count > 0 ? element2.GetElementsByTagName("CNPJ")[0].InnerText : element2.GetElementsByTagName("CPF")[0].InnerText;
                             Dtdiversos = Consulta_SQL.RetornaDataSet("SELECT record_id FROM diversos WHERE cgc_cic = '" + cgc.Replace("'", "''") + "'").Tables[0];
                             if (Dtdiversos.Rows.Count > 0)
                             {
