@@ -331,8 +331,11 @@ namespace padrao
 
                             if ( razao_id == 1 )
                             {
-                                str_sql = "DELETE FROM diversos_juridica WHERE empresa_id = " + id_diversos.ToString ();
-                                lst_sql.Add ( str_sql );
+                                if ( atividade_id != 9 )
+                                {
+                                    str_sql = "DELETE FROM diversos_juridica WHERE empresa_id = " + id_diversos.ToString ();
+                                    lst_sql.Add ( str_sql );
+                                }
 
                                 str_sql = "UPDATE diversos_fisica SET " +
                                         " nascimento = " + ( string.IsNullOrEmpty ( txtNascimento.Text.Replace ( "/", "" ).Trim () ) ? "null" : "'" + Convert.ToDateTime ( txtNascimento.Text ).ToString () + "'" ) + ", " +
