@@ -274,13 +274,13 @@ namespace padrao
                                                  " WHERE d.record_id = e.empresa_id " +
                                                  " AND empresa_id in(" + String.Join(",", empresa_id) + ") " + filtro).Tables[0], true, MissingSchemaAction.Add);
 
-            // Each distinct empresa_id in the result becomes one int column named by its id, in
+            // Each distinct empresa_id in the result becomes one double column named by its id, in
             // the order rows first show it; ids with no stock rows get no column here.
             for (int i = 0; i < dtTemporario.Rows.Count; i++)
             {
                 if (!(dtFiltraEstoque.Columns.Contains(dtTemporario.Rows[i]["empresa_id"].ToString())))
                 {
-                    dtFiltraEstoque.Columns.Add(dtTemporario.Rows[i]["empresa_id"].ToString(), typeof(int));
+                    dtFiltraEstoque.Columns.Add(dtTemporario.Rows[i]["empresa_id"].ToString(), typeof(double));
                 }
             }
 
@@ -369,8 +369,8 @@ namespace padrao
                         if (linha.Length > 0)
                         {
                             dtFiltraEstoque.Rows[i][dtFiltraEstoque.Columns[j].ColumnName] = linha[0]["estoque"];
-                            // Branch cells are typed int, so a fractional stock is rounded when
-                            // stored, while the total adds the unrounded value.
+                            // Branch cells are typed double, so a fractional stock is stored as
+                            // is, and the total adds the same value.
                             total += Convert.ToDouble(linha[0]["estoque"]);
                         }
                         else
