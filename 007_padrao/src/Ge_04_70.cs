@@ -200,6 +200,8 @@ namespace padrao
         {
             for (int i = 0; i < dtClientes.Rows.Count; i++)
             {
+                if (dtClientes.Rows[i].RowState == DataRowState.Deleted || dtClientes.Rows[i].RowState == DataRowState.Detached)
+                    continue;
                 dtClientes.Rows[i]["vinculo"] = cbVinculo.SelectedValue;
             }
         }
