@@ -214,6 +214,17 @@ namespace padrao
             }
         }
 
+        private DataRow LinhaEstoque(int estoqueId)
+        {
+            DataRow[] iLinhas = dts3.estoque.Select("record_id = " + estoqueId.ToString());
+            if (iLinhas.Length == 0)
+            {
+                dts3.estoque.Merge(sql_.RetornaDataSet("SELECT * FROM estoque WHERE record_id=" + estoqueId.ToString() + " AND situacao = true").Tables[0]);
+                iLinhas = dts3.estoque.Select("record_id = " + estoqueId.ToString());
+            }
+            return iLinhas.Length > 0 ? iLinhas[0] : null;
+        }
+
         private void VerificaQuantidade()
         {
             if (System.Convert.ToDouble(grid1.Rows[grid1.CurrentRow.Index].Cells["quantidade"].Value) <= 0)
@@ -233,11 +244,10 @@ namespace padrao
             {
                 grid1.EndEdit();
                 pedido_itemBindingSource.EndEdit();
-                for (int i = 0; i < grid1.Rows.Count; i++)
+                dts3.estoque.Clear();
+                for (int i = 0; i < dts4.pedido_item.Rows.Count; i++)
                 {
-                    // The index runs over grid rows but reads dts4.pedido_item rows. This relies
-                    // on both having the same count and order, which holds only while the grid
-                    // shows that table unsorted and unfiltered.
+                    // The index runs over the rows of dts4.pedido_item; deleted rows are skipped.
                     if (dts4.pedido_item.Rows[i].RowState.ToString() != "Deleted")
                     {
                         // atualizou_estoque is set once a row has been applied, so calling this
@@ -259,11 +269,10 @@ namespace padrao
                                 dts4.pedido_item.Rows[i]["operacao"] = true;
                             }
 
-                            dts3.estoque.Clear();
-                            // Only the last row of dts3.estoque is used below, because the table
-                            // is cleared and reloaded for each item.
-                            dts3.estoque.Merge(sql_.RetornaDataSet("SELECT * FROM estoque WHERE record_id=" + ((int)dts4.pedido_item.Rows[i]["estoque_id"]).ToString() + " AND situacao = true").Tables[0]);                                
-                            if (dts3.estoque.Rows.Count == 0)
+                            // Each product's stock row is loaded once, so items sharing a product
+                            // add up on the same row.
+                            DataRow iEstoque = LinhaEstoque((int)dts4.pedido_item.Rows[i]["estoque_id"]);
+                            if (iEstoque == null)
                             {
                                 MessageBox.Show("Produto não cadastrado...", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 ProdutoI = 1;
@@ -277,36 +286,36 @@ namespace padrao
                                     // quantity changes, so it reflects the old balance. Example:
                                     // 10 units at 5.00 gives 50.00; receiving 5 units with a total
                                     // of 40.00 gives 90.00 / 15 = 6.00.
-                                    double TotalCustoEstoque = ((double)dts3.estoque.Rows[dts3.estoque.Rows.Count - 1]["custo_medio"] * (double)dts3.estoque.Rows[dts3.estoque.Rows.Count - 1]["quantidade"]);
+                                    double TotalCustoEstoque = ((double)iEstoque["custo_medio"] * (double)iEstoque["quantidade"]);
                                     // Quantity is increased before the average is divided by it,
                                     // so the divisor already includes the incoming units.
-                                    dts3.estoque.Rows[dts3.estoque.Rows.Count - 1]["Quantidade"] = ((double)dts3.estoque.Rows[dts3.estoque.Rows.Count - 1]["Quantidade"] + System.Convert.ToDouble(dts4.pedido_item.Rows[i]["quantidade"]));
+                                    iEstoque["Quantidade"] = ((double)iEstoque["Quantidade"] + System.Convert.ToDouble(dts4.pedido_item.Rows[i]["quantidade"]));
 
                                     // Cost and average are recomputed only when the item's "custo"
                                     // flag is set; otherwise only the quantity changes and
                                     // custo_medio stays as it was.
                                     if ((bool)dts4.pedido_item.Rows[i]["custo"] == true)
                                     {
-                                        dts3.estoque.Rows[dts3.estoque.Rows.Count - 1]["custo_mercadoria"] = System.Convert.ToDouble(dts4.pedido_item.Rows[i]["unitario"]);
+                                        iEstoque["custo_mercadoria"] = System.Convert.ToDouble(dts4.pedido_item.Rows[i]["unitario"]);
                                         TotalCustoEstoque += System.Convert.ToDouble(dts4.pedido_item.Rows[i]["total"]);
                                         // If the new quantity is zero this divides by zero and the
                                         // double result is infinity or NaN, which is then stored
                                         // as the average cost.
-                                        dts3.estoque.Rows[dts3.estoque.Rows.Count - 1]["custo_medio"] = (TotalCustoEstoque / (double)dts3.estoque.Rows[dts3.estoque.Rows.Count - 1]["Quantidade"]);
+                                        iEstoque["custo_medio"] = (TotalCustoEstoque / (double)iEstoque["Quantidade"]);
                                     }
                                 }
                                 else
                                 {
-                                    dts3.estoque.Rows[dts3.estoque.Rows.Count - 1]["Quantidade"] = ((double)dts3.estoque.Rows[dts3.estoque.Rows.Count - 1]["Quantidade"] - System.Convert.ToDouble(dts4.pedido_item.Rows[i]["quantidade"]));
+                                    iEstoque["Quantidade"] = ((double)iEstoque["Quantidade"] - System.Convert.ToDouble(dts4.pedido_item.Rows[i]["quantidade"]));
                                     // When an exit leaves the balance at or below zero, the
                                     // average cost of every stock row with this code in the
                                     // company is reset in the database at once, outside the batch
                                     // save.
-                                    if ((double)dts3.estoque.Rows[dts3.estoque.Rows.Count - 1]["Quantidade"] <= 0)
+                                    if ((double)iEstoque["Quantidade"] <= 0)
                                     {
                                         comandos_sql comandos_sql_1 = new comandos_sql();
                                         long iResultSubModulo1 = comandos_sql_1.RetornaUpdate("UPDATE estoque SET custo_medio = 0 WHERE empresa_id =" + Empresa.ToString() +
-                                            " AND codigo='" + dts3.estoque.Rows[dts3.estoque.Rows.Count - 1]["codigo"].ToString().Replace("'", "''") + "'");
+                                            " AND codigo='" + iEstoque["codigo"].ToString().Replace("'", "''") + "'");
                                     }
                                 }
                                 dts4.pedido_item.Rows[i]["atualizou_estoque"] = true;
@@ -389,6 +398,7 @@ namespace padrao
         public Ge_14_00(string form)
         {
             InitializeComponent();
+            Formulario = form;
 
         }
         #endregion
@@ -452,7 +462,8 @@ namespace padrao
             dts5.unidade.Clear();
             dts5.unidade.Merge(sql_.RetornaDataSet("select * FROM unidade").Tables[0]);
             TipoPedido.Merge(sql_.RetornaDataSet("SELECT * FROM tabelasitens WHERE tabela_id = 28 ORDER BY descricao").Tables[0]);
-            dts4.pedido_item.Clear();
+            if (Formulario != "Fa_10_00")
+                dts4.pedido_item.Clear();
             // The filter on empresa 0 and pedido 0 loads no items. It only brings in the schema,
             // including the computed total and the joined tax columns.
             dts4.pedido_item.Merge(sql_.RetornaDataSet("SELECT p.*,(p.quantidade*p.unitario) AS total,e.icmsv,e.aliquota " +
@@ -608,8 +619,8 @@ namespace padrao
                 {
                     grid1.EndEdit();
 
-                    // For entry rows, a positive quantity is replaced by valorAtual, the unitario
-                    // value captured on cell enter, not by the previous quantity.
+                    // For entry rows, a positive quantity is replaced by QuantidadeAtual, the
+                    // quantity captured on cell enter.
                     if (grid1.Rows[grid1.CurrentRow.Index].Cells["operacao"].Value.ToString().Trim() == "True")
                     {
                         if (System.Convert.ToDouble(grid1.Rows[grid1.CurrentRow.Index].Cells["quantidade"].Value) > 0)
@@ -619,7 +630,7 @@ namespace padrao
                                 MessageBox.Show("Não é permitido valor maior que zero para entrada de mercadoria !", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }
                             grid1.BeginEdit(true);
-                            grid1.Rows[grid1.CurrentRow.Index].Cells["quantidade"].Value = valorAtual;
+                            grid1.Rows[grid1.CurrentRow.Index].Cells["quantidade"].Value = QuantidadeAtual;
                         }
                         totalpedido();
                     }
@@ -630,7 +641,7 @@ namespace padrao
                         {
                             MessageBox.Show("Não é permitido valor menor que zero para saída de mercadoria !", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             grid1.BeginEdit(true);
-                            grid1.Rows[grid1.CurrentRow.Index].Cells["quantidade"].Value = valorAtual;
+                            grid1.Rows[grid1.CurrentRow.Index].Cells["quantidade"].Value = QuantidadeAtual;
                         }
                         totalpedido();
                     }
@@ -726,6 +737,9 @@ namespace padrao
                 valorAtual = System.Convert.ToDouble(grid1.Rows[grid1.CurrentRow.Index].Cells["unitario"].Value);
 
             if (grid1.Columns[e.ColumnIndex].Name == "quantidade")
+                QuantidadeAtual = System.Convert.ToDouble(grid1.Rows[grid1.CurrentRow.Index].Cells["quantidade"].Value);
+
+            if (grid1.Columns[e.ColumnIndex].Name == "nova_quantidade")
                 QuantidadeAtual = System.Convert.ToDouble(grid1.Rows[grid1.CurrentRow.Index].Cells["quantidade"].Value);
 
             if (grid1.Columns[e.ColumnIndex].Name == "custo_mercadoria")
@@ -934,13 +948,18 @@ namespace padrao
 
                         }
                     }
+                    else
+                    {
+                        NumeroPedidoEstoque = new DataTable();
+                        NumeroPedidoEstoque.Columns.Add("campo_valor", typeof(int));
+                        NumeroPedidoEstoque.Rows.Add((int)Vendas.dts4.pedido.Rows[0]["pedido"]);
+                    }
                     for (int i = 0; i < grid1.Rows.Count; i++)
                     {
-                        // Unlike AtualizaEstoque, the estoque table is not cleared between items
-                        // here. Rows accumulate, and the last row is the one just loaded only when
-                        // the query returned a row.
-                        dts3.estoque.Merge(sql_.RetornaDataSet("SELECT * FROM estoque WHERE record_id=" + ((int)dts4.pedido_item.Rows[i]["estoque_id"]).ToString() + " AND situacao = true").Tables[0]);
-                        if (dts3.estoque.Rows.Count == 0)
+                        // Each product's stock row is looked up in dts3.estoque and loaded only
+                        // when it is not there yet.
+                        DataRow iEstoque = LinhaEstoque((int)dts4.pedido_item.Rows[i]["estoque_id"]);
+                        if (iEstoque == null)
                         {
                             MessageBox.Show("Produto não cadastrado...", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             ProdutoI = 1;
@@ -950,13 +969,13 @@ namespace padrao
                             ProdutoI = 0;
                             // nova_quantidade is added as a signed delta: a negative value lowers
                             // stock, and the item's operacao is set to false to match.
-                            dts3.estoque.Rows[dts3.estoque.Rows.Count - 1]["quantidade"] = ((double)dts3.estoque.Rows[dts3.estoque.Rows.Count - 1]["quantidade"] + System.Convert.ToDouble(grid1.Rows[i].Cells["nova_quantidade"].Value));
+                            iEstoque["quantidade"] = ((double)iEstoque["quantidade"] + System.Convert.ToDouble(grid1.Rows[i].Cells["nova_quantidade"].Value));
                             dts4.pedido_item.Rows[i]["pedido"] = (int)NumeroPedidoEstoque.Rows[0]["campo_valor"];
                             dts4.pedido_item.Rows[i]["quantidade"] = System.Convert.ToDouble(grid1.Rows[i].Cells["nova_quantidade"].Value);
                             dts4.pedido_item.Rows[i]["atualizou_estoque"] = true;
                             // The cast to double requires the cell to hold a double;
                             // CellValidating rounds it to 4 places on edit.
-                            dts3.estoque.Rows[dts3.estoque.Rows.Count - 1]["custo_mercadoria"] = Math.Round((double)grid1.Rows[i].Cells["custo_mercadoria"].Value, 4);
+                            iEstoque["custo_mercadoria"] = Math.Round((double)grid1.Rows[i].Cells["custo_mercadoria"].Value, 4);
                             if (System.Convert.ToDouble(grid1.Rows[i].Cells["nova_quantidade"].Value) < 0)
                                 dts4.pedido_item.Rows[i]["operacao"] = false;
                             else
@@ -994,11 +1013,10 @@ namespace padrao
                     {
                         sql_padrao_.relata_erros(this.Name, ex.Message, "btnAtualiza_Click()", ex.StackTrace);
                         MessageBox.Show(ex.Message.ToString());
-
+                        dts3.estoque.Clear();
+                        return;
                     }
-                    // The tables are cleared even after a failed save, so the failure is reported
-                    // but the edits are lost. The success message that follows is also shown in
-                    // that case.
+                    // The tables are cleared after a successful save.
                     dts3.estoque.Clear();
                     dts4.pedido.Clear();
                     dts4.pedido_item.Clear();
