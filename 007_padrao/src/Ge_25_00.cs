@@ -118,11 +118,17 @@ namespace padrao
         /// <summary>
         /// Checks the typed CFOP against the catalogue. On a match it adds the code to both the
         /// display list and the cfo table and returns true. int.Parse normalises the text, so
-        /// "05102" is looked up as "5102". Non-numeric input throws.
+        /// "05102" is looked up as "5102". Non-numeric input is reported as not found.
         /// </summary>
         private Boolean pesquisaCfo()
         {
-            DataRow[] dr = dtCFO.Select("codigo='" + int.Parse(txtCfo.Text).ToString() + "'");
+            Int32 codigoDigitado;
+            if (!Int32.TryParse(txtCfo.Text, out codigoDigitado))
+            {
+                MessageBox.Show("Código de CFOP não localizado.\nInforme um código existente!", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return false;
+            }
+            DataRow[] dr = dtCFO.Select("codigo='" + codigoDigitado.ToString() + "'");
             if (dr.Length > 0)
             {
                 // Moves the binding source to the matched catalogue row, so the code appended
@@ -178,6 +184,7 @@ namespace padrao
                 label13.Visible = true;
                 txtNomeVendedorP.Visible = true;
                 lblCliente.Text = "Razão Social/Nome do Cliente";
+                rbOrcamentosP.Visible = true;
             }
         }
         private void rbSaidaP_Click(object sender, EventArgs e)
@@ -207,6 +214,7 @@ namespace padrao
                 label13.Visible = true;
                 txtNomeVendedorP.Visible = true;
                 lblCliente.Text = "Razão Social/Nome do Cliente";
+                rbOrcamentosP.Visible = true;
             }
         }
 
@@ -750,6 +758,7 @@ namespace padrao
                                                " AND cx.nota = 0";
                         saida = false;
                         nomeRelatorio = " PEDIDOS(Entradas)";
+                        if (rbOrcamentosP.Checked) rbTodosP.Checked = true;
                         rbOrcamentosP.Visible = false;
                     }
                     if (rbSaidaP.Checked)
