@@ -87,7 +87,8 @@ namespace padrao
                     btn_cadastrar.Enabled = false;
                     dt_cadastrado.Clear();
                     DataSet ds = this.XlsxToDataSet();
-                    dt_cadastrado.Merge( ds.Tables[0] );
+                    if ( ds.Tables.Count > 0 )
+                        dt_cadastrado.Merge( ds.Tables[0] );
                     gridLote.DataSource = dt_cadastrado;
                     if (dt_cadastrado.Rows.Count > 0)
                         {
@@ -196,12 +197,12 @@ namespace padrao
                             dr["cf_codigo"] = string.IsNullOrEmpty(cst_cofins1) ? "" : utilitarios.RemoverCaracteresEspeciais(cst_cofins1.Trim()).Replace(".", "").Replace(",", ".").Replace("%","");
 
                             valor = dt_cadastrado.Rows[i][14].ToString();
-                            dr["quantidade"] = string.IsNullOrEmpty(valor) ? "0":utilitarios.RemoverCaracteresEspeciais(valor.Trim()).Replace(".", "").Replace(",", ".").Replace("%","");
+                            dr["quantidade"] = string.IsNullOrEmpty(valor) ? "0":utilitarios.RemoverCaracteresEspeciais(valor.Trim()).Replace(".", "").Replace("%","");
                             dr["csosn"] = "101";
                             custo = dt_cadastrado.Rows[i][15].ToString();
                             valor = dt_cadastrado.Rows[i][16].ToString();
                             dr["custo_mercadoria"] = string.IsNullOrEmpty( valor ) ? "0":
-                                utilitarios.RemoverCaracteresEspeciais( valor.Trim() ).Replace( ".","" ).Replace( ",","." ).Replace( "%","" );
+                                utilitarios.RemoverCaracteresEspeciais( valor.Trim() ).Replace( ".","" ).Replace( "%","" );
 
 
                             dt_produtos.Rows.Add( dr );
@@ -212,7 +213,7 @@ namespace padrao
                             dr_venda["data"] = DateTime.Now.Date;
                             dr_venda["codigo"] = codigo;
                             dr_venda["tabela"] = 1;
-                            dr_venda["valor"] = string.IsNullOrEmpty(custo) ? "0.00": custo.Replace(".","").Replace( ",","." );
+                            dr_venda["valor"] = string.IsNullOrEmpty(custo) ? "0.00": custo.Replace(".","");
                             dr_venda["data_final"] = DateTime.Now.Date;
                             dts3.estoque_venda.Rows.Add( dr_venda );
 
@@ -331,9 +332,10 @@ namespace padrao
                     long lngResult = mSQL.RetornaUpdate( sql );
                     MessageBox.Show("produto cadastrado com sucesso!","Atenção!",MessageBoxButtons.OK,MessageBoxIcon.Asterisk );
                     }
-                catch
+                catch ( Exception ex )
                     {
-                    mSQL.transaction.Rollback();
+                    MessageBox.Show( ex.Message );
+                    mSQL.transaction?.Rollback();
                     }
                 finally
                     {
