@@ -109,6 +109,10 @@ namespace padrao
 
         private void gridNCM_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             Ge_31_00.PRODUTOS.txtClassificacaoFiscal.Text = gridNCM.CurrentRow.Cells["nCMDataGridViewTextBoxColumn"].Value.ToString().Trim();
             Close();
         }
