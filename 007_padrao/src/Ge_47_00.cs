@@ -130,14 +130,14 @@ namespace padrao
             string[] opcoes, splitOpcoes;
             DataTable dtParametro = new DataTable();
             int contJump = 0;
-            // Rows are cleared first so that switching clients never mixes in the previous
-            // client's accounts.
-            dtImpostos.Rows.Clear();
             try
             {
                 this.txtCgcCic.Text = (string)((DataRowView)ge_63_00.Diverso.Current)["cgc_cic"];
                 this.txtCgcCic.Tag = (int)((DataRowView)ge_63_00.Diverso.Current)["record_id"];
                 this.txtClienteNome.Text = (string)((DataRowView)ge_63_00.Diverso.Current)["nome"];
+                // Rows are cleared before loading so that switching clients never mixes in the
+                // previous client's accounts.
+                dtImpostos.Rows.Clear();
                 dtParametro = Consulta.RetornaDataSet("SELECT * FROM empresa_parametro WHERE item = 2 and empresa_id = " + this.txtCgcCic.Tag?.ToString()).Tables[0];
 
                 // The filter is set again on the next line because assigning SelectedIndex = 0
@@ -153,6 +153,8 @@ namespace padrao
 
                     // contJump records which section was being parsed, so the catch block can
                     // restore defaults for just that section.
+                    try
+                    {
                     contJump = 1;
                     splitOpcoes = dtParametro.Rows[0]["campo_string"].ToString().Split(';');
                     // The part before ';' holds the service-invoice settings in 13 fields. Fields
@@ -188,6 +190,12 @@ namespace padrao
                     {
                         // If the field count is not 13, the stored section is ignored and blank
                         // service rows are created instead.
+                        ContasPadroesServico();
+                    }
+                    }
+                    catch (Exception exServico)
+                    {
+                        sql_padrao_.relata_erros(this.Name, exServico.Message, "ge_63_00_FormClosed()", exServico.StackTrace);
                         ContasPadroesServico();
                     }
                     if (!string.IsNullOrEmpty(dtParametro.Rows[0]["campo_string"].ToString()))
@@ -516,6 +524,12 @@ namespace padrao
                 sBuilder.Append(";");
 
                 sBuilder.Append(String.Join("|", auxContasC.ToArray()));
+
+                if (auxContaNF.Count != 7 || diversosNF.Count != 6 || auxContasC.Count != 3)
+                {
+                    MessageBox.Show("Contas do cliente não foram carregadas!", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
                 // This only updates an existing row. If there is no item 2 row for this client,
                 // nothing is stored.
