@@ -293,7 +293,7 @@ namespace padrao
             {
                 DeleteItemGrupo();
             }
-            tbrExcluir.Enabled = dtEmpresa_Grupo.Rows.Count > 0;
+            tbrExcluir.Enabled = empresa_grupoBindingSource.Count > 0;
             Ge_53_00.form_ge53_00.monta_treeview();
             AtualizarTelasAbertas();
         }
@@ -305,8 +305,11 @@ namespace padrao
             {
                 long linhasaf;
 
-                linhasaf = Consulta_SQL.RetornaUpdate("DELETE FROM empresa_grupo WHERE record_id = (" +
-                   ((DataRowView)empresa_grupoBindingSource.Current)["record_id"]?.ToString() + ") ");
+                if (Convert.ToInt32(((DataRowView)empresa_grupoBindingSource.Current)["record_id"]) < 0)
+                    linhasaf = 1;
+                else
+                    linhasaf = Consulta_SQL.RetornaUpdate("DELETE FROM empresa_grupo WHERE record_id = (" +
+                       ((DataRowView)empresa_grupoBindingSource.Current)["record_id"]?.ToString() + ") ");
 
                 if (linhasaf > 0)
                 {
