@@ -177,7 +177,10 @@ namespace padrao
                     {
                         // Compares month numbers only; days and years are ignored. Example:
                         // 05/03/1990 to 20/05/1990 becomes months 3 to 5 inclusive.
-                        tipo = " AND date_part('month',df.nascimento) between " + dtInicio.Value.Month.ToString() + " AND " + dtFim.Value.Month.ToString();
+                        if (dtInicio.Value.Month <= dtFim.Value.Month)
+                            tipo = " AND date_part('month',df.nascimento) between " + dtInicio.Value.Month.ToString() + " AND " + dtFim.Value.Month.ToString();
+                        else
+                            tipo = " AND (date_part('month',df.nascimento) >= " + dtInicio.Value.Month.ToString() + " OR date_part('month',df.nascimento) <= " + dtFim.Value.Month.ToString() + ")";
                         titulo = "Relatório de Aniversariantes de  " + utilitarios.PegaNomeMes(dtInicio.Value.Month, false) + " a " + utilitarios.PegaNomeMes(dtFim.Value.Month, false);
                     }
                     else
