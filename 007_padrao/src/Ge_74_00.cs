@@ -119,6 +119,7 @@ namespace padrao
 
         void CarregarCFOPs()
         {
+            this.dtCFOP.Rows.Clear();
             this.dtCFOP.Merge(Consulta_SQL.RetornaDataSet("SELECT * FROM cfo ORDER by codigo").Tables[0], true, MissingSchemaAction.Add);
             this.grid31.Tamanho();
             AutoCompleteStringCollection descricoesAutoComplete = new AutoCompleteStringCollection();
@@ -613,6 +614,8 @@ namespace padrao
         {
             // The first EndEdit commits the combo choice so the cell holds the new name. The name
             // is then looked up to set the hidden tipo column, which is what gets saved.
+            if (this.grid31.CurrentCell == null || this.grid31.CurrentCell.OwningColumn != this.tipo_str)
+                return;
             this.grid31.EndEdit();
             DataRow[] localiza = this.dtTipoCFOPs.Select("nome = '" + this.grid31.CurrentRow.Cells["tipo_str"].Value.ToString() + "'");
             if (localiza.Length != 0)
