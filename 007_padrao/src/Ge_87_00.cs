@@ -34,7 +34,7 @@ namespace padrao
         {
             for (int i = 0; i < grid31.Rows.Count; i++)
             {
-                if (Convert.ToBoolean(grid31.Rows[i].Cells["situacao"].Value))
+                if (Convert.IsDBNull(grid31.Rows[i].Cells["situacao"].Value) || Convert.ToBoolean(grid31.Rows[i].Cells["situacao"].Value))
                     grid31.Rows[i].DefaultCellStyle.BackColor = System.Drawing.Color.White;
                 else
                     grid31.Rows[i].DefaultCellStyle.BackColor = System.Drawing.Color.Red;
@@ -99,6 +99,7 @@ namespace padrao
 
                 }
             }
+            datasetProdutos_clientes.AcceptChanges();
         }
 
         public void gridbusca_DoubleClick(object sender, EventArgs e)
