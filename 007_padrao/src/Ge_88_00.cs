@@ -92,8 +92,7 @@ namespace padrao
         private void btnPesquisa2_Click(object sender, EventArgs e)
         {
             empresaPesquisa = (int)comboBox2.SelectedValue;
-            // Here 2 means the destination box. empresaPesquisa also becomes the branch used by
-            // txtCodigo2_Validating.
+            // Here 2 means the destination box.
             pesquisa = 2;
             txtCodigo2.Focus();
 
@@ -169,9 +168,8 @@ namespace padrao
         {
             if (txtCodigo2.Text != null)
             {                
-                // The destination query uses empresaPesquisa, which only the search buttons set.
-                // Its default is zero until one of them has been pressed.
-                ProdutosEmpresa2 = sql_.RetornaDataSet("SELECT e.*,v.tabela, v.valor, v.data_final  FROM estoque e, estoque_venda v  WHERE e.empresa_id=v.empresa_id AND  e.codigo=v.codigo  AND e.empresa_id=" + empresaPesquisa + " AND v.tabela=1 AND e.codigo LIKE '" + txtCodigo2.Text.TrimEnd().Replace("'", "''") + "' AND situacao = true ORDER BY e.codigo").Tables[0];
+                // The destination query uses the branch selected in comboBox2.
+                ProdutosEmpresa2 = sql_.RetornaDataSet("SELECT e.*,v.tabela, v.valor, v.data_final  FROM estoque e, estoque_venda v  WHERE e.empresa_id=v.empresa_id AND  e.codigo=v.codigo  AND e.empresa_id=" + Convert.ToInt32(comboBox2.SelectedValue) + " AND v.tabela=1 AND e.codigo LIKE '" + txtCodigo2.Text.TrimEnd().Replace("'", "''") + "' AND situacao = true ORDER BY e.codigo").Tables[0];
                 if (ProdutosEmpresa2.Rows.Count > 0)
                 {
                     txtDescricao2.Text      = ProdutosEmpresa2.Rows[0]["nome"].ToString();
