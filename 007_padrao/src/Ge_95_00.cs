@@ -1393,7 +1393,10 @@ namespace padrao
         dtEstoque.Merge(sql_.RetornaDataSet("SELECT * FROM estoque WHERE empresa_id = " + Empresa.ToString() +
             " ORDER BY  record_id").Tables[0]);
       }
-      catch (Exception) { }
+      catch (Exception ex)
+      {
+        ListError.Add(ex.Message);
+      }
       // This step is reported outside the try, so it counts even when loading fails. The second
       // estoque step is inside the next try and is skipped if writing fails.
       backgroundWorker1.ReportProgress(cont_++);
@@ -1447,7 +1450,10 @@ namespace padrao
         // step lower.
         backgroundWorker1.ReportProgress(cont_++);
       }
-      catch { }
+      catch (Exception ex)
+      {
+        ListError.Add(ex.Message);
+      }
       // Writing has its own handler, so estoque_venda.txt is created even when the load above
       // failed.
       try
@@ -1478,8 +1484,9 @@ namespace padrao
         backgroundWorker1.ReportProgress(cont_++);
 
       }
-      catch
+      catch (Exception ex)
       {
+        ListError.Add(ex.Message);
       }
 
       //------------------------------------------------------------------
@@ -1652,11 +1659,14 @@ namespace padrao
             // key arrives again.
             dts3.nota_calculos.Merge(dt, true, MissingSchemaAction.Add);
           }
-          catch (Exception) { }
+          catch (Exception ex)
+          {
+            ListError.Add(ex.Message);
+          }
 
           // This line is also reached after a failed page, because that page's exception is
-          // swallowed above. The failed page's rows are left out and the loop goes on with the
-          // next page.
+          // recorded above. The failed page's rows are left out, the error is reported when the
+          // export ends, and the loop goes on with the next page.
           offset = offset + pgStep;
         }
         // One step covers all pages together; the second step comes after the file is written.
@@ -2357,6 +2367,9 @@ namespace padrao
         TableProdutosLote.Dispose();
         backgroundWorker1.ReportProgress(cont_++);
       }
+
+      if (ListError.Count > 0)
+        throw new Exception(string.Join("\n", ListError.ToArray()));
     }
 
     //------------------------------------------------------------
@@ -2473,7 +2486,10 @@ namespace padrao
     {
       // This is raised on the UI thread after DoWork returns or throws. The form closes once the
       // message is dismissed.
-      MessageBox.Show("Backup realizado com sucesso !!!", "SUCESSO !!!", MessageBoxButtons.OK, MessageBoxIcon.Information);
+      if (e.Error != null)
+        MessageBox.Show("Problemas ao realizar backup !!!" + "\n" + e.Error.Message, "ERRO !!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+      else
+        MessageBox.Show("Backup realizado com sucesso !!!", "SUCESSO !!!", MessageBoxButtons.OK, MessageBoxIcon.Information);
       Close();
     }
 
