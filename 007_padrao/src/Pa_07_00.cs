@@ -124,6 +124,18 @@ namespace padrao
             // Publishes this instance so other forms can reach its fields; it is set on every
             // Shown, so the last form shown wins.
             pa_07_00 = this;
+
+            if (radioButton_usuario.Checked == true)
+                radioButton_usuario_Click(sender, e);
+        }
+
+        private void comboBox_tipo_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (radioButton_formulario.Checked == true && comboBox_tipo.SelectedIndex >= 0)
+            {
+                txt_campo.Text = "";
+                verifica_formulario();
+            }
         }
 
         /// <summary>
@@ -232,6 +244,12 @@ namespace padrao
                 // the code to a later part.
                 string[] texto_form = comboBox_tipo.Text.Split('-');
                 string sql = null;
+
+                if (texto_form.Length < 2)
+                {
+                    MessageBox.Show("Sem movimentação!", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
 
                 // An empty key lists every entry for the chosen screen; otherwise only entries
                 // whose campo_principal equals the typed value (stored in upper case by the text
@@ -561,6 +579,7 @@ namespace padrao
             this.comboBox_tipo.Size = new System.Drawing.Size(289, 21);
             this.comboBox_tipo.TabIndex = 44;
             this.comboBox_tipo.Visible = false;
+            this.comboBox_tipo.SelectedIndexChanged += new System.EventHandler(this.comboBox_tipo_SelectedIndexChanged);
             // 
             // panel_campos
             // 
