@@ -597,7 +597,7 @@ partial class Pa_09_00
             this.rbMinuta.AutoSize = true;
             this.rbMinuta.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.rbMinuta.ForeColor = System.Drawing.Color.Navy;
-            this.rbMinuta.Location = new System.Drawing.Point(90, 4);
+            this.rbMinuta.Location = new System.Drawing.Point(222, 8);
             this.rbMinuta.Name = "rbMinuta";
             this.rbMinuta.Size = new System.Drawing.Size(76, 17);
             this.rbMinuta.TabIndex = 5;
@@ -612,7 +612,7 @@ partial class Pa_09_00
             this.rbNotas.Checked = true;
             this.rbNotas.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.rbNotas.ForeColor = System.Drawing.Color.Navy;
-            this.rbNotas.Location = new System.Drawing.Point(18, 4);
+            this.rbNotas.Location = new System.Drawing.Point(150, 8);
             this.rbNotas.Name = "rbNotas";
             this.rbNotas.Size = new System.Drawing.Size(57, 17);
             this.rbNotas.TabIndex = 4;
@@ -886,6 +886,8 @@ partial class Pa_09_00
             this.pnControles.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pnControles.BackgroundImage")));
             this.pnControles.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pnControles.Controls.Add(this.pnLocaliza);
+            this.pnControles.Controls.Add(this.rbNotas);
+            this.pnControles.Controls.Add(this.rbMinuta);
             this.pnControles.Controls.Add(this.grid31);
             this.pnControles.Controls.Add(this.grid32);
             this.pnControles.Controls.Add(this.btnPesquisar);
