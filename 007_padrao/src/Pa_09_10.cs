@@ -63,11 +63,11 @@ namespace padrao
             {
                 if (dts3.nota_item.Rows[i].RowState != DataRowState.Deleted)
                 {
-                    sb_notas.Append(dts3.nota_item.Rows[i]["nota"].ToString());
-                    // The comma depends on the row's position in the whole table, not on how many
-                    // rows were written. It is left off only after the row at the last index.
-                    if (i != dts3.nota_item.Rows.Count - 1)
+                    // The comma depends on how many rows were written. It goes before every
+                    // written row except the first.
+                    if (sb_notas.Length > 0)
                         sb_notas.Append(",");
+                    sb_notas.Append(dts3.nota_item.Rows[i]["nota"].ToString());
                 }
             }
 
@@ -84,10 +84,11 @@ namespace padrao
                             "   ORDER BY ni.codigo";
 
             dts4.pedido_item.Rows.Clear();
-            dts4.pedido_item.Merge(sqlItem.RetornaDataSet(sqlQuery).Tables[0], true, MissingSchemaAction.Add);
+            if (sb_notas.Length > 0)
+                dts4.pedido_item.Merge(sqlItem.RetornaDataSet(sqlQuery).Tables[0], true, MissingSchemaAction.Add);
 
-            // dts3 rows are counted here, after the item query has already run. With no rows, the
-            // list above is empty and the IN clause receives nothing.
+            // dts3 rows are counted here, after the item query. With no rows, the list above is
+            // empty and the item query is not run.
             if (dts3.nota_item.Rows.Count > 0)
             {
                 Pa_09_20 fa = new Pa_09_20();
