@@ -406,6 +406,8 @@ namespace padrao
         private void gridView_manual_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             tvGrupo.Visible = false;
+            if (e.RowIndex < 0)
+                return;
             switch (e.ColumnIndex)
             {
                 case 0:
@@ -463,6 +465,8 @@ namespace padrao
         private void grid31_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             tvGrupo.Visible = false;
+            if (e.RowIndex < 0)
+                return;
             switch(e.ColumnIndex)
             {
                 // Only column 0, the remove icon, acts; the full reload drops the row from the
@@ -518,7 +522,7 @@ namespace padrao
                                                        "FROM estoque e, estoque_venda ev, empresa_grupo eg, unidade u " +
                                                        "WHERE e.empresa_id = ev.empresa_id AND e.codigo = ev.codigo " +
                                                        "AND e.empresa_id = eg.empresa_id AND CAST(e.codigo1 AS INTEGER) = eg.numero " +
-                                                       "AND e.medida_saida = u.record_id " +
+                                                       "AND e.medida_saida = u.record_id AND ev.tabela = 1 " +
                                                        "AND e.empresa_id = " + Empresa + " AND e.codigo1 = '" + numero + "' ").Tables[0], true, MissingSchemaAction.Add);
 
                         if (dtInsert.Rows.Count > 0)
@@ -608,8 +612,8 @@ namespace padrao
                         this.CurrentNodeMatches.Clear();
                         this.LastSearchText = SearchText;
                         this.LastNodeIndex = 0;
-                        // tvGrupo.Nodes[0] throws if the tree was never filled.
-                        this.SearchNodes(SearchText, tvGrupo.Nodes[0]);
+                        // An empty tree is searched from null, which finds no matches.
+                        this.SearchNodes(SearchText, tvGrupo.Nodes.Count > 0 ? tvGrupo.Nodes[0] : null);
                     }
                     if (this.LastNodeIndex >= 0 &&
                         this.CurrentNodeMatches.Count > 0 &&
