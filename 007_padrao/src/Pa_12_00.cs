@@ -177,7 +177,7 @@ namespace padrao
 
                 string taSql = "SELECT DISTINCT cc.auxiliar, cc.descricao, pi.codigo, pi.produto " +
                     "    ,SUM(ccm.quantidade) AS quantidade_entrada, 0.00 AS quantidade_saida " +
-                    "    ,SUM(ccm.valor) AS entrada, 0 as saidas " +
+                    "    ,SUM(ccm.valor) AS entrada, 0.00 as saidas " +
                     "FROM centro_custo cc, pedido_item pi, centro_custo_m  ccm, pedido p " +
                     "   WHERE  p.pedido = pi.pedido AND p.uso = pi.uso AND p.empresa_id = pi.empresa_id " +
                     "    AND cc.empresa_id = pi.empresa_id  " +
@@ -266,10 +266,11 @@ namespace padrao
                         dtCentroM.ImportRow(dtCentroNota.Rows[i]);
                     else
                     {
-                        // On a match only the entry quantity is added. The entry value of the
-                        // matched row stays as it was. Rows with no match are imported with their
+                        // On a match the entry quantity and the entry value are added to the
+                        // matched row. Rows with no match are imported with their
                         // own entry value.
                         drPrimeiro[0]["quantidade_entrada"] = Convert.ToDecimal(drPrimeiro[0]["quantidade_entrada"]) + Convert.ToDecimal(dtCentroNota.Rows[i]["quantidade_entrada"]);
+                        drPrimeiro[0]["entrada"] = Convert.ToDecimal(drPrimeiro[0]["entrada"]) + Convert.ToDecimal(dtCentroNota.Rows[i]["entrada"]);
                     }
                 }
 
