@@ -66,7 +66,10 @@ namespace padrao
                     break;
             }
             if (tipo == 0)
-                save.ShowDialog();
+            {
+                if (save.ShowDialog() != DialogResult.OK)
+                    return;
+            }
             else
             {
                 // The mail attachment goes to the application folder, named after the subject, so
@@ -101,6 +104,8 @@ namespace padrao
                     // The temporary attachment is removed once the send attempt returns, whether
                     // or not it succeeded.
                     System.IO.File.Delete(save.FileName.Trim());
+                    if (!enviado)
+                        throw new Exception("E-mail não enviado!");
                 }
             }
         }
@@ -132,7 +137,7 @@ namespace padrao
                         ExportarRelatorio(ExportFormatType.PortableDocFormat, 1);
                         break;
                     case "WORD":
-                        ExportarRelatorio(ExportFormatType.RichText, 1);
+                        ExportarRelatorio(ExportFormatType.WordForWindows, 1);
                         break;
                     case "EXCEL":
                         ExportarRelatorio(ExportFormatType.Excel, 1);
@@ -240,7 +245,7 @@ namespace padrao
                             break;
 
                         case 58:
-                            cs_Email.Email = buffer[3] + "@" + buffer[0].Replace("smtp.", "").Replace("smtps", "").Trim();
+                            cs_Email.Email = buffer[3] + "@" + buffer[0].Replace("smtp.", "").Replace("smtps.", "").Trim();
                             cs_Email.Smtp = buffer[0];
                             cs_Email.Porta = Convert.ToInt32(buffer[1]);
                             cs_Email.Ssl = Convert.ToBoolean(buffer[2]);
