@@ -66,6 +66,7 @@ namespace padrao
 
         public void gridbusca_DoubleClick(object sender, System.EventArgs e)
         {
+            if (re_05_00.grid31.CurrentRow == null) return;
             txtCodigo.Text    = re_05_00.grid31.Rows[re_05_00.grid31.CurrentRow.Index].Cells["codigo"].Value.ToString();
             txtDescricao.Text = re_05_00.grid31.Rows[re_05_00.grid31.CurrentRow.Index].Cells["nome"].Value.ToString();
 
@@ -210,7 +211,8 @@ namespace padrao
                                      " FROM pedido " +
                                      " WHERE uso = 23 " +
                                      " AND empresa_id = " + Empresa +
-                                     " AND pedido in (" + String.Join(",", pedidos_OP) + ")";
+                                     " AND pedido in (" + String.Join(",", pedidos_OP) + ")" +
+                                     (sWhere0 == "" ? "" : " AND pedido in (SELECT pedido FROM pedido_item WHERE uso = 23 AND teto = 1 AND empresa_id = " + Empresa + sWhere0 + ")");
                         
                         dtParce2 = ConsultaSQL.RetornaDataSet(sq2).Tables[0];
 
@@ -250,9 +252,10 @@ namespace padrao
                                 }
                             }
 
-                            DataRow[] drPri = dtParce3.Select("teto = 1");
                             for (int i = 0; i < dtParce2.Rows.Count; i++)
                             {
+                                DataRow[] drPri = dtParce3.Select("teto = 1 AND pedido = " + dtParce2.Rows[i]["nOP"]);
+                                if (drPri.Length == 0) continue;
                                 dtParce2.Rows[i]["produto"] = drPri[0]["codigo"].ToString() + "-" + drPri[0]["produto"].ToString();
                                 dtParce2.Rows[i]["qtde_OP"] = drPri[0]["quantidade"];
                             }
