@@ -647,8 +647,7 @@ namespace padrao
 
 
                 // For each listed customer the matching open receivables are gathered into one
-                // text. In this group the text is built but never stored in the row, so the
-                // message column stays empty.
+                // text, which is stored in the row's message column.
                 for (int i = 0; i < dt_Listas.Rows.Count; i++)
                 {
                     StringBuilder sb_mensagem = new StringBuilder();
@@ -676,6 +675,7 @@ namespace padrao
                         sb_mensagem.AppendLine(telefone);
                         sb_mensagem.AppendLine(emailEmpresa);
                     }
+                    dt_Listas.Rows[i]["mensagem"] = sb_mensagem.ToString();
                 }
             }
 
@@ -727,7 +727,7 @@ namespace padrao
                         "  ORDER BY d.nome, t.vencimento, t.valor DESC").Tables[0];
 
 
-                // Same text as above, but here it is written to the message column so each
+                // Same text as above, also written to the message column so each
                 // recipient gets the list of their own open receivables.
                 for (int i = 0; i < dt_Listas.Rows.Count; i++)
                 {
