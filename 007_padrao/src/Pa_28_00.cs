@@ -305,6 +305,8 @@ namespace padrao
         /// </summary>
         private void btnAtualizar_Click(object sender, EventArgs e)
         {
+            try
+            {
             DataRow[] fil = dtMoedas.Select("de = '2 - DÓLAR(US$)'");
             if (fil.Length != 0)
             {
@@ -320,6 +322,11 @@ namespace padrao
             {
                 fil[0]["valor"] = ConsultaMoeda("ARS", "BRL");
             }            
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
