@@ -209,9 +209,11 @@ namespace padrao
                 else if (e.ColumnIndex == colExcluir.Index)
                 {
                     long retorno2 = 0;
-                    // Yes deletes the code in every state and clears the grid. Any other answer
-                    // deletes only the clicked row's state and removes that row.
-                    if (System.Windows.Forms.DialogResult.Yes == MessageBox.Show("Deseja remover o NCMS para todos os estado?", "Atenção!", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))
+                    // Yes deletes the code in every state and clears the grid. No deletes only
+                    // the clicked row's state and removes that row; Cancel deletes nothing.
+                    System.Windows.Forms.DialogResult resposta = MessageBox.Show("Deseja remover o NCMS para todos os estado?", "Atenção!", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                    if (resposta == System.Windows.Forms.DialogResult.Cancel) { return; }
+                    if (System.Windows.Forms.DialogResult.Yes == resposta)
                     {
                         retorno2 = ConsultaSQL.RetornaUpdate("DELETE FROM classificacao_fiscal WHERE empresa_id = 1 AND codigo = '" + EscapaAspas(gridNCMS.CurrentRow.Cells["colCodigo"].Value.ToString()) + "'");
                         dtNCMs.Clear();
@@ -403,9 +405,9 @@ namespace padrao
         }
         public string RemoveStringInvalidas(string campo)
         {            
-            // Each ';'-separated entry must be non-empty, since String.Replace throws on an empty
-            // search string. A blank box or a trailing ';' gives such an entry.
-            string[] removerString = txtCaracteresRem.Text.Trim().Split(';');
+            // Empty ';'-separated entries, from a blank box or a trailing ';', are dropped, since
+            // String.Replace throws on an empty search string.
+            string[] removerString = txtCaracteresRem.Text.Trim().Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
             
             // Matching ignores case because both sides are lowercased; the result comes back
             // uppercased. With the default "TABELAIBPTAX;16.2.A", a file named
@@ -539,7 +541,7 @@ namespace padrao
 
         private void cbTipoFiltro_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            if (cbTipoFiltro.SelectedIndex <= 0) { return; }
+            if (cbTipoFiltro.SelectedIndex < 0) { return; }
             FiltrarUFTipo();
 
         }
