@@ -208,6 +208,9 @@ namespace padrao
         {
             // The row exists only in memory until its save cell is clicked. The auto-increment id
             // is overwritten with the record_id chosen in the combo.
+            if (cbUsuariosCad.SelectedValue == null)
+                return;
+
             DataRow NovaLinhaFuncionarios = dtUsuarios.NewRow();
 
             NovaLinhaFuncionarios["record_id"] = cbUsuariosCad.SelectedValue;
