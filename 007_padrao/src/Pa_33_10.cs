@@ -299,6 +299,7 @@ namespace padrao
             Int32 NumTitulosSelecionados = 0;
             Decimal somaTitulos = 0;
             DataRow[] novos;
+            DataRow linhaSelecionada = null;
             List<Int32> titulos = new List<int>();
             gridTitulos.EndEdit();
 
@@ -309,6 +310,7 @@ namespace padrao
                     NumTitulosSelecionados++;
                     titulos.Add(Convert.ToInt32(dtTitulos.Rows[i]["titulo"]));
                     somaTitulos += Convert.ToDecimal(dtTitulos.Rows[i]["valor"]);
+                    linhaSelecionada = dtTitulos.Rows[i];
                 }
             }
 
@@ -332,16 +334,14 @@ namespace padrao
 
                 if (novos.Length > 0)
                 {
-                    // Name, complement and due date come from the grid's current row, not from the
-                    // selected row, so they only match when the current row is the one that is
-                    // ticked.
-                    novos[0]["nome_conta"] = gridTitulos.CurrentRow.Cells["nome_conta"].Value;
-                    novos[0]["complemento_titulo"] = gridTitulos.CurrentRow.Cells["complementoDataGridViewTextBoxColumn"].Value;
+                    // Name, complement and due date come from the ticked row.
+                    novos[0]["nome_conta"] = linhaSelecionada["nome_conta"];
+                    novos[0]["complemento_titulo"] = linhaSelecionada["complemento"];
                     novos[0]["titulo"] = string.Join(",", titulos);
                     novos[0]["selecionado"] = true;
                     novos[0]["conflito"] = 1;
                     novos[0]["valor_sistema"] = somaTitulos;
-                    novos[0]["data_real_titulo"] = gridTitulos.CurrentRow.Cells["vencimentoDataGridViewTextBoxColumn"].Value;
+                    novos[0]["data_real_titulo"] = linhaSelecionada["vencimento"];
 
                     Decimal jurosDesconto = 0;
 
