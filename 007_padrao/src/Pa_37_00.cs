@@ -300,7 +300,7 @@ namespace padrao
         }
         /// <summary>
         /// Builds dtAnaliseH with one row per account. For each year Y there is a column AY with
-        /// that year's total, followed by AHY with the change to Y+1. The last year has no AH
+        /// that year's total, followed by AHY with the change to the next listed year. The last year has no AH
         /// column.
         /// </summary>
         private void btnAnalise_Click(object sender, EventArgs e)
@@ -333,19 +333,26 @@ namespace padrao
                                                             " AND date_part('year', c.data) BETWEEN " + Convert.ToInt32(cbAnoIni.Text).ToString() + " AND " + Convert.ToInt32(cbAnoFim.Text).ToString() +
                                                             " GROUP BY date_part('year', c.data), c.auxiliar_conta, c.nome_conta, d.descricao").Tables[0], true, MissingSchemaAction.Add);
 
+                    if (dtAnalise.Rows.Count == 0)
+                    {
+                        listaAnos.Clear();
+                        dtAnaliseH.Rows.Clear();
+                        MessageBox.Show("Não existem lançamentos para a seleção.", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }
                     if (dtAnalise.Rows.Count > 0)
                     {
                         listaAnos.Clear();
-                        // Years come in their first-appearance order in dtAnalise. Column order
-                        // and the "last year" test both follow that order.
+                        // Years are sorted ascending. Column order and the "last year" test both
+                        // follow that order.
                         listaAnos = PegaAno();
+                        listaAnos.Sort();
                         dtAnaliseH.Rows.Clear();
                         dtAnaliseH.Columns.Clear();
                         dtAnaliseH.Columns.Add("conta", typeof(string));
                        
                         for (int i = 0; i < listaAnos.Count; i++)
                         {
-                            dtAnaliseH.Columns.Add("A" + listaAnos[i].ToString(), typeof(int));
+                            dtAnaliseH.Columns.Add("A" + listaAnos[i].ToString(), typeof(decimal));
 
                             if (listaAnos[i] != listaAnos[listaAnos.Count - 1])
                             {
@@ -369,7 +376,10 @@ namespace padrao
                                 }
                                 else
                                 {
-                                    modRow["conta"] = "";
+                                    if (modRow.IsNull("conta"))
+                                    {
+                                        modRow["conta"] = "";
+                                    }
                                     // A year with no entries counts as 0, so the AH step always
                                     // finds a number.
                                     modRow["A" + listaAnos[y].ToString()] = 0;
@@ -386,11 +396,11 @@ namespace padrao
                                 if (listaAnos[j] != listaAnos[listaAnos.Count - 1])
                                 {
                                     int ano0 = listaAnos[j];
-                                    int ano1 = listaAnos[j] + 1;
+                                    int ano1 = listaAnos[j + 1];
                                     // The change is next year * 100 / this year - 100; for
-                                    // example, 1000 then 1250 gives 25.00. It reads column A(Y+1),
-                                    // so the year after every non-final year must also be in
-                                    // listaAnos. A zero base year gives double Infinity or NaN,
+                                    // example, 1000 then 1250 gives 25.00. It reads the column of
+                                    // the next year in listaAnos. A zero base year gives double
+                                    // Infinity or NaN,
                                     // not an exception.
                                     dtAnaliseH.Rows[k]["AH" + ano0.ToString()] = (Convert.ToDouble(dtAnaliseH.Rows[k]["A" + ano1.ToString()]) * 100.00 / Convert.ToDouble(dtAnaliseH.Rows[k]["A" + ano0.ToString()])) - 100.00;
                                 }
@@ -597,17 +607,17 @@ namespace padrao
                 Pa_37_10 modRel = new Pa_37_10();
 
                 DataTable tabela = new DataTable();                
-                // The report table has positional columns: Conta, ano1, ah1, ... ano4, ah4, ano5.
+                // The report table has positional columns: Conta, ano1, ah1, ... ano5, ah5, ano6.
                 // Year labels are passed separately as the ano parameters.
-                for (int i = 0; i < 7; i++)
+                for (int i = 0; i < 8; i++)
                 {
                     if (i == 0){
                         tabela.Columns.Add("Conta", typeof(string));
                     }
-                    else if (i < 6)
+                    else if (i < 7)
                     {
                         tabela.Columns.Add("ano" + i.ToString(), typeof(string));
-                        if(i+1 != 6)
+                        if(i+1 != 7)
                         {
                             tabela.Columns.Add("ah" + i.ToString(), typeof(string));
                         }                        
@@ -634,7 +644,8 @@ namespace padrao
                             }
                             catch
                             {
-                                modRow["ah" + y.ToString()] = "";
+                                if (tabela.Columns.Contains("ah" + y.ToString()))
+                                    modRow["ah" + y.ToString()] = "";
                             }
                         }
                     }
@@ -659,7 +670,10 @@ namespace padrao
                 }
                 relatorios_crystal.AbreTela(modRel);
             }
-            catch { }
+            catch (Exception f)
+            {
+                MessageBox.Show(f.Message, "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
 
         /// <summary>
