@@ -562,8 +562,8 @@ namespace padrao
                                 }
                                 else
                                 {
-                                    dr["conta"] = "";
-                                    dr["pai"] = 0;
+                                    if (dr.IsNull("conta")) { dr["conta"] = ""; }
+                                    if (dr.IsNull("pai")) { dr["pai"] = 0; }
                                     dr["A" + listaAnos[j]] = 0;
                                 }
                             }
@@ -721,9 +721,9 @@ namespace padrao
                     for (int i = 0; i < listaAnos.Count; i++)
                     {
                         int j = i + 1;
-                        // dt has 13 columns here, so this check does not limit the year index. The
+                        // Only years with a matching column are written. The
                         // ano and av columns exist only for j from 1 to 5.
-                        if (j < dt.Columns.Count - 1)
+                        if (dt.Columns.Contains("ano" + j))
                         {
                             dr["ano" + j] = Math.Round(Convert.ToDouble(dtAnaliseV.Rows[f]["A" + listaAnos[i]]),2).ToString("n2");
                             try
