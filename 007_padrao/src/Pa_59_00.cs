@@ -119,8 +119,8 @@ namespace padrao
 
         /// <summary>
         /// Appends every descendant of id to dtCentro in depth-first pre-order, parent before its
-        /// children. Each auxiliar goes into CentrosCol starting at index cont, which only grows,
-        /// so more than 10000 entries overall would overflow the array.
+        /// children. Each auxiliar goes into CentrosCol starting at index cont, which restarts at 1
+        /// on each print, so more than 10000 entries in one print would overflow the array.
         /// </summary>
         public void BuscaCentrosFilhos(int id)
         {
@@ -260,6 +260,7 @@ namespace padrao
             dts1.comissao.Rows.Clear();
             // A fresh array is created so codes from an earlier print are not carried over.
             CentrosCol = new long[10000];
+            cont = 1;
             comandos_sql comandos_sql = new comandos_sql();
             dts1.centro_custo.Rows.Clear();
             dts1.centro_custo.Merge(comandos_sql.RetornaDataSet("SELECT * FROM centro_custo WHERE (empresa_id=" + Empresa + ") ORDER BY  filho,sequencia").Tables[0], preserveChanges: true, MissingSchemaAction.Add);
