@@ -25,6 +25,12 @@ namespace padrao
 
         private void btnInserirForma_Click(object sender, EventArgs e)
         {
+            double valorInicial, valorFinal;
+            if (!double.TryParse(txtValorInicial.Text, out valorInicial) || !double.TryParse(txtValorFinal.Text, out valorFinal))
+            {
+                MessageBox.Show("Informe valores numéricos válidos para o valor inicial e o valor final.");
+                return;
+            }
             string registro = cbForma.SelectedValue?.ToString() + "|" + cbForma.Text + "|" + txtValorInicial.Text + "|" + txtValorFinal.Text;
             // Rules are kept as rows of type '27' in mensagens, scoped to the current company.
             long updt = ConsultaSQL.RetornaUpdate("INSERT INTO mensagens(empresa_id,tipo,descricao) values("+ Empresa +", '27','"+ registro.Replace("'", "''") +"')");
