@@ -106,7 +106,7 @@ namespace padrao
             // depend on this. Example: rows with quantities 2 and 3 at a unitario of 4 give
             // quantidade 5 and custo_previsto 20.
             dtEstruturaProduto.Merge(Consulta_SQL.RetornaDataSet(
-                "SELECT pi.codigo, SUM(pi.quantidade) as quantidade, (SUM(pi.quantidade) * pi.unitario) as custo_previsto, SUM(pi.desconto) as quantidade_serv, (SUM(pi.desconto) * pi.unitario) as custo_previsto_serv,  e.tipo, pi.desconto, pi.pedido, pi.codigo, pi.produto, pi.unidade, pi.teto"
+                "SELECT pi.codigo, SUM(pi.quantidade) as quantidade, (SUM(pi.quantidade) * pi.unitario) as custo_previsto, SUM(pi.desconto) as quantidade_serv, (SUM(pi.desconto) * pi.unitario) as custo_previsto_serv,  e.tipo, pi.desconto, pi.pedido, pi.codigo, pi.produto, pi.unidade, pi.teto, pi.unitario"
             + " FROM pedido_item pi, pedido p,  estoque e"
             + " WHERE p.pedido = pi.pedido AND p.uso = pi.uso AND p.empresa_id = pi.empresa_id AND pi.teto IN(1,7) AND e.codigo = pi.codigo AND e.empresa_id = pi.empresa_id AND "
             + " pi.empresa_id = " + Empresa + sqlPedido + 
@@ -168,7 +168,7 @@ namespace padrao
                 }
                 else
                 {
-                    itensPedido["qtd_prevista"] = dt.Rows[a]["quantidade"];
+                    itensPedido["qtd_prevista"] = dt.Rows[a]["qtd_total"];
                     itensPedido["custo_previsto"] = dt.Rows[a]["custo_medio"];
                 }
                 itensPedido["qtd_real"] = dt.Rows[a]["qtd_total"];
