@@ -251,9 +251,10 @@ namespace padrao
 
                 parametros_extra = " AND p.emissao BETWEEN '" + dtInicio.Value.Date.ToString() + "' AND '" + dtFim.Value.Date.AddDays(1).AddSeconds(-1).ToString() + "'";
 
+                tipo_local = " AND ps.nome = '" + comboPais.Text.Replace("'", "''") + "'";
                 if (comboEstado.SelectedValue.ToString() != "0")
                 {
-                    tipo_local = " AND ps.nome = '" + comboPais.Text.Replace("'", "''") + "'";
+                    tipo_local += " AND e.uf = '" + comboEstado.Text.Replace("'", "''") + "'";
                 }
 
                 tipo_agrupamento = "Estado";
@@ -354,7 +355,7 @@ namespace padrao
                 campo = " date_part('year',emissao) AS ano,date_part('month',emissao) AS mes ";
                 campo_group = " date_part('year',emissao),date_part('month',emissao) ";
                 tipo_agrupamento = "Bimestral";
-                parametros_extra = " AND p.emissao BETWEEN '" + dtInicio.Value.Date.ToString() + "' AND '" + dtFim.Value.Date.AddDays(1).AddSeconds(-1).ToString() + "'";
+                parametros_extra = " AND date_part('year',emissao) BETWEEN " + comboInicial.Text + " AND " + comboFinal.Text;
             }
             else if (rbAnual.Checked)
             {
@@ -369,7 +370,7 @@ namespace padrao
                 campo_group = " date_part('year',emissao)";
                 tipo_local = " AND date_part('year',emissao) BETWEEN " + comboInicial.Text + " AND " + comboFinal.Text;
                 tipo_agrupamento = "Anual";
-                parametros_extra = " AND p.emissao BETWEEN '" + dtInicio.Value.Date.ToString() + "' AND '" + dtFim.Value.Date.AddDays(1).AddSeconds(-1).ToString() + "'";
+                parametros_extra = "";
             }
             else if (rbFormaPagto.Checked)
             {
