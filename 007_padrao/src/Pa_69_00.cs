@@ -131,11 +131,11 @@ namespace padrao
 
             // Actual consumption is read from uso 3 items whose n_os matches a production order,
             // grouped per product and order; quantities are multiplied by the unit factor
-            // u.quantidade before summing. The IN list is built from ordem_producao, so an empty
-            // list yields "in()".
+            // u.quantidade before summing. The IN list is built from ordem_producao, and an empty
+            // list becomes "in(NULL)", which matches no rows.
             DataTable consumoReal = Consulta_SQL.RetornaDataSet("SELECT  pi.codigo,pi.produto, SUM((pi.quantidade * u.quantidade)) AS qtd_total, SUM((pi.quantidade * u.quantidade) * pi.unitario) AS total_custo, e.custo_medio, u2.abreviado as unidade, p.n_os as op  " +
                 "FROM pedido_item pi, pedido p, unidade u, estoque e, unidade u2  WHERE e.codigo = pi.codigo AND e.empresa_id = pi.empresa_id AND u.record_id = pi.unidade_nro AND u2.record_id = e.unidade AND p.pedido = pi.pedido AND p.uso = pi.uso AND pi.empresa_id = p.empresa_id " +
-                "AND pi.uso = 3 and pi.empresa_id = " + Empresa.ToString() + " AND p.n_os in(" + string.Join(",", ordem_producao) +") GROUP BY pi.codigo, pi.produto, e.custo_medio, u2.abreviado, p.n_os  ORDER BY p.n_os, pi.codigo ").Tables[0];
+                "AND pi.uso = 3 and pi.empresa_id = " + Empresa.ToString() + " AND p.n_os in(" + (ordem_producao.Count > 0 ? string.Join(",", ordem_producao) : "NULL") +") GROUP BY pi.codigo, pi.produto, e.custo_medio, u2.abreviado, p.n_os  ORDER BY p.n_os, pi.codigo ").Tables[0];
 
             DataTable dtGrafico = new DataTable();
             dtGrafico.Columns.Add("marca", typeof(string));
@@ -149,6 +149,9 @@ namespace padrao
             // rows before CalculaConsumoReal reads them, so this order of steps matters.
             for (int p = 0; p < ordem_producao.Count; p++)
             {
+                previsto = 0;
+                real = 0;
+
                 DataView dtPrevisto = new DataView(servicoReal);
                 dtPrevisto.RowFilter = "pedido = " + ordem_producao[p].ToString();
                 
@@ -167,9 +170,8 @@ namespace padrao
 
                 for (int i = 0; i < dtEstruturaProduto.Rows.Count; i++)
                 {
-                    // previsto and real are declared outside the loop and never reset, so each
-                    // order's chart bar carries the running total of all earlier orders too; with
-                    // planned costs 100 and 50, the second order shows 150.
+                    // previsto and real are reset at the start of each order, so each order's
+                    // chart bar shows only that order's own totals.
                     previsto += Convert.ToDouble(dtEstruturaProduto.Rows[i]["quantidade"]) * Convert.ToDouble(dtEstruturaProduto.Rows[i]["custo_medio"]);
                 }
 
@@ -235,8 +237,9 @@ namespace padrao
         /// </summary>
         public void CalculaConsumoReal(int ordem_producao)
         {
-            // With real consumption, rows come from actual items matched to planned ones; without
-            // it, every planned item is listed with zero real values.
+            // With real consumption, rows come from actual items matched to planned ones, and
+            // planned items not consumed are listed with zero real values; without it, every
+            // planned item is listed with zero real values.
             if (dtConsumoReal.Rows.Count > 0)
             {
                 for (int i = 0; i < dtConsumoReal.Rows.Count; i++)
@@ -258,10 +261,10 @@ namespace padrao
                     }
                     else
                     {
-                        // A product consumed but not planned gets zero planned quantity, and its
-                        // planned cost is the average unit cost, not a quantity times cost.
+                        // A product consumed but not planned gets zero planned quantity and zero
+                        // planned cost.
                         produto["qtde_prevista"] = 0;
-                        produto["custo_previsto"] = dtConsumoReal.Rows[i]["custo_medio"];
+                        produto["custo_previsto"] = 0;
                     }
 
                     produto["qtde_real"] = dtConsumoReal.Rows[i]["qtd_total"];
@@ -274,6 +277,27 @@ namespace padrao
 
                     dtFinalConsumo.Rows.Add(produto);
 
+                }
+
+                for (int i = 0; i < dtEstruturaProduto.Rows.Count; i++)
+                {
+                    if (dtConsumoReal.Select("codigo = '" + dtEstruturaProduto.Rows[i]["codigo"]?.ToString() + "'").Length > 0)
+                        continue;
+
+                    DataRow naoConsumido = dtFinalConsumo.NewRow();
+
+                    naoConsumido["pedido"] = ordem_producao;
+                    naoConsumido["codigo"] = dtEstruturaProduto.Rows[i]["codigo"];
+                    naoConsumido["produto"] = dtEstruturaProduto.Rows[i]["produto"];
+                    naoConsumido["unidade"] = dtEstruturaProduto.Rows[i]["unidade"];
+                    naoConsumido["qtde_prevista"] = dtEstruturaProduto.Rows[i]["quantidade"];
+                    naoConsumido["custo_previsto"] = Convert.ToDecimal(dtEstruturaProduto.Rows[i]["quantidade"]) * Convert.ToDecimal(dtEstruturaProduto.Rows[i]["custo_medio"]);
+                    naoConsumido["qtde_real"] = 0;
+                    naoConsumido["custo_real"] = 0;
+                    naoConsumido["diferenca_qtde"] = Convert.ToDecimal(naoConsumido["qtde_real"]) - Convert.ToDecimal(naoConsumido["qtde_prevista"]);
+                    naoConsumido["diferenca_custo"] = Convert.ToDecimal(naoConsumido["custo_real"]) - Convert.ToDecimal(naoConsumido["custo_previsto"]);
+
+                    dtFinalConsumo.Rows.Add(naoConsumido);
                 }
 
                 // Service rows use desconto as the planned quantity and quantidade as the real
