@@ -161,14 +161,15 @@ namespace padrao
                 cbVinculo.SelectedValue = Convert.ToInt32(tela.drRetorno["tipo_cadastro"]);
 
                 // When data_implantacao does not convert (for example DBNull), the exception is
-                // swallowed and the picker keeps the date of the previous client. The expiry check
-                // below then uses that stale date.
+                // swallowed and the picker is set to today, so the expiry check below does not
+                // cancel the client.
                 try
                 {
                     dtVencimentoContrato.Value = Convert.ToDateTime(tela.drRetorno["data_implantacao"]);
                 }
                 catch (Exception)
                 {
+                    dtVencimentoContrato.Value = DateTime.Now.Date;
                 }
 
                 // Grids and labels are cleared before the auto-cancel update, so no data from the
@@ -405,14 +406,15 @@ namespace padrao
                         txtNomePesquisa.Text = dtRes.Rows[0]["nome"].ToString();
                         cbVinculo.SelectedValue = Convert.ToInt32(dtRes.Rows[0]["tipo_cadastro"]);
 
-                        // A failed conversion leaves the previous client's date in the picker, and
-                        // the auto-cancel check below relies on that date.
+                        // A failed conversion sets the picker to today, so the auto-cancel check
+                        // below does not apply.
                         try
                         {
                             dtVencimentoContrato.Value = Convert.ToDateTime(dtRes.Rows[0]["data_implantacao"]);
                         }
                         catch (Exception)
                         {
+                            dtVencimentoContrato.Value = DateTime.Now.Date;
                         }
 
                         // Same auto-cancel rule as the picker path: expiry earlier than today and
@@ -577,13 +579,12 @@ namespace padrao
             }
             else
             {
-                // The new row's titular is read from the picker's current row, not from
-                // txtCPF.Tag.
+                // The new row's titular is the current client held in txtCPF.Tag.
                 string sql = "INSERT INTO empresa_clientes(txa_mensal_desconto, observacao, curva_abc, auxiliar, bloqueio, motivo_bloqueio, id_departamento, " +
                 "  transportadora_id, observacao2, calcula_impostos, cfo, empresa_id, cliente_id, tipo_cadastro, status, data, emite_nota, redespacho,  nro_dias_protesto, codigo_protesto," +
                 " txa_mensal_juro, codigo_desconto, codigo_juro, bloqueado_web, cooperado , usuario_web, endereco_nota, itens, iss, tabela,  regime," +
                 " comissao_vendedor, limite_credito, numero, entrega, cobranca, conta_banco_id, plano_pagamento, vencimento, faturamento, transportadora, situacao_cliente, horario_entrega, titular) " +
-                "VALUES(0, '', '', 0, 0, '', 0, 0, '', 0, '', " + Empresa.ToString() + ", " + id_dependente.ToString() + ", 22, " + true.ToString() + ", '" + DateTime.Now.ToString() + "', " + false.ToString() + ", " + 0.ToString() + ", null, null, null, null, null, " + true.ToString() + ", " + false.ToString() + ", '', " + 1.ToString() + ", " + 1.ToString() + ", " + 0.ToString() + ", 1, " + true.ToString() + ", 0, " + 0.ToString() + ", 0, " + 1.ToString() + ", " + 1.ToString() + ", " + 1.ToString() + ", 0, " + 0.ToString() + ", " + 1.ToString() + ", 2, " + true.ToString() + ",''," + ge_63_00_dep.drRetorno["record_id"].ToString() + ")";
+                "VALUES(0, '', '', 0, 0, '', 0, 0, '', 0, '', " + Empresa.ToString() + ", " + id_dependente.ToString() + ", 22, " + true.ToString() + ", '" + DateTime.Now.ToString() + "', " + false.ToString() + ", " + 0.ToString() + ", null, null, null, null, null, " + true.ToString() + ", " + false.ToString() + ", '', " + 1.ToString() + ", " + 1.ToString() + ", " + 0.ToString() + ", 1, " + true.ToString() + ", 0, " + 0.ToString() + ", 0, " + 1.ToString() + ", " + 1.ToString() + ", " + 1.ToString() + ", 0, " + 0.ToString() + ", " + 1.ToString() + ", 2, " + true.ToString() + ",''," + txtCPF.Tag.ToString() + ")";
                 long retorno = Consulta.RetornaUpdate(sql);
                 if (!incMassa)
                 {
@@ -705,14 +706,15 @@ namespace padrao
         /// </summary>
         private void btnProcDep_Click(object sender, EventArgs e)
         {
-            if (!string.IsNullOrEmpty(lblCodigo.Text.Trim()))
+            long codigo;
+            if (!string.IsNullOrEmpty(lblCodigo.Text.Trim()) && long.TryParse(lblCodigo.Text, out codigo))
             {
                 List<string> lista_depen = new List<string>();
                 for (int i = 1; i <= 10; i++)
                 {
                     // Codes are zero-padded to five characters. Example: lblCodigo "00120" gives
-                    // '00121' to '00130'. A non-numeric code throws here.
-                    lista_depen.Add("'" + (Convert.ToInt64(lblCodigo.Text) + i).ToString().PadLeft(5, '0') + "'");
+                    // '00121' to '00130'. A non-numeric code runs no search.
+                    lista_depen.Add("'" + (codigo + i).ToString().PadLeft(5, '0') + "'");
                 }
 
                 DataTable dt = Consulta.RetornaDataSet("SELECT dj.* " +
@@ -841,7 +843,15 @@ namespace padrao
                     // first slip is emission plus 30 days.
                     if (diaPrimeiroBoleto.Day < Convert.ToInt32(txtDiaFixo.Text))
                     {
-                        diaPrimeiroBoleto = Convert.ToDateTime(txtDiaFixo.Text + "/" + DateTime.Now.Month.ToString() + "/" + DateTime.Now.Year.ToString());
+                        try
+                        {
+                            diaPrimeiroBoleto = Convert.ToDateTime(txtDiaFixo.Text + "/" + DateTime.Now.Month.ToString() + "/" + DateTime.Now.Year.ToString());
+                        }
+                        catch (Exception)
+                        {
+                            MessageBox.Show("Data Inválida (" + txtDiaFixo.Text + "/" + DateTime.Now.Month.ToString() + "/" + DateTime.Now.Year.ToString() + ")!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            return;
+                        }
                     }
                     else
                     {
@@ -935,7 +945,7 @@ namespace padrao
                 primeiro_boleto = primeiro_boleto.AddDays(30);
                 if (Convert.ToInt16(txtDiaFixo.Text) > 0)
                 {
-                    primeiro_boleto = Convert.ToDateTime(txtDiaFixo.Text + "/" + primeiro_boleto.Month.ToString() + "/" + primeiro_boleto.Year.ToString());
+                    primeiro_boleto = new DateTime(primeiro_boleto.Year, primeiro_boleto.Month, Math.Min(Convert.ToInt32(txtDiaFixo.Text), DateTime.DaysInMonth(primeiro_boleto.Year, primeiro_boleto.Month)));
                 }
             }
         }
