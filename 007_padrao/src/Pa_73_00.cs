@@ -38,6 +38,8 @@ namespace padrao
         {
             // The code and name come from the dialog's current row; both cells are read with
             // ToString, so an empty cell in either column throws here.
+            if (re_05_00.grid31.CurrentRow == null)
+                return;
             txtCodigo.Text = re_05_00.grid31.Rows[re_05_00.grid31.CurrentRow.Index].Cells["codigo"].Value.ToString();
             txtDescricaoProduto.Text = re_05_00.grid31.Rows[re_05_00.grid31.CurrentRow.Index].Cells["nome"].Value.ToString();
 
