@@ -66,10 +66,13 @@ namespace padrao
 
             //esta rotina insere grupo zero caso nao exista.
             sql_padrao1 inserir = new sql_padrao1();
-            // The table is merged again only when InsereGrupoZero reports a change. With
-            // preserveChanges set to true, the merge keeps the rows that are already loaded.
+            // The table is merged again only when InsereGrupoZero reports a change. The rows are
+            // cleared first, so the merge does not append them a second time.
             if (inserir.InsereGrupoZero())
+            {
+                dtEmpresa_Grupo.Rows.Clear();
                 dtEmpresa_Grupo.Merge(Consulta_SQL.RetornaDataSet("SELECT * FROM empresa_grupo WHERE empresa_id= " + Empresa.ToString() + " ORDER BY filho,  descricao, sequencia").Tables[0], true, MissingSchemaAction.Add);
+            }
 
             //deleta todos os nós para colocar atualizados depois de deletar coloca o nó da empresa ja configurado.
             treeView_estrutura.Nodes.Clear();
@@ -106,16 +109,35 @@ namespace padrao
             }
 
             //********** monta a estrutura ate o filho
-            for (i = 0; i < dtEmpresa_Grupo.Rows.Count; i++)
+            bool[] colocado = new bool[dtEmpresa_Grupo.Rows.Count];
+            bool mudou = true;
+            while (mudou)
             {
-                // Rows whose parent is not the root are placed by searching the tree that has been
-                // built so far. A row whose parent has not been added yet finds no match, so that
-                // row is not shown.
-                if (dtEmpresa_Grupo.Rows[i]["filho"].ToString() != dtEmpresa_Grupo.Rows[0]["record_id"].ToString()) // se for filho diferente do mestre ele busca os filho mais a fundo.
-                    Buscar(dtEmpresa_Grupo.Rows[i]["filho"].ToString(), dtEmpresa_Grupo.Rows[i]["descricao"].ToString(), dtEmpresa_Grupo.Rows[i]["record_id"].ToString(), treeView_estrutura.Nodes);
+                mudou = false;
+                for (i = 0; i < dtEmpresa_Grupo.Rows.Count; i++)
+                {
+                    // Rows whose parent is not the root are placed by searching the tree that has been
+                    // built so far. A row whose parent has not been added yet waits for a later pass.
+                    if (!colocado[i] && dtEmpresa_Grupo.Rows[i]["filho"].ToString() != dtEmpresa_Grupo.Rows[0]["record_id"].ToString() && ExisteTag(dtEmpresa_Grupo.Rows[i]["filho"].ToString(), treeView_estrutura.Nodes)) // se for filho diferente do mestre ele busca os filho mais a fundo.
+                    {
+                        Buscar(dtEmpresa_Grupo.Rows[i]["filho"].ToString(), dtEmpresa_Grupo.Rows[i]["descricao"].ToString(), dtEmpresa_Grupo.Rows[i]["record_id"].ToString(), treeView_estrutura.Nodes);
+                        colocado[i] = true;
+                        mudou = true;
+                    }
+                }
             }
 
             
+        }
+
+        private bool ExisteTag(string valor, TreeNodeCollection nos)
+        {
+            foreach (TreeNode x in nos)
+            {
+                if (x.Tag.ToString() == valor || ExisteTag(valor, x.Nodes))
+                    return true;
+            }
+            return false;
         }
 
         /// <summary>
