@@ -578,7 +578,7 @@ namespace welnozo {
                     if (string.IsNullOrEmpty(Convert.ToString(this.gridCidade.CurrentRow.Cells["modelo_nfse"].Value)))
                         this.gridCidade.CurrentRow.Cells["modelo_nfse"].Value = "1";
                     if (Convert.ToInt32(this.gridCidade.CurrentRow.Cells["colIDCidade"].Value) > 0)
-                        num = this.ConsultaSQL.RetornaUpdate("UPDATE cidades SET nome_cidade = '" + TextoSql(utilitarios.RemoverAcentos(this.gridCidade.CurrentRow.Cells["colNomeCidade"].Value.ToString())) + "', codigo_municipio = '" + TextoSql(Convert.ToString(this.gridCidade.CurrentRow.Cells["codigo_municipio"].Value)) + "', estado_id = " + this.gridCidade.CurrentRow.Cells["colEstadoID"].Value + ", sistema_nfse = " + this.gridCidade.CurrentRow.Cells["modelo_nfse"].Value.ToString().Substring(0, 1) + ", url_nfse = '" + TextoSql(this.gridCidade.CurrentRow.Cells["urlNFse"].Value.ToString().ToLower()) + "' WHERE record_id = " + this.gridCidade.CurrentRow.Cells["colIDCidade"].Value);
+                        num = this.ConsultaSQL.RetornaUpdate("UPDATE cidades SET nome_cidade = '" + TextoSql(utilitarios.RemoverAcentos(this.gridCidade.CurrentRow.Cells["colNomeCidade"].Value.ToString())) + "', codigo_municipio = '" + TextoSql(Convert.ToString(this.gridCidade.CurrentRow.Cells["codigo_municipio"].Value)) + "', estado_id = " + this.gridCidade.CurrentRow.Cells["colEstadoID"].Value + ", sistema_nfse = " + (string.IsNullOrEmpty(Convert.ToString(this.gridCidade.CurrentRow.Cells["modelo_nfse"].Value)) ? "sistema_nfse" : this.gridCidade.CurrentRow.Cells["modelo_nfse"].Value.ToString().Substring(0, 1)) + ", url_nfse = '" + TextoSql(this.gridCidade.CurrentRow.Cells["urlNFse"].Value.ToString().ToLower()) + "' WHERE record_id = " + this.gridCidade.CurrentRow.Cells["colIDCidade"].Value);
                     else
                     {
                         try
@@ -594,7 +594,10 @@ namespace welnozo {
                                 this.bsCidade.Position = this.bsCidade.Find("nome_cidade", nome);
                             }
                         }
-                        catch { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
                     }
                 }
             }
