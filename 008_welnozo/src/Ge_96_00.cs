@@ -201,7 +201,8 @@ namespace welnozo
         
         private void btnCarrega_Click(object sender, EventArgs e)
         {
-            toolStripButton2_Click(sender, e);
+            if (toolStripButton2.Enabled)
+                toolStripButton2_Click(sender, e);
         }
 
         /// <summary>
@@ -357,6 +358,10 @@ namespace welnozo
         {
             if (txtCgcCic.Text.Trim().Length > 0)
             {
+                txtCgcCic_Validating(txtCgcCic, new CancelEventArgs());
+                if (!toolStripButton2.Enabled)
+                    return;
+
                 // Commit any pending checkbox edit in the grid and copy dsPadrao back into its
                 // source table before reading the "Zerar" flags below. Without this, the last
                 // click in the grid would be ignored.
