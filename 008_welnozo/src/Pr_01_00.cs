@@ -302,10 +302,10 @@ namespace welnozo
                     if (dsPadrao.Rows[0]["ds"].ToString() == "pedidos")
                     {
                         dsPadrao.Rows.Clear();
-                        // After clearing, the first remaining top node is expanded. There is at
-                        // least one, because the tree starts with three nodes and only Pedidos was
-                        // removed here.
-                        treeView1.Nodes[0].Expand();
+                        // After clearing, the first remaining top node, if there is one, is
+                        // expanded.
+                        if (treeView1.Nodes.Count > 0)
+                            treeView1.Nodes[0].Expand();
                     }
                 }
             }
@@ -345,8 +345,8 @@ namespace welnozo
 
         /// <summary>
         /// Looks up the receiving company by tax number. It sets ClienteId, the id written into
-        /// every copied row. Blank input skips the lookup, and a missing customer only shows a
-        /// message, so ClienteId keeps its old value.
+        /// every copied row. Blank input skips the lookup, and a missing customer shows a
+        /// message; in both cases ClienteId is cleared.
         /// </summary>
         private void txtCnpjCpf_Validating(object sender, CancelEventArgs e)
         {
@@ -368,15 +368,20 @@ namespace welnozo
                     }
                     else
                     {
+                        ClienteId = 0;
                         MessageBox.Show("Cliente não cadastrado, ou não possui dados no sistema !", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
+                }
+                else
+                {
+                    ClienteId = 0;
                 }
             }
         }
 
         /// <summary>
         /// Looks up the mirror company, the source of all copied rows. It sets EspelhoId and loads
-        /// that company's parameters in item order. As with the receiving company, a failed lookup
+        /// that company's parameters in item order. A failed lookup
         /// leaves EspelhoId unchanged.
         /// </summary>
         private void txtnpjCpfEspelho_Validating(object sender, CancelEventArgs e)
@@ -415,9 +420,16 @@ namespace welnozo
         /// </summary>
         private void btnAtualizar_Click(object sender, EventArgs e)
         {
+            if (ClienteId <= 0)
+            {
+                MessageBox.Show("Cliente não cadastrado, ou não possui dados no sistema !", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
 
             if (DialogResult.Yes == MessageBox.Show("Deseja Atualizar os dados ? \nEste Processo poderá levar alguns minutos !", "Atenção...", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
             {
+                AtualizaTabela();
+
                 // ----------------------------------------
                 // movendo financeiro
                 // ----------------------------------------
@@ -1196,7 +1208,7 @@ namespace welnozo
             // 
             // dataColumn8
             // 
-            this.dataColumn8.ColumnName = "Incluir";
+            this.dataColumn8.ColumnName = "Zerar";
             this.dataColumn8.DataType = typeof(bool);
             // 
             // dataColumn9
@@ -1334,7 +1346,7 @@ namespace welnozo
             // 
             // Incluir
             // 
-            this.Incluir.DataPropertyName = "Incluir";
+            this.Incluir.DataPropertyName = "Zerar";
             this.Incluir.HeaderText = "Incluir";
             this.Incluir.Name = "Incluir";
             // 
