@@ -66,9 +66,9 @@ namespace os
             // and outside the try below.
             relatorio_os.DataDefinition.ParameterFields["numero_os"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(dts3.ordem_servico.Rows[0]["n_os"].ToString()));
             // The seller combo text is split on '-' and the part after the first dash is printed.
-            // A value with no dash throws IndexOutOfRangeException, and only the second segment is
+            // A value with no dash is printed as it is, and only the second segment is
             // kept, so "12-ANA-SP" prints "ANA".
-            relatorio_os.DataDefinition.ParameterFields["vendedor"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(combo_vendedor.Text.Split('-')[1]));
+            relatorio_os.DataDefinition.ParameterFields["vendedor"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(combo_vendedor.Text.Split('-').Length > 1 ? combo_vendedor.Text.Split('-')[1] : combo_vendedor.Text));
             relatorio_os.DataDefinition.ParameterFields["status"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(lblSituacaoOS.Text));
             relatorio_os.DataDefinition.ParameterFields["mensagem_os"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(txtMsgOSPrincipal.Text));
             relatorio_os.DataDefinition.ParameterFields["mensagemrodape"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(txtCampo10.Text));
@@ -109,7 +109,7 @@ namespace os
             // The "2" parameters repeat the first set for a second copy in the same layout. Keep
             // both sets in step: the report expects every parameter to have a value.
             relatorio_os.DataDefinition.ParameterFields["numero_os2"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(dts3.ordem_servico.Rows[0]["n_os"].ToString()));
-            relatorio_os.DataDefinition.ParameterFields["vendedor2"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(combo_vendedor.Text.Split('-')[1]));
+            relatorio_os.DataDefinition.ParameterFields["vendedor2"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(combo_vendedor.Text.Split('-').Length > 1 ? combo_vendedor.Text.Split('-')[1] : combo_vendedor.Text));
             relatorio_os.DataDefinition.ParameterFields["status2"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(lblSituacaoOS.Text));
             relatorio_os.DataDefinition.ParameterFields["mensagem_os2"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(txtMsgOSPrincipal.Text));
             relatorio_os.DataDefinition.ParameterFields["mensagemrodape2"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(txtCampo10.Text));
