@@ -323,7 +323,7 @@ namespace os
             rpt.DataDefinition.ParameterFields["usuario"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(Settings.Default.SettingUsuario));
             string vendedor = "";
             if (!String.IsNullOrEmpty(combo_vendedor.Text))
-                vendedor = combo_vendedor.Text.Split('-')[1];
+                vendedor = combo_vendedor.Text.Split('-').Length > 1 ? combo_vendedor.Text.Split('-')[1] : combo_vendedor.Text;
             rpt.DataDefinition.ParameterFields["vendedor"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(vendedor));
             rpt.DataDefinition.ParameterFields["mensagem_os"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(txtMsgOSPrincipal.Text.Trim()));
             rpt.DataDefinition.ParameterFields["endereco_internet"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(txt_endereco_internet.Text));
