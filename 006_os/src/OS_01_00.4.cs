@@ -313,7 +313,7 @@ namespace os
                         // A completion date is shown only for situacao 2 or 4. Any other status
                         // shows it blank.
                         if (Convert.ToInt16(dts3.ordem_servico.Rows[0]["situacao"]) == 2 || Convert.ToInt16(dts3.ordem_servico.Rows[0]["situacao"]) == 4)
-                            txtConclusão.Text = Convert.ToDateTime(dts3.ordem_servico.Rows[0]["data_conclusao"]).ToString("dd/MM/yyyy");
+                            txtConclusão.Text = dts3.ordem_servico.Rows[0]["data_conclusao"] == DBNull.Value ? "" : Convert.ToDateTime(dts3.ordem_servico.Rows[0]["data_conclusao"]).ToString("dd/MM/yyyy");
                         else txtConclusão.Text = "";
 
 
