@@ -289,7 +289,8 @@ namespace welnozo
                     if (dsPadrao.Rows[0]["ds"].ToString() == "pedidos")
                     {
                         dsPadrao.Rows.Clear();
-                        treeView1.Nodes[0].Expand();
+                        if (treeView1.Nodes.Count > 0)
+                            treeView1.Nodes[0].Expand();
                     }
                 }
             }            
