@@ -216,6 +216,60 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Service order (OS_01_00) finished with products and services split: a product (2 × 0,60) and a service (1 × 80,00)
+        /// go to two sales, and each sale's total is the sum of its own items (both had 81,20).
+        /// </summary>
+        [Fact]
+        public void OrdemDeServicoSeparadaTotalizaCadaPedidoPelosSeusItens()
+        {
+            Consulta("UPDATE empresa_parametro SET campo_valor = GREATEST(campo_valor, (SELECT COALESCE(MAX(n_os), 0) FROM pedido WHERE empresa_id = @e), " +
+                "(SELECT COALESCE(MAX(n_os), 0) FROM ordem_servico WHERE empresa_id = @e)) WHERE empresa_id = @e AND item = 65 RETURNING record_id", new NpgsqlParameter("e", Empresa));
+            Form tela = Abre("OS_01_00");
+            int os = 0;
+            Action<string, string> inclui = (codigo, quantidade) => NoDialogo("Re_05_00", d => d.BeginInvoke((Action)(() =>
+            {
+                var busca = (padrao.Re_05_00)d;
+                busca.radioCodigo.Checked = true;
+                busca.txtPesquisa.Text = codigo;
+                busca.btnFiltrar.PerformClick();
+                busca.grid31.CurrentCell = busca.grid31.Rows[0].Cells[0];
+                Chama(tela, "gridbusca_DoubleClick", busca.grid31, EventArgs.Empty);
+                busca.txtQuantidade.Text = quantidade;
+                busca.btnOk.PerformClick();
+                busca.Close();
+            })), () => Chama(tela, "btnAddProduto_Click", tela, EventArgs.Empty));
+            try
+            {
+                NoDialogo("Ge_63_00", d => d.BeginInvoke((Action)(() =>
+                {
+                    ((padrao.Ge_63_00)d).drRetorno = Consulta("SELECT * FROM diversos WHERE record_id = 4").Rows[0];
+                    d.Close();
+                })), () => Chama(tela, "tbrNovo_Click", tela, EventArgs.Empty));
+                Respondendo(DialogResult.OK, () => Chama(tela, "tbrSalvar_Click", tela, EventArgs.Empty));
+                os = Convert.ToInt32(Campo<Control>(tela, "txt_numeroOS").Text);
+                inclui("0001", "2");
+                inclui("0005", "1");
+                Campo<CheckBox>(tela, "ckSeparar").Checked = true;
+                Campo<Control>(tela, "txtLaudo").Text = "TROCA DO PARAFUSO";
+                Campo<ComboBox>(tela, "combo_vendedor").SelectedIndex = 0;
+                var avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "btn_finalizar_os_Click", tela, EventArgs.Empty));
+                DataTable pedidos = Consulta("SELECT p.total_pedido, SUM(i.quantidade * i.unitario) AS itens FROM pedido p JOIN pedido_item i ON i.empresa_id = p.empresa_id " +
+                    " AND i.uso = p.uso AND i.pedido = p.pedido WHERE p.empresa_id = @e AND p.uso = 1 AND p.n_os = @os AND p.pedido > 0 GROUP BY p.pedido, p.total_pedido ORDER BY 2",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("os", os));
+                Assert.True(pedidos.Rows.Count == 2, string.Join("\n", avisos));
+                Assert.Equal(1.2, Convert.ToDouble(pedidos.Rows[0]["total_pedido"]), 2);
+                Assert.Equal(80.0, Convert.ToDouble(pedidos.Rows[1]["total_pedido"]), 2);
+            }
+            finally
+            {
+                Fecha(tela);
+                Consulta("WITH i AS (DELETE FROM pedido_item i USING pedido p WHERE p.empresa_id = @e AND p.uso IN (1, 9) AND p.n_os = @os AND i.empresa_id = p.empresa_id AND i.uso = p.uso AND i.pedido = p.pedido), " +
+                    "o AS (DELETE FROM ordem_servico WHERE empresa_id = @e AND n_os = @os) " +
+                    "DELETE FROM pedido WHERE empresa_id = @e AND uso IN (1, 9) AND n_os = @os RETURNING record_id", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("os", os));
+            }
+        }
+
         /// <summary>Service order (OS_01_00): its "Cliente" button opens the client register (Ge_04_00) as a child of the main window.</summary>
         [Fact]
         public void OrdemDeServicoAbreOCadastroDeClientes()
@@ -332,6 +386,44 @@ namespace Tests
                 Respondendo(DialogResult.OK, () => Chama(tela, "btn_filtrar_Click", tela, EventArgs.Empty));
                 DataGridView grade = Campo<DataGridView>(tela, "grid31");
                 Assert.Contains(grade.Rows.Cast<DataGridViewRow>(), r => Convert.ToInt32(((DataRowView)r.DataBoundItem)["n_os"]) == 97001);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+
+        /// <summary>
+        /// Service order search (OS_02_00): the grid sorted by the user's click on the order number's header, each row keeps
+        /// the colour of its own status (in progress green, finished red).
+        /// </summary>
+        [Fact]
+        public void PesquisaDeOrdensDeServicoOrdenadaPintaCadaOrdemPelaSuaSituacao()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM ordem_servico WHERE empresa_id = @e AND n_os IN (92600, 92601)", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO ordem_servico (empresa_id, n_os, cliente_id, data_entrada, data_previsao, situacao, tecnico, em_uso) VALUES (@e, 92600, 4, @hoje, @hoje, 0, '', false), (@e, 92601, 4, @hoje, @hoje, 4, '', false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today)));
+            Form tela = Abre("OS_02_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rbCliente").Checked = true;
+                Campo<Control>(tela, "txtCgcCic").Tag = 4;
+                Respondendo(DialogResult.OK, () => Chama(tela, "btn_filtrar_Click", tela, EventArgs.Empty));
+                DataGridView grade = Campo<DataGridView>(tela, "grid31");
+                DataGridViewColumn numero = grade.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "n_os");
+                System.Drawing.Rectangle cabecalho = grade.GetCellDisplayRectangle(numero.Index, -1, false);
+                Janelas.Clica(grade, new System.Drawing.Point(cabecalho.X + cabecalho.Width / 2, cabecalho.Y + cabecalho.Height / 2), false);
+                Assert.Equal(new[] { "92600", "92601" }, grade.Rows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem)["n_os"].ToString()).Where(n => n.StartsWith("926")).ToArray());
+                foreach (DataGridViewRow r in grade.Rows)
+                {
+                    string situacao = ((DataRowView)r.DataBoundItem)["situacao"].ToString();
+                    if (situacao == "0" || situacao == "4")
+                        Assert.Equal(situacao == "0" ? System.Drawing.Color.Green : System.Drawing.Color.Red, r.DefaultCellStyle.BackColor);
+                }
             }
             finally
             {
