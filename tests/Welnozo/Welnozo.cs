@@ -192,6 +192,47 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>
+        /// Data transfer (Pr_01_00): the Cadastros group shown and its "Estoque" row unticked in the grid, the product stays
+        /// with the mirror company while the order (Pedidos, all ticked) goes to the client.
+        /// </summary>
+        [Fact]
+        public void TransferenciaDeDadosNaoCopiaATabelaDesmarcada()
+        {
+            Mestre.classes.comandos_sql sql_ = new Mestre.classes.comandos_sql();
+            Action limpa = () => sql_.RetornaUpdate(new System.Collections.Generic.List<string> {
+                "DELETE FROM estoque WHERE codigo = 'T92600'", "DELETE FROM pedido WHERE pedido = 92600 AND uso = 1" });
+            limpa();
+            sql_.RetornaUpdate(new System.Collections.Generic.List<string> {
+                "INSERT INTO estoque (empresa_id, codigo, nome, unidade, quantidade, situacao) VALUES (4, 'T92600', 'PRODUTO DO ESPELHO', 1, 3, TRUE)",
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao) VALUES (4, 1, 92600, 2, now())" });
+            Form tela = Abre("Pr_01_00");
+            try
+            {
+                Control cliente = Campo<Control>(tela, "txtCnpjCpf");
+                cliente.Text = "52998224725";
+                Chama(tela, "txtCnpjCpf_Validating", cliente, new System.ComponentModel.CancelEventArgs());
+                Control espelho = Campo<Control>(tela, "txtCnpjCpfEspelho");
+                espelho.Text = "45997418000153";
+                Chama(tela, "txtnpjCpfEspelho_Validating", espelho, new System.ComponentModel.CancelEventArgs());
+                TreeView arvore = Campo<TreeView>(tela, "treeView1");
+                TreeNode cadastros = arvore.Nodes["nodeCadastros"];
+                Janelas.Clica(arvore, new System.Drawing.Point(cadastros.Bounds.X + 5, cadastros.Bounds.Y + cadastros.Bounds.Height / 2), false);
+                DataGridView grade = Campo<DataGridView>(tela, "grid31");
+                DataGridViewRow estoque = grade.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["tabelaDataGridViewTextBoxColumn"].Value) == "Estoque");
+                System.Drawing.Rectangle caixa = grade.GetCellDisplayRectangle(grade.Columns["Incluir"].Index, estoque.Index, false);
+                Janelas.Clica(grade, new System.Drawing.Point(caixa.X + caixa.Width / 2, caixa.Y + caixa.Height / 2), false);
+                var avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "btnAtualizar_Click", tela, EventArgs.Empty));
+                string texto = string.Join("\n", avisos);
+                Assert.True(Convert.ToInt32(Consulta("SELECT empresa_id FROM pedido WHERE pedido = 92600 AND uso = 1").Rows[0][0]) == 3, texto);
+                Assert.Equal(4, Convert.ToInt32(Consulta("SELECT empresa_id FROM estoque WHERE codigo = 'T92600'").Rows[0][0]));
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
         /// <summary>Wiping a client company's data (Ge_96_00): a company with no parameters loses its orders and the wipe ends in success.</summary>
         [Fact]
         public void ZerarBancoApagaOsDadosDaEmpresaSemParametros()
@@ -212,6 +253,34 @@ namespace Tests
             finally
             {
                 if (!tela.IsDisposed) Fecha(tela);
+            }
+        }
+        /// <summary>
+        /// Wiping (Ge_96_00): a client looked up, then an unknown CPF typed over it and the toolbar's button clicked without
+        /// leaving the field: the unknown CPF is reported and the first client's orders stay.
+        /// </summary>
+        [Fact]
+        public void ZerarBancoComCpfDesconhecidoNaoApagaOClienteAnterior()
+        {
+            Mestre.classes.comandos_sql sql_ = new Mestre.classes.comandos_sql();
+            Action limpa = () => sql_.RetornaUpdate("DELETE FROM pedido WHERE empresa_id = 3 AND uso = 1 AND pedido = 92600");
+            limpa();
+            sql_.RetornaUpdate("INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao) VALUES (3, 1, 92600, 2, now())");
+            Form tela = Abre("Ge_96_00");
+            try
+            {
+                Control cnpj = Campo<Control>(tela, "txtCgcCic");
+                cnpj.Text = "52998224725";
+                Chama(tela, "txtCgcCic_Validating", cnpj, new System.ComponentModel.CancelEventArgs());
+                cnpj.Text = "39053344705";
+                var avisos = Respondendo(DialogResult.Yes, () => Campo<ToolStripButton>(tela, "toolStripButton2").PerformClick());
+                Assert.Contains(avisos, a => a.Contains("não cadastrado"));
+                Assert.Equal(1, Consulta("SELECT * FROM pedido WHERE empresa_id = 3 AND uso = 1 AND pedido = 92600").Rows.Count);
+            }
+            finally
+            {
+                if (!tela.IsDisposed) Fecha(tela);
+                limpa();
             }
         }
         /// <summary>Contracts and services (Cn_02_00): the client's service is shown, and two services added are both saved.</summary>
