@@ -540,9 +540,9 @@ namespace financeiro
                             {
                                 rua = dts4.titulos.Rows[i]["nome_rua"].ToString() + " " + dts4.titulos.Rows[i]["numero_imovel"].ToString();
                                 nome_bairro = dts4.titulos.Rows[i]["nome_bairro"].ToString().Length > 40 ? dts4.titulos.Rows[i]["nome_bairro"].ToString().Substring(0, 40) : dts4.titulos.Rows[i]["nome_bairro"].ToString();
-                                // The CEP must have at least 8 characters. For example, 01310100
-                                // becomes 01310-100.
-                                cep1 = string.Format("{0}-{1}", dts4.titulos.Rows[i]["cep"].ToString().Substring(0, 5), dts4.titulos.Rows[i]["cep"].ToString().Substring(5, 3));
+                                // A CEP of 8 characters is masked, for example 01310100 becomes
+                                // 01310-100; a shorter one is printed as stored.
+                                cep1 = dts4.titulos.Rows[i]["cep"].ToString().Length >= 8 ? string.Format("{0}-{1}", dts4.titulos.Rows[i]["cep"].ToString().Substring(0, 5), dts4.titulos.Rows[i]["cep"].ToString().Substring(5, 3)) : dts4.titulos.Rows[i]["cep"].ToString();
                                 cidade = dts4.titulos.Rows[i]["nome_cidade"].ToString().Length > 15 ? dts4.titulos.Rows[i]["nome_cidade"].ToString().Substring(0, 15) : dts4.titulos.Rows[i]["nome_cidade"].ToString();
                                 esado = dts4.titulos.Rows[i]["uf"].ToString();
 
@@ -551,7 +551,7 @@ namespace financeiro
                             {
                                 rua = TableEndCobranca.Rows[0]["rua"].ToString() + " " + TableEndCobranca.Rows[0]["numero_imovel"].ToString();
                                 nome_bairro = TableEndCobranca.Rows[0]["nomebairro"].ToString().Length > 40 ? TableEndCobranca.Rows[0]["nomebairro"].ToString().Substring(0, 40) : TableEndCobranca.Rows[0]["nomebairro"].ToString();
-                                cep1 = string.Format("{0}-{1}", TableEndCobranca.Rows[0]["cep"].ToString().Substring(0, 5), TableEndCobranca.Rows[0]["cep"].ToString().Substring(5, 3));
+                                cep1 = TableEndCobranca.Rows[0]["cep"].ToString().Length >= 8 ? string.Format("{0}-{1}", TableEndCobranca.Rows[0]["cep"].ToString().Substring(0, 5), TableEndCobranca.Rows[0]["cep"].ToString().Substring(5, 3)) : TableEndCobranca.Rows[0]["cep"].ToString();
                                 cidade = TableEndCobranca.Rows[0]["nome_cidade"].ToString().Length > 15 ? TableEndCobranca.Rows[0]["nome_cidade"].ToString().Substring(0, 15) : TableEndCobranca.Rows[0]["nome_cidade"].ToString();
                                 esado = TableEndCobranca.Rows[0]["estado"].ToString();
                             }
