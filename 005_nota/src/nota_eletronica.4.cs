@@ -623,7 +623,7 @@ namespace nota
                                       "<serie>" + Convert.ToInt32(xSerie).ToString().Trim() + "</serie>" +
                                       "<nNFIni>" + Convert.ToInt32(xNotaInicial).ToString().Trim() + "</nNFIni>" +
                                       "<nNFFin>" + Convert.ToInt32(xNotaFinal).ToString().Trim() + "</nNFFin>" +
-                                      "<xJust>" + xJustificativa.Trim() + "</xJust>" +
+                                      "<xJust>" + System.Security.SecurityElement.Escape(xJustificativa.Trim()) + "</xJust>" +
                                   "</infInut>" +
                               "</inutNFe>";
 
