@@ -715,8 +715,8 @@ namespace nota
                 store.Open(OpenFlags.OpenExistingOnly);
 
                 X509Certificate2Collection cl = store.Certificates;
-                // The certificate is looked up again by subject name in the store, so the first
-                // match with that subject is the one used.
+                // The certificate is looked up again by subject name in the store; the match with
+                // the thumbprint of the one passed in is used, else the first.
                 X509Certificate2Collection clSub = cl.Find(X509FindType.FindBySubjectDistinguishedName, SubjectName, false);
 
                 if (clSub.Count == 0)
@@ -727,6 +727,11 @@ namespace nota
                 else
                 {
                     certificado = clSub[0];
+                    foreach (X509Certificate2 candidato in clSub)
+                    {
+                        if (pCertificado != null && candidato.Thumbprint == pCertificado.Thumbprint)
+                            certificado = candidato;
+                    }
 
                     XmlDocument XMLDoc = new XmlDocument();
                     XMLDoc.PreserveWhitespace = false;
