@@ -720,7 +720,7 @@ namespace nota
             CriaLinhaWebService("35", "https://homologacao.nfe.fazenda.sp.gov.br/ws/nferecepcaoevento4.asmx", v_tipo, v_ambiente, v_versao);
             CriaLinhaWebService("50", "https://hom.nfe.sefaz.ms.gov.br/ws/NFeRecepcaoEvento4", v_tipo, v_ambiente, v_versao);
             CriaLinhaWebService("43", "https://nfe-homologacao.sefazrs.rs.gov.br/ws/recepcaoevento/recepcaoevento4.asmx", v_tipo, v_ambiente, v_versao);
-            CriaLinhaWebService("31", "https://hnfe.fazenda.mg.gov.br/nfe2/services/NFeAutorizacao4", v_tipo, v_ambiente, v_versao);
+            CriaLinhaWebService("31", "https://hnfe.fazenda.mg.gov.br/nfe2/services/NFeRecepcaoEvento4", v_tipo, v_ambiente, v_versao);
             CriaLinhaWebService("41", "https://homologacao.nfe.sefa.pr.gov.br/nfe/NFeRecepcaoEvento4", v_tipo, v_ambiente, v_versao);
             CriaLinhaWebService("13", "", v_tipo, v_ambiente, v_versao);
             CriaLinhaWebService("29", "", v_tipo, v_ambiente, v_versao);
