@@ -532,6 +532,14 @@ namespace Tests
                 DataTable recarregado = Campo<DataTable>(tela, "dtFinanceiro");
                 Assert.True(recarregado.Rows.Count == 1, string.Join("\n", avisos));
                 Assert.Equal(150.0, Convert.ToDouble(recarregado.Rows[0]["valor"]), 2);
+
+                // a number with no CT-e typed after it (Enter) only says so and clears the screen
+                Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 11 AND nota = 92499", new NpgsqlParameter("e", Empresa));
+                TextBox txtCTe = Campo<TextBox>(tela, "txtCTe");
+                txtCTe.Text = "92499";
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "txtCTe_PreviewKeyDown", txtCTe, new PreviewKeyDownEventArgs(Keys.Enter)));
+                Assert.Contains(avisos, a => a.Contains("CT-e não encontrado"));
+                Assert.Equal("", Campo<TextBox>(tela, "txtDestinatario").Text.Trim());
             }
             finally
             {
