@@ -249,6 +249,13 @@ namespace Tests
                 Campo<TextBox>(tela, "txt_justificativa2").Text = "NUMERACAO PULADA PELO SISTEMA";
                 avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "btn_enviar_inutilizacao_Click", tela, EventArgs.Empty));
                 Assert.True(avisos.Any(a => a.Contains("Inutilizacao de numero homologado")), string.Join(" / ", avisos));
+                // a justification with "&" is voided as well
+                Campo<Control>(tela, "txt_inutilizar_inicio").Text = "92450";
+                Campo<Control>(tela, "txt_inutilizar_final").Text = "92450";
+                Respondendo(DialogResult.Yes, () => Chama(tela, "btn_justificar_Click", tela, EventArgs.Empty));
+                Campo<TextBox>(tela, "txt_justificativa2").Text = "NUMERACAO PULADA POR ERRO & FALHA";
+                avisos = Respondendo(DialogResult.Yes, () => Chama(tela, "btn_enviar_inutilizacao_Click", tela, EventArgs.Empty));
+                Assert.True(avisos.Any(a => a.Contains("Inutilizacao de numero homologado")), string.Join(" / ", avisos));
 
                 // cancel: the note is found, justified and cancelled in today's till; the stand-in registers the event
                 Campo<Control>(tela, "masked_buscarnota").Text = numero.ToString();
