@@ -1030,6 +1030,7 @@ namespace padrao
                             dts1.caixa_movimento.Merge(Consulta.RetornaDataSet(@"SELECT * FROM caixa_movimento " +
                                 @" WHERE nota = " + dts3.nota.Rows[i]["nota"] + @" AND empresa_id = " + Empresa + @" AND " +
                                 @" uso = " + i_uso.ToString() + " AND modelo_nota = " + dts3.nota.Rows[i]["modelo_nota"] + @" ORDER BY parcela ").Tables[0]);
+                            dts3.mensagens.Rows.Clear();
                             if (radioButton_entradas.Checked)
                             {
                                 if (dts1.caixa_movimento.Rows.Count > 0)
@@ -1053,7 +1054,7 @@ namespace padrao
                                 string[] saux2 = sMensagem.Length > 1 ? sMensagem[1].Split(';') : new string[] { "SEGURO", "0" };
                                 string[] saux3 = sMensagem.Length > 2 ? sMensagem[2].Split(';') : new string[] { "OUTRAS", "0" };
                                 DataView view = new DataView(dts3.nota_item);
-                                view.RowFilter = "nota = " + dts3.nota.Rows[i]["nota"];
+                                view.RowFilter = "nota = " + dts3.nota.Rows[i]["nota"] + " AND cliente_id = " + dts3.nota.Rows[i]["cliente_id"];
                                 int pro = (view.ToTable().Rows.Count);
                                 sAux = (Math.Round(Convert.ToDouble(saux1[1]) / pro, 2)).ToString();
                                 sPerFrete = (Math.Round(Convert.ToDouble(saux2[1]) / pro, 2)).ToString();
@@ -1061,23 +1062,25 @@ namespace padrao
                                 sResFrete = (Math.Round(Convert.ToDouble(saux1[1]) - (Convert.ToDouble(sAux) * pro), 2)).ToString();
                                 sResSeguro = (Math.Round(Convert.ToDouble(saux2[1]) - (Convert.ToDouble(sPerFrete) * pro), 2)).ToString();
                                 sResOutras = (Math.Round(Convert.ToDouble(saux3[1]) - (Convert.ToDouble(sPerSeguro) * pro), 2)).ToString();
+                                bool primeiro = true;
                                 for (int f = 0; f < dts3.nota_item.Rows.Count; f++)
                                 {
                                     if (Convert.ToInt32(dts3.nota_item.Rows[f]["nota"]) == Convert.ToInt32(dts3.nota.Rows[i]["nota"]) &&
                                         Convert.ToInt32(dts3.nota_item.Rows[f]["cliente_id"]) == Convert.ToInt32(dts3.nota.Rows[i]["cliente_id"]))
                                     {
-                                        if (f == 0 && Convert.ToDouble(sResFrete) > 0)
+                                        if (primeiro && Convert.ToDouble(sResFrete) > 0)
                                             dts3.nota_item.Rows[f]["frete"] = Convert.ToDouble(sAux) + Convert.ToDouble(sResFrete);
                                         else
                                             dts3.nota_item.Rows[f]["frete"] = sAux;
-                                        if (f == 0 && Convert.ToDouble(sResSeguro) > 0)
+                                        if (primeiro && Convert.ToDouble(sResSeguro) > 0)
                                             dts3.nota_item.Rows[f]["seguro"] = Convert.ToDouble(sPerFrete) + Convert.ToDouble(sResSeguro);
                                         else
                                             dts3.nota_item.Rows[f]["seguro"] = sPerFrete;
-                                        if (f == 0 && Convert.ToDouble(sPerSeguro) > 0)
+                                        if (primeiro && Convert.ToDouble(sPerSeguro) > 0)
                                             dts3.nota_item.Rows[f]["outras_despesas"] = Convert.ToDouble(sPerSeguro) + Convert.ToDouble(sResOutras);
                                         else
                                             dts3.nota_item.Rows[f]["outras_despesas"] = sPerSeguro;
+                                        primeiro = false;
                                     }
                                 }
                             }
