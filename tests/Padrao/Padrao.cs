@@ -269,6 +269,16 @@ namespace Tests
                 Assert.Equal(1, Consulta("SELECT * FROM diversos_contatos WHERE descricao = 'outro@cliente97820.com.br'").Rows.Count);
                 Assert.Equal(1, Convert.ToInt32(Consulta("SELECT tipo_cadastro FROM empresa_clientes WHERE cliente_id = @d", new NpgsqlParameter("d", Convert.ToInt32(cliente.Rows[0]["record_id"]))).Rows.Cast<DataRow>().Single()[0]));
 
+                // its financial record (Fi_01_00), asked for twice, opens once in the main window
+                Control ficha = Campo<Control>(tela, "btnFichaFinanceira");
+                Assert.True(ficha.Enabled);
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnTOP10_Click", ficha, EventArgs.Empty));
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnTOP10_Click", ficha, EventArgs.Empty));
+                Form[] fichas = Application.OpenForms.Cast<Form>().Where(f => f.Name == "Fi_01_00").ToArray();
+                foreach (Form f in fichas) Fecha(f);
+                Assert.Single(fichas);
+                Assert.NotNull(fichas[0].MdiParent);
+
                 // the clone: another document, same address and contacts
                 Padrao3.NosDialogos(new System.Collections.Generic.Dictionary<string, Action<Form>>
                 {
