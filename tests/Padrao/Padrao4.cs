@@ -28,6 +28,8 @@ namespace Tests
             Form tela = Abre("Fa_23_00");
             try
             {
+                // with no order number typed, the user is told to type it
+                Assert.Contains(Respondendo(DialogResult.OK, () => Chama(tela, "button1_Click", tela, EventArgs.Empty)), a => a.Contains("Informe o número do pedido"));
                 Campo<Control>(tela, "Pedido").Text = "97771";
                 Campo<Control>(tela, "vencimento").Text = "10/05/2025";
                 var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "button1_Click", tela, EventArgs.Empty));
@@ -301,7 +303,8 @@ namespace Tests
                 "VALUES (@e, 6, 97796, '1', 55, 4, '2019-07-15', '2019-07-15', TRUE, FALSE, 60, 60, 0, 60, 10.8, 0, 0, 0, 0, 0.99, 4.56, 0, 0, 0, 0, 0, 0, 0, 0, 1, 'CAMPINAS', 'SP');" +
                 "INSERT INTO nota_item (empresa_id, uso, nota, item, cliente_id, codigo, produto, unidade, cfo, quantidade, unitario, total, desconto, outras_despesas, status, modelo_nota, situacao_tributaria, tipo_produto, codigo_servico, " +
                 "icms_percentual, ipi_percentual, r_b_icms_per, r_b_icms_valor, r_b_icms_s_per, r_b_icms_s_valor, valor_icms_st, cst_pis, cst_cofins, aliquota_pis, aliquota_cofins) " +
-                "VALUES (@e, 6, 97796, 1, 4, '0001', 'PARAFUSO SEXTAVADO 1/4', 'UN', '5102', 100, 0.6, 60, 0, 0, TRUE, 55, '000', 1, 0, 18, 0, 0, 0, 0, 0, 0, 1, 1, 1.65, 7.6)",
+                "VALUES (@e, 6, 97796, 1, 4, '0001', 'PARAFUSO SEXTAVADO 1/4', 'UN', '5102', 100, 0.6, 60, 0, 0, TRUE, 55, '000', 1, 0, 18, 0, 0, 0, 0, 0, 0, 1, 1, 1.65, 7.6), " +
+                "(@e, 6, 97796, 2, 4, '0002', 'PORCA SEXTAVADA 1/4', 'UN', '5102', 10, 0.3, 3, 0, 0, TRUE, 55, '000', 1, 0, 18, 0, 0, 0, 0, 0, 0, 1, 3, 1.65, 7.6)",
                 new NpgsqlParameter("e", Empresa)));
             string pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "xml_97796_" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(pasta);
@@ -329,6 +332,8 @@ namespace Tests
                     Assert.Contains("<xMun>CAMPINAS</xMun><UF>SP</UF>", texto);
                     Assert.Contains("<cProd>0001</cProd>", texto);
                     Assert.Contains("<vNF>60.00</vNF>", texto);
+                    // an item whose COFINS (not PIS) code is 03 gets its COFINS group
+                    Assert.Contains("<COFINS><COFINSAliq><CST>03</CST><qBCProd>10.00</qBCProd>", texto);
                 }
             }
             finally
@@ -474,6 +479,12 @@ namespace Tests
                 Assert.Equal(5, Convert.ToInt32(produto[Empresa.ToString()]));
                 Assert.Equal(7, Convert.ToInt32(produto[filial.ToString()]));
                 Assert.Equal(12.0, Convert.ToDouble(produto["Total"]));
+                // a branch stock with decimals is shown as it is
+                banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE estoque SET quantidade = 7.5 WHERE empresa_id = @f AND codigo = '97801'", new NpgsqlParameter("f", filial)));
+                Respondendo(DialogResult.OK, () => Chama(tela, "btn_filtraProdutos_Click", tela, EventArgs.Empty));
+                produto = Campo<DataTable>(tela, "dtFiltraEstoque").Rows.Cast<DataRow>().Single();
+                Assert.Equal(7.5, Convert.ToDouble(produto[filial.ToString()]));
+                Assert.Equal(12.5, Convert.ToDouble(produto["Total"]));
             }
             finally
             {
@@ -508,6 +519,10 @@ namespace Tests
                 Assert.Contains("| 45997418000153 | COMERCIAL CLIENTE LTDA |", pedido);
                 Assert.Contains("| PORCA SEXTAVADA 1/4 |", pedido);
                 Assert.Contains("descricao_relat =  PEDIDOS(Saidas)", listagem);
+                // a CFOP typed with a letter is not found
+                ToolStripTextBox cfop = Campo<ToolStripTextBox>(tela, "txtCfo");
+                cfop.Text = "51O2";
+                Assert.Contains(Respondendo(DialogResult.OK, () => Chama(tela, "txtCfo_Validating", cfop, new System.ComponentModel.CancelEventArgs())), a => a.Contains("não localizado"));
             }
             finally
             {
