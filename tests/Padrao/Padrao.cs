@@ -303,6 +303,53 @@ namespace Tests
             }
         }
 
+        /// <summary>A rural producer (Ge_04_00, a CPF of activity 9): its producer's registration is kept when the person is saved again.</summary>
+        [Fact]
+        public void ProdutorRuralMantemAInscricaoAoGravarDeNovo()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            const string sub = "(SELECT record_id FROM diversos WHERE cgc_cic = '92800000120')";
+            Action limpa = () => banco.RetornaUpdate("DELETE FROM diversos_enderecos WHERE empresa_id IN " + sub + "; DELETE FROM diversos_contatos WHERE empresa_id IN " + sub +
+                "; DELETE FROM diversos_fisica WHERE empresa_id IN " + sub + "; DELETE FROM diversos_juridica WHERE empresa_id IN " + sub +
+                "; DELETE FROM empresa_clientes WHERE cliente_id IN " + sub + "; DELETE FROM diversos WHERE cgc_cic = '92800000120'");
+            limpa();
+            Form tela = null;
+            try
+            {
+                for (int vez = 0; vez < 2; vez++)
+                {
+                    tela = Abre("Ge_04_00");
+                    Control documento = Campo<Control>(tela, "txtCgcCic");
+                    documento.Text = "92800000120";
+                    Respondendo(DialogResult.OK, () => Chama(tela, "txtCgcCic_Validating", documento, new System.ComponentModel.CancelEventArgs()));
+                    if (vez == 0)
+                    {
+                        Campo<Control>(tela, "txtNome").Text = "PRODUTOR 92800";
+                        Campo<ComboBox>(tela, "cbVinculo").SelectedValue = 1;
+                        Campo<ComboBox>(tela, "cbAtividade").SelectedValue = 9;
+                        Campo<Control>(tela, "txtInsricaoProdRural").Text = "928000";
+                        Campo<Control>(tela, "txtCep").Text = "13010000";
+                        Campo<Control>(tela, "txtEndereco").Text = "SITIO 92800";
+                        Campo<Control>(tela, "txtNumero").Text = "1";
+                        Campo<Control>(tela, "txtBairro").Text = "RURAL";
+                        Campo<ComboBox>(tela, "cbEstado").SelectedValue = "SP";
+                        Chama(tela, "comboCidade_Click", tela, EventArgs.Empty);
+                        ComboBox cidade = Campo<ComboBox>(tela, "cbCidade");
+                        cidade.SelectedIndex = cidade.FindStringExact("CAMPINAS");
+                    }
+                    Assert.Contains(Respondendo(DialogResult.OK, () => Campo<Button>(tela, "tbrSalvarDados").PerformClick()), a => a.Contains("atualizados"));
+                    Assert.Equal(new object[] { "928000" }, Consulta("SELECT inscricao_estadual FROM diversos_juridica WHERE empresa_id IN " + sub).Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
+                    Fecha(tela);
+                    tela = null;
+                }
+            }
+            finally
+            {
+                if (tela != null) Fecha(tela);
+                limpa();
+            }
+        }
+
         /// <summary>
         /// The issuer of an entry NF-e (Df_01_00, its row double clicked, "cadastrar" answered yes) opens the client registration
         /// (Ge_04_00) filled from the XML, its city chosen among the state's cities, and it saves as typed.
