@@ -216,6 +216,31 @@ namespace Tests
             }
         }
 
+        /// <summary>CFOP registration (Ge_74_00): a new row, its description typed in the grid, removed with Remover before saving, leaves the list as stored (not listed twice).</summary>
+        [Fact]
+        public void CadastroDeCFOPRemoverNaoDuplicaALista()
+        {
+            Form tela = Abre("Ge_74_00");
+            try
+            {
+                DataTable cfops = Campo<DataTable>(tela, "dtCFOP");
+                DataGridView grade = Campo<DataGridView>(tela, "grid31");
+                Campo<ToolStripButton>(tela, "tbrNovo").PerformClick();
+                grade.Focus();
+                DataRow nova = cfops.Rows[cfops.Rows.Count - 1];
+                nova["tipo"] = 1; // the list shows the codes of the type chosen above it (1)
+                grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem).Row == nova).Cells["descricao"];
+                Janelas.Digita("REMESSA 93001{ENTER}");
+                Assert.Equal("REMESSA 93001", nova["descricao"].ToString());
+                Respondendo(DialogResult.Yes, () => Campo<ToolStripButton>(tela, "tbrRemover").PerformClick());
+                Assert.Equal(Consulta("SELECT * FROM cfo").Rows.Count, cfops.Rows.Count);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
         /// <summary>Client services (Fa_02_00): for the client chosen in the search, a new monthly service is saved with its value (with cents) and instalments and listed with the client's others.</summary>
         [Fact]
         public void ServicosDoClienteGravaONovoServico()

@@ -518,6 +518,9 @@ namespace Tests
                 var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "tbrSalvar_Click", tela, EventArgs.Empty));
                 Assert.Contains(avisos, a => a.Contains("salvos com sucesso"));
                 Assert.Equal(1, Consulta("SELECT * FROM produtos_clientes WHERE empresa_id = @e AND cliente_id = 5 AND codigo = '0002'", new NpgsqlParameter("e", Empresa)).Rows.Count);
+                // saved again: the link already stored is not inserted a second time
+                Respondendo(DialogResult.OK, () => Chama(tela, "tbrSalvar_Click", tela, EventArgs.Empty));
+                Assert.Equal(1, Consulta("SELECT * FROM produtos_clientes WHERE empresa_id = @e AND cliente_id = 5 AND codigo = '0002'", new NpgsqlParameter("e", Empresa)).Rows.Count);
             }
             finally
             {
@@ -637,6 +640,33 @@ namespace Tests
                 banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_string = @s WHERE item = 2 AND empresa_id = @e", new NpgsqlParameter("s", antes), new NpgsqlParameter("e", Empresa)));
             }
         }
+        /// <summary>The company's accounts (Ge_47_00): with the taxes' payees left unset (0), the stored purchase accounts are still loaded, and saving keeps them.</summary>
+        [Fact]
+        public void ContasDaEmpresaMantemAsContasDeCompraComFavorecidoNaoEscolhido()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            object antes = Consulta("SELECT campo_string FROM empresa_parametro WHERE item = 2 AND empresa_id = @e", new NpgsqlParameter("e", Empresa)).Rows[0][0];
+            Action<object> grava = s => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_string = @s WHERE item = 2 AND empresa_id = @e", new NpgsqlParameter("s", s), new NpgsqlParameter("e", Empresa)));
+            grava("22|22|22|22|22|22|22|0|0|0|0|0|0;41|42|43");
+            Form tela = Abre("Ge_47_00");
+            try
+            {
+                NoDialogo("Ge_63_00", d =>
+                {
+                    Campo<TextBox>(d, "txtPesquisa").Text = "EMPRESA MODELO";
+                    Chama(d, "Escolher");
+                }, () => Chama(tela, "btnLocCliente_Click", tela, EventArgs.Empty));
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "tbrSalvar_Click", tela, EventArgs.Empty));
+                Assert.Contains(avisos, a => a.Contains("atualizado com sucesso"));
+                string gravado = Consulta("SELECT campo_string FROM empresa_parametro WHERE item = 2 AND empresa_id = @e", new NpgsqlParameter("e", Empresa)).Rows[0][0].ToString();
+                Assert.EndsWith(";41|42|43", gravado);
+            }
+            finally
+            {
+                Fecha(tela);
+                grava(antes);
+            }
+        }
         /// <summary>The cash register choice (Pa_08_00): the till chosen, with its password, is taken when it was opened for the day; a wrong password is refused.</summary>
         [Fact]
         public void EscolhaDoCaixaAceitaOCaixaAbertoComASenha()
@@ -738,6 +768,17 @@ namespace Tests
                 NoDialogo("relatorios_crystal", d => { listagem = ListagemDoDialogo(d); d.Close(); }, () => Chama(cadastros, "btnMostraRel_Click", cadastros, EventArgs.Empty));
                 Assert.Contains("COMERCIAL CLIENTE LTDA", listagem);
                 Assert.Contains("compras@cliente.com.br", listagem);
+
+                // birthdays by month only, from November to May of the next year: May's is listed, August's is not
+                Campo<RadioButton>(cadastros, "rbDataNascimento").Checked = true;
+                Campo<CheckBox>(cadastros, "ckSomenteMes").Checked = true;
+                Campo<RadioButton>(cadastros, "rbPessoaFisica").Checked = true;
+                Campo<DateTimePicker>(cadastros, "dtInicio").Value = new DateTime(2026, 11, 1);
+                Campo<DateTimePicker>(cadastros, "dtFim").Value = new DateTime(2027, 5, 31);
+                listagem = null;
+                NoDialogo("relatorios_crystal", d => { listagem = ListagemDoDialogo(d); d.Close(); }, () => Chama(cadastros, "btnMostraRel_Click", cadastros, EventArgs.Empty));
+                Assert.Contains("JOÃO DA SILVA", listagem);
+                Assert.DoesNotContain("MARIA VENDEDORA", listagem);
             }
             finally
             {

@@ -837,10 +837,14 @@ namespace Tests
             limpa();
             banco.RetornaUpdate("INSERT INTO classificacao_fiscal (empresa_id, codigo, uf, tipo) VALUES (1, '97839999', 'SP', 0)");
             Form tela = Abre("Ge_31_00");
+            string peloCabecalho = null;
             try
             {
                 NoDialogo("Ge_31_40", ncm =>
                 {
+                    // a double click on the column header takes no code
+                    Chama(ncm, "gridNCM_CellDoubleClick", Campo<DataGridView>(ncm, "gridNCM"), new DataGridViewCellEventArgs(0, -1));
+                    peloCabecalho = Campo<Control>(tela, "txtClassificacaoFiscal").Text;
                     Campo<Control>(ncm, "txtNCM").Text = "9783";
                     DataGridView grade = Campo<DataGridView>(ncm, "gridNCM");
                     int linha = grade.CurrentCell.RowIndex;
@@ -848,6 +852,7 @@ namespace Tests
                     Chama(ncm, "gridNCM_CellDoubleClick", grade, new DataGridViewCellEventArgs(0, linha));
                 }, () => Campo<Button>(tela, "btnNCM").PerformClick());
                 Assert.Equal("97839999", Campo<Control>(tela, "txtClassificacaoFiscal").Text);
+                Assert.Equal("", peloCabecalho);
             }
             finally
             {
