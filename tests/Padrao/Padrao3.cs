@@ -490,6 +490,39 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>Product groups (Ge_53_00 → Ge_53_10): a subgroup added and deleted before it is saved leaves the list, with no error.</summary>
+        [Fact]
+        public void GrupoDeProdutosExcluiOSubgrupoAindaNaoGravado()
+        {
+            int geral = Convert.ToInt32(Consulta("SELECT record_id FROM empresa_grupo WHERE empresa_id = @e AND descricao = 'GERAL'", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+            Form tela = Abre("Ge_53_00");
+            try
+            {
+                TreeView arvore = Campo<TreeView>(tela, "treeView_estrutura");
+                TreeNode no = arvore.Nodes.Cast<TreeNode>().Single(n => n.Tag.ToString() == geral.ToString());
+                var clique = new TreeNodeMouseClickEventArgs(no, MouseButtons.Left, 2, 0, 0);
+                Chama(tela, "treeView_estrutura_NodeMouseClick", arvore, clique);
+                int antes = -1, depois = -1;
+                var avisos = Janelas.NosDialogos(new System.Collections.Generic.Dictionary<string, Action<Form>>
+                {
+                    ["Ge_53_10"] = subgrupos =>
+                    {
+                        BindingSource lista = Campo<BindingSource>(subgrupos, "empresa_grupoBindingSource");
+                        antes = lista.Count;
+                        Chama(subgrupos, "tbrAdicionar_Click", subgrupos, EventArgs.Empty);
+                        Chama(subgrupos, "tbrExcluir_Click", subgrupos, EventArgs.Empty);
+                        depois = lista.Count;
+                        subgrupos.Close();
+                    },
+                }, DialogResult.Yes, () => Chama(tela, "treeView_estrutura_NodeMouseDoubleClick", arvore, clique));
+                Assert.Equal(antes, depois);
+                Assert.DoesNotContain(avisos, a => a.Contains("erro"));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
         /// <summary>Products by supplier (Ge_87_00): a product chosen for the supplier found in the search is saved as that supplier's product.</summary>
         [Fact]
         public void ProdutosDoFornecedorGravaOProdutoEscolhido()
