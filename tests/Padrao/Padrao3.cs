@@ -127,6 +127,10 @@ namespace Tests
                 Campo<ComboBox>(tela, "comboBox2").SelectedValue = filial;
                 Campo<TextBox>(tela, "txtCodigo").Text = "0003";
                 Chama(tela, "txtCodigo_Validating", tela, new System.ComponentModel.CancelEventArgs());
+                // the destination code typed without its search is found in the destination branch
+                Campo<Control>(tela, "txtCodigo2").Text = "0003";
+                Respondendo(DialogResult.OK, () => Chama(tela, "txtCodigo2_Validating", tela, new System.ComponentModel.CancelEventArgs()));
+                Assert.Equal(Campo<Control>(tela, "txtDescricao").Text, Campo<Control>(tela, "txtDescricao2").Text);
                 var escolha = NosDialogos(new System.Collections.Generic.Dictionary<string, Action<Form>>
                 {
                     ["Re_05_00"] = f =>
