@@ -494,6 +494,33 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>Product groups (Ge_53_00): a subgroup whose group sorts after it (the group moved under a later one) is still shown under its group.</summary>
+        [Fact]
+        public void GrupoDeProdutosMostraOSubgrupoDeGrupoMovido()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM empresa_grupo WHERE empresa_id = @e AND record_id BETWEEN 93101 AND 93103", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            int geral = Convert.ToInt32(Consulta("SELECT record_id FROM empresa_grupo WHERE empresa_id = @e AND descricao = 'GERAL'", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO empresa_grupo (record_id, descricao, empresa_id, filho, grupo, numero, sequencia, tipo) VALUES " +
+                "(93102, 'FERRAGENS 93102', @e, @g, 0, 93102, 0, false), (93101, 'FIXAÇÃO 93101', @e, 93102, 0, 93101, 0, false), (93103, 'PARAFUSOS 93103', @e, 93101, 0, 93103, 0, true)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("g", geral)));
+            Form tela = Abre("Ge_53_00");
+            try
+            {
+                Func<TreeNodeCollection, System.Collections.Generic.IEnumerable<TreeNode>> todos = null;
+                todos = nos => nos.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(todos(n.Nodes)));
+                TreeNode subgrupo = todos(Campo<TreeView>(tela, "treeView_estrutura").Nodes).SingleOrDefault(n => n.Tag.ToString() == "93103");
+                Assert.NotNull(subgrupo);
+                Assert.Equal("93101", subgrupo.Parent.Tag.ToString());
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
         /// <summary>Product groups (Ge_53_00 → Ge_53_10): a subgroup added and deleted before it is saved leaves the list, with no error.</summary>
         [Fact]
         public void GrupoDeProdutosExcluiOSubgrupoAindaNaoGravado()
