@@ -166,16 +166,31 @@ namespace estoque
                     tvGrupo.Nodes[nodeMestre.Index].Nodes.Add(nodeItem);
                 }
             }
-            // This pass attaches deeper groups and depends on the ORDER BY filho in the query. A
-            // child whose parent node has not been built yet finds no match and is never shown.
-            for (indice = 0; indice < dts2.empresa_grupo.Rows.Count; indice++)
-                if (dts2.empresa_grupo[indice]["filho"].ToString() != dts2.empresa_grupo.Rows[0]["record_id"].ToString())
-                {
-                    Buscar(dts2.empresa_grupo[indice]["filho"].ToString(),
-                            dts2.empresa_grupo[indice]["numero"].ToString(),
-                            dts2.empresa_grupo[indice]["record_id"].ToString(),
-                            tvGrupo.Nodes);
-                }
+            // This pass attaches deeper groups. A child whose parent node has not been built yet
+            // waits for a later pass.
+            bool[] colocado = new bool[dts2.empresa_grupo.Rows.Count];
+            for (bool mudou = true; mudou; )
+            {
+                mudou = false;
+                for (indice = 0; indice < dts2.empresa_grupo.Rows.Count; indice++)
+                    if (!colocado[indice] && dts2.empresa_grupo[indice]["filho"].ToString() != dts2.empresa_grupo.Rows[0]["record_id"].ToString() && ExisteTag(dts2.empresa_grupo[indice]["filho"].ToString(), tvGrupo.Nodes))
+                    {
+                        Buscar(dts2.empresa_grupo[indice]["filho"].ToString(),
+                                dts2.empresa_grupo[indice]["numero"].ToString(),
+                                dts2.empresa_grupo[indice]["record_id"].ToString(),
+                                tvGrupo.Nodes);
+                        colocado[indice] = mudou = true;
+                    }
+            }
+        }
+
+        // True when some node, at any depth, has this Tag.
+        private bool ExisteTag(string valor, TreeNodeCollection nos)
+        {
+            foreach (TreeNode x in nos)
+                if (x.Tag.ToString() == valor || ExisteTag(valor, x.Nodes))
+                    return true;
+            return false;
         }
 
         private void Buscar(string valorProcurado, string nome, string componente, TreeNodeCollection treeview)
