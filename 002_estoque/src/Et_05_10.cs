@@ -738,15 +738,29 @@ namespace estoque {
 
             // indice is a field because Buscar reads it to label the node it adds. The loop
             // variable and that field must stay the same.
-            for (indice = 0; indice < dtEmpresaGrupo.Rows.Count; indice++) {
-                if (dtEmpresaGrupo.Rows[indice]["filho"].ToString() != dtEmpresaGrupo.Rows[0]["record_id"].ToString()) {
+            bool[] colocado = new bool[dtEmpresaGrupo.Rows.Count];
+            for (bool mudou = true; mudou; ) {
+                mudou = false;
+                for (indice = 0; indice < dtEmpresaGrupo.Rows.Count; indice++) {
                     // A child whose parent row comes later in the sort order finds no parent node
-                    // yet and is left out of the tree.
-                    Buscar(dtEmpresaGrupo.Rows[indice]["filho"].ToString(), dtEmpresaGrupo.Rows[indice]["numero"].ToString(),
-                                    dtEmpresaGrupo.Rows[indice]["record_id"].ToString(), tvGrupo.Nodes);//nodes
+                    // yet and waits for a later pass.
+                    if (!colocado[indice] && dtEmpresaGrupo.Rows[indice]["filho"].ToString() != dtEmpresaGrupo.Rows[0]["record_id"].ToString() && ExisteTag(dtEmpresaGrupo.Rows[indice]["filho"].ToString(), tvGrupo.Nodes)) {
+                        Buscar(dtEmpresaGrupo.Rows[indice]["filho"].ToString(), dtEmpresaGrupo.Rows[indice]["numero"].ToString(),
+                                        dtEmpresaGrupo.Rows[indice]["record_id"].ToString(), tvGrupo.Nodes);//nodes
+                        colocado[indice] = mudou = true;
+                    }
                 }
             }
             tvGrupo.CollapseAll();
+        }
+
+        // True when some node, at any depth, has this Tag.
+        private bool ExisteTag(string valor, TreeNodeCollection nos)
+        {
+            foreach (TreeNode x in nos)
+                if (x.Tag.ToString() == valor || ExisteTag(valor, x.Nodes))
+                    return true;
+            return false;
         }
 
         /// <summary>
