@@ -121,17 +121,32 @@ namespace estoque
             // indice is a field on purpose: Buscar reads the current row's description through it.
             // It must point at the row being placed while Buscar runs.
             indice = 0;
-            for (indice = 0; indice < dtGrupoProdutos.Rows.Count; indice++)
+            bool[] colocado = new bool[dtGrupoProdutos.Rows.Count];
+            for (bool mudou = true; mudou; )
             {
-                // Every deeper row is attached under whatever node already has its parent's
-                // record_id as Tag. A child whose parent row sorts after it finds no parent node
-                // and is left out.
-                if (dtGrupoProdutos.Rows[indice]["filho"].ToString() != dtGrupoProdutos.Rows[0]["record_id"].ToString())
+                mudou = false;
+                for (indice = 0; indice < dtGrupoProdutos.Rows.Count; indice++)
                 {
-                    Buscar(dtGrupoProdutos.Rows[indice]["filho"].ToString(), dtGrupoProdutos.Rows[indice]["numero"].ToString(),
-                            dtGrupoProdutos.Rows[indice]["record_id"].ToString(), this.comboTree1.Arvore.Nodes);
+                    // Every deeper row is attached under whatever node already has its parent's
+                    // record_id as Tag. A child whose parent row sorts after it waits for a later
+                    // pass.
+                    if (!colocado[indice] && dtGrupoProdutos.Rows[indice]["filho"].ToString() != dtGrupoProdutos.Rows[0]["record_id"].ToString() && ExisteTag(dtGrupoProdutos.Rows[indice]["filho"].ToString(), this.comboTree1.Arvore.Nodes))
+                    {
+                        Buscar(dtGrupoProdutos.Rows[indice]["filho"].ToString(), dtGrupoProdutos.Rows[indice]["numero"].ToString(),
+                                dtGrupoProdutos.Rows[indice]["record_id"].ToString(), this.comboTree1.Arvore.Nodes);
+                        colocado[indice] = mudou = true;
+                    }
                 }
             }
+        }
+
+        // True when some node, at any depth, has this Tag.
+        private bool ExisteTag(string valor, TreeNodeCollection nos)
+        {
+            foreach (TreeNode x in nos)
+                if (x.Tag.ToString() == valor || ExisteTag(valor, x.Nodes))
+                    return true;
+            return false;
         }
 
         /// <summary>
