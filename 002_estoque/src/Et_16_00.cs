@@ -107,11 +107,18 @@ namespace estoque
             indice = 0;
             // indice is a field, not a local, because Buscar reads the current row's text from
             // dts2.empresa_grupo[indice].
-            for (; indice < dts2.empresa_grupo.Rows.Count; indice++)
+            // A child whose parent row sorts after it waits for a later pass.
+            bool[] colocado = new bool[dts2.empresa_grupo.Rows.Count];
+            for (bool mudou = true; mudou; )
             {
-                if (dts2.empresa_grupo[indice]["filho"].ToString() != dts2.empresa_grupo.Rows[0]["record_id"].ToString())
+                mudou = false;
+                for (indice = 0; indice < dts2.empresa_grupo.Rows.Count; indice++)
                 {
-                    Buscar(dts2.empresa_grupo[indice]["filho"].ToString(), dts2.empresa_grupo[indice]["numero"].ToString(), dts2.empresa_grupo[indice]["record_id"].ToString(), tvGrupo.Nodes);
+                    if (!colocado[indice] && dts2.empresa_grupo[indice]["filho"].ToString() != dts2.empresa_grupo.Rows[0]["record_id"].ToString() && ExisteTag(dts2.empresa_grupo[indice]["filho"].ToString(), tvGrupo.Nodes))
+                    {
+                        Buscar(dts2.empresa_grupo[indice]["filho"].ToString(), dts2.empresa_grupo[indice]["numero"].ToString(), dts2.empresa_grupo[indice]["record_id"].ToString(), tvGrupo.Nodes);
+                        colocado[indice] = mudou = true;
+                    }
                 }
             }
             // Parameter 29 sets the number of decimal places for every money column; without it
@@ -191,6 +198,15 @@ namespace estoque
 
         #endregion
         #region Arvore de grupos
+        // True when some node, at any depth, has this Tag.
+        private bool ExisteTag(string valor, TreeNodeCollection nos)
+        {
+            foreach (TreeNode x in nos)
+                if (x.Tag.ToString() == valor || ExisteTag(valor, x.Nodes))
+                    return true;
+            return false;
+        }
+
         /// <summary>
         /// Searches the whole tree depth-first for the node whose Tag equals valorProcurado and
         /// adds the child under it. Children are searched before their parent is compared, and
