@@ -463,14 +463,20 @@ namespace financeiro
             }
 
             // Deeper levels are attached by searching the existing tree for each row's parent. A
-            // child whose parent row sorts later than the child is not yet in the tree, so it is
-            // never added. The field "indice" is shared with Buscar, which reads the current row
-            // through it.
-            for (indice = 0; indice < dtEmpresaGrupo.Rows.Count; indice++)
+            // child whose parent row sorts later than the child is not yet in the tree, so it
+            // waits for a later pass. The field "indice" is shared with Buscar, which reads the
+            // current row through it.
+            bool[] colocado = new bool[dtEmpresaGrupo.Rows.Count];
+            for (bool mudou = true; mudou; )
             {
-                if (dtEmpresaGrupo.Rows[indice]["filho"].ToString() != dtEmpresaGrupo.Rows[0]["record_id"].ToString())
+                mudou = false;
+                for (indice = 0; indice < dtEmpresaGrupo.Rows.Count; indice++)
                 {
-                    Buscar(dtEmpresaGrupo.Rows[indice]["filho"].ToString(), dtEmpresaGrupo.Rows[indice]["numero"].ToString(), dtEmpresaGrupo.Rows[indice]["record_id"].ToString(), tvGrupo.Arvore.Nodes);
+                    if (!colocado[indice] && dtEmpresaGrupo.Rows[indice]["filho"].ToString() != dtEmpresaGrupo.Rows[0]["record_id"].ToString() && ExisteTag(dtEmpresaGrupo.Rows[indice]["filho"].ToString(), tvGrupo.Arvore.Nodes))
+                    {
+                        Buscar(dtEmpresaGrupo.Rows[indice]["filho"].ToString(), dtEmpresaGrupo.Rows[indice]["numero"].ToString(), dtEmpresaGrupo.Rows[indice]["record_id"].ToString(), tvGrupo.Arvore.Nodes);
+                        colocado[indice] = mudou = true;
+                    }
                 }
             }
             tvGrupo.Arvore.CollapseAll();
@@ -526,6 +532,15 @@ namespace financeiro
             if (Empresa != 3537)
                 return;
             Acrescenta_Consulta = ",(SELECT  SUM(pi.quantidade) as EmTransito  FROM pedido_item pi, pedido p WHERE  pi.empresa_id = p.empresa_id AND pi.pedido = p.pedido AND p.possui_cupom = true  AND p.uso = 7 AND pi.uso = p.uso and e.codigo = pi.codigo and e.empresa_id = pi.empresa_id) as EmTransito ";
+        }
+
+        // True when some node, at any depth, has this Tag.
+        private bool ExisteTag(string valor, TreeNodeCollection nos)
+        {
+            foreach (TreeNode x in nos)
+                if (x.Tag.ToString() == valor || ExisteTag(valor, x.Nodes))
+                    return true;
+            return false;
         }
 
         /// <summary>
