@@ -456,21 +456,38 @@ namespace padrao
             indice = 0;
             // indice is a field, so Buscar reads the current row's record_id and descricao through
             // it; it must not change while Buscar runs.
-            for (; indice < dts2.empresa_grupo.Rows.Count; indice++)
+            // A child whose parent row sorts after it waits for a later pass.
+            bool[] colocado = new bool[dts2.empresa_grupo.Rows.Count];
+            for (bool mudou = true; mudou; )
             {
-                // Rows whose parent is the root were already added as first-level nodes above; the
-                // rest are placed under the node whose Tag equals their parent id.
-                if (dts2.empresa_grupo[indice]["filho"].ToString() != dts2.empresa_grupo.Rows[0]["record_id"].ToString())
-                    Buscar(dts2.empresa_grupo[indice]["filho"].ToString(), dts2.empresa_grupo[indice]["numero"].ToString(), dts2.empresa_grupo[indice]["record_id"].ToString(), tvGrupo.Nodes);
+                mudou = false;
+                for (indice = 0; indice < dts2.empresa_grupo.Rows.Count; indice++)
+                {
+                    // Rows whose parent is the root were already added as first-level nodes above; the
+                    // rest are placed under the node whose Tag equals their parent id.
+                    if (!colocado[indice] && dts2.empresa_grupo[indice]["filho"].ToString() != dts2.empresa_grupo.Rows[0]["record_id"].ToString() && ExisteTag(dts2.empresa_grupo[indice]["filho"].ToString(), tvGrupo.Nodes))
+                    {
+                        Buscar(dts2.empresa_grupo[indice]["filho"].ToString(), dts2.empresa_grupo[indice]["numero"].ToString(), dts2.empresa_grupo[indice]["record_id"].ToString(), tvGrupo.Nodes);
+                        colocado[indice] = mudou = true;
+                    }
+                }
             }
 
         }
 
 
+        // True when some node, at any depth, has this Tag.
+        private bool ExisteTag(string valor, TreeNodeCollection nos)
+        {
+            foreach (TreeNode x in nos)
+                if (x.Tag.ToString() == valor || ExisteTag(valor, x.Nodes))
+                    return true;
+            return false;
+        }
+
         /// <summary>
         /// Walks the whole tree depth first and adds the new node under every node whose Tag
-        /// matches valorProcurado. A child whose parent row comes later in the table order is not
-        /// attached, since its parent node does not exist yet.
+        /// matches valorProcurado.
         /// </summary>
         private void Buscar(string valorProcurado, string nome, string componente, TreeNodeCollection treeview)
         {
