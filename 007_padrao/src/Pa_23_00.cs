@@ -85,11 +85,18 @@ namespace padrao
             // The class field indice is used as the loop counter because Buscar reads the current
             // row through it to build the node text. Buscar must only be called while indice
             // points at the row being placed.
-            for (indice = 0; indice < dtGrupoProdutos.Rows.Count; indice++)
+            // A child whose parent row sorts after it waits for a later pass.
+            bool[] colocado = new bool[dtGrupoProdutos.Rows.Count];
+            for (bool mudou = true; mudou; )
             {
-                if (dtGrupoProdutos.Rows[indice]["filho"].ToString() != dtGrupoProdutos.Rows[0]["record_id"].ToString())
+                mudou = false;
+                for (indice = 0; indice < dtGrupoProdutos.Rows.Count; indice++)
                 {
-                    Buscar(dtGrupoProdutos.Rows[indice]["filho"].ToString(), dtGrupoProdutos.Rows[indice]["numero"].ToString(), dtGrupoProdutos.Rows[indice]["record_id"].ToString(), cbGrupo.Arvore.Nodes);
+                    if (!colocado[indice] && dtGrupoProdutos.Rows[indice]["filho"].ToString() != dtGrupoProdutos.Rows[0]["record_id"].ToString() && ExisteTag(dtGrupoProdutos.Rows[indice]["filho"].ToString(), cbGrupo.Arvore.Nodes))
+                    {
+                        Buscar(dtGrupoProdutos.Rows[indice]["filho"].ToString(), dtGrupoProdutos.Rows[indice]["numero"].ToString(), dtGrupoProdutos.Rows[indice]["record_id"].ToString(), cbGrupo.Arvore.Nodes);
+                        colocado[indice] = mudou = true;
+                    }
                 }
             }
         }
@@ -155,10 +162,18 @@ namespace padrao
             }
         }
 
+        // True when some node, at any depth, has this Tag.
+        private bool ExisteTag(string valor, TreeNodeCollection nos)
+        {
+            foreach (TreeNode x in nos)
+                if (x.Tag.ToString() == valor || ExisteTag(valor, x.Nodes))
+                    return true;
+            return false;
+        }
+
         /// <summary>
         /// Walks the whole tree depth-first and adds the new node under every node whose Tag equals
-        /// valorProcurado. A parent that is not in the tree yet when its child's row comes up gets
-        /// no child.
+        /// valorProcurado.
         /// </summary>
         private void Buscar(string valorProcurado, string nome, string componente, TreeNodeCollection treeview)
         {
