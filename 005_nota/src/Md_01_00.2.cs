@@ -284,13 +284,12 @@ namespace nota
                     drLogo = drPar[0];
 
                 }
-                // Parameter 58 is not checked for absence; an empty result makes drPar[0] throw
-                // and lands in the same catch as the missing-parameter errors.
+                // Without parameter 58 the e-mail fields are left as they are.
                 drPar = dtEmpresaParametros.Select("item = 58");
 
                 // The email string is pipe separated as smtp|port|ssl|email|password, for example
                 // "smtp.host|587|true|user@host|pw".
-                String[] EmailSplit = drPar[0]["campo_string"].ToString().Split('|');
+                String[] EmailSplit = drPar.Length > 0 ? drPar[0]["campo_string"].ToString().Split('|') : new String[0];
                 // The test admits four fields, yet index 4 is read; with exactly four fields the
                 // password read throws and lands in the catch. Port and SSL must parse as int and
                 // bool or the same catch runs.
