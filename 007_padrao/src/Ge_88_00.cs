@@ -104,12 +104,13 @@ namespace padrao
 
         public void gridbusca_DoubleClick(object sender, EventArgs e)
         {            
+            if (re_05_00.grid31.CurrentRow == null)
+                return;
             // The handler goes through the static TransfProdutos, which always points to the
             // instance constructed last.
             if (TransfProdutos.pesquisa == 1)
             {
-                // Cells[0] of the current row must hold the product code. Double-clicking with no
-                // current row throws.
+                // Cells[0] of the current row must hold the product code.
                 TransfProdutos.txtCodigo.Text = re_05_00.grid31.Rows[re_05_00.grid31.CurrentRow.Index].Cells[0].Value.ToString();
                 // TAB moves the focus off the code box, so its Validating handler loads the chosen
                 // product.
