@@ -104,6 +104,8 @@ namespace padrao
 
         public void gridbusca_DoubleClick(object sender, EventArgs e)
         {
+            if (re_05_00.grid31.CurrentRow == null)
+                return;
             txtCodigo.Tag = "0";
 
             txtCodigo.Text = re_05_00.grid31.Rows[re_05_00.grid31.CurrentRow.Index].Cells[0].Value.ToString();
