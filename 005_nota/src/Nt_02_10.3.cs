@@ -676,6 +676,8 @@ namespace nota
         /// </summary>
         private void gridbusca_DoubleClick(object sender, EventArgs e)
         {
+            if (re_05_00.grid31.CurrentRow == null)
+                return;
             if (tabGeral.SelectedTab == tabDados)
             {
                 txtDado.Text = re_05_00.grid31.Rows[re_05_00.grid31.CurrentRow.Index].Cells[0].Value.ToString();
