@@ -457,6 +457,48 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>
+        /// The analyses over the longest range (six years) print every year, with the cents of the sums; the horizontal change of a year
+        /// is taken to the next year that has entries.
+        /// </summary>
+        [Theory]
+        [InlineData("Pa_37_00", 93400, 2012, 2017, "ano6 = 2017", "ALUGUEIS 93400 | 100,50 | 100,00 | 201,00 | 0,00 | 201,00 | 100,00 | 402,00 | 0,00 | 402,00 | -75,00 | 100,50")]
+        [InlineData("Pa_38_00", 93400, 2012, 2017, "ano6 = 2017", "ALUGUEIS 93400 | PLANO CONTAS | 1.407,00 | 100,50 | 100,00 | 201,00 | 100,00 | 201,00 | 100,00 | 402,00 | 100,00 | 402,00 | 100,00 |")]
+        [InlineData("Pa_37_00", 93401, 2012, 2014, "ano2 = 2014", "JUROS 93401 | 100,00 | 25,00 | 125,00 |")]
+        public void AnalisesDeSeisAnosMostramCadaAnoComOsCentavos(string programa, int conta, int anoIni, int anoFim, string ano, string linha)
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM corrente WHERE empresa_id = @e AND auxiliar_conta IN (93400, 93401); DELETE FROM contas WHERE empresa_id = @e AND auxiliar IN (93400, 93401)", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO contas (empresa_id, auxiliar, descricao, grupo, filho, situacao, sub_conta, titulos, conta) VALUES (@e, 93400, 'ALUGUEIS 93400', 1, 1, 3, TRUE, FALSE, '93400'), (@e, 93401, 'JUROS 93401', 1, 1, 3, TRUE, FALSE, '93401');" +
+                "INSERT INTO corrente (empresa_id, auxiliar_conta, nome_conta, valor, data, situacao, contra, status) SELECT @e, 93400, 'ALUGUEIS 93400', v, d, TRUE, TRUE, TRUE FROM (VALUES (100.5, DATE '2012-03-10'), (201, DATE '2013-03-10'), (201, DATE '2014-03-10'), (402, DATE '2015-03-10'), (402, DATE '2016-03-10'), (100.5, DATE '2017-03-10')) AS x(v, d);" +
+                "INSERT INTO corrente (empresa_id, auxiliar_conta, nome_conta, valor, data, situacao, contra, status) VALUES (@e, 93401, 'JUROS 93401', 100, '2012-05-10', TRUE, TRUE, TRUE), (@e, 93401, 'JUROS 93401', 125, '2014-05-10', TRUE, TRUE, TRUE)",
+                new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre(programa);
+            try
+            {
+                Campo<TreeView>(tela, "treeView_planos").Nodes.Cast<TreeNode>().Single(n => n.Tag.ToString() == "1").Checked = true;
+                foreach (DataGridViewRow c in Campo<DataGridView>(tela, "gridContas").Rows)
+                    c.Cells["ck_planos"].Value = c.Cells["auxiliarDataGridViewTextBoxColumn"].Value.ToString() == conta.ToString();
+                Campo<ComboBox>(tela, "cbAnoIni").SelectedItem = anoIni;
+                Campo<ComboBox>(tela, "cbAnoFim").SelectedItem = anoFim;
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                Form relatorio = Application.OpenForms.Cast<Form>().SingleOrDefault(f => f.Name == "relatorios_crystal");
+                Assert.True(relatorio != null, programa + ": o relatório não abriu");
+                string listagem = Padrao3.ListagemDoDialogo(relatorio);
+                Assert.Contains(ano, listagem);
+                Assert.Contains(linha, listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "relatorios_crystal").ToList())
+                    f.Close();
+                limpa();
+            }
+        }
             /// <summary>Stock per branch (Ge_04_50): a product found by its code shows its stock in the head office and in each branch, with their total.</summary>
         [Fact]
         public void EstoquePorFilialSomaOEstoqueDeCadaEmpresa()
