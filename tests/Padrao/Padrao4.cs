@@ -586,6 +586,7 @@ namespace Tests
             try
             {
                 Campo<RadioButton>(tela, "rbEstado").Checked = true;
+                Campo<ComboBox>(tela, "comboEstado").SelectedValue = 0;
                 Campo<DateTimePicker>(tela, "dtInicio").Value = new DateTime(2019, 10, 3);
                 Campo<DateTimePicker>(tela, "dtFim").Value = new DateTime(2019, 10, 3);
                 var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
@@ -593,6 +594,24 @@ namespace Tests
                 string listagem = Padrao3.ListagemDoDialogo(Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal"));
                 Assert.Contains("  1 | 250 | RJ |", listagem);
                 Assert.Contains("  2 | 150 | SP |", listagem);
+                Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal").Close();
+                // one state chosen: only its sales
+                Campo<ComboBox>(tela, "comboEstado").SelectedIndex = Campo<ComboBox>(tela, "comboEstado").FindStringExact("SP");
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                listagem = Padrao3.ListagemDoDialogo(Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal"));
+                Assert.Contains("  2 | 150 | SP |", listagem);
+                Assert.DoesNotContain("| RJ |", listagem);
+                Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal").Close();
+                // by year: the years chosen, whatever the (hidden) period says
+                Campo<RadioButton>(tela, "rbAnual").Checked = true;
+                Campo<ComboBox>(tela, "comboInicial").SelectedItem = 2019;
+                Campo<ComboBox>(tela, "comboFinal").SelectedItem = 2019;
+                Campo<DateTimePicker>(tela, "dtFim").Value = new DateTime(2019, 10, 2);
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                listagem = Padrao3.ListagemDoDialogo(Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal"));
+                Assert.Contains("  3 | 400 | 2019 |", listagem);
             }
             finally
             {
