@@ -700,7 +700,10 @@ namespace Tests
                 "INSERT INTO pedido (empresa_id, uso, pedido, emissao, situacao) VALUES (@e, 19, 97808, '2019-12-09', TRUE);" +
                 "INSERT INTO pedido (empresa_id, uso, pedido, n_os, emissao, situacao) VALUES (@e, 3, 97809, 97808, '2019-12-10', TRUE);" +
                 "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, unidade, quantidade, unitario, teto) VALUES (@e, 19, 97808, 1, '0003', 'ÓLEO LUBRIFICANTE 1L', 'LT', 5, 12, 1);" +
-                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, unidade, unidade_nro, quantidade, unitario) VALUES (@e, 3, 97809, 1, '0003', 'ÓLEO LUBRIFICANTE 1L', 'LT', 5, 6, 12)",
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, unidade, unidade_nro, quantidade, unitario) VALUES (@e, 3, 97809, 1, '0003', 'ÓLEO LUBRIFICANTE 1L', 'LT', 5, 6, 12);" +
+                // a service planned for 4 hours (desconto) and done in 5 (quantidade); a service the requisition took
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, unidade, quantidade, desconto, unitario, teto) VALUES (@e, 19, 97808, 2, '0005', 'MÃO DE OBRA (HORA)', 'UN', 5, 4, 30, 7);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, unidade, unidade_nro, quantidade, unitario) VALUES (@e, 3, 97809, 2, '0007', 'SUPORTE TÉCNICO EM INFORMÁTICA', 'UN', 1, 2, 50)",
                 new NpgsqlParameter("e", Empresa)));
             Form tela = Abre("Pa_64_00");
             try
@@ -714,6 +717,9 @@ namespace Tests
                 Assert.Contains("| 97808 |", material);
                 // planned 5 at 60, consumed 6 at 72: one more, 12 dearer
                 Assert.EndsWith("| 5 | 6 | 60 | 72 | 1 | 12", material.TrimEnd());
+                // the service: planned 4 hours at 30, done 5: one more, 30 dearer; the service taken: as planned, at its price
+                Assert.EndsWith("| 4 | 5 | 120 | 150 | 1 | 30", listagem.Split('\n').Single(l => l.Contains("| 0005 |")).TrimEnd());
+                Assert.EndsWith("| 2 | 2 | 0 | 100 | 0 | 100", listagem.Split('\n').Single(l => l.Contains("| 0007 |")).TrimEnd());
             }
             finally
             {
