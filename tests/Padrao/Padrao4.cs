@@ -735,7 +735,7 @@ namespace Tests
         {
             var banco = new Mestre.classes.comandos_sql();
             Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
-                "DELETE FROM pedido WHERE empresa_id = @e AND ((uso = 19 AND pedido = 97810) OR (uso = 3 AND pedido = 97811)); DELETE FROM pedido_item WHERE empresa_id = @e AND ((uso = 19 AND pedido = 97810) OR (uso = 3 AND pedido = 97811))", new NpgsqlParameter("e", Empresa)));
+                "DELETE FROM pedido WHERE empresa_id = @e AND ((uso = 19 AND pedido IN (97810, 93410)) OR (uso = 3 AND pedido IN (97811, 93411))); DELETE FROM pedido_item WHERE empresa_id = @e AND ((uso = 19 AND pedido IN (97810, 93410)) OR (uso = 3 AND pedido IN (97811, 93411)))", new NpgsqlParameter("e", Empresa)));
             limpa();
             banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
                 "INSERT INTO pedido (empresa_id, uso, pedido, emissao, situacao) VALUES (@e, 19, 97810, '2019-12-16', TRUE);" +
@@ -754,6 +754,32 @@ namespace Tests
                 Assert.Contains("  0003 | ÓLEO LUBRIFICANTE 1L | 5 | 6 | 60 | 72 | 1 | 12 | LT | 97810", listagem);
                 Assert.Contains("  Custo Previsto | 60 | 97810", listagem);
                 Assert.Contains("  Custo Real | 72 | 97810", listagem);
+                Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal").Close();
+
+                // an order that finds no production order: an empty report
+                Campo<Control>(tela, "txtNumeroOP").Text = "93499";
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal").Close();
+
+                // two orders of the day: each with its own costs; a planned material not taken, a material taken but not planned
+                banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                    "INSERT INTO pedido (empresa_id, uso, pedido, emissao, situacao) VALUES (@e, 19, 93410, '2019-12-16', TRUE);" +
+                    "INSERT INTO pedido (empresa_id, uso, pedido, n_os, emissao, situacao) VALUES (@e, 3, 93411, 93410, '2019-12-17', TRUE);" +
+                    "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, unidade, quantidade, unitario, teto) VALUES (@e, 19, 93410, 1, '0004', 'CAIXA DE FERRAMENTAS', 'CX', 1, 149.9, 0), (@e, 19, 93410, 2, '0001', 'PARAFUSO SEXTAVADO 1/4', 'UN', 10, 0.25, 1);" +
+                    "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, unidade, unidade_nro, quantidade, unitario) VALUES (@e, 3, 93411, 1, '0002', 'PORCA SEXTAVADA 1/4', 'UN', 1, 3, 0.1)",
+                    new NpgsqlParameter("e", Empresa)));
+                Campo<RadioButton>(tela, "rbEmissao").Checked = true;
+                Campo<DateTimePicker>(tela, "dtInicial").Value = new DateTime(2019, 12, 16);
+                Campo<DateTimePicker>(tela, "dtFinal").Value = new DateTime(2019, 12, 16);
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnRelatorio_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                listagem = Padrao3.ListagemDoDialogo(Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal"));
+                Assert.Contains("  0001 | PARAFUSO SEXTAVADO 1/4 | 10 | 0 | 2,5 | 0 | -10 | -2,5 | UN | 93410", listagem);
+                Assert.Contains("  0002 | PORCA SEXTAVADA 1/4 | 0 | 3 | 0 | 0,3 | 3 | 0,3 | UN | 93410", listagem);
+                Assert.Contains("  Custo Previsto | 60 | 97810", listagem);
+                Assert.Contains("  Custo Previsto | 2,5 | 93410", listagem);
+                Assert.Contains("  Custo Real | 0,3 | 93410", listagem);
             }
             finally
             {
