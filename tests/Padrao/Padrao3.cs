@@ -276,6 +276,35 @@ namespace Tests
                         new NpgsqlParameter("t", r["tipo_cadastro"]), new NpgsqlParameter("ti", r["titular"]), new NpgsqlParameter("r", r["record_id"])));
             }
         }
+        /// <summary>Responsible person (Pa_70_00): a client found by CPF whose contract has no date is not cancelled, even after a client whose contract expired.</summary>
+        [Fact]
+        public void ResponsavelSemDataDeContratoNaoECancelado()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate("DELETE FROM empresa_clientes WHERE cliente_id IN (93421, 93422); DELETE FROM diversos WHERE record_id IN (93421, 93422)");
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO diversos (record_id, nome, cgc_cic) VALUES (93421, 'CONTRATO VENCIDO 93421', '93421000000'), (93422, 'SEM CONTRATO 93422', '93422000000');" +
+                "INSERT INTO empresa_clientes (empresa_id, cliente_id, tipo_cadastro, data_implantacao) VALUES (@e, 93421, 1, '2020-01-01'), (@e, 93422, 1, NULL)", new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Pa_70_00");
+            try
+            {
+                TextBox cpf = Campo<TextBox>(tela, "txtCPF");
+                Func<string, int> procura = numero =>
+                {
+                    cpf.Text = numero;
+                    Respondendo(DialogResult.OK, () => Chama(tela, "txtCPF_PreviewKeyDown", cpf, new PreviewKeyDownEventArgs(Keys.Return)));
+                    return Convert.ToInt32(Consulta("SELECT tipo_cadastro FROM empresa_clientes WHERE empresa_id = @e AND cliente_id = @c", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", Convert.ToInt32(numero.Substring(0, 5)))).Rows[0][0]);
+                };
+                Assert.Equal(25, procura("93421000000"));
+                Assert.Equal(1, procura("93422000000"));
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
         /// <summary>The listing of the report shown by the report screen "nome" that the program opened (its own viewer, crv); the screen is closed.</summary>
         private static string RelatorioDaTela(string nome, System.Collections.Generic.IEnumerable<string> avisos)
         {
