@@ -488,6 +488,51 @@ namespace Tests
                 System.IO.File.Delete(arquivo);
             }
         }
+        /// <summary>Bank reconciliation (Pa_33_10): with two titles of the value listed, the line gets the account, complement and due date of the title ticked, wherever the grid's current row is.</summary>
+        [Fact]
+        public void ConciliacaoLevaOsDadosDoTituloMarcado()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM titulos WHERE empresa_id = @e AND titulo IN (93430, 93431); DELETE FROM corrente WHERE empresa_id = @e AND numero IN (93430, 93431)", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO corrente (empresa_id, numero, nome_conta) VALUES (@e, 93430, 'ALUGUEL 93430'), (@e, 93431, 'CONDOMINIO 93431');" +
+                "INSERT INTO titulos (empresa_id, titulo, valor, vencimento, complemento, baixas, origem, situacao, posicao) VALUES (@e, 93430, 93.43, '2025-04-10', 'ALUGUEL ABRIL', 0, 93430, TRUE, TRUE), (@e, 93431, 93.43, '2025-04-12', 'CONDOMINIO ABRIL', 0, 93431, TRUE, TRUE)",
+                new NpgsqlParameter("e", Empresa)));
+            string arquivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "extrato_93430.ofx");
+            System.IO.File.WriteAllText(arquivo, "<OFX><BANKACCTFROM><BANKID>001<ACCTID>12345</BANKACCTFROM><BANKTRANLIST>" +
+                "<STMTTRN><TRNTYPE>CREDIT<DTPOSTED>20250410120000<TRNAMT>93.43<FITID>F93430<MEMO>DEPOSITO</STMTTRN></BANKTRANLIST></OFX>");
+            Form tela = Abre("Pa_33_00");
+            try
+            {
+                Campo<TextBox>(tela, "txtArqOFX").Text = arquivo;
+                Chama(tela, "ImportarOFX", arquivo);
+                DataTable extrato = Campo<DataTable>(tela, "dtExtrato");
+                NoDialogo("Pa_33_10", conciliacao =>
+                {
+                    Campo<RadioButton>(conciliacao, "rbPorValor").Checked = true;
+                    DataGridView grade = Campo<DataGridView>(conciliacao, "gridTitulos");
+                    Assert.Equal(2, grade.Rows.Count);
+                    DataGridViewRow outro = grade.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["titulo"].Value.ToString() == "93431");
+                    grade.CurrentCell = outro.Cells["valorDataGridViewTextBoxColumn"];
+                    Campo<DataTable>(conciliacao, "dtTitulos").Rows.Cast<DataRow>().Single(r => r["titulo"].ToString() == "93430")["selecionado"] = true;
+                    Chama(conciliacao, "btnSelecionar_Click", conciliacao, EventArgs.Empty);
+                    conciliacao.Close();
+                }, () => Chama(tela, "gridExtrato_CellDoubleClick", tela, new DataGridViewCellEventArgs(0, 0)));
+                DataRow linha = extrato.Rows[0];
+                Assert.Equal("93430", linha["titulo"].ToString());
+                Assert.Equal("ALUGUEL 93430", linha["nome_conta"].ToString());
+                Assert.Equal("ALUGUEL ABRIL", linha["complemento_titulo"].ToString());
+                Assert.Equal(new DateTime(2025, 4, 10), Convert.ToDateTime(linha["data_real_titulo"]));
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+                System.IO.File.Delete(arquivo);
+            }
+        }
         /// <summary>Product groups (Ge_53_00 → Ge_53_10): a subgroup added to the group double-clicked in the tree is saved under it.</summary>
         [Fact]
         public void GrupoDeProdutosGravaOSubgrupoNoGrupoEscolhido()
