@@ -40,6 +40,12 @@ namespace Tests
                 Chama(tela, "gridExtrato_CellContentClick", grade, new DataGridViewCellEventArgs(remover, 0));
                 Assert.Equal(0, Consulta("SELECT * FROM mensagens WHERE tipo = '27' AND empresa_id = @e", new NpgsqlParameter("e", Empresa)).Rows.Count);
                 Assert.Equal(0, formas.Rows.Count);
+
+                // a plan with no final value is not kept (the list would no longer load)
+                Campo<TextBox>(tela, "txtValorFinal").Text = "";
+                var avisos = Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btnInserirForma").PerformClick());
+                Assert.Single(avisos);
+                Assert.Equal(0, Consulta("SELECT * FROM mensagens WHERE tipo = '27' AND empresa_id = @e", new NpgsqlParameter("e", Empresa)).Rows.Count);
             }
             finally
             {
