@@ -68,6 +68,17 @@ namespace Tests
             try
             {
                 Campo<RadioButton>(grade, "rbEscolherProdutos").Checked = true;
+                // a search that finds nothing: Enter in the empty grid chooses nothing
+                var vazia = NoDialogo("Re_05_00", f =>
+                {
+                    Campo<RadioButton>(f, "radioCodigo").Checked = true;
+                    Campo<TextBox>(f, "txtPesquisa").Text = "P93499";
+                    Campo<Button>(f, "btnFiltrar").PerformClick();
+                    Chama(grade, "gridbusca_PreviewKeyDown", Campo<DataGridView>(f, "grid31"), new PreviewKeyDownEventArgs(Keys.Return));
+                    f.Close();
+                }, () => Chama(grade, "btn_busca_Click", grade, EventArgs.Empty));
+                Assert.Empty(vazia);
+                Assert.Equal("", Campo<Control>(grade, "txtCodigo").Text);
                 NoDialogo("Re_05_00", f =>
                 {
                     Campo<RadioButton>(f, "radioCodigo").Checked = true;
