@@ -506,6 +506,8 @@ namespace estoque
 
         public void gridbusca_DoubleClick(object sender, EventArgs e)
         {
+            if (re_05_00.grid31.CurrentRow == null)
+                return;
             et_05_00.txtCodigo.Text = re_05_00.grid31.Rows[re_05_00.grid31.CurrentRow.Index].Cells[0].Value.ToString();
             et_05_00.txtDescricao.Text = re_05_00.grid31.Rows[re_05_00.grid31.CurrentRow.Index].Cells[1].Value.ToString();
 
