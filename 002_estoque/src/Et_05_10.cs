@@ -442,6 +442,8 @@ namespace estoque {
         /// present, and leaves the dialog open for more picks.
         /// </summary>
         public void gridbusca_DoubleClick(object sender, EventArgs e) {
+            if (re_05_00.grid31.CurrentRow == null)
+                return;
             if (um_produto) {
                 et_05_10.txtCodigo.Text = re_05_00.grid31.Rows[re_05_00.grid31.CurrentRow.Index].Cells[0].Value.ToString();
                 et_05_10.txt_descricao.Text = re_05_00.grid31.Rows[re_05_00.grid31.CurrentRow.Index].Cells[1].Value.ToString();
