@@ -755,6 +755,8 @@ namespace financeiro
         {
             #region DoubleClick no grid
 
+            if (re_05_00.grid31.CurrentRow == null)
+                return;
             ge_18_00.txtCodigoProduto.Text = re_05_00.grid31.Rows[re_05_00.grid31.CurrentRow.Index].Cells[0].Value.ToString();
             ge_18_00.txtNomeProduto.Text = re_05_00.grid31.Rows[re_05_00.grid31.CurrentRow.Index].Cells[1].Value.ToString();
             SendKeys.Send("{TAB}");
