@@ -473,6 +473,13 @@ namespace padrao
                         " AND date_part('year', c.data) BETWEEN " + Convert.ToInt32(cbAnoIni.Text) + " AND " + Convert.ToInt32(cbAnoFim.Text) +
                         " GROUP BY date_part('year', c.data), p.record_id, p.descricao, c.auxiliar_conta, c.nome_conta, d.filho, d.descricao").Tables[0], true, MissingSchemaAction.Add);
 
+                    if (dtAnalise.Rows.Count == 0)
+                    {
+                        listaAnos.Clear();
+                        dtAnaliseV.Rows.Clear();
+                        dtTotContas.Rows.Clear();
+                        MessageBox.Show("Não existem lançamentos para a seleção.", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }
                     if (dtAnalise.Rows.Count > 0)
                     {
                         // inicia montagem dos totalizadores dos planos de contas - calculo usado no relatorio comparativo dre
