@@ -789,7 +789,10 @@ namespace padrao
 
                 relatorios_crystal.AbreTela(form);
             }
-            catch { }
+            catch (Exception f)
+            {
+                MessageBox.Show(f.Message, "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
 
         // Filtra a grid pelo click nos valores de coluna
