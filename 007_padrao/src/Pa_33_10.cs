@@ -117,9 +117,8 @@ namespace padrao
             titulos.radioVencimento.Checked = true;
             titulos.group_filtros.Visible = true;
 
-            // Payable or receivable is decided from the grid's current row only, even when several
-            // titles are passed in n_titulos.
-            Int32 n_titulo = Convert.ToInt32(gridTitulos.CurrentRow.Cells["titulo"].Value.ToString());
+            // Payable or receivable is decided from the first title passed in n_titulos.
+            Int32 n_titulo = n_titulos[0];
 
             DataRow[] novos = dtTitulos.Select("titulo = " + n_titulo.ToString());
 
