@@ -1250,7 +1250,7 @@ namespace padrao
             "titulo,modelo_nota,juros_dia,nosso_numero,convenio_id,percentual_titulo,historico, banco, agencia,conta,cheque) " +
              " VALUES( " + Empresa + "," + caixa_id.ToString() + "," + tipo.ToString() + ",'" + vencimento.ToString() + "'," + Pedido.ToString() + ",1," + parcela.ToString() + "," + parcelas.ToString() + ",'" + utilitarios.RetornaNumeros(cnpj_cliente) + "'," +
             total.ToString().Replace(".", "").Replace(",", ".") + "," + auxiliar.ToString() + ",'" + id_cliente.ToString() + "','" + (razao_cliente.Length > 50 ? razao_cliente.Substring(0, 50) : razao_cliente).Replace("'", "''") + "','','','','','" + DateTime.Now.ToString("dd-MM-yyyy") +
-            "','" + DateTime.Now.ToString("hh:mm") + "'," + nota.ToString() + "," + cupom.ToString() + ",'" + DateTime.Now.ToString() + "',false," + nrocomum.ToString() + "," + nrocomum.ToString() + "," + titulo.ToString() + ",0,0,0,0,0,1,'"+banco+"','"+
+            "','" + DateTime.Now.ToString("HH:mm") + "'," + nota.ToString() + "," + cupom.ToString() + ",'" + DateTime.Now.ToString() + "',false," + nrocomum.ToString() + "," + nrocomum.ToString() + "," + titulo.ToString() + ",0,0,0,0,0,1,'"+banco+"','"+
             agencia+"','"+conta+"','"+cheque+"')";
             return sql;
         }
