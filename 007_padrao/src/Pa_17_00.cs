@@ -1337,7 +1337,7 @@ namespace padrao
 			{
 				string[] emails = dtEmail.Rows[0]["campo_string"].ToString().Split('|');
 
-				cs_Email = new csEmail(emails[3] + "@" + emails[0].Replace("smtp.", "").Replace("smtps", "").Trim(),
+				cs_Email = new csEmail(emails[3] + "@" + emails[0].Replace("smtp.", "").Replace("smtps.", "").Trim(),
 					emails[0], Convert.ToInt32(emails[1]), emails[3], emails[4], Convert.ToBoolean(emails[2]));
 			}
 
