@@ -907,6 +907,9 @@ namespace Tests
             {
                 logs = Abre("Pa_07_00");
                 string listagem = null;
+                // the user option comes chosen: its first user (ADMIN) is reported without clicking it
+                NoDialogo("Pa_07_10", d => { listagem = ListagemDoDialogo(d); d.Close(); }, () => Chama(logs, "btnRelatorio_Click", logs, EventArgs.Empty));
+                Assert.Contains("P97751", listagem);
                 Campo<RadioButton>(logs, "radioButton_todos").Checked = true;
                 NoDialogo("Pa_07_10", d => { listagem = ListagemDoDialogo(d); d.Close(); }, () => Chama(logs, "btnRelatorio_Click", logs, EventArgs.Empty));
                 Assert.Contains("P97751", listagem);
