@@ -111,6 +111,16 @@ namespace Tests
                 ncm = Consulta("SELECT percentual FROM classificacao_fiscal WHERE codigo = '84713012' AND uf = 'SP'");
                 Assert.Equal(1, ncm.Rows.Count);
                 Assert.Equal(15.10, Convert.ToDouble(ncm.Rows[0]["percentual"]), 2);
+
+                // listed by its code, its delete cell clicked and the question cancelled: nothing is removed
+                int gravados = Consulta("SELECT * FROM classificacao_fiscal WHERE codigo = '84713012'").Rows.Count;
+                Control codigo = Campo<Control>(tela, "txtNCM");
+                codigo.Text = "84713012";
+                Chama(tela, "txtCFOP_PreviewKeyDown", codigo, new PreviewKeyDownEventArgs(Keys.Enter));
+                DataGridView grade = Campo<DataGridView>(tela, "gridNCMS");
+                System.Drawing.Rectangle excluir = grade.GetCellDisplayRectangle(Campo<DataGridViewColumn>(tela, "colExcluir").Index, 0, false);
+                Respondendo(DialogResult.Cancel, () => Janelas.Clica(grade, new System.Drawing.Point(excluir.X + excluir.Width / 2, excluir.Y + excluir.Height / 2), false));
+                Assert.Equal(gravados, Consulta("SELECT * FROM classificacao_fiscal WHERE codigo = '84713012'").Rows.Count);
             }
             finally
             {
