@@ -158,6 +158,37 @@ namespace Tests
                 Fecha(tela);
             }
         }
+            /// <summary>Direct mail of overdue titles (Pa_27_00): a client's title due in the chosen days is listed, with the message naming it.</summary>
+        [Fact]
+        public void MalaDiretaDeTitulosVencidosListaOTituloNaMensagem()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            DateTime dia = new DateTime(2025, 6, 10);
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "DELETE FROM titulos WHERE empresa_id = @e AND titulo = 93201; DELETE FROM corrente WHERE empresa_id = @e AND numero = 93201", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
+                "INSERT INTO corrente (empresa_id, numero, diversos_id, situacao) VALUES (@e, 93201, 4, TRUE);" +
+                "INSERT INTO titulos (empresa_id, titulo, origem, vencimento, valor, saldo, posicao, situacao, complemento) VALUES (@e, 93201, 93201, @d, 150, 150, TRUE, TRUE, 'DUPLICATA 93201')",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", dia)));
+            Form tela = Abre("Pa_27_00");
+            try
+            {
+                Campo<RadioButton>(tela, "rb_titulos_vencidos").Checked = true;
+                Campo<RadioButton>(tela, "rb_titulo_selecionar").Checked = true;
+                Campo<DateTimePicker>(tela, "data_inicial").Value = dia;
+                Campo<DateTimePicker>(tela, "data_final").Value = dia;
+                Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btn_listar").PerformClick());
+                DataRow cliente = Campo<DataTable>(tela, "dt_Listas").Select("record_id = 4").Single();
+                Assert.Contains("DUPLICATA 93201", cliente["mensagem"].ToString());
+                Assert.Contains("Vencimento: 10/06/2025", cliente["mensagem"].ToString());
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
             /// <summary>Backup (Ge_95_00): after the confirmation, each table of the company is written as its own text file into the folder named in the save dialog.</summary>
         [Fact]
         public void CopiaDeSegurancaGravaCadaTabelaNaPastaEscolhida()
@@ -282,6 +313,12 @@ namespace Tests
                 Assert.True(Convert.ToBoolean(Consulta("SELECT web FROM estoque WHERE empresa_id = @e AND codigo = '0002'", new NpgsqlParameter("e", Empresa)).Rows[0][0]));
                 DataTable naWeb = Campo<DataSet>(tela, "dts3").Tables["estoque"];
                 Assert.Equal("PORCA SEXTAVADA 1/4", naWeb.Select("codigo = '0002'").Single()["nome"].ToString());
+
+                // a click on the header of the remove column (to sort it) takes no product off the web (Mono's grid raises no
+                // cell click for a header; .NET's raises it with row -1)
+                int naWebAntes = Consulta("SELECT * FROM estoque WHERE empresa_id = @e AND web", new NpgsqlParameter("e", Empresa)).Rows.Count;
+                Respondendo(DialogResult.OK, () => Chama(tela, "gridView_manual_CellClick", Campo<DataGridView>(tela, "gridView_manual"), new DataGridViewCellEventArgs(0, -1)));
+                Assert.Equal(naWebAntes, Consulta("SELECT * FROM estoque WHERE empresa_id = @e AND web", new NpgsqlParameter("e", Empresa)).Rows.Count);
             }
             finally
             {
@@ -837,16 +874,20 @@ namespace Tests
         {
             var banco = new Mestre.classes.comandos_sql();
             Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
-                "DELETE FROM pedido WHERE empresa_id = @e AND pedido IN (97813, 97814, 97815); DELETE FROM pedido_item WHERE empresa_id = @e AND uso = 23 AND pedido = 97815;" +
-                "DELETE FROM caixa_movimento WHERE empresa_id = @e AND uso = 1 AND pedido IN (97813, 97814); DELETE FROM mensagens WHERE empresa_id = @e AND tipo = 20 AND numero = 97813",
+                "DELETE FROM pedido WHERE empresa_id = @e AND pedido IN (97813, 97814, 97815, 93201, 93202); DELETE FROM pedido_item WHERE empresa_id = @e AND uso = 23 AND pedido IN (97815, 93202);" +
+                "DELETE FROM caixa_movimento WHERE empresa_id = @e AND uso = 1 AND pedido IN (97813, 97814, 93201); DELETE FROM mensagens WHERE empresa_id = @e AND tipo = 20 AND numero = 97813",
                 new NpgsqlParameter("e", Empresa)));
             limpa();
             banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
                 "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, entrega, situacao, total_pedido) VALUES (@e, 1, 97813, 4, '2019-12-23', '2019-12-23', TRUE, 300), (@e, 1, 97814, 4, '2019-12-02', '2019-12-20', TRUE, 300), (@e, 23, 97815, 4, '2019-12-03', '2019-12-18', TRUE, 2);" +
-                "INSERT INTO mensagens (empresa_id, tipo, numero, descricao) VALUES (@e, 20, 97813, '97814;');" +
+                "INSERT INTO mensagens (empresa_id, tipo, numero, descricao) VALUES (@e, 20, 97813, '97814;93201;');" +
                 "INSERT INTO caixa_movimento (empresa_id, uso, pedido, parcela, nota, nome_conta, convenio_id, valor) VALUES (@e, 1, 97813, 1, 97813, 'PRENSA 2', 0, 300), (@e, 1, 97814, 1, 0, '', 97815, 300);" +
                 "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, teto, tipo, decimaisq, n_os) VALUES " +
-                "(@e, 23, 97815, 1, '0004', 'CAIXA DE FERRAMENTAS', 2, 1, 1, 2, 0), (@e, 23, 97815, 2, '0003', 'ÓLEO LUBRIFICANTE 1L', 3, 9, 1, 4, 0), (@e, 23, 97815, 3, '0003', 'ÓLEO LUBRIFICANTE 1L', 3, 7, 1, 4, 4321)",
+                "(@e, 23, 97815, 1, '0004', 'CAIXA DE FERRAMENTAS', 2, 1, 1, 2, 0), (@e, 23, 97815, 2, '0003', 'ÓLEO LUBRIFICANTE 1L', 3, 9, 1, 4, 0), (@e, 23, 97815, 3, '0003', 'ÓLEO LUBRIFICANTE 1L', 3, 7, 1, 4, 4321);" +
+                // a second order of the invoice (93201), with its own production order (93202) of another product
+                "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, emissao, entrega, situacao, total_pedido) VALUES (@e, 1, 93201, 4, '2019-12-02', '2019-12-20', TRUE, 50), (@e, 23, 93202, 4, '2019-12-04', '2019-12-19', TRUE, 5);" +
+                "INSERT INTO caixa_movimento (empresa_id, uso, pedido, parcela, nota, nome_conta, convenio_id, valor) VALUES (@e, 1, 93201, 1, 0, '', 93202, 50);" +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, teto, tipo, decimaisq, n_os) VALUES (@e, 23, 93202, 1, '0001', 'PARAFUSO SEXTAVADO 1/4', 5, 1, 1, 2, 0)",
                 new NpgsqlParameter("e", Empresa)));
             Form tela = Abre("Pa_24_00");
             try
@@ -859,6 +900,18 @@ namespace Tests
                 Assert.Contains("  97815 | 97815 | 03/12/2019 00:00:00 | 18/12/2019 00:00:00 | 2 | 0004-CAIXA DE FERRAMENTAS | 97813 | PRENSA 2 | 97813 |", listagem);
                 Assert.Contains("  97815 | 0003 | ÓLEO LUBRIFICANTE 1L | 3 |", listagem);
                 Assert.Contains("| 97813 | 4321 |", listagem);
+                Assert.Contains("  93202 | 93202 | 04/12/2019 00:00:00 | 19/12/2019 00:00:00 | 5 | 0001-PARAFUSO SEXTAVADO 1/4 | 97813 | PRENSA 2 | 97813 |", listagem);
+
+                // filtered by the product 0004: only its production order is listed
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == "relatorios_crystal").ToList())
+                    f.Close();
+                Campo<CheckBox>(tela, "ckProduto").Checked = true;
+                Campo<Control>(tela, "txtCodigo").Text = "0004";
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                Assert.Empty(avisos);
+                listagem = Padrao3.ListagemDoDialogo(Application.OpenForms.Cast<Form>().Single(f => f.Name == "relatorios_crystal"));
+                Assert.Contains("  97815 | 97815 |", listagem);
+                Assert.DoesNotContain("93202 |", listagem);
             }
             finally
             {
