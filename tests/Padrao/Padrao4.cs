@@ -700,12 +700,18 @@ namespace Tests
         {
             var banco = new Mestre.classes.comandos_sql();
             Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
-                "DELETE FROM centro_custo_m WHERE empresa_id = @e AND nrocomum = 97807; DELETE FROM pedido WHERE empresa_id = @e AND uso = 3 AND pedido = 97807; DELETE FROM pedido_item WHERE empresa_id = @e AND uso = 3 AND pedido = 97807", new NpgsqlParameter("e", Empresa)));
+                "DELETE FROM centro_custo_m WHERE empresa_id = @e AND nrocomum IN (97807, 93201); DELETE FROM pedido WHERE empresa_id = @e AND uso = 3 AND pedido = 97807; DELETE FROM pedido_item WHERE empresa_id = @e AND uso = 3 AND pedido = 97807;" +
+                "DELETE FROM nota WHERE empresa_id = @e AND nota = 93201; DELETE FROM nota_item WHERE empresa_id = @e AND nota = 93201", new NpgsqlParameter("e", Empresa)));
             limpa();
             banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
                 "INSERT INTO pedido (empresa_id, uso, pedido, nrocomum, emissao, situacao) VALUES (@e, 3, 97807, 97807, '2019-12-02', TRUE);" +
                 "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, estoque_id, atualizou_estoque) VALUES (@e, 3, 97807, 1, '0003', 'ÓLEO LUBRIFICANTE 1L', 4, 12, 97807, TRUE);" +
-                "INSERT INTO centro_custo_m (empresa_id, auxiliar, nrocomum, id_pedido, pedido, tipo, quantidade, valor, data) VALUES (@e, 2, 97807, 97807, 97807, 3, 4, 48, '2019-12-02'), (@e, 2, 97807, 97807, 97807, 2, 1, 12, '2019-12-02')",
+                "INSERT INTO centro_custo_m (empresa_id, auxiliar, nrocomum, id_pedido, pedido, tipo, quantidade, valor, data) VALUES (@e, 2, 97807, 97807, 97807, 3, 4, 48, '2019-12-02'), (@e, 2, 97807, 97807, 97807, 2, 1, 12, '2019-12-02');" +
+                // a second product, given out with cents, and also taken in through an invoice (93201)
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, estoque_id, atualizou_estoque) VALUES (@e, 3, 97807, 2, '0001', 'PARAFUSO SEXTAVADO 1/4', 10, 0.6, 93201, TRUE);" +
+                "INSERT INTO centro_custo_m (empresa_id, auxiliar, nrocomum, id_pedido, pedido, tipo, quantidade, valor, data) VALUES (@e, 2, 97807, 93201, 97807, 3, 10, 6, '2019-12-02'), (@e, 2, 97807, 93201, 97807, 2, 3, 1.8, '2019-12-02'), (@e, 2, 93201, 93201, 0, 3, 5, 3, '2019-12-02');" +
+                "INSERT INTO nota (empresa_id, uso, nota, modelo_nota, nrocomum, status, estornada) VALUES (@e, 2, 93201, 55, 93201, TRUE, FALSE);" +
+                "INSERT INTO nota_item (empresa_id, uso, nota, modelo_nota, item, codigo, produto, quantidade, estoque_id) VALUES (@e, 2, 93201, 55, 1, '0001', 'PARAFUSO SEXTAVADO 1/4', 5, 93201)",
                 new NpgsqlParameter("e", Empresa)));
             Form tela = Abre("Pa_12_00");
             try
@@ -717,6 +723,7 @@ namespace Tests
                 Assert.Empty(avisos);
                 string listagem = Padrao3.ListagemDoDialogo(tela);
                 Assert.Contains("  2 | COMERCIAL | 0003 | ÓLEO LUBRIFICANTE 1L | 4 | 1 | 48 | 12", listagem);
+                Assert.Contains("  2 | COMERCIAL | 0001 | PARAFUSO SEXTAVADO 1/4 | 15 | 3 | 9 | 1,8", listagem);
                 Assert.Contains("nome_empresa = EMPRESA MODELO LTDA\n", listagem.Replace("\r", ""));
             }
             finally
