@@ -1267,6 +1267,52 @@ namespace Tests
         }
 
         /// <summary>
+        /// Nota Fatura (Nt_06_00) of an existing order with two services: a click on the header of the delete column deletes no
+        /// line, and Salvar keeps each order item with its own service and price (not every item overwritten by the last line).
+        /// </summary>
+        [Fact]
+        public void NotaFaturaDoPedidoGravaCadaItemComSeuServico()
+        {
+            Executa("INSERT INTO pedido (empresa_id, pedido, uso, em_uso, cliente_id, emissao, situacao, status, caixa, vendedor, total_pedido) VALUES (@e, 92201, 1, false, 3, @hoje, true, true, true, 0, 230)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
+            Executa("INSERT INTO pedido_item (empresa_id, pedido, uso, item, codigo, produto, estoque_id, produto_id, quantidade, unitario, unidade, unidade_nro) VALUES " +
+                    "(@e, 92201, 1, 1, '0005', 'MÃO DE OBRA (HORA)', 5, 5, 1, 80, 'UN', 1), (@e, 92201, 1, 2, '0007', 'SUPORTE TÉCNICO EM INFORMÁTICA', 6, 6, 1, 150, 'UN', 1)",
+                new NpgsqlParameter("e", Empresa));
+            Executa("INSERT INTO caixa_movimento (empresa_id, uso, pedido, nota, modelo_nota, parcela, parcelas, tipo, valor, saldo, vencimento, data, status) VALUES (@e, 1, 92201, 0, 0, 1, 1, 1, 230, 230, @hoje, @hoje, false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
+            Form tela = Abre("Nt_06_00");
+            try
+            {
+                TextBox pedido = Campo<TextBox>(tela, "txtPesqPedido");
+                pedido.Text = "92201";
+                List<string> avisos = Respondendo(DialogResult.OK, () => Chama(tela, "txtPesqPedido_PreviewKeyDown", pedido, new PreviewKeyDownEventArgs(Keys.Enter)));
+                DataGridView servicos = Campo<DataGridView>(tela, "gridServicos");
+                Assert.True(servicos.Rows.Count == 2, string.Join("\n", avisos));
+                avisos.AddRange(Respondendo(DialogResult.OK, () => Chama(tela, "gridServicos_CellClick", servicos, new DataGridViewCellEventArgs(servicos.Columns["colExcluirProduto"].Index, -1))));
+                Assert.Equal(2, servicos.Rows.Count);
+                Campo<CheckBox>(tela, "ckGerarFinanceiro").Checked = true;
+                Campo<MaskedTextBox>(tela, "txtNumeroVendedor").Text = Campo<DataTable>(tela, "dtVendedores").Rows[0]["numero"].ToString();
+                avisos.AddRange(Respondendo(DialogResult.OK, () => Chama(tela, "tbrSalvarNF_Click", tela, EventArgs.Empty)));
+
+                DataTable itens = Consulta("SELECT codigo, produto, unitario FROM pedido_item WHERE empresa_id = @e AND uso = 1 AND pedido = 92201 ORDER BY item", new NpgsqlParameter("e", Empresa));
+                Assert.True(itens.Rows.Count == 2, string.Join("\n", avisos));
+                Assert.Equal("MÃO DE OBRA (HORA)", itens.Rows[0]["produto"]);
+                Assert.Equal(80.0, Convert.ToDouble(itens.Rows[0]["unitario"]), 2);
+                Assert.Equal("SUPORTE TÉCNICO EM INFORMÁTICA", itens.Rows[1]["produto"]);
+                Assert.Equal(150.0, Convert.ToDouble(itens.Rows[1]["unitario"]), 2);
+            }
+            finally
+            {
+                Fecha(tela);
+                Executa("DELETE FROM nota_item WHERE empresa_id = @e AND uso = 20 AND nota IN (SELECT nota FROM nota WHERE empresa_id = @e AND uso = 20 AND pedido = 92201)", new NpgsqlParameter("e", Empresa));
+                Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 20 AND pedido = 92201", new NpgsqlParameter("e", Empresa));
+                Executa("DELETE FROM caixa_movimento WHERE empresa_id = @e AND uso = 1 AND pedido = 92201", new NpgsqlParameter("e", Empresa));
+                Executa("DELETE FROM pedido_item WHERE empresa_id = @e AND uso = 1 AND pedido = 92201", new NpgsqlParameter("e", Empresa));
+                Executa("DELETE FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = 92201", new NpgsqlParameter("e", Empresa));
+            }
+        }
+
+        /// <summary>
         /// RPS batch sent (Ns_04_00 → Ns_04_50, Enviar): the contracted client's RPS is saved and sent through the monitor
         /// (Ns_04_20) to the tax authority's stand-in, which turns it into an NFS-e whose number and code are stored.
         /// </summary>
