@@ -1065,6 +1065,16 @@ namespace Tests
                 Assert.True(voltou.Rows.Count == 1, string.Join("\n", avisos));
                 Assert.Equal("FAB01", voltou.Rows[0]["cFabricante"]);
                 Assert.Equal(1, Convert.ToInt32(voltou.Rows[0]["item"]));
+
+                // opened again, the saved addition is removed (delete icon, Yes) and Salvar Dados hands back none
+                avisos = Janelas.NosDialogos(new Dictionary<string, Action<Form>> { { "Nt_02_10", d =>
+                {
+                    DataGridView adicoes = Campo<DataGridView>(d, "gridImportacaoAdicioanis");
+                    adicoes.CurrentCell = adicoes.Rows[0].Cells["nAdicaoDataGridViewTextBoxColumn"];
+                    Chama(d, "gridImportacao_CellClick", adicoes, new DataGridViewCellEventArgs(0, 0));
+                    Chama(d, "btnSalvaDados_Click", Campo<Control>(d, "btnSalvaDados"), EventArgs.Empty);
+                } } }, DialogResult.Yes, () => Chama(tela, "gridImportacao_CellClick", grade, new DataGridViewCellEventArgs(1, 0)));
+                Assert.True(voltou.Rows.Count == 0, string.Join("\n", avisos));
             }
             finally
             {
