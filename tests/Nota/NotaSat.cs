@@ -51,6 +51,8 @@ namespace Tests
                 Digita(tela, "txtAliquotaICMS", "0,00");
                 Digita(tela, "txtPercICMSPF", "0,00");
                 Digita(tela, "txtEmailContador", "contador@empresa.com.br");
+                // the SAT printer type left blank (its text erased) doesn't stop the save
+                Digita(tela, "cbTipoImpressoraSAT", "");
                 Button salvar = Campo<Button>(tela, "btnSalvaConfig");
                 ((TabControl)Campo<Control>(tela, "tabControl1")).SelectedTab = (TabPage)Campo<Control>(tela, "tabNFe");
                 Application.DoEvents();
