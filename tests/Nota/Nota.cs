@@ -1278,11 +1278,14 @@ namespace Tests
 
         /// <summary>
         /// Nota Fatura (Nt_06_00) of an existing order with two services: a click on the header of the delete column deletes no
-        /// line, and Salvar keeps each order item with its own service and price (not every item overwritten by the last line).
+        /// line, a service without a price in table 1 is added at zero with its own unit, and Salvar keeps each order item with
+        /// its own service and price (not every item overwritten by the last line).
         /// </summary>
         [Fact]
         public void NotaFaturaDoPedidoGravaCadaItemComSeuServico()
         {
+            Executa("INSERT INTO estoque (record_id, empresa_id, codigo, nome, tipo, unidade, codigo_servico) VALUES (92202, @e, '92202', 'VISITA TECNICA', 3, 2, 1401)",
+                new NpgsqlParameter("e", Empresa));
             Executa("INSERT INTO pedido (empresa_id, pedido, uso, em_uso, cliente_id, emissao, situacao, status, caixa, vendedor, total_pedido) VALUES (@e, 92201, 1, false, 3, @hoje, true, true, true, 0, 230)",
                 new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
             Executa("INSERT INTO pedido_item (empresa_id, pedido, uso, item, codigo, produto, estoque_id, produto_id, quantidade, unitario, unidade, unidade_nro) VALUES " +
@@ -1300,16 +1303,30 @@ namespace Tests
                 Assert.True(servicos.Rows.Count == 2, string.Join("\n", avisos));
                 avisos.AddRange(Respondendo(DialogResult.OK, () => Chama(tela, "gridServicos_CellClick", servicos, new DataGridViewCellEventArgs(servicos.Columns["colExcluirProduto"].Index, -1))));
                 Assert.Equal(2, servicos.Rows.Count);
+                avisos.AddRange(NosDialogos(new Dictionary<string, Action<Form>> { { "Re_05_00", d =>
+                    {
+                        Campo<RadioButton>(d, "radioCodigo").Checked = true;
+                        Campo<RadioButton>(d, "rbExatamente").Checked = true;
+                        Campo<TextBox>(d, "txtPesquisa").Text = "92202";
+                        Chama(d, "btnFiltrar_Click", d, EventArgs.Empty);
+                        DataGridView grade = Campo<DataGridView>(d, "grid31");
+                        grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                        Chama(tela, "gridbusca_DoubleClick", grade, EventArgs.Empty);
+                    } } }, () => Chama(tela, "btnLocServico_Click", tela, EventArgs.Empty)));
+                Assert.True(servicos.Rows.Count == 3, string.Join("\n", avisos));
                 Campo<CheckBox>(tela, "ckGerarFinanceiro").Checked = true;
                 Campo<MaskedTextBox>(tela, "txtNumeroVendedor").Text = Campo<DataTable>(tela, "dtVendedores").Rows[0]["numero"].ToString();
                 avisos.AddRange(Respondendo(DialogResult.OK, () => Chama(tela, "tbrSalvarNF_Click", tela, EventArgs.Empty)));
 
-                DataTable itens = Consulta("SELECT codigo, produto, unitario FROM pedido_item WHERE empresa_id = @e AND uso = 1 AND pedido = 92201 ORDER BY item", new NpgsqlParameter("e", Empresa));
-                Assert.True(itens.Rows.Count == 2, string.Join("\n", avisos));
+                DataTable itens = Consulta("SELECT codigo, produto, unitario, unidade, unidade_nro FROM pedido_item WHERE empresa_id = @e AND uso = 1 AND pedido = 92201 ORDER BY item", new NpgsqlParameter("e", Empresa));
+                Assert.True(itens.Rows.Count == 3, string.Join("\n", avisos));
                 Assert.Equal("MÃO DE OBRA (HORA)", itens.Rows[0]["produto"]);
                 Assert.Equal(80.0, Convert.ToDouble(itens.Rows[0]["unitario"]), 2);
                 Assert.Equal("SUPORTE TÉCNICO EM INFORMÁTICA", itens.Rows[1]["produto"]);
                 Assert.Equal(150.0, Convert.ToDouble(itens.Rows[1]["unitario"]), 2);
+                Assert.Equal(0.0, Convert.ToDouble(itens.Rows[2]["unitario"]), 2);
+                Assert.Equal("CX", itens.Rows[2]["unidade"]);
+                Assert.Equal(2, Convert.ToInt32(itens.Rows[2]["unidade_nro"]));
             }
             finally
             {
@@ -1319,6 +1336,7 @@ namespace Tests
                 Executa("DELETE FROM caixa_movimento WHERE empresa_id = @e AND uso = 1 AND pedido = 92201", new NpgsqlParameter("e", Empresa));
                 Executa("DELETE FROM pedido_item WHERE empresa_id = @e AND uso = 1 AND pedido = 92201", new NpgsqlParameter("e", Empresa));
                 Executa("DELETE FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = 92201", new NpgsqlParameter("e", Empresa));
+                Executa("DELETE FROM estoque WHERE record_id = 92202");
             }
         }
 
