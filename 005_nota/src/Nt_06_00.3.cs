@@ -407,7 +407,7 @@ namespace nota
             return "INSERT INTO caixa_movimento(empresa_id, caixa_id,tipo,vencimento,pedido,uso,parcela,parcelas,cnpj_cic,valor," +
                         "auxiliar,diversos_id,nome_conta, hora,nota,cupom,data,status,numero,nrocomum, titulo,modelo_nota,historico, banco, agencia,conta,cheque) VALUES( " +
                         Empresa + "," + caixa_id + "," + tipo + ",'" + vencimento + "'," + Pedido + ",1," + parcela + "," + dtFinanceiro.Rows.Count + ",'" + padrao.utilitarios.RetornaNumeros(lblCNPJTomador.Text) +
-                        "'," + total.ToString().Replace(".", "").Replace(",", ".") + "," + auxiliar + ",'" + id_destinatario + "','" + (lblNomeTomador.Text.Length >50 ? lblNomeTomador.Text.Substring(0,50) : lblNomeTomador.Text).Replace("'", "''") + "','" + DateTime.Now.ToString("hh:mm") + "'," + nota + "," + cupom + ",'" + DateTime.Now + "',false," + nrocomum + "," + nrocomum
+                        "'," + total.ToString().Replace(".", "").Replace(",", ".") + "," + auxiliar + ",'" + id_destinatario + "','" + (lblNomeTomador.Text.Length >50 ? lblNomeTomador.Text.Substring(0,50) : lblNomeTomador.Text).Replace("'", "''") + "','" + DateTime.Now.ToString("HH:mm") + "'," + nota + "," + cupom + ",'" + DateTime.Now + "',false," + nrocomum + "," + nrocomum
                         + "," + titulo + ",20,1, '" + banco.Replace("'", "''") + "','" + agencia.Replace("'", "''") + "','" + conta.Replace("'", "''") + "','" + cheque.Replace("'", "''") + "')";
         }
         public double PegaTotalForma(int forma)
