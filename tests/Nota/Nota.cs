@@ -1123,6 +1123,16 @@ namespace Tests
                 Assert.Equal(0, Convert.ToInt32(linhas.Rows[0]["item_produto"]));
                 Assert.Equal(0.0, Convert.ToDouble(linhas.Rows[0]["qExport"]));
                 Assert.Equal(300, Campo<Panel>(tela, "pnExportacao").Height);
+
+                // per product, on a note without items (no product to tie a row to), Adicionar adds no row
+                CheckBox porProduto = Campo<CheckBox>(tela, "ckPorProdExp");
+                porProduto.Checked = true;
+                avisos = Respondendo(DialogResult.OK, () =>
+                {
+                    Chama(tela, "ckPorProdExp_Click", porProduto, EventArgs.Empty);
+                    Chama(tela, "btnAddExp_Click", Campo<Control>(tela, "btnAddExp"), EventArgs.Empty);
+                });
+                Assert.True(linhas.Rows.Count == 0, string.Join("\n", avisos));
             }
             finally
             {
