@@ -1270,8 +1270,17 @@ namespace Tests
                             Chama(tela, "gridbusca_DoubleClick", grade, EventArgs.Empty);
                         } },
                 }, () => Chama(tela, "tbrNovo_Click", tela, EventArgs.Empty));
-                Campo<CheckBox>(tela, "ckGerarFinanceiro").Checked = true;
                 Campo<MaskedTextBox>(tela, "txtNumeroVendedor").Text = Campo<DataTable>(tela, "dtVendedores").Rows[0]["numero"].ToString();
+                // with a payment plan to the till and the till's dialog (Pa_08_00) closed without opening one, nothing is saved
+                DataTable plano = Campo<DataTable>(tela, "dtFinanceiro");
+                plano.Rows.Add(plano.Columns.Cast<DataColumn>().Select(c => c.ColumnName == "parcela" ? (object)(short)1 : c.ColumnName == "vencimento" ? (object)DateTime.Today
+                    : c.ColumnName == "valor" ? (object)150.0 : c.ColumnName == "tipo" ? (object)1 : c.ColumnName == "tipo_string" ? "DINHEIRO" : c.ColumnName == "auxiliar" ? (object)0 : DBNull.Value).ToArray());
+                List<string> semCaixa = Respondendo(DialogResult.OK, () => Chama(tela, "tbrSalvarNF_Click", tela, EventArgs.Empty));
+                Assert.True(Consulta("SELECT 1 FROM nota WHERE empresa_id = @e AND uso = 20 AND nota = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", ultimo + 1)).Rows.Count == 0,
+                    string.Join("\n", semCaixa));
+                Assert.Contains(semCaixa, a => a.Contains("Caixa não Aberto"));
+                plano.Rows.Clear();
+                Campo<CheckBox>(tela, "ckGerarFinanceiro").Checked = true;
                 avisos.AddRange(Respondendo(DialogResult.OK, () => Chama(tela, "tbrSalvarNF_Click", tela, EventArgs.Empty)));
 
                 DataTable nf = Consulta("SELECT n.cliente_id, n.total, i.produto FROM nota n JOIN nota_item i ON i.empresa_id = n.empresa_id AND i.uso = n.uso AND i.nota = n.nota " +
