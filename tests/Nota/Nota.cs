@@ -436,7 +436,20 @@ namespace Tests
             {
                 Fecha(tela);
             }
-            tela = Abre("Nt_03_00");
+            // opened again by a company whose e-mail was never configured (no parameter 58 row, parameter 35 there)
+            DataTable email = Consulta("SELECT * FROM empresa_parametro WHERE empresa_id = @e AND item = 58", new NpgsqlParameter("e", Empresa));
+            Executa("DELETE FROM empresa_parametro WHERE empresa_id = @e AND item = 58", new NpgsqlParameter("e", Empresa));
+            try
+            {
+                tela = Abre("Nt_03_00");
+            }
+            finally
+            {
+                foreach (DataRow linha in email.Rows)
+                    Executa("INSERT INTO empresa_parametro (" + string.Join(", ", email.Columns.Cast<DataColumn>().Select(c => c.ColumnName)) + ") VALUES (" +
+                        string.Join(", ", email.Columns.Cast<DataColumn>().Select(c => "@" + c.ColumnName)) + ")",
+                        email.Columns.Cast<DataColumn>().Select(c => new NpgsqlParameter(c.ColumnName, linha[c])).ToArray());
+            }
             try
             {
                 Assert.Equal("5102", Campo<TextBox>(tela, "txtCFOP").Text);
