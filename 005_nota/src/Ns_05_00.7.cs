@@ -201,8 +201,8 @@ namespace nota
                         ns_05_00.txtValorISS.Text = Convert.ToDouble(dtConsulta.Rows[0]["iss"]).ToString("n2");
                         ns_05_00.txtAliquotaPIS.Text = Convert.ToDouble(dtConsulta.Rows[0]["Peso_bruto"]).ToString("n2");
                         ns_05_00.txtValorPIS.Text = Convert.ToDouble(dtConsulta.Rows[0]["pis"]).ToString("n2");
-                        ns_05_00.txtAliquotaCofins.Text = Convert.ToDouble(dtConsulta.Rows[0]["cofins"]).ToString("n2");
-                        ns_05_00.txtValorCofins.Text = Convert.ToDouble(dtConsulta.Rows[0]["Peso_liquido"]).ToString("n2");
+                        ns_05_00.txtAliquotaCofins.Text = Convert.ToDouble(dtConsulta.Rows[0]["Peso_liquido"]).ToString("n2");
+                        ns_05_00.txtValorCofins.Text = Convert.ToDouble(dtConsulta.Rows[0]["cofins"]).ToString("n2");
                         ns_05_00.txtAliquotaIRRF.Text = Convert.ToDouble(dtConsulta.Rows[0]["Irrf"]).ToString("n2");
                         ns_05_00.txtValorIRRF.Text = Convert.ToDouble(dtConsulta.Rows[0]["imposto_renda"]).ToString("n2");
                         ns_05_00.txtAliquotaInss.Text = Convert.ToDouble(dtConsulta.Rows[0]["aliquota_inss"]).ToString("n2");
