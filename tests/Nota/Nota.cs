@@ -757,6 +757,43 @@ namespace Tests
         }
 
         /// <summary>
+        /// NFS-e monitor (Ns_04_00 → Ns_04_20): a click on the header of the Enviar column, with an RPS not yet sent as the
+        /// current row, sends nothing (no lot number is taken, nothing is stored on the RPS, no message).
+        /// </summary>
+        [Fact]
+        public void MonitorDeNFSeNaoEnviaORpsPeloCabecalho()
+        {
+            Sefaz.Prepara();
+            Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 12 AND nota = 92001", new NpgsqlParameter("e", Empresa));
+            Executa("INSERT INTO nota (empresa_id, nota, numero, serie, uso, modelo_nota, data_emissao, cliente_id, total, status, estornada) VALUES (@e, 92001, 0, '1', 12, 12, @hoje, 3, 950, true, false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
+            string lote = Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 50", new NpgsqlParameter("e", Empresa)).Rows[0][0].ToString();
+            Form tela = Abre("Ns_04_00");
+            try
+            {
+                Chama(tela, "tbrMonitor_Click", tela, EventArgs.Empty);
+                Form monitor = nota.Ns_04_20.ns_04_20;
+                Campo<ToolStripComboBox>(monitor, "cbTipoPesquisa").SelectedIndex = 1;
+                Campo<ToolStripTextBox>(monitor, "txtBusca").Text = "92001";
+                Respondendo(DialogResult.OK, () => Chama(monitor, "btnPesquisar_Click", monitor, EventArgs.Empty));
+                DataGridView grade = Campo<DataGridView>(monitor, "grid_monitoracao");
+                grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                // the click on a column header, as the grid raises it on Windows (row -1); Mono raises only ColumnHeaderMouseClick
+                var avisos = Respondendo(DialogResult.Yes, () => Chama(monitor, "grid_monitoracao_CellClick", grade, new DataGridViewCellEventArgs(grade.Columns["colEnviar"].Index, -1)));
+                Assert.Empty(avisos);
+                DataTable rps = Consulta("SELECT lote_nfe, recibo_nfe, motivo_erro_retorno_nfe FROM nota WHERE empresa_id = @e AND uso = 12 AND nota = 92001", new NpgsqlParameter("e", Empresa));
+                Assert.Equal("", rps.Rows[0]["lote_nfe"].ToString() + rps.Rows[0]["recibo_nfe"] + rps.Rows[0]["motivo_erro_retorno_nfe"]);
+                Assert.Equal(lote, Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 50", new NpgsqlParameter("e", Empresa)).Rows[0][0].ToString());
+            }
+            finally
+            {
+                if (nota.Ns_04_20.ns_04_20 != null && !nota.Ns_04_20.ns_04_20.IsDisposed) Fecha(nota.Ns_04_20.ns_04_20);
+                Fecha(tela);
+                Executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 12 AND nota = 92001", new NpgsqlParameter("e", Empresa));
+            }
+        }
+
+        /// <summary>
         /// CT-e correction letter (Cp_03_00): for a CT-e saved and sent from Cp_01_00 (authorized by the stand-in), a new
         /// value of one of its fields (ide/natOp) is sent as a correction event and accepted.
         /// </summary>
