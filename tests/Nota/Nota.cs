@@ -693,6 +693,45 @@ namespace Tests
         }
 
         /// <summary>
+        /// Help centre (Nt_01_00): Salvar keeps each answer of a question that has two; Excluir, after a question with answers
+        /// and then one without answers are picked in the grid, deletes the one picked last.
+        /// </summary>
+        [Fact]
+        public void CentralDeAjudaGuardaAsRespostasEExcluiAPerguntaEscolhida()
+        {
+            Executa("DELETE FROM mensagens WHERE empresa_id = 1 AND tipo = '6' AND sequencia IN (92000, 92001)");
+            Executa("INSERT INTO mensagens (empresa_id, tipo, modelo_nota, sequencia, numero, descricao) VALUES (1, 6, 0, 92000, 0, 'TESTE PERGUNTA COM DUAS RESPOSTAS'), " +
+                "(1, 6, 0, 92000, 1, 'TESTE RESPOSTA UM'), (1, 6, 0, 92000, 2, 'TESTE RESPOSTA DOIS'), (1, 6, 0, 92001, 0, 'TESTE PERGUNTA SEM RESPOSTA')");
+            Func<int, string[]> textos = sequencia => Consulta("SELECT descricao FROM mensagens WHERE empresa_id = 1 AND tipo = '6' AND sequencia = @s ORDER BY numero",
+                new NpgsqlParameter("s", sequencia)).Rows.Cast<DataRow>().Select(r => r["descricao"].ToString()).ToArray();
+            Form tela = Abre("Nt_01_00");
+            try
+            {
+                var avisos = Respondendo(DialogResult.OK, () =>
+                {
+                    Campo<DataSet>(tela, "ds").Tables["cabecalho"].Select("sequencia = 92000")[0]["descricao"] = "TESTE PERGUNTA COM DUAS RESPOSTAS?";
+                    Chama(tela, "btn_salvar_Click", tela, EventArgs.Empty);
+                });
+                Assert.Contains(avisos, a => a.Contains("Dados salvos com sucesso"));
+                Assert.Equal(new[] { "TESTE PERGUNTA COM DUAS RESPOSTAS?", "TESTE RESPOSTA UM", "TESTE RESPOSTA DOIS" }, textos(92000));
+                if (!tela.IsDisposed) Fecha(tela);
+
+                tela = Abre("Nt_01_00");
+                DataGridView grade = Campo<DataGridView>(tela, "grid31");
+                foreach (int sequencia in new[] { 92000, 92001 })
+                    grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells[1].Value) == sequencia).Cells[0];
+                Respondendo(DialogResult.OK, () => Chama(tela, "btn_excluir_cabecalho_Click", tela, EventArgs.Empty));
+                Assert.Empty(textos(92001));
+                Assert.Equal(3, textos(92000).Length);
+            }
+            finally
+            {
+                if (!tela.IsDisposed) Fecha(tela);
+                Executa("DELETE FROM mensagens WHERE empresa_id = 1 AND tipo = '6' AND sequencia IN (92000, 92001)");
+            }
+        }
+
+        /// <summary>
         /// NFC-e (Nt_08_00 → Nt_08_20): a note typed by its number loads with its item and client, and its payment plan
         /// opens over the note's totals (no discount, freight, insurance or other costs typed: zero).
         /// </summary>
