@@ -616,6 +616,9 @@ namespace Tests
             Form tela = Abre("Ns_05_10");
             try
             {
+                // a double-click on a column header of the still empty grid (row -1, as the grid raises it on Windows) opens nothing
+                Chama(tela, "gridPesquisaRps_CellDoubleClick", Campo<DataGridView>(tela, "gridPesquisaRps"), new DataGridViewCellEventArgs(0, -1));
+                Assert.False(tela.IsDisposed);
                 Campo<RadioButton>(tela, "rbPrestador").Checked = true;
                 NoDialogo("Ge_63_00", d =>
                 {
