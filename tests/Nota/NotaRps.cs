@@ -16,6 +16,11 @@ namespace Tests
     {
         private static int Empresa { get { return Mestre.Properties.Settings.Default.SettingEmpresa; } }
 
+        private static void Executa(string sql, params NpgsqlParameter[] p)
+        {
+            new Mestre.classes.comandos_sql().RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(sql, p));
+        }
+
         private static int UltimoRps()
         {
             return Convert.ToInt32(Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 39", new NpgsqlParameter("e", Empresa)).Rows[0]["campo_valor"]);
@@ -156,6 +161,32 @@ namespace Tests
             finally
             {
                 Fecha(tela);
+            }
+        }
+
+        /// <summary>
+        /// RPS emission (Ns_01_00): a service whose LC 116 code (1.01, digits 101) begins the digits of another code of the
+        /// list (10.10, digits 1010) gets its own code as the RPS's municipal service.
+        /// </summary>
+        [Fact]
+        public void ServicoTemOProprioCodigoMunicipalQuandoOutroComecaComEle()
+        {
+            Sefaz.Prepara();
+            Executa("DELETE FROM servicos_lc116 WHERE record_id IN (92000, 92001)");
+            Executa("INSERT INTO servicos_lc116 (record_id, codigo, descricao) VALUES (92000, '1.01', 'Análise e desenvolvimento de sistemas'), (92001, '10.10', 'Agenciamento de transportes')");
+            Executa("UPDATE estoque SET codigo_servico = 101 WHERE empresa_id = @e AND codigo = '0005'", new NpgsqlParameter("e", Empresa));
+            Form tela = null;
+            try
+            {
+                tela = Abre("Ns_01_00");
+                EscolheServico(tela, "0005");
+                Assert.StartsWith("101 - ", Campo<ComboBox>(tela, "combo_servico_municipio").Text);
+            }
+            finally
+            {
+                if (tela != null) Fecha(tela);
+                Executa("UPDATE estoque SET codigo_servico = 1401 WHERE empresa_id = @e AND codigo = '0005'", new NpgsqlParameter("e", Empresa));
+                Executa("DELETE FROM servicos_lc116 WHERE record_id IN (92000, 92001)");
             }
         }
 
