@@ -2090,6 +2090,8 @@ namespace nota
         private void grid_monitoracao_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             grid_monitoracao.EndEdit();
+            if (e.RowIndex < 0)
+                return;
             int nota = Convert.ToInt32(Convert.ToInt32(grid_monitoracao.CurrentRow.Cells["nota"].Value));
             switch (grid_monitoracao.Columns[e.ColumnIndex].Name)
             {
