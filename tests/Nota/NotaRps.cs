@@ -133,6 +133,11 @@ namespace Tests
                 Assert.Equal((ultimo + 1).ToString(), Campo<Control>(tela, "txt_nota").Text.Trim());
                 DataTable notas = Campo<DataSet>(tela, "dts3").Tables["nota"];
                 Assert.Equal(ultimo + 1, Convert.ToInt32(notas.Rows.Cast<DataRow>().Single()["nota"]));
+
+                // the number cleared and the field left: nothing is loaded, and no error
+                Control numero = Campo<Control>(tela, "txt_nota");
+                numero.Text = "";
+                Assert.Empty(Respondendo(DialogResult.OK, () => Chama(tela, "txt_nota_Validating", numero, new System.ComponentModel.CancelEventArgs())));
             }
             finally
             {
