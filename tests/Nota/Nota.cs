@@ -16,7 +16,7 @@ namespace Tests
     {
         private static int Empresa { get { return Mestre.Properties.Settings.Default.SettingEmpresa; } }
 
-        private static void Executa(string sql, params NpgsqlParameter[] p)
+        internal static void Executa(string sql, params NpgsqlParameter[] p)
         {
             new Mestre.classes.comandos_sql().RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(sql, p));
         }

@@ -16,11 +16,6 @@ namespace Tests
     {
         private static int Empresa { get { return Mestre.Properties.Settings.Default.SettingEmpresa; } }
 
-        private static void Executa(string sql, params NpgsqlParameter[] p)
-        {
-            new Mestre.classes.comandos_sql().RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(sql, p));
-        }
-
         private static int UltimoRps()
         {
             return Convert.ToInt32(Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 39", new NpgsqlParameter("e", Empresa)).Rows[0]["campo_valor"]);
@@ -177,9 +172,9 @@ namespace Tests
         public void ServicoTemOProprioCodigoMunicipalQuandoOutroComecaComEle()
         {
             Sefaz.Prepara();
-            Executa("DELETE FROM servicos_lc116 WHERE record_id IN (92000, 92001)");
-            Executa("INSERT INTO servicos_lc116 (record_id, codigo, descricao) VALUES (92000, '1.01', 'Análise e desenvolvimento de sistemas'), (92001, '10.10', 'Agenciamento de transportes')");
-            Executa("UPDATE estoque SET codigo_servico = 101 WHERE empresa_id = @e AND codigo = '0005'", new NpgsqlParameter("e", Empresa));
+            Nota.Executa("DELETE FROM servicos_lc116 WHERE record_id IN (92000, 92001)");
+            Nota.Executa("INSERT INTO servicos_lc116 (record_id, codigo, descricao) VALUES (92000, '1.01', 'Análise e desenvolvimento de sistemas'), (92001, '10.10', 'Agenciamento de transportes')");
+            Nota.Executa("UPDATE estoque SET codigo_servico = 101 WHERE empresa_id = @e AND codigo = '0005'", new NpgsqlParameter("e", Empresa));
             Form tela = null;
             try
             {
@@ -190,8 +185,8 @@ namespace Tests
             finally
             {
                 if (tela != null) Fecha(tela);
-                Executa("UPDATE estoque SET codigo_servico = 1401 WHERE empresa_id = @e AND codigo = '0005'", new NpgsqlParameter("e", Empresa));
-                Executa("DELETE FROM servicos_lc116 WHERE record_id IN (92000, 92001)");
+                Nota.Executa("UPDATE estoque SET codigo_servico = 1401 WHERE empresa_id = @e AND codigo = '0005'", new NpgsqlParameter("e", Empresa));
+                Nota.Executa("DELETE FROM servicos_lc116 WHERE record_id IN (92000, 92001)");
             }
         }
 
