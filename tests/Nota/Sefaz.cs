@@ -310,6 +310,13 @@ namespace Tests
                 Assert.Equal(8, rpsSalvo.Rows[0]["protocolo_nfe"].ToString().Length);
                 DataTable monitor = Campo<DataTable>(nota.Ns_04_20.ns_04_20, "monitoracao");
                 Assert.Contains(monitor.Rows.Cast<DataRow>(), r => Convert.ToInt32(r["nota"]) == rps && r["situacao"].ToString() == "FECHADA");
+                // the NFS-e cancelled from the same screen: its request is signed once
+                TextBox pesquisa = Campo<TextBox>(tela, "txtPesqRPS");
+                pesquisa.Text = rps.ToString();
+                Chama(tela, "txtPesqPedido_PreviewKeyDown", pesquisa, new PreviewKeyDownEventArgs(Keys.Enter));
+                Respondendo(DialogResult.Yes, () => Chama(tela, "tbrCancelarRPS_Click", tela, EventArgs.Empty));
+                Assert.False(Convert.ToBoolean(Consulta("SELECT status FROM nota WHERE empresa_id = @e AND uso = 12 AND nota = @n",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", rps)).Rows[0][0]));
             }
             finally
             {
