@@ -173,7 +173,7 @@ namespace estoque
             {
                 mudou = false;
                 for (indice = 0; indice < dts2.empresa_grupo.Rows.Count; indice++)
-                    if (!colocado[indice] && dts2.empresa_grupo[indice]["filho"].ToString() != dts2.empresa_grupo.Rows[0]["record_id"].ToString() && ExisteTag(dts2.empresa_grupo[indice]["filho"].ToString(), tvGrupo.Nodes))
+                    if (!colocado[indice] && dts2.empresa_grupo[indice]["filho"].ToString() != dts2.empresa_grupo.Rows[0]["record_id"].ToString() && padrao.Ge_53_00.ExisteTag(dts2.empresa_grupo[indice]["filho"].ToString(), tvGrupo.Nodes))
                     {
                         Buscar(dts2.empresa_grupo[indice]["filho"].ToString(),
                                 dts2.empresa_grupo[indice]["numero"].ToString(),
@@ -182,15 +182,6 @@ namespace estoque
                         colocado[indice] = mudou = true;
                     }
             }
-        }
-
-        // True when some node, at any depth, has this Tag.
-        private bool ExisteTag(string valor, TreeNodeCollection nos)
-        {
-            foreach (TreeNode x in nos)
-                if (x.Tag.ToString() == valor || ExisteTag(valor, x.Nodes))
-                    return true;
-            return false;
         }
 
         private void Buscar(string valorProcurado, string nome, string componente, TreeNodeCollection treeview)

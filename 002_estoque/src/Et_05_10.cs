@@ -746,7 +746,7 @@ namespace estoque {
                 for (indice = 0; indice < dtEmpresaGrupo.Rows.Count; indice++) {
                     // A child whose parent row comes later in the sort order finds no parent node
                     // yet and waits for a later pass.
-                    if (!colocado[indice] && dtEmpresaGrupo.Rows[indice]["filho"].ToString() != dtEmpresaGrupo.Rows[0]["record_id"].ToString() && ExisteTag(dtEmpresaGrupo.Rows[indice]["filho"].ToString(), tvGrupo.Nodes)) {
+                    if (!colocado[indice] && dtEmpresaGrupo.Rows[indice]["filho"].ToString() != dtEmpresaGrupo.Rows[0]["record_id"].ToString() && padrao.Ge_53_00.ExisteTag(dtEmpresaGrupo.Rows[indice]["filho"].ToString(), tvGrupo.Nodes)) {
                         Buscar(dtEmpresaGrupo.Rows[indice]["filho"].ToString(), dtEmpresaGrupo.Rows[indice]["numero"].ToString(),
                                         dtEmpresaGrupo.Rows[indice]["record_id"].ToString(), tvGrupo.Nodes);//nodes
                         colocado[indice] = mudou = true;
@@ -754,15 +754,6 @@ namespace estoque {
                 }
             }
             tvGrupo.CollapseAll();
-        }
-
-        // True when some node, at any depth, has this Tag.
-        private bool ExisteTag(string valor, TreeNodeCollection nos)
-        {
-            foreach (TreeNode x in nos)
-                if (x.Tag.ToString() == valor || ExisteTag(valor, x.Nodes))
-                    return true;
-            return false;
         }
 
         /// <summary>

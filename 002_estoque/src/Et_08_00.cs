@@ -130,7 +130,7 @@ namespace estoque
                     // Every deeper row is attached under whatever node already has its parent's
                     // record_id as Tag. A child whose parent row sorts after it waits for a later
                     // pass.
-                    if (!colocado[indice] && dtGrupoProdutos.Rows[indice]["filho"].ToString() != dtGrupoProdutos.Rows[0]["record_id"].ToString() && ExisteTag(dtGrupoProdutos.Rows[indice]["filho"].ToString(), this.comboTree1.Arvore.Nodes))
+                    if (!colocado[indice] && dtGrupoProdutos.Rows[indice]["filho"].ToString() != dtGrupoProdutos.Rows[0]["record_id"].ToString() && global::padrao.Ge_53_00.ExisteTag(dtGrupoProdutos.Rows[indice]["filho"].ToString(), this.comboTree1.Arvore.Nodes))
                     {
                         Buscar(dtGrupoProdutos.Rows[indice]["filho"].ToString(), dtGrupoProdutos.Rows[indice]["numero"].ToString(),
                                 dtGrupoProdutos.Rows[indice]["record_id"].ToString(), this.comboTree1.Arvore.Nodes);
@@ -138,15 +138,6 @@ namespace estoque
                     }
                 }
             }
-        }
-
-        // True when some node, at any depth, has this Tag.
-        private bool ExisteTag(string valor, TreeNodeCollection nos)
-        {
-            foreach (TreeNode x in nos)
-                if (x.Tag.ToString() == valor || ExisteTag(valor, x.Nodes))
-                    return true;
-            return false;
         }
 
         /// <summary>

@@ -114,7 +114,7 @@ namespace estoque
                 mudou = false;
                 for (indice = 0; indice < dts2.empresa_grupo.Rows.Count; indice++)
                 {
-                    if (!colocado[indice] && dts2.empresa_grupo[indice]["filho"].ToString() != dts2.empresa_grupo.Rows[0]["record_id"].ToString() && ExisteTag(dts2.empresa_grupo[indice]["filho"].ToString(), tvGrupo.Nodes))
+                    if (!colocado[indice] && dts2.empresa_grupo[indice]["filho"].ToString() != dts2.empresa_grupo.Rows[0]["record_id"].ToString() && padrao.Ge_53_00.ExisteTag(dts2.empresa_grupo[indice]["filho"].ToString(), tvGrupo.Nodes))
                     {
                         Buscar(dts2.empresa_grupo[indice]["filho"].ToString(), dts2.empresa_grupo[indice]["numero"].ToString(), dts2.empresa_grupo[indice]["record_id"].ToString(), tvGrupo.Nodes);
                         colocado[indice] = mudou = true;
@@ -198,15 +198,6 @@ namespace estoque
 
         #endregion
         #region Arvore de grupos
-        // True when some node, at any depth, has this Tag.
-        private bool ExisteTag(string valor, TreeNodeCollection nos)
-        {
-            foreach (TreeNode x in nos)
-                if (x.Tag.ToString() == valor || ExisteTag(valor, x.Nodes))
-                    return true;
-            return false;
-        }
-
         /// <summary>
         /// Searches the whole tree depth-first for the node whose Tag equals valorProcurado and
         /// adds the child under it. Children are searched before their parent is compared, and

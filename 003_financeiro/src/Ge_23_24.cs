@@ -472,7 +472,7 @@ namespace financeiro
                 mudou = false;
                 for (indice = 0; indice < dtEmpresaGrupo.Rows.Count; indice++)
                 {
-                    if (!colocado[indice] && dtEmpresaGrupo.Rows[indice]["filho"].ToString() != dtEmpresaGrupo.Rows[0]["record_id"].ToString() && ExisteTag(dtEmpresaGrupo.Rows[indice]["filho"].ToString(), tvGrupo.Arvore.Nodes))
+                    if (!colocado[indice] && dtEmpresaGrupo.Rows[indice]["filho"].ToString() != dtEmpresaGrupo.Rows[0]["record_id"].ToString() && padrao.Ge_53_00.ExisteTag(dtEmpresaGrupo.Rows[indice]["filho"].ToString(), tvGrupo.Arvore.Nodes))
                     {
                         Buscar(dtEmpresaGrupo.Rows[indice]["filho"].ToString(), dtEmpresaGrupo.Rows[indice]["numero"].ToString(), dtEmpresaGrupo.Rows[indice]["record_id"].ToString(), tvGrupo.Arvore.Nodes);
                         colocado[indice] = mudou = true;
@@ -532,15 +532,6 @@ namespace financeiro
             if (Empresa != 3537)
                 return;
             Acrescenta_Consulta = ",(SELECT  SUM(pi.quantidade) as EmTransito  FROM pedido_item pi, pedido p WHERE  pi.empresa_id = p.empresa_id AND pi.pedido = p.pedido AND p.possui_cupom = true  AND p.uso = 7 AND pi.uso = p.uso and e.codigo = pi.codigo and e.empresa_id = pi.empresa_id) as EmTransito ";
-        }
-
-        // True when some node, at any depth, has this Tag.
-        private bool ExisteTag(string valor, TreeNodeCollection nos)
-        {
-            foreach (TreeNode x in nos)
-                if (x.Tag.ToString() == valor || ExisteTag(valor, x.Nodes))
-                    return true;
-            return false;
         }
 
         /// <summary>

@@ -465,7 +465,7 @@ namespace padrao
                 {
                     // Rows whose parent is the root were already added as first-level nodes above; the
                     // rest are placed under the node whose Tag equals their parent id.
-                    if (!colocado[indice] && dts2.empresa_grupo[indice]["filho"].ToString() != dts2.empresa_grupo.Rows[0]["record_id"].ToString() && ExisteTag(dts2.empresa_grupo[indice]["filho"].ToString(), tvGrupo.Nodes))
+                    if (!colocado[indice] && dts2.empresa_grupo[indice]["filho"].ToString() != dts2.empresa_grupo.Rows[0]["record_id"].ToString() && Ge_53_00.ExisteTag(dts2.empresa_grupo[indice]["filho"].ToString(), tvGrupo.Nodes))
                     {
                         Buscar(dts2.empresa_grupo[indice]["filho"].ToString(), dts2.empresa_grupo[indice]["numero"].ToString(), dts2.empresa_grupo[indice]["record_id"].ToString(), tvGrupo.Nodes);
                         colocado[indice] = mudou = true;
@@ -475,15 +475,6 @@ namespace padrao
 
         }
 
-
-        // True when some node, at any depth, has this Tag.
-        private bool ExisteTag(string valor, TreeNodeCollection nos)
-        {
-            foreach (TreeNode x in nos)
-                if (x.Tag.ToString() == valor || ExisteTag(valor, x.Nodes))
-                    return true;
-            return false;
-        }
 
         /// <summary>
         /// Walks the whole tree depth first and adds the new node under every node whose Tag

@@ -92,7 +92,7 @@ namespace padrao
                 mudou = false;
                 for (indice = 0; indice < dtGrupoProdutos.Rows.Count; indice++)
                 {
-                    if (!colocado[indice] && dtGrupoProdutos.Rows[indice]["filho"].ToString() != dtGrupoProdutos.Rows[0]["record_id"].ToString() && ExisteTag(dtGrupoProdutos.Rows[indice]["filho"].ToString(), cbGrupo.Arvore.Nodes))
+                    if (!colocado[indice] && dtGrupoProdutos.Rows[indice]["filho"].ToString() != dtGrupoProdutos.Rows[0]["record_id"].ToString() && Ge_53_00.ExisteTag(dtGrupoProdutos.Rows[indice]["filho"].ToString(), cbGrupo.Arvore.Nodes))
                     {
                         Buscar(dtGrupoProdutos.Rows[indice]["filho"].ToString(), dtGrupoProdutos.Rows[indice]["numero"].ToString(), dtGrupoProdutos.Rows[indice]["record_id"].ToString(), cbGrupo.Arvore.Nodes);
                         colocado[indice] = mudou = true;
@@ -160,15 +160,6 @@ namespace padrao
             {
                 gridbusca_DoubleClick(re_05_00.grid31, new EventArgs());
             }
-        }
-
-        // True when some node, at any depth, has this Tag.
-        private bool ExisteTag(string valor, TreeNodeCollection nos)
-        {
-            foreach (TreeNode x in nos)
-                if (x.Tag.ToString() == valor || ExisteTag(valor, x.Nodes))
-                    return true;
-            return false;
         }
 
         /// <summary>

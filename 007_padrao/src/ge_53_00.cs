@@ -130,7 +130,8 @@ namespace padrao
             
         }
 
-        private bool ExisteTag(string valor, TreeNodeCollection nos)
+        // True when some node, at any depth, has this Tag; the other group trees use it too.
+        internal static bool ExisteTag(string valor, TreeNodeCollection nos)
         {
             foreach (TreeNode x in nos)
             {
