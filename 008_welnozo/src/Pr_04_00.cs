@@ -75,6 +75,8 @@ namespace welnozo
                         EmpresaCliente_id = (int)dtEmpresa.Rows[0]["record_id"];
                         dtProdutos.Clear();
                         dtProdutos = sql_.RetornaDataSet("Select * FROM estoque WHERE empresa_id =" + dtEmpresa.Rows[0]["record_id"]).Tables[0];
+                        if (dsProdutos.Rows.Count > 0)
+                            VerificaCodigoRepetido();
 
                     }
                     else
@@ -145,8 +147,8 @@ namespace welnozo
         }
         /// <summary>
         /// Colours repeated rows red and sets the repetido flag on each. btnEspelhar is enabled
-        /// only when no row clashes with the target catalogue, or when the target has no products
-        /// at all.
+        /// only when no row clashes with the target catalogue, or when a chosen target has no
+        /// products at all.
         /// </summary>
         private void VerificaCodigoRepetido()
         {
@@ -162,9 +164,8 @@ namespace welnozo
                 // for the whole run.
                 for (int i = 0; i < grid31.RowCount; i++)
                 {
-                    // LIKE '%code%' is a substring match, so the code "12" is marked as repeated
-                    // when the target already has "123". An empty code matches every row.
-                    DataRow[] drcodigo = dtProdutos.Select("codigo LIKE '%" + grid31.Rows[i].Cells["codigo"].Value.ToString().Trim() + "%'");
+                    // The trimmed code must equal a target code exactly to count as repeated.
+                    DataRow[] drcodigo = dtProdutos.Select("TRIM(codigo) = '" + grid31.Rows[i].Cells["codigo"].Value.ToString().Trim().Replace("'", "''") + "'");
                     if (drcodigo.Length != 0)
                     {
                         grid31.Rows[i].DefaultCellStyle.BackColor = System.Drawing.Color.Red;
@@ -186,7 +187,8 @@ namespace welnozo
             }
             else
             {
-                btnEspelhar.Enabled = true;
+                espelhar = EmpresaCliente_id != 0;
+                btnEspelhar.Enabled = espelhar;
             }
 
         }
@@ -202,7 +204,7 @@ namespace welnozo
                 // CodigoProduto holds the code from when the cell was entered, before the edit.
                 // Price rows still carrying that old code get the new one, so the price table
                 // stays linked to its product.
-                DataRow[] drprecovenda = dsPrecoVenda.Select("codigo = '" + CodigoProduto + "'");
+                DataRow[] drprecovenda = dsPrecoVenda.Select("codigo = '" + CodigoProduto.Replace("'", "''") + "'");
                 for (int p = 0; p < drprecovenda.Count(); p++)
                 {
                     // This reset comes before each Find. When Find gets no match it returns -1,
@@ -279,6 +281,8 @@ namespace welnozo
                     }
                     catch (Exception ex)
                     {
+                        dts3.estoque.Clear();
+                        dts3.estoque_venda.Clear();
                         sqlPadrao_.relata_erros(this.Name, ex.Message, "btnEspelhar_Click()", ex.StackTrace);
                         MessageBox.Show(ex.Message);
                     }
@@ -308,10 +312,12 @@ namespace welnozo
         {
             if (grid31.Rows.Count > 0)
             {
-                // An empty code is not stored, so CodigoProduto keeps the last code that was not
-                // empty.
+                // An empty code is stored as empty, so CodigoProduto never keeps the code of an
+                // earlier row.
                 if (grid31.Rows[grid31.CurrentRow.Index].Cells["codigo"].Value.ToString().Trim().Length > 0)
                     CodigoProduto = grid31.Rows[grid31.CurrentRow.Index].Cells["codigo"].Value.ToString().Trim();
+                else
+                    CodigoProduto = string.Empty;
                 VerificaCodigoRepetido();
             }
         }
