@@ -332,7 +332,8 @@ namespace welnozo
         {
             long lRetorno = 0;
             //atualiza dados tabela empresa_menu_item
-            str_sql = "UPDATE empresa_menu_item SET status=" + disponivel_ + " WHERE empresa_id=" + EmpresaCliente_id + " AND menu_item= " + menu_item_;
+            str_sql = comandos_sql.ComParametros("UPDATE empresa_menu_item SET status=" + disponivel_ + " WHERE empresa_id=" + EmpresaCliente_id + " AND menu_item= " + menu_item_ +
+                      " AND usuario=@usuario", new Npgsql.NpgsqlParameter("usuario", txt_usuario.Text.Trim()));
 
             lRetorno = sql_.RetornaUpdate(str_sql);
             if (lRetorno == 0)
@@ -418,7 +419,7 @@ namespace welnozo
         }
         private void btn_enviaremail_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(ComboBox_email_adm.Text.Trim()))
+            if (string.IsNullOrEmpty(ComboBox_email_adm.Text.Trim()) || TableUsuarios.Rows.Count == 0)
                 MessageBox.Show("Selecione um e-mail !!!", "Aviso !!!", MessageBoxButtons.OK, MessageBoxIcon.Information);
             else
             {
