@@ -774,15 +774,15 @@ namespace welnozo
                                                     // The code must appear in the allowed IPI list. An
                                                     // unlisted value is cleared, which later produces a
                                                     // "cst_ipi inválida" error row instead of an insert.
-                                                    if (!itemPCCod.Contains(cst_ipi))
+                                                    if (!itemPCCod.Contains(cst_ipi.PadLeft(2, '0')))
                                                     {
                                                         cst_ipi = "";
                                                     }
                                                     else
                                                     {
-                                                        // Keeps the first two characters, so the cell needs
-                                                        // at least two.
-                                                        cst_ipi = cst_ipi.Substring(0, 2).PadLeft(2, '0');
+                                                        // Keeps the first two characters; a single digit
+                                                        // gets a leading zero, so "1" becomes "01".
+                                                        cst_ipi = cst_ipi.PadLeft(2, '0').Substring(0, 2);
                                                     }
                                                 }
 
@@ -804,13 +804,13 @@ namespace welnozo
                                                     // Text not found in the allowed list is cleared,
                                                     // which later produces a "cst_pis inválido" error
                                                     // row.
-                                                    if (!itemPCIPIPIS.Contains(cst_pis))
+                                                    if (!itemPCIPIPIS.Contains(cst_pis.PadLeft(2, '0')))
                                                     {
                                                         cst_pis = "";
                                                     }
                                                     else
                                                     {
-                                                        cst_pisCod = cst_pis.Substring(0, 2);
+                                                        cst_pisCod = cst_pis.PadLeft(2, '0').Substring(0, 2);
                                                         // Codes 49 to 98 are stored as the same two digits.
                                                         // Codes 01–04 and 06–09, and 99, are mapped to short
                                                         // codes by the switch below: for example "06"
@@ -880,13 +880,13 @@ namespace welnozo
                                                     // Same validation and mapping as PIS. A blank code
                                                     // defaults to "6", and an unlisted one is cleared
                                                     // and later reported as "cst_cofins inválido".
-                                                    if (!itemPCCofins.Contains(cst_cofins))
+                                                    if (!itemPCCofins.Contains(cst_cofins.PadLeft(2, '0')))
                                                     {
                                                         cst_cofins = "";
                                                     }
                                                     else
                                                     {
-                                                        cst_cofinsCod = cst_cofins.Substring(0, 2);
+                                                        cst_cofinsCod = cst_cofins.PadLeft(2, '0').Substring(0, 2);
                                                         // Codes 49 to 98 are kept as they are; the rest are
                                                         // mapped by the switch below in the same way as PIS.
                                                         if (Convert.ToInt32(cst_cofinsCod) > 48 & Convert.ToInt32(cst_cofinsCod) < 99)
@@ -1352,7 +1352,7 @@ namespace welnozo
                             // Caps the batch size at the number of queued commands. With 4
                             // commands and a batch size of 100, one batch of 4 is sent instead of
                             // asking GetRange for 100.
-                            if (registroPorVez > lista_comandos.Count)
+                            if (registroPorVez > lista_comandos.Count && lista_comandos.Count > 0)
                                 registroPorVez = lista_comandos.Count;
 
                             int indexReg = registroPorVez;
