@@ -46,9 +46,9 @@ namespace welnozo
 
                             int ultima_linha = Convert.ToInt32(dadosForm.Fim);
 
-                            // Excel cells are 1-based, and rows run from 1 up to Fim minus 1, so
-                            // row Fim itself is not read.
-                            for (int i = 1; i < ultima_linha; i++)
+                            // Excel cells are 1-based, and rows run from Inicio up to Fim, so
+                            // row Fim itself is read.
+                            for (int i = dadosForm.Inicio; i <= ultima_linha; i++)
                             {
 
                                 bool valida = false;
@@ -549,11 +549,10 @@ namespace welnozo
                                             }
 
                                         }
-                                        else if (dados_produtos.ck_csosn)
+                                        if (dados_produtos.ck_csosn)
                                         {
-                                            // The CSOSN is checked only when the entry CFOP check
-                                            // is turned off, because this branch is the else of
-                                            // that check.
+                                            // The CSOSN is checked whenever its own option is
+                                            // turned on, independently of the entry CFOP check.
                                             csosn = Convert.ToString(worksheet.Cells[i, int.Parse(dados_produtos.CSOSN_ICMS)].Value);
                                             if (string.IsNullOrEmpty(csosn))
                                             {
