@@ -209,8 +209,9 @@ namespace requisicao
                         // The second '|' segment of parameter 56's campo_string is ';'-separated
                         // mail settings in fixed positions: 0 SMTP host, 1 port, 2 sender, 3
                         // recipient, 4 user, 5 password, 6 SSL flag, 7 send-mail flag. If the text
-                        // has no '|', index 1 is out of range, and the outer catch then reports
-                        // the error and stops the rest of Shown.
+                        // has no '|', the mail settings are left as they are.
+                        if (parametroOutros.Length > 1)
+                        {
                         string[] parametroEmail = parametroOutros[1].Split(';');
                         this.txtSmtp.Text = parametroEmail[0].ToString();
                         this.txtEmail.Text = parametroEmail[2].ToString();
@@ -229,6 +230,7 @@ namespace requisicao
                         catch
                         {
 
+                        }
                         }
 
                         // The authorizer is an optional third '|' segment, so a two-segment string
@@ -371,7 +373,9 @@ namespace requisicao
                        }
                );
 
-                this.txtNumero.Text = Math.Round(Convert.ToDouble(txtNumero.Text), 0).ToString();
+                double numeroDigitado;
+                if (double.TryParse(txtNumero.Text, out numeroDigitado))
+                    this.txtNumero.Text = Math.Round(numeroDigitado, 0).ToString();
 
 
                 if (dtRequisicao.Rows.Count > 0)
