@@ -727,8 +727,8 @@ namespace requisicao
                 smtp.EnableSsl = ckSSL.Checked;
                 // An empty port field leaves port 0 set on the client.
                 smtp.Port = txtPorta.Text.Trim() != string.Empty ? Convert.ToInt32(txtPorta.Text.Trim()) : 0;
-                // The login uses the e-mail address as the user name; txtUsuario is not read here.
-                smtp.Credentials = new NetworkCredential(txtEmail.Text.Trim(), txtSenha.Text.Trim());
+                // The login uses txtUsuario as the user name, or the e-mail address when it is empty.
+                smtp.Credentials = new NetworkCredential(string.IsNullOrEmpty(txtUsuario.Text.Trim()) ? txtEmail.Text.Trim() : txtUsuario.Text.Trim(), txtSenha.Text.Trim());
                 smtp.Send(mensagem);
                 // The message is disposed only after a successful send; on an exception it is not
                 // disposed, so the attachment file can stay open.
