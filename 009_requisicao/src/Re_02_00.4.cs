@@ -139,7 +139,7 @@ namespace requisicao
                                     str_sql =
                                     "UPDATE  pedido_item  SET " +
                                             "atualizou_estoque = " + fechar.ToString() + ", " +
-                                            "centro_custo = " + dtRequisicaoItens.Rows[i]["Centro_custo"] + ", " +
+                                            "centro_custo = " + (string.IsNullOrEmpty(dtRequisicaoItens.Rows[i]["Centro_custo"].ToString()) ? "0" : dtRequisicaoItens.Rows[i]["Centro_custo"].ToString()) + ", " +
                                             "cfo = '" + TextoSql(dtRequisicaoItens.Rows[i]["Cfo"]) + "', " +
                                             "codigo = '" + TextoSql(dtRequisicaoItens.Rows[i]["Codigo"]) + "', " +
                                             "cofins = " + dtRequisicaoItens.Rows[i]["Cofins"].ToString().Replace(".", "").Replace(",", ".") + ", " +
