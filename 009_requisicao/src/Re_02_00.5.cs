@@ -24,7 +24,8 @@ namespace requisicao
                         txtQntdBarra.Text = "1";
                     }
 
-                    if (Convert.ToDouble(txtQntdBarra.Text) <= 0)
+                    double qtdBarra;
+                    if (!Double.TryParse(txtQntdBarra.Text, out qtdBarra) || qtdBarra <= 0)
                         txtQntdBarra.Text = "1";
 
                     //Primeiro procura no código de barras
@@ -125,7 +126,8 @@ namespace requisicao
                     txtCodigoBarras.Clear();
                     txtCodigoBarras.Focus();
 
-                    toolTip2.Active = false;
+                    if (dt.Rows.Count > 0)
+                        toolTip2.Active = false;
                     ColoreGrid();
 
                     btnNovoProduto.Enabled = true;
