@@ -197,7 +197,7 @@ namespace requisicao
         {
             InitializeComponent();
             // Novo runs before the static instance is set. CalculaDespesas reads the emission date
-            // through re_02_00, so that field must point at this form before any calculation.
+            // from this form's own picker.
             Novo();
             re_02_00 = this;
             this.Size = new Size(Ge_00_00.mestre.Width - 30, Ge_00_00.mestre.Height - 100);
@@ -331,7 +331,7 @@ namespace requisicao
                         txtPorta.Text = parm[1].ToString();
                         ckSSL.Checked = Convert.ToBoolean(parm[6].ToString());
                         txtUsuario.Text = parm[4].ToString();
-                        txtSenha.Text = parm[6].ToString();
+                        txtSenha.Text = parm[5].ToString();
                     }
                 }
                 if (rows.Length == 0)
@@ -501,7 +501,7 @@ namespace requisicao
         {
             try
             {
-                double quantidade_ = 0, total_parcela = 0, valor = 0, quantidade_centro = 0;
+                double quantidade_ = 0, total_parcela = 0, valor = 0, quantidade_centro = 0, total_distribuido = 0;
                 // The centre table is copied into the helper with its columns cleared first, so
                 // the merge takes dtCentroCusto's schema as-is.
                 compras.Co_07_17 pedido_ = new compras.Co_07_17(this.Name, 1);
@@ -568,14 +568,16 @@ namespace requisicao
                                     dtDespesas.Rows[linha]["valor"] = Convert.ToDouble(dtDespesas.Rows[linha]["valor"].ToString()) + Convert.ToDouble(dtRequisicaoItens.Rows[i]["total"].ToString());
                             }
                         }
+                        // Single quotes in the product code are doubled so the filter
+                        // expression stays valid. Without a split the table has no columns to filter on.
+                        if (dtCentroCusto.Rows.Count > 0)
+                            dtpecas_.RowFilter = "codigo_produto = '" + dtRequisicaoItens.Rows[i]["codigo"].ToString().Replace("'", "''") + "' and item = " + dtRequisicaoItens.Rows[i]["item"].ToString();
                         if (dtpecas_.ToTable().Rows.Count > 0)
                         {
+                            total_distribuido = total_distribuido + Convert.ToDouble(dtRequisicaoItens.Rows[i]["total"]);
                             quantidade_ = Convert.ToDouble(dtRequisicaoItens.Rows[i]["quantidade"]);
                             valor = 0;
                             total_parcela = Convert.ToDouble(dtRequisicaoItens.Rows[i]["total"]);
-                            // Single quotes in the product code are doubled so the filter
-                            // expression stays valid.
-                            dtpecas_.RowFilter = "codigo_produto = '" + dtRequisicaoItens.Rows[i]["codigo"].ToString().Replace("'", "''") + "' and item = " + dtRequisicaoItens.Rows[i]["item"].ToString();
                             for (int z = 0; z < dtpecas_.ToTable().Rows.Count; z++)
                             {
                                 total_parcela = Convert.ToDouble(dtRequisicaoItens.Rows[i]["total"]);
@@ -590,7 +592,7 @@ namespace requisicao
                                 centro["empresa_id"] = Empresa;
                                 centro["auxiliar"] = dtpecas_.ToTable().Rows[z]["auxiliar"].ToString();
                                 centro["valor"] = total_parcela;
-                                centro["data"] = re_02_00.dtEmissao.Value.Date;
+                                centro["data"] = this.dtEmissao.Value.Date;
                                 centro["tipo"] = 3;
                                 // The centre row is linked to the item through its estoque_id, not
                                 // through the requisition number.
@@ -622,12 +624,12 @@ namespace requisicao
                         dtDespesas.Rows[0]["valor"] = Convert.ToDouble(dtDespesas.Rows[0]["valor"].ToString()) + (total_ - total_despesa);
                 }
                 // The cost-centre shares were each rounded to two places, so they can drift from
-                // the total. For example, three shares of 33.33 give 99.99 against 100.00. The
+                // the total of the distributed items. For example, three shares of 33.33 give 99.99 against 100.00. The
                 // missing 0.01 is added to the first cost-centre row.
-                if (total_centro != total_)
+                if (total_centro != total_distribuido)
                 {
                     if (dtCentroCustoFinal.Rows.Count > 0)
-                        dtCentroCustoFinal.Rows[0]["valor"] = Convert.ToDouble(dtCentroCustoFinal.Rows[0]["valor"].ToString()) + (total_ - total_centro);
+                        dtCentroCustoFinal.Rows[0]["valor"] = Convert.ToDouble(dtCentroCustoFinal.Rows[0]["valor"].ToString()) + (total_distribuido - total_centro);
                 }
                 return "ok";
             }
