@@ -97,14 +97,14 @@ namespace requisicao
             // Previous results are cleared first, because Merge would otherwise add to them.
             dtPedido.Rows.Clear();
             // Merge with MissingSchemaAction.Add adds query columns that the designer table lacks,
-            // such as requisitante, total and observacao. Because observacao is grouped, a
-            // requisition whose items carry different observacao values yields one row per value.
+            // such as requisitante, total and observacao. The items' distinct observacao texts are
+            // joined, so each requisition yields a single row.
             dtPedido.Merge(ConsultaSQL.RetornaDataSet(" SELECT p.pedido, p.emissao, p.entrega, p.cliente_id, p.pedido_original as op, d.nome as requisitante, '' as grupo, p.itens, SUM(pi.quantidade * pi.unitario) as total,  " +
-                " (CASE WHEN p.situacao = false then 'Aberta' else 'Fechada' end) as situacao_x, pi.observacao  " +
+                " (CASE WHEN p.situacao = false then 'Aberta' else 'Fechada' end) as situacao_x, COALESCE(string_agg(DISTINCT NULLIF(pi.observacao, ''), ', '), MAX(pi.observacao)) as observacao  " +
                 " FROM pedido p, diversos d, pedido_item pi   " +
                 " WHERE  d.record_id = p.cliente_id  " +
                 " AND  p.uso = 3 AND p.empresa_id = " + Empresa + " AND p.pedido = pi.pedido AND pi.empresa_id = p.empresa_id AND pi.uso = p.uso AND p.cliente_id = d.record_id " + data + situacao + cliente +
-                " GROUP BY p.pedido, p.emissao,p.entrega,p.pedido_original,p.caixa, d.nome ,p.itens, p.situacao, p.cliente_id,p.empresa_id, pi.observacao " +
+                " GROUP BY p.pedido, p.emissao,p.entrega,p.pedido_original,p.caixa, d.nome ,p.itens, p.situacao, p.cliente_id,p.empresa_id " +
                 "   ORDER BY " + cbOrdem.SelectedValue).Tables[0], true, MissingSchemaAction.Add);
 
             for (int i = 0; i < dtPedido.Rows.Count; i++)
