@@ -156,6 +156,49 @@ namespace Tests
             }
         }
         /// <summary>
+        /// Client company set-up (Pr_05_00): ticking a web menu writes the client administrator's row only, not another user's;
+        /// then a client with parameters and no administrator sends no e-mail.
+        /// </summary>
+        [Fact]
+        public void ImplantacaoLiberaOMenuSoParaOAdministrador()
+        {
+            Mestre.classes.comandos_sql sql_ = new Mestre.classes.comandos_sql();
+            Action limpa = () => sql_.RetornaUpdate(new System.Collections.Generic.List<string> {
+                "DELETE FROM empresa_menu_item WHERE menu_item = 93601", "DELETE FROM menu_item WHERE record_id = 93601",
+                "DELETE FROM empresa_senhas WHERE usuario = 'ADM93601'", "DELETE FROM empresa_parametro WHERE item = 93601" });
+            limpa();
+            sql_.RetornaUpdate(new System.Collections.Generic.List<string> {
+                "INSERT INTO menu_item (record_id, mestre_id, descricao, programa, sistema, tipo, status) VALUES (93601, 1, 'MENU WEB 93601', '', 1, 0, TRUE)",
+                "INSERT INTO empresa_parametro (empresa_id, item, campo_valor, status) VALUES (5, 93601, 0, TRUE), (8, 93601, 0, TRUE)",
+                "INSERT INTO empresa_senhas (empresa_id, usuario, senha, tipo_usuario, menu_inicial) VALUES (5, 'ADM93601', 'S93601', 2, 1)",
+                "INSERT INTO empresa_menu_item (empresa_id, usuario, menu_item, status, mestre_id, disponivel) VALUES (5, 'USR93602', 93601, FALSE, 1, FALSE)" });
+            Form tela = Abre("Pr_05_00");
+            try
+            {
+                Control cnpj = Campo<Control>(tela, "txtCgcCic");
+                cnpj.Text = "60701190000104";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "txtCgcCic_Validating", cnpj, new System.ComponentModel.CancelEventArgs()));
+                DataGridView cadastros = Campo<DataGridView>(tela, "dataGridView_cadastro");
+                DataGridViewCell marca = cadastros.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == "MENU WEB 93601").Cells[1];
+                System.Drawing.Rectangle r_ = cadastros.GetCellDisplayRectangle(1, marca.RowIndex, false);
+                Janelas.Clica(cadastros, new System.Drawing.Point(r_.X + r_.Width / 2, r_.Y + r_.Height / 2), false);
+                DataTable linhas = Consulta("SELECT usuario, status FROM empresa_menu_item WHERE menu_item = 93601 ORDER BY usuario");
+                Assert.True(linhas.Rows.Count == 2, string.Join("\n", avisos));
+                Assert.Equal("ADM93601", linhas.Rows[0]["usuario"]);
+                Assert.True((bool)linhas.Rows[0]["status"]);
+                Assert.False((bool)linhas.Rows[1]["status"]);
+                cnpj.Text = "19131243000197";
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "txtCgcCic_Validating", cnpj, new System.ComponentModel.CancelEventArgs()));
+                avisos.AddRange(Respondendo(DialogResult.Yes, () => Chama(tela, "btn_enviaremail_Click", tela, EventArgs.Empty)));
+                Assert.Contains(avisos, a => a.Contains("Selecione um e-mail"));
+            }
+            finally
+            {
+                if (!tela.IsDisposed) Fecha(tela);
+                limpa();
+            }
+        }
+        /// <summary>
         /// Data transfer (Pr_01_00): the mirror company's rows (a product of Cadastros, an order of Pedidos, a title of
         /// Financeiro) are written for the client company.
         /// </summary>
