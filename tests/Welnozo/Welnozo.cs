@@ -481,5 +481,64 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>
+        /// Mirroring products (Pr_04_00): only a code equal to one of the chosen client's blocks the copy (T93601 beside
+        /// T936010), checked again when the client is changed; with no client chosen nothing is copied; a code typed into
+        /// a product without one, entered after another product, leaves the other product's price alone.
+        /// </summary>
+        [Fact]
+        public void EspelhamentoBloqueiaSoOsCodigosRepetidosDoClienteEscolhido()
+        {
+            Mestre.classes.comandos_sql sql_ = new Mestre.classes.comandos_sql();
+            Action limpa = () => sql_.RetornaUpdate(new System.Collections.Generic.List<string> {
+                "DELETE FROM estoque_venda WHERE codigo LIKE 'T9360%'", "DELETE FROM estoque WHERE codigo LIKE 'T9360%' OR nome = 'SEM CODIGO T93604'" });
+            limpa();
+            sql_.RetornaUpdate(new System.Collections.Generic.List<string> {
+                "INSERT INTO estoque (empresa_id, codigo, nome, unidade, quantidade, situacao) VALUES (4, 'T93601', 'PRODUTO ESPELHO', 1, 7, TRUE), (5, 'T936010', 'OUTRO', 1, 1, TRUE), (6, 'T93601', 'JA EXISTE', 1, 1, TRUE)",
+                "INSERT INTO estoque_venda (empresa_id, codigo, tabela, valor) VALUES (4, 'T93601', 1, 5.5)" });
+            var avisos = new System.Collections.Generic.List<string>();
+            Action<string[], Action<Form>> espelha = (clientes, naGrade) =>
+            {
+                Form tela = Abre("Pr_04_00");
+                try
+                {
+                    foreach (string c in clientes)
+                    {
+                        string campo = c == "45997418000153" ? "txtCgcEspelho" : "txtCgcCic";
+                        Campo<Control>(tela, campo).Text = c;
+                        avisos.AddRange(Respondendo(DialogResult.OK, () => Chama(tela, campo + "_Validating", Campo<Control>(tela, campo), new System.ComponentModel.CancelEventArgs())));
+                    }
+                    if (naGrade != null) naGrade(tela);
+                    avisos.AddRange(Respondendo(DialogResult.Yes, () => Chama(tela, "btnEspelhar_Click", tela, EventArgs.Empty)));
+                }
+                finally { if (!tela.IsDisposed) Fecha(tela); }
+            };
+            Func<int, int> copias = empresa => Consulta("SELECT * FROM estoque WHERE empresa_id = " + empresa + " AND codigo = 'T93601'").Rows.Count;
+            try
+            {
+                espelha(new[] { "60701190000104", "45997418000153" }, null);
+                Assert.True(copias(5) == 1, string.Join("\n", avisos));
+                espelha(new[] { "52998224725", "45997418000153", "33000167000101" }, null);
+                Assert.Equal(1, copias(6));
+                espelha(new[] { "45997418000153" }, null);
+                Assert.Equal(0, copias(0));
+                sql_.RetornaUpdate(new System.Collections.Generic.List<string> {
+                    "INSERT INTO estoque (empresa_id, codigo, nome, unidade, quantidade, situacao) VALUES (4, 'T93603', 'COM PRECO', 1, 1, TRUE), (4, '', 'SEM CODIGO T93604', 1, 1, TRUE)",
+                    "INSERT INTO estoque_venda (empresa_id, codigo, tabela, valor) VALUES (4, 'T93603', 1, 3.3)" });
+                espelha(new[] { "52998224725", "45997418000153" }, tela =>
+                {
+                    DataGridView grade = Campo<DataGridView>(tela, "grid31");
+                    Func<string, DataGridViewCell> celula = c => grade.Rows.Cast<DataGridViewRow>().First(r => r.Cells["codigo"].Value.ToString().Trim() == c).Cells["codigo"];
+                    grade.Focus();
+                    grade.CurrentCell = celula("T93603");
+                    grade.CurrentCell = celula("");
+                    grade.BeginEdit(true);
+                    avisos.AddRange(Respondendo(DialogResult.OK, () => Janelas.Digita("T93604{ENTER}")));
+                });
+                Assert.True(Consulta("SELECT * FROM estoque WHERE empresa_id = 3 AND codigo = 'T93604'").Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(1, Consulta("SELECT * FROM estoque_venda WHERE empresa_id = 3 AND codigo = 'T93603'").Rows.Count);
+            }
+            finally { limpa(); }
+        }
     }
 }
