@@ -57,9 +57,10 @@ namespace welnozo
 
                             int topcliente = 0;
 
-                            // Rows 1 up to, but not including, the number in txt_finalizar are
-                            // read. With 100 entered, rows 1–99 are imported.
-                            for (int i = 1, idlinha = int.Parse(txt_finalizar.Text); i < idlinha; i++)
+                            // Rows from txt_linha (1 when blank) up to and including the number in
+                            // txt_finalizar are read, as Validar checks them. With 2 and 100 entered,
+                            // rows 2–100 are imported.
+                            for (int i = string.IsNullOrEmpty(txt_linha.Text) ? 1 : int.Parse(txt_linha.Text), idlinha = int.Parse(txt_finalizar.Text); i <= idlinha; i++)
                             {
 
 
