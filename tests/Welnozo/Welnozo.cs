@@ -409,6 +409,121 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>Pr_11_00: opens the sheet file as the user does (the file dialog's Open).</summary>
+        private static void AbrePlanilhaDoPr_11_00(Form tela, string planilha)
+        {
+            Campo<OpenFileDialog>(tela, "openFileDialog").FileName = planilha;
+            Func<Control, Button> abrir = null;
+            abrir = c => c.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Open") ?? c.Controls.Cast<Control>().Select(abrir).FirstOrDefault(b => b != null);
+            var avisos = NoDialogo("", dialogo => abrir(dialogo).PerformClick(), () => Chama(tela, "btn_importar_excel_Click", tela, EventArgs.Empty));
+            ComboBox folhas = Campo<ComboBox>(tela, "cb_planilha");
+            Assert.True(folhas.Items.Count == 1, string.Join("\n", avisos));
+            folhas.Text = folhas.Items[0].ToString();
+        }
+
+        /// <summary>Pr_11_00: clicks Validar and waits for the check (a background worker); returns the error grid's rows as "line:error".</summary>
+        private static string ValidaPlanilhaDoPr_11_00(Form tela)
+        {
+            Campo<Button>(tela, "btnValidar").PerformClick();
+            System.ComponentModel.BackgroundWorker validacao = Campo<System.ComponentModel.BackgroundWorker>(tela, "backgroundWorker1");
+            DateTime limite = DateTime.Now.AddSeconds(60);
+            while (validacao.IsBusy && DateTime.Now < limite)
+                Application.DoEvents();
+            Assert.False(validacao.IsBusy, "a validação não terminou");
+            Application.DoEvents();
+            return string.Join(" | ", Campo<DataTable>(tela, "dt_erro").Rows.Cast<DataRow>().Select(r => r["linha"] + ":" + r["erro"]));
+        }
+
+        /// <summary>
+        /// Spreadsheet import of clients (Pr_11_00) from start row 2 to last row 3 of a sheet with a header: Validar checks rows 2
+        /// and 3 (row 2's CEP is short) and not the header, and Importar registers the client of row 3, the last row.
+        /// </summary>
+        [Fact]
+        public void ImportacaoDePlanilhaLeDaLinhaInicialAteAUltima()
+        {
+            Mestre.classes.comandos_sql sql_ = new Mestre.classes.comandos_sql();
+            string cnpjs = "('93701000000108', '93702000000114')";
+            Action limpa = () => sql_.RetornaUpdate(new System.Collections.Generic.List<string> {
+                "DELETE FROM empresa_clientes WHERE cliente_id IN (SELECT record_id FROM diversos WHERE cgc_cic IN " + cnpjs + ")",
+                "DELETE FROM diversos_enderecos WHERE empresa_id IN (SELECT record_id FROM diversos WHERE cgc_cic IN " + cnpjs + ")",
+                "DELETE FROM diversos_contatos WHERE empresa_id IN (SELECT record_id FROM diversos WHERE cgc_cic IN " + cnpjs + ")",
+                "DELETE FROM diversos WHERE cgc_cic IN " + cnpjs });
+            limpa();
+            string planilha = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "clientes_linhas_pr_11_00.csv");
+            System.IO.File.WriteAllText(planilha, "CNPJ;NOME;IE;CEP;ENDERECO;NUMERO;COMPLEMENTO;BAIRRO;UF;CIDADE;TELEFONE;EMAIL;DDD\n" +
+                "93.701.000/0001-08;CEP CURTO LTDA;;130;RUA UM;1;;CENTRO;SP;CAMPINAS;;;\n" +
+                "93.702.000/0001-14;ULTIMA LINHA LTDA;;13010-000;RUA DOIS;2;;CENTRO;SP;CAMPINAS;;;\n");
+            Form tela = Abre("Pr_11_00");
+            try
+            {
+                AbrePlanilhaDoPr_11_00(tela, planilha);
+                string[] campos = { "txt_cnpj_cpf", "txt_nome", "txt_ie", "txt_cep", "txt_endereco", "txt_numero", "txt_complemento", "txt_bairro", "txt_uf", "txt_cidade", "txt_telefone", "txt_email", "txt_ddd" };
+                for (int i = 0; i < campos.Length; i++)
+                    Campo<TextBox>(tela, campos[i]).Text = (i + 1).ToString();
+                Campo<TextBox>(tela, "txt_linha").Text = "2";
+                Campo<TextBox>(tela, "txt_finalizar").Text = "3";
+                Campo<TextBox>(tela, "txt_empresa_id").Text = Mestre.Properties.Settings.Default.SettingEmpresa.ToString();
+                Campo<ComboBox>(tela, "cb_tipo").SelectedValue = 1;
+                Assert.Equal("2:CEP Inválido", ValidaPlanilhaDoPr_11_00(tela));
+                var avisos = Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btn_importar").PerformClick());
+                Assert.True(Consulta("SELECT d.nome FROM diversos d JOIN empresa_clientes ec ON ec.cliente_id = d.record_id AND ec.empresa_id = 1 " +
+                    " WHERE d.cgc_cic = '93702000000114'").Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(0, Consulta("SELECT 1 FROM diversos WHERE cgc_cic = '93701000000108'").Rows.Count);
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+
+        /// <summary>
+        /// Spreadsheet import of products (Pr_11_00): with CFOP de entrada and CSOSN both checked, Validar reports the row's
+        /// unknown CSOSN; the import takes CST PIS and COFINS written with one digit ("1" for 01, stored as 1); imported again,
+        /// the product already exists, nothing is sent and the screen says so.
+        /// </summary>
+        [Fact]
+        public void ImportacaoDePlanilhaDeProdutosValidaOCsosnEAceitaCstDeUmDigito()
+        {
+            Mestre.classes.comandos_sql sql_ = new Mestre.classes.comandos_sql();
+            Action limpa = () => sql_.RetornaUpdate(new System.Collections.Generic.List<string> {
+                "DELETE FROM estoque_venda WHERE codigo = '93701'", "DELETE FROM estoque WHERE codigo = '93701'" });
+            limpa();
+            // the company's tax regime (parameter 35) as seeded, 3: another test may leave it otherwise
+            object regime = Consulta("SELECT campo_valor FROM empresa_parametro WHERE item = 35 AND empresa_id = 1").Rows[0][0];
+            sql_.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = 3 WHERE item = 35 AND empresa_id = 1");
+            string planilha = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "produtos_pr_11_00.csv");
+            System.IO.File.WriteAllText(planilha, "93701;PRODUTO DA PLANILHA;22030000;1;1;1102;999\n");
+            Form tela = Abre("Pr_11_00");
+            try
+            {
+                AbrePlanilhaDoPr_11_00(tela, planilha);
+                Campo<RadioButton>(tela, "rb_produtos").PerformClick();
+                string[] campos = { "txt_codigo_p", "txt_descricao_p", "txt_ncm", "txt_cst_pis", "txt_cst_cofins", "txt_cfop_entrada_p", "txt_csosn_p" };
+                for (int i = 0; i < campos.Length; i++)
+                    Campo<TextBox>(tela, campos[i]).Text = (i + 1).ToString();
+                foreach (string marca in new[] { "ck_cst_pis", "ck_cst_cofins", "ck_cfop_e", "ck_csosn" })
+                    Campo<CheckBox>(tela, marca).Checked = true;
+                Campo<TextBox>(tela, "txt_linha").Text = "1";
+                Campo<TextBox>(tela, "txt_finalizar").Text = "1";
+                Campo<TextBox>(tela, "txtQtdReg").Text = "10";
+                Campo<TextBox>(tela, "txt_empresa_id").Text = Mestre.Properties.Settings.Default.SettingEmpresa.ToString();
+                Assert.Equal("1:CSOSN inválido 999", ValidaPlanilhaDoPr_11_00(tela));
+                var avisos = Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btn_importar").PerformClick());
+                DataTable produto = Consulta("SELECT cst_pis, cst_cofins FROM estoque WHERE empresa_id = 1 AND codigo = '93701'");
+                Assert.True(produto.Rows.Count == 1, string.Join("\n", avisos));
+                Assert.Equal(1, Convert.ToInt32(produto.Rows[0]["cst_pis"]));
+                Assert.Equal(1, Convert.ToInt32(produto.Rows[0]["cst_cofins"]));
+                avisos = Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btn_importar").PerformClick());
+                Assert.True(avisos.Any(a => a.Contains("Foram inseridos 0 registros")), string.Join("\n", avisos));
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+                sql_.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + regime + " WHERE item = 35 AND empresa_id = 1");
+            }
+        }
         /// <summary>Changing product codes (Pr_14_00): a sheet's row "old code; new code" (from line 2, columns 1 and 2) renames the client company's product and its prices.</summary>
         [Fact]
         public void AlteracaoDeCodigosTrocaOCodigoDoProdutoEDoPreco()
