@@ -320,6 +320,7 @@ namespace Tests
                 // the reload after saving shows the requisition's item again
                 Assert.DoesNotContain(avisos, a => a.StartsWith("Erro"));
                 Assert.Equal("0001", Campo<DataTable>(tela, "dtRequisicaoItens").Rows.Cast<DataRow>().Single()["codigo"]);
+
             }
             finally
             {
@@ -327,6 +328,38 @@ namespace Tests
             }
         }
     
+        /// <summary>
+        /// Stockroom requisition (Re_02_00): the e-mail settings saved (parameter 57, footer|smtp;port;sender;recipient;user;
+        /// password;ssl) show again, password and SSL each in its own place, when the screen is opened again.
+        /// </summary>
+        [Fact]
+        public void RequisicaoDeAlmoxarifadoReabreAsConfiguracoesDeEmail()
+        {
+            object antes = Consulta("SELECT campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 57", new NpgsqlParameter("e", Empresa)).Rows[0][0];
+            Form tela = Abre("Re_02_00");
+            try
+            {
+                Campo<TextBox>(tela, "txtRodapePedido").Text = "ALMOXARIFADO";
+                Campo<Control>(tela, "txtSmtp").Text = "localhost";
+                Campo<Control>(tela, "txtPorta").Text = "25";
+                Campo<Control>(tela, "txtEmail").Text = "almox@localhost";
+                Campo<Control>(tela, "txtUsuario").Text = "almox";
+                Campo<Control>(tela, "txtSenha").Text = "segredo";
+                Campo<CheckBox>(tela, "ckSSL").Checked = true;
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnSalvar_Click", tela, EventArgs.Empty));
+                Fecha(tela);
+                tela = Abre("Re_02_00");
+                Assert.Equal("segredo", Campo<Control>(tela, "txtSenha").Text);
+                Assert.True(Campo<CheckBox>(tela, "ckSSL").Checked);
+            }
+            finally
+            {
+                Fecha(tela);
+                Consulta("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 57 RETURNING record_id",
+                    new NpgsqlParameter("s", antes), new NpgsqlParameter("e", Empresa));
+            }
+        }
+
         /// <summary>Requisition search (Re_03_00, from Re_02_00): searched by number, the requisition shows in the grid.</summary>
         [Fact]
         public void PesquisaDeRequisicoesMostraARequisicaoPeloNumero()
