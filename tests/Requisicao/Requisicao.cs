@@ -321,6 +321,13 @@ namespace Tests
                 Assert.DoesNotContain(avisos, a => a.StartsWith("Erro"));
                 Assert.Equal("0001", Campo<DataTable>(tela, "dtRequisicaoItens").Rows.Cast<DataRow>().Single()["codigo"]);
 
+                // an item stored without a cost centre (NULL), reloaded, saves again (as centre 0)
+                Consulta("UPDATE pedido_item SET centro_custo = NULL WHERE empresa_id = @e AND uso = 3 AND pedido = @p RETURNING record_id",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Respondendo(DialogResult.OK, () => Chama(tela, "txtNumero_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Return)));
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnSalvarRequisicao_Click", tela, EventArgs.Empty));
+                Assert.Equal(0, Convert.ToInt32(Consulta("SELECT centro_custo FROM pedido_item WHERE empresa_id = @e AND uso = 3 AND pedido = @p",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero)).Rows[0][0]));
             }
             finally
             {
