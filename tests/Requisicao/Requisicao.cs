@@ -328,6 +328,11 @@ namespace Tests
                 avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnSalvarRequisicao_Click", tela, EventArgs.Empty));
                 Assert.Equal(0, Convert.ToInt32(Consulta("SELECT centro_custo FROM pedido_item WHERE empresa_id = @e AND uso = 3 AND pedido = @p",
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero)).Rows[0][0]));
+                // a quantity typed as text is taken as 1, as an empty one
+                Campo<Control>(tela, "txtCodigoBarras").Text = "0002";
+                Campo<Control>(tela, "txtQntdBarra").Text = "dois";
+                Respondendo(DialogResult.OK, () => Chama(tela, "txtCodigoBarras_PreviewKeyDown", tela, new PreviewKeyDownEventArgs(Keys.Return)));
+                Assert.Equal(1.0, Convert.ToDouble(Campo<DataTable>(tela, "dtRequisicaoItens").Select("codigo = '0002'").Single()["quantidade"]));
             }
             finally
             {
