@@ -28,6 +28,11 @@ namespace Tests
             sql_.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
                 "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, observacao) VALUES " +
                 "(@e, 3, 88001, 1, '1', 'PAPEL A4', 10, 25.5, ''), (@e, 3, 88001, 2, '2', 'CANETA', 4, 2.25, '')", new NpgsqlParameter("e", Empresa)));
+            // 93901: its items carry different observations
+            Consulta("WITH i AS (DELETE FROM pedido_item WHERE empresa_id = @e AND uso = 3 AND pedido = 93901) DELETE FROM pedido WHERE empresa_id = @e AND uso = 3 AND pedido = 93901 RETURNING 1", new NpgsqlParameter("e", Empresa));
+            Consulta("WITH p AS (INSERT INTO pedido (empresa_id, uso, pedido, emissao, entrega, cliente_id, itens, situacao, pedido_original) VALUES (@e, 3, 93901, @hoje, @hoje, 3, 2, false, 0)) " +
+                "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, observacao) VALUES " +
+                "(@e, 3, 93901, 1, '1', 'PAPEL A4', 2, 10, 'URGENTE'), (@e, 3, 93901, 2, '2', 'CANETA', 3, 1, 'SALA 2') RETURNING 1", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("hoje", DateTime.Today));
             Form tela = Abre("requisicao.Re_04_00");
             try
             {
@@ -40,6 +45,14 @@ namespace Tests
                 Assert.Equal("JOÃO DA SILVA", achadas.Rows[0]["requisitante"].ToString());
                 Assert.Equal(264.0, Convert.ToDouble(achadas.Rows[0]["total"]), 2);
                 Assert.Equal("Aberta", achadas.Rows[0]["situacao_x"].ToString());
+
+                // one row for 93901, with the whole total and both observations
+                Campo<TextBox>(tela, "txtRequisicao").Text = "93901";
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                Assert.Equal(1, achadas.Rows.Count);
+                Assert.Equal(23.0, Convert.ToDouble(achadas.Rows[0]["total"]), 2);
+                Assert.Contains("URGENTE", achadas.Rows[0]["observacao"].ToString());
+                Assert.Contains("SALA 2", achadas.Rows[0]["observacao"].ToString());
             }
             finally
             {
