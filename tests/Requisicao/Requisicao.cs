@@ -96,6 +96,33 @@ namespace Tests
         }
 
         /// <summary>
+        /// Purchase requisition (Re_08_00): parameter 56 holding only the footer (no mail settings) still loads the screen
+        /// (the quantity's decimals of parameter 53), and a number that is not one, typed and left, is told not found.
+        /// </summary>
+        [Fact]
+        public void RequisicaoDeCompraAbreComSoORodapeENumeroInvalidoNaoEncontrado()
+        {
+            string antes = Consulta("SELECT campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 56", new NpgsqlParameter("e", Empresa)).Rows[0][0].ToString();
+            Consulta("UPDATE empresa_parametro SET campo_string = 'RODAPE 93900' WHERE empresa_id = @e AND item = 56 RETURNING 1", new NpgsqlParameter("e", Empresa));
+            Form tela = null;
+            try
+            {
+                tela = Abre("Re_08_00");
+                Assert.Equal("RODAPE 93900", Campo<Control>(tela, "txtRodapePedido").Text);
+                Assert.Equal("N2", Campo<DataGridViewColumn>(tela, "quantidade").DefaultCellStyle.Format);
+
+                Campo<Control>(tela, "txtNumero").Text = "ABC";
+                var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "txtNumero_Validating", tela, new System.ComponentModel.CancelEventArgs()));
+                Assert.Contains(avisos, a => a.Contains("não encontrado"));
+            }
+            finally
+            {
+                if (tela != null) Fecha(tela);
+                Consulta("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 56 RETURNING 1", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("s", antes));
+            }
+        }
+
+        /// <summary>
         /// Service order (OS_01_00): a new order for a client, saved, takes a product from the product search with its
         /// quantity; the item goes into the order's sale (pedido uso 9, the order's n_os) and the stock is lowered.
         /// </summary>
