@@ -447,7 +447,8 @@ namespace requisicao
                     {
                         txtQntdBarra.Text = "1";
                     }
-                    if (Convert.ToDouble(txtQntdBarra.Text) <= 0)
+                    double qtdBarra;
+                    if (!Double.TryParse(txtQntdBarra.Text, out qtdBarra) || qtdBarra <= 0)
                         txtQntdBarra.Text = "1";
 
                     if (rbCodBarras.Checked)
