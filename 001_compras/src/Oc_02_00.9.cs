@@ -120,7 +120,7 @@ namespace compras
                 // field. A non-numeric port throws here and is reported by this method's catch.
                 ObjSmtp.Port = txtPorta.Text.Trim() != string.Empty ? Convert.ToInt32(txtPorta.Text.Trim()) : 0;
                 // Envia o e-mail
-                ObjSmtp.Credentials = new NetworkCredential(txtEmail.Text.Trim(), txtSenha.Text.Trim());
+                ObjSmtp.Credentials = new NetworkCredential(txtUsuario.Text.Trim(), txtSenha.Text.Trim());
 
                 // Send is synchronous, so the UI is blocked until the SMTP server answers or the
                 // client times out.

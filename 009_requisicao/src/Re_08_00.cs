@@ -215,7 +215,7 @@ namespace requisicao{
                 SmtpClient smtp = new SmtpClient(txtSmtp.Text.Trim());
                 smtp.EnableSsl = ckSSL.Checked;
                 smtp.Port = (txtPorta.Text.Trim() != String.Empty ? Convert.ToInt32(txtPorta.Text.Trim()) : 0);
-                smtp.Credentials = new NetworkCredential(txtEmail.Text.Trim(), txtSenha.Text.Trim());
+                smtp.Credentials = new NetworkCredential(txtUsuario.Text.Trim(), txtSenha.Text.Trim());
                 smtp.Send(message);
                 message.Dispose();
                 return true;
