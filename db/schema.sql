@@ -1374,5 +1374,5 @@ CREATE TABLE unidade (
 );
 
 -- Views the SQL reads
--- diversos_pessoa_juridica: the company data of a diversos record (005_nota/src/Ge_79_00.cs, Ns_01_00.Campos.cs)
+-- diversos_pessoa_juridica: the company data of a diversos record (nota/Ge_79_00.cs, Ns_01_00.Campos.cs)
 CREATE VIEW diversos_pessoa_juridica AS SELECT * FROM diversos_juridica;

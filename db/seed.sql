@@ -335,7 +335,7 @@ INSERT INTO nbs (record_id, codigo, descricao) VALUES
 -- 61: commission ceilings supervisor|seller ('5,00|3,00'), 66: supplier account of services taken (21),
 -- 72: Nota Fatura's debit account (13),
 -- 17: default buyer (1), 21: purchase debit account (41), 22: buyer (1), 25: sales credit account (31), 26: cash account (11),
--- 53: quantity decimals and the purchase cost settings (33 fields, as 001_compras/src/Co_07_18.cs writes them);
+-- 53: quantity decimals and the purchase cost settings (33 fields, as compras/Co_07_18.cs writes them);
 -- 37: discount ceiling 100%, 38: instalment ceiling 12, 41: default unit (1);
 -- 3: default CFOP 5102, 29: decimals of unit prices, 35: 3, 47: 1, 95: discount type 1, 101: decimals of totals;
 -- 93: -1 as Fn_19_00 and Ge_23_23 write it where it is missing (0 or more would stand for item 29's decimals in the PDV and the sale);

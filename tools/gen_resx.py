@@ -7,6 +7,7 @@ import base64, os, re, struct, subprocess, tempfile, zlib
 
 ROOT = os.path.dirname(os.path.dirname(os.path.abspath(__file__)))
 PROJ = os.path.join(ROOT, "Mestre.csproj")
+PARTES = ["compras", "estoque", "financeiro", "financeiro2", "nota", "os", "padrao", "welnozo", "requisicao"]
 START = "  <!-- Forms' resources (tools/gen_resx.py) -->\n"
 
 def blank_png():
@@ -38,7 +39,7 @@ def blank_streams(counts):
 def main():
     png = base64.b64encode(blank_png()).decode()
     forms, arquivos = {}, []
-    for part in sorted(d for d in os.listdir(ROOT) if re.match(r"0\d\d_", d)):
+    for part in PARTES:
         for folder, _, names in os.walk(os.path.join(ROOT, part)):
             for name in sorted(names):
                 if not name.endswith(".cs"):

@@ -1,10 +1,10 @@
 // Stand-in for the part of the generated SOAP client "wsEFretePFServico" (e-Frete PEF web service PefService,
 // WSDL namespace http://schemas.ipc.adm.br/efrete/pef) that the first commit lacks: the request/response messages,
 // the async completion delegates and event args, the parties and the enumerations. The service class and the
-// data types that exist sit in 005_nota/src/wsEFretePFServico/. Nothing in the program reads or sets a member
+// data types that exist sit in nota/wsEFretePFServico/. Nothing in the program reads or sets a member
 // of these types, so they carry only their XML names; the enumerations carry no values for the same reason.
 // The parties derived from Pessoa (Destinatario, Remetente ...) cannot live in this assembly (Pessoa is in the
-// program's assembly); their text is in /work/tools/ws_gen/efrete_pessoas.cs for the 005_nota folder.
+// program's assembly); their text is in /work/tools/ws_gen/efrete_pessoas.cs for the nota folder.
 namespace nota.wsEFretePFServico
 {
     using System;
