@@ -169,23 +169,23 @@ namespace Mestre.classes
                 xml.DocumentElement.OuterXml + prot.OuterXml.Replace(" xmlns=\"http://www.portalfiscal.inf.br/nfe\"", "") + "</nfeProc>", new UTF8Encoding(false));
         }
 
-        private static string N(object valor, int casas)
+        private static string NumeroXml(object valor, int casas)
         {
             double d = valor == null || valor == DBNull.Value ? 0 : Convert.ToDouble(valor);
             return Math.Round(d, casas).ToString("F" + casas, CultureInfo.InvariantCulture);
         }
 
-        private static double D(DataRow r, string coluna)
+        private static double Numero(DataRow r, string coluna)
         {
             return r.Table.Columns.Contains(coluna) && r[coluna] != DBNull.Value ? Convert.ToDouble(r[coluna]) : 0;
         }
 
-        private static string T(DataRow r, string coluna)
+        private static string Texto(DataRow r, string coluna)
         {
             return r != null && r.Table.Columns.Contains(coluna) && r[coluna] != DBNull.Value ? r[coluna].ToString().Trim() : "";
         }
 
-        private static string X(string texto)
+        private static string TextoXml(string texto)
         {
             return System.Security.SecurityElement.Escape(utilitarios.RemoverAcentos(texto ?? "").Trim());
         }
@@ -205,13 +205,13 @@ namespace Mestre.classes
         private static string Endereco(string grupo, DataRow d)
         {
             StringBuilder x = new StringBuilder();
-            x.Append("<" + grupo + "><xLgr>" + X(T(d, "endereco")) + "</xLgr><nro>" + X(T(d, "numero_imovel").Length > 0 ? T(d, "numero_imovel") : "SN") + "</nro>");
-            if (T(d, "complemento").Length > 0)
-                x.Append("<xCpl>" + X(T(d, "complemento")) + "</xCpl>");
-            x.Append("<xBairro>" + X(T(d, "bairro")) + "</xBairro><cMun>" + T(d, "codigo_municipio") + "</cMun><xMun>" + X(T(d, "cidade")) + "</xMun>");
-            x.Append("<UF>" + T(d, "estado") + "</UF><CEP>" + utilitarios.RetornaNumeros(T(d, "cep")) + "</CEP><cPais>1058</cPais><xPais>BRASIL</xPais>");
-            if (utilitarios.RetornaNumeros(T(d, "fone")).Length >= 6)
-                x.Append("<fone>" + utilitarios.RetornaNumeros(T(d, "fone")) + "</fone>");
+            x.Append("<" + grupo + "><xLgr>" + TextoXml(Texto(d, "endereco")) + "</xLgr><nro>" + TextoXml(Texto(d, "numero_imovel").Length > 0 ? Texto(d, "numero_imovel") : "SN") + "</nro>");
+            if (Texto(d, "complemento").Length > 0)
+                x.Append("<xCpl>" + TextoXml(Texto(d, "complemento")) + "</xCpl>");
+            x.Append("<xBairro>" + TextoXml(Texto(d, "bairro")) + "</xBairro><cMun>" + Texto(d, "codigo_municipio") + "</cMun><xMun>" + TextoXml(Texto(d, "cidade")) + "</xMun>");
+            x.Append("<UF>" + Texto(d, "estado") + "</UF><CEP>" + utilitarios.RetornaNumeros(Texto(d, "cep")) + "</CEP><cPais>1058</cPais><xPais>BRASIL</xPais>");
+            if (utilitarios.RetornaNumeros(Texto(d, "fone")).Length >= 6)
+                x.Append("<fone>" + utilitarios.RetornaNumeros(Texto(d, "fone")) + "</fone>");
             x.Append("</" + grupo + ">");
             return x.ToString();
         }
@@ -228,11 +228,11 @@ namespace Mestre.classes
                 throw new Exception("Dados do emitente não encontrados!");
             DataRow dest = ds.Tables.Contains("destinatario") && ds.Tables["destinatario"].Rows.Count > 0 ? ds.Tables["destinatario"].Rows[0] : null;
             // a NFC-e (modelo 65) vai sem destinatário ao consumidor não identificado
-            if (dest == null && T(n, "modelo_nota") != "65")
+            if (dest == null && Texto(n, "modelo_nota") != "65")
                 throw new Exception("Destinatário da nota " + nota_gerando + " não encontrado!");
 
-            string cnpj = utilitarios.RetornaNumeros(T(emit, "cgc_cic")).PadLeft(14, '0');
-            string serie = utilitarios.RetornaNumeros(T(n, "serie"));
+            string cnpj = utilitarios.RetornaNumeros(Texto(emit, "cgc_cic")).PadLeft(14, '0');
+            string serie = utilitarios.RetornaNumeros(Texto(n, "serie"));
             if (serie.Length == 0)
                 serie = utilitarios.RetornaNumeros(configuracoes.Serie_nota);
             if (serie.Length == 0)
@@ -242,36 +242,36 @@ namespace Mestre.classes
             if (chave.Length != 44)
             {
                 string cNF = (Math.Abs((cnpj + nota_gerando).GetHashCode()) % 100000000).ToString().PadLeft(8, '0');
-                string c43 = cUF.ToString("00") + emissao.ToString("yyMM") + cnpj + (T(n, "modelo_nota") == "65" ? "65" : "55") + serie.PadLeft(3, '0') + nota_gerando.ToString().PadLeft(9, '0') + "1" + cNF;
+                string c43 = cUF.ToString("00") + emissao.ToString("yyMM") + cnpj + (Texto(n, "modelo_nota") == "65" ? "65" : "55") + serie.PadLeft(3, '0') + nota_gerando.ToString().PadLeft(9, '0') + "1" + cNF;
                 chave = c43 + DigitoChave(c43);
             }
             chave_acesso = chave;
 
-            string ufEmit = T(emit, "estado"), ufDest = T(dest, "estado");
-            string docDest = utilitarios.RetornaNumeros(T(dest, "cgc_cic"));
+            string ufEmit = Texto(emit, "estado"), ufDest = Texto(dest, "estado");
+            string docDest = utilitarios.RetornaNumeros(Texto(dest, "cgc_cic"));
             bool simples = configuracoes.Tipo_regime == 1 || configuracoes.Tipo_regime == 2;
 
             StringBuilder x = new StringBuilder();
             x.Append("<NFe xmlns=\"http://www.portalfiscal.inf.br/nfe\"><infNFe versao=\"4.00\" Id=\"NFe" + chave + "\">");
-            x.Append("<ide><cUF>" + cUF + "</cUF><cNF>" + chave.Substring(35, 8) + "</cNF><natOp>" + X(T(n, "natureza_operacao").Length > 0 ? T(n, "natureza_operacao") : T(n, "descricao_cfop")) + "</natOp>");
+            x.Append("<ide><cUF>" + cUF + "</cUF><cNF>" + chave.Substring(35, 8) + "</cNF><natOp>" + TextoXml(Texto(n, "natureza_operacao").Length > 0 ? Texto(n, "natureza_operacao") : Texto(n, "descricao_cfop")) + "</natOp>");
             x.Append("<mod>" + chave.Substring(20, 2) + "</mod><serie>" + Convert.ToInt32(serie) + "</serie><nNF>" + nota_gerando + "</nNF><dhEmi>" + emissao.ToString("yyyy-MM-ddTHH:mm:sszzz") + "</dhEmi>");
-            x.Append("<tpNF>1</tpNF><idDest>" + (ufDest.Length == 0 || ufDest == ufEmit ? "1" : (ufDest == "EX" ? "3" : "2")) + "</idDest><cMunFG>" + T(emit, "codigo_municipio") + "</cMunFG>");
+            x.Append("<tpNF>1</tpNF><idDest>" + (ufDest.Length == 0 || ufDest == ufEmit ? "1" : (ufDest == "EX" ? "3" : "2")) + "</idDest><cMunFG>" + Texto(emit, "codigo_municipio") + "</cMunFG>");
             x.Append("<tpImp>" + (configuracoes.Orientacao == 1 ? "2" : "1") + "</tpImp><tpEmis>1</tpEmis><cDV>" + chave.Substring(43) + "</cDV><tpAmb>" + ambiente + "</tpAmb>");
             x.Append("<finNFe>1</finNFe><indFinal>" + (docDest.Length == 11 ? "1" : "0") + "</indFinal><indPres>1</indPres><procEmi>0</procEmi><verProc>Mestre</verProc></ide>");
 
-            x.Append("<emit><CNPJ>" + cnpj + "</CNPJ><xNome>" + X(T(emit, "nome")) + "</xNome>");
-            if (T(emit, "fantasia").Length > 0)
-                x.Append("<xFant>" + X(T(emit, "fantasia")) + "</xFant>");
-            x.Append(Endereco("enderEmit", emit) + "<IE>" + utilitarios.RetornaNumeros(T(emit, "inscricao_estadual")) + "</IE><CRT>" + (simples ? "1" : "3") + "</CRT></emit>");
+            x.Append("<emit><CNPJ>" + cnpj + "</CNPJ><xNome>" + TextoXml(Texto(emit, "nome")) + "</xNome>");
+            if (Texto(emit, "fantasia").Length > 0)
+                x.Append("<xFant>" + TextoXml(Texto(emit, "fantasia")) + "</xFant>");
+            x.Append(Endereco("enderEmit", emit) + "<IE>" + utilitarios.RetornaNumeros(Texto(emit, "inscricao_estadual")) + "</IE><CRT>" + (simples ? "1" : "3") + "</CRT></emit>");
 
-            if (T(n, "modelo_nota") != "65" || docDest.Length == 11 || docDest.Length == 14)
+            if (Texto(n, "modelo_nota") != "65" || docDest.Length == 11 || docDest.Length == 14)
             {
                 x.Append("<dest>" + (docDest.Length == 11 ? "<CPF>" + docDest + "</CPF>" : "<CNPJ>" + docDest.PadLeft(14, '0') + "</CNPJ>"));
-                x.Append("<xNome>" + (ambiente == 2 ? "NF-E EMITIDA EM AMBIENTE DE HOMOLOGACAO - SEM VALOR FISCAL" : X(T(dest, "nome"))) + "</xNome>" + Endereco("enderDest", dest));
-                string ieDest = utilitarios.RetornaNumeros(T(dest, "inscricao_estadual"));
+                x.Append("<xNome>" + (ambiente == 2 ? "NF-E EMITIDA EM AMBIENTE DE HOMOLOGACAO - SEM VALOR FISCAL" : TextoXml(Texto(dest, "nome"))) + "</xNome>" + Endereco("enderDest", dest));
+                string ieDest = utilitarios.RetornaNumeros(Texto(dest, "inscricao_estadual"));
                 x.Append("<indIEDest>" + (ieDest.Length > 0 ? "1" : "9") + "</indIEDest>" + (ieDest.Length > 0 ? "<IE>" + ieDest + "</IE>" : ""));
-                if (utilitarios.ValidaEmail(T(dest, "email")))
-                    x.Append("<email>" + X(T(dest, "email")) + "</email>");
+                if (utilitarios.ValidaEmail(Texto(dest, "email")))
+                    x.Append("<email>" + TextoXml(Texto(dest, "email")) + "</email>");
                 x.Append("</dest>");
             }
 
@@ -280,46 +280,46 @@ namespace Mestre.classes
             foreach (DataRow i in ds.Tables["nota_item"].Rows)
             {
                 item++;
-                double q = D(i, "quantidade"), u = D(i, "unitario");
-                double vProd = D(i, "total_produto") > 0 ? D(i, "total_produto") : Math.Round(q * u, 2);
-                double vFrete = D(i, "frete"), vSeg = D(i, "seguro"), vDesc = D(i, "desconto"), vOutro = D(i, "outras_despesas");
-                string cfop = utilitarios.RetornaNumeros(T(i, "cfop").Length > 0 ? T(i, "cfop") : T(n, "cfop"));
-                x.Append("<det nItem=\"" + item + "\"><prod><cProd>" + X(T(i, "codigo")) + "</cProd><cEAN>SEM GTIN</cEAN><xProd>" + X(T(i, "produto").Length > 0 ? T(i, "produto") : T(i, "nome")) + "</xProd>");
-                x.Append("<NCM>" + (utilitarios.RetornaNumeros(T(i, "ncm")).Length == 8 ? utilitarios.RetornaNumeros(T(i, "ncm")) : "00000000") + "</NCM><CFOP>" + cfop + "</CFOP>");
-                x.Append("<uCom>" + X(T(i, "unidade").Length > 0 ? T(i, "unidade") : "UN") + "</uCom><qCom>" + N(q, 4) + "</qCom><vUnCom>" + N(u, 10) + "</vUnCom><vProd>" + N(vProd, 2) + "</vProd>");
-                x.Append("<cEANTrib>SEM GTIN</cEANTrib><uTrib>" + X(T(i, "unidade").Length > 0 ? T(i, "unidade") : "UN") + "</uTrib><qTrib>" + N(q, 4) + "</qTrib><vUnTrib>" + N(u, 10) + "</vUnTrib>");
-                if (vFrete > 0) x.Append("<vFrete>" + N(vFrete, 2) + "</vFrete>");
-                if (vSeg > 0) x.Append("<vSeg>" + N(vSeg, 2) + "</vSeg>");
-                if (vDesc > 0) x.Append("<vDesc>" + N(vDesc, 2) + "</vDesc>");
-                if (vOutro > 0) x.Append("<vOutro>" + N(vOutro, 2) + "</vOutro>");
+                double q = Numero(i, "quantidade"), u = Numero(i, "unitario");
+                double vProd = Numero(i, "total_produto") > 0 ? Numero(i, "total_produto") : Math.Round(q * u, 2);
+                double vFrete = Numero(i, "frete"), vSeg = Numero(i, "seguro"), vDesc = Numero(i, "desconto"), vOutro = Numero(i, "outras_despesas");
+                string cfop = utilitarios.RetornaNumeros(Texto(i, "cfop").Length > 0 ? Texto(i, "cfop") : Texto(n, "cfop"));
+                x.Append("<det nItem=\"" + item + "\"><prod><cProd>" + TextoXml(Texto(i, "codigo")) + "</cProd><cEAN>SEM GTIN</cEAN><xProd>" + TextoXml(Texto(i, "produto").Length > 0 ? Texto(i, "produto") : Texto(i, "nome")) + "</xProd>");
+                x.Append("<NCM>" + (utilitarios.RetornaNumeros(Texto(i, "ncm")).Length == 8 ? utilitarios.RetornaNumeros(Texto(i, "ncm")) : "00000000") + "</NCM><CFOP>" + cfop + "</CFOP>");
+                x.Append("<uCom>" + TextoXml(Texto(i, "unidade").Length > 0 ? Texto(i, "unidade") : "UN") + "</uCom><qCom>" + NumeroXml(q, 4) + "</qCom><vUnCom>" + NumeroXml(u, 10) + "</vUnCom><vProd>" + NumeroXml(vProd, 2) + "</vProd>");
+                x.Append("<cEANTrib>SEM GTIN</cEANTrib><uTrib>" + TextoXml(Texto(i, "unidade").Length > 0 ? Texto(i, "unidade") : "UN") + "</uTrib><qTrib>" + NumeroXml(q, 4) + "</qTrib><vUnTrib>" + NumeroXml(u, 10) + "</vUnTrib>");
+                if (vFrete > 0) x.Append("<vFrete>" + NumeroXml(vFrete, 2) + "</vFrete>");
+                if (vSeg > 0) x.Append("<vSeg>" + NumeroXml(vSeg, 2) + "</vSeg>");
+                if (vDesc > 0) x.Append("<vDesc>" + NumeroXml(vDesc, 2) + "</vDesc>");
+                if (vOutro > 0) x.Append("<vOutro>" + NumeroXml(vOutro, 2) + "</vOutro>");
                 x.Append("<indTot>1</indTot>" + ExportacaoProduto(item) + VeiculoProduto(i) + "</prod><imposto>");
 
                 string orig = "0";
-                string cst = utilitarios.RetornaNumeros(T(i, "situacao_tributaria"));
+                string cst = utilitarios.RetornaNumeros(Texto(i, "situacao_tributaria"));
                 if (cst.Length >= 3) { orig = cst.Substring(0, 1); cst = cst.Substring(1); }
                 if (simples)
                     x.Append("<ICMS><ICMSSN102><orig>" + orig + "</orig><CSOSN>" + (cst.Length == 3 ? cst : "102") + "</CSOSN></ICMSSN102></ICMS>");
                 else
                 {
-                    double vBC = D(i, "base_icms"), vICMS = D(i, "v_icms");
-                    x.Append("<ICMS><ICMS00><orig>" + orig + "</orig><CST>00</CST><modBC>3</modBC><vBC>" + N(vBC, 2) + "</vBC><pICMS>" + N(D(i, "icms_percentual"), 4) +
-                             "</pICMS><vICMS>" + N(vICMS, 2) + "</vICMS></ICMS00></ICMS>");
+                    double vBC = Numero(i, "base_icms"), vICMS = Numero(i, "v_icms");
+                    x.Append("<ICMS><ICMS00><orig>" + orig + "</orig><CST>00</CST><modBC>3</modBC><vBC>" + NumeroXml(vBC, 2) + "</vBC><pICMS>" + NumeroXml(Numero(i, "icms_percentual"), 4) +
+                             "</pICMS><vICMS>" + NumeroXml(vICMS, 2) + "</vICMS></ICMS00></ICMS>");
                     tBC += vBC; tICMS += vICMS;
                 }
-                tST += D(i, "valor_icms_st");
-                double vIPI = D(i, "valor_ipi") > 0 ? D(i, "valor_ipi") : D(i, "v_ipi");
+                tST += Numero(i, "valor_icms_st");
+                double vIPI = Numero(i, "valor_ipi") > 0 ? Numero(i, "valor_ipi") : Numero(i, "v_ipi");
                 if (vIPI > 0)
                 {
-                    x.Append("<IPI><cEnq>999</cEnq><IPITrib><CST>" + (T(i, "cst_ipi").Length > 0 ? T(i, "cst_ipi").PadLeft(2, '0') : "50") + "</CST><vBC>" + N(vProd, 2) +
-                             "</vBC><pIPI>" + N(D(i, "ipi_percentual"), 4) + "</pIPI><vIPI>" + N(vIPI, 2) + "</vIPI></IPITrib></IPI>");
+                    x.Append("<IPI><cEnq>999</cEnq><IPITrib><CST>" + (Texto(i, "cst_ipi").Length > 0 ? Texto(i, "cst_ipi").PadLeft(2, '0') : "50") + "</CST><vBC>" + NumeroXml(vProd, 2) +
+                             "</vBC><pIPI>" + NumeroXml(Numero(i, "ipi_percentual"), 4) + "</pIPI><vIPI>" + NumeroXml(vIPI, 2) + "</vIPI></IPITrib></IPI>");
                     tIPI += vIPI;
                 }
-                double vPIS = D(i, "pis"), vCOFINS = D(i, "cofins");
+                double vPIS = Numero(i, "pis"), vCOFINS = Numero(i, "cofins");
                 x.Append(vPIS > 0
-                    ? "<PIS><PISAliq><CST>01</CST><vBC>" + N(vProd, 2) + "</vBC><pPIS>" + N(D(i, "aliquota_pis"), 4) + "</pPIS><vPIS>" + N(vPIS, 2) + "</vPIS></PISAliq></PIS>"
+                    ? "<PIS><PISAliq><CST>01</CST><vBC>" + NumeroXml(vProd, 2) + "</vBC><pPIS>" + NumeroXml(Numero(i, "aliquota_pis"), 4) + "</pPIS><vPIS>" + NumeroXml(vPIS, 2) + "</vPIS></PISAliq></PIS>"
                     : "<PIS><PISNT><CST>07</CST></PISNT></PIS>");
                 x.Append(vCOFINS > 0
-                    ? "<COFINS><COFINSAliq><CST>01</CST><vBC>" + N(vProd, 2) + "</vBC><pCOFINS>" + N(D(i, "aliquota_cofins"), 4) + "</pCOFINS><vCOFINS>" + N(vCOFINS, 2) + "</vCOFINS></COFINSAliq></COFINS>"
+                    ? "<COFINS><COFINSAliq><CST>01</CST><vBC>" + NumeroXml(vProd, 2) + "</vBC><pCOFINS>" + NumeroXml(Numero(i, "aliquota_cofins"), 4) + "</pCOFINS><vCOFINS>" + NumeroXml(vCOFINS, 2) + "</vCOFINS></COFINSAliq></COFINS>"
                     : "<COFINS><COFINSNT><CST>07</CST></COFINSNT></COFINS>");
                 x.Append("</imposto></det>");
                 tProd += vProd; tFrete += vFrete; tSeg += vSeg; tDesc += vDesc; tOutro += vOutro; tPIS += vPIS; tCOFINS += vCOFINS;
@@ -328,15 +328,15 @@ namespace Mestre.classes
                 throw new Exception("A nota " + nota_gerando + " não tem itens!");
 
             double vNF = tProd - tDesc + tST + tFrete + tSeg + tOutro + tIPI;
-            x.Append("<total><ICMSTot><vBC>" + N(tBC, 2) + "</vBC><vICMS>" + N(tICMS, 2) + "</vICMS><vICMSDeson>0.00</vICMSDeson><vFCP>0.00</vFCP><vBCST>" + N(tBCST, 2) +
-                     "</vBCST><vST>" + N(tST, 2) + "</vST><vFCPST>0.00</vFCPST><vFCPSTRet>0.00</vFCPSTRet><vProd>" + N(tProd, 2) + "</vProd><vFrete>" + N(tFrete, 2) +
-                     "</vFrete><vSeg>" + N(tSeg, 2) + "</vSeg><vDesc>" + N(tDesc, 2) + "</vDesc><vII>0.00</vII><vIPI>" + N(tIPI, 2) + "</vIPI><vIPIDevol>0.00</vIPIDevol><vPIS>" +
-                     N(tPIS, 2) + "</vPIS><vCOFINS>" + N(tCOFINS, 2) + "</vCOFINS><vOutro>" + N(tOutro, 2) + "</vOutro><vNF>" + N(vNF, 2) + "</vNF></ICMSTot></total>");
-            x.Append("<transp><modFrete>" + (n["frete_por_conta"] == DBNull.Value ? "9" : T(n, "frete_por_conta")) + "</modFrete>" + GrupoTransporte() + "</transp>");
-            x.Append("<pag><detPag><tPag>" + (configuracoes.FormaPagto == 5 ? "05" : "01") + "</tPag><vPag>" + N(vNF, 2) + "</vPag></detPag></pag>");
-            string infCpl = (T(n, "info_complementares") + " " + configuracoes.Msg_padrao).Trim();
+            x.Append("<total><ICMSTot><vBC>" + NumeroXml(tBC, 2) + "</vBC><vICMS>" + NumeroXml(tICMS, 2) + "</vICMS><vICMSDeson>0.00</vICMSDeson><vFCP>0.00</vFCP><vBCST>" + NumeroXml(tBCST, 2) +
+                     "</vBCST><vST>" + NumeroXml(tST, 2) + "</vST><vFCPST>0.00</vFCPST><vFCPSTRet>0.00</vFCPSTRet><vProd>" + NumeroXml(tProd, 2) + "</vProd><vFrete>" + NumeroXml(tFrete, 2) +
+                     "</vFrete><vSeg>" + NumeroXml(tSeg, 2) + "</vSeg><vDesc>" + NumeroXml(tDesc, 2) + "</vDesc><vII>0.00</vII><vIPI>" + NumeroXml(tIPI, 2) + "</vIPI><vIPIDevol>0.00</vIPIDevol><vPIS>" +
+                     NumeroXml(tPIS, 2) + "</vPIS><vCOFINS>" + NumeroXml(tCOFINS, 2) + "</vCOFINS><vOutro>" + NumeroXml(tOutro, 2) + "</vOutro><vNF>" + NumeroXml(vNF, 2) + "</vNF></ICMSTot></total>");
+            x.Append("<transp><modFrete>" + (n["frete_por_conta"] == DBNull.Value ? "9" : Texto(n, "frete_por_conta")) + "</modFrete>" + GrupoTransporte() + "</transp>");
+            x.Append("<pag><detPag><tPag>" + (configuracoes.FormaPagto == 5 ? "05" : "01") + "</tPag><vPag>" + NumeroXml(vNF, 2) + "</vPag></detPag></pag>");
+            string infCpl = (Texto(n, "info_complementares") + " " + configuracoes.Msg_padrao).Trim();
             if (infCpl.Length > 0)
-                x.Append("<infAdic><infCpl>" + X(infCpl) + "</infCpl></infAdic>");
+                x.Append("<infAdic><infCpl>" + TextoXml(infCpl) + "</infCpl></infAdic>");
             x.Append(GrupoExportacao() + "</infNFe></NFe>");
 
             new comandos_sql().RetornaUpdate(comandos_sql.ComParametros(

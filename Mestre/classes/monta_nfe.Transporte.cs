@@ -37,11 +37,11 @@ namespace Mestre.classes
             StringBuilder x = new StringBuilder();
             foreach (DataRow r in dtExportacao.Select())
             {
-                if (T(r, "item_produto") != "0" && T(r, "item_produto") != nItem.ToString()) continue;
-                bool indireta = T(r, "nRE").Length > 0 && T(r, "chNFe").Length > 0 && D(r, "qExport") > 0;
-                if (T(r, "nDraw").Length == 0 && !indireta) continue;
-                x.Append("<detExport>" + (T(r, "nDraw").Length > 0 ? "<nDraw>" + X(T(r, "nDraw")) + "</nDraw>" : "") +
-                         (indireta ? "<exportInd><nRE>" + X(T(r, "nRE")) + "</nRE><chNFe>" + X(T(r, "chNFe")) + "</chNFe><qExport>" + N(D(r, "qExport"), 4) + "</qExport></exportInd>" : "") +
+                if (Texto(r, "item_produto") != "0" && Texto(r, "item_produto") != nItem.ToString()) continue;
+                bool indireta = Texto(r, "nRE").Length > 0 && Texto(r, "chNFe").Length > 0 && Numero(r, "qExport") > 0;
+                if (Texto(r, "nDraw").Length == 0 && !indireta) continue;
+                x.Append("<detExport>" + (Texto(r, "nDraw").Length > 0 ? "<nDraw>" + TextoXml(Texto(r, "nDraw")) + "</nDraw>" : "") +
+                         (indireta ? "<exportInd><nRE>" + TextoXml(Texto(r, "nRE")) + "</nRE><chNFe>" + TextoXml(Texto(r, "chNFe")) + "</chNFe><qExport>" + NumeroXml(Numero(r, "qExport"), 4) + "</qExport></exportInd>" : "") +
                          "</detExport>");
             }
             return x.ToString();
@@ -53,10 +53,10 @@ namespace Mestre.classes
             if (!dtItensNota.Columns.Contains("cadastro") || !dtItensNota.Columns.Contains("record_id")) return string.Empty;
             foreach (DataRow r in dtItensNota.Select())
             {
-                if (T(r, "record_id") != T(item, "record_id") || T(r, "cadastro") != bool.TrueString) continue;
+                if (Texto(r, "record_id") != Texto(item, "record_id") || Texto(r, "cadastro") != bool.TrueString) continue;
                 StringBuilder x = new StringBuilder("<veicProd>");
                 for (int i = 0; i < VeicProd.GetLength(0); i++)
-                    x.Append("<" + VeicProd[i, 0] + ">" + X(T(r, VeicProd[i, 1])) + "</" + VeicProd[i, 0] + ">");
+                    x.Append("<" + VeicProd[i, 0] + ">" + TextoXml(Texto(r, VeicProd[i, 1])) + "</" + VeicProd[i, 0] + ">");
                 return x.Append("</veicProd>").ToString();
             }
             return string.Empty;
@@ -80,15 +80,15 @@ namespace Mestre.classes
             foreach (DataRow v in dtVolumes.Select())
             {
                 x.Append("<vol>");
-                if (D(v, "qVol") > 0) x.Append("<qVol>" + N(D(v, "qVol"), 0) + "</qVol>");
-                if (T(v, "esp").Length > 0) x.Append("<esp>" + X(T(v, "esp")) + "</esp>");
-                if (T(v, "marca").Length > 0) x.Append("<marca>" + X(T(v, "marca")) + "</marca>");
-                if (T(v, "nVol").Length > 0) x.Append("<nVol>" + X(T(v, "nVol")) + "</nVol>");
-                if (D(v, "pesoL") > 0) x.Append("<pesoL>" + N(D(v, "pesoL"), 3) + "</pesoL>");
-                if (D(v, "pesoB") > 0) x.Append("<pesoB>" + N(D(v, "pesoB"), 3) + "</pesoB>");
+                if (Numero(v, "qVol") > 0) x.Append("<qVol>" + NumeroXml(Numero(v, "qVol"), 0) + "</qVol>");
+                if (Texto(v, "esp").Length > 0) x.Append("<esp>" + TextoXml(Texto(v, "esp")) + "</esp>");
+                if (Texto(v, "marca").Length > 0) x.Append("<marca>" + TextoXml(Texto(v, "marca")) + "</marca>");
+                if (Texto(v, "nVol").Length > 0) x.Append("<nVol>" + TextoXml(Texto(v, "nVol")) + "</nVol>");
+                if (Numero(v, "pesoL") > 0) x.Append("<pesoL>" + NumeroXml(Numero(v, "pesoL"), 3) + "</pesoL>");
+                if (Numero(v, "pesoB") > 0) x.Append("<pesoB>" + NumeroXml(Numero(v, "pesoB"), 3) + "</pesoB>");
                 foreach (DataRow l in dtLacre.Select())
-                    if (T(l, "item") == T(v, "item") && T(l, "nLacre").Length > 0)
-                        x.Append("<lacres><nLacre>" + X(T(l, "nLacre")) + "</nLacre></lacres>");
+                    if (Texto(l, "item") == Texto(v, "item") && Texto(l, "nLacre").Length > 0)
+                        x.Append("<lacres><nLacre>" + TextoXml(Texto(l, "nLacre")) + "</nLacre></lacres>");
                 x.Append("</vol>");
             }
             return x.ToString();
@@ -96,16 +96,16 @@ namespace Mestre.classes
 
         private static string Veiculo(string grupo, DataRow v)
         {
-            return "<" + grupo + "><placa>" + X(T(v, "placa")).ToUpper() + "</placa><UF>" + T(v, "UF") + "</UF>" +
-                   (T(v, "RNTC").Length > 0 ? "<RNTC>" + X(T(v, "RNTC")) + "</RNTC>" : "") + "</" + grupo + ">";
+            return "<" + grupo + "><placa>" + TextoXml(Texto(v, "placa")).ToUpper() + "</placa><UF>" + Texto(v, "UF") + "</UF>" +
+                   (Texto(v, "RNTC").Length > 0 ? "<RNTC>" + TextoXml(Texto(v, "RNTC")) + "</RNTC>" : "") + "</" + grupo + ">";
         }
 
         /// <summary>O grupo exporta (depois de infAdic), quando a nota é de exportação.</summary>
         private string GrupoExportacao()
         {
             if (uf_saida_pais.Length == 0) return string.Empty;
-            return "<exporta><UFSaidaPais>" + uf_saida_pais + "</UFSaidaPais><xLocExporta>" + X(local_exportacao) + "</xLocExporta>" +
-                   (local_despacho.Length > 0 ? "<xLocDespacho>" + X(local_despacho) + "</xLocDespacho>" : "") + "</exporta>";
+            return "<exporta><UFSaidaPais>" + uf_saida_pais + "</UFSaidaPais><xLocExporta>" + TextoXml(local_exportacao) + "</xLocExporta>" +
+                   (local_despacho.Length > 0 ? "<xLocDespacho>" + TextoXml(local_despacho) + "</xLocDespacho>" : "") + "</exporta>";
         }
     }
 }
