@@ -271,7 +271,7 @@ namespace Stubs.Sefaz
             return n.ChildNodes.OfType<XmlElement>();
         }
 
-        static string V(XmlNode n, string nome)
+        static string Valor(XmlNode n, string nome)
         {
             XmlElement e = n as XmlElement ?? (n as XmlDocument)?.DocumentElement;
             if (e == null)
@@ -373,8 +373,8 @@ namespace Stubs.Sefaz
 
         string Status(string nome, string ns, XmlElement d, string versao)
         {
-            return "<" + nome + " xmlns=\"" + ns + "\" versao=\"" + Esc(versao) + "\"><tpAmb>" + Esc(V(d, "tpAmb")) + "</tpAmb><verAplic>SUBST-LOCAL</verAplic>" +
-                   "<cStat>107</cStat><xMotivo>Servico em Operacao</xMotivo><cUF>" + Esc(V(d, "cUF")) + "</cUF><dhRecbto>" + Agora() + "</dhRecbto><tMed>1</tMed></" + nome + ">";
+            return "<" + nome + " xmlns=\"" + ns + "\" versao=\"" + Esc(versao) + "\"><tpAmb>" + Esc(Valor(d, "tpAmb")) + "</tpAmb><verAplic>SUBST-LOCAL</verAplic>" +
+                   "<cStat>107</cStat><xMotivo>Servico em Operacao</xMotivo><cUF>" + Esc(Valor(d, "cUF")) + "</cUF><dhRecbto>" + Agora() + "</dhRecbto><tMed>1</tMed></" + nome + ">";
         }
 
         /// <summary>Confere um documento (NFe, CTe, MDFe) e devolve o protocolo (infProt) com 100 ou a rejeição; guarda o autorizado.</summary>
@@ -408,10 +408,10 @@ namespace Stubs.Sefaz
                 documentos[chave] = new Documento
                 {
                     Chave = chave, Modelo = modelo, Numero = numero, Xml = doc.OuterXml, Protocolo = nProt, Recebido = DateTime.Now,
-                    DestCnpj = dest != null ? V(dest, "CNPJ") : ""
+                    DestCnpj = dest != null ? Valor(dest, "CNPJ") : ""
                 };
             }
-            string prot = "<" + nomeProt + " versao=\"" + Esc(versao) + "\"><infProt><tpAmb>" + Esc(V(doc, "tpAmb")) + "</tpAmb><verAplic>SUBST-LOCAL</verAplic><" + nomeChave + ">" + chave +
+            string prot = "<" + nomeProt + " versao=\"" + Esc(versao) + "\"><infProt><tpAmb>" + Esc(Valor(doc, "tpAmb")) + "</tpAmb><verAplic>SUBST-LOCAL</verAplic><" + nomeChave + ">" + chave +
                           "</" + nomeChave + "><dhRecbto>" + Agora() + "</dhRecbto>" + (nProt.Length > 0 ? "<nProt>" + nProt + "</nProt>" : "") +
                           "<digVal>" + DigestValue(doc) + "</digVal><cStat>" + cStat + "</cStat><xMotivo>" + Esc(xMotivo) + "</xMotivo></infProt></" + nomeProt + ">";
             if (nProt.Length > 0)
@@ -423,25 +423,25 @@ namespace Stubs.Sefaz
         {
             List<string> prots = new List<string>();
             foreach (XmlElement nfe in d.GetElementsByTagName("NFe", NS_NFE).OfType<XmlElement>().ToList())
-                prots.Add(Autoriza(nfe, V(nfe, "mod") == "65" ? "65" : "55", NS_NFE, "infNFe", "protNFe", "chNFe", "4.00"));
-            string cab = "<tpAmb>" + Esc(V(d, "tpAmb")) + "</tpAmb><verAplic>SUBST-LOCAL</verAplic>";
+                prots.Add(Autoriza(nfe, Valor(nfe, "mod") == "65" ? "65" : "55", NS_NFE, "infNFe", "protNFe", "chNFe", "4.00"));
+            string cab = "<tpAmb>" + Esc(Valor(d, "tpAmb")) + "</tpAmb><verAplic>SUBST-LOCAL</verAplic>";
             if (prots.Count == 0)
                 return "<retEnviNFe xmlns=\"" + NS_NFE + "\" versao=\"4.00\">" + cab + "<cStat>225</cStat><xMotivo>Rejeicao: Falha no Schema XML do lote de NFe</xMotivo><dhRecbto>" + Agora() + "</dhRecbto></retEnviNFe>";
-            if (V(d, "indSinc") == "1")
-                return "<retEnviNFe xmlns=\"" + NS_NFE + "\" versao=\"4.00\">" + cab + "<cStat>104</cStat><xMotivo>Lote processado</xMotivo><cUF>" + Esc(V(d, "cUF")) +
+            if (Valor(d, "indSinc") == "1")
+                return "<retEnviNFe xmlns=\"" + NS_NFE + "\" versao=\"4.00\">" + cab + "<cStat>104</cStat><xMotivo>Lote processado</xMotivo><cUF>" + Esc(Valor(d, "cUF")) +
                        "</cUF><dhRecbto>" + Agora() + "</dhRecbto>" + prots[0] + "</retEnviNFe>";
             string nRec = NovoNumero("35");
             lotes[nRec] = prots;
             lotesModelo[nRec] = "nfe";
             return "<retEnviNFe xmlns=\"" + NS_NFE + "\" versao=\"4.00\">" + cab + "<cStat>103</cStat><xMotivo>Lote recebido com sucesso</xMotivo><cUF>" +
-                   Esc(V(d.GetElementsByTagName("ide", NS_NFE)[0] ?? d, "cUF")) + "</cUF><dhRecbto>" + Agora() + "</dhRecbto><infRec><nRec>" + nRec + "</nRec><tMed>1</tMed></infRec></retEnviNFe>";
+                   Esc(Valor(d.GetElementsByTagName("ide", NS_NFE)[0] ?? d, "cUF")) + "</cUF><dhRecbto>" + Agora() + "</dhRecbto><infRec><nRec>" + nRec + "</nRec><tMed>1</tMed></infRec></retEnviNFe>";
         }
 
         string ReciboNFe(XmlElement d)
         {
-            string nRec = V(d, "nRec");
+            string nRec = Valor(d, "nRec");
             List<string> prots;
-            string cab = "<tpAmb>" + Esc(V(d, "tpAmb")) + "</tpAmb><verAplic>SUBST-LOCAL</verAplic><nRec>" + Esc(nRec) + "</nRec>";
+            string cab = "<tpAmb>" + Esc(Valor(d, "tpAmb")) + "</tpAmb><verAplic>SUBST-LOCAL</verAplic><nRec>" + Esc(nRec) + "</nRec>";
             if (!lotes.TryGetValue(nRec, out prots))
                 return "<retConsReciNFe xmlns=\"" + NS_NFE + "\" versao=\"4.00\">" + cab + "<cStat>106</cStat><xMotivo>Lote nao localizado</xMotivo><cUF>35</cUF><dhRecbto>" + Agora() + "</dhRecbto></retConsReciNFe>";
             return "<retConsReciNFe xmlns=\"" + NS_NFE + "\" versao=\"4.00\">" + cab + "<cStat>104</cStat><xMotivo>Lote processado</xMotivo><cUF>35</cUF><dhRecbto>" + Agora() +
@@ -456,9 +456,9 @@ namespace Stubs.Sefaz
         /// <summary>Consulta por chave: 100 (autorizado), 101 (cancelado), 132 (MDF-e encerrado) com o protocolo e os eventos; 217 se não a conhece.</summary>
         string Situacao(XmlElement d, string nome, string ns, string nomeChave, string nomeProt)
         {
-            string chave = V(d, nomeChave);
+            string chave = Valor(d, nomeChave);
             Documento doc;
-            string cab = "<tpAmb>" + Esc(V(d, "tpAmb")) + "</tpAmb><verAplic>SUBST-LOCAL</verAplic>";
+            string cab = "<tpAmb>" + Esc(Valor(d, "tpAmb")) + "</tpAmb><verAplic>SUBST-LOCAL</verAplic>";
             if (!documentos.TryGetValue(chave, out doc))
                 return "<" + nome + " xmlns=\"" + ns + "\" versao=\"" + Esc(d.GetAttribute("versao")) + "\">" + cab + "<cStat>217</cStat><xMotivo>Rejeicao: Documento nao consta na base de dados da SEFAZ</xMotivo><cUF>" +
                        (chave.Length >= 2 ? Esc(chave.Substring(0, 2)) : "") + "</cUF><dhRecbto>" + Agora() + "</dhRecbto><" + nomeChave + ">" + Esc(chave) + "</" + nomeChave + "></" + nome + ">";
@@ -472,7 +472,7 @@ namespace Stubs.Sefaz
         string RegistraEvento(XmlElement evento, string ns, string nomeChave, string nomeRet, string versao)
         {
             XmlElement inf = (XmlElement)evento.GetElementsByTagName("infEvento", ns)[0];
-            string chave = V(inf, nomeChave), tipo = V(inf, "tpEvento"), seq = V(inf, "nSeqEvento");
+            string chave = Valor(inf, nomeChave), tipo = Valor(inf, "tpEvento"), seq = Valor(inf, "nSeqEvento");
             string erro = ConfereAssinatura(evento);
             Documento doc;
             documentos.TryGetValue(chave, out doc);
@@ -482,14 +482,14 @@ namespace Stubs.Sefaz
             else if (doc == null && !manifesto) { cStat = "217"; xMotivo = "Rejeicao: Documento nao consta na base de dados da SEFAZ"; }
             else if (doc != null && doc.Situacao == "cancelado") { cStat = tipo == "110111" ? "573" : "218"; xMotivo = tipo == "110111" ? "Rejeicao: Duplicidade de evento" : "Rejeicao: Documento ja esta cancelado"; }
             else if (doc != null && doc.Situacao == "encerrado" && (tipo == "110112" || tipo == "110111")) { cStat = "631"; xMotivo = "Rejeicao: Documento ja encerrado"; }
-            else if (tipo == "110111" && V(inf, "nProt") != doc.Protocolo) { cStat = "222"; xMotivo = "Rejeicao: Protocolo de Autorizacao de Uso difere do cadastrado"; }
+            else if (tipo == "110111" && Valor(inf, "nProt") != doc.Protocolo) { cStat = "222"; xMotivo = "Rejeicao: Protocolo de Autorizacao de Uso difere do cadastrado"; }
             else
             {
                 nProt = NovoNumero("1");
                 if (doc != null && tipo == "110111") doc.Situacao = "cancelado";
                 if (doc != null && tipo == "110112") doc.Situacao = "encerrado";
             }
-            string ret = "<" + nomeRet + " versao=\"" + Esc(versao) + "\"><infEvento><tpAmb>" + Esc(V(inf, "tpAmb")) + "</tpAmb><verAplic>SUBST-LOCAL</verAplic><cOrgao>" + Esc(V(inf, "cOrgao")) +
+            string ret = "<" + nomeRet + " versao=\"" + Esc(versao) + "\"><infEvento><tpAmb>" + Esc(Valor(inf, "tpAmb")) + "</tpAmb><verAplic>SUBST-LOCAL</verAplic><cOrgao>" + Esc(Valor(inf, "cOrgao")) +
                          "</cOrgao><cStat>" + cStat + "</cStat><xMotivo>" + Esc(xMotivo) + "</xMotivo><" + nomeChave + ">" + Esc(chave) + "</" + nomeChave + "><tpEvento>" + Esc(tipo) +
                          "</tpEvento><nSeqEvento>" + Esc(seq) + "</nSeqEvento><dhRegEvento>" + Agora() + "</dhRegEvento>" + (nProt.Length > 0 ? "<nProt>" + nProt + "</nProt>" : "") +
                          "</infEvento></" + nomeRet + ">";
@@ -504,8 +504,8 @@ namespace Stubs.Sefaz
             StringBuilder r = new StringBuilder();
             foreach (XmlElement ev in d.GetElementsByTagName("evento", NS_NFE).OfType<XmlElement>().ToList())
                 r.Append(RegistraEvento(ev, NS_NFE, "chNFe", "retEvento", ev.GetAttribute("versao")));
-            return "<retEnvEvento xmlns=\"" + NS_NFE + "\" versao=\"1.00\"><idLote>" + Esc(V(d, "idLote")) + "</idLote><tpAmb>" + Esc(V(d, "tpAmb")) +
-                   "</tpAmb><verAplic>SUBST-LOCAL</verAplic><cOrgao>" + Esc(V(d, "cOrgao")) + "</cOrgao>" +
+            return "<retEnvEvento xmlns=\"" + NS_NFE + "\" versao=\"1.00\"><idLote>" + Esc(Valor(d, "idLote")) + "</idLote><tpAmb>" + Esc(Valor(d, "tpAmb")) +
+                   "</tpAmb><verAplic>SUBST-LOCAL</verAplic><cOrgao>" + Esc(Valor(d, "cOrgao")) + "</cOrgao>" +
                    (r.Length > 0 ? "<cStat>128</cStat><xMotivo>Lote de Evento Processado</xMotivo>" : "<cStat>225</cStat><xMotivo>Rejeicao: Falha no Schema XML</xMotivo>") + r + "</retEnvEvento>";
         }
 
@@ -518,11 +518,11 @@ namespace Stubs.Sefaz
         /// <summary>Inutilização de uma faixa: 102 homologada; 241 se um número da faixa já foi usado, 256 se já inutilizado.</summary>
         string Inutiliza(XmlElement d, string nome, string ns, string modelo, string tagIni, string tagFin)
         {
-            string cnpj = V(d, "CNPJ"), serie = V(d, "serie").PadLeft(3, '0');
-            string mod = V(d, "mod").Length > 0 ? V(d, "mod") : modelo;
+            string cnpj = Valor(d, "CNPJ"), serie = Valor(d, "serie").PadLeft(3, '0');
+            string mod = Valor(d, "mod").Length > 0 ? Valor(d, "mod") : modelo;
             long ini, fim;
-            long.TryParse(V(d, tagIni), out ini);
-            long.TryParse(V(d, tagFin), out fim);
+            long.TryParse(Valor(d, tagIni), out ini);
+            long.TryParse(Valor(d, tagFin), out fim);
             string erro = ConfereAssinatura(d);
             string cStat = "102", xMotivo = "Inutilizacao de numero homologado", nProt = "";
             List<string> numeros = new List<string>();
@@ -540,8 +540,8 @@ namespace Stubs.Sefaz
             }
             XmlElement inf = (XmlElement)d.GetElementsByTagName("infInut", ns)[0];
             return "<" + nome + " xmlns=\"" + ns + "\" versao=\"" + Esc(d.GetAttribute("versao")) + "\"><infInut" + (inf != null ? " Id=\"" + Esc(inf.GetAttribute("Id")) + "\"" : "") +
-                   "><tpAmb>" + Esc(V(d, "tpAmb")) + "</tpAmb><verAplic>SUBST-LOCAL</verAplic><cStat>" + cStat + "</cStat><xMotivo>" + Esc(xMotivo) + "</xMotivo><cUF>" + Esc(V(d, "cUF")) +
-                   "</cUF><ano>" + Esc(V(d, "ano")) + "</ano><CNPJ>" + Esc(cnpj) + "</CNPJ><mod>" + Esc(mod) + "</mod><serie>" + Esc(V(d, "serie")) + "</serie><" + tagIni + ">" + ini + "</" + tagIni +
+                   "><tpAmb>" + Esc(Valor(d, "tpAmb")) + "</tpAmb><verAplic>SUBST-LOCAL</verAplic><cStat>" + cStat + "</cStat><xMotivo>" + Esc(xMotivo) + "</xMotivo><cUF>" + Esc(Valor(d, "cUF")) +
+                   "</cUF><ano>" + Esc(Valor(d, "ano")) + "</ano><CNPJ>" + Esc(cnpj) + "</CNPJ><mod>" + Esc(mod) + "</mod><serie>" + Esc(Valor(d, "serie")) + "</serie><" + tagIni + ">" + ini + "</" + tagIni +
                    "><" + tagFin + ">" + fim + "</" + tagFin + "><dhRecbto>" + Agora() + "</dhRecbto>" + (nProt.Length > 0 ? "<nProt>" + nProt + "</nProt>" : "") + "</infInut></" + nome + ">";
         }
 
@@ -551,9 +551,9 @@ namespace Stubs.Sefaz
         /// </summary>
         string Distribuicao(XmlElement d)
         {
-            string cnpj = V(d, "CNPJ"), chave = V(d, "chNFe");
+            string cnpj = Valor(d, "CNPJ"), chave = Valor(d, "chNFe");
             long ult = 0;
-            long.TryParse(V(d, "ultNSU").Length > 0 ? V(d, "ultNSU") : V(d, "NSU"), out ult);
+            long.TryParse(Valor(d, "ultNSU").Length > 0 ? Valor(d, "ultNSU") : Valor(d, "NSU"), out ult);
             List<Documento> todos = documentos.Values.Where(x => x.Modelo == "55").OrderBy(x => x.Recebido).ToList();
             StringBuilder docs = new StringBuilder();
             long max = todos.Count;
@@ -561,7 +561,7 @@ namespace Stubs.Sefaz
             {
                 Documento x = todos[i];
                 long nsu = i + 1;
-                bool quer = chave.Length > 0 ? x.Chave == chave : (V(d, "NSU").Length > 0 ? nsu == ult : nsu > ult);
+                bool quer = chave.Length > 0 ? x.Chave == chave : (Valor(d, "NSU").Length > 0 ? nsu == ult : nsu > ult);
                 if (!quer || x.DestCnpj != cnpj)
                     continue;
                 bool manifestado = x.Eventos.Any(e => e.Contains("<tpEvento>2102"));
@@ -570,8 +570,8 @@ namespace Stubs.Sefaz
                 string xml = manifestado
                     ? "<nfeProc xmlns=\"" + NS_NFE + "\" versao=\"4.00\">" + x.Xml + x.Eventos[0] + "</nfeProc>"
                     : "<resNFe xmlns=\"" + NS_NFE + "\" versao=\"1.01\"><chNFe>" + x.Chave + "</chNFe><CNPJ>" + x.Chave.Substring(6, 14) + "</CNPJ><xNome>" +
-                      Esc(V(nota.GetElementsByTagName("emit", NS_NFE)[0], "xNome")) + "</xNome><IE>" + Esc(V(nota.GetElementsByTagName("emit", NS_NFE)[0], "IE")) + "</IE><dhEmi>" +
-                      Esc(V(nota, "dhEmi")) + "</dhEmi><tpNF>" + Esc(V(nota, "tpNF")) + "</tpNF><vNF>" + Esc(V(nota, "vNF")) + "</vNF><digVal>" + DigestValue(nota.DocumentElement) +
+                      Esc(Valor(nota.GetElementsByTagName("emit", NS_NFE)[0], "xNome")) + "</xNome><IE>" + Esc(Valor(nota.GetElementsByTagName("emit", NS_NFE)[0], "IE")) + "</IE><dhEmi>" +
+                      Esc(Valor(nota, "dhEmi")) + "</dhEmi><tpNF>" + Esc(Valor(nota, "tpNF")) + "</tpNF><vNF>" + Esc(Valor(nota, "vNF")) + "</vNF><digVal>" + DigestValue(nota.DocumentElement) +
                       "</digVal><dhRecbto>" + x.Recebido.ToString("yyyy-MM-ddTHH:mm:sszzz") + "</dhRecbto><nProt>" + x.Protocolo + "</nProt><cSitNFe>" + (x.Situacao == "cancelado" ? "3" : "1") + "</cSitNFe></resNFe>";
                 using (MemoryStream m = new MemoryStream())
                 {
@@ -584,7 +584,7 @@ namespace Stubs.Sefaz
                                 Convert.ToBase64String(m.ToArray()) + "</docZip>");
                 }
             }
-            string cab = "<tpAmb>" + Esc(V(d, "tpAmb")) + "</tpAmb><verAplic>SUBST-LOCAL</verAplic>";
+            string cab = "<tpAmb>" + Esc(Valor(d, "tpAmb")) + "</tpAmb><verAplic>SUBST-LOCAL</verAplic>";
             if (docs.Length == 0)
                 return "<retDistDFeInt xmlns=\"" + NS_NFE + "\" versao=\"1.01\">" + cab + "<cStat>137</cStat><xMotivo>Nenhum documento localizado</xMotivo><dhResp>" + Agora() +
                        "</dhResp><ultNSU>" + ult.ToString().PadLeft(15, '0') + "</ultNSU><maxNSU>" + max.ToString().PadLeft(15, '0') + "</maxNSU></retDistDFeInt>";
@@ -597,7 +597,7 @@ namespace Stubs.Sefaz
             List<string> prots = new List<string>();
             foreach (XmlElement cte in d.GetElementsByTagName("CTe", NS_CTE).OfType<XmlElement>().ToList())
                 prots.Add(Autoriza(cte, "57", NS_CTE, "infCte", "protCTe", "chCTe", d.GetAttribute("versao")));
-            string cab = "<tpAmb>" + Esc(V(d, "tpAmb")) + "</tpAmb><cUF>" + Esc(V(d, "cUF")) + "</cUF><verAplic>SUBST-LOCAL</verAplic>";
+            string cab = "<tpAmb>" + Esc(Valor(d, "tpAmb")) + "</tpAmb><cUF>" + Esc(Valor(d, "cUF")) + "</cUF><verAplic>SUBST-LOCAL</verAplic>";
             if (prots.Count == 0)
                 return "<retEnviCte xmlns=\"" + NS_CTE + "\" versao=\"" + Esc(d.GetAttribute("versao")) + "\">" + cab + "<cStat>225</cStat><xMotivo>Rejeicao: Falha no Schema XML</xMotivo></retEnviCte>";
             string nRec = NovoNumero("35");
@@ -609,9 +609,9 @@ namespace Stubs.Sefaz
 
         string ReciboCTe(XmlElement d)
         {
-            string nRec = V(d, "nRec");
+            string nRec = Valor(d, "nRec");
             List<string> prots;
-            string cab = "<tpAmb>" + Esc(V(d, "tpAmb")) + "</tpAmb><verAplic>SUBST-LOCAL</verAplic><nRec>" + Esc(nRec) + "</nRec>";
+            string cab = "<tpAmb>" + Esc(Valor(d, "tpAmb")) + "</tpAmb><verAplic>SUBST-LOCAL</verAplic><nRec>" + Esc(nRec) + "</nRec>";
             if (!lotes.TryGetValue(nRec, out prots))
                 return "<retConsReciCTe xmlns=\"" + NS_CTE + "\" versao=\"" + Esc(d.GetAttribute("versao")) + "\">" + cab + "<cStat>106</cStat><xMotivo>Lote nao localizado</xMotivo><cUF>35</cUF></retConsReciCTe>";
             return "<retConsReciCTe xmlns=\"" + NS_CTE + "\" versao=\"" + Esc(d.GetAttribute("versao")) + "\">" + cab + "<cStat>104</cStat><xMotivo>Lote processado</xMotivo><cUF>35</cUF>" +
@@ -624,9 +624,9 @@ namespace Stubs.Sefaz
             string prot = Autoriza(d, "58", NS_MDFE, "infMDFe", "protMDFe", "chMDFe", d.GetAttribute("versao"));
             XmlDocument p = new XmlDocument();
             p.LoadXml(prot);
-            string cStat = V(p, "cStat");
-            return "<retMDFe xmlns=\"" + NS_MDFE + "\" versao=\"" + Esc(d.GetAttribute("versao")) + "\"><tpAmb>" + Esc(V(d, "tpAmb")) + "</tpAmb><cUF>" + Esc(V(d, "cUF")) +
-                   "</cUF><verAplic>SUBST-LOCAL</verAplic><cStat>" + cStat + "</cStat><xMotivo>" + Esc(V(p, "xMotivo")) + "</xMotivo>" + (cStat == "100" ? prot : "") + "</retMDFe>";
+            string cStat = Valor(p, "cStat");
+            return "<retMDFe xmlns=\"" + NS_MDFE + "\" versao=\"" + Esc(d.GetAttribute("versao")) + "\"><tpAmb>" + Esc(Valor(d, "tpAmb")) + "</tpAmb><cUF>" + Esc(Valor(d, "cUF")) +
+                   "</cUF><verAplic>SUBST-LOCAL</verAplic><cStat>" + cStat + "</cStat><xMotivo>" + Esc(Valor(p, "xMotivo")) + "</xMotivo>" + (cStat == "100" ? prot : "") + "</retMDFe>";
         }
 
         // NFS-e de São Paulo: cada RPS vira uma NFS-e numerada, com código de verificação; o lote é consultado pelo protocolo.
@@ -658,9 +658,9 @@ namespace Stubs.Sefaz
             foreach (XmlElement rps in lista)
             {
                 XmlElement chRps = (XmlElement)rps.GetElementsByTagName("ChaveRPS")[0];
-                string im = V(chRps, "InscricaoPrestador"), serie = V(chRps, "SerieRPS"), num = V(chRps, "NumeroRPS");
+                string im = Valor(chRps, "InscricaoPrestador"), serie = Valor(chRps, "SerieRPS"), num = Valor(chRps, "NumeroRPS");
                 string id = im + "|" + serie + "|" + num;
-                if (V(rps, "Assinatura").Length == 0)
+                if (Valor(rps, "Assinatura").Length == 0)
                 {
                     erros.Append(ErroSP("1206", "Assinatura do RPS " + num + " nao informada"));
                     continue;
@@ -682,7 +682,7 @@ namespace Stubs.Sefaz
             string protocolo = NovoNumero("5");
             nfseLotes[protocolo] = chaves.ToString();
             string cab = "<" + nome + " xmlns=\"" + NS_SP + "\"><Cabecalho xmlns=\"\" Versao=\"1\"><Sucesso>true</Sucesso>" +
-                         (nome == "RetornoEnvioLoteRPS" ? "<InformacoesLote><NumeroLote>" + protocolo + "</NumeroLote><InscricaoPrestador>" + Esc(V(d, "CPFCNPJRemetente")) +
+                         (nome == "RetornoEnvioLoteRPS" ? "<InformacoesLote><NumeroLote>" + protocolo + "</NumeroLote><InscricaoPrestador>" + Esc(Valor(d, "CPFCNPJRemetente")) +
                          "</InscricaoPrestador><DataEnvioLote>" + DateTime.Now.ToString("s") + "</DataEnvioLote><QtdNotasProcessadas>" + lista.Count + "</QtdNotasProcessadas></InformacoesLote>" : "") +
                          "</Cabecalho>" + erros + chaves + "</" + nome + ">";
             return cab;
@@ -691,7 +691,7 @@ namespace Stubs.Sefaz
         string ConsultaNFSe(XmlElement d)
         {
             string nome = d.LocalName == "PedidoConsultaLote" ? "RetornoConsulta" : "RetornoConsulta";
-            string lote = V(d, "NumeroLote");
+            string lote = Valor(d, "NumeroLote");
             StringBuilder r = new StringBuilder();
             if (lote.Length > 0)
             {
@@ -702,7 +702,7 @@ namespace Stubs.Sefaz
             }
             else
             {
-                string num = V(d, "NumeroNFe"), rps = V(d, "NumeroRPS");
+                string num = Valor(d, "NumeroNFe"), rps = Valor(d, "NumeroRPS");
                 foreach (string c in nfseLotes.Values)
                     foreach (string pedaco in c.Split(new[] { "</ChaveNFeRPS>" }, StringSplitOptions.RemoveEmptyEntries))
                         if ((num.Length > 0 && pedaco.Contains("<NumeroNFe>" + num + "</NumeroNFe>")) || (rps.Length > 0 && pedaco.Contains("<NumeroRPS>" + rps + "</NumeroRPS>")))
@@ -721,7 +721,7 @@ namespace Stubs.Sefaz
             StringBuilder erros = new StringBuilder();
             foreach (XmlElement det in d.GetElementsByTagName("Detalhe").OfType<XmlElement>())
             {
-                string num = V(det, "NumeroNFe");
+                string num = Valor(det, "NumeroNFe");
                 if (!rpsEmitidos.ContainsValue(num))
                     erros.Append(ErroSP("1305", "NFS-e " + num + " nao encontrada"));
                 else if (!nfseCanceladas.Add(num))
@@ -742,13 +742,13 @@ namespace Stubs.Sefaz
         string LoteGinfes(XmlElement d)
         {
             string ret = "<ns3:EnviarLoteRpsResposta xmlns:ns2=\"" + NS_GINFES + "\" xmlns:ns3=\"http://www.ginfes.com.br/servico_enviar_lote_rps_resposta_v03.xsd\">";
-            string erro = ConfereAssinatura(d), cnpj = V(d, "Cnpj");
+            string erro = ConfereAssinatura(d), cnpj = Valor(d, "Cnpj");
             List<XmlElement> lista = d.GetElementsByTagName("Rps", NS_GINFES).OfType<XmlElement>().ToList();
             if (erro.Length == 0 && lista.Count == 0)
                 erro = "Nenhum RPS no lote";
             foreach (XmlElement rps in lista)
-                if (erro.Length == 0 && nfseGinfes.ContainsKey(cnpj + "|" + V(rps, "Serie") + "|" + V(rps, "Numero")))
-                    erro = "RPS " + V(rps, "Numero") + " já informado";
+                if (erro.Length == 0 && nfseGinfes.ContainsKey(cnpj + "|" + Valor(rps, "Serie") + "|" + Valor(rps, "Numero")))
+                    erro = "RPS " + Valor(rps, "Numero") + " já informado";
             if (erro.Length > 0)
                 return ret + "<ns3:ListaMensagemRetorno>" + MensagemGinfes("ns2", "E10", erro, "Envie o lote assinado, com RPS ainda não informados") + "</ns3:ListaMensagemRetorno></ns3:EnviarLoteRpsResposta>";
             string protocolo = NovoNumero("5");
@@ -756,19 +756,19 @@ namespace Stubs.Sefaz
             {
                 numeroNfse++;
                 string verif = Convert.ToBase64String(Guid.NewGuid().ToByteArray()).Substring(0, 8).ToUpper().Replace("+", "A").Replace("/", "B");
-                nfseGinfes[cnpj + "|" + V(rps, "Serie") + "|" + V(rps, "Numero")] = "<ns4:InfNfse><ns4:Numero>" + numeroNfse + "</ns4:Numero><ns4:CodigoVerificacao>" + verif +
-                    "</ns4:CodigoVerificacao><ns4:DataEmissao>" + DateTime.Now.ToString("s") + "</ns4:DataEmissao><ns4:IdentificacaoRps><ns4:Numero>" + Esc(V(rps, "Numero")) +
-                    "</ns4:Numero><ns4:Serie>" + Esc(V(rps, "Serie")) + "</ns4:Serie><ns4:Tipo>" + Esc(V(rps, "Tipo")) + "</ns4:Tipo></ns4:IdentificacaoRps></ns4:InfNfse>";
+                nfseGinfes[cnpj + "|" + Valor(rps, "Serie") + "|" + Valor(rps, "Numero")] = "<ns4:InfNfse><ns4:Numero>" + numeroNfse + "</ns4:Numero><ns4:CodigoVerificacao>" + verif +
+                    "</ns4:CodigoVerificacao><ns4:DataEmissao>" + DateTime.Now.ToString("s") + "</ns4:DataEmissao><ns4:IdentificacaoRps><ns4:Numero>" + Esc(Valor(rps, "Numero")) +
+                    "</ns4:Numero><ns4:Serie>" + Esc(Valor(rps, "Serie")) + "</ns4:Serie><ns4:Tipo>" + Esc(Valor(rps, "Tipo")) + "</ns4:Tipo></ns4:IdentificacaoRps></ns4:InfNfse>";
             }
-            return ret + "<ns3:NumeroLote>" + Esc(V(d, "NumeroLote")) + "</ns3:NumeroLote><ns3:DataRecebimento>" + DateTime.Now.ToString("s") + "</ns3:DataRecebimento><ns3:Protocolo>" +
+            return ret + "<ns3:NumeroLote>" + Esc(Valor(d, "NumeroLote")) + "</ns3:NumeroLote><ns3:DataRecebimento>" + DateTime.Now.ToString("s") + "</ns3:DataRecebimento><ns3:Protocolo>" +
                    protocolo + "</ns3:Protocolo></ns3:EnviarLoteRpsResposta>";
         }
 
         string ConsultaRpsGinfes(XmlElement d)
         {
             string ret = "<ns3:ConsultarNfseRpsResposta xmlns:ns3=\"http://www.ginfes.com.br/servico_consultar_nfse_rps_resposta_v03.xsd\" xmlns:ns4=\"" + NS_GINFES + "\">", inf;
-            if (!nfseGinfes.TryGetValue(V(d, "Cnpj") + "|" + V(d, "Serie") + "|" + V(d, "Numero"), out inf))
-                return ret + "<ns3:ListaMensagemRetorno>" + MensagemGinfes("ns4", "E92", "RPS " + V(d, "Numero") + " não encontrado", "Envie o RPS antes de consultá-lo") + "</ns3:ListaMensagemRetorno></ns3:ConsultarNfseRpsResposta>";
+            if (!nfseGinfes.TryGetValue(Valor(d, "Cnpj") + "|" + Valor(d, "Serie") + "|" + Valor(d, "Numero"), out inf))
+                return ret + "<ns3:ListaMensagemRetorno>" + MensagemGinfes("ns4", "E92", "RPS " + Valor(d, "Numero") + " não encontrado", "Envie o RPS antes de consultá-lo") + "</ns3:ListaMensagemRetorno></ns3:ConsultarNfseRpsResposta>";
             return ret + "<ns3:CompNfse><ns4:Nfse>" + inf + "</ns4:Nfse></ns3:CompNfse></ns3:ConsultarNfseRpsResposta>";
         }
     }
