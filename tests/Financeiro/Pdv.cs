@@ -83,7 +83,7 @@ namespace Tests
             }
         }
 
-        /// <summary>From the menu, 0003 (22,90) typed and Enter: its unit price shows its cents (issue 37 item 3).</summary>
+        /// <summary>From the menu, 0003 (22,90) typed and Enter: its unit price shows its cents.</summary>
         [Fact]
         public void PrecoUnitarioComCentavos()
         {

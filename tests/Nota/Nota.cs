@@ -1780,7 +1780,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// NFS-e settings (Ns_01_00 → Ns_01_20), issue 45: a click on the header of the delete column, with a saved
+        /// NFS-e settings (Ns_01_00 → Ns_01_20): a click on the header of the delete column, with a saved
         /// work/ART code selected, deletes nothing.
         /// </summary>
         [Fact]

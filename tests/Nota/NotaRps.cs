@@ -141,7 +141,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// RPS emission (Ns_01_00), issue 37 item 2: the seeded service 0005 (MÃO DE OBRA) double-clicked in Re_05_00 is added to
+        /// RPS emission (Ns_01_00): the seeded service 0005 (MÃO DE OBRA) double-clicked in Re_05_00 is added to
         /// the RPS as 0007 is: its code and its name are shown.
         /// </summary>
         [Fact]
@@ -191,7 +191,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// RPS emission (Ns_01_00), issue 45: with service 0007 on the RPS, service 0005 double-clicked in Re_05_00 with a
+        /// RPS emission (Ns_01_00): with service 0007 on the RPS, service 0005 double-clicked in Re_05_00 with a
         /// quantity that is no number is refused with a message, and 0007 stays the RPS's item.
         /// </summary>
         [Fact]

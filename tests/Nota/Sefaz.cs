@@ -690,7 +690,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// MDF-e settings (Md_01_00, issue 45): the policy number and the default RNTRC saved on the settings tab come back
+        /// MDF-e settings (Md_01_00): the policy number and the default RNTRC saved on the settings tab come back
         /// each in its own box when the screen is opened again.
         /// </summary>
         [Fact]
@@ -719,7 +719,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// MDF-e (Md_01_00, issue 45): a manifest with two trailers of their own internal codes and capacities is saved and
+        /// MDF-e (Md_01_00): a manifest with two trailers of their own internal codes and capacities is saved and
         /// loaded back; each trailer keeps its own code and capacity.
         /// </summary>
         [Fact]
