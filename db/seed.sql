@@ -521,7 +521,7 @@ INSERT INTO ca_co_01_20 (campo, nome, etq, marca, editar, ranking, valor) VALUES
 INSERT INTO clausuras_contratuais (record_id, descricao, empresa_id, logotipo, nome_documento, tipo_documento) VALUES
   (1, 'CLÁUSULA PRIMEIRA - DO OBJETO: prestação dos serviços descritos no pedido, nas condições nele acordadas.', 1, FALSE, 'CONTRATO DE PRESTAÇÃO DE SERVIÇOS', 'CONTRATO');
 
--- Menus: the groups (menu_mestre, sistema 0) and one menu_item for every screen of the first commit that opens alone (programa = screen code; a code
+-- Menus: the groups (menu_mestre, sistema 0) and one menu_item for every screen that opens alone (programa = screen code; a code
 -- that two parts share: the second by its full name, requisicao.Re_04_00); a screen that reads the screen that opens it has no row (tests/Telas.cs
 -- AbertasPorOutraTela), and the screens that open those have one in the group of their kind; tipo is what the screen's log names after
 -- the code (Pa_07_00 matches logs.formulario 'PROGRAMA-tipo' to programa and tipo): Ge_14_00, the stock adjustment, logs 'Ge_14_00-5'

@@ -1,5 +1,5 @@
 // Stand-in for the part of the generated SOAP client "wsEFretePFServico" (e-Frete PEF web service PefService,
-// WSDL namespace http://schemas.ipc.adm.br/efrete/pef) that the first commit lacks: the request/response messages,
+// WSDL namespace http://schemas.ipc.adm.br/efrete/pef) that nota/wsEFretePFServico/ lacks: the request/response messages,
 // the async completion delegates and event args, the parties and the enumerations. The service class and the
 // data types that exist sit in nota/wsEFretePFServico/. Nothing in the program reads or sets a member
 // of these types, so they carry only their XML names; the enumerations carry no values for the same reason.
