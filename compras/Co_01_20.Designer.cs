@@ -25,7 +25,7 @@ namespace compras
         }
 
         /// <summary>
-        /// Creates the form's controls (their designer part is missing from the first commit): the range boxes and
+        /// Creates the form's controls: the range boxes and
         /// buttons on top, and one panel per label sheet filling the rest, each holding its positions as radio
         /// buttons in the sheet's rows and columns; Panel_Escolhe shows the panel of the saved layout.
         /// </summary>

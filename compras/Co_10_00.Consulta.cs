@@ -18,7 +18,7 @@ using nota.wsRecepcaoAN400;
 namespace compras
 {
     /// <summary>
-    /// Core of the NF-e/CT-e download and manifestation screen (its main piece is missing from the first commit): the
+    /// Core of the NF-e/CT-e download and manifestation screen: the
     /// documents issued against the company are asked of the national distribution service (DF-e) by NSU or access key,
     /// the summaries become rows to manifest (dtXMLs / dtXMLCTe), the full XMLs are saved under entradaXML (by company
     /// CNPJ, year and month) and the folders are browsed in tvPastas. Parameters: 79 last CT-e NSU, 80 last NF-e NSU,

@@ -13,7 +13,7 @@ using Npgsql;
 namespace compras
 {
     /// <summary>
-    /// Core of the quotation screen (its piece is missing from the first commit): a quotation (cotacao number) holds one
+    /// Core of the quotation screen: a quotation (cotacao number) holds one
     /// purchase request per supplier (pedido uso 8, n_os = quotation, cliente_id = supplier, pedido_original = payment
     /// condition, venda_dia = delivery days, transferencia 1 = authorized, situacao false = closed, possui_cupom = e-mail
     /// sent), the supplier's prices per item (table cotacao, pedido = the supplier's request) and its extra costs and

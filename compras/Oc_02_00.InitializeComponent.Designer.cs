@@ -52,8 +52,7 @@ namespace compras
         }
 
         /// <summary>
-        /// Creates the form's controls and components (this first part of the designer code is missing from the first
-        /// commit; the other parts set them up and lay them out).
+        /// Creates the form's controls and components (the other parts set them up and lay them out).
         /// </summary>
         private void InitializeComponentPart1()
         {
@@ -384,7 +383,7 @@ namespace compras
         }
 
         /// <summary>
-        /// The controls whose setup was in the missing part: names, places beside their labels (which the other parts
+        /// The controls the other parts do not set up: names, places beside their labels (which the other parts
         /// lay out), captions and the handlers the code has for them.
         /// </summary>
         private void InitializeComponentControlesPerdidos()
