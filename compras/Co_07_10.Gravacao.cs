@@ -45,13 +45,13 @@ namespace compras
                             // An empty nrocomum is stored as "0" first so the Convert.ToInt32
                             // below cannot throw on DBNull.
                             Co_07_00.ComprasCompleto.dts4.pedido.Rows[0]["nrocomum"] = string.IsNullOrEmpty(Co_07_00.ComprasCompleto.dts4.pedido.Rows[0]["nrocomum"].ToString()) ? "0" : Co_07_00.ComprasCompleto.dts4.pedido.Rows[0]["nrocomum"].ToString();
-                            var NumeroComum1 = Convert.ToInt32(Co_07_00.ComprasCompleto.dts4.pedido.Rows[0]["nrocomum"]);
+                            var nrocomum_anterior = Convert.ToInt32(Co_07_00.ComprasCompleto.dts4.pedido.Rows[0]["nrocomum"]);
                             Co_07_00.ComprasCompleto.dts1.caixa_movimento.Merge(d);
                             // These deletes only go into strInsert. They run when SalvaBancoDados
                             // executes the list, not here.
-                            Co_07_00.ComprasCompleto.strInsert.Add("DELETE FROM corrente WHERE empresa_id = " + Empresa + " and nrocomum = " + NumeroComum1);
-                            Co_07_00.ComprasCompleto.strInsert.Add("DELETE FROM contrapartida WHERE empresa_id = " + Empresa + " and nrocomum = " + NumeroComum1);
-                            Co_07_00.ComprasCompleto.strInsert.Add("DELETE FROM titulos WHERE empresa_id = " + Empresa + " and nrocomum = " + NumeroComum1);
+                            Co_07_00.ComprasCompleto.strInsert.Add("DELETE FROM corrente WHERE empresa_id = " + Empresa + " and nrocomum = " + nrocomum_anterior);
+                            Co_07_00.ComprasCompleto.strInsert.Add("DELETE FROM contrapartida WHERE empresa_id = " + Empresa + " and nrocomum = " + nrocomum_anterior);
+                            Co_07_00.ComprasCompleto.strInsert.Add("DELETE FROM titulos WHERE empresa_id = " + Empresa + " and nrocomum = " + nrocomum_anterior);
                         }
                         g = 2;
                         if (Co_07_00.ComprasCompleto.dts4.pedido.Rows.Count > 0)
@@ -132,10 +132,10 @@ namespace compras
                 {
                     // The stock flag can only go from false to true. A disabled checkbox, or an
                     // order that had already updated stock, forces it on.
-                    bool aa = Co_07_00.ComprasCompleto.ckAtualizaEstoque.Checked;
+                    bool atualiza_estoque = Co_07_00.ComprasCompleto.ckAtualizaEstoque.Checked;
 
-                    if (Co_07_00.ComprasCompleto.ckAtualizaEstoque.Enabled == false) aa = true;
-                    if (Convert.ToBoolean(Co_07_00.ComprasCompleto.dts4.pedido.Rows[0]["atualizou_estoque"])) aa = true;
+                    if (Co_07_00.ComprasCompleto.ckAtualizaEstoque.Enabled == false) atualiza_estoque = true;
+                    if (Convert.ToBoolean(Co_07_00.ComprasCompleto.dts4.pedido.Rows[0]["atualizou_estoque"])) atualiza_estoque = true;
 
                     // The emission date is overwritten only while the order has no invoice yet.
                     // Once it has one, the date stays.
@@ -146,7 +146,7 @@ namespace compras
                     Co_07_00.ComprasCompleto.dts4.pedido.Rows[0]["hora"] = DateTime.Now.ToString("HH:mm:ss");
                     Co_07_00.ComprasCompleto.dts4.pedido.Rows[0]["nrocomum"] = (long)Co_07_00.ComprasCompleto.dts3.nota.Rows[0]["nrocomum"];
                     Co_07_00.ComprasCompleto.dts4.pedido.Rows[0]["situacao"] = true;
-                    Co_07_00.ComprasCompleto.dts4.pedido.Rows[0]["atualizou_estoque"] = aa;
+                    Co_07_00.ComprasCompleto.dts4.pedido.Rows[0]["atualizou_estoque"] = atualiza_estoque;
                     Co_07_00.ComprasCompleto.dts4.pedido.Rows[0]["cliente_id"] = Co_07_00.ComprasCompleto.Fornecedor_id;
                     Co_07_00.ComprasCompleto.dts4.pedido.Rows[0]["caixa"] = (checkBox_nao_gera_financeiro.Checked == true) ? false : true;
                     possui_nota = true;
@@ -541,8 +541,8 @@ namespace compras
                 // not merged.
                 if (checkBox_nao_gera_financeiro.Checked == false)
                     Co_07_00.ComprasCompleto.dts1.caixa_movimento.Merge(_caixa_movimentoDataTable, true, MissingSchemaAction.Add);
-                double vp = 0;
-                double vc = 0;
+                double total_pis = 0;
+                double total_cofins = 0;
                 double vtotimposto = 0;
                 double valor_impostos = 0;
                 double valor_impostos_percent = 0;
@@ -553,14 +553,14 @@ namespace compras
                     {
                         if (Co_07_00.ComprasCompleto.dsNotas.Rows[i].RowState != DataRowState.Detached)
                         {
-                            vp = vp + Convert.ToDouble(Co_07_00.ComprasCompleto.dsNotas.Rows[i]["pis"]);
-                            vc = vc + Convert.ToDouble(Co_07_00.ComprasCompleto.dsNotas.Rows[i]["cofins"]);
+                            total_pis = total_pis + Convert.ToDouble(Co_07_00.ComprasCompleto.dsNotas.Rows[i]["pis"]);
+                            total_cofins = total_cofins + Convert.ToDouble(Co_07_00.ComprasCompleto.dsNotas.Rows[i]["cofins"]);
                         }
                     }
                 }//SOMA TOTAL DE IMPOSTOS PIS E COFINS
                 // ICMS, ICMS ST, IPI, freight, insurance and other expenses added together form
-                // the base that is split across payment types. PIS and COFINS are kept apart in vp
-                // and vc.
+                // the base that is split across payment types. PIS and COFINS are kept apart in total_pis
+                // and total_cofins.
                 vtotimposto = Convert.ToDouble(Co_07_00.ComprasCompleto.txtValorIcms.Text) +
                 Convert.ToDouble(Co_07_00.ComprasCompleto.txtValorIcmsSubstituicao.Text) +
                 Convert.ToDouble(Co_07_00.ComprasCompleto.txtIpi.Text)
@@ -744,7 +744,7 @@ namespace compras
                                         // then taken off that stock entry only, so the tax amounts
                                         // are not counted twice.
                                         int m = MAX_Corrente;
-                                        GeraFinanceiroEspecifico(vp, vc, valor_impostos_percent, Convert.ToInt32(grid31.Rows[i].Cells[0].Value.ToString()));
+                                        GeraFinanceiroEspecifico(total_pis, total_cofins, valor_impostos_percent, Convert.ToInt32(grid31.Rows[i].Cells[0].Value.ToString()));
                                         DataRow[] x = Co_07_00.ComprasCompleto.dts1.corrente.Select("numero = " + m);
                                         if (x.Length > 0)
                                         {
@@ -926,7 +926,7 @@ namespace compras
                                         // ComprasCompleto dataset used above, so it only matches a
                                         // row if that table holds one.
                                         int m = MAX_Corrente;
-                                        GeraFinanceiroEspecifico(vp, vc, valor_impostos_percent, Convert.ToInt32(grid31.Rows[i].Cells[0].Value.ToString()));
+                                        GeraFinanceiroEspecifico(total_pis, total_cofins, valor_impostos_percent, Convert.ToInt32(grid31.Rows[i].Cells[0].Value.ToString()));
                                         DataRow[] x = dts1.corrente.Select("numero = " + m);
                                         if (x.Length > 0)
                                         {
@@ -1058,8 +1058,8 @@ namespace compras
                     VerificaImposto("ICMS", Convert.ToDecimal(Co_07_00.ComprasCompleto.txtValorIcms.Text));
                     VerificaImposto("ICMSST", Convert.ToDecimal(Co_07_00.ComprasCompleto.txtValorIcmsSubstituicao.Text));
                     VerificaImposto("IPI", Convert.ToDecimal(Co_07_00.ComprasCompleto.txtIpi.Text));
-                    VerificaImposto("PIS", Convert.ToDecimal(vp));
-                    VerificaImposto("COFINS", Convert.ToDecimal(vc));
+                    VerificaImposto("PIS", Convert.ToDecimal(total_pis));
+                    VerificaImposto("COFINS", Convert.ToDecimal(total_cofins));
                     VerificaImposto("FRETE", Convert.ToDecimal(Co_07_00.ComprasCompleto.txtValorFrete.Text));
                     VerificaImposto("SEGURO", Convert.ToDecimal(Co_07_00.ComprasCompleto.txtValorSeguro.Text));
                     VerificaImposto("OUTRAS", Convert.ToDecimal(Co_07_00.ComprasCompleto.txtDespesas.Text));

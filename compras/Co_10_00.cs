@@ -145,10 +145,10 @@ namespace compras
 
                                 if (!File.Exists(caminho_salvar))
                                 {
-                                    System.IO.StreamWriter arqqq = new System.IO.StreamWriter(Path.Combine(diretorio_salvar, dsNfe.Tables["infCte"].Rows[0]["id"].ToString() + "-procNFe.xml"));
-                                    arqqq.Write(xml_completo);
-                                    arqqq.Close();
-                                    arqqq.Dispose();
+                                    System.IO.StreamWriter arquivoXml = new System.IO.StreamWriter(Path.Combine(diretorio_salvar, dsNfe.Tables["infCte"].Rows[0]["id"].ToString() + "-procNFe.xml"));
+                                    arquivoXml.Write(xml_completo);
+                                    arquivoXml.Close();
+                                    arquivoXml.Dispose();
                                     recepcao = "Documento baixado com sucesso!";
                                 }
                                 else

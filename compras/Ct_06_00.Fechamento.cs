@@ -107,7 +107,7 @@ namespace compras
                 cotacaoGrid3.EndEdit();
                 SalvarEscolhido = true;
                 btnSalvarRequisicao_Click(new object(), new EventArgs());
-                List<string> SQL_Lote1 = new List<string>();
+                List<string> SQL_Lote = new List<string>();
                 try
                 {
                     if (ValidaFinalizarCotacao())
@@ -127,7 +127,7 @@ namespace compras
 
                         log_ = new Mestre.classes.log_empresa();
                         var requisicao = new List<int>();
-                        int newON = SqlPadrao.NumeroMaximo(16);
+                        int novoPedido = SqlPadrao.NumeroMaximo(16);
                         //zerar requisições antigas
                         for (int i = 0; i < dtFornecedores.Rows.Count; i++)
                         {
@@ -137,7 +137,7 @@ namespace compras
                             }
                         }
                         strSQL = "UPDATE pedido SET situacao = false WHERE uso = 8 AND empresa_id = " + Empresa + " AND pedido in(" + string.Join(",", requisicao) + ")";
-                        SQL_Lote1.Add(strSQL);
+                        SQL_Lote.Add(strSQL);
                         var lstItens = (from order in dtCotacaoItens.AsEnumerable().Distinct().AsQueryable<DataRow>()
                                        where order.Field<bool>("escolhido") == true
                                        select new { FornecedorID = order.Field<int>("fornecedor_id"),
@@ -160,36 +160,36 @@ namespace compras
                                 planocusto = Convert.ToInt32(rows[0]["idplano"]);
                             }
                             int newPedido = SqlPadrao.NumeroMaximo(19);
-                            strSQL = CriaPedido(dtEmissao.Value.Date, lstPedidoItens.Count(), newON, 0, order.FornecedorID, "", Convert.ToInt32(drFornecedor[0]["venda_dia"]), planocusto, id_comprador, 7, false, Convert.ToInt32(txtNumero.Text), 0);
+                            strSQL = CriaPedido(dtEmissao.Value.Date, lstPedidoItens.Count(), novoPedido, 0, order.FornecedorID, "", Convert.ToInt32(drFornecedor[0]["venda_dia"]), planocusto, id_comprador, 7, false, Convert.ToInt32(txtNumero.Text), 0);
                                                   
                         
-                            SQL_Lote1.Add(strSQL);
-                            log_.CriaLinhaLotesLog(strSQL, new DataTable(), 0, 0, -1, newON.ToString(), "pedido");
-                            nr_pedido += newON + ",";
-                            foreach (DataRow order2 in lstPedidoItens.Distinct())
+                            SQL_Lote.Add(strSQL);
+                            log_.CriaLinhaLotesLog(strSQL, new DataTable(), 0, 0, -1, novoPedido.ToString(), "pedido");
+                            nr_pedido += novoPedido + ",";
+                            foreach (DataRow itemPedido in lstPedidoItens.Distinct())
                             {
-                                DataRow[] unidades = dtUnidade.Select("abreviado = '" + order2["unidade"] + "'");
+                                DataRow[] unidades = dtUnidade.Select("abreviado = '" + itemPedido["unidade"] + "'");
                                 strSQL = "INSERT INTO pedido_item(atualizou_estoque, codigo, empresa_id, estoque_id, item, marca, observacao, pedido, produto, produto_id, quantidade, tipo_produto, unidade, unidade_nro,unitario, uso,n_os, teto, imp_vii, ipi, cfo) VALUES(false, '" +
-                          order2["Codigo"].ToString().Replace("'", "''") + "', " +
+                          itemPedido["Codigo"].ToString().Replace("'", "''") + "', " +
                           Empresa + ", " +
-                          order2["produto_id"] + ", " +
+                          itemPedido["produto_id"] + ", " +
                           num_item + ", '" +
-                          order2["Marca"].ToString().Replace("'", "''") + "', '" +
-                          order2["observacao"].ToString().Replace("'", "''") + "', " +
-                          newON + ", '" +
-                          order2["Produto"].ToString().Replace("'", "''") + "', " +
-                          order2["produto_id"] + ", " +
-                          order2["Quantidade"].ToString().Replace(".", "").Replace(",", ".") + ", 6, '" +
-                          order2["Unidade"].ToString().Replace("'", "''") + "', " +
+                          itemPedido["Marca"].ToString().Replace("'", "''") + "', '" +
+                          itemPedido["observacao"].ToString().Replace("'", "''") + "', " +
+                          novoPedido + ", '" +
+                          itemPedido["Produto"].ToString().Replace("'", "''") + "', " +
+                          itemPedido["produto_id"] + ", " +
+                          itemPedido["Quantidade"].ToString().Replace(".", "").Replace(",", ".") + ", 6, '" +
+                          itemPedido["Unidade"].ToString().Replace("'", "''") + "', " +
                           unidades[0]["record_id"] + ", " +
-                          Convert.ToDouble(order2["valor"]).ToString().Replace(".", "").Replace(",", ".") + "," +
+                          Convert.ToDouble(itemPedido["valor"]).ToString().Replace(".", "").Replace(",", ".") + "," +
                           "7,0, " +
-                          order2["qtd_estocagem"].ToString().Replace(".", "").Replace(",", ".") + ", " +
-                          order2["icms"].ToString().Replace(".", "").Replace(",", ".") + ", " +
-                          order2["ipi"].ToString().Replace(".", "").Replace(",", ".") + ", '" +
-                          order2["cfo_entrada"].ToString().Replace(".", "").Replace(",", ".") + "')";
-                                SQL_Lote1.Add(strSQL);
-                                log_.CriaLinhaLotesLog(strSQL, new DataTable(), 0, 0, -1, newON.ToString(), "pedido_item");
+                          itemPedido["qtd_estocagem"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                          itemPedido["icms"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                          itemPedido["ipi"].ToString().Replace(".", "").Replace(",", ".") + ", '" +
+                          itemPedido["cfo_entrada"].ToString().Replace(".", "").Replace(",", ".") + "')";
+                                SQL_Lote.Add(strSQL);
+                                log_.CriaLinhaLotesLog(strSQL, new DataTable(), 0, 0, -1, novoPedido.ToString(), "pedido_item");
                                 num_item++;
 
                             }
@@ -200,29 +200,29 @@ namespace compras
                                 var decrebAux = mensagens[0]["descricao"].ToString().Split(':');
                                 strSQL = "INSERT INTO mensagens(empresa_id,tipo,numero,descricao,modelo_nota,sequencia) VALUES (" + Empresa
                                                                 + ", 12,"
-                                                                + newON + ",'" + decrebAux[0].Replace("'", "''") + "'"
+                                                                + novoPedido + ",'" + decrebAux[0].Replace("'", "''") + "'"
                                                                 + ",0," + 1 + ")";
-                                SQL_Lote1.Add(strSQL);
-                                log_.CriaLinhaLotesLog(strSQL, new DataTable(), 0, 0, -1, newON.ToString(), "mensagens");
+                                SQL_Lote.Add(strSQL);
+                                log_.CriaLinhaLotesLog(strSQL, new DataTable(), 0, 0, -1, novoPedido.ToString(), "mensagens");
                             }
                             if (!string.IsNullOrEmpty(drFornecedor[0]["observacao"].ToString()))
                             {
-                                strSQL = "INSERT INTO mensagens(empresa_id,tipo,numero,descricao,modelo_nota,sequencia) VALUES (" + Empresa + ", 8," + newON + ",'" + drFornecedor[0]["observacao"].ToString().Replace("'", "''") + "',0," + 1 + ")";
+                                strSQL = "INSERT INTO mensagens(empresa_id,tipo,numero,descricao,modelo_nota,sequencia) VALUES (" + Empresa + ", 8," + novoPedido + ",'" + drFornecedor[0]["observacao"].ToString().Replace("'", "''") + "',0," + 1 + ")";
 
-                                SQL_Lote1.Add(strSQL);
-                                log_.CriaLinhaLotesLog(strSQL, new DataTable(), 0, 0, -1, newON.ToString(), "mensagens");
+                                SQL_Lote.Add(strSQL);
+                                log_.CriaLinhaLotesLog(strSQL, new DataTable(), 0, 0, -1, novoPedido.ToString(), "mensagens");
                             }
 
                             // the payable of this order is its own total (items, IPI and the supplier's costs), not the total on screen
                             double totalPedido = lstPedidoItens.AsEnumerable().Sum(pi => Convert.ToDouble(pi["quantidade"]) * Convert.ToDouble(pi["valor"]) + Convert.ToDouble(pi["v_ipi"])) + SomaCustos(order.FornecedorID);
                             strSQL = "INSERT INTO caixa_movimento(empresa_id, caixa_id,tipo,vencimento,pedido,uso,parcela,parcelas,cnpj_cic,valor,auxiliar,diversos_id,nome_conta, hora,nota,cupom,data,status,numero,nrocomum, titulo,modelo_nota) VALUES( " +
-                        Empresa + ",-1,1,'" + dtEmissao.Value.Date + "'," + newON + ",7,1,1,'" + (drFornecedor[0]["cgc_cic"] == null ? "" : drFornecedor[0]["cgc_cic"].ToString().Replace("'", "''")) + "'," + Math.Round(totalPedido, 2).ToString(System.Globalization.CultureInfo.InvariantCulture) + ",0,"+ order.FornecedorID + ",'" + (drFornecedor[0]["nome"] == null ? "" : drFornecedor[0]["nome"].ToString().Replace("'", "''")) + "','" + DateTime.Now.ToString("HH:mm") + "',0,0,'" + DateTime.Now + "',false,0,0,0,7)";
-                            SQL_Lote1.Add(strSQL);
-                            log_.CriaLinhaLotesLog(strSQL, new DataTable(), 0, 0, -1, newON.ToString(), "caixa_movimento");
-                            newON++;
+                        Empresa + ",-1,1,'" + dtEmissao.Value.Date + "'," + novoPedido + ",7,1,1,'" + (drFornecedor[0]["cgc_cic"] == null ? "" : drFornecedor[0]["cgc_cic"].ToString().Replace("'", "''")) + "'," + Math.Round(totalPedido, 2).ToString(System.Globalization.CultureInfo.InvariantCulture) + ",0,"+ order.FornecedorID + ",'" + (drFornecedor[0]["nome"] == null ? "" : drFornecedor[0]["nome"].ToString().Replace("'", "''")) + "','" + DateTime.Now.ToString("HH:mm") + "',0,0,'" + DateTime.Now + "',false,0,0,0,7)";
+                            SQL_Lote.Add(strSQL);
+                            log_.CriaLinhaLotesLog(strSQL, new DataTable(), 0, 0, -1, novoPedido.ToString(), "caixa_movimento");
+                            novoPedido++;
                         }
-                        SQL_Lote1.AddRange(log_.ExecutaLoteDadosGetSQL(Name));
-                        long res = Consulta_SQL.RetornaUpdate(SQL_Lote1);
+                        SQL_Lote.AddRange(log_.ExecutaLoteDadosGetSQL(Name));
+                        long res = Consulta_SQL.RetornaUpdate(SQL_Lote);
                         if (res > 0)
                         {
                             txtNumero_Validating(sender, new CancelEventArgs());

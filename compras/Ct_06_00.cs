@@ -319,22 +319,22 @@ namespace compras
             txtNumero.Focus();
             // The payment-plans button is shown only when the user's menu contains program
             // Fa_30_00.
-            DataRow[] dataRowArray1 = global::Mestre.Ge_00_00.mestre.dt_menus_itens.Select("programa = 'Fa_30_00'");
-            this.tbrPlanosPagto.Visible = dataRowArray1.Length != 0;
-            DataRow[] dataRowArray2 = this.dtParametro.Select("item = 22");
-            DataRow[] dataRowArray3 = this.dtParametro.Select("item = 53");
-            DataRow[] dataRowArray4 = this.dtParametro.Select("item = 29");
-            DataRow[] dataRowArray5 = this.dtParametro.Select("item = 48");
+            DataRow[] menuPlanos = global::Mestre.Ge_00_00.mestre.dt_menus_itens.Select("programa = 'Fa_30_00'");
+            this.tbrPlanosPagto.Visible = menuPlanos.Length != 0;
+            DataRow[] parametroComprador = this.dtParametro.Select("item = 22");
+            DataRow[] parametroCasasQuantidade = this.dtParametro.Select("item = 53");
+            DataRow[] parametroCasasUnitario = this.dtParametro.Select("item = 29");
+            DataRow[] parametroEmail = this.dtParametro.Select("item = 48");
             // Item 48 controls e-mail and authorization. If the item is missing or its text is
             // empty, sending e-mail is disabled.
-            if (dataRowArray5.Length != 0)
+            if (parametroEmail.Length != 0)
             {
-                if (dataRowArray5[0]["campo_string"].ToString().Trim() != "")
+                if (parametroEmail[0]["campo_string"].ToString().Trim() != "")
                 {
                     // campo_string holds a '|' and then ';'-separated fields. For
                     // "a|f0;f1;f2;f3;f4;f5;f6", sep is f0..f6 and sep[6] = "f6" is the
                     // authorizer's e-mail.
-                    string[] partes = dataRowArray5[0]["campo_string"].ToString().Split('|');
+                    string[] partes = parametroEmail[0]["campo_string"].ToString().Split('|');
                     this.sep = partes[1].Split(';');
                     // If there are fewer than seven fields, the index throws and the catch hides
                     // the e-mail button instead of failing the form.
@@ -351,7 +351,7 @@ namespace compras
                 else
                     this.btnEnviarEmail.Enabled = false;
                 // The item's status flag alone decides whether the authorization panel is shown.
-                this.habilita_autorizar = Convert.ToBoolean(dataRowArray5[0]["status"]);
+                this.habilita_autorizar = Convert.ToBoolean(parametroEmail[0]["status"]);
                 this.pnAutorizar.Visible = this.habilita_autorizar;
             }
             else
@@ -359,27 +359,27 @@ namespace compras
             // Each missing parameter shows its own message, so several boxes can appear in a row.
             // Close does not end this method, so the combined check below must return before the
             // missing rows are read.
-            if (dataRowArray3.Length == 0)
+            if (parametroCasasQuantidade.Length == 0)
             {
                 int num = (int)MessageBox.Show("Falta parâmetro: CASAS DECIMAIS QUANTIDADE(53)", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.Close();
             }
-            if (dataRowArray4.Length == 0)
+            if (parametroCasasUnitario.Length == 0)
             {
                 int num = (int)MessageBox.Show("Falta parâmetro: CASAS DECIMAIS VALOR (29)", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.Close();
             }
-            if (dataRowArray2.Length == 0)
+            if (parametroComprador.Length == 0)
             {
                 int num = (int)MessageBox.Show("Falta parâmetro: COMPRADOR VALOR (22)", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.Close();
             }
-            if (dataRowArray3.Length == 0 || dataRowArray4.Length == 0 || dataRowArray2.Length == 0)
+            if (parametroCasasQuantidade.Length == 0 || parametroCasasUnitario.Length == 0 || parametroComprador.Length == 0)
                 return;
             // Convert.ToInt16 throws on a non-numeric value or one outside the short range.
-            this.casas_quantidade = Convert.ToInt16(dataRowArray3[0]["campo_valor"]);
-            this.casas_unitario = Convert.ToInt16(dataRowArray4[0]["campo_valor"]);
-            this.id_comprador = Convert.ToInt32(dataRowArray2[0]["campo_valor"]);
+            this.casas_quantidade = Convert.ToInt16(parametroCasasQuantidade[0]["campo_valor"]);
+            this.casas_unitario = Convert.ToInt16(parametroCasasUnitario[0]["campo_valor"]);
+            this.id_comprador = Convert.ToInt32(parametroComprador[0]["campo_valor"]);
             // "N" plus the digit count sets fixed decimals with group separators. For example,
             // casas_unitario = 2 gives "N2", and 1234.5 is shown with two decimals.
             this.valor.DefaultCellStyle.Format = "N" + this.casas_unitario.ToString();

@@ -292,13 +292,13 @@ namespace compras
                             }
                             txtNota.AutoCompleteCustomSource = colecaoNota;
 
-                            Co_07_00 oc7 = new Co_07_00();
+                            Co_07_00 entradaNota = new Co_07_00();
                             dtSaldo.Rows.Clear();
 
                             DataTable saldo = new DataTable();
-                            saldo = oc7.RetornaSaldoPedidoNota(Oc_01_00.oc_01_00.dts4.pedido_item, Oc_01_00.oc_01_00.dts3.nota_pedido);
+                            saldo = entradaNota.RetornaSaldoPedidoNota(Oc_01_00.oc_01_00.dts4.pedido_item, Oc_01_00.oc_01_00.dts3.nota_pedido);
 
-                            oc7.Dispose();
+                            entradaNota.Dispose();
 
                             for (int i = 0; i < saldo.Rows.Count; i++)
                             {
