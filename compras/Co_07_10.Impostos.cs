@@ -24,13 +24,10 @@ namespace compras
         /// <param name="total_imposto"></param>
         public void VerificaImposto(string tipo_imposto, Decimal total_imposto)
         {
-            // Copied into a local before the lambda and the filter string use it; the parameter
-            // itself is not changed afterwards.
-            string tipo_imposto1 = tipo_imposto;
             // Sums every corrente row tagged with this tax type, including rows that were already
             // there before the current generation run. With no matching rows the sum is 0, so the
             // whole total_imposto counts as a difference.
-            Decimal valor = Co_07_00.ComprasCompleto.dts1.corrente.AsQueryable().Where(total => total["tipo_imposto"].ToString() == tipo_imposto1).Select(total => Convert.ToDecimal(total["valor"])).Sum();
+            Decimal valor = Co_07_00.ComprasCompleto.dts1.corrente.AsQueryable().Where(total => total["tipo_imposto"].ToString() == tipo_imposto).Select(total => Convert.ToDecimal(total["valor"])).Sum();
             if (valor != total_imposto)
             {
                 // The difference left by rounding each prorated part to two places. Example: a
@@ -40,7 +37,7 @@ namespace compras
                 // Works as a filter expression, so tipo_imposto must be the exact stored tag and
                 // must not contain a quote. For ICMS-ST that tag is "ICMSST", not the "ICMS-ST"
                 // used to look up the parameters.
-                DataRow[] imposto = Co_07_00.ComprasCompleto.dts1.corrente.Select("tipo_imposto = '" + tipo_imposto1 + "'");
+                DataRow[] imposto = Co_07_00.ComprasCompleto.dts1.corrente.Select("tipo_imposto = '" + tipo_imposto + "'");
                 // When no row carries this tag, the difference is dropped and the rows still do
                 // not add up to the total.
                 if (imposto.Length > 0)

@@ -361,17 +361,17 @@ namespace compras
             // missing rows are read.
             if (parametroCasasQuantidade.Length == 0)
             {
-                int num = (int)MessageBox.Show("Falta parâmetro: CASAS DECIMAIS QUANTIDADE(53)", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Falta parâmetro: CASAS DECIMAIS QUANTIDADE(53)", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.Close();
             }
             if (parametroCasasUnitario.Length == 0)
             {
-                int num = (int)MessageBox.Show("Falta parâmetro: CASAS DECIMAIS VALOR (29)", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Falta parâmetro: CASAS DECIMAIS VALOR (29)", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.Close();
             }
             if (parametroComprador.Length == 0)
             {
-                int num = (int)MessageBox.Show("Falta parâmetro: COMPRADOR VALOR (22)", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Falta parâmetro: COMPRADOR VALOR (22)", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.Close();
             }
             if (parametroCasasQuantidade.Length == 0 || parametroCasasUnitario.Length == 0 || parametroComprador.Length == 0)
