@@ -927,7 +927,7 @@ namespace compras
             if (grid33.CurrentCell.ColumnIndex == quantidadeDataGridViewTextBoxColumn2.Index)
             {
                 // Only digits, backspace (8) and comma (44) are allowed in the quantity column.
-                if (!Char.IsNumber(e.KeyChar) & !(e.KeyChar == (char)8) & !(e.KeyChar == (char)44))
+                if (!Char.IsNumber(e.KeyChar) & !(e.KeyChar == (char)Keys.Back) & !(e.KeyChar == (char)44))
                     e.Handled = true;
 
                 int virgula = 0;

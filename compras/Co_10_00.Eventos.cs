@@ -430,7 +430,7 @@ namespace compras
         private void txtNSU_KeyPress(object sender, KeyPressEventArgs e)
         {
             //Verifica se o caractere é número ou backspace
-            if (e.KeyChar != (char)8)
+            if (e.KeyChar != (char)Keys.Back)
             {
                 // Only digits and backspace are accepted from typing; pasted text is cleaned by
                 // SomenteNumerosClip instead.

@@ -146,7 +146,7 @@ namespace compras
                 try
                 {
 
-                    if (!char.IsNumber(e.KeyChar) & e.KeyChar != (char)8 & e.KeyChar != ',')
+                    if (!char.IsNumber(e.KeyChar) & e.KeyChar != (char)Keys.Back & e.KeyChar != ',')
                         e.Handled = true;
                     int i = 0;
                     if (gridCusto.CurrentCell.EditedFormattedValue.ToString() != "0,00")
@@ -261,7 +261,7 @@ namespace compras
 
             if (gridFornecedores.CurrentCell.ColumnIndex == 5)
             {
-                if (!char.IsNumber(e.KeyChar) & e.KeyChar != (char)8 & e.KeyChar != ',')
+                if (!char.IsNumber(e.KeyChar) & e.KeyChar != (char)Keys.Back & e.KeyChar != ',')
                     e.Handled = true;
                 int i = 0;
                 if (gridFornecedores.CurrentCell.EditedFormattedValue.ToString() != "0,00")

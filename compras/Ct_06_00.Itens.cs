@@ -28,7 +28,7 @@ namespace compras
             {
                 // In these columns only digits, backspace (character 8) and the comma decimal
                 // separator get through; any other key is swallowed.
-                if (!char.IsNumber(e.KeyChar) & !(e.KeyChar == 8) & !(e.KeyChar == ','))
+                if (!char.IsNumber(e.KeyChar) & !(e.KeyChar == (char)Keys.Back) & !(e.KeyChar == ','))
                     e.Handled = true;
                 // pts starts at 0, so when the cell shows exactly "0,00" a comma is refused.
                 // Otherwise pts is the position of the existing comma, or -1 if there is none.

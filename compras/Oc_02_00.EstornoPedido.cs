@@ -147,7 +147,7 @@ namespace compras
         {
             if (grid35.CurrentCell.ColumnIndex == 2)
             {
-                if ((!char.IsNumber(e.KeyChar)) & (e.KeyChar != (char)8) & (e.KeyChar != ','))
+                if ((!char.IsNumber(e.KeyChar)) & (e.KeyChar != (char)Keys.Back) & (e.KeyChar != ','))
                     e.Handled = true;
 
                int currentIndex = 0;
