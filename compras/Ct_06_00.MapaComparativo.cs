@@ -166,32 +166,32 @@ namespace compras
 
                 // Distinct supplier ids from the proposal lines. The id is placed unquoted into
                 // DataTable.Select filters below, so it has to be a numeric value.
-                System.Linq.IQueryable<object> df = System.Linq.Queryable.Select(System.Linq.Queryable.Distinct(System.Linq.Queryable.AsQueryable(System.Data.DataTableExtensions.AsEnumerable(dt_proposta))), fornecedor_id => fornecedor_id["fornecedor_id"]);
+                System.Linq.IQueryable<object> ids_fornecedores = System.Linq.Queryable.Select(System.Linq.Queryable.Distinct(System.Linq.Queryable.AsQueryable(System.Data.DataTableExtensions.AsEnumerable(dt_proposta))), fornecedor_id => fornecedor_id["fornecedor_id"]);
 
-                System.Linq.IQueryable<object> df3 = System.Linq.Queryable.Distinct(df);
+                System.Linq.IQueryable<object> df3 = System.Linq.Queryable.Distinct(ids_fornecedores);
 
-                // df2 is evaluated lazily on each foreach. Both loops below therefore walk the
+                // fornecedores is evaluated lazily on each foreach. Both loops below therefore walk the
                 // same distinct sequence, and a supplier keeps the same slot number in both.
-                System.Linq.IQueryable<object> df2 = System.Linq.Queryable.Distinct(System.Linq.Queryable.Select(df, dados => dados));
+                System.Linq.IQueryable<object> fornecedores = System.Linq.Queryable.Distinct(System.Linq.Queryable.Select(ids_fornecedores, dados => dados));
 
                 // Builds the report rows from the first supplier's lines only, because of the
                 // break at the end. The other suppliers' prices are laid onto these rows by
                 // position, not matched by item or product.
-                foreach (var df2a in df2)
+                foreach (var fornecedor in fornecedores)
                 {
-                    System.Data.DataRow[] dfr6 = dt_proposta.Select("fornecedor_id = " + df2a);
+                    System.Data.DataRow[] linhas_fornecedor = dt_proposta.Select("fornecedor_id = " + fornecedor);
 
-                    for (int r = 0; r < dfr6.Length; r++)
+                    for (int r = 0; r < linhas_fornecedor.Length; r++)
                     {
                         System.Data.DataRow row = dt_relatorio.NewRow();
 
                         // Items are numbered 1..n by position in this supplier's list, not taken
                         // from c.item.
                         row["item"] = r + 1;
-                        row["quantidade"] = dfr6[r]["quantidade"];
-                        row["unidade"] = dfr6[r]["unidade"];
-                        row["material"] = dfr6[r]["material"];
-                        row["codigo"] = dfr6[r]["codigo"];
+                        row["quantidade"] = linhas_fornecedor[r]["quantidade"];
+                        row["unidade"] = linhas_fornecedor[r]["unidade"];
+                        row["material"] = linhas_fornecedor[r]["material"];
+                        row["codigo"] = linhas_fornecedor[r]["codigo"];
 
                         dt_relatorio.Rows.Add(row);
                     }
@@ -214,7 +214,7 @@ namespace compras
                 string repeticao = "nao";
                 int contador = 0;
 
-                foreach (var df2b in df2)
+                foreach (var fornecedor in fornecedores)
                 {
                     // Totals and the IPI rate list belong to one supplier, so they start over for
                     // each slot.
@@ -230,27 +230,27 @@ namespace compras
                     if (contador == 7)
                         break;
 
-                    // dfr holds this supplier's lines and dfr2 its messages.
-                    System.Data.DataRow[] dfr = dt_proposta.Select("fornecedor_id = " + df2b);
-                    System.Data.DataRow[] dfr2 = dt_mensagens.Select("fornecedor_id = " + df2b);
+                    // linhas_fornecedor holds this supplier's lines and mensagens_fornecedor its messages.
+                    System.Data.DataRow[] linhas_fornecedor = dt_proposta.Select("fornecedor_id = " + fornecedor);
+                    System.Data.DataRow[] mensagens_fornecedor = dt_mensagens.Select("fornecedor_id = " + fornecedor);
 
-                    // dfr2[0] throws when the supplier has no type '11' message, and obs[1] throws
+                    // mensagens_fornecedor[0] throws when the supplier has no type '11' message, and obs[1] throws
                     // when the text has no ':'. Both abort the whole report. obs[1] is only the
                     // text between the first and second ':'. Example: "Frete;150,00|Obs:entregar
                     // na obra" gives observation "entregar na obra".
-                    string[] obs = dfr2[0]["observacao"].ToString().Split(':');
+                    string[] obs = mensagens_fornecedor[0]["observacao"].ToString().Split(':');
                     // Freight is taken from the text before the first '|', split on ';'. In the
                     // example above str_frete becomes ["Frete", "150,00"], and the freight is
                     // "150,00", parsed later with the current culture.
-                    string[] str_frete = dfr2[0]["observacao"].ToString().Split('|');
+                    string[] str_frete = mensagens_fornecedor[0]["observacao"].ToString().Split('|');
                     str_frete = str_frete[0].ToString().Split(';');
 
                     // Row l and supplier line d move forward together (see d++ below), so row l
                     // gets this supplier's d-th line. Rows past the supplier's last line are left
                     // empty for this slot.
-                    for (int d = 0; d < dfr.Length; d++)
+                    for (int d = 0; d < linhas_fornecedor.Length; d++)
                     {
-                        for (int l = 0; l < dt_relatorio.Rows.Count && d < dfr.Length; l++)
+                        for (int l = 0; l < dt_relatorio.Rows.Count && d < linhas_fornecedor.Length; l++)
                         {
                             // Gives the slot's grand total a value before the first pass. The loop
                             // at the end of this block overwrites it.
@@ -259,22 +259,22 @@ namespace compras
 
                             // "n2" formats with the current culture: two decimals plus group
                             // separators.
-                            dt_relatorio.Rows[l]["vunitario" + cont] = System.Convert.ToDecimal(dfr[d]["valor"]).ToString("n2");
+                            dt_relatorio.Rows[l]["vunitario" + cont] = System.Convert.ToDecimal(linhas_fornecedor[d]["valor"]).ToString("n2");
                             // Line total = quantity × unit price, computed in double and formatted
                             // with two decimals. Example: 2.5 × 3.10 → "7.75".
-                            dt_relatorio.Rows[l]["total" + cont] = System.Convert.ToDecimal(System.Convert.ToDouble(dt_relatorio.Rows[l]["quantidade"]) * System.Convert.ToDouble(dfr[d]["valor"])).ToString("n2");
+                            dt_relatorio.Rows[l]["total" + cont] = System.Convert.ToDecimal(System.Convert.ToDouble(dt_relatorio.Rows[l]["quantidade"]) * System.Convert.ToDouble(linhas_fornecedor[d]["valor"])).ToString("n2");
 
-                            dt_relatorio.Rows[l]["forn" + cont] = dfr[d]["fornecedor"];
-                            dt_relatorio.Rows[l]["tel" + cont] = dfr[d]["telefone"];
-                            dt_relatorio.Rows[l]["icms" + cont] = dfr[d]["icms"];
-                            dt_relatorio.Rows[l]["ipi" + cont] = dfr[d]["ipi"];
+                            dt_relatorio.Rows[l]["forn" + cont] = linhas_fornecedor[d]["fornecedor"];
+                            dt_relatorio.Rows[l]["tel" + cont] = linhas_fornecedor[d]["telefone"];
+                            dt_relatorio.Rows[l]["icms" + cont] = linhas_fornecedor[d]["icms"];
+                            dt_relatorio.Rows[l]["ipi" + cont] = linhas_fornecedor[d]["ipi"];
 
                             // ipi_2 collects this supplier's distinct IPI rates, comma-separated,
                             // in the order first seen. For rates 5, 10, 5 on successive rows it
                             // reads "5", "5,10", "5,10".
                             if (string.IsNullOrEmpty(ipi_2))
                             {
-                                ipi_2 = dfr[d]["ipi"].ToString();
+                                ipi_2 = linhas_fornecedor[d]["ipi"].ToString();
                             }
                             else
                             {
@@ -284,7 +284,7 @@ namespace compras
                                 // only if no entry matched.
                                 for (int s = 0; s < vetor_ipi.Length; s++)
                                 {
-                                    if (vetor_ipi[s] == dfr[d]["ipi"].ToString())
+                                    if (vetor_ipi[s] == linhas_fornecedor[d]["ipi"].ToString())
                                     {
                                         repeticao = "sim";
                                         break;
@@ -297,15 +297,15 @@ namespace compras
 
                                 if (repeticao == "nao")
                                 {
-                                    ipi_2 = ipi_2 + "," + dfr[d]["ipi"];
+                                    ipi_2 = ipi_2 + "," + linhas_fornecedor[d]["ipi"];
                                 }
                             }
 
                             // A DBNull cod_pagamento turns into an empty string, which leaves just
                             // " Dias". The COND PAGAMENTO region treats that as no payment term.
-                            dt_relatorio.Rows[l]["cond_pgto" + cont] = dfr[d]["cod_pagamento"]?.ToString() + " Dias";
+                            dt_relatorio.Rows[l]["cond_pgto" + cont] = linhas_fornecedor[d]["cod_pagamento"]?.ToString() + " Dias";
 
-                            dt_relatorio.Rows[l]["prazo" + cont] = "(  ) Imed. " + dfr[d]["prazo"]?.ToString() + " Dias    ou (  ) Imediato";
+                            dt_relatorio.Rows[l]["prazo" + cont] = "(  ) Imed. " + linhas_fornecedor[d]["prazo"]?.ToString() + " Dias    ou (  ) Imediato";
                             dt_relatorio.Rows[l]["observacao" + cont] = obs[1];
 
                             // Freight is zero only when the text before the first ';' is exactly
