@@ -308,13 +308,13 @@ namespace compras
                 {
                     if (chaves_de_acesso.Count > 0)
                     {
-                        DataTable dtClasFisc = ConsultaSQL.RetornaDataSet("SELECT * FROM nota WHERE empresa_id = " + Empresa + " " +
+                        DataTable notasLancadas = ConsultaSQL.RetornaDataSet("SELECT * FROM nota WHERE empresa_id = " + Empresa + " " +
                            " AND uso = 29 and modelo_nota = 29 and nota in(" + string.Join(",", chaves_de_acesso) + ")").Tables[0];
 
                         for (int i = 0; i < gridXMLCte.Rows.Count; i++)
                         {
-                            DataRow[] row23 = dtClasFisc.Select("nota = " + gridXMLCte.Rows[i].Cells["cte"].Value.ToString());
-                            if (row23.Length > 0)
+                            DataRow[] linha = notasLancadas.Select("nota = " + gridXMLCte.Rows[i].Cells["cte"].Value.ToString());
+                            if (linha.Length > 0)
                             {
                                 gridXMLCte.Rows[i].DefaultCellStyle.BackColor = Color.Aqua;
                             }
@@ -429,12 +429,12 @@ namespace compras
             {
                 if (notas.Count > 0)
                 {
-                    DataTable dtClasFisc = ConsultaSQL.RetornaDataSet("SELECT * FROM nota WHERE empresa_id = " + Empresa + " " +
+                    DataTable notasLancadas = ConsultaSQL.RetornaDataSet("SELECT * FROM nota WHERE empresa_id = " + Empresa + " " +
                        " AND uso = 7 and modelo_nota = 9 AND nota in(" + string.Join(",", notas) + ")").Tables[0];
 
                     for (int i = 0; i < dtXMLs.Rows.Count; i++)
                     {
-                        DataRow[] linha = dtClasFisc.Select("nota = " + dtXMLs.Rows[i]["nota"].ToString());
+                        DataRow[] linha = notasLancadas.Select("nota = " + dtXMLs.Rows[i]["nota"].ToString());
                         if (linha.Length > 0)
                         {
                             dtXMLs.Rows[i]["situacao"] = 4;
@@ -451,13 +451,13 @@ namespace compras
             {
                 if (notas.Count > 0)
                 {
-                    DataTable dtClasFisc = ConsultaSQL.RetornaDataSet("SELECT * FROM nota WHERE empresa_id = " + Empresa + " " +
+                    DataTable notasLancadas = ConsultaSQL.RetornaDataSet("SELECT * FROM nota WHERE empresa_id = " + Empresa + " " +
                        " AND uso = 29 and modelo_nota = 29 and nota in(" + string.Join(",", notas) + ")").Tables[0];
 
                     for (int i = 0; i < gridXMLCte.Rows.Count; i++)
                     {
-                        DataRow[] row23 = dtClasFisc.Select("nota = " + gridXMLCte.Rows[i].Cells["cte"].Value.ToString());
-                        if (row23.Length > 0)
+                        DataRow[] linha = notasLancadas.Select("nota = " + gridXMLCte.Rows[i].Cells["cte"].Value.ToString());
+                        if (linha.Length > 0)
                         {
                             gridXMLCte.Rows[i].DefaultCellStyle.BackColor = Color.Aqua;
                         }

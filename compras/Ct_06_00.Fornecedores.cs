@@ -423,9 +423,9 @@ namespace compras
             // Moving focus off the grids before the modal dialog lets a pending cell edit be
             // validated.
             txtObs.Focus();
-            financeiro.Fa_30_00 fa3 = new financeiro.Fa_30_00();
-            fa3.ShowDialog();
-            fa3.Close();
+            financeiro.Fa_30_00 fa_30_00 = new financeiro.Fa_30_00();
+            fa_30_00.ShowDialog();
+            fa_30_00.Close();
             // Plans are reloaded so plans created in the dialog appear in lookup and autocomplete.
             CriarPlanos();
         }
