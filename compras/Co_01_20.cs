@@ -1998,9 +1998,9 @@ namespace compras
                 // matching prefix wins.
                 for (var x = 1; x <= 26; x++)
                 {
-                    int xxx = 100 + x;
-                    string sSoma = "SELECT ltrim(etq,'" + xxx.ToString() + "') FROM ca_co_01_20 where nome = '" + Texto_Sql(Nome) + "' and editar = '" + Texto_Sql(cb_De.Text) + "' and " +
-                   "marca = " + Marca + " and etq like '" + xxx.ToString() + "%'";
+                    int prefixo = 100 + x;
+                    string sSoma = "SELECT ltrim(etq,'" + prefixo.ToString() + "') FROM ca_co_01_20 where nome = '" + Texto_Sql(Nome) + "' and editar = '" + Texto_Sql(cb_De.Text) + "' and " +
+                   "marca = " + Marca + " and etq like '" + prefixo.ToString() + "%'";
                     // A failed query shows the message and the loop keeps going with the next
                     // prefix; sIni keeps whatever an earlier prefix found.
                     bool voltaCons = cons.Conectar(sSoma);
@@ -2021,9 +2021,9 @@ namespace compras
                 // highest prefix 101..126 whose caption equals cb_Ate.
                 for (var x = 1; x <= 26; x++)
                 {
-                    int xxx = 100 + x;
-                    string sSoma = "SELECT ltrim(etq,'" + xxx.ToString() + "') FROM ca_co_01_20 where nome = '" + Texto_Sql(Nome) + "' and editar = '" + Texto_Sql(cb_Ate.Text) + "' and " +
-                   "marca = " + Marca + " and etq like '" + xxx.ToString() + "%'";
+                    int prefixo = 100 + x;
+                    string sSoma = "SELECT ltrim(etq,'" + prefixo.ToString() + "') FROM ca_co_01_20 where nome = '" + Texto_Sql(Nome) + "' and editar = '" + Texto_Sql(cb_Ate.Text) + "' and " +
+                   "marca = " + Marca + " and etq like '" + prefixo.ToString() + "%'";
                     bool voltaCons = cons.Conectar(sSoma);
                     if (!voltaCons)
                     {
@@ -2088,8 +2088,8 @@ namespace compras
                             // x is a double, so 100 + x is a double too; for whole values ToString
                             // prints no decimal point (103, not 103.0), which keeps the etq string
                             // well formed.
-                            var xxx = 100 + x;
-                            string sSoma = "SELECT editar FROM ca_co_01_20 where nome = '" + Texto_Sql(Nome) + "' and etq = '" + xxx.ToString() + col.ToString() + "' and marca = " + Marca;
+                            var prefixo = 100 + x;
+                            string sSoma = "SELECT editar FROM ca_co_01_20 where nome = '" + Texto_Sql(Nome) + "' and etq = '" + prefixo.ToString() + col.ToString() + "' and marca = " + Marca;
                             bool voltaCons = cons.Conectar(sSoma);
                             if (!voltaCons)
                             {
