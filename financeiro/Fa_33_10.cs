@@ -41,7 +41,7 @@ namespace financeiro
         /// Wired to Load in InitializeComponent. The viewer gets the report only after the data
         /// source and every parameter are set, so it renders with all values in place.
         /// </summary>
-        private void Ge_25_10_Load(object sender, EventArgs e)
+        private void Fa_33_10_Load(object sender, EventArgs e)
         {
             // Binds the dataset held by the filter screen, so the rows shown are whatever that
             // screen loaded before this form opened.
@@ -262,7 +262,7 @@ namespace financeiro
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "Fa_33_10";
-            this.Load += new System.EventHandler(this.Ge_25_10_Load);
+            this.Load += new System.EventHandler(this.Fa_33_10_Load);
             this.Controls.SetChildIndex(this.crystalReportViewer1, 0);
             this.Controls.SetChildIndex(this.painelGradiente_Controles, 0);
             this.painelGradiente_Controles.ResumeLayout(false);

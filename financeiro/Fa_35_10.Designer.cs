@@ -95,7 +95,7 @@ namespace financeiro
             this.MinimizeBox = false;
             this.Name = "Fa_35_10";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Shown += new System.EventHandler(this.Ge_35_10_Shown);
+            this.Shown += new System.EventHandler(this.Fa_35_10_Shown);
             this.Controls.SetChildIndex(this.crystalReportViewer1, 0);
             this.Controls.SetChildIndex(this.painelGradiente_Controles, 0);
             this.painelGradiente_Controles.ResumeLayout(false);

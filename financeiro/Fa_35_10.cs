@@ -15,7 +15,7 @@ namespace financeiro
         /// Fa_35_00.NotaProdutos instance, so that form must already be created and filled before
         /// this one is shown.
         /// </summary>
-        private void Ge_35_10_Shown(object sender, EventArgs e)
+        private void Fa_35_10_Shown(object sender, EventArgs e)
         {
             // Merging copies the prepared rows into this form's own dts3, and the report is bound
             // to that copy. dts3 has EnforceConstraints off in the designer, so merged rows are

@@ -932,7 +932,7 @@ namespace financeiro
             this.Controls.Add(this.panel1);
             this.MaximizeBox = false;
             this.Name = "Fi_27_00";
-            this.Shown += new System.EventHandler(this.Fi_28_00_Shown);
+            this.Shown += new System.EventHandler(this.Fi_27_00_Shown);
             this.Controls.SetChildIndex(this.painelGradiente_Controles, 0);
             this.Controls.SetChildIndex(this.panel1, 0);
             this.Controls.SetChildIndex(this.btnRelatorio, 0);

@@ -21,7 +21,7 @@ namespace financeiro
             this.InitializeComponent();
         }
 
-        void Fi_28_00_Shown(object sender, EventArgs e)
+        void Fi_27_00_Shown(object sender, EventArgs e)
         {
             this.Empresa = Mestre.Properties.Settings.Default.SettingEmpresa;
             // The titles' "nota" here is text (the title's complement, "-" or the note), where the shared typed table has a number.

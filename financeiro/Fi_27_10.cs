@@ -31,7 +31,7 @@ namespace financeiro
         /// Runs once, when the form is first displayed, and reads every option from
         /// Fi_27_00.fi_28_00, so that selection screen must still exist with its choices set.
         /// </summary>
-        private void Fi_28_10_Shown(object sender, EventArgs e)
+        private void Fi_27_10_Shown(object sender, EventArgs e)
         {
             // Merge campos e valores e formatos ("nota" is text in Fi_27_00's titles)
             dts4.titulos.notaColumn.DataType = typeof(string);
@@ -218,7 +218,7 @@ namespace financeiro
             this.Name = "Fi_28_10";
             this.Text = "RELATÓRIO DE COMISSÕES DE AGENTE/REPRESENTANTE";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Shown += new System.EventHandler(this.Fi_28_10_Shown);
+            this.Shown += new System.EventHandler(this.Fi_27_10_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.dts4)).EndInit();
             this.ResumeLayout(false);
 

@@ -1381,7 +1381,7 @@ namespace financeiro
 			base.MaximizeBox = false;
 			base.Name = "Ge_23_24";
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(Ge_23_24_FormClosing);
-			this.Shown += new System.EventHandler(Ge_55_00_Shown);
+			this.Shown += new System.EventHandler(Ge_23_24_Shown);
 			base.Controls.SetChildIndex(this.estoqueBindingNavigator, 0);
 			base.Controls.SetChildIndex(this.label2, 0);
 			base.Controls.SetChildIndex(this.label13, 0);

@@ -267,7 +267,7 @@ namespace financeiro
         /// saved search options. The restore comes last so the saved choices override the parameter
         /// defaults.
         /// </summary>
-        private void Ge_55_00_Shown(object sender, EventArgs e)
+        private void Ge_23_24_Shown(object sender, EventArgs e)
         {
             tvGrupo.chave = "";
             Empresa = Mestre.Properties.Settings.Default.SettingEmpresa;

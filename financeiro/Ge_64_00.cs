@@ -32,7 +32,7 @@ namespace financeiro
             Chamando = Formulario;
         }
         
-        private void Ge_46_20_Load(object sender, EventArgs e)
+        private void Ge_64_00_Load(object sender, EventArgs e)
         {
             Empresa = Mestre.Properties.Settings.Default.SettingEmpresa;
             //
@@ -254,7 +254,7 @@ namespace financeiro
             this.MaximizeBox = false;
             this.Name = "Ge_64_00";
             this.Text = "PESQUISA CONTA";
-            this.Load += new EventHandler(this.Ge_46_20_Load);
+            this.Load += new EventHandler(this.Ge_64_00_Load);
             this.Controls.SetChildIndex(this.button_21, 0);
             this.Controls.SetChildIndex(this.grid31, 0);
             this.Controls.SetChildIndex(this.txtNome, 0);

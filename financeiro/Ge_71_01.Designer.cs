@@ -241,7 +241,7 @@ namespace financeiro
             this.Controls.Add(this.grid31);
             this.Controls.Add(this.btnSalvar);
             this.Name = "Ge_71_01";
-            this.Shown += new System.EventHandler(this.Ge_71_00_Shown);
+            this.Shown += new System.EventHandler(this.Ge_71_01_Shown);
             this.Controls.SetChildIndex(this.btnSalvar, 0);
             this.Controls.SetChildIndex(this.grid31, 0);
             this.Controls.SetChildIndex(this.painelGradiente_Controles, 0);

@@ -22,7 +22,7 @@ namespace financeiro
             InitializeComponent();
         }
 
-        private void Ge_71_00_Shown(object sender, EventArgs e)
+        private void Ge_71_01_Shown(object sender, EventArgs e)
         {
             Empresa = Mestre.Properties.Settings.Default.SettingEmpresa;
 
