@@ -128,13 +128,13 @@ namespace financeiro
                                             // stored movements before the DELETE below removes
                                             // them. They are then copied onto the new rows so they
                                             // carry over.
-                                            DataTable dtNotWa = sqluso.RetornaDataSet("SELECT nota, modelo_nota FROM caixa_movimento WHERE uso = 1 AND pedido = " + 
+                                            DataTable dtNotaCaixa = sqluso.RetornaDataSet("SELECT nota, modelo_nota FROM caixa_movimento WHERE uso = 1 AND pedido = " + 
                                                         dt_pedido.Rows[0]["pedido"] + " AND empresa_id = " + Empresa_id).Tables[0];
 
-                                            if (dtNotWa.Rows.Count > 0)
+                                            if (dtNotaCaixa.Rows.Count > 0)
                                             {
-                                                nota = Convert.ToInt32(dtNotWa.Rows[0]["nota"]);
-                                                modelo_nota = Convert.ToInt32(dtNotWa.Rows[0]["modelo_nota"]);
+                                                nota = Convert.ToInt32(dtNotaCaixa.Rows[0]["nota"]);
+                                                modelo_nota = Convert.ToInt32(dtNotaCaixa.Rows[0]["modelo_nota"]);
                                             }
 
                                             for (int i = 0; i < dt_caixa_movimento.Rows.Count; i++)

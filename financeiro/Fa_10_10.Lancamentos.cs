@@ -23,7 +23,7 @@ namespace financeiro
             // method goes. The rows are only built in the in-memory tables here; nothing in this
             // method writes them to the database.
             DataTable dt_id = new DataTable();
-            DataTable dtSisAlunoObterProximoId = new DataTable();
+            DataTable dtProximoTitulo = new DataTable();
             DataTable dtAux_Id = new DataTable();
 
             // Both tables are emptied first, so every corrente and titulos row present after this
@@ -140,14 +140,14 @@ namespace financeiro
 
                             // gerando auxiliar do caixa para correnteRow
 
-                            dtSisAlunoObterProximoId = consulta_sql.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id + "  AND  item=31").Tables[0];
+                            dtProximoTitulo = consulta_sql.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id + "  AND  item=31").Tables[0];
 
                             // Title sequence (parameter item 31). It is bumped and written back
                             // the same way as item 19, once per instalment, so every title gets
                             // its own number while idContra stays shared.
-                            dtSisAlunoObterProximoId.Rows[0]["campo_valor"] = (int)dtSisAlunoObterProximoId.Rows[0]["campo_valor"] + 1;
+                            dtProximoTitulo.Rows[0]["campo_valor"] = (int)dtProximoTitulo.Rows[0]["campo_valor"] + 1;
 
-                            consulta_sql.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + ((int)dtSisAlunoObterProximoId.Rows[0]["campo_valor"]) + " WHERE empresa_id = " +
+                            consulta_sql.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + ((int)dtProximoTitulo.Rows[0]["campo_valor"]) + " WHERE empresa_id = " +
                                                        Empresa_id + " AND item = 31");
 
                             // forma de pagamento
@@ -183,7 +183,7 @@ namespace financeiro
                             dtRow.nrocomum = idContra;
                             // The title number is the item 31 value just reserved. The matching
                             // movement rows below get the same number in their "titulo" column.
-                            dtRow.titulo = ((int)dtSisAlunoObterProximoId.Rows[0]["campo_valor"]);
+                            dtRow.titulo = ((int)dtProximoTitulo.Rows[0]["campo_valor"]);
                             dtRow.posicao = true;
                             dtRow.sispag = false;
                             // The titles are created with sequence_duplicata 0 and the instalment
@@ -231,7 +231,7 @@ namespace financeiro
                                             dt_caixa_movimento.Rows[y]["auxiliar"] = ((int)grid_pagamentos.Rows[i].Cells[4].Value);
                                             //número símples para relacionar no caixamovimento a correnterow e correnterow com o recibo pelo mesmo Id
 
-                                            dt_caixa_movimento.Rows[y]["titulo"] = ((int)dtSisAlunoObterProximoId.Rows[0]["campo_valor"]);
+                                            dt_caixa_movimento.Rows[y]["titulo"] = ((int)dtProximoTitulo.Rows[0]["campo_valor"]);
                                             // idContra links the movement row to the corrente
                                             // entry and its counter-entries of the same payment.
                                             dt_caixa_movimento.Rows[y]["nrocomum"] = idContra;

@@ -641,17 +641,17 @@ namespace financeiro
                 int numero_nota;
                 if (int.TryParse(txt_nota.Text, out numero_nota) && numero_nota > 0)
                 {
-                    string sistema_esparto = "";
+                    string filtro_nota = "";
                     // Purchase invoices match the note number against cx.cupom and every other
                     // model matches it against cx.nota, which mirrors how the grid's nota column
                     // is built in the first query (cupom when uso = 7).
                     if (combFiltro.Text == "NOTA FISCAL DE COMPRA")
                     {
-                        sistema_esparto = " AND cx.cupom = n.nota";
+                        filtro_nota = " AND cx.cupom = n.nota";
                     }
                     else
                     {
-                        sistema_esparto = " AND n.nota = cx.nota";
+                        filtro_nota = " AND n.nota = cx.nota";
                     }
 
                     DataTable dt_notas = sql.RetornaDataSet(
@@ -661,7 +661,7 @@ namespace financeiro
                             "FROM nota n, diversos d,corrente c, titulos t  LEFT JOIN caixa_movimento cx ON cx.empresa_id =t.empresa_id AND cx.titulo = t.titulo AND cx.nrocomum = t.nrocomum " +
                             " LEFT JOIN sispag s ON s.empresa_id = t.empresa_id AND s.titulo = t.titulo AND s.tipo = 'RM' " + sisp + " WHERE t.empresa_id=c.empresa_id AND c.numero=t.origem "
                             + cliente1 + filtro_data + vfiltro + " AND t.empresa_id= " + Empresa_id +
-                            " AND n.empresa_id = cx.empresa_id AND n.modelo_nota = cx.modelo_nota" + sistema_esparto + 
+                            " AND n.empresa_id = cx.empresa_id AND n.modelo_nota = cx.modelo_nota" + filtro_nota + 
                             " AND d.record_id = c.diversos_id ").Tables[0];
                     dt.Merge(dt_notas);
                 }

@@ -13,7 +13,7 @@ namespace financeiro
     {
         public void btnFiltrar_Click(object sender, EventArgs e)
         {
-            DataRow[] encontradoAuxPichação = dts3.empresa_parametro.Select("item = 23");
+            DataRow[] encontradoAuxJuros = dts3.empresa_parametro.Select("item = 23");
 
             DataRow[] encontradoAuxMulta = dts3.empresa_parametro.Select("item = 24");
 

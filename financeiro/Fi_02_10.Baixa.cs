@@ -70,8 +70,8 @@ namespace financeiro
                 {
                     
                     // The selected card must exist in dt_cartoes_emp_clientes, because its cgc_cic
-                    // is read from ccec[0] into cell 9.
-                    DataRow[] ccec = dt_cartoes_emp_clientes.Select("record_id =" + cb_cartao.SelectedValue?.ToString());
+                    // is read from dr_cartao[0] into cell 9.
+                    DataRow[] dr_cartao = dt_cartoes_emp_clientes.Select("record_id =" + cb_cartao.SelectedValue?.ToString());
 
                     gridPagamentos.CurrentRow.Cells[1].Value = decimal.Parse(txt_valor.Text);
                     gridPagamentos.CurrentRow.Cells[2].Value = 0;
@@ -81,7 +81,7 @@ namespace financeiro
                     gridPagamentos.CurrentRow.Cells[6].Value = txt_parcelas.Text;
                     gridPagamentos.CurrentRow.Cells[7].Value = data_vencimento.Value;
                     gridPagamentos.CurrentRow.Cells[8].Value = cb_conta_cartao.SelectedValue;
-                    gridPagamentos.CurrentRow.Cells[9].Value = ccec[0]["cgc_cic"];
+                    gridPagamentos.CurrentRow.Cells[9].Value = dr_cartao[0]["cgc_cic"];
                 }
                 else
                 {

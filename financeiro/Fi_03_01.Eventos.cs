@@ -285,8 +285,8 @@ namespace financeiro
                 bool caracter = true;
                 for (int i = 0; i < cheque_capturado.Length; i++)
                 {
-                    string foo = cheque_capturado.Substring(i, 1);
-                    if (foo == ".")
+                    string letra = cheque_capturado.Substring(i, 1);
+                    if (letra == ".")
                     {
                         caracter = false;
                         break;

@@ -300,9 +300,9 @@ namespace financeiro {
                 }
             }
             //verifica se o agrupamento por titular está ativo, senão a query zera o id
-            string cccc = "";
+            string campo_diversos_id = "";
             if (!ck_agrupa_titular.ck_help.Checked) {
-                cccc = "CASE WHEN c.valor > 0 THEN 0 ELSE 0 END AS diversos_id,";
+                campo_diversos_id = "CASE WHEN c.valor > 0 THEN 0 ELSE 0 END AS diversos_id,";
             }
 
             //STRING ORDEM
@@ -388,7 +388,7 @@ namespace financeiro {
             }
 
             Mestre.classes.comandos_sql sql3 = new Mestre.classes.comandos_sql();
-            DataTable dt = sql3.RetornaDataSet(@" SELECT DISTINCT " + cccc +
+            DataTable dt = sql3.RetornaDataSet(@" SELECT DISTINCT " + campo_diversos_id +
                 _centro_custo +
                 "  ti.descricao AS forma_pagto,t.saldo,t.origem AS numero_banco,t.posicao AS situacao,t.valor AS valor_titulo, t.complemento AS complemento_titulo,t.vencimento," +
                 "c4.nome_conta AS conta_baixa,c.*,c2.valor AS juro,c3.valor AS desconto  ,cx.conta,cx.agencia,cx.cheque, cx.banco, " +

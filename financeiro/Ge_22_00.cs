@@ -580,8 +580,8 @@ namespace financeiro
                                     if (!string.IsNullOrEmpty(w) && w.Contains(";"))
                                     {
                                         string[] wsd = w.Split(';');
-                                        DataRow[] packag = Ge_23_23.ge_23_00.Notas_estrutura.Select("nota = " + wsd[2]);
-                                        if (packag.Length == 0)
+                                        DataRow[] encontrados = Ge_23_23.ge_23_00.Notas_estrutura.Select("nota = " + wsd[2]);
+                                        if (encontrados.Length == 0)
                                         {
                                             DataRow dr = Ge_23_23.ge_23_00.Notas_estrutura.NewRow();
                                             dr["nota"] = wsd[2];
@@ -590,10 +590,10 @@ namespace financeiro
                                         }
                                         else
                                         {
-                                            packag[0]["quantidade"] = Convert.ToDouble(packag[0]["quantidade"]) + Convert.ToDouble(wsd[3]);
+                                            encontrados[0]["quantidade"] = Convert.ToDouble(encontrados[0]["quantidade"]) + Convert.ToDouble(wsd[3]);
                                         }
-                                        packag = Ge_23_23.ge_23_00.dtNfRefPesqProd.Select("nota = " + wsd[2] + " AND codigo = '" + wsd[1] + "'");
-                                        if (packag.Length == 0)
+                                        encontrados = Ge_23_23.ge_23_00.dtNfRefPesqProd.Select("nota = " + wsd[2] + " AND codigo = '" + wsd[1] + "'");
+                                        if (encontrados.Length == 0)
                                         {
                                             DataRow dr = Ge_23_23.ge_23_00.dtNfRefPesqProd.NewRow();
                                             dr["codigo"] = wsd[1];
@@ -606,8 +606,8 @@ namespace financeiro
                                         }
                                         else
                                         {
-                                            packag[0]["pedidos"] = packag[0]["pedidos"] + ", " + mensagens.Rows[x]["numero"];
-                                            packag[0]["quantidade"] = Convert.ToDouble(packag[0]["quantidade"]) + Convert.ToDouble(wsd[3]);
+                                            encontrados[0]["pedidos"] = encontrados[0]["pedidos"] + ", " + mensagens.Rows[x]["numero"];
+                                            encontrados[0]["quantidade"] = Convert.ToDouble(encontrados[0]["quantidade"]) + Convert.ToDouble(wsd[3]);
                                         }
                                     }
                                 }

@@ -320,10 +320,10 @@ namespace financeiro
                 // with a comma, e.g. 5.25 becomes "5,25".
                 if (!string.IsNullOrEmpty(dts4.pedido.Rows[0]["cambio"].ToString()))
                 {
-                    var moneyCase = dts4.pedido.Rows[0]["cambio"];
+                    var codigo_cambio = dts4.pedido.Rows[0]["cambio"];
                     // The switch matches a boxed value against int constants, so a column of any
                     // other numeric type falls to default and leaves the combo unchanged.
-                    switch (moneyCase)
+                    switch (codigo_cambio)
                     {
                         case 1:
                             cbCambio.Text = "1 - REAL(R$)";
@@ -655,15 +655,15 @@ namespace financeiro
                     {
                         return;
                     }
-                    DataTable lixoGeral = new DataTable();
-                    lixoGeral.Merge(ConsultaSQL.RetornaDataSet("SELECT cx.caixa_id, c.status " +
+                    DataTable dtCaixaPedido = new DataTable();
+                    dtCaixaPedido.Merge(ConsultaSQL.RetornaDataSet("SELECT cx.caixa_id, c.status " +
                                                               "FROM caixa_movimento cx " +
                                                               "LEFT JOIN caixa c ON cx.caixa_id = c.record_id " +
                                                               "WHERE cx.pedido = " + tfPedido + " and cx.uso = 1 and cx.empresa_id = " + Empresa_id).Tables[0],
                                                                true,
                                                                MissingSchemaAction.Add);
 
-                    if (lixoGeral.Rows.Count == 0)
+                    if (dtCaixaPedido.Rows.Count == 0)
                     {
                         string umodelo_nota = string.IsNullOrEmpty(modelo_nota.ToString()) ? "0" : modelo_nota.ToString();
 

@@ -17,7 +17,7 @@ namespace financeiro
                 // shown.
                 if (Convert.ToDouble(lblTotalProdutosTroca.Text) > 0)
                 {
-                    int ctx90 = 0;
+                    int numero_item = 0;
 
 
                     // The grouping flag is held only for the duration of the new-order call and
@@ -186,7 +186,7 @@ namespace financeiro
                     
                     
                     
-                    // Deleted and detached rows are skipped; ctx90 numbers only the rows actually
+                    // Deleted and detached rows are skipped; numero_item numbers only the rows actually
                     // added, so item numbers stay consecutive from 1 and match the item number
                     // stored on each batch row.
                     for (int i = 0; i < dtTrocaVenda.Rows.Count; i++)
@@ -194,13 +194,13 @@ namespace financeiro
                         if (dtTrocaVenda.Rows[i].RowState != DataRowState.Deleted &&
                                 dtTrocaVenda.Rows[i].RowState != DataRowState.Detached)
                         {
-                            ctx90++; 
+                            numero_item++; 
                             DataRow rowItens = Ge_23_23.ge_23_00.dts4.pedido_item.NewRow();
 
                             rowItens["empresa_id"] = Empresa;
                             rowItens["uso"] = 1;
                             rowItens["pedido"] = 0;
-                            rowItens["item"] = ctx90;
+                            rowItens["item"] = numero_item;
                             rowItens["codigo"] = dtTrocaVenda.Rows[i]["codigo"].ToString();
                             rowItens["atualizou_estoque"] = false;
                             rowItens["unidade"] = dtTrocaVenda.Rows[i]["unidade"].ToString();
@@ -302,9 +302,9 @@ namespace financeiro
                                                     row2["validade"] = dt.Rows[j]["validade"];
                                                     row2["quantidade"] = dt.Rows[j]["quantidade"];
                                                     // The item number links each batch row to its order
-                                                    // line; it must be the same ctx90 value used for the
+                                                    // line; it must be the same numero_item value used for the
                                                     // line just added.
-                                                    row2["item"] = ctx90;
+                                                    row2["item"] = numero_item;
 
                                                     Ge_23_23.ge_23_00.dtProdutosLote.Rows.Add(row2);
                                                 }
@@ -324,7 +324,7 @@ namespace financeiro
                                                         row2["nome"] = dtTrocaVenda.Rows[i]["produto"].ToString();
                                                         row2["validade"] = dt.Rows[j]["validade"];
                                                         row2["quantidade"] = Quantidade;
-                                                        row2["item"] = ctx90;
+                                                        row2["item"] = numero_item;
 
                                                         Ge_23_23.ge_23_00.dtProdutosLote.Rows.Add(row2);
 
@@ -362,7 +362,7 @@ namespace financeiro
                                     row2["nome"] = dtTrocaVenda.Rows[i]["produto"].ToString();
                                     row2["validade"] = dtTrocaVenda.Rows[i]["validade_lote"];
                                     row2["quantidade"] = dtTrocaVenda.Rows[i]["quantidade_lote"];
-                                    row2["item"] = ctx90;
+                                    row2["item"] = numero_item;
 
                                     // The chosen batch is also kept on the order line itself for
                                     // returned items.

@@ -194,12 +194,12 @@ namespace financeiro
 
         private void ckEntrada_Click(object sender, EventArgs e)
         {
-            Boolean boo = false;
+            Boolean valor_operacao = false;
 
             if (!String.IsNullOrEmpty(ge))
             {
                 // veio do combo tipo venda...
-                boo = false;
+                valor_operacao = false;
                 ckEntrada.Checked = false;
                 for (int lin = 0; lin < dts4.pedido_item.Rows.Count; lin++)
                 {
@@ -209,7 +209,7 @@ namespace financeiro
                     }
                     else
                     {
-                        dts4.pedido_item.Rows[lin]["operacao"] = boo;
+                        dts4.pedido_item.Rows[lin]["operacao"] = valor_operacao;
                     }
                 }
 
@@ -223,7 +223,7 @@ namespace financeiro
                 // nao veio do combo ->
                 if (((CheckBox)sender).Name == "ckEntrada")
                 {
-                    boo = true;
+                    valor_operacao = true;
                     ckSaida.Checked = false;
 
                     if (!(ckEntrada.Checked) && !(ckSaida.Checked))
@@ -231,7 +231,7 @@ namespace financeiro
                 }
                 else
                 {
-                    boo = false;
+                    valor_operacao = false;
                     ckEntrada.Checked = false;
                 }
 
@@ -243,7 +243,7 @@ namespace financeiro
                     }
                     else
                     {
-                        dts4.pedido_item.Rows[lin]["operacao"] = boo;
+                        dts4.pedido_item.Rows[lin]["operacao"] = valor_operacao;
                     }
                 }
 
@@ -254,12 +254,12 @@ namespace financeiro
 
         private void ckEntrada_CheckedChanged(object sender, EventArgs e)
         {
-            Boolean boo = false;
+            Boolean valor_operacao = false;
 
             if (!String.IsNullOrEmpty(ge))
             {
                 // veio do combo tipo venda...
-                boo = false;
+                valor_operacao = false;
                 ckEntrada.Checked = false;
                 for (int lin = 0; lin < dts4.pedido_item.Rows.Count; lin++)
                 {
@@ -269,7 +269,7 @@ namespace financeiro
                     }
                     else
                     {
-                        dts4.pedido_item.Rows[lin]["operacao"] = boo;
+                        dts4.pedido_item.Rows[lin]["operacao"] = valor_operacao;
                     }
                 }
 
@@ -283,7 +283,7 @@ namespace financeiro
                 // nao veio do combo ->
                 if (((CheckBox)sender).Name == "ckEntrada")
                 {
-                    boo = true;
+                    valor_operacao = true;
                     ckSaida.Checked = false;
 
                     if (!(ckEntrada.Checked) && !(ckSaida.Checked))
@@ -291,7 +291,7 @@ namespace financeiro
                 }
                 else
                 {
-                    boo = false;
+                    valor_operacao = false;
                     ckEntrada.Checked = false;
                 }
 
@@ -306,7 +306,7 @@ namespace financeiro
                         }
                         else
                         {
-                            dts4.pedido_item.Rows[lin]["operacao"] = boo;
+                            dts4.pedido_item.Rows[lin]["operacao"] = valor_operacao;
                         }
                     }
                 }
@@ -545,12 +545,12 @@ namespace financeiro
 
         private void ckSaida_CheckedChanged(object sender, EventArgs e)
         {
-            Boolean boo = false;
+            Boolean valor_operacao = false;
 
             if (!String.IsNullOrEmpty(ge))
             {
                 // veio do combo tipo venda...
-                boo = false;
+                valor_operacao = false;
                 ckEntrada.Checked = false;
                 for (int lin = 0; lin < dts4.pedido_item.Rows.Count; lin++)
                 {
@@ -560,7 +560,7 @@ namespace financeiro
                     }
                     else
                     {
-                        dts4.pedido_item.Rows[lin]["operacao"] = boo;
+                        dts4.pedido_item.Rows[lin]["operacao"] = valor_operacao;
                     }
                 }
 
@@ -574,7 +574,7 @@ namespace financeiro
                 // nao veio do combo ->
                 if (((CheckBox)sender).Name == "ckEntrada")
                 {
-                    boo = true;
+                    valor_operacao = true;
                     ckSaida.Checked = false;
 
                     if (!(ckEntrada.Checked) && !(ckSaida.Checked))
@@ -582,7 +582,7 @@ namespace financeiro
                 }
                 else
                 {
-                    boo = false;
+                    valor_operacao = false;
                     ckEntrada.Checked = false;
                 }
 
@@ -597,7 +597,7 @@ namespace financeiro
                         }
                         else
                         {
-                            dts4.pedido_item.Rows[lin]["operacao"] = boo;
+                            dts4.pedido_item.Rows[lin]["operacao"] = valor_operacao;
                         }
                     }
                 }

@@ -114,19 +114,19 @@ namespace financeiro
 
                                 string vlrEtr = vlr.ToString();
 
-                                var rw_totem = dts1.centro_custo_m.Newcentro_custo_mRow();
-                                rw_totem["empresa_id"] = Empresa_id;
-                                rw_totem["auxiliar"] = selectCmp[it]["auxiliar"].ToString();
-                                rw_totem["valor"] = vlrEtr;
-                                rw_totem["data"] = DateTime.Now;
-                                rw_totem["tipo"] = 2;
-                                rw_totem["id_pedido"] = dts4.pedido_item.Rows[i]["estoque_id"].ToString();
-                                rw_totem["auxiliar_c"] = dts4.pedido_item.Rows[i]["conta_despesa"];
-                                rw_totem["nrocomum"] = dts4.pedido.Rows[0]["pedido"].ToString();
-                                rw_totem["quantidade"] = selectCmp[it]["quantidade"].ToString();
-                                rw_totem["pedido"] = dts4.pedido.Rows[0]["pedido"].ToString();
-                                rw_totem["uso"] = 1;
-                                dts1.centro_custo_m.Rows.Add(rw_totem);
+                                var rw_centro_custo = dts1.centro_custo_m.Newcentro_custo_mRow();
+                                rw_centro_custo["empresa_id"] = Empresa_id;
+                                rw_centro_custo["auxiliar"] = selectCmp[it]["auxiliar"].ToString();
+                                rw_centro_custo["valor"] = vlrEtr;
+                                rw_centro_custo["data"] = DateTime.Now;
+                                rw_centro_custo["tipo"] = 2;
+                                rw_centro_custo["id_pedido"] = dts4.pedido_item.Rows[i]["estoque_id"].ToString();
+                                rw_centro_custo["auxiliar_c"] = dts4.pedido_item.Rows[i]["conta_despesa"];
+                                rw_centro_custo["nrocomum"] = dts4.pedido.Rows[0]["pedido"].ToString();
+                                rw_centro_custo["quantidade"] = selectCmp[it]["quantidade"].ToString();
+                                rw_centro_custo["pedido"] = dts4.pedido.Rows[0]["pedido"].ToString();
+                                rw_centro_custo["uso"] = 1;
+                                dts1.centro_custo_m.Rows.Add(rw_centro_custo);
                             }
                         }
                     }
@@ -167,17 +167,17 @@ namespace financeiro
 
                 if (!String.IsNullOrEmpty(campo_ordenacao.Trim()) && campo_ordenacao != "0")
                 {
-                    System.Data.DataTable dt__ = new System.Data.DataTable();//merge
-                    dt__ = ge_23_00.dts4.pedido_item.Clone();
-                    var itensFat = dt__.Select().ToArray().OrderBy(u => u[campo_ordenacao]).ToArray();
-                    dt__.Merge(ge_23_00.dts4.pedido_item);
-                    DataView view = new DataView(dt__);
+                    System.Data.DataTable dt_itens = new System.Data.DataTable();//merge
+                    dt_itens = ge_23_00.dts4.pedido_item.Clone();
+                    var itensFat = dt_itens.Select().ToArray().OrderBy(u => u[campo_ordenacao]).ToArray();
+                    dt_itens.Merge(ge_23_00.dts4.pedido_item);
+                    DataView view = new DataView(dt_itens);
                     view.Sort = campo_ordenacao + ", codigo";
                     ge_23_00.dts4.pedido_item.Rows.Clear();
                     ge_23_00.dts4.pedido_item.Merge(view.ToTable());//merg
                     try
                     {
-                        ge_23_00.dts4.pedido_item.Merge(dt__.GetChanges(System.Data.DataRowState.Deleted));
+                        ge_23_00.dts4.pedido_item.Merge(dt_itens.GetChanges(System.Data.DataRowState.Deleted));
                     }
                     catch { }
                 }

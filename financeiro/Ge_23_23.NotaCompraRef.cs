@@ -18,24 +18,24 @@ namespace financeiro
         private void BuscaNotaComprasRef()
         {
             dtNotasCoprasRef.Rows.Clear();
-            DataTable dt_hip = new DataTable();
+            DataTable dt_mensagens = new DataTable();
 
             long numeroPedido;
             // If the text is not a number, numeroPedido stays 0 and the query runs with numero =
             // 0.
             long.TryParse(this.txtPedido.Text.Trim(), out numeroPedido);
 
-            dt_hip.Merge(sql_.RetornaDataSet("SELECT * FROM mensagens WHERE empresa_id = " + this.Empresa_id.ToString() + " and tipo = '18' And descricao not in ('|') and numero = " + numeroPedido.ToString() + " ORDER BY numero").Tables[0], true, MissingSchemaAction.Add);
-            this.dtNotasCoprasRef.Merge(dt_hip, true, MissingSchemaAction.Add);
+            dt_mensagens.Merge(sql_.RetornaDataSet("SELECT * FROM mensagens WHERE empresa_id = " + this.Empresa_id.ToString() + " and tipo = '18' And descricao not in ('|') and numero = " + numeroPedido.ToString() + " ORDER BY numero").Tables[0], true, MissingSchemaAction.Add);
+            this.dtNotasCoprasRef.Merge(dt_mensagens, true, MissingSchemaAction.Add);
 
             this.dtNfRefPesqProd.Rows.Clear();
             int item = 1;
-            for (int i = 0; i < dt_hip.Rows.Count; i++)
+            for (int i = 0; i < dt_mensagens.Rows.Count; i++)
             {
                 // A description made only of '|' separators or blanks yields no rows.
-                if (!string.IsNullOrEmpty(dt_hip.Rows[i]["descricao"].ToString().Replace("|", "").Trim()))
+                if (!string.IsNullOrEmpty(dt_mensagens.Rows[i]["descricao"].ToString().Replace("|", "").Trim()))
                 {
-                    string[] split = dt_hip.Rows[i]["descricao"].ToString().Split('|');
+                    string[] split = dt_mensagens.Rows[i]["descricao"].ToString().Split('|');
                     foreach (string str in split)
                     {
                         string[] split2 = str.Split(';');

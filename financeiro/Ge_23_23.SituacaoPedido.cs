@@ -486,16 +486,16 @@ namespace financeiro
                             }
                         }
                         
-                        var ee = new DataTable();
+                        var dtControlaLote = new DataTable();
                         // Merging into a new table with MissingSchemaAction.Add copies both the
                         // schema and the rows of the result. Only the row count is used
                         // afterwards.
                         if (list.Count > 0)
-                            ee.Merge(sql_ref.RetornaDataSet("SELECT * FROM estoque WHERE codigo IN(" + String.Join(",", list) + ") AND empresa_id = " + Empresa_id + " AND controla_lote = true").Tables[0], true, MissingSchemaAction.Add);
+                            dtControlaLote.Merge(sql_ref.RetornaDataSet("SELECT * FROM estoque WHERE codigo IN(" + String.Join(",", list) + ") AND empresa_id = " + Empresa_id + " AND controla_lote = true").Tables[0], true, MissingSchemaAction.Add);
                         // If even one item is lot-controlled, stock update is forced on and
                         // locked. When there are none, the user may toggle it, but its checked
                         // state is left as it was.
-                        if (ee.Rows.Count > 0)
+                        if (dtControlaLote.Rows.Count > 0)
                         {
                             ckAtualizaEstoque.BeginInvoke((MethodInvoker)delegate
                             {

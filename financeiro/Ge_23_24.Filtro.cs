@@ -428,13 +428,13 @@ namespace financeiro
             }
             else
             {
-                var itenW = 0;
+                var numero_item = 0;
                 for (int i = 0; i < Ge_23_23.ge_23_00.dts4.pedido_item.Rows.Count; i++)
                 {
                     if (Ge_23_23.ge_23_00.dts4.pedido_item.Rows[i].RowState != DataRowState.Deleted && Ge_23_23.ge_23_00.dts4.pedido_item.Rows[i].RowState != DataRowState.Detached)
                     {
-                        itenW++;
-                        Ge_23_23.ge_23_00.dts4.pedido_item.Rows[i]["item"] = itenW;
+                        numero_item++;
+                        Ge_23_23.ge_23_00.dts4.pedido_item.Rows[i]["item"] = numero_item;
                         Ge_23_23.ge_23_00.NumeroIndice = Convert.ToInt16(Ge_23_23.ge_23_00.dts4.pedido_item.Rows[i]["item"]);
 
                         codigos.Add("'" + Escapa(Ge_23_23.ge_23_00.dts4.pedido_item.Rows[i]["codigo"].ToString()) + "'");

@@ -199,8 +199,8 @@ namespace financeiro
             if (Convert.ToInt32(((DataRowView)estoqueBindingSource.Current)["decimaisu"]) == 1)
             {
                 Ge_23_23.ge_23_00.dtNfRefPesqProd.Rows.Clear();
-                var dtPisqNfRed = new dts3.estoqueDataTable();
-                dtPisqNfRed.Constraints.Clear();
+                var dtPesqNfRef = new dts3.estoqueDataTable();
+                dtPesqNfRef.Constraints.Clear();
                 var Tabela = 1;
                 Empresa = Ge_23_23.ge_23_00.Empresa_id;
                 // The price table defaults to 1 when the combo has no value, has a non-positive
@@ -244,25 +244,25 @@ namespace financeiro
                 // product abc = '1', not reversed. They are ordered oldest first, so balances are
                 // consumed in issue order.
                 var dtProdNF = Consulta_SQL.RetornaDataSet("SELECT ni.record_id,ni.codigo,ni.nota, ni.saldo AS quantidade, ni.unitario  FROM nota_item ni, nota n, estoque e   WHERE ni.empresa_id = " + Empresa + " AND saldo > 0 AND n.nota = ni.nota and n.tipo = 3 AND n.uso = ni.uso AND ni.empresa_id = n.empresa_id AND ni.codigo in (" + String.Join(",", codigos) + ") AND n.uso = 7 AND e.record_id = ni.estoque_id AND e.abc = '1' AND n.estornada = false ORDER BY n.data_emissao Asc").Tables[0];
-                dtPisqNfRed.Clear();
-                dtPisqNfRed.Merge(dtProdutosEst);
+                dtPesqNfRef.Clear();
+                dtPesqNfRef.Merge(dtProdutosEst);
                 FatorConvert = 1;
                 decimal Saldo;
                 Saldo = 0;
                 // The required quantity per code is the typed quantity times quantidadec. For
                 // example, 2 × 3 = 6. Invoices for that code are consumed oldest first until Saldo
                 // is no longer positive.
-                for (int i = 0; i < dtPisqNfRed.Rows.Count; i++)
+                for (int i = 0; i < dtPesqNfRef.Rows.Count; i++)
                 {
                     // Codes are escaped here because DataTable.Select parses the same quote syntax
                     // as SQL literals.
-                    var dtNFComCodigo = dtProdNF.Select("codigo = '" + EscapaTexto(dtPisqNfRed.Rows[i]["codigo"].ToString()) + "'");
+                    var dtNFComCodigo = dtProdNF.Select("codigo = '" + EscapaTexto(dtPesqNfRef.Rows[i]["codigo"].ToString()) + "'");
                     Saldo = 0;
                     if (dtNFComCodigo.Length > 0)
                     {
                         // FatorConvert is recomputed for each code, so the value left over from
                         // the previous row never carries into this one.
-                        FatorConvert = Convert.ToDecimal(txtQuantidade.Text) * Convert.ToDecimal(dtPisqNfRed.Rows[i]["quantidadec"]);
+                        FatorConvert = Convert.ToDecimal(txtQuantidade.Text) * Convert.ToDecimal(dtPesqNfRef.Rows[i]["quantidadec"]);
                         Saldo = FatorConvert;
                         foreach (DataRow EachPesqNFRow in dtNFComCodigo)
                         {
@@ -280,16 +280,16 @@ namespace financeiro
                                         // The parent gets no new item here because it was already
                                         // handled by the InserePai step. It only receives the
                                         // invoice reference. The comparison reads dtProdutosEst at
-                                        // the same index as dtPisqNfRed.
+                                        // the same index as dtPesqNfRef.
                                         if (((DataRowView)estoqueBindingSource.Current)["codigo"].ToString() != dtProdutosEst.Rows[i]["codigo"].ToString())
-                                            InsereItem(dtPisqNfRed, i, uso, tipo, Convert.ToDouble(Saldo), Convert.ToDouble(EachPesqNFRow["unitario"]), dtPisqNfRed.Rows[i]["cfo_saida"].ToString());
-                                        CriaDadosNFRef(dtPisqNfRed.Rows[i]["codigo"].ToString(), Convert.ToDouble(Saldo), Convert.ToInt32(EachPesqNFRow["nota"]), Convert.ToInt64(EachPesqNFRow["record_id"]));
+                                            InsereItem(dtPesqNfRef, i, uso, tipo, Convert.ToDouble(Saldo), Convert.ToDouble(EachPesqNFRow["unitario"]), dtPesqNfRef.Rows[i]["cfo_saida"].ToString());
+                                        CriaDadosNFRef(dtPesqNfRef.Rows[i]["codigo"].ToString(), Convert.ToDouble(Saldo), Convert.ToInt32(EachPesqNFRow["nota"]), Convert.ToInt64(EachPesqNFRow["record_id"]));
                                     }
                                     else
                                     {
                                         if (((DataRowView)estoqueBindingSource.Current)["codigo"].ToString() != dtProdutosEst.Rows[i]["codigo"].ToString())
-                                            InsereItem(dtPisqNfRed, i, uso, tipo, Convert.ToDouble(FatorConvert), Convert.ToDouble(EachPesqNFRow["unitario"]), dtPisqNfRed.Rows[i]["cfo_saida"].ToString());
-                                        CriaDadosNFRef(dtPisqNfRed.Rows[i]["codigo"].ToString(), Convert.ToDouble(FatorConvert), Convert.ToInt32(EachPesqNFRow["nota"]), Convert.ToInt64(EachPesqNFRow["record_id"]));
+                                            InsereItem(dtPesqNfRef, i, uso, tipo, Convert.ToDouble(FatorConvert), Convert.ToDouble(EachPesqNFRow["unitario"]), dtPesqNfRef.Rows[i]["cfo_saida"].ToString());
+                                        CriaDadosNFRef(dtPesqNfRef.Rows[i]["codigo"].ToString(), Convert.ToDouble(FatorConvert), Convert.ToInt32(EachPesqNFRow["nota"]), Convert.ToInt64(EachPesqNFRow["record_id"]));
                                     }
                                     Saldo = Saldo - Convert.ToDecimal(EachPesqNFRow["quantidade"]);
                                     break;
@@ -303,27 +303,27 @@ namespace financeiro
                                     if (Convert.ToDecimal(EachPesqNFRow["quantidade"]) > Saldo)
                                     {
                                         if (((DataRowView)estoqueBindingSource.Current)["codigo"].ToString() != dtProdutosEst.Rows[i]["codigo"].ToString())
-                                            InsereItem(dtPisqNfRed, i, uso, tipo, Convert.ToDouble(Saldo), Convert.ToDouble(EachPesqNFRow["unitario"]), dtPisqNfRed.Rows[i]["cfo_saida"].ToString());
+                                            InsereItem(dtPesqNfRef, i, uso, tipo, Convert.ToDouble(Saldo), Convert.ToDouble(EachPesqNFRow["unitario"]), dtPesqNfRef.Rows[i]["cfo_saida"].ToString());
                                         Saldo = Saldo - Convert.ToDecimal(EachPesqNFRow["quantidade"]);
                                         // In this case the reference records the invoice's full
                                         // balance (5 in the example), not the 2 placed on the
                                         // item.
-                                        CriaDadosNFRef(dtPisqNfRed.Rows[i]["codigo"].ToString(), Convert.ToDouble(EachPesqNFRow["quantidade"]), Convert.ToInt32(EachPesqNFRow["nota"]), Convert.ToInt64(EachPesqNFRow["record_id"]));
+                                        CriaDadosNFRef(dtPesqNfRef.Rows[i]["codigo"].ToString(), Convert.ToDouble(EachPesqNFRow["quantidade"]), Convert.ToInt32(EachPesqNFRow["nota"]), Convert.ToInt64(EachPesqNFRow["record_id"]));
                                     }
                                     else
                                     {
                                         if (((DataRowView)estoqueBindingSource.Current)["codigo"].ToString() != dtProdutosEst.Rows[i]["codigo"].ToString())
-                                            InsereItem(dtPisqNfRed, i, uso, tipo, Convert.ToDouble(EachPesqNFRow["quantidade"]), Convert.ToDouble(EachPesqNFRow["unitario"]), dtPisqNfRed.Rows[i]["cfo_saida"].ToString());
+                                            InsereItem(dtPesqNfRef, i, uso, tipo, Convert.ToDouble(EachPesqNFRow["quantidade"]), Convert.ToDouble(EachPesqNFRow["unitario"]), dtPesqNfRef.Rows[i]["cfo_saida"].ToString());
                                         Saldo = Saldo - Convert.ToDecimal(EachPesqNFRow["quantidade"]);
-                                        CriaDadosNFRef(dtPisqNfRed.Rows[i]["codigo"].ToString(), Convert.ToDouble(EachPesqNFRow["quantidade"]), Convert.ToInt32(EachPesqNFRow["nota"]), Convert.ToInt64(EachPesqNFRow["record_id"]));
+                                        CriaDadosNFRef(dtPesqNfRef.Rows[i]["codigo"].ToString(), Convert.ToDouble(EachPesqNFRow["quantidade"]), Convert.ToInt32(EachPesqNFRow["nota"]), Convert.ToInt64(EachPesqNFRow["record_id"]));
                                     }
 
                                 }
                                 else
                                 {
                                     if (((DataRowView)estoqueBindingSource.Current)["codigo"].ToString() != dtProdutosEst.Rows[i]["codigo"].ToString())
-                                        InsereItem(dtPisqNfRed, i, uso, tipo, Convert.ToDouble(Math.Abs(Saldo)), Convert.ToDouble(EachPesqNFRow["unitario"]), dtPisqNfRed.Rows[i]["cfo_saida"].ToString());
-                                    CriaDadosNFRef(dtPisqNfRed.Rows[i]["codigo"].ToString(), Convert.ToDouble(Math.Abs(Saldo)), Convert.ToInt32(EachPesqNFRow["nota"]), Convert.ToInt64(EachPesqNFRow["record_id"]));
+                                        InsereItem(dtPesqNfRef, i, uso, tipo, Convert.ToDouble(Math.Abs(Saldo)), Convert.ToDouble(EachPesqNFRow["unitario"]), dtPesqNfRef.Rows[i]["cfo_saida"].ToString());
+                                    CriaDadosNFRef(dtPesqNfRef.Rows[i]["codigo"].ToString(), Convert.ToDouble(Math.Abs(Saldo)), Convert.ToInt32(EachPesqNFRow["nota"]), Convert.ToInt64(EachPesqNFRow["record_id"]));
                                     Saldo = 0;
                                 }
                             }
@@ -333,9 +333,9 @@ namespace financeiro
                     {
                         // Without any open invoice, the component is added with the full required
                         // quantity at the sales-table price (valor) and no reference.
-                        FatorConvert = Convert.ToDecimal(txtQuantidade.Text) * Convert.ToDecimal(dtPisqNfRed.Rows[i]["quantidadec"]);
+                        FatorConvert = Convert.ToDecimal(txtQuantidade.Text) * Convert.ToDecimal(dtPesqNfRef.Rows[i]["quantidadec"]);
                             if (((DataRowView)estoqueBindingSource.Current)["codigo"].ToString() != dtProdutosEst.Rows[i]["codigo"].ToString())
-                            InsereItem(dtPisqNfRed, i, uso, tipo, Convert.ToDouble(FatorConvert), Convert.ToDouble(dtPisqNfRed.Rows[i]["valor"]), dtPisqNfRed.Rows[i]["cfo_saida"].ToString());
+                            InsereItem(dtPesqNfRef, i, uso, tipo, Convert.ToDouble(FatorConvert), Convert.ToDouble(dtPesqNfRef.Rows[i]["valor"]), dtPesqNfRef.Rows[i]["cfo_saida"].ToString());
                     }
                 }
                 // References were created, so their column is shown on the order grid.
@@ -344,10 +344,10 @@ namespace financeiro
             else if (((DataRowView)estoqueBindingSource.Current)["abc"].ToString() == "5")
             {
                 Ge_23_23.ge_23_00.dtNfRefPesqProd.Rows.Clear();
-                var dtPisqNfRed = Consulta_SQL.RetornaDataSet("SELECT ni.record_id,ni.codigo,ni.nota, ni.saldo AS quantidade, ni.unitario  FROM nota_item ni, nota n, estoque e   WHERE ni.empresa_id = " + Empresa + " AND saldo > 0 AND n.nota = ni.nota and n.tipo = 3 AND n.uso = ni.uso AND ni.empresa_id = n.empresa_id AND ni.codigo in ('" + EscapaTexto(((DataRowView)estoqueBindingSource.Current)["codigo"].ToString()) + "') AND n.uso = 7 AND e.record_id = ni.estoque_id AND e.abc = '5' AND n.estornada = false ORDER BY n.data_emissao Asc").Tables[0];
-                if (dtPisqNfRed.Rows.Count > 0)
+                var dtPesqNfRef = Consulta_SQL.RetornaDataSet("SELECT ni.record_id,ni.codigo,ni.nota, ni.saldo AS quantidade, ni.unitario  FROM nota_item ni, nota n, estoque e   WHERE ni.empresa_id = " + Empresa + " AND saldo > 0 AND n.nota = ni.nota and n.tipo = 3 AND n.uso = ni.uso AND ni.empresa_id = n.empresa_id AND ni.codigo in ('" + EscapaTexto(((DataRowView)estoqueBindingSource.Current)["codigo"].ToString()) + "') AND n.uso = 7 AND e.record_id = ni.estoque_id AND e.abc = '5' AND n.estornada = false ORDER BY n.data_emissao Asc").Tables[0];
+                if (dtPesqNfRef.Rows.Count > 0)
                 {
-                    CriaDadosNFRef(((DataRowView)estoqueBindingSource.Current)["codigo"].ToString(), Convert.ToDouble(txtQuantidade.Text), Convert.ToInt32(dtPisqNfRed.Rows[0]["nota"]), Convert.ToInt64(dtPisqNfRed.Rows[0]["record_id"]));
+                    CriaDadosNFRef(((DataRowView)estoqueBindingSource.Current)["codigo"].ToString(), Convert.ToDouble(txtQuantidade.Text), Convert.ToInt32(dtPesqNfRef.Rows[0]["nota"]), Convert.ToInt64(dtPesqNfRef.Rows[0]["record_id"]));
                 }
             }
             // .NET drops a DataMember ("estoque") that the new source lacks; Mono keeps it and binds to nothing
