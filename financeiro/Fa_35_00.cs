@@ -521,7 +521,7 @@ namespace financeiro
         {
             // Only digits, Enter and Backspace get through. All other keys are swallowed before
             // the mask sees them.
-            if (!char.IsNumber(e.KeyChar) && e.KeyChar != (char)13 && e.KeyChar != (char)8)
+            if (!char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Return && e.KeyChar != (char)Keys.Back)
             {
                 e.Handled = true;
             }

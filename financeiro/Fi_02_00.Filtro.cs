@@ -752,7 +752,7 @@ namespace financeiro
             {
                 // Digits, Enter (13), Backspace (8) and the comma used as decimal separator are
                 // allowed; every other key is swallowed.
-                if (e.KeyChar != 13 && e.KeyChar != 8 && e.KeyChar != ',')
+                if (e.KeyChar != (char)Keys.Return && e.KeyChar != (char)Keys.Back && e.KeyChar != ',')
                 {
                     e.Handled = true;
                 }

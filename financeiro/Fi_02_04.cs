@@ -314,7 +314,7 @@ namespace financeiro
         {
             // Allows digits, Enter (13), Backspace (8) and comma (44); the juros box uses this
             // same handler.
-            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)13 && e.KeyChar != (char)8 && e.KeyChar != (char)44 /*Virgula*/)
+            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Return && e.KeyChar != (char)Keys.Back && e.KeyChar != (char)44 /*Virgula*/)
             {
                 e.Handled = true;
             }

@@ -413,7 +413,7 @@ namespace financeiro
         {
             // Only digits, Enter and Backspace (char 8) are let through; any other key is
             // swallowed by setting Handled.
-            if (!char.IsNumber(e.KeyChar) && e.KeyChar != '\r' && e.KeyChar != 8)
+            if (!char.IsNumber(e.KeyChar) && e.KeyChar != '\r' && e.KeyChar != (char)Keys.Back)
             {
                 e.Handled = true;
             }
@@ -424,7 +424,7 @@ namespace financeiro
         /// </summary>
         private void txtTodoDia_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsNumber(e.KeyChar) && e.KeyChar != '\r' && e.KeyChar != 8)
+            if (!char.IsNumber(e.KeyChar) && e.KeyChar != '\r' && e.KeyChar != (char)Keys.Back)
             {
                 e.Handled = true;
             }

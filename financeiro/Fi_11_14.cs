@@ -1658,7 +1658,7 @@ namespace financeiro
                             // The cheque number column accepts only digits, backspace (8) and 'C'.
                             // Value columns accept digits, backspace and the comma used as the
                             // pt-BR decimal separator.
-                            if (!char.IsNumber(e.KeyChar) & e.KeyChar != 8 & e.KeyChar != 'C')
+                            if (!char.IsNumber(e.KeyChar) & e.KeyChar != (char)Keys.Back & e.KeyChar != 'C')
                             {
                                 e.Handled = true;
                             }
@@ -1667,7 +1667,7 @@ namespace financeiro
                         vetor = new string[] { "Valor" };
                         if (vetor.Contains(gridCC.Columns[gridCC.CurrentCell.ColumnIndex].Name))
                         {
-                            if (!char.IsNumber(e.KeyChar) & e.KeyChar != 8 & e.KeyChar != ',')
+                            if (!char.IsNumber(e.KeyChar) & e.KeyChar != (char)Keys.Back & e.KeyChar != ',')
                             {
                                 e.Handled = true;
                             }
@@ -1683,7 +1683,7 @@ namespace financeiro
                         "agenciaDataGridViewTextBoxColumn", "contaDataGridViewTextBoxColumn", "chequeDataGridViewTextBoxColumn" };
                         if (colunas.Contains(gridDetCheque.Columns[gridDetCheque.CurrentCell.ColumnIndex].Name))
                         {
-                            if (!char.IsNumber(e.KeyChar) & e.KeyChar != 8)
+                            if (!char.IsNumber(e.KeyChar) & e.KeyChar != (char)Keys.Back)
                             {
                                 e.Handled = true;
                             }
@@ -1692,7 +1692,7 @@ namespace financeiro
                         vetor = new string[] { "Valor" };
                         if (vetor.Contains(gridDetCheque.Columns[gridDetCheque.CurrentCell.ColumnIndex].Name))
                         {
-                            if (!char.IsNumber(e.KeyChar) & e.KeyChar != 8 & e.KeyChar != ',')
+                            if (!char.IsNumber(e.KeyChar) & e.KeyChar != (char)Keys.Back & e.KeyChar != ',')
                             {
                                 e.Handled = true;
                             }

@@ -290,7 +290,7 @@ namespace financeiro
         }
         private void txtNumeroPedido_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (!char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Return && e.KeyChar != (char)8)
+            if (!char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Return && e.KeyChar != (char)Keys.Back)
             {
                 e.Handled = true;
             }

@@ -385,7 +385,7 @@ namespace financeiro
             if (grid1.CurrentCell.ColumnIndex == 1)
             {
                 // Only digits, backspace (8) and a comma reach the cell.
-                if (!Char.IsNumber(e.KeyChar) & (e.KeyChar != 8) & (e.KeyChar!=','))
+                if (!Char.IsNumber(e.KeyChar) & (e.KeyChar != (char)Keys.Back) & (e.KeyChar!=','))
                 {
                     e.Handled = true;
                 }
