@@ -274,7 +274,7 @@ namespace financeiro
 
                         // The account comes from grid cell 4, the same value written into the
                         // movement rows above.
-                        dtlinesRow.auxiliar_conta = (int)Convert.ToInt32(grid_pagamentos.Rows[i].Cells[4].Value);
+                        dtlinesRow.auxiliar_conta = Convert.ToInt32(grid_pagamentos.Rows[i].Cells[4].Value);
                         // diversos_id comes from "administradora". For types 2, 3 and 28 that is
                         // the "cartao_" cell, otherwise the customer id. It must hold an integer,
                         // or Convert.ToInt32 throws.

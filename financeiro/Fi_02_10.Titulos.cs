@@ -21,7 +21,7 @@ namespace financeiro
             // remainder so the instalments add up exactly to valor. For 100.00 in 3 instalments,
             // num is 33.33, and the last becomes 100.00 - 99.99 + 33.33 = 33.34. parcelas must be
             // at least 1, because decimal division by zero throws DivideByZeroException.
-            decimal num = Math.Round((decimal)(valor / parcelas), 2);
+            decimal num = Math.Round(valor / parcelas, 2);
             decimal num2 = 0M;
             DataTable table = new DataTable();
             for (int i = 0; i < parcelas; i++)

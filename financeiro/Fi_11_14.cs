@@ -710,7 +710,7 @@ namespace financeiro
                         // layouts print all four.
                         imp.ImpCol(110, imp.Comprimido + ano_.Substring(2, 2));
                         imp.Pula(16);
-                        imp.Fim(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques", ((DataRow)dts3.empresa_parametro.Rows[0])["campo_string"].ToString());
+                        imp.Fim(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques", dts3.empresa_parametro.Rows[0]["campo_string"].ToString());
                         break;
                     case "001": //banco do brasil
                         imp.Incio(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques");
@@ -728,7 +728,7 @@ namespace financeiro
                         imp.ImpCol(87, imp.Comprimido + utilitarios.RemoverAcentos(mes_));
                         imp.ImpCol(112, imp.Comprimido + ano_.Substring(2, 2));
                         imp.Pula(11);
-                        imp.Fim(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques", ((DataRow)dts3.empresa_parametro.Rows[0])["campo_string"].ToString());
+                        imp.Fim(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques", dts3.empresa_parametro.Rows[0]["campo_string"].ToString());
                         break;
                     case "409": // banco unibanco
                         imp.Incio(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques");
@@ -745,7 +745,7 @@ namespace financeiro
                         imp.ImpCol(87, imp.Comprimido + mes_);
                         imp.ImpCol(110, imp.Comprimido + ano_.Substring(2, 2));
                         imp.Pula(15);
-                        imp.Fim(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques", ((DataRow)dts3.empresa_parametro.Rows[0])["campo_string"].ToString());
+                        imp.Fim(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques", dts3.empresa_parametro.Rows[0]["campo_string"].ToString());
                         break;
                     case "756": // banco sicoob
                         imp.Incio(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques");
@@ -769,7 +769,7 @@ namespace financeiro
                         imp.Pula(7);
                         imp.ImpCol(5, imp.Comprimido + valor_.ToString("n2"));
                         imp.Pula(8);
-                        imp.Fim(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques", ((DataRow)dts3.empresa_parametro.Rows[0])["campo_string"].ToString());
+                        imp.Fim(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques", dts3.empresa_parametro.Rows[0]["campo_string"].ToString());
                         break;
                     case "237": // banco BRADESCO
 
@@ -802,7 +802,7 @@ namespace financeiro
                         imp.ImpCol(80, imp.Comprimido + utilitarios.RemoverAcentos(mes_));
                         imp.ImpCol(103, imp.Comprimido + ano_);
                         imp.Pula(15);
-                        imp.Fim(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques", ((DataRow)dts3.empresa_parametro.Rows[0])["campo_string"].ToString());
+                        imp.Fim(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques", dts3.empresa_parametro.Rows[0]["campo_string"].ToString());
                         break;
                     case "104": // caixa 
 
@@ -833,7 +833,7 @@ namespace financeiro
                         imp.ImpCol(86, imp.Comprimido + utilitarios.RemoverAcentos(mes_));
                         imp.ImpCol(113, imp.Comprimido + ano_.Substring(2, 2));
                         imp.Pula(15);
-                        imp.Fim(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques", ((DataRow)dts3.empresa_parametro.Rows[0])["campo_string"].ToString());
+                        imp.Fim(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques", dts3.empresa_parametro.Rows[0]["campo_string"].ToString());
                         break;
                 }
 
@@ -917,7 +917,7 @@ namespace financeiro
                             imp.ImpCol(87, imp.Comprimido + utilitarios.RemoverAcentos(mes_));
                             imp.ImpCol(110, imp.Comprimido + ano_.Substring(2, 2));
                             imp.Pula(16);
-                            imp.Fim(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques", ((DataRow)dts3.empresa_parametro.Rows[0])["campo_string"].ToString());
+                            imp.Fim(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques", dts3.empresa_parametro.Rows[0]["campo_string"].ToString());
                             break;
                         case "001": //banco do brasil
                             imp.Incio(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques");
@@ -935,7 +935,7 @@ namespace financeiro
                             imp.ImpCol(87, imp.Comprimido + utilitarios.RemoverAcentos(mes_));
                             imp.ImpCol(112, imp.Comprimido + ano_.Substring(2, 2));
                             imp.Pula(11);
-                            imp.Fim(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques", ((DataRow)dts3.empresa_parametro.Rows[0])["campo_string"].ToString());
+                            imp.Fim(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques", dts3.empresa_parametro.Rows[0]["campo_string"].ToString());
                             break;
                         case "409": // banco unibanco
                             imp.Incio(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques");
@@ -952,7 +952,7 @@ namespace financeiro
                             imp.ImpCol(87, imp.Comprimido + utilitarios.RemoverAcentos(mes_));
                             imp.ImpCol(110, imp.Comprimido + ano_.Substring(2, 2));
                             imp.Pula(15);
-                            imp.Fim(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques", ((DataRow)dts3.empresa_parametro.Rows[0])["campo_string"].ToString());
+                            imp.Fim(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques", dts3.empresa_parametro.Rows[0]["campo_string"].ToString());
                             break;
                         case "756": // banco sicoob
                             imp.Incio(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques");
@@ -985,7 +985,7 @@ namespace financeiro
                             imp.Pula(4);
                             imp.ImpCol(5, imp.Comprimido + valor_.ToString("n2"));
                             imp.Pula(8);
-                            imp.Fim(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques", ((DataRow)dts3.empresa_parametro.Rows[0])["campo_string"].ToString());
+                            imp.Fim(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques", dts3.empresa_parametro.Rows[0]["campo_string"].ToString());
                             break;
                         case "237": // banco BRADESCO
                             imp.Incio(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques");
@@ -1003,7 +1003,7 @@ namespace financeiro
                             imp.ImpCol(80, imp.Comprimido + utilitarios.RemoverAcentos(mes_));
                             imp.ImpCol(103, imp.Comprimido + ano_);
                             imp.Pula(15);
-                            imp.Fim(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques", ((DataRow)dts3.empresa_parametro.Rows[0])["campo_string"].ToString());
+                            imp.Fim(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques", dts3.empresa_parametro.Rows[0]["campo_string"].ToString());
                             break;
                         case "104": // caixa 
 
@@ -1034,7 +1034,7 @@ namespace financeiro
                             imp.ImpCol(86, imp.Comprimido + utilitarios.RemoverAcentos(mes_));
                             imp.ImpCol(113, imp.Comprimido + ano_.Substring(2, 2));
                             imp.Pula(15);
-                            imp.Fim(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques", ((DataRow)dts3.empresa_parametro.Rows[0])["campo_string"].ToString());
+                            imp.Fim(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Cheques", dts3.empresa_parametro.Rows[0]["campo_string"].ToString());
                             break;
                     }
 
