@@ -1569,8 +1569,7 @@ namespace financeiro
             if (param == "") return "";
             else
             {
-                string cat = param.Substring(0, length);
-                return cat;
+                return param.Substring(0, length);
             }
         }
 
@@ -1589,14 +1588,12 @@ namespace financeiro
 
         public static string Mid(string param, int startIndex, int length)
         {
-            string cat = param.Substring(startIndex, length);
-            return cat;
+            return param.Substring(startIndex, length);
         }
 
         public static string Mid(string param, int startIndex)
         {
-            string cat = param.Substring(startIndex);
-            return cat;
+            return param.Substring(startIndex);
         }
 
         private void gridPers_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

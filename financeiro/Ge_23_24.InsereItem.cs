@@ -556,8 +556,7 @@ namespace financeiro
 
 			// Convert byte[] to Image
 			ms.Write(imageBytes, 0, imageBytes.Length);
-			Image image = Image.FromStream(ms, true);
-			return image;
+			return Image.FromStream(ms, true);
 		}
         #endregion
 
