@@ -85,8 +85,8 @@ namespace financeiro
                                     }
                                     else
                                     {
-                                        DataRow[] rows53 = dts3.empresa_parametro.Select("item = 23");
-                                        if ((bool)rows53[0]["status"] == false)
+                                        DataRow[] rows23 = dts3.empresa_parametro.Select("item = 23");
+                                        if ((bool)rows23[0]["status"] == false)
                                         {
 
                                             DataRow[] rows1 = dts3.empresa_parametro.Select("item = 22");
