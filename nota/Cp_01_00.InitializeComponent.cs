@@ -1,5 +1,5 @@
 // Part 1 of Cp_01_00's InitializeComponent is missing from the first commit: it created the controls that parts 2-8
-// (Cp_01_00.Designer.cs, .2-.5.Designer.cs, Cp_01_00.4.cs, CP_01_00_Design.cs) set up, place and wire.
+// (Cp_01_00.Designer.cs, Cp_01_00.InitializeComponentPart3-7 files, CP_01_00_Design.cs) set up, place and wire.
 namespace nota
 {
     public partial class Cp_01_00

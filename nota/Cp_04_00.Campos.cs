@@ -6,7 +6,7 @@ using Mestre.classes;
 namespace nota
 {
     /// <summary>
-    /// Campos da tela do CT-e (Cp_04_00): controles que o InitializeComponent (Cp_04_00.2.Designer.cs)
+    /// Campos da tela do CT-e (Cp_04_00): controles que o InitializeComponent (Cp_04_00.InitializeComponent.Designer.cs)
     /// cria e o estado do conhecimento em edição.
     /// </summary>
     public partial class Cp_04_00

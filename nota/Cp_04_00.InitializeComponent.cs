@@ -1,4 +1,4 @@
-// The designer parts 2-5 of Cp_04_00 are missing from the first commit (part 1, Cp_04_00.2.Designer.cs, creates
+// The designer parts 2-5 of Cp_04_00 are missing from the first commit (part 1, Cp_04_00.InitializeComponent.Designer.cs, creates
 // the controls). These place what part 1 creates and does not place, in a generic layout (the original positions
 // are unknown), and wire the handlers named <control>_<Event>.
 namespace nota

@@ -16,7 +16,7 @@ namespace nota
     /// telas de apoio (CFOP Ge_74_00, mensagens Ge_97_00, caixa Pa_08_00) leem e escrevem por
     /// frmGe_79_00: CFOP e natureza da operação, impostos a calcular, transportadora, mensagens,
     /// valores manuais e totais do DIFAL. Aberta pelo Nt_02_50, carrega o pedido fechado e "Emitir
-    /// NF-e" calcula, grava e transmite a nota (Ge_79_00.2.cs).
+    /// NF-e" calcula, grava e transmite a nota (Ge_79_00.Emissao.cs).
     /// </summary>
     public partial class Ge_79_00 : Meus_Controles.Form_pai2
     {
