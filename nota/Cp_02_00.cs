@@ -272,7 +272,7 @@ namespace nota
                         DataRow[] m = dv.ToTable().Select("ano = " + dv.ToTable().Rows[i]["ano"].ToString());
                         foreach (DataRow k in m)
                         {
-                            mMes = new TreeNode(padrao.utilitarios.PegaNomeMes((short)Convert.ToInt16(k["mes"]), false), 0, 0);
+                            mMes = new TreeNode(padrao.utilitarios.PegaNomeMes(Convert.ToInt16(k["mes"]), false), 0, 0);
                             // Only month nodes get a Tag, which is the folder path.
                             // tvMesAno_NodeMouseClick and tbrEmailContador_Click rely on that:
                             // year nodes have a null Tag and no Parent.
@@ -349,7 +349,7 @@ namespace nota
                     DataRow[] m = dv.ToTable().Select("ano = " + dv.ToTable().Rows[i]["ano"].ToString());
                     foreach (DataRow k in m)
                     {
-                        mMes = new TreeNode(padrao.utilitarios.PegaNomeMes((short)Convert.ToInt16(k["mes"]), false), 0, 0);
+                        mMes = new TreeNode(padrao.utilitarios.PegaNomeMes(Convert.ToInt16(k["mes"]), false), 0, 0);
                         mMes.Tag = k["pasta"].ToString();
                         mAno.Nodes.Add(mMes);
                     }

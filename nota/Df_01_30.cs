@@ -31,7 +31,7 @@ namespace nota
            
             rpt_nota.SetDataSource(global::nota.Df_01_20.frmDf_01_20.dts3);
 
-            ((System.Data.DataTable)this.dts2.diversos).Clear();
+            this.dts2.diversos.Clear();
             //FROM EMPRESA
             this.dts2.diversos.Merge(this.sql_.RetornaDataSet("SELECT * FROM diversos " +
                                                " WHERE record_id = " + 
@@ -48,7 +48,7 @@ namespace nota
             rpt_nota.DataDefinition.ParameterFields["nome_empresa"].ApplyCurrentValues(pvs);
 
             //FROM SENHAS
-            ((System.Data.DataTable)this.dts3.empresa_senhas).Clear();
+            this.dts3.empresa_senhas.Clear();
             // Doubling single quotes keeps the login inside the quoted SQL literal. A null setting
             // becomes an empty login.
             this.dts3.empresa_senhas.Merge(this.sql_.RetornaDataSet("SELECT * FROM empresa_senhas " +

@@ -112,7 +112,7 @@ namespace nota
         /// </summary>
         private void verifica_financeiro_1()
         {
-            if (!Convert.ToBoolean((financeiro.Ge_23_23.ge_23_00.dts4.pedido as DataTable).Rows[0]["caixa"]))
+            if (!Convert.ToBoolean(financeiro.Ge_23_23.ge_23_00.dts4.pedido.Rows[0]["caixa"]))
             {
                 groupBox_TotaisImpostos.Visible = true;
                 toolStripButton_plano.Visible = true;
@@ -122,7 +122,7 @@ namespace nota
             {
                 if (nota_emitida)
                 {
-                    if (Convert.ToBoolean((dts3.nota as DataTable).Rows[0]["estornada"]))
+                    if (Convert.ToBoolean(dts3.nota.Rows[0]["estornada"]))
                     {
                         groupBox_totais_impostos.Visible = true;
                         groupBox_TotaisImpostos.Visible = true;
@@ -145,7 +145,7 @@ namespace nota
         /// </summary>
         private void varre_tabelaCalculos()
         {
-            foreach (DataRow row in (dts3.nota_calculos as DataTable).Rows)
+            foreach (DataRow row in dts3.nota_calculos.Rows)
             {
                 if (Convert.ToBoolean(row["ativo"]))
                 {
@@ -431,7 +431,7 @@ namespace nota
         /// </summary>
         private bool localiza_cfo()
         {
-            DataRow[] dr = (dts1.cfo as DataTable).Select("codigo='" + Convert.ToInt16(masked_cfo.Text).ToString() + "'");
+            DataRow[] dr = dts1.cfo.Select("codigo='" + Convert.ToInt16(masked_cfo.Text).ToString() + "'");
             if (dr.Length > 0)
             {
                 cfo_impressao = masked_cfo.Text.Trim();
@@ -531,14 +531,14 @@ namespace nota
         /// </summary>
         private void toolStripButton_plano_Click(object sender, EventArgs e)
         {
-            (dts3.nota as DataTable).Clear();
-            (dts3.nota_item as DataTable).Clear();
+            dts3.nota.Clear();
+            dts3.nota_item.Clear();
             calc_nota.calculos(Empresa, modelo_nota_selecionada, financeiro.Ge_23_23.ge_23_00.dts4.pedido, financeiro.Ge_23_23.ge_23_00.dts4.pedido_item, EmpresaParametroNota, tipo_uso, "Ge_76_00");
                         
-            total_original = Convert.ToDouble((dts3.nota as DataTable).Rows[0]["total"]);
+            total_original = Convert.ToDouble(dts3.nota.Rows[0]["total"]);
                         
-            (dts3.nota as DataTable).Clear();
-            (dts3.nota_item as DataTable).Clear();
+            dts3.nota.Clear();
+            dts3.nota_item.Clear();
 
              Fa_10_11 ss = new Fa_10_11("Ge_76_00",total_original,nome_cliente,ClienteEnderecotelefone.Rows[0]["cgc_cic"].ToString());
              ss.ShowDialog();
@@ -610,7 +610,7 @@ namespace nota
             // Orders not flagged as caixa need an open cash register. With no first cash entry,
             // the cash dialog is shown and printing does not go on from here. Otherwise printing
             // runs only when verifica_caixa returns an id above zero.
-            if (!Convert.ToBoolean((financeiro.Ge_23_23.ge_23_00.dts4.pedido as DataTable).Rows[0]["caixa"]))
+            if (!Convert.ToBoolean(financeiro.Ge_23_23.ge_23_00.dts4.pedido.Rows[0]["caixa"]))
             {
                 padrao.Pa_08_00 ss = new padrao.Pa_08_00("Ge_76_00");
                 if (String.IsNullOrEmpty(Mestre.Ge_00_00.mestre.primeira_entrada_caixa))
@@ -664,18 +664,18 @@ namespace nota
                         verifica_impressao_duplicata();
 
                         // The order discount is summed only for cash orders.
-                        if (Convert.ToBoolean((financeiro.Ge_23_23.ge_23_00.dts4.pedido as DataTable).Rows[0]["caixa"]))
+                        if (Convert.ToBoolean(financeiro.Ge_23_23.ge_23_00.dts4.pedido.Rows[0]["caixa"]))
                             desconto_pedido_itens();
 
                         // An issued, not reversed cash invoice is reprinted as saved. Only the
                         // carrier data is refreshed and the items (uso=1) are reloaded. In every
                         // other case the invoice is recalculated, and an issued one is flagged for
                         // deletion before saving.
-                        if (nota_emitida && Convert.ToBoolean((financeiro.Ge_23_23.ge_23_00.dts4.pedido as DataTable).Rows[0]["caixa"]))
+                        if (nota_emitida && Convert.ToBoolean(financeiro.Ge_23_23.ge_23_00.dts4.pedido.Rows[0]["caixa"]))
                         {
-                            if (Convert.ToBoolean((dts3.nota as DataTable).Rows[0]["estornada"]))
+                            if (Convert.ToBoolean(dts3.nota.Rows[0]["estornada"]))
                             {
-                                (dts3.nota as DataTable).Clear();
+                                dts3.nota.Clear();
                                 calc_nota.calculos(Empresa, modelo_nota_selecionada, financeiro.Ge_23_23.ge_23_00.dts4.pedido, financeiro.Ge_23_23.ge_23_00.dts4.pedido_item, EmpresaParametroNota, tipo_uso, "Ge_76_00");
 
                                 if (nota_emitida)
@@ -685,8 +685,8 @@ namespace nota
                             {
                                 atualiza_transportadora();
 
-                                (dts3.nota_item as DataTable).Clear();
-                                (dts3.nota_item as DataTable).Merge(sql_.RetornaDataSet("SELECT * FROM nota_item WHERE empresa_id=" + Empresa.ToString()
+                                dts3.nota_item.Clear();
+                                dts3.nota_item.Merge(sql_.RetornaDataSet("SELECT * FROM nota_item WHERE empresa_id=" + Empresa.ToString()
                                                                 + " AND nota=" + numero_nota.ToString()
                                                                 + " AND modelo_nota = " + modelo_nota_selecionada.ToString()
                                                                 + " AND uso=1 ORDER BY item").Tables[0]);
@@ -694,7 +694,7 @@ namespace nota
                         }
                         else
                         {
-                            (dts3.nota as DataTable).Clear();
+                            dts3.nota.Clear();
                             calc_nota.calculos(Empresa, modelo_nota_selecionada, financeiro.Ge_23_23.ge_23_00.dts4.pedido, financeiro.Ge_23_23.ge_23_00.dts4.pedido_item, EmpresaParametroNota, tipo_uso, "Ge_76_00");
                             if (nota_emitida)
                                 deleta_nota = true;
@@ -702,7 +702,7 @@ namespace nota
 
                         // For non-cash orders without the financial option, the cash entries only
                         // get the invoice number tied to them.
-                        if (!Convert.ToBoolean((financeiro.Ge_23_23.ge_23_00.dts4.pedido as DataTable).Rows[0]["caixa"]))
+                        if (!Convert.ToBoolean(financeiro.Ge_23_23.ge_23_00.dts4.pedido.Rows[0]["caixa"]))
                         {
                             if (checkBox_GeraFinanceiro.Checked)
                             {
@@ -711,9 +711,9 @@ namespace nota
                             }
                             else
                             {
-                                foreach (DataRow row in (dts1.caixa_movimento as DataTable).Rows)
+                                foreach (DataRow row in dts1.caixa_movimento.Rows)
                                 {
-                                    row["nota"] = Convert.ToInt32((dts3.nota as DataTable).Rows[0]["nota"]);
+                                    row["nota"] = Convert.ToInt32(dts3.nota.Rows[0]["nota"]);
                                 }
                                 pedido_caixa = false;
                             }
@@ -736,7 +736,7 @@ namespace nota
                             financeiro.Ge_23_23.ge_23_00.PEDIDO = false;
                             financeiro.Ge_23_23.ge_23_00.chamada_nota = false;
                             if (checkBox_GeraFinanceiro.Checked)
-                                financeiro.Ge_23_23.ge_23_00.label7.Text = Convert.ToDouble((dts3.nota as DataTable).Rows[0]["total"]).ToString("n2");
+                                financeiro.Ge_23_23.ge_23_00.label7.Text = Convert.ToDouble(dts3.nota.Rows[0]["total"]).ToString("n2");
                             if (!erro_)
                             {
                                 pega_configuracoes();
@@ -792,13 +792,13 @@ namespace nota
         {
             valor_desconto = 0;
 
-            for (int i = 0; i < (financeiro.Ge_23_23.ge_23_00.dts4.pedido_item as DataTable).Rows.Count; i++)
+            for (int i = 0; i < financeiro.Ge_23_23.ge_23_00.dts4.pedido_item.Rows.Count; i++)
             {
-                if ((financeiro.Ge_23_23.ge_23_00.dts4.pedido_item as DataTable).Rows[i].RowState.ToString() != "Deleted")
+                if (financeiro.Ge_23_23.ge_23_00.dts4.pedido_item.Rows[i].RowState.ToString() != "Deleted")
                 {
-                    if (Convert.ToBoolean((financeiro.Ge_23_23.ge_23_00.dts4.pedido_item as DataTable).Rows[i]["status"]))
+                    if (Convert.ToBoolean(financeiro.Ge_23_23.ge_23_00.dts4.pedido_item.Rows[i]["status"]))
                     {
-                        valor_desconto = valor_desconto + Convert.ToDouble((financeiro.Ge_23_23.ge_23_00.dts4.pedido_item as DataTable).Rows[i]["desconto"]);
+                        valor_desconto = valor_desconto + Convert.ToDouble(financeiro.Ge_23_23.ge_23_00.dts4.pedido_item.Rows[i]["desconto"]);
                     }
                 }
             }
@@ -812,37 +812,37 @@ namespace nota
         {
             (dts3.nota[0] as DataRow)["descricao_cfop"] = label_naturezaOperacao.Text;
             (dts3.nota[0] as DataRow)["cfop"] = masked_cfo.Text;
-            (dts3.nota as DataTable).Rows[0]["transportadora"] = id_transportadora;
+            dts3.nota.Rows[0]["transportadora"] = id_transportadora;
 
             if (masked_freteporconta.Text == String.Empty)
-                (dts3.nota as DataTable).Rows[0]["frete_por_conta"] = 2;
+                dts3.nota.Rows[0]["frete_por_conta"] = 2;
             else
-                (dts3.nota as DataTable).Rows[0]["frete_por_conta"] = Convert.ToInt32(masked_freteporconta.Text);
+                dts3.nota.Rows[0]["frete_por_conta"] = Convert.ToInt32(masked_freteporconta.Text);
 
-            (dts3.nota as DataTable).Rows[0]["placa_veiculo"] = textBox_placaTransportadora.Text;
-            (dts3.nota as DataTable).Rows[0]["uf_veiculo"] = comboBox_ufVeiculo.Text;
-            (dts3.nota as DataTable).Rows[0]["especie"] = textBox_especieTransportadora.Text;
-            (dts3.nota as DataTable).Rows[0]["marca"] = textBox_marcaTransportadora.Text;
+            dts3.nota.Rows[0]["placa_veiculo"] = textBox_placaTransportadora.Text;
+            dts3.nota.Rows[0]["uf_veiculo"] = comboBox_ufVeiculo.Text;
+            dts3.nota.Rows[0]["especie"] = textBox_especieTransportadora.Text;
+            dts3.nota.Rows[0]["marca"] = textBox_marcaTransportadora.Text;
 
             if (masked_numeroTransportadora.Text == String.Empty)
-                (dts3.nota as DataTable).Rows[0]["numero"] = 0;
+                dts3.nota.Rows[0]["numero"] = 0;
             else
-                (dts3.nota as DataTable).Rows[0]["numero"] = Convert.ToInt32(masked_numeroTransportadora.Text);
+                dts3.nota.Rows[0]["numero"] = Convert.ToInt32(masked_numeroTransportadora.Text);
 
             if (textBox_quantidadeTransportadora.Text == String.Empty)
-                (dts3.nota as DataTable).Rows[0]["quantidade"] = 0;
+                dts3.nota.Rows[0]["quantidade"] = 0;
             else
-                (dts3.nota as DataTable).Rows[0]["quantidade"] = Convert.ToDouble(textBox_quantidadeTransportadora.Text);
+                dts3.nota.Rows[0]["quantidade"] = Convert.ToDouble(textBox_quantidadeTransportadora.Text);
 
             if (textBox_pesobrutoTransportadora.Text == String.Empty)
-                (dts3.nota as DataTable).Rows[0]["peso_bruto"] = 0;
+                dts3.nota.Rows[0]["peso_bruto"] = 0;
             else
-                (dts3.nota as DataTable).Rows[0]["peso_bruto"] = Convert.ToDouble(textBox_pesobrutoTransportadora.Text);
+                dts3.nota.Rows[0]["peso_bruto"] = Convert.ToDouble(textBox_pesobrutoTransportadora.Text);
 
             if (textBox_pesoliquidotransportadora.Text == String.Empty)
-                (dts3.nota as DataTable).Rows[0]["peso_liquido"] = 0;
+                dts3.nota.Rows[0]["peso_liquido"] = 0;
             else
-                (dts3.nota as DataTable).Rows[0]["peso_liquido"] = Convert.ToDouble(textBox_pesoliquidotransportadora.Text);
+                dts3.nota.Rows[0]["peso_liquido"] = Convert.ToDouble(textBox_pesoliquidotransportadora.Text);
         }
 
 
@@ -852,10 +852,10 @@ namespace nota
         /// </summary>
         private void verifica_impressao_duplicata()
         {
-            if (nota_emitida && Convert.ToBoolean((financeiro.Ge_23_23.ge_23_00.dts4.pedido as DataTable).Rows[0]["caixa"]))
+            if (nota_emitida && Convert.ToBoolean(financeiro.Ge_23_23.ge_23_00.dts4.pedido.Rows[0]["caixa"]))
             {
-                if (!Convert.ToBoolean((dts3.nota as DataTable).Rows[0]["estornada"]))
-                    imprimir_duplicata = Convert.ToBoolean((dts3.nota as DataTable).Rows[0]["duplicata"]);
+                if (!Convert.ToBoolean(dts3.nota.Rows[0]["estornada"]))
+                    imprimir_duplicata = Convert.ToBoolean(dts3.nota.Rows[0]["duplicata"]);
                 else
                 {
                     if (checkBox_imprimeDulicata.Checked)

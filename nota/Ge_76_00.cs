@@ -480,10 +480,10 @@ namespace nota
                                           "AND e.uf = de.estado " +
                                           "AND  e.pais_id = p.record_id " +
                                           "AND (dc.tipo = 1) " + /// TELEFONE
-                                          "and de.empresa_id = " + Convert.ToInt32((financeiro.Ge_23_23.ge_23_00.dts4.pedido as DataTable).Rows[0]["cliente_id"]).ToString() +
-                                          " and dc.empresa_id = " + Convert.ToInt32((financeiro.Ge_23_23.ge_23_00.dts4.pedido as DataTable).Rows[0]["cliente_id"]).ToString() +
+                                          "and de.empresa_id = " + Convert.ToInt32(financeiro.Ge_23_23.ge_23_00.dts4.pedido.Rows[0]["cliente_id"]).ToString() +
+                                          " and dc.empresa_id = " + Convert.ToInt32(financeiro.Ge_23_23.ge_23_00.dts4.pedido.Rows[0]["cliente_id"]).ToString() +
                                           " and  ec.empresa_id = " + Empresa.ToString() +
-                                          " and ec.cliente_id = " + Convert.ToInt32((financeiro.Ge_23_23.ge_23_00.dts4.pedido as DataTable).Rows[0]["cliente_id"]).ToString() +
+                                          " and ec.cliente_id = " + Convert.ToInt32(financeiro.Ge_23_23.ge_23_00.dts4.pedido.Rows[0]["cliente_id"]).ToString() +
                                           " and ec.endereco_nota = de.tipo_endereco";
 
 
@@ -510,7 +510,7 @@ namespace nota
                                                                    " AND diversos.record_id = diversos_enderecos.empresa_id " +
                                                                    " AND  estados.uf = diversos_enderecos.estado " +
                                                                    " AND estados.pais_id = pais.record_id " +
-                                                                   " AND diversos.record_id =" + Convert.ToInt32((financeiro.Ge_23_23.ge_23_00.dts4.pedido as DataTable).Rows[0]["cliente_id"]).ToString()).Tables[0];
+                                                                   " AND diversos.record_id =" + Convert.ToInt32(financeiro.Ge_23_23.ge_23_00.dts4.pedido.Rows[0]["cliente_id"]).ToString()).Tables[0];
                 }
                 //TABELAS SIMILARES, UMA É DA NÃO SIMPLES(ESSA DO PEDIDO) E OUTRA ÉDA SIMPLES"CAIXA MOVIMENTO"
 
@@ -519,7 +519,7 @@ namespace nota
                 // Only definitive entries (uso 1) for this order and company are loaded. They are
                 // ordered by parcela, so row 0 is the first installment.
                 dts1.caixa_movimento.Merge(sql_.RetornaDataSet("SELECT * FROM caixa_movimento " +
-                                                                " WHERE pedido =  " + (financeiro.Ge_23_23.ge_23_00.dts4.pedido as DataTable).Rows[0]["pedido"]?.ToString() +
+                                                                " WHERE pedido =  " + financeiro.Ge_23_23.ge_23_00.dts4.pedido.Rows[0]["pedido"]?.ToString() +
                                                                 " AND empresa_id = " + Empresa.ToString() +
                                                                 " AND  uso = 1 " + /// se é de uso 1 = definitiva 2 = orcamento
                                                                 " ORDER BY parcela ").Tables[0]);
@@ -613,7 +613,7 @@ namespace nota
                     label_nota.Text = (nota_setupBindingSource.Current as DataRowView)["observacao"].ToString();
                     // modelo_nota_selecionada must be set before rotina_modelo_nota runs, because
                     // its queries filter on it.
-                    modelo_nota_selecionada = Convert.ToInt32((dts3.nota_setup as DataTable).Rows[0]["modelo"]);
+                    modelo_nota_selecionada = Convert.ToInt32(dts3.nota_setup.Rows[0]["modelo"]);
                     ///**** SENAO PERDE A REFERENCIA, E NOS APARECEM ERROS
                     toolStrip1.Visible = false;
                     // Focus goes to the CFO field so the operator starts there.
@@ -672,12 +672,12 @@ namespace nota
                 // to fields happens in carrega_dados_nota_emitida.
                 dts3.mensagens.Merge(sql_.RetornaDataSet("SELECT * FROM mensagens WHERE empresa_id = " + Empresa.ToString() +
                                                                 "  AND tipo = '1' " +
-                                                                " AND numero = " + Convert.ToInt32((dts3.nota as DataTable).Rows[0]["nota"]).ToString() +
+                                                                " AND numero = " + Convert.ToInt32(dts3.nota.Rows[0]["nota"]).ToString() +
                                                                 " AND modelo_nota = " + modelo_nota_selecionada.ToString() +
                                                                 " ORDER BY sequencia").Tables[0]);
 
                 // The stored carrier id is kept for later carrier lookups.
-                id_transportadora = Convert.ToInt32((dts3.nota as DataTable).Rows[0]["transportadora"]);
+                id_transportadora = Convert.ToInt32(dts3.nota.Rows[0]["transportadora"]);
 
                 // The displayed number comes from the cash movement, the same value the note was
                 // queried by.
@@ -715,7 +715,7 @@ namespace nota
                                                                  " AND diversos.record_id = diversos_enderecos.empresa_id " +
                                                                  " AND  estados.uf = diversos_enderecos.estado " +
                                                                  " AND estados.pais_id = pais.record_id " +
-                                                                 " AND diversos.record_id =" + Convert.ToInt32((dts3.nota as DataTable).Rows[0]["transportadora"]).ToString()).Tables[0];
+                                                                 " AND diversos.record_id =" + Convert.ToInt32(dts3.nota.Rows[0]["transportadora"]).ToString()).Tables[0];
             // If there is no legal-entity row, the lookup falls back to the natural-person table.
             // That result has no inscricao_estadual column.
             if (DadosTransportadora.Rows.Count == 0)
@@ -728,7 +728,7 @@ namespace nota
                                                                               " AND  diversos.record_id = diversos_enderecos.empresa_id" +
                                                                               " AND  diversos_enderecos.estado = estados.uf " +
                                                                               " AND  estados.pais_id = pais.record_id " +
-                                                                              " AND  diversos.record_id = " + Convert.ToInt32((dts3.nota as DataTable).Rows[0]["transportadora"]).ToString()).Tables[0];
+                                                                              " AND  diversos.record_id = " + Convert.ToInt32(dts3.nota.Rows[0]["transportadora"]).ToString()).Tables[0];
 
 
 
@@ -751,16 +751,16 @@ namespace nota
 
             // The transport fields come from the same stored note row that was used to find the
             // carrier.
-            masked_freteporconta.Text = (dts3.nota as DataTable).Rows[0]["frete"].ToString();
-            textBox_placaTransportadora.Text = (dts3.nota as DataTable).Rows[0]["placa_veiculo"].ToString();
-            comboBox_ufVeiculo.Text = (dts3.nota as DataTable).Rows[0]["uf_veiculo"].ToString();
+            masked_freteporconta.Text = dts3.nota.Rows[0]["frete"].ToString();
+            textBox_placaTransportadora.Text = dts3.nota.Rows[0]["placa_veiculo"].ToString();
+            comboBox_ufVeiculo.Text = dts3.nota.Rows[0]["uf_veiculo"].ToString();
 
-            textBox_quantidadeTransportadora.Text = (dts3.nota as DataTable).Rows[0]["quantidade"].ToString();
-            textBox_especieTransportadora.Text = (dts3.nota as DataTable).Rows[0]["especie"].ToString();
-            textBox_marcaTransportadora.Text = (dts3.nota as DataTable).Rows[0]["marca"].ToString();
-            masked_numeroTransportadora.Text = (dts3.nota as DataTable).Rows[0]["numero"].ToString();
-            textBox_pesobrutoTransportadora.Text = (dts3.nota as DataTable).Rows[0]["peso_bruto"].ToString();
-            textBox_pesoliquidotransportadora.Text = (dts3.nota as DataTable).Rows[0]["peso_liquido"].ToString();
+            textBox_quantidadeTransportadora.Text = dts3.nota.Rows[0]["quantidade"].ToString();
+            textBox_especieTransportadora.Text = dts3.nota.Rows[0]["especie"].ToString();
+            textBox_marcaTransportadora.Text = dts3.nota.Rows[0]["marca"].ToString();
+            masked_numeroTransportadora.Text = dts3.nota.Rows[0]["numero"].ToString();
+            textBox_pesobrutoTransportadora.Text = dts3.nota.Rows[0]["peso_bruto"].ToString();
+            textBox_pesoliquidotransportadora.Text = dts3.nota.Rows[0]["peso_liquido"].ToString();
 
 
 
@@ -770,7 +770,7 @@ namespace nota
         // Sequences 1 to 7 go to the visible message boxes and 8 to 11 to adicional1 through
         // adicional4. Any other sequence is ignored. If a sequence repeats, the last row in
         // sequencia order wins.
-        foreach (DataRow dr in (dts3.mensagens as DataTable).Rows)
+        foreach (DataRow dr in dts3.mensagens.Rows)
         {
 
             if (Convert.ToInt32(dr["sequencia"]) == 1)

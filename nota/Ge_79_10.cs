@@ -216,7 +216,7 @@ namespace nota {
                     " WHERE     d.record_id = de.empresa_id AND c.nome_cidade = de.cidade AND e.uf = de.estado"+ 
                     " AND e.pais_id = p.record_id "+ 
                     " AND (dc.tipo IN ( 1,3)) and "+ 
-                    " dc.local = 1 AND de.empresa_id = " + Convert.ToInt32(((DataTable)dts3.nota).Rows[0]["cliente_id"]).ToString() +
+                    " dc.local = 1 AND de.empresa_id = " + Convert.ToInt32(dts3.nota.Rows[0]["cliente_id"]).ToString() +
                     " and dc.empresa_id = de.empresa_id and ec.empresa_id = "+ Empresa.ToString() +
                     " AND ec.cliente_id = de.empresa_id and ec.endereco_nota = de.tipo_endereco "+
                      " AND de.estado = e.uf AND c.estado_id = e.record_id "+ 
@@ -234,7 +234,7 @@ namespace nota {
 
             comandos_sql qualquer = new comandos_sql();
 
-            ((DataTable)dts3.nota_item).Merge(qualquer.RetornaDataSet("SELECT * FROM nota_item WHERE (empresa_id= "+ Empresa.ToString() +
+            dts3.nota_item.Merge(qualquer.RetornaDataSet("SELECT * FROM nota_item WHERE (empresa_id= "+ Empresa.ToString() +
                 ") AND (nota=" + dts3.nota.Rows[0]["nota"]?.ToString() + ") AND (modelo_nota = 9) AND uso=6 ORDER BY item").Tables[0], true, MissingSchemaAction.Add);
 
         }
@@ -248,9 +248,9 @@ namespace nota {
 
             comandos_sql qualquer = new comandos_sql();
 
-            ((DataTable)dts3.mensagens).Rows.Clear();
+            dts3.mensagens.Rows.Clear();
 
-            ((DataTable)dts3.mensagens).Merge(qualquer.RetornaDataSet("SELECT * FROM   mensagens WHERE empresa_id = "+ Empresa.ToString() +
+            dts3.mensagens.Merge(qualquer.RetornaDataSet("SELECT * FROM   mensagens WHERE empresa_id = "+ Empresa.ToString() +
                 " AND (tipo = '1') AND (numero = " + dts3.nota.Rows[0]["nota"]?.ToString() +
                 ") AND (modelo_nota = 9) ORDER BY sequencia").Tables[0], true, MissingSchemaAction.Add);
 
@@ -264,9 +264,9 @@ namespace nota {
 
             comandos_sql qualquer = new comandos_sql();
 
-            ((DataTable)dts1.caixa_movimento).Rows.Clear();
+            dts1.caixa_movimento.Rows.Clear();
 
-            ((DataTable)dts1.caixa_movimento).Merge(qualquer.RetornaDataSet("SELECT * FROM caixa_movimento " +
+            dts1.caixa_movimento.Merge(qualquer.RetornaDataSet("SELECT * FROM caixa_movimento " +
                 "WHERE nota = " + numero_nota.ToString() + " AND empresa_id = " + Empresa.ToString() + 
                 "  AND  uso = 1 AND modelo_nota = 9 ORDER BY parcela").Tables[0], true, MissingSchemaAction.Add);
 
@@ -295,9 +295,9 @@ namespace nota {
 
             comandos_sql qualquer = new comandos_sql();
 
-            ((DataTable)dts3.empresa_parametro).Rows.Clear();
+            dts3.empresa_parametro.Rows.Clear();
 
-            ((DataTable)dts3.empresa_parametro).Merge(qualquer.RetornaDataSet("SELECT * FROM empresa_parametro WHERE item = 48" +
+            dts3.empresa_parametro.Merge(qualquer.RetornaDataSet("SELECT * FROM empresa_parametro WHERE item = 48" +
                 " AND empresa_id = " + Mestre.Properties.Settings.Default.SettingEmpresa.ToString()).Tables[0], true, MissingSchemaAction.Add);
         }
 
@@ -311,12 +311,12 @@ namespace nota {
             List<string> lista = new List<string>();
             comandos_sql qualquer;
 
-            for (int x = 0; x < ((DataTable)dts3.nota_item).Rows.Count; x++) {
+            for (int x = 0; x < dts3.nota_item.Rows.Count; x++) {
                 // The check compares the raw code with entries that are already quoted, so it
                 // never finds a match and repeated codes are added again. The IN list still
                 // matches correctly, because duplicate values in IN do not change the result.
-                if (!lista.Contains(((DataTable)dts3.nota_item).Rows[x]["ncm"].ToString())) {
-                    lista.Add("'" + ((DataTable)dts3.nota_item).Rows[x]["ncm"].ToString().Replace("'", "''") + "'");
+                if (!lista.Contains(dts3.nota_item.Rows[x]["ncm"].ToString())) {
+                    lista.Add("'" + dts3.nota_item.Rows[x]["ncm"].ToString().Replace("'", "''") + "'");
                 }
 
             }
@@ -374,11 +374,11 @@ namespace nota {
                         ") ORDER BY pl.record_id ").Tables[0];
                 }
 
-                for (int x = 0; x < ((DataTable)dts3.nota_item).Rows.Count; x++) {
+                for (int x = 0; x < dts3.nota_item.Rows.Count; x++) {
                     // Items are matched to order rows by product code, and only the first order
                     // row with that code is used. Two order lines with the same code therefore
                     // both get the first line's lots and observation.
-                    df_ped.RowFilter = "codigo = '" + ((DataTable)dts3.nota_item).Rows[x]["codigo"]?.ToString() + "'";
+                    df_ped.RowFilter = "codigo = '" + dts3.nota_item.Rows[x]["codigo"]?.ToString() + "'";
 
                     if (df_ped.ToTable().Rows.Count > 0)
                     {
@@ -401,14 +401,14 @@ namespace nota {
                                     // first lot, the description already contains "Cod Anvisa:",
                                     // so later lots skip it.
                                     if (!string.IsNullOrEmpty(row22[0]["codigo_anvisa"].ToString()) &&
-                                        !((DataTable)dts3.nota_item).Rows[x]["produto"].ToString().Contains("Cod Anvisa:"))
+                                        !dts3.nota_item.Rows[x]["produto"].ToString().Contains("Cod Anvisa:"))
                                     {
 
                                         s_letra = " Cod Anvisa: "+ row22[0]["codigo_anvisa"].ToString();
 
                                     }
 
-                                    ((DataTable)dts3.nota_item).Rows[x]["produto"] = ((DataTable)dts3.nota_item).Rows[x]["produto"]?.ToString() + s_letra + 
+                                    dts3.nota_item.Rows[x]["produto"] = dts3.nota_item.Rows[x]["produto"]?.ToString() + s_letra + 
                                         " Lote: " + lt___[0] + " Val:" + Convert.ToDateTime(row22[0]["validade"]).ToString("dd/MM/yyyy") +
                                         " Qtde:" + Convert.ToDouble(lt___[1]).ToString("n2").ToString();
                                 }
@@ -420,8 +420,8 @@ namespace nota {
                         // The "|" marks that the observation was already appended, which stops a
                         // second append. The observation is added after a "|" separator only when
                         // it is not blank.
-                        if (!((DataTable)dts3.nota_item).Rows[x]["produto"].ToString().Contains("|"))
-                            ((DataTable)dts3.nota_item).Rows[x]["produto"] = ((DataTable)dts3.nota_item).Rows[x]["produto"].ToString() +
+                        if (!dts3.nota_item.Rows[x]["produto"].ToString().Contains("|"))
+                            dts3.nota_item.Rows[x]["produto"] = dts3.nota_item.Rows[x]["produto"].ToString() +
                                 (df_ped.ToTable().Rows[0]["observacao"].ToString().Trim().Length > 0 ? "|" + df_ped.ToTable().Rows[0]["observacao"].ToString().Trim() : "");
                     }
 
@@ -436,7 +436,7 @@ namespace nota {
             if (string.IsNullOrEmpty(mensagem_erro)) {
                 // Any of these four tables being empty stops the print. The checks on nota and
                 // caixa_movimento come after code that has already read nota row 0.
-                if (DadosEmitente.Rows.Count == 0 || ((DataTable)dts3.nota).Rows.Count == 0 || ClienteEnderecotelefone.Rows.Count == 0 || ((DataTable)dts1.caixa_movimento).Rows.Count == 0)
+                if (DadosEmitente.Rows.Count == 0 || dts3.nota.Rows.Count == 0 || ClienteEnderecotelefone.Rows.Count == 0 || dts1.caixa_movimento.Rows.Count == 0)
                     MessageBox.Show("Problemas ao carregar dados !!!\n\nEntrar em contato com a Welnozo !!!", "ATENÇÃO !!!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 else {
 
@@ -444,8 +444,8 @@ namespace nota {
                     // tipo_notapaulista is 5. In every other case both buttons are hidden, and a
                     // message is shown only when gerando_nota is false, so automated generation
                     // runs silently.
-                    if (!string.IsNullOrEmpty(((DataTable)dts3.nota).Rows[0]["protocolo_nfe"].ToString()) ||
-                       Convert.ToInt32(((DataTable)dts3.nota).Rows[0]["tipo_notapaulista"]) == 5
+                    if (!string.IsNullOrEmpty(dts3.nota.Rows[0]["protocolo_nfe"].ToString()) ||
+                       Convert.ToInt32(dts3.nota.Rows[0]["tipo_notapaulista"]) == 5
                         ) {
                         crv.ShowExportButton = true;
                         crv.ShowPrintButton = true;
@@ -454,8 +454,8 @@ namespace nota {
                         // A receipt with no return error means the invoice was sent and its status
                         // has not been queried yet. Every other unauthorized state falls to the
                         // "not sent" message.
-                        if (!string.IsNullOrEmpty(((DataTable)dts3.nota).Rows[0]["recibo_nfe"].ToString()) &&
-                            string.IsNullOrEmpty(((DataTable)dts3.nota).Rows[0]["motivo_erro_retorno_nfe"].ToString())) {
+                        if (!string.IsNullOrEmpty(dts3.nota.Rows[0]["recibo_nfe"].ToString()) &&
+                            string.IsNullOrEmpty(dts3.nota.Rows[0]["motivo_erro_retorno_nfe"].ToString())) {
                             if (!gerando_nota)
                                 MessageBox.Show("Nota fiscal enviada ao SEFAZ, mas ainda não foi consultado a sua situação !!!\nNão será possível imprimir esta nota !!!", "ATENÇÃO !!!", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
@@ -497,7 +497,7 @@ namespace nota {
                     // "cep|rua|numero|complemento|bairro|uf|cidade". It replaces the customer
                     // address fields before those fields are read into parameters. A description
                     // with fewer than seven parts throws.
-                    DataRow[] row = ((DataTable)dts3.mensagens).Select("sequencia=" + (8).ToString());
+                    DataRow[] row = dts3.mensagens.Select("sequencia=" + (8).ToString());
                     if (row.Length > 0) {
                         string[] endereco = row[0]["descricao"].ToString().Trim().Split('|');
                         ClienteEnderecotelefone.Rows[0]["cep"] = endereco[0];
@@ -633,7 +633,7 @@ namespace nota {
                         // CFOP values below 4000 are treated as entry and fill only entrada with
                         // "0". All others fill only saida with "1", and the unused parameter gets
                         // an empty string. For example, 1102 marks entry and 5102 marks exit.
-                        if (Convert.ToInt32(((DataTable)dts3.nota).Rows[0]["cfop"]) < 4000)
+                        if (Convert.ToInt32(dts3.nota.Rows[0]["cfop"]) < 4000)
                             entrada_ = "0";
                         else
                             saida_ = "1";
@@ -659,7 +659,7 @@ namespace nota {
                         // The number is padded to nine digits and grouped in threes, so 1234
                         // becomes "000.001.234". A number longer than nine digits keeps only its
                         // first nine characters.
-                        string note_ = ((DataTable)dts3.nota).Rows[0]["nota"].ToString().PadLeft(9, '0');
+                        string note_ = dts3.nota.Rows[0]["nota"].ToString().PadLeft(9, '0');
 
                         ParameterValues currentParameterValues13 = new ParameterValues();
                         ParameterDiscreteValue parameterDiscreteValue13 = new ParameterDiscreteValue();
@@ -685,17 +685,17 @@ namespace nota {
                         // Shows the 44-digit key as eleven groups of four separated by spaces, for
                         // example "3519 0612 ...". A key shorter than 44 characters makes
                         // Substring throw.
-                        parameterDiscreteValue15.Value = ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(0, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(4, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(8, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(12, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(16, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(20, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(24, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(28, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(32, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(36, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(40, 4);
+                        parameterDiscreteValue15.Value = dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(0, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(4, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(8, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(12, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(16, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(20, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(24, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(28, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(32, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(36, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(40, 4);
 
                         currentParameterValues15.Add(parameterDiscreteValue15);
 
@@ -773,8 +773,8 @@ namespace nota {
                         // Installment values and due dates are filled only when the invoice's
                         // duplicata flag is true. Otherwise each slot gets a single space, not an
                         // empty string, which keeps the parameter non-empty.
-                        if ((bool)((DataTable)dts3.nota).Rows[0]["duplicata"])
-                            parameterDiscreteValue23.Value = Convert.ToDouble(((DataTable)dts1.caixa_movimento).Rows[0]["valor"]).ToString("n2");
+                        if ((bool)dts3.nota.Rows[0]["duplicata"])
+                            parameterDiscreteValue23.Value = Convert.ToDouble(dts1.caixa_movimento.Rows[0]["valor"]).ToString("n2");
                         else
                             parameterDiscreteValue23.Value = (" ");
 
@@ -785,8 +785,8 @@ namespace nota {
                         ParameterValues currentParameterValues24 = new ParameterValues();
                         ParameterDiscreteValue parameterDiscreteValue24 = new ParameterDiscreteValue();
 
-                        if ((bool)((DataTable)dts3.nota).Rows[0]["duplicata"])
-                            parameterDiscreteValue24.Value = Convert.ToDateTime(((DataTable)dts1.caixa_movimento).Rows[0]["vencimento"]).ToString("dd/MM/yyyy");
+                        if ((bool)dts3.nota.Rows[0]["duplicata"])
+                            parameterDiscreteValue24.Value = Convert.ToDateTime(dts1.caixa_movimento.Rows[0]["vencimento"]).ToString("dd/MM/yyyy");
                         else
                             parameterDiscreteValue24.Value = (" ");
 
@@ -801,9 +801,9 @@ namespace nota {
                         // Slot N is filled only when at least N installments exist. For example,
                         // with three installments, slots 4 to 10 get " ". Installments beyond the
                         // tenth are not printed.
-                        if (((DataTable)dts1.caixa_movimento).Rows.Count > 1) {
-                            if ((bool)((DataTable)dts3.nota).Rows[0]["duplicata"])
-                                parameterDiscreteValue25.Value = Convert.ToDouble(((DataTable)dts1.caixa_movimento).Rows[1]["valor"]).ToString("n2");
+                        if (dts1.caixa_movimento.Rows.Count > 1) {
+                            if ((bool)dts3.nota.Rows[0]["duplicata"])
+                                parameterDiscreteValue25.Value = Convert.ToDouble(dts1.caixa_movimento.Rows[1]["valor"]).ToString("n2");
                             else
                                 parameterDiscreteValue25.Value = (" ");
                         }
@@ -818,9 +818,9 @@ namespace nota {
 
                         ParameterValues currentParameterValues26 = new ParameterValues();
                         ParameterDiscreteValue parameterDiscreteValue26 = new ParameterDiscreteValue();
-                        if (((DataTable)dts1.caixa_movimento).Rows.Count > 1) {
-                            if ((bool)((DataTable)dts3.nota).Rows[0]["duplicata"])
-                                parameterDiscreteValue26.Value = Convert.ToDateTime(((DataTable)dts1.caixa_movimento).Rows[1]["vencimento"]).ToString("dd/MM/yyyy");
+                        if (dts1.caixa_movimento.Rows.Count > 1) {
+                            if ((bool)dts3.nota.Rows[0]["duplicata"])
+                                parameterDiscreteValue26.Value = Convert.ToDateTime(dts1.caixa_movimento.Rows[1]["vencimento"]).ToString("dd/MM/yyyy");
                             else
                                 parameterDiscreteValue26.Value = (" ");
                         }
@@ -836,9 +836,9 @@ namespace nota {
                         ParameterValues currentParameterValues27 = new ParameterValues();
                         ParameterDiscreteValue parameterDiscreteValue27 = new ParameterDiscreteValue();
 
-                        if (((DataTable)dts1.caixa_movimento).Rows.Count > 2) {
-                            if ((bool)((DataTable)dts3.nota).Rows[0]["duplicata"])
-                                parameterDiscreteValue27.Value = Convert.ToDouble(((DataTable)dts1.caixa_movimento).Rows[2]["valor"]).ToString("n2");
+                        if (dts1.caixa_movimento.Rows.Count > 2) {
+                            if ((bool)dts3.nota.Rows[0]["duplicata"])
+                                parameterDiscreteValue27.Value = Convert.ToDouble(dts1.caixa_movimento.Rows[2]["valor"]).ToString("n2");
                             else
                                 parameterDiscreteValue27.Value = (" ");
                         }
@@ -851,9 +851,9 @@ namespace nota {
 
                         ParameterValues currentParameterValues28 = new ParameterValues();
                         ParameterDiscreteValue parameterDiscreteValue28 = new ParameterDiscreteValue();
-                        if (((DataTable)dts1.caixa_movimento).Rows.Count > 2) {
-                            if ((bool)((DataTable)dts3.nota).Rows[0]["duplicata"])
-                                parameterDiscreteValue28.Value = Convert.ToDateTime(((DataTable)dts1.caixa_movimento).Rows[2]["vencimento"]).ToString("dd/MM/yyyy");
+                        if (dts1.caixa_movimento.Rows.Count > 2) {
+                            if ((bool)dts3.nota.Rows[0]["duplicata"])
+                                parameterDiscreteValue28.Value = Convert.ToDateTime(dts1.caixa_movimento.Rows[2]["vencimento"]).ToString("dd/MM/yyyy");
                             else
                                 parameterDiscreteValue28.Value = (" ");
                         }
@@ -867,9 +867,9 @@ namespace nota {
                         ParameterValues currentParameterValues29 = new ParameterValues();
                         ParameterDiscreteValue parameterDiscreteValue29 = new ParameterDiscreteValue();
 
-                        if (((DataTable)dts1.caixa_movimento).Rows.Count > 3) {
-                            if ((bool)((DataTable)dts3.nota).Rows[0]["duplicata"])
-                                parameterDiscreteValue29.Value = Convert.ToDouble(((DataTable)dts1.caixa_movimento).Rows[3]["valor"]).ToString("n2");
+                        if (dts1.caixa_movimento.Rows.Count > 3) {
+                            if ((bool)dts3.nota.Rows[0]["duplicata"])
+                                parameterDiscreteValue29.Value = Convert.ToDouble(dts1.caixa_movimento.Rows[3]["valor"]).ToString("n2");
                             else
                                 parameterDiscreteValue29.Value = (" ");
                         }
@@ -882,9 +882,9 @@ namespace nota {
 
                         ParameterValues currentParameterValues30 = new ParameterValues();
                         ParameterDiscreteValue parameterDiscreteValue30 = new ParameterDiscreteValue();
-                        if (((DataTable)dts1.caixa_movimento).Rows.Count > 3) {
-                            if ((bool)((DataTable)dts3.nota).Rows[0]["duplicata"])
-                                parameterDiscreteValue30.Value = Convert.ToDateTime(((DataTable)dts1.caixa_movimento).Rows[3]["vencimento"]).ToString("dd/MM/yyyy");
+                        if (dts1.caixa_movimento.Rows.Count > 3) {
+                            if ((bool)dts3.nota.Rows[0]["duplicata"])
+                                parameterDiscreteValue30.Value = Convert.ToDateTime(dts1.caixa_movimento.Rows[3]["vencimento"]).ToString("dd/MM/yyyy");
                             else
                                 parameterDiscreteValue30.Value = (" ");
                         }
@@ -898,9 +898,9 @@ namespace nota {
                         ParameterValues currentParameterValues31 = new ParameterValues();
                         ParameterDiscreteValue parameterDiscreteValue31 = new ParameterDiscreteValue();
 
-                        if (((DataTable)dts1.caixa_movimento).Rows.Count > 4) {
-                            if ((bool)((DataTable)dts3.nota).Rows[0]["duplicata"])
-                                parameterDiscreteValue31.Value = Convert.ToDouble(((DataTable)dts1.caixa_movimento).Rows[4]["valor"]).ToString("n2");
+                        if (dts1.caixa_movimento.Rows.Count > 4) {
+                            if ((bool)dts3.nota.Rows[0]["duplicata"])
+                                parameterDiscreteValue31.Value = Convert.ToDouble(dts1.caixa_movimento.Rows[4]["valor"]).ToString("n2");
                             else
                                 parameterDiscreteValue31.Value = (" ");
                         }
@@ -914,9 +914,9 @@ namespace nota {
                         ParameterValues currentParameterValues32 = new ParameterValues();
                         ParameterDiscreteValue parameterDiscreteValue32 = new ParameterDiscreteValue();
 
-                        if (((DataTable)dts1.caixa_movimento).Rows.Count > 4) {
-                            if ((bool)((DataTable)dts3.nota).Rows[0]["duplicata"])
-                                parameterDiscreteValue32.Value = Convert.ToDateTime(((DataTable)dts1.caixa_movimento).Rows[4]["vencimento"]).ToString("dd/MM/yyyy");
+                        if (dts1.caixa_movimento.Rows.Count > 4) {
+                            if ((bool)dts3.nota.Rows[0]["duplicata"])
+                                parameterDiscreteValue32.Value = Convert.ToDateTime(dts1.caixa_movimento.Rows[4]["vencimento"]).ToString("dd/MM/yyyy");
                             else
                                 parameterDiscreteValue32.Value = (" ");
                         }
@@ -930,9 +930,9 @@ namespace nota {
                         ParameterValues currentParameterValues33 = new ParameterValues();
                         ParameterDiscreteValue parameterDiscreteValue33 = new ParameterDiscreteValue();
 
-                        if (((DataTable)dts1.caixa_movimento).Rows.Count > 5) {
-                            if ((bool)((DataTable)dts3.nota).Rows[0]["duplicata"])
-                                parameterDiscreteValue33.Value = Convert.ToDouble(((DataTable)dts1.caixa_movimento).Rows[5]["valor"]).ToString("n2");
+                        if (dts1.caixa_movimento.Rows.Count > 5) {
+                            if ((bool)dts3.nota.Rows[0]["duplicata"])
+                                parameterDiscreteValue33.Value = Convert.ToDouble(dts1.caixa_movimento.Rows[5]["valor"]).ToString("n2");
                             else
                                 parameterDiscreteValue33.Value = (" ");
                         }
@@ -946,9 +946,9 @@ namespace nota {
                         ParameterValues currentParameterValues34 = new ParameterValues();
                         ParameterDiscreteValue parameterDiscreteValue34 = new ParameterDiscreteValue();
 
-                        if (((DataTable)dts1.caixa_movimento).Rows.Count > 5) {
-                            if ((bool)((DataTable)dts3.nota).Rows[0]["duplicata"])
-                                parameterDiscreteValue34.Value = Convert.ToDateTime(((DataTable)dts1.caixa_movimento).Rows[5]["vencimento"]).ToString("dd/MM/yyyy");
+                        if (dts1.caixa_movimento.Rows.Count > 5) {
+                            if ((bool)dts3.nota.Rows[0]["duplicata"])
+                                parameterDiscreteValue34.Value = Convert.ToDateTime(dts1.caixa_movimento.Rows[5]["vencimento"]).ToString("dd/MM/yyyy");
                             else
                                 parameterDiscreteValue34.Value = (" ");
                         }
@@ -963,9 +963,9 @@ namespace nota {
                         ParameterValues currentParameterValues35 = new ParameterValues();
                         ParameterDiscreteValue parameterDiscreteValue35 = new ParameterDiscreteValue();
 
-                        if (((DataTable)dts1.caixa_movimento).Rows.Count > 6) {
-                            if ((bool)((DataTable)dts3.nota).Rows[0]["duplicata"])
-                                parameterDiscreteValue35.Value = Convert.ToDouble(((DataTable)dts1.caixa_movimento).Rows[6]["valor"]).ToString("n2");
+                        if (dts1.caixa_movimento.Rows.Count > 6) {
+                            if ((bool)dts3.nota.Rows[0]["duplicata"])
+                                parameterDiscreteValue35.Value = Convert.ToDouble(dts1.caixa_movimento.Rows[6]["valor"]).ToString("n2");
                             else
                                 parameterDiscreteValue35.Value = (" ");
                         }
@@ -979,9 +979,9 @@ namespace nota {
                         ParameterValues currentParameterValues36 = new ParameterValues();
                         ParameterDiscreteValue parameterDiscreteValue36 = new ParameterDiscreteValue();
 
-                        if (((DataTable)dts1.caixa_movimento).Rows.Count > 6) {
-                            if ((bool)((DataTable)dts3.nota).Rows[0]["duplicata"])
-                                parameterDiscreteValue36.Value = Convert.ToDateTime(((DataTable)dts1.caixa_movimento).Rows[6]["vencimento"]).ToString("dd/MM/yyyy");
+                        if (dts1.caixa_movimento.Rows.Count > 6) {
+                            if ((bool)dts3.nota.Rows[0]["duplicata"])
+                                parameterDiscreteValue36.Value = Convert.ToDateTime(dts1.caixa_movimento.Rows[6]["vencimento"]).ToString("dd/MM/yyyy");
                             else
                                 parameterDiscreteValue36.Value = (" ");
                         }
@@ -995,9 +995,9 @@ namespace nota {
                         ParameterValues currentParameterValues37 = new ParameterValues();
                         ParameterDiscreteValue parameterDiscreteValue37 = new ParameterDiscreteValue();
 
-                        if (((DataTable)dts1.caixa_movimento).Rows.Count > 7) {
-                            if ((bool)((DataTable)dts3.nota).Rows[0]["duplicata"])
-                                parameterDiscreteValue37.Value = Convert.ToDouble(((DataTable)dts1.caixa_movimento).Rows[7]["valor"]).ToString("n2");
+                        if (dts1.caixa_movimento.Rows.Count > 7) {
+                            if ((bool)dts3.nota.Rows[0]["duplicata"])
+                                parameterDiscreteValue37.Value = Convert.ToDouble(dts1.caixa_movimento.Rows[7]["valor"]).ToString("n2");
                             else
                                 parameterDiscreteValue37.Value = (" ");
                         }
@@ -1011,9 +1011,9 @@ namespace nota {
                         ParameterValues currentParameterValues38 = new ParameterValues();
                         ParameterDiscreteValue parameterDiscreteValue38 = new ParameterDiscreteValue();
 
-                        if (((DataTable)dts1.caixa_movimento).Rows.Count > 7) {
-                            if ((bool)((DataTable)dts3.nota).Rows[0]["duplicata"])
-                                parameterDiscreteValue38.Value = Convert.ToDateTime(((DataTable)dts1.caixa_movimento).Rows[7]["vencimento"]).ToString("dd/MM/yyyy");
+                        if (dts1.caixa_movimento.Rows.Count > 7) {
+                            if ((bool)dts3.nota.Rows[0]["duplicata"])
+                                parameterDiscreteValue38.Value = Convert.ToDateTime(dts1.caixa_movimento.Rows[7]["vencimento"]).ToString("dd/MM/yyyy");
                             else
                                 parameterDiscreteValue38.Value = (" ");
                         }
@@ -1028,9 +1028,9 @@ namespace nota {
                         ParameterValues currentParameterValues39 = new ParameterValues();
                         ParameterDiscreteValue parameterDiscreteValue39 = new ParameterDiscreteValue();
 
-                        if (((DataTable)dts1.caixa_movimento).Rows.Count > 8) {
-                            if ((bool)((DataTable)dts3.nota).Rows[0]["duplicata"])
-                                parameterDiscreteValue39.Value = Convert.ToDouble(((DataTable)dts1.caixa_movimento).Rows[8]["valor"]).ToString("n2");
+                        if (dts1.caixa_movimento.Rows.Count > 8) {
+                            if ((bool)dts3.nota.Rows[0]["duplicata"])
+                                parameterDiscreteValue39.Value = Convert.ToDouble(dts1.caixa_movimento.Rows[8]["valor"]).ToString("n2");
                             else
                                 parameterDiscreteValue39.Value = (" ");
                         }
@@ -1044,9 +1044,9 @@ namespace nota {
                         ParameterValues currentParameterValues40 = new ParameterValues();
                         ParameterDiscreteValue parameterDiscreteValue40 = new ParameterDiscreteValue();
 
-                        if (((DataTable)dts1.caixa_movimento).Rows.Count > 8) {
-                            if ((bool)((DataTable)dts3.nota).Rows[0]["duplicata"])
-                                parameterDiscreteValue40.Value = Convert.ToDateTime(((DataTable)dts1.caixa_movimento).Rows[8]["vencimento"]).ToString("dd/MM/yyyy");
+                        if (dts1.caixa_movimento.Rows.Count > 8) {
+                            if ((bool)dts3.nota.Rows[0]["duplicata"])
+                                parameterDiscreteValue40.Value = Convert.ToDateTime(dts1.caixa_movimento.Rows[8]["vencimento"]).ToString("dd/MM/yyyy");
                             else
                                 parameterDiscreteValue40.Value = (" ");
                         }
@@ -1060,9 +1060,9 @@ namespace nota {
                         ParameterValues currentParameterValues41 = new ParameterValues();
                         ParameterDiscreteValue parameterDiscreteValue41 = new ParameterDiscreteValue();
 
-                        if (((DataTable)dts1.caixa_movimento).Rows.Count > 9) {
-                            if ((bool)((DataTable)dts3.nota).Rows[0]["duplicata"])
-                                parameterDiscreteValue41.Value = Convert.ToDouble(((DataTable)dts1.caixa_movimento).Rows[9]["valor"]).ToString("n2");
+                        if (dts1.caixa_movimento.Rows.Count > 9) {
+                            if ((bool)dts3.nota.Rows[0]["duplicata"])
+                                parameterDiscreteValue41.Value = Convert.ToDouble(dts1.caixa_movimento.Rows[9]["valor"]).ToString("n2");
                             else
                                 parameterDiscreteValue41.Value = (" ");
                         }
@@ -1076,9 +1076,9 @@ namespace nota {
                         ParameterValues currentParameterValues42 = new ParameterValues();
                         ParameterDiscreteValue parameterDiscreteValue42 = new ParameterDiscreteValue();
 
-                        if (((DataTable)dts1.caixa_movimento).Rows.Count > 9) {
-                            if ((bool)((DataTable)dts3.nota).Rows[0]["duplicata"])
-                                parameterDiscreteValue42.Value = Convert.ToDateTime(((DataTable)dts1.caixa_movimento).Rows[9]["vencimento"]).ToString("dd/MM/yyyy");
+                        if (dts1.caixa_movimento.Rows.Count > 9) {
+                            if ((bool)dts3.nota.Rows[0]["duplicata"])
+                                parameterDiscreteValue42.Value = Convert.ToDateTime(dts1.caixa_movimento.Rows[9]["vencimento"]).ToString("dd/MM/yyyy");
                             else
                                 parameterDiscreteValue42.Value = (" ");
                         }
@@ -1147,9 +1147,9 @@ namespace nota {
                         // separators, for the split by count.
                         StringBuilder infoCompl = new StringBuilder();
                         string info = "";
-                        for (int x = 0; x < ((DataTable)dts3.mensagens).Rows.Count; x++) {
-                            infoCompl.AppendLine(((DataTable)dts3.mensagens).Rows[x]["descricao"].ToString().Replace("|", ""));
-                            info += ((DataTable)dts3.mensagens).Rows[x]["descricao"].ToString();
+                        for (int x = 0; x < dts3.mensagens.Rows.Count; x++) {
+                            infoCompl.AppendLine(dts3.mensagens.Rows[x]["descricao"].ToString().Replace("|", ""));
+                            info += dts3.mensagens.Rows[x]["descricao"].ToString();
 
                         }
 
@@ -1213,8 +1213,8 @@ namespace nota {
                                 info2 = info_comp_;
                         }
 
-                        ((DataTable)dts3.nota).Rows[0]["info_comp2"] = info_comp3;
-                        ((DataTable)dts3.nota).Rows[0]["mostra_info2"] = mostra_infos;
+                        dts3.nota.Rows[0]["info_comp2"] = info_comp3;
+                        dts3.nota.Rows[0]["mostra_info2"] = mostra_infos;
 
                         // Only layout 0 receives infcpl. The continuation text reaches the report
                         // through the info_comp2 column of nota row 0, not through a parameter.
@@ -1248,7 +1248,7 @@ namespace nota {
                         // An empty protocol gives "INUTILIZADA", and any protocol gives
                         // "CANCELADA". The label is always set, so the report decides whether it
                         // is shown.
-                        parameterDiscreteValue52.Value = (string.IsNullOrEmpty(((DataTable)dts3.nota).Rows[0]["protocolo_nfe"].ToString()) ?
+                        parameterDiscreteValue52.Value = (string.IsNullOrEmpty(dts3.nota.Rows[0]["protocolo_nfe"].ToString()) ?
                             "INUTILIZADA" : "CANCELADA");
 
                         currentParameterValues52.Add(parameterDiscreteValue52);
@@ -1358,7 +1358,7 @@ namespace nota {
 
                         string entrada_ = string.Empty;
                         string saida_ = string.Empty;
-                        if (Convert.ToInt32(((DataTable)dts3.nota).Rows[0]["cfop"]) < 4000)
+                        if (Convert.ToInt32(dts3.nota.Rows[0]["cfop"]) < 4000)
                             entrada_ = "0";
                         else
                             saida_ = "1";
@@ -1381,7 +1381,7 @@ namespace nota {
 
                         report1.DataDefinition.ParameterFields["saida"].ApplyCurrentValues(currentParameterValues12);
 
-                        string note_ = ((DataTable)dts3.nota).Rows[0]["nota"].ToString().PadLeft(9, '0');
+                        string note_ = dts3.nota.Rows[0]["nota"].ToString().PadLeft(9, '0');
 
                         ParameterValues currentParameterValues13 = new ParameterValues();
                         ParameterDiscreteValue parameterDiscreteValue13 = new ParameterDiscreteValue();
@@ -1404,17 +1404,17 @@ namespace nota {
                         ParameterValues currentParameterValues15 = new ParameterValues();
                         ParameterDiscreteValue parameterDiscreteValue15 = new ParameterDiscreteValue();
 
-                        parameterDiscreteValue15.Value = ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(0, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(4, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(8, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(12, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(16, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(20, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(24, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(28, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(32, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(36, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(40, 4);
+                        parameterDiscreteValue15.Value = dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(0, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(4, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(8, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(12, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(16, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(20, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(24, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(28, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(32, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(36, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(40, 4);
 
                         currentParameterValues15.Add(parameterDiscreteValue15);
 
@@ -1500,7 +1500,7 @@ namespace nota {
 
                         string entrada_ = string.Empty;
                         string saida_ = string.Empty;
-                        if (Convert.ToInt32(((DataTable)dts3.nota).Rows[0]["cfop"]) < 4000)
+                        if (Convert.ToInt32(dts3.nota.Rows[0]["cfop"]) < 4000)
                             entrada_ = "0";
                         else
                             saida_ = "1";
@@ -1523,7 +1523,7 @@ namespace nota {
 
                         report2.DataDefinition.ParameterFields["saida"].ApplyCurrentValues(currentParameterValues12);
 
-                        string note_ = ((DataTable)dts3.nota).Rows[0]["nota"].ToString().PadLeft(9, '0');
+                        string note_ = dts3.nota.Rows[0]["nota"].ToString().PadLeft(9, '0');
 
                         ParameterValues currentParameterValues13 = new ParameterValues();
                         ParameterDiscreteValue parameterDiscreteValue13 = new ParameterDiscreteValue();
@@ -1546,17 +1546,17 @@ namespace nota {
                         ParameterValues currentParameterValues15 = new ParameterValues();
                         ParameterDiscreteValue parameterDiscreteValue15 = new ParameterDiscreteValue();
 
-                        parameterDiscreteValue15.Value = ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(0, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(4, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(8, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(12, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(16, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(20, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(24, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(28, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(32, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(36, 4) + " " +
-                            ((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(40, 4);
+                        parameterDiscreteValue15.Value = dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(0, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(4, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(8, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(12, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(16, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(20, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(24, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(28, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(32, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(36, 4) + " " +
+                            dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(40, 4);
 
                         currentParameterValues15.Add(parameterDiscreteValue15);
 
@@ -1593,11 +1593,11 @@ namespace nota {
                 num_seq++;
                 // Each pair is weighted by its position. For example, if the first three pairs are
                 // 35, 12 and 07, they add 35*1 + 12*2 + 7*3 = 80 to the sum.
-                sum += Convert.ToInt32(((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(y, 2)) * num_seq;
-                if (((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(y, 2) == "00")
+                sum += Convert.ToInt32(dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(y, 2)) * num_seq;
+                if (dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(y, 2) == "00")
                     codigo_barra += " ";
                 else
-                    codigo_barra += Convert_ascii(Convert.ToInt32(((DataTable)dts3.nota).Rows[0]["nfe_chave_acesso"].ToString().Substring(y, 2)));
+                    codigo_barra += Convert_ascii(Convert.ToInt32(dts3.nota.Rows[0]["nfe_chave_acesso"].ToString().Substring(y, 2)));
                 y += 2;
             }
             // The fixed 105 is added once, outside the weighted pairs. The modulo 103 result is
@@ -1710,7 +1710,7 @@ namespace nota {
         public void VerificaTributos() {
 
             if (TableNCMS.Rows.Count > 0) {
-                if (Convert.ToBoolean(((DataTable)dts3.nota).Rows[0]["nota_paulista"])) {
+                if (Convert.ToBoolean(dts3.nota.Rows[0]["nota_paulista"])) {
 
                     decimal vNacional = 0;
 
@@ -1725,39 +1725,39 @@ namespace nota {
                     // Per item, vTotTrib is round(total*(national+state+municipal)/100, 2) plus
                     // round(total*import/100, 2). For example, a total of 200.00 with rates 10, 5
                     // and 2 and no import rate gives 34.00.
-                    for (int x = 0; x < ((DataTable)dts3.nota_item).Rows.Count; x++) {
+                    for (int x = 0; x < dts3.nota_item.Rows.Count; x++) {
 
-                        if (((DataTable)dts3.nota_item).Rows[x]["tipo_produto"].ToString() == "3")
+                        if (dts3.nota_item.Rows[x]["tipo_produto"].ToString() == "3")
                             tru = "nbs";
                         else
                             tru = "ncm";
 
-                            ((DataTable)dts3.nota_item).Rows[x]["vTotTrib"] = Math.Round((Convert.ToDecimal(((DataTable)dts3.nota_item).Rows[x]["total"])) *
-                            (RetornaAliquotaNCM(((DataTable)dts3.nota_item).Rows[x][tru].ToString(), ((DataTable)dts3.nota_item).Rows[x]["situacao_tributaria"].ToString(), 0)
-                            + RetornaAliquotaNCM(((DataTable)dts3.nota_item).Rows[x][tru].ToString(), ((DataTable)dts3.nota_item).Rows[x]["situacao_tributaria"].ToString(), 1)
-                            + RetornaAliquotaNCM(((DataTable)dts3.nota_item).Rows[x][tru].ToString(), ((DataTable)dts3.nota_item).Rows[x]["situacao_tributaria"].ToString(), 2)) / 100, 2) +
-                            Math.Round(Convert.ToDecimal(((DataTable)dts3.nota_item).Rows[x]["total"]) * (RetornaAliquotaNCM(((DataTable)dts3.nota_item).Rows[x][tru].ToString(), ((DataTable)dts3.nota_item).Rows[x]["situacao_tributaria"].ToString(), 3) / 100), 2);
+                            dts3.nota_item.Rows[x]["vTotTrib"] = Math.Round((Convert.ToDecimal(dts3.nota_item.Rows[x]["total"])) *
+                            (RetornaAliquotaNCM(dts3.nota_item.Rows[x][tru].ToString(), dts3.nota_item.Rows[x]["situacao_tributaria"].ToString(), 0)
+                            + RetornaAliquotaNCM(dts3.nota_item.Rows[x][tru].ToString(), dts3.nota_item.Rows[x]["situacao_tributaria"].ToString(), 1)
+                            + RetornaAliquotaNCM(dts3.nota_item.Rows[x][tru].ToString(), dts3.nota_item.Rows[x]["situacao_tributaria"].ToString(), 2)) / 100, 2) +
+                            Math.Round(Convert.ToDecimal(dts3.nota_item.Rows[x]["total"]) * (RetornaAliquotaNCM(dts3.nota_item.Rows[x][tru].ToString(), dts3.nota_item.Rows[x]["situacao_tributaria"].ToString(), 3) / 100), 2);
 
                         // These four sums are accumulated separately with rounding to 0, 1 and 2
                         // decimals, but only total_tributacao is written back.
-                        vNacional += Math.Round((Convert.ToDecimal(((DataTable)dts3.nota_item).Rows[x]["total"])) *
-                            (RetornaAliquotaNCM(((DataTable)dts3.nota_item).Rows[x][tru].ToString(), ((DataTable)dts3.nota_item).Rows[x]["situacao_tributaria"].ToString(), 0)) / 100, 0);
+                        vNacional += Math.Round((Convert.ToDecimal(dts3.nota_item.Rows[x]["total"])) *
+                            (RetornaAliquotaNCM(dts3.nota_item.Rows[x][tru].ToString(), dts3.nota_item.Rows[x]["situacao_tributaria"].ToString(), 0)) / 100, 0);
 
-                        vEstual += Math.Round((Convert.ToDecimal(((DataTable)dts3.nota_item).Rows[x]["total"])) *
-                            (RetornaAliquotaNCM(((DataTable)dts3.nota_item).Rows[x][tru].ToString(), ((DataTable)dts3.nota_item).Rows[x]["situacao_tributaria"].ToString(), 1)) / 100, 1);
+                        vEstual += Math.Round((Convert.ToDecimal(dts3.nota_item.Rows[x]["total"])) *
+                            (RetornaAliquotaNCM(dts3.nota_item.Rows[x][tru].ToString(), dts3.nota_item.Rows[x]["situacao_tributaria"].ToString(), 1)) / 100, 1);
 
-                        vMun += Math.Round((Convert.ToDecimal(((DataTable)dts3.nota_item).Rows[x]["total"])) *
-                            (RetornaAliquotaNCM(((DataTable)dts3.nota_item).Rows[x][tru].ToString(), ((DataTable)dts3.nota_item).Rows[x]["situacao_tributaria"].ToString(), 2)) / 100, 2);
+                        vMun += Math.Round((Convert.ToDecimal(dts3.nota_item.Rows[x]["total"])) *
+                            (RetornaAliquotaNCM(dts3.nota_item.Rows[x][tru].ToString(), dts3.nota_item.Rows[x]["situacao_tributaria"].ToString(), 2)) / 100, 2);
 
-                            vImp += Math.Round((Convert.ToDecimal(((DataTable)dts3.nota_item).Rows[x]["total"])) *
-                            (RetornaAliquotaNCM(((DataTable)dts3.nota_item).Rows[x][tru].ToString(), ((DataTable)dts3.nota_item).Rows[x]["situacao_tributaria"].ToString(), 3)) / 100, 2);
+                            vImp += Math.Round((Convert.ToDecimal(dts3.nota_item.Rows[x]["total"])) *
+                            (RetornaAliquotaNCM(dts3.nota_item.Rows[x][tru].ToString(), dts3.nota_item.Rows[x]["situacao_tributaria"].ToString(), 3)) / 100, 2);
 
                         // total_tributacao is a field that this method never resets. Running it
                         // twice on the same form doubles the invoice total.
-                        total_tributacao += Convert.ToDecimal(((DataTable)dts3.nota_item).Rows[x]["vTotTrib"]);
+                        total_tributacao += Convert.ToDecimal(dts3.nota_item.Rows[x]["vTotTrib"]);
                     }
 
-                    ((DataTable)dts3.nota).Rows[0]["vTotTrib"] = total_tributacao;
+                    dts3.nota.Rows[0]["vTotTrib"] = total_tributacao;
                     
 
                 }

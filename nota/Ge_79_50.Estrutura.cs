@@ -219,7 +219,7 @@ namespace nota
 
         private void gridRegras_Scroll(object sender, ScrollEventArgs e)
         {
-            padrao.utilitarios.DoubleBufferedGrid((System.Windows.Forms.DataGridView)gridRegras, true);
+            padrao.utilitarios.DoubleBufferedGrid(gridRegras, true);
         }
 
         private void txtCustoOriginal2_Validating(object sender, System.ComponentModel.CancelEventArgs e)

@@ -272,8 +272,8 @@ namespace nota
             this.limpa_campos_consulta();
             this.label_resultadoNotas.Text = "";
             this.label_proc_lote.Text = "";
-            this.btn_status.Image = (Image)this.imageList1.Images[2];
-            this.btn_status_scan.Image = (Image)this.imageList1.Images[2];
+            this.btn_status.Image = this.imageList1.Images[2];
+            this.btn_status_scan.Image = this.imageList1.Images[2];
             this.certificado_ = Mestre.Properties.Settings.Default.certificado_nfe;
             this.pega_certificado();
 
@@ -393,7 +393,7 @@ namespace nota
                     label_ambiente.ForeColor = System.Drawing.Color.Blue;
                     label_ambiente2.Visible = false;
 
-                    this.label_endereco_sefaz.Tag = (object)"http://www.nfe.fazenda.gov.br/portal/consultaRecaptcha.aspx?tipoConsulta=completa&tipoConteudo=XbSeqxE8pl8=";
+                    this.label_endereco_sefaz.Tag = "http://www.nfe.fazenda.gov.br/portal/consultaRecaptcha.aspx?tipoConsulta=completa&tipoConteudo=XbSeqxE8pl8=";
                 }
                 else
                 {
@@ -401,7 +401,7 @@ namespace nota
                     label_ambiente.ForeColor = System.Drawing.Color.Red;
                     label_ambiente2.Visible = true;
 
-                    this.label_endereco_sefaz.Tag = (object)"http://hom.nfe.fazenda.gov.br/portal/consultaRecaptcha.aspx?tipoConsulta=completa&tipoConteudo=XbSeqxE8pl8=";
+                    this.label_endereco_sefaz.Tag = "http://hom.nfe.fazenda.gov.br/portal/consultaRecaptcha.aspx?tipoConsulta=completa&tipoConteudo=XbSeqxE8pl8=";
                 }
 
                 this.label_endereco_sefaz.Text = "Clique aqui para consultar a nota no SEFAZ";
@@ -470,7 +470,7 @@ namespace nota
         private void PegaDadosCliente()
         {
             this.dts2.diversos.Clear();
-            this.dts2.diversos.Merge((System.Data.DataTable)this.sql_.RetornaDataSet(" SELECT diversos.nome, diversos.cgc_cic, diversos_juridica.inscricao_estadual, diversos_juridica.nome_fantasia,  diversos_juridica.inscricao_municipal, diversos_juridica.cnae_fiscal," +
+            this.dts2.diversos.Merge(this.sql_.RetornaDataSet(" SELECT diversos.nome, diversos.cgc_cic, diversos_juridica.inscricao_estadual, diversos_juridica.nome_fantasia,  diversos_juridica.inscricao_municipal, diversos_juridica.cnae_fiscal," +
             "diversos_enderecos.numero_imovel,  diversos_enderecos.cep, diversos_enderecos.complemento, diversos_enderecos.endereco as rua, diversos_enderecos.bairro, diversos_enderecos.cidade, diversos_enderecos.estado as uf, pais.nome AS pais, diversos_juridica.tipo_empresa FROM diversos, diversos_juridica," +
             " diversos_enderecos,  estados, pais WHERE diversos.record_id = diversos_juridica.empresa_id AND diversos.record_id = diversos_enderecos.empresa_id AND  estados.uf = diversos_enderecos.estado AND estados.pais_id = pais.record_id AND diversos.record_id =" + this.Empresa.ToString() + " ORDER by tipo_endereco ").Tables[0]);
         }
@@ -534,7 +534,7 @@ namespace nota
 
             try
             {
-                this.grid_arqLote.DataSource = (object)this.Table_lote;
+                this.grid_arqLote.DataSource = this.Table_lote;
             }
             catch (Exception error)
             {

@@ -210,7 +210,7 @@ namespace nota
 
                         foreach (DataRow dr in rows)
                         {
-                            childNode = new TreeNode(utilitarios.PegaNomeMes((Int16)Convert.ToInt16(dr["mes"])), 0, 0);
+                            childNode = new TreeNode(utilitarios.PegaNomeMes(Convert.ToInt16(dr["mes"])), 0, 0);
                             childNode.Tag = dr["pasta"].ToString();
 
                             parentNode.Nodes.Add(childNode);
@@ -292,7 +292,7 @@ namespace nota
 
                         foreach (DataRow dr in rows)
                         {
-                            childNode = new TreeNode(utilitarios.PegaNomeMes((Int16)Convert.ToInt16(dr["mes"])), 0, 0);
+                            childNode = new TreeNode(utilitarios.PegaNomeMes(Convert.ToInt16(dr["mes"])), 0, 0);
                             childNode.Tag = dr["pasta"].ToString();
 
                             parentNode.Nodes.Add(childNode);
