@@ -82,7 +82,7 @@ namespace nota
             if (gridEstrutura.CurrentCell.ColumnIndex == 3 || gridEstrutura.CurrentCell.ColumnIndex == 5)
             {
 
-                if (!Char.IsNumber(e.KeyChar) & e.KeyChar != (char)8 & e.KeyChar != ',')
+                if (!Char.IsNumber(e.KeyChar) & e.KeyChar != (char)Keys.Back & e.KeyChar != ',')
                     e.Handled = true;
 
                 int vi = 0;

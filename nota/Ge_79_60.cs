@@ -423,7 +423,7 @@ namespace nota
                 string tipo = dtICMSUFDest.Columns[gridItens.Columns[gridItens.CurrentCell.ColumnIndex].DataPropertyName].DataType.ToString();
                 if (tipo == "System.Double" || tipo == "System.Decimal")
                 {
-                    if (!char.IsNumber(e.KeyChar) & !(e.KeyChar == (char)8) & !(e.KeyChar == ',') & !(e.KeyChar == '-'))
+                    if (!char.IsNumber(e.KeyChar) & !(e.KeyChar == (char)Keys.Back) & !(e.KeyChar == ',') & !(e.KeyChar == '-'))
                         e.Handled = true;
 
                     int posVirgula = 0;
