@@ -1720,7 +1720,7 @@ namespace nota {
 
                     decimal vImp = 0;
 
-                    string tru = "0";
+                    string coluna_codigo = "0";
 
                     // Per item, vTotTrib is round(total*(national+state+municipal)/100, 2) plus
                     // round(total*import/100, 2). For example, a total of 200.00 with rates 10, 5
@@ -1728,29 +1728,29 @@ namespace nota {
                     for (int x = 0; x < dts3.nota_item.Rows.Count; x++) {
 
                         if (dts3.nota_item.Rows[x]["tipo_produto"].ToString() == "3")
-                            tru = "nbs";
+                            coluna_codigo = "nbs";
                         else
-                            tru = "ncm";
+                            coluna_codigo = "ncm";
 
                             dts3.nota_item.Rows[x]["vTotTrib"] = Math.Round((Convert.ToDecimal(dts3.nota_item.Rows[x]["total"])) *
-                            (RetornaAliquotaNCM(dts3.nota_item.Rows[x][tru].ToString(), dts3.nota_item.Rows[x]["situacao_tributaria"].ToString(), 0)
-                            + RetornaAliquotaNCM(dts3.nota_item.Rows[x][tru].ToString(), dts3.nota_item.Rows[x]["situacao_tributaria"].ToString(), 1)
-                            + RetornaAliquotaNCM(dts3.nota_item.Rows[x][tru].ToString(), dts3.nota_item.Rows[x]["situacao_tributaria"].ToString(), 2)) / 100, 2) +
-                            Math.Round(Convert.ToDecimal(dts3.nota_item.Rows[x]["total"]) * (RetornaAliquotaNCM(dts3.nota_item.Rows[x][tru].ToString(), dts3.nota_item.Rows[x]["situacao_tributaria"].ToString(), 3) / 100), 2);
+                            (RetornaAliquotaNCM(dts3.nota_item.Rows[x][coluna_codigo].ToString(), dts3.nota_item.Rows[x]["situacao_tributaria"].ToString(), 0)
+                            + RetornaAliquotaNCM(dts3.nota_item.Rows[x][coluna_codigo].ToString(), dts3.nota_item.Rows[x]["situacao_tributaria"].ToString(), 1)
+                            + RetornaAliquotaNCM(dts3.nota_item.Rows[x][coluna_codigo].ToString(), dts3.nota_item.Rows[x]["situacao_tributaria"].ToString(), 2)) / 100, 2) +
+                            Math.Round(Convert.ToDecimal(dts3.nota_item.Rows[x]["total"]) * (RetornaAliquotaNCM(dts3.nota_item.Rows[x][coluna_codigo].ToString(), dts3.nota_item.Rows[x]["situacao_tributaria"].ToString(), 3) / 100), 2);
 
                         // These four sums are accumulated separately with rounding to 0, 1 and 2
                         // decimals, but only total_tributacao is written back.
                         vNacional += Math.Round((Convert.ToDecimal(dts3.nota_item.Rows[x]["total"])) *
-                            (RetornaAliquotaNCM(dts3.nota_item.Rows[x][tru].ToString(), dts3.nota_item.Rows[x]["situacao_tributaria"].ToString(), 0)) / 100, 0);
+                            (RetornaAliquotaNCM(dts3.nota_item.Rows[x][coluna_codigo].ToString(), dts3.nota_item.Rows[x]["situacao_tributaria"].ToString(), 0)) / 100, 0);
 
                         vEstual += Math.Round((Convert.ToDecimal(dts3.nota_item.Rows[x]["total"])) *
-                            (RetornaAliquotaNCM(dts3.nota_item.Rows[x][tru].ToString(), dts3.nota_item.Rows[x]["situacao_tributaria"].ToString(), 1)) / 100, 1);
+                            (RetornaAliquotaNCM(dts3.nota_item.Rows[x][coluna_codigo].ToString(), dts3.nota_item.Rows[x]["situacao_tributaria"].ToString(), 1)) / 100, 1);
 
                         vMun += Math.Round((Convert.ToDecimal(dts3.nota_item.Rows[x]["total"])) *
-                            (RetornaAliquotaNCM(dts3.nota_item.Rows[x][tru].ToString(), dts3.nota_item.Rows[x]["situacao_tributaria"].ToString(), 2)) / 100, 2);
+                            (RetornaAliquotaNCM(dts3.nota_item.Rows[x][coluna_codigo].ToString(), dts3.nota_item.Rows[x]["situacao_tributaria"].ToString(), 2)) / 100, 2);
 
                             vImp += Math.Round((Convert.ToDecimal(dts3.nota_item.Rows[x]["total"])) *
-                            (RetornaAliquotaNCM(dts3.nota_item.Rows[x][tru].ToString(), dts3.nota_item.Rows[x]["situacao_tributaria"].ToString(), 3)) / 100, 2);
+                            (RetornaAliquotaNCM(dts3.nota_item.Rows[x][coluna_codigo].ToString(), dts3.nota_item.Rows[x]["situacao_tributaria"].ToString(), 3)) / 100, 2);
 
                         // total_tributacao is a field that this method never resets. Running it
                         // twice on the same form doubles the invoice total.
