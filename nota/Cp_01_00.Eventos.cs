@@ -1036,8 +1036,8 @@ namespace nota
             if (drRecebedor != null) Pessoa(el, el(inf, "receb", null), drRecebedor, txtCgcCicRecebedor.Text, txtRecebedor.Text, "enderReceb");
             if (drDestinatario != null || !Tag0(txtCgcCicDestinatario.Tag)) Pessoa(el, el(inf, "dest", null), drDestinatario, txtCgcCicDestinatario.Text, txtDestinatario.Text, "enderDest");
             XmlElement vPrest = el(inf, "vPrest", null);
-            el(vPrest, "vTPrest", V(Num(txtTotalPrestServico)));
-            el(vPrest, "vRec", V(Num(txtValReceber)));
+            el(vPrest, "vTPrest", ValorXml(Num(txtTotalPrestServico)));
+            el(vPrest, "vRec", ValorXml(Num(txtValReceber)));
             XmlElement imp = el(inf, "imp", null);
             XmlElement icms = el(imp, "ICMS", null);
             string cst = cbCodSitTrib.Text.Length >= 2 ? cbCodSitTrib.Text.Substring(0, 2) : "00";
@@ -1046,19 +1046,19 @@ namespace nota
             else if (cst == "20")
             {
                 XmlElement g = el(icms, "ICMS20", null);
-                el(g, "CST", "20"); el(g, "pRedBC", V(Num(txtPercRedBase))); el(g, "vBC", V(Num(txtBase))); el(g, "pICMS", V(Num(txtAliqICMS))); el(g, "vICMS", V(Num(txtValICMS)));
+                el(g, "CST", "20"); el(g, "pRedBC", ValorXml(Num(txtPercRedBase))); el(g, "vBC", ValorXml(Num(txtBase))); el(g, "pICMS", ValorXml(Num(txtAliqICMS))); el(g, "vICMS", ValorXml(Num(txtValICMS)));
             }
             else if (cst == "60" || cst == "90")
             {
                 XmlElement g = el(icms, cst == "60" ? "ICMS60" : "ICMS90", null);
-                el(g, "CST", cst); el(g, "vBC", V(Num(txtBase))); el(g, "pICMS", V(Num(txtAliqICMS))); el(g, "vICMS", V(Num(txtValICMS))); el(g, "vCred", V(Num(txtValCred)));
+                el(g, "CST", cst); el(g, "vBC", ValorXml(Num(txtBase))); el(g, "pICMS", ValorXml(Num(txtAliqICMS))); el(g, "vICMS", ValorXml(Num(txtValICMS))); el(g, "vCred", ValorXml(Num(txtValCred)));
             }
             else
             {
                 XmlElement g = el(icms, "ICMS00", null);
-                el(g, "CST", "00"); el(g, "vBC", V(Num(txtBase))); el(g, "pICMS", V(Num(txtAliqICMS))); el(g, "vICMS", V(Num(txtValICMS)));
+                el(g, "CST", "00"); el(g, "vBC", ValorXml(Num(txtBase))); el(g, "pICMS", ValorXml(Num(txtAliqICMS))); el(g, "vICMS", ValorXml(Num(txtValICMS)));
             }
-            if (Num(txtValTotTributos) > 0) el(imp, "vTotTrib", V(Num(txtValTotTributos)));
+            if (Num(txtValTotTributos) > 0) el(imp, "vTotTrib", ValorXml(Num(txtValTotTributos)));
             if (cbFinalidadeEmissao.SelectedIndex == 1)
                 el(el(inf, "infCteComp", null), "chCTe", txtChaveAcessoComplementado.Text.Trim());
             else if (cbFinalidadeEmissao.SelectedIndex == 2)
@@ -1071,7 +1071,7 @@ namespace nota
             {
                 XmlElement norm = el(inf, "infCTeNorm", null);
                 XmlElement carga = el(norm, "infCarga", null);
-                el(carga, "vCarga", V(Num(txtValCarga)));
+                el(carga, "vCarga", ValorXml(Num(txtValCarga)));
                 el(carga, "proPred", txtProdutoPred.Text.Trim());
                 foreach (DataRow q in dtQtdCarga.Rows)
                 {
@@ -1365,7 +1365,7 @@ namespace nota
             return double.TryParse(texto, NumberStyles.Any, inv, out v) ? v : 0;
         }
 
-        private static string V(double v)
+        private static string ValorXml(double v)
         {
             return Math.Round(v, 2).ToString("0.00", inv);
         }
