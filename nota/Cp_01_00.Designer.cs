@@ -237,7 +237,7 @@ namespace nota
             this.cbTomador.TabIndex = 437;
             this.toolTip1.SetToolTip(this.cbTomador, "Tomador do Serviço(Caso for Outros, deverá ser informado abaixo)");
             this.cbTomador.SelectedIndexChanged += new System.EventHandler(this.cbTomador_SelectedIndexChanged);
-            this.cbTomador.SelectionChangeCommitted += new System.EventHandler(this.cbIndLotação_SelectionChangeCommitted);
+            this.cbTomador.SelectionChangeCommitted += new System.EventHandler(this.ChamandoValidacao_SelectionChangeCommitted);
             this.cbTomador.Validating += new System.ComponentModel.CancelEventHandler(this.ChamandoValidacao_Validating);
             this.cbFormaPagto.BackColor = System.Drawing.Color.White;
             this.cbFormaPagto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -273,7 +273,7 @@ namespace nota
             this.cbTipoServico.Size = new System.Drawing.Size(178, 21);
             this.cbTipoServico.TabIndex = 438;
             this.toolTip1.SetToolTip(this.cbTipoServico, "Tipo do Serviço");
-            this.cbTipoServico.SelectionChangeCommitted += new System.EventHandler(this.cbIndLotação_SelectionChangeCommitted);
+            this.cbTipoServico.SelectionChangeCommitted += new System.EventHandler(this.ChamandoValidacao_SelectionChangeCommitted);
             this.cbTipoServico.Validating += new System.ComponentModel.CancelEventHandler(this.ChamandoValidacao_Validating);
             this.cbFinalidadeEmissao.BackColor = System.Drawing.Color.White;
             this.cbFinalidadeEmissao.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -291,7 +291,7 @@ namespace nota
             this.cbFinalidadeEmissao.TabIndex = 433;
             this.toolTip1.SetToolTip(this.cbFinalidadeEmissao, "Tipo do CT-e");
             this.cbFinalidadeEmissao.SelectedIndexChanged += new System.EventHandler(this.cbFinalidadeEmissao_SelectedIndexChanged);
-            this.cbFinalidadeEmissao.SelectionChangeCommitted += new System.EventHandler(this.cbIndLotação_SelectionChangeCommitted);
+            this.cbFinalidadeEmissao.SelectionChangeCommitted += new System.EventHandler(this.ChamandoValidacao_SelectionChangeCommitted);
             this.cbFinalidadeEmissao.Validating += new System.ComponentModel.CancelEventHandler(this.ChamandoValidacao_Validating);
 
             this.txtNumeroCTe.BackColor = System.Drawing.Color.White;
@@ -462,7 +462,7 @@ namespace nota
             this.cbIndLotação.Size = new System.Drawing.Size(111, 21);
             this.cbIndLotação.TabIndex = 440;
             this.toolTip1.SetToolTip(this.cbIndLotação, "Indicador de Lotação");
-            this.cbIndLotação.SelectionChangeCommitted += new System.EventHandler(this.cbIndLotação_SelectionChangeCommitted);
+            this.cbIndLotação.SelectionChangeCommitted += new System.EventHandler(this.ChamandoValidacao_SelectionChangeCommitted);
             this.cbIndLotação.Validating += new System.ComponentModel.CancelEventHandler(this.ChamandoValidacao_Validating);
             this.dtPrevEntrega.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dtPrevEntrega.Format = System.Windows.Forms.DateTimePickerFormat.Short;

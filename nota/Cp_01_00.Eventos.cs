@@ -485,7 +485,7 @@ namespace nota
         }
 
         /// <summary>Uma escolha confirmada nas listas da tela revalida o CT-e.</summary>
-        private void cbIndLotação_SelectionChangeCommitted(object sender, EventArgs e)
+        private void ChamandoValidacao_SelectionChangeCommitted(object sender, EventArgs e)
         {
             ChamandoValidacao_Validating(sender, new CancelEventArgs());
         }

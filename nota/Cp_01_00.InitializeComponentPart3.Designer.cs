@@ -785,7 +785,7 @@ namespace nota
             this.cbModeloCTe.TabIndex = 1081;
             this.toolTip1.SetToolTip(this.cbModeloCTe, "Tomador do Serviço(Caso for Outros, deverá ser informado abaixo)");
             this.cbModeloCTe.SelectedIndexChanged += new System.EventHandler(this.cbModeloCTe_SelectedIndexChanged);
-            this.cbModeloCTe.SelectionChangeCommitted += new System.EventHandler(this.cbIndLotação_SelectionChangeCommitted);
+            this.cbModeloCTe.SelectionChangeCommitted += new System.EventHandler(this.ChamandoValidacao_SelectionChangeCommitted);
             // 
             // cbModeloCTePadrao
             // 

@@ -413,7 +413,7 @@ namespace nota
             this.cbFerrEmit.Name = "cbFerrEmit";
             this.cbFerrEmit.Size = new System.Drawing.Size(140, 21);
             this.cbFerrEmit.TabIndex = 522;
-            this.cbFerrEmit.SelectionChangeCommitted += new System.EventHandler(this.cbIndLotação_SelectionChangeCommitted);
+            this.cbFerrEmit.SelectionChangeCommitted += new System.EventHandler(this.ChamandoValidacao_SelectionChangeCommitted);
             //
             //label84
             //
@@ -440,7 +440,7 @@ namespace nota
             this.cbRespFatFerr.Name = "cbRespFatFerr";
             this.cbRespFatFerr.Size = new System.Drawing.Size(140, 21);
             this.cbRespFatFerr.TabIndex = 520;
-            this.cbRespFatFerr.SelectionChangeCommitted += new System.EventHandler(this.cbIndLotação_SelectionChangeCommitted);
+            this.cbRespFatFerr.SelectionChangeCommitted += new System.EventHandler(this.ChamandoValidacao_SelectionChangeCommitted);
             //
             //label80
             //
