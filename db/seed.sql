@@ -342,7 +342,7 @@ INSERT INTO nbs (record_id, codigo, descricao) VALUES
 -- 16: purchase order counter and the output folder (campo_string, Pa_05_00); 23/24/27: interest, discount and settlement accounts (32, 44, 13);
 -- 48: purchase order footer|smtp;e-mail;port;ssl;user;password;authorizer's e-mail|authorizer|approver|purchase limit (0,00: none)|technical
 -- data|unit price flag|update cost flag (Oc_01_00); 58 and 71: smtp|port|ssl|user|password|copy to, the user being the
--- sender's full address (Ge_23_23.4, OS_01_00.7/.8, Ge_92_00 and Ge_00_00 send from it and log in with it; Pa_16_00 alone
+-- sender's full address (Ge_23_23.PesquisaPedido, OS_01_00.7/.8, Ge_92_00 and Ge_00_00 send from it and log in with it; Pa_16_00 alone
 -- builds user@smtp from it, which no single value satisfies); 78: the PDV's payment forms and flags (Fn_19_00).
 
 INSERT INTO empresa_parametro (record_id, empresa_id, item, campo_valor, campo_string, status, usuario, grupo, tabela) VALUES
