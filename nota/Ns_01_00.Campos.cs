@@ -49,7 +49,7 @@ namespace nota
         private double total_receber = 0;
         private double valor_especifico = 0;
 
-        /// <summary>O CFOP gravado no RPS (nota.cfop, inteiro): "0000", o mesmo que a impressão (Ns_01_00.8) põe.</summary>
+        /// <summary>O CFOP gravado no RPS (nota.cfop, inteiro): "0000", o mesmo que a impressão (Ns_01_00.Impressao.cs) põe.</summary>
         private string cfo_especifica = "0000";
         private string codigo_municipio_servico_prestado = string.Empty;
         private string codigo_tributacao_municipio = string.Empty;

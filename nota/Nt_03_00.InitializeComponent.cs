@@ -1196,7 +1196,7 @@ namespace nota
             this.Controls.Add(this.tabControl1);
             this.tabControl1.BringToFront();
             this.Controls.Add(this.toolStrip1);
-            // The series and the service-tax rates start filled: the save requires them (Nt_03_00.4.cs) where the SAT and NFC-e
+            // The series and the service-tax rates start filled: the save requires them (Nt_03_00.Validacao.cs) where the SAT and NFC-e
             // modes hide the series and remove the ISSQN page, and where 'not calculated' disables a rate
             this.txtSerie.Text = this.txtSerieNFCe.Text = "1";
             this.txtPercISSQN.Text = this.txtPercINSS.Text = this.txtPercCSLL.Text = this.txtIRRF.Text = "0,00";
