@@ -75,41 +75,41 @@ namespace nota
 				{
 					throw new Exception("Se opção de ISS retido SIM, então a opção Lançar ISS deverá estar selecionada!");
 				}
-				DataTable dataTable = new DataTable();
-				DataTable dataTable2 = new DataTable();
-				string text = txtPedidoNF.Text;
-				string text2 = txtNRPS.Text;
-				int num = 0;
-				int num2 = 0;
-				if (Convert.ToInt32(text) > 0)
+				DataTable dtPedidoVinculado = new DataTable();
+				DataTable dtNotasPedido = new DataTable();
+				string numeroPedido = txtPedidoNF.Text;
+				string numeroRps = txtNRPS.Text;
+				int pedidoVinculado = 0;
+				int notaVinculada = 0;
+				if (Convert.ToInt32(numeroPedido) > 0)
 				{
-					dataTable.Merge(ConsultaSQL.RetornaDataSet("SELECT pedido FROM pedido WHERE empresa_id = " + Empresa + " AND uso = 7 AND pedido = " + text).Tables[0], true, MissingSchemaAction.Add);
+					dtPedidoVinculado.Merge(ConsultaSQL.RetornaDataSet("SELECT pedido FROM pedido WHERE empresa_id = " + Empresa + " AND uso = 7 AND pedido = " + numeroPedido).Tables[0], true, MissingSchemaAction.Add);
 				}
-				if (dataTable.Rows.Count <= 0 && Convert.ToInt32(text) != 0)
+				if (dtPedidoVinculado.Rows.Count <= 0 && Convert.ToInt32(numeroPedido) != 0)
 				{
-					throw new Exception("O número de Pedido de Compra " + text + " que você está tentando vincular ao número de RPS " + text2 + " não existe!");
+					throw new Exception("O número de Pedido de Compra " + numeroPedido + " que você está tentando vincular ao número de RPS " + numeroRps + " não existe!");
 				}
-				if (Convert.ToInt32(text) > 0)
+				if (Convert.ToInt32(numeroPedido) > 0)
 				{
-					dataTable2.Merge(ConsultaSQL.RetornaDataSet("SELECT nota, pedido FROM nota WHERE empresa_id = " + Empresa + " AND uso IN(7,28)").Tables[0], true, MissingSchemaAction.Add);
-					if (dataTable2.Rows.Count > 0)
+					dtNotasPedido.Merge(ConsultaSQL.RetornaDataSet("SELECT nota, pedido FROM nota WHERE empresa_id = " + Empresa + " AND uso IN(7,28)").Tables[0], true, MissingSchemaAction.Add);
+					if (dtNotasPedido.Rows.Count > 0)
 					{
-						int num3 = dataTable2.Rows.Count - 1;
-						for (int i = 0; i <= num3; i++)
+						int ultimaLinha = dtNotasPedido.Rows.Count - 1;
+						for (int i = 0; i <= ultimaLinha; i++)
 						{
-							if (Operators.CompareString(dataTable2.Rows[i]["pedido"].ToString(), text, TextCompare: false) == 0)
+							if (Operators.CompareString(dtNotasPedido.Rows[i]["pedido"].ToString(), numeroPedido, TextCompare: false) == 0)
 							{
-								num = Convert.ToInt32(dataTable2.Rows[i]["pedido"]);
-								num2 = Convert.ToInt32(dataTable2.Rows[i]["nota"]);
+								pedidoVinculado = Convert.ToInt32(dtNotasPedido.Rows[i]["pedido"]);
+								notaVinculada = Convert.ToInt32(dtNotasPedido.Rows[i]["nota"]);
 							}
 						}
 					}
 				}
-				if (dataTable2.Rows.Count > 0 && num > 0 && num2 > 0)
+				if (dtNotasPedido.Rows.Count > 0 && pedidoVinculado > 0 && notaVinculada > 0)
 				{
-					if (Operators.CompareString(num.ToString(), text, TextCompare: false) == 0 && Operators.CompareString(num2.ToString(), text2, TextCompare: false) != 0)
+					if (Operators.CompareString(pedidoVinculado.ToString(), numeroPedido, TextCompare: false) == 0 && Operators.CompareString(notaVinculada.ToString(), numeroRps, TextCompare: false) != 0)
 					{
-						throw new Exception("O número de Nota Fiscal de Compra / RPS " + num2.ToString() + " já está vinculado ao número de Pedido de Compra " + num.ToString() + "!");
+						throw new Exception("O número de Nota Fiscal de Compra / RPS " + notaVinculada.ToString() + " já está vinculado ao número de Pedido de Compra " + pedidoVinculado.ToString() + "!");
 					}
 				}
 				if (Operators.CompareString(lblCNPJCPFPrestador.Text, "", TextCompare: false) == 0)
@@ -273,57 +273,57 @@ namespace nota
 					btnDefinirFinanceiro_Click(new object(), new EventArgs());
 					throw new Exception("");
 				}
-				string text3 = "";
+				string filtroOutraNota = "";
 				if (dtNFSe.Rows.Count > 0)
 				{
-					text3 = " AND n.record_id <>" + dtNFSe.Rows[0]["record_id"]?.ToString();
+					filtroOutraNota = " AND n.record_id <>" + dtNFSe.Rows[0]["record_id"]?.ToString();
 				}
-				DataTable dataTable3 = new DataTable();
-				dataTable3.Rows.Clear();
-				string text4 = "";
-				text4 = " AND n.nota = " + txtNRPS.Text;
-				dataTable3.Merge(ConsultaSQL.RetornaDataSet("SELECT n.cliente_id, n.nota, n.data_emissao FROM nota n WHERE n.empresa_id = " + Empresa + " AND n.uso = 28 AND n.cliente_id = " + lblCNPJCPFPrestador.Tag?.ToString() + text3 + text4).Tables[0], true, MissingSchemaAction.Add);
-				if (dataTable3.Rows.Count > 0)
+				DataTable dtRpsExistente = new DataTable();
+				dtRpsExistente.Rows.Clear();
+				string filtroNumeroRps = "";
+				filtroNumeroRps = " AND n.nota = " + txtNRPS.Text;
+				dtRpsExistente.Merge(ConsultaSQL.RetornaDataSet("SELECT n.cliente_id, n.nota, n.data_emissao FROM nota n WHERE n.empresa_id = " + Empresa + " AND n.uso = 28 AND n.cliente_id = " + lblCNPJCPFPrestador.Tag?.ToString() + filtroOutraNota + filtroNumeroRps).Tables[0], true, MissingSchemaAction.Add);
+				if (dtRpsExistente.Rows.Count > 0)
 				{
 					throw new Exception("O Prestador já possuí o número " + txtNRPS.Text + " de RPS cadastrado no banco de dados!");
 				}
-				dataTable3.Rows.Clear();
-				dataTable3.Merge(ConsultaSQL.RetornaDataSet("SELECT n.nota, n.data_emissao FROM nota n WHERE n.empresa_id = " + Empresa + " AND n.uso = 28 AND n.data_emissao = '" + dataEmissaoCompetencia.Value.ToString() + "'" + text3 + text4).Tables[0], true, MissingSchemaAction.Add);
-				if (dataTable3.Rows.Count > 0)
+				dtRpsExistente.Rows.Clear();
+				dtRpsExistente.Merge(ConsultaSQL.RetornaDataSet("SELECT n.nota, n.data_emissao FROM nota n WHERE n.empresa_id = " + Empresa + " AND n.uso = 28 AND n.data_emissao = '" + dataEmissaoCompetencia.Value.ToString() + "'" + filtroOutraNota + filtroNumeroRps).Tables[0], true, MissingSchemaAction.Add);
+				if (dtRpsExistente.Rows.Count > 0)
 				{
 					throw new Exception("O número " + txtNRPS.Text + " de RPS que você informou já existe. Se mesmo assim deseja utilizar esse número de RPS, por favor, altere a data de emissão para, pelo menos, um dia à frente!");
 				}
-				DataTable dataTable4 = new DataTable();
-				dataTable4.Merge(ConsultaSQL.RetornaDataSet("SELECT nrocomum, emissao FROM pedido WHERE empresa_id = " + Empresa + " AND uso = 7 AND pedido = " + txtPedidoNF.Text).Tables[0], true, MissingSchemaAction.Add);
-				if (dataTable4.Rows.Count > 0)
+				DataTable dtPedidoCompra = new DataTable();
+				dtPedidoCompra.Merge(ConsultaSQL.RetornaDataSet("SELECT nrocomum, emissao FROM pedido WHERE empresa_id = " + Empresa + " AND uso = 7 AND pedido = " + txtPedidoNF.Text).Tables[0], true, MissingSchemaAction.Add);
+				if (dtPedidoCompra.Rows.Count > 0)
 				{
-					NumeroComum1 = Convert.ToInt32(dataTable4.Rows[0]["nrocomum"]);
-					DataEmissao = Convert.ToDateTime(dataTable4.Rows[0]["emissao"]).ToString("dd/MM/yyyy");
+					NumeroComum1 = Convert.ToInt32(dtPedidoCompra.Rows[0]["nrocomum"]);
+					DataEmissao = Convert.ToDateTime(dtPedidoCompra.Rows[0]["emissao"]).ToString("dd/MM/yyyy");
 				}
-				DataTable dataTable5 = new DataTable();
-				dataTable5.Merge(ConsultaSQL.RetornaDataSet("SELECT * FROM titulos WHERE empresa_id = " + Empresa + " AND nrocomum = " + Conversions.ToString(NumeroComum1) + " ").Tables[0], true, MissingSchemaAction.Add);
-				if (dataTable5.Rows.Count > 0)
+				DataTable dtTitulos = new DataTable();
+				dtTitulos.Merge(ConsultaSQL.RetornaDataSet("SELECT * FROM titulos WHERE empresa_id = " + Empresa + " AND nrocomum = " + Conversions.ToString(NumeroComum1) + " ").Tables[0], true, MissingSchemaAction.Add);
+				if (dtTitulos.Rows.Count > 0)
 				{
-					int num3 = dataTable5.Rows.Count - 1;
-					for (int j = 0; j <= num3; j++)
+					int ultimaLinha = dtTitulos.Rows.Count - 1;
+					for (int j = 0; j <= ultimaLinha; j++)
 					{
-						if (dataTable5.Rows[j].RowState != DataRowState.Deleted && dataTable5.Rows[j].RowState != DataRowState.Detached && Convert.ToDouble(dataTable5.Rows[j]["saldo"]) != Convert.ToDouble(dataTable5.Rows[j]["valor"]) && Convert.ToDouble(dataTable5.Rows[j]["baixas"]) > 0.0)
+						if (dtTitulos.Rows[j].RowState != DataRowState.Deleted && dtTitulos.Rows[j].RowState != DataRowState.Detached && Convert.ToDouble(dtTitulos.Rows[j]["saldo"]) != Convert.ToDouble(dtTitulos.Rows[j]["valor"]) && Convert.ToDouble(dtTitulos.Rows[j]["baixas"]) > 0.0)
 						{
 							throw new Exception("O pedido de compra de número " + txtPedidoNF.Text + " que está sendo vinculado possui título(s) baixado(s). Para salvar esta nota será necessário estornar a(s) baixa(s) referente(s) ao pedido de compra de número " + txtPedidoNF.Text + "!");
 						}
 					}
 				}
-				DataTable dataTable6 = new DataTable();
-				dataTable6.Merge(ConsultaSQL.RetornaDataSet("SELECT * FROM caixa_movimento WHERE empresa_id = " + Empresa + " AND nrocomum = " + Conversions.ToString(NumeroComum1) + " ").Tables[0], true, MissingSchemaAction.Add);
-				if (dataTable6.Rows.Count > 0)
+				DataTable dtCaixaMovimento = new DataTable();
+				dtCaixaMovimento.Merge(ConsultaSQL.RetornaDataSet("SELECT * FROM caixa_movimento WHERE empresa_id = " + Empresa + " AND nrocomum = " + Conversions.ToString(NumeroComum1) + " ").Tables[0], true, MissingSchemaAction.Add);
+				if (dtCaixaMovimento.Rows.Count > 0)
 				{
-					if (Operators.CompareString(dataTable6.Rows[0]["pedido"].ToString(), txtPedidoNF.Text, TextCompare: false) == 0)
+					if (Operators.CompareString(dtCaixaMovimento.Rows[0]["pedido"].ToString(), txtPedidoNF.Text, TextCompare: false) == 0)
 					{
-						caixaid = Convert.ToInt32(dataTable6.Rows[0]["caixa_id"]);
-						int num3 = dataTable6.Rows.Count - 1;
-						for (int k = 0; k <= num3; k++)
+						caixaid = Convert.ToInt32(dtCaixaMovimento.Rows[0]["caixa_id"]);
+						int ultimaLinha = dtCaixaMovimento.Rows.Count - 1;
+						for (int k = 0; k <= ultimaLinha; k++)
 						{
-							if (dataTable6.Rows[k].RowState != DataRowState.Deleted && dataTable6.Rows[k].RowState != DataRowState.Detached && Operators.CompareString(dataTable6.Rows[k]["tipo"].ToString(), "1", TextCompare: false) == 0 && Convert.ToInt32(dataTable6.Rows[k]["pedido"]) > 0)
+							if (dtCaixaMovimento.Rows[k].RowState != DataRowState.Deleted && dtCaixaMovimento.Rows[k].RowState != DataRowState.Detached && Operators.CompareString(dtCaixaMovimento.Rows[k]["tipo"].ToString(), "1", TextCompare: false) == 0 && Convert.ToInt32(dtCaixaMovimento.Rows[k]["pedido"]) > 0)
 							{
 								tem_dinheiro = true;
 							}
@@ -332,16 +332,16 @@ namespace nota
 				}
 				if (tem_dinheiro)
 				{
-					DataTable dataTable7 = new DataTable();
-					dataTable7.Merge(ConsultaSQL.RetornaDataSet("SELECT * FROM caixa WHERE empresa_id = " + Empresa + " AND (usuario = 'CAIXA') AND record_id = " + Conversions.ToString(caixaid) + " ").Tables[0], true, MissingSchemaAction.Add);
-					if (dataTable7.Rows.Count > 0)
+					DataTable dtCaixaDoPedido = new DataTable();
+					dtCaixaDoPedido.Merge(ConsultaSQL.RetornaDataSet("SELECT * FROM caixa WHERE empresa_id = " + Empresa + " AND (usuario = 'CAIXA') AND record_id = " + Conversions.ToString(caixaid) + " ").Tables[0], true, MissingSchemaAction.Add);
+					if (dtCaixaDoPedido.Rows.Count > 0)
 					{
-						int num3 = dataTable7.Rows.Count - 1;
-						for (int l = 0; l <= num3; l++)
+						int ultimaLinha = dtCaixaDoPedido.Rows.Count - 1;
+						for (int l = 0; l <= ultimaLinha; l++)
 						{
-							if (dataTable7.Rows[l].RowState != DataRowState.Deleted && dataTable7.Rows[l].RowState != DataRowState.Detached && caixaid == Convert.ToInt32(dataTable7.Rows[l]["record_id"]) && !Convert.ToBoolean(dataTable7.Rows[l]["status"]))
+							if (dtCaixaDoPedido.Rows[l].RowState != DataRowState.Deleted && dtCaixaDoPedido.Rows[l].RowState != DataRowState.Detached && caixaid == Convert.ToInt32(dtCaixaDoPedido.Rows[l]["record_id"]) && !Convert.ToBoolean(dtCaixaDoPedido.Rows[l]["status"]))
 							{
-								throw new Exception("O pedido de compra de número " + txtPedidoNF.Text + " que está sendo vinculado possui título no caixa do dia " + Convert.ToDateTime(dataTable7.Rows[0]["abertura_dia"]).ToString("dd/MM/yyyy") + ", o caixa está fechado. Para salvar esta nota será necessário reabrir o caixa do dia " + Convert.ToDateTime(dataTable7.Rows[0]["abertura_dia"]).ToString("dd/MM/yyyy") + "!");
+								throw new Exception("O pedido de compra de número " + txtPedidoNF.Text + " que está sendo vinculado possui título no caixa do dia " + Convert.ToDateTime(dtCaixaDoPedido.Rows[0]["abertura_dia"]).ToString("dd/MM/yyyy") + ", o caixa está fechado. Para salvar esta nota será necessário reabrir o caixa do dia " + Convert.ToDateTime(dtCaixaDoPedido.Rows[0]["abertura_dia"]).ToString("dd/MM/yyyy") + "!");
 							}
 						}
 					}
