@@ -44,22 +44,22 @@ namespace nota
                 {
                     XmlDocument xmlDocument = new XmlDocument();
                     xmlDocument.Load(openFileDialog.FileName);
-                    XmlNodeList elementsByTagName = xmlDocument.GetElementsByTagName("infNFe");
-                    XmlNodeList xmlNodeList1 = xmlDocument.GetElementsByTagName("infCte");
-                    XmlNodeList xmlNodeList2 = xmlDocument.GetElementsByTagName("infCFe");
-                    XmlNodeList xmlNodeList3 = xmlDocument.GetElementsByTagName("descEvento");
-                    XmlNodeList xmlNodeList4 = xmlDocument.GetElementsByTagName("xJust");
-                    XmlNodeList xmlNodeList5 = xmlDocument.GetElementsByTagName("CFeCanc");
-                    XmlNodeList xmlNodeList6 = xmlDocument.GetElementsByTagName("infMDFe");
-                    string NFSe = xmlDocument.GetElementsByTagName("nMDF").OfType<XmlNode>().ToString();
-                    string X4 = "ns4:Numero";
-                    string X2 = "Numero";
+                    XmlNodeList nosInfNFe = xmlDocument.GetElementsByTagName("infNFe");
+                    XmlNodeList nosInfCte = xmlDocument.GetElementsByTagName("infCte");
+                    XmlNodeList nosInfCFe = xmlDocument.GetElementsByTagName("infCFe");
+                    XmlNodeList nosDescEvento = xmlDocument.GetElementsByTagName("descEvento");
+                    XmlNodeList nosXJust = xmlDocument.GetElementsByTagName("xJust");
+                    XmlNodeList nosCFeCanc = xmlDocument.GetElementsByTagName("CFeCanc");
+                    XmlNodeList nosInfMDFe = xmlDocument.GetElementsByTagName("infMDFe");
+                    string textoNMDF = xmlDocument.GetElementsByTagName("nMDF").OfType<XmlNode>().ToString();
+                    string numeroNs4MDFe = "ns4:Numero";
+                    string numeroMDFe = "Numero";
 
-                    if (NFSe != null && NFSe.Count() > 0)
+                    if (textoNMDF != null && textoNMDF.Count() > 0)
                     {
-                        foreach (XmlNode xmlNode in xmlNodeList6)
+                        foreach (XmlNode xmlNode in nosInfMDFe)
                         {
-                            if (Convert.ToString(xmlNode["infMDFe"]) != X4 || Convert.ToString(xmlNode["infMDFe"]) != X2)
+                            if (Convert.ToString(xmlNode["infMDFe"]) != numeroNs4MDFe || Convert.ToString(xmlNode["infMDFe"]) != numeroMDFe)
                             {
                                 MessageBox.Show("Você está tentando importar um arquivo XML que não corresponde à NFS-e!", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 this.LimpaCampos();
@@ -68,14 +68,14 @@ namespace nota
                             }
                         }
                     }
-                    string X5 = xmlDocument.GetElementsByTagName("nCFe").OfType<XmlNode>().ToString();
-                    string X3 = "ns4:Numero";
-                    string X1 = "Numero";
-                    if (X5 != null && X5.Count() > 0)
+                    string textoNCFeCanc = xmlDocument.GetElementsByTagName("nCFe").OfType<XmlNode>().ToString();
+                    string numeroNs4CFeCanc = "ns4:Numero";
+                    string numeroCFeCanc = "Numero";
+                    if (textoNCFeCanc != null && textoNCFeCanc.Count() > 0)
                     {
-                        foreach (XmlNode xmlNode in xmlNodeList5)
+                        foreach (XmlNode xmlNode in nosCFeCanc)
                         {
-                            if (Convert.ToString(xmlNode["CFeCanc"]) != X3 || Convert.ToString(xmlNode["CFeCanc"]) != X1)
+                            if (Convert.ToString(xmlNode["CFeCanc"]) != numeroNs4CFeCanc || Convert.ToString(xmlNode["CFeCanc"]) != numeroCFeCanc)
                             {
                                 MessageBox.Show("Você está tentando importar um arquivo XML que não corresponde à NFS-e!", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 this.LimpaCampos();
@@ -84,14 +84,14 @@ namespace nota
                             }
                         }
                     }
-                    string X6 = xmlDocument.GetElementsByTagName("xJust").OfType<XmlNode>().ToString();
-                    string X15 = "ns4:Numero";
-                    string X16 = "Numero";
-                    if (X6 != null && X6.Count() > 0)
+                    string textoXJust = xmlDocument.GetElementsByTagName("xJust").OfType<XmlNode>().ToString();
+                    string numeroNs4XJust = "ns4:Numero";
+                    string numeroXJust = "Numero";
+                    if (textoXJust != null && textoXJust.Count() > 0)
                     {
-                        foreach (XmlNode xmlNode in xmlNodeList4)
+                        foreach (XmlNode xmlNode in nosXJust)
                         {
-                            if (Convert.ToString(xmlNode["xJust"]) != X15 || Convert.ToString(xmlNode["xJust"]) != X16)
+                            if (Convert.ToString(xmlNode["xJust"]) != numeroNs4XJust || Convert.ToString(xmlNode["xJust"]) != numeroXJust)
                             {
                                 MessageBox.Show("Você está tentando importar um arquivo XML que não corresponde à NFS-e!", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 this.LimpaCampos();
@@ -101,14 +101,14 @@ namespace nota
                         }
                     }
 
-                    string X7 = xmlDocument.GetElementsByTagName("descEvento").OfType<XmlNode>().ToString();
-                    string X17 = "ns4:Numero";
-                    string X18 = "Numero";
-                    if (X7 != null && X7.Count() > 0)
+                    string textoDescEvento = xmlDocument.GetElementsByTagName("descEvento").OfType<XmlNode>().ToString();
+                    string numeroNs4DescEvento = "ns4:Numero";
+                    string numeroDescEvento = "Numero";
+                    if (textoDescEvento != null && textoDescEvento.Count() > 0)
                     {
-                        foreach (XmlNode xmlNode in xmlNodeList3)
+                        foreach (XmlNode xmlNode in nosDescEvento)
                         {
-                            if (Convert.ToString(xmlNode["descEvento"]) != X17 || Convert.ToString(xmlNode["descEvento"]) != X18)
+                            if (Convert.ToString(xmlNode["descEvento"]) != numeroNs4DescEvento || Convert.ToString(xmlNode["descEvento"]) != numeroDescEvento)
                             {
                                 MessageBox.Show("Você está tentando importar um arquivo XML que não corresponde à NFS-e!", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 this.LimpaCampos();
@@ -117,14 +117,14 @@ namespace nota
                             }
                         }
                     }
-                    string X8 = xmlDocument.GetElementsByTagName("nCFe").OfType<XmlNode>().ToString();
-                    string X19 = "ns4:Numero";
-                    string X20 = "Numero";
-                    if (X8 != null && X8.Count() > 0)
+                    string textoNCFe = xmlDocument.GetElementsByTagName("nCFe").OfType<XmlNode>().ToString();
+                    string numeroNs4CFe = "ns4:Numero";
+                    string numeroCFe = "Numero";
+                    if (textoNCFe != null && textoNCFe.Count() > 0)
                     {
-                        foreach (XmlNode xmlNode in xmlNodeList2)
+                        foreach (XmlNode xmlNode in nosInfCFe)
                         {
-                            if (Convert.ToString(xmlNode["infCFe"]) != X19 || Convert.ToString(xmlNode["infCFe"]) != X20)
+                            if (Convert.ToString(xmlNode["infCFe"]) != numeroNs4CFe || Convert.ToString(xmlNode["infCFe"]) != numeroCFe)
                             {
                                 MessageBox.Show("Você está tentando importar um arquivo XML que não corresponde à NFS-e!", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 this.LimpaCampos();
@@ -133,14 +133,14 @@ namespace nota
                             }
                         }
                     }
-                    string X9 = xmlDocument.GetElementsByTagName("nCT").OfType<XmlNode>().ToString();
-                    string X22 = "ns4:Numero";
-                    string X21 = "Numero";
-                    if (X9 != null && X9.Count() > 0)
+                    string textoNCT = xmlDocument.GetElementsByTagName("nCT").OfType<XmlNode>().ToString();
+                    string numeroNs4CTe = "ns4:Numero";
+                    string numeroCTe = "Numero";
+                    if (textoNCT != null && textoNCT.Count() > 0)
                     {
-                        foreach (XmlNode xmlNode in xmlNodeList1)
+                        foreach (XmlNode xmlNode in nosInfCte)
                         {
-                            if (Convert.ToString(xmlNode["infCte"]) != X22 || Convert.ToString(xmlNode["infCte"]) != X21)
+                            if (Convert.ToString(xmlNode["infCte"]) != numeroNs4CTe || Convert.ToString(xmlNode["infCte"]) != numeroCTe)
                             {
                                 MessageBox.Show("Você está tentando importar um arquivo XML que não corresponde à NFS-e!", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 this.LimpaCampos();
@@ -149,14 +149,14 @@ namespace nota
                             }
                         }
                     }
-                    string X10 = xmlDocument.GetElementsByTagName("nNF").OfType<XmlNode>().ToString();
-                    string X24 = "ns4:Numero";
-                    string X23 = "Numero";
-                    if (X10 != null && X10.Count() > 0)
+                    string textoNNF = xmlDocument.GetElementsByTagName("nNF").OfType<XmlNode>().ToString();
+                    string numeroNs4NFe = "ns4:Numero";
+                    string numeroNFe = "Numero";
+                    if (textoNNF != null && textoNNF.Count() > 0)
                     {
-                        foreach (XmlNode xmlNode in elementsByTagName)
+                        foreach (XmlNode xmlNode in nosInfNFe)
                         {
-                            if (Convert.ToString(xmlNode["infNFe"]) != X24 || Convert.ToString(xmlNode["infNFe"]) != X23)
+                            if (Convert.ToString(xmlNode["infNFe"]) != numeroNs4NFe || Convert.ToString(xmlNode["infNFe"]) != numeroNFe)
                             {
                                 MessageBox.Show("Você está tentando importar um arquivo XML que não corresponde à NFS-e!", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 this.LimpaCampos();
@@ -174,44 +174,44 @@ namespace nota
                     XmlNodeList xmlNodeListValidaNFSe2 = xmlDocument.GetElementsByTagName("ns2:Nfse");
                     if (xmlNodeListValidaNFSe.Count > 0 || xmlNodeListValidaNFSe2.Count > 0)
                     {
-                        XmlNodeList elementsByTagName2 = xmlDocument.GetElementsByTagName("ns4:IdentificacaoPrestador");
-                        XmlNodeList elementsByTagName3 = xmlDocument.GetElementsByTagName("ns4:InfNfse");
-                        XmlNodeList elementsByTagName4 = xmlDocument.GetElementsByTagName("ns4:IdentificacaoRps");
-                        XmlNodeList elementsByTagName5 = xmlDocument.GetElementsByTagName("ns4:Servico");
-                        XmlNodeList elementsByTagName6 = xmlDocument.GetElementsByTagName("ns4:Valores");
-                        XmlNodeList elementsByTagName7 = xmlDocument.GetElementsByTagName("ns4:CodigoVerificacao");
-                        XmlNodeList xmlNodeList7 = xmlDocument.GetElementsByTagName("ns3:IdentificacaoPrestador");
-                        XmlNodeList xmlNodeList8 = xmlDocument.GetElementsByTagName("ns3:IdentificacaoNfse");
-                        XmlNodeList xmlNodeList9 = xmlDocument.GetElementsByTagName("ns2:Nfse");
-                        XmlNodeList xmlNodeList10 = xmlDocument.GetElementsByTagName("ns3:Servico");
-                        XmlNodeList xmlNodeList11 = xmlDocument.GetElementsByTagName("ns3:Valores");
-                        XmlNodeList xmlNodeList12 = xmlDocument.GetElementsByTagName("ns3:CodigoVerificacao");
+                        XmlNodeList nosIdentificacaoPrestadorNs4 = xmlDocument.GetElementsByTagName("ns4:IdentificacaoPrestador");
+                        XmlNodeList nosInfNfseNs4 = xmlDocument.GetElementsByTagName("ns4:InfNfse");
+                        XmlNodeList nosIdentificacaoRpsNs4 = xmlDocument.GetElementsByTagName("ns4:IdentificacaoRps");
+                        XmlNodeList nosServicoNs4 = xmlDocument.GetElementsByTagName("ns4:Servico");
+                        XmlNodeList nosValoresNs4 = xmlDocument.GetElementsByTagName("ns4:Valores");
+                        XmlNodeList nosCodigoVerificacaoNs4 = xmlDocument.GetElementsByTagName("ns4:CodigoVerificacao");
+                        XmlNodeList nosIdentificacaoPrestadorNs3 = xmlDocument.GetElementsByTagName("ns3:IdentificacaoPrestador");
+                        XmlNodeList nosIdentificacaoNfseNs3 = xmlDocument.GetElementsByTagName("ns3:IdentificacaoNfse");
+                        XmlNodeList nosNfseNs2 = xmlDocument.GetElementsByTagName("ns2:Nfse");
+                        XmlNodeList nosServicoNs3 = xmlDocument.GetElementsByTagName("ns3:Servico");
+                        XmlNodeList nosValoresNs3 = xmlDocument.GetElementsByTagName("ns3:Valores");
+                        XmlNodeList nosCodigoVerificacaoNs3 = xmlDocument.GetElementsByTagName("ns3:CodigoVerificacao");
                         // A CodigoVerificacao element, under either prefix, is what marks the file
                         // as registered by the municipality. Without it nothing is filled.
-                        if (elementsByTagName7.Count == 0 && xmlNodeList12.Count == 0)
+                        if (nosCodigoVerificacaoNs4.Count == 0 && nosCodigoVerificacaoNs3.Count == 0)
                         {
                             MessageBox.Show("Arquivo não protocolado pela prefeitura do seu município!", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             this.LimpaCampos();
                             this.btnImportaXml_Click(new object(), new EventArgs());
                             return;
                         }
-                        string str = "";
-                        string str2 = "";
+                        string cnpjNs4 = "";
+                        string cnpjNs3 = "";
                         // If several nodes match, the last one wins, because each pass overwrites
-                        // str.
-                        foreach (XmlNode xmlNode in elementsByTagName2)
-                            str = xmlNode["ns4:Cnpj"].InnerText;
-                        foreach (XmlNode xmlNode in xmlNodeList7)
-                            str2 = xmlNode["ns3:Cnpj"].InnerText;
+                        // cnpjNs4.
+                        foreach (XmlNode xmlNode in nosIdentificacaoPrestadorNs4)
+                            cnpjNs4 = xmlNode["ns4:Cnpj"].InnerText;
+                        foreach (XmlNode xmlNode in nosIdentificacaoPrestadorNs3)
+                            cnpjNs3 = xmlNode["ns3:Cnpj"].InnerText;
                         // ns4 takes priority over ns3. Dots, slashes and hyphens are removed so
                         // that "12.345.678/0001-90" becomes "12345678000190", in the same
                         // digits-only form used for the cgc_cic lookup below.
-                        if (string.IsNullOrEmpty(str) && string.IsNullOrEmpty(str2))
+                        if (string.IsNullOrEmpty(cnpjNs4) && string.IsNullOrEmpty(cnpjNs3))
                             this.lblCNPJCPFPrestador.Text = "";
-                        else if (!string.IsNullOrEmpty(str))
-                            this.lblCNPJCPFPrestador.Text = str.Replace(".", "").Replace("/", "").Replace("-", "");
-                        else if (!string.IsNullOrEmpty(str2))
-                            this.lblCNPJCPFPrestador.Text = str2.Replace(".", "").Replace("/", "").Replace("-", "");
+                        else if (!string.IsNullOrEmpty(cnpjNs4))
+                            this.lblCNPJCPFPrestador.Text = cnpjNs4.Replace(".", "").Replace("/", "").Replace("-", "");
+                        else if (!string.IsNullOrEmpty(cnpjNs3))
+                            this.lblCNPJCPFPrestador.Text = cnpjNs3.Replace(".", "").Replace("/", "").Replace("-", "");
                         if (string.IsNullOrEmpty(this.lblCNPJCPFPrestador.Text))
                         {
                             MessageBox.Show("Você está tentando importar um arquivo XML que não corresponde à NFS-e!", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -220,257 +220,257 @@ namespace nota
                         }
                         else
                         {
-                            DataTable dataTable1 = new DataTable();
+                            DataTable dtPrestador = new DataTable();
                             // Single quotes are doubled before the document number is put into the
                             // SQL text. Only suppliers linked to the current Empresa through
                             // empresa_clientes are found, and only the first row is used.
-                            dataTable1.Merge(ConsultaSQL.RetornaDataSet("SELECT d.record_id as idprestador, d.cgc_cic, d.nome, de.endereco, de.numero_imovel, de.cep, de.bairro, de.cidade, de.estado, de.complemento, dj.inscricao_municipal, ti.descricao as regime, ec.tipo_cadastro as vinculo FROM diversos_enderecos de, diversos d, empresa_clientes ec, diversos_juridica dj, tabelasitens ti WHERE d.record_id = ec.cliente_id AND de.empresa_id = d.record_id AND dj.empresa_id = d.record_id AND ti.item = dj.tipo_empresa AND ti.tabela_id = 9 AND ec.empresa_id = " + Empresa.ToString() + " AND d.cgc_cic = '" + this.lblCNPJCPFPrestador.Text.Replace("'", "''") + "'").Tables[0], true, MissingSchemaAction.Add);
-                            if (dataTable1.Rows.Count > 0)
+                            dtPrestador.Merge(ConsultaSQL.RetornaDataSet("SELECT d.record_id as idprestador, d.cgc_cic, d.nome, de.endereco, de.numero_imovel, de.cep, de.bairro, de.cidade, de.estado, de.complemento, dj.inscricao_municipal, ti.descricao as regime, ec.tipo_cadastro as vinculo FROM diversos_enderecos de, diversos d, empresa_clientes ec, diversos_juridica dj, tabelasitens ti WHERE d.record_id = ec.cliente_id AND de.empresa_id = d.record_id AND dj.empresa_id = d.record_id AND ti.item = dj.tipo_empresa AND ti.tabela_id = 9 AND ec.empresa_id = " + Empresa.ToString() + " AND d.cgc_cic = '" + this.lblCNPJCPFPrestador.Text.Replace("'", "''") + "'").Tables[0], true, MissingSchemaAction.Add);
+                            if (dtPrestador.Rows.Count > 0)
                             {
                                 // A supplier found with vinculo "7" or "0" takes neither path. No
                                 // field is filled, no message is shown, and the registration form
                                 // does not open.
-                                if (Convert.ToString(dataTable1.Rows[0]["vinculo"]) != "7" && Convert.ToString(dataTable1.Rows[0]["vinculo"]) != "0")
+                                if (Convert.ToString(dtPrestador.Rows[0]["vinculo"]) != "7" && Convert.ToString(dtPrestador.Rows[0]["vinculo"]) != "0")
                                 {
                                     // The supplier's record_id is kept in the label's Tag,
                                     // separate from the displayed document number.
-                                    this.lblCNPJCPFPrestador.Tag = dataTable1.Rows[0]["idprestador"].ToString();
-                                    this.lblRazaoSocialPrestador.Text = dataTable1.Rows[0]["nome"].ToString();
-                                    this.lblCEPPrestador.Text = dataTable1.Rows[0]["cep"].ToString();
-                                    this.lblEnderecoPrestador.Text = dataTable1.Rows[0]["endereco"].ToString();
-                                    this.lblNImovelPrestador.Text = dataTable1.Rows[0]["numero_imovel"].ToString();
-                                    this.lblComplementoPrestador.Text = dataTable1.Rows[0]["complemento"].ToString();
-                                    this.lblBairroPrestador.Text = dataTable1.Rows[0]["bairro"].ToString();
-                                    this.lblUFPrestador.Text = dataTable1.Rows[0]["estado"].ToString();
-                                    this.lblCidadePrestador.Text = dataTable1.Rows[0]["cidade"].ToString();
+                                    this.lblCNPJCPFPrestador.Tag = dtPrestador.Rows[0]["idprestador"].ToString();
+                                    this.lblRazaoSocialPrestador.Text = dtPrestador.Rows[0]["nome"].ToString();
+                                    this.lblCEPPrestador.Text = dtPrestador.Rows[0]["cep"].ToString();
+                                    this.lblEnderecoPrestador.Text = dtPrestador.Rows[0]["endereco"].ToString();
+                                    this.lblNImovelPrestador.Text = dtPrestador.Rows[0]["numero_imovel"].ToString();
+                                    this.lblComplementoPrestador.Text = dtPrestador.Rows[0]["complemento"].ToString();
+                                    this.lblBairroPrestador.Text = dtPrestador.Rows[0]["bairro"].ToString();
+                                    this.lblUFPrestador.Text = dtPrestador.Rows[0]["estado"].ToString();
+                                    this.lblCidadePrestador.Text = dtPrestador.Rows[0]["cidade"].ToString();
                                     // One try covers the whole number, date and RPS block. A
                                     // missing child element throws and skips the rest of the block
                                     // silently. Fields assigned before the failure keep their
                                     // values.
                                     try
                                     {
-                                        string str3 = "";
-                                        string str4 = "";
-                                        string str5 = "";
-                                        string str6 = "";
+                                        string numeroNfseNs4 = "";
+                                        string dataEmissaoNs4 = "";
+                                        string numeroNfseNs3 = "";
+                                        string dataEmissaoNs3 = "";
                                         
                                         // Both DataEmissao and Numero must be present in the same
                                         // node. Otherwise the indexer returns null and the block
                                         // aborts.
-                                        foreach (XmlNode xmlNode in elementsByTagName3)
+                                        foreach (XmlNode xmlNode in nosInfNfseNs4)
                                         {
-                                            str3 = xmlNode["ns4:Numero"].InnerText;
-                                            str4 = xmlNode["ns4:DataEmissao"].InnerText;
+                                            numeroNfseNs4 = xmlNode["ns4:Numero"].InnerText;
+                                            dataEmissaoNs4 = xmlNode["ns4:DataEmissao"].InnerText;
                                         }
-                                        foreach (XmlNode xmlNode in xmlNodeList8)
-                                            str5 = xmlNode["ns3:Numero"].InnerXml;
-                                        foreach (XmlNode xmlNode in xmlNodeList9)
-                                            str6 = xmlNode["ns3:DataEmissao"].InnerXml;
-                                        if (!string.IsNullOrEmpty(str3) && !string.IsNullOrEmpty(str4))
+                                        foreach (XmlNode xmlNode in nosIdentificacaoNfseNs3)
+                                            numeroNfseNs3 = xmlNode["ns3:Numero"].InnerXml;
+                                        foreach (XmlNode xmlNode in nosNfseNs2)
+                                            dataEmissaoNs3 = xmlNode["ns3:DataEmissao"].InnerXml;
+                                        if (!string.IsNullOrEmpty(numeroNfseNs4) && !string.IsNullOrEmpty(dataEmissaoNs4))
                                         {
                                             // Only the date part before 'T' is kept. The time
                                             // portion of an ISO date-time is dropped.
-                                            string[] strArray = str4.ToString().Split('T');
+                                            string[] strArray = dataEmissaoNs4.ToString().Split('T');
                                             // Dots are removed from the number, so "1.234" becomes
                                             // "1234".
-                                            this.txtNNFSe.Text = str3.Replace(".", "");
+                                            this.txtNNFSe.Text = numeroNfseNs4.Replace(".", "");
                                             this.dataEmissaoCompetencia.Text = strArray[0];
                                         }
-                                        else if (!string.IsNullOrEmpty(str5) && !string.IsNullOrEmpty(str6))
+                                        else if (!string.IsNullOrEmpty(numeroNfseNs3) && !string.IsNullOrEmpty(dataEmissaoNs3))
                                         {
-                                            string[] strArray = str6.ToString().Split('T');
-                                            this.txtNNFSe.Text = str5.Replace(".", "");
+                                            string[] strArray = dataEmissaoNs3.ToString().Split('T');
+                                            this.txtNNFSe.Text = numeroNfseNs3.Replace(".", "");
                                             this.dataEmissaoCompetencia.Text = strArray[0];
                                         }
-                                        string str7 = "";
-                                        string str8 = "";
-                                        foreach (XmlNode xmlNode in elementsByTagName4)
+                                        string numeroRpsNs4 = "";
+                                        string serieRpsNs4 = "";
+                                        foreach (XmlNode xmlNode in nosIdentificacaoRpsNs4)
                                         {
-                                            str7 = xmlNode["ns4:Numero"].InnerText;
-                                            str8 = xmlNode["ns4:Serie"].InnerText;
+                                            numeroRpsNs4 = xmlNode["ns4:Numero"].InnerText;
+                                            serieRpsNs4 = xmlNode["ns4:Serie"].InnerText;
                                         }
                                         // Without an ns4 IdentificacaoRps, the NFS-e number from
                                         // ns3 is used as the RPS number and the series becomes
                                         // "0".
-                                        if (elementsByTagName4.Count > 0)
+                                        if (nosIdentificacaoRpsNs4.Count > 0)
                                         {
-                                            this.txtNRPS.Text = str7.Replace(".", "");
-                                            this.txtNSerie.Text = str8;
+                                            this.txtNRPS.Text = numeroRpsNs4.Replace(".", "");
+                                            this.txtNSerie.Text = serieRpsNs4;
                                         }
                                         else
                                         {
-                                            this.txtNRPS.Text = str5.Replace(".", "");
+                                            this.txtNRPS.Text = numeroNfseNs3.Replace(".", "");
                                             this.txtNSerie.Text = "0";
                                         }
                                     }
                                     catch
                                     {
                                     }
-                                    // str9 holds the IBGE-style municipality code used in the city
+                                    // codigoMunicipio holds the IBGE-style municipality code used in the city
                                     // lookup below. It stays "" when no Servico node exists, and
                                     // then the lookup returns no row.
-                                    string str9 = "";
+                                    string codigoMunicipio = "";
                                     // The ns4 layout names the municipality CodigoMunicipio. The
                                     // ns3 layout uses MunicipioPrestacaoServico.
-                                    if (elementsByTagName5.Count > 0)
+                                    if (nosServicoNs4.Count > 0)
                                     {
-                                        foreach (XmlNode xmlNode in elementsByTagName5)
+                                        foreach (XmlNode xmlNode in nosServicoNs4)
                                         {
-                                            string str3 = xmlNode["ns4:ItemListaServico"].InnerText;
-                                            string str4 = xmlNode["ns4:CodigoTributacaoMunicipio"].InnerText;
-                                            string str5 = xmlNode["ns4:Discriminacao"].InnerText;
-                                            str9 = xmlNode["ns4:CodigoMunicipio"].InnerText;
-                                            this.txtCodigoServico.Text = str3.Replace(".", "");
-                                            this.txtCodigoAtividade.Text = str4;
-                                            this.txtDescricaoServico.Text = str5;
+                                            string itemListaServico = xmlNode["ns4:ItemListaServico"].InnerText;
+                                            string codigoTributacao = xmlNode["ns4:CodigoTributacaoMunicipio"].InnerText;
+                                            string discriminacao = xmlNode["ns4:Discriminacao"].InnerText;
+                                            codigoMunicipio = xmlNode["ns4:CodigoMunicipio"].InnerText;
+                                            this.txtCodigoServico.Text = itemListaServico.Replace(".", "");
+                                            this.txtCodigoAtividade.Text = codigoTributacao;
+                                            this.txtDescricaoServico.Text = discriminacao;
                                         }
                                     }
                                     else
                                     {
-                                        foreach (XmlNode xmlNode in xmlNodeList10)
+                                        foreach (XmlNode xmlNode in nosServicoNs3)
                                         {
-                                            string str3 = xmlNode["ns3:ItemListaServico"].InnerText;
-                                            string str4 = xmlNode["ns3:CodigoTributacaoMunicipio"].InnerText;
-                                            string str5 = xmlNode["ns3:Discriminacao"].InnerText;
-                                            str9 = xmlNode["ns3:MunicipioPrestacaoServico"].InnerText;
-                                            this.txtCodigoServico.Text = str3.Replace(".", "");
-                                            this.txtCodigoAtividade.Text = str4;
-                                            this.txtDescricaoServico.Text = str5;
+                                            string itemListaServico = xmlNode["ns3:ItemListaServico"].InnerText;
+                                            string codigoTributacao = xmlNode["ns3:CodigoTributacaoMunicipio"].InnerText;
+                                            string discriminacao = xmlNode["ns3:Discriminacao"].InnerText;
+                                            codigoMunicipio = xmlNode["ns3:MunicipioPrestacaoServico"].InnerText;
+                                            this.txtCodigoServico.Text = itemListaServico.Replace(".", "");
+                                            this.txtCodigoAtividade.Text = codigoTributacao;
+                                            this.txtDescricaoServico.Text = discriminacao;
                                         }
                                     }
-                                    DataTable dataTable2 = new DataTable();
+                                    DataTable dtCidade = new DataTable();
                                     // The query is limited to pais_id 31. A code with no match
                                     // leaves the UF and city combos as they were.
-                                    dataTable2.Merge(ConsultaSQL.RetornaDataSet("SELECT uf, nome_cidade FROM estados INNER JOIN cidades ON estados.record_id = cidades.estado_id AND pais_id = 31 AND codigo_municipio = '" + str9.Replace("'", "''") + "'").Tables[0], true, MissingSchemaAction.Add);
-                                    if (dataTable2.Rows.Count > 0)
+                                    dtCidade.Merge(ConsultaSQL.RetornaDataSet("SELECT uf, nome_cidade FROM estados INNER JOIN cidades ON estados.record_id = cidades.estado_id AND pais_id = 31 AND codigo_municipio = '" + codigoMunicipio.Replace("'", "''") + "'").Tables[0], true, MissingSchemaAction.Add);
+                                    if (dtCidade.Rows.Count > 0)
                                     {
-                                        this.combUF.Text = dataTable2.Rows[0]["uf"].ToString();
+                                        this.combUF.Text = dtCidade.Rows[0]["uf"].ToString();
                                         // The city is inserted before combCidade.Text is set, so
                                         // the name is already in the combo when it is selected.
-                                        this.InsereCidade(dataTable2.Rows[0]["nome_cidade"].ToString());
-                                        this.combCidade.Text = dataTable2.Rows[0]["nome_cidade"].ToString();
+                                        this.InsereCidade(dtCidade.Rows[0]["nome_cidade"].ToString());
+                                        this.combCidade.Text = dtCidade.Rows[0]["nome_cidade"].ToString();
                                     }
-                                    if (elementsByTagName6.Count > 0)
+                                    if (nosValoresNs4.Count > 0)
                                     {
-                                        foreach (XmlNode xmlNode in elementsByTagName6)
+                                        foreach (XmlNode xmlNode in nosValoresNs4)
                                         {
-                                            string str3 = xmlNode["ns4:ValorServicos"].InnerText;
-                                            string str4 = xmlNode["ns4:BaseCalculo"].InnerText;
-                                            string str5 = xmlNode["ns4:ValorLiquidoNfse"].InnerText;
-                                            this.txtTotalServico.Text = Convert.ToDouble(str3.Replace(".", ",")).ToString("n2");
-                                            this.txtBaseCalculo.Text = Convert.ToDouble(str4.Replace(".", ",")).ToString("n2");
-                                            this.txtValorLiquido.Text = Convert.ToDouble(str5.Replace(".", ",")).ToString("n2");
+                                            string valorServicos = xmlNode["ns4:ValorServicos"].InnerText;
+                                            string baseCalculo = xmlNode["ns4:BaseCalculo"].InnerText;
+                                            string valorLiquido = xmlNode["ns4:ValorLiquidoNfse"].InnerText;
+                                            this.txtTotalServico.Text = Convert.ToDouble(valorServicos.Replace(".", ",")).ToString("n2");
+                                            this.txtBaseCalculo.Text = Convert.ToDouble(baseCalculo.Replace(".", ",")).ToString("n2");
+                                            this.txtValorLiquido.Text = Convert.ToDouble(valorLiquido.Replace(".", ",")).ToString("n2");
                                             // The amount to pay starts equal to the net value of
                                             // the NFS-e.
-                                            this.txtTotalPagar.Text = Convert.ToDouble(str5.Replace(".", ",")).ToString("n2");
+                                            this.txtTotalPagar.Text = Convert.ToDouble(valorLiquido.Replace(".", ",")).ToString("n2");
                                             // Each optional amount has its own try. When its
                                             // element is absent, the null indexer throws, the
                                             // exception is swallowed, and the field keeps the
                                             // value left by LimpaCampos.
-                                            double num1 = 0.0;
+                                            double aliquota = 0.0;
                                             try
                                             {
-                                                num1 = Convert.ToDouble(xmlNode["ns4:Aliquota"].InnerText.Replace(".", ","));
-                                                this.txtAliquotaISS.Text = num1.ToString("n2");
+                                                aliquota = Convert.ToDouble(xmlNode["ns4:Aliquota"].InnerText.Replace(".", ","));
+                                                this.txtAliquotaISS.Text = aliquota.ToString("n2");
                                             }
                                             catch
                                             {
                                             }
-                                            double num2 = 0.0;
+                                            double deducoes = 0.0;
                                             try
                                             {
-                                                num2 = Convert.ToDouble(xmlNode["ns4:ValorDeducoes"].InnerText.Replace(".", ","));
-                                                this.txtDeducao.Text = num2.ToString("n2");
+                                                deducoes = Convert.ToDouble(xmlNode["ns4:ValorDeducoes"].InnerText.Replace(".", ","));
+                                                this.txtDeducao.Text = deducoes.ToString("n2");
                                             }
                                             catch
                                             {
                                             }
-                                            double num3 = 0.0;
+                                            double valorIss = 0.0;
                                             try
                                             {
-                                                num3 = Convert.ToDouble(xmlNode["ns4:ValorIss"].InnerText.Replace(".", ","));
-                                                this.txtValorISS.Text = num3.ToString("n2");
+                                                valorIss = Convert.ToDouble(xmlNode["ns4:ValorIss"].InnerText.Replace(".", ","));
+                                                this.txtValorISS.Text = valorIss.ToString("n2");
                                             }
                                             catch
                                             {
                                             }
-                                            double num4 = 0.0;
+                                            double valorPis = 0.0;
                                             try
                                             {
-                                                num4 = Convert.ToDouble(xmlNode["ns4:ValorPis"].InnerText.Replace(".", ","));
-                                                this.txtValorPIS.Text = num4.ToString("n2");
+                                                valorPis = Convert.ToDouble(xmlNode["ns4:ValorPis"].InnerText.Replace(".", ","));
+                                                this.txtValorPIS.Text = valorPis.ToString("n2");
                                             }
                                             catch
                                             {
                                             }
-                                            double num5 = 0.0;
+                                            double valorCofins = 0.0;
                                             try
                                             {
-                                                num5 = Convert.ToDouble(xmlNode["ns4:ValorCofins"].InnerText.Replace(".", ","));
-                                                this.txtValorCofins.Text = num5.ToString("n2");
+                                                valorCofins = Convert.ToDouble(xmlNode["ns4:ValorCofins"].InnerText.Replace(".", ","));
+                                                this.txtValorCofins.Text = valorCofins.ToString("n2");
                                             }
                                             catch
                                             {
                                             }
-                                            double num6 = 0.0;
+                                            double valorInss = 0.0;
                                             try
                                             {
-                                                num6 = Convert.ToDouble(xmlNode["ns4:ValorInss"].InnerText.Replace(".", ","));
-                                                this.txtValorINSS.Text = num6.ToString("n2");
+                                                valorInss = Convert.ToDouble(xmlNode["ns4:ValorInss"].InnerText.Replace(".", ","));
+                                                this.txtValorINSS.Text = valorInss.ToString("n2");
                                             }
                                             catch
                                             {
                                             }
-                                            double num7 = 0.0;
+                                            double valorIr = 0.0;
                                             try
                                             {
-                                                num7 = Convert.ToDouble(xmlNode["ns4:ValorIr"].InnerText.Replace(".", ","));
-                                                this.txtValorIRRF.Text = num7.ToString("n2");
+                                                valorIr = Convert.ToDouble(xmlNode["ns4:ValorIr"].InnerText.Replace(".", ","));
+                                                this.txtValorIRRF.Text = valorIr.ToString("n2");
                                             }
                                             catch
                                             {
                                             }
-                                            double num8 = 0.0;
+                                            double valorCsll = 0.0;
                                             try
                                             {
-                                                num8 = Convert.ToDouble(xmlNode["ns4:ValorCsll"].InnerText.Replace(".", ","));
-                                                this.txtValorCSLL.Text = num8.ToString("n2");
+                                                valorCsll = Convert.ToDouble(xmlNode["ns4:ValorCsll"].InnerText.Replace(".", ","));
+                                                this.txtValorCSLL.Text = valorCsll.ToString("n2");
                                             }
                                             catch
                                             {
                                             }
-                                            double num9 = 0.0;
+                                            double outrasRetencoes = 0.0;
                                             try
                                             {
-                                                num9 = Convert.ToDouble(xmlNode["ns4:OutrasRetencoes"].InnerText.Replace(".", ","));
-                                                this.txtOutrasRetencoes.Text = num9.ToString("n2");
+                                                outrasRetencoes = Convert.ToDouble(xmlNode["ns4:OutrasRetencoes"].InnerText.Replace(".", ","));
+                                                this.txtOutrasRetencoes.Text = outrasRetencoes.ToString("n2");
                                             }
                                             catch
                                             {
                                             }
-                                            double num10 = 0.0;
+                                            double descontoIncondicionado = 0.0;
                                             try
                                             {
-                                                num10 = Convert.ToDouble(xmlNode["ns4:DescontoIncondicionado"].InnerText.Replace(".", ","));
-                                                this.txtDescIncondicionado.Text = num10.ToString("n2");
+                                                descontoIncondicionado = Convert.ToDouble(xmlNode["ns4:DescontoIncondicionado"].InnerText.Replace(".", ","));
+                                                this.txtDescIncondicionado.Text = descontoIncondicionado.ToString("n2");
                                             }
                                             catch
                                             {
                                             }
-                                            double num11 = 0.0;
+                                            double descontoCondicionado = 0.0;
                                             try
                                             {
-                                                num11 = Convert.ToDouble(xmlNode["ns4:DescontoCondicionado"].InnerText.Replace(".", ","));
-                                                this.txtDescCondicionado.Text = num11.ToString("n2");
+                                                descontoCondicionado = Convert.ToDouble(xmlNode["ns4:DescontoCondicionado"].InnerText.Replace(".", ","));
+                                                this.txtDescCondicionado.Text = descontoCondicionado.ToString("n2");
                                             }
                                             catch
                                             {
                                             }
-                                            double num12 = 0.0;
+                                            double valorIssRetido = 0.0;
                                             try
                                             {
-                                                num12 = Convert.ToDouble(xmlNode["ns4:ValorIssRetido"].InnerText.Replace(".", ","));
-                                                this.txtValorISSRetido.Text = num12.ToString("n2");
+                                                valorIssRetido = Convert.ToDouble(xmlNode["ns4:ValorIssRetido"].InnerText.Replace(".", ","));
+                                                this.txtValorISSRetido.Text = valorIssRetido.ToString("n2");
                                             }
                                             catch
                                             {
@@ -478,10 +478,10 @@ namespace nota
                                             // A single space is the default, so a missing
                                             // IssRetido matches neither "1" nor "2" and the combo
                                             // is left unchanged.
-                                            string str6 = " ";
+                                            string issRetido = " ";
                                             try
                                             {
-                                                str6 = Convert.ToString(xmlNode["ns4:IssRetido"].InnerText);
+                                                issRetido = Convert.ToString(xmlNode["ns4:IssRetido"].InnerText);
                                             }
                                             catch
                                             {
@@ -490,16 +490,16 @@ namespace nota
                                             {
                                                 // IssRetido "1" selects the first combo item and "2"
                                                 // selects the second. The retained value is written
-                                                // again from num12, which is 0 if its parse failed.
-                                                if (str6 == "1")
+                                                // again from valorIssRetido, which is 0 if its parse failed.
+                                                if (issRetido == "1")
                                                 {
                                                     this.combISSRetido.SelectedIndex = 0;
-                                                    this.txtValorISSRetido.Text = num12.ToString("n2");
+                                                    this.txtValorISSRetido.Text = valorIssRetido.ToString("n2");
                                                 }
-                                                else if (str6 == "2")
+                                                else if (issRetido == "2")
                                                 {
                                                     this.combISSRetido.SelectedIndex = 1;
-                                                    this.txtValorISSRetido.Text = num12.ToString("n2");
+                                                    this.txtValorISSRetido.Text = valorIssRetido.ToString("n2");
                                                 }
                                             }
                                             catch
@@ -509,145 +509,145 @@ namespace nota
                                     }
                                     else
                                     {
-                                        foreach (XmlNode xmlNode in xmlNodeList11)
+                                        foreach (XmlNode xmlNode in nosValoresNs3)
                                         {
-                                            string str3 = xmlNode["ns3:ValorServicos"].InnerText;
-                                            string str4 = xmlNode["ns3:BaseCalculo"].InnerText;
-                                            string str5 = xmlNode["ns3:ValorLiquidoNfse"].InnerText;
-                                            this.txtTotalServico.Text = Convert.ToDouble(str3.Replace(".", ",")).ToString("n2");
-                                            this.txtBaseCalculo.Text = Convert.ToDouble(str4.Replace(".", ",")).ToString("n2");
-                                            this.txtValorLiquido.Text = Convert.ToDouble(str5.Replace(".", ",")).ToString("n2");
-                                            this.txtTotalPagar.Text = Convert.ToDouble(str5.Replace(".", ",")).ToString("n2");
-                                            double num1 = 0.0;
+                                            string valorServicos = xmlNode["ns3:ValorServicos"].InnerText;
+                                            string baseCalculo = xmlNode["ns3:BaseCalculo"].InnerText;
+                                            string valorLiquido = xmlNode["ns3:ValorLiquidoNfse"].InnerText;
+                                            this.txtTotalServico.Text = Convert.ToDouble(valorServicos.Replace(".", ",")).ToString("n2");
+                                            this.txtBaseCalculo.Text = Convert.ToDouble(baseCalculo.Replace(".", ",")).ToString("n2");
+                                            this.txtValorLiquido.Text = Convert.ToDouble(valorLiquido.Replace(".", ",")).ToString("n2");
+                                            this.txtTotalPagar.Text = Convert.ToDouble(valorLiquido.Replace(".", ",")).ToString("n2");
+                                            double aliquota = 0.0;
                                             try
                                             {
                                                 // In the ns3 layout the rate is divided by 100, for
                                                 // example "500" gives 5 and is shown "5,00". No
                                                 // dot-to-comma swap is applied before parsing here.
-                                                num1 = Convert.ToDouble(xmlNode["ns3:Aliquota"].InnerText) / 100.0;
-                                                this.txtAliquotaISS.Text = num1.ToString("n2").Replace(".", ",");
+                                                aliquota = Convert.ToDouble(xmlNode["ns3:Aliquota"].InnerText) / 100.0;
+                                                this.txtAliquotaISS.Text = aliquota.ToString("n2").Replace(".", ",");
                                             }
                                             catch
                                             {
                                             }
-                                            double num2 = 0.0;
+                                            double deducoes = 0.0;
                                             try
                                             {
-                                                num2 = Convert.ToDouble(xmlNode["ns3:ValorDeducoes"].InnerText.Replace(".", ","));
-                                                this.txtDeducao.Text = num2.ToString("n2");
+                                                deducoes = Convert.ToDouble(xmlNode["ns3:ValorDeducoes"].InnerText.Replace(".", ","));
+                                                this.txtDeducao.Text = deducoes.ToString("n2");
                                             }
                                             catch
                                             {
                                             }
-                                            double num3 = 0.0;
+                                            double valorIss = 0.0;
                                             try
                                             {
-                                                num3 = Convert.ToDouble(xmlNode["ns3:ValorIss"].InnerText.Replace(".", ","));
-                                                this.txtValorISS.Text = num3.ToString("n2");
+                                                valorIss = Convert.ToDouble(xmlNode["ns3:ValorIss"].InnerText.Replace(".", ","));
+                                                this.txtValorISS.Text = valorIss.ToString("n2");
                                             }
                                             catch
                                             {
                                             }
-                                            double num4 = 0.0;
+                                            double valorPis = 0.0;
                                             try
                                             {
-                                                num4 = Convert.ToDouble(xmlNode["ns3:ValorPis"].InnerText.Replace(".", ","));
-                                                this.txtValorPIS.Text = num4.ToString("n2");
+                                                valorPis = Convert.ToDouble(xmlNode["ns3:ValorPis"].InnerText.Replace(".", ","));
+                                                this.txtValorPIS.Text = valorPis.ToString("n2");
                                             }
                                             catch
                                             {
                                             }
-                                            double num5 = 0.0;
+                                            double valorCofins = 0.0;
                                             try
                                             {
-                                                num5 = Convert.ToDouble(xmlNode["ns3:ValorCofins"].InnerText.Replace(".", ","));
-                                                this.txtValorCofins.Text = num5.ToString("n2");
+                                                valorCofins = Convert.ToDouble(xmlNode["ns3:ValorCofins"].InnerText.Replace(".", ","));
+                                                this.txtValorCofins.Text = valorCofins.ToString("n2");
                                             }
                                             catch
                                             {
                                             }
-                                            double num6 = 0.0;
+                                            double valorInss = 0.0;
                                             try
                                             {
-                                                num6 = Convert.ToDouble(xmlNode["ns3:ValorInss"].InnerText.Replace(".", ","));
-                                                this.txtValorINSS.Text = num6.ToString("n2");
+                                                valorInss = Convert.ToDouble(xmlNode["ns3:ValorInss"].InnerText.Replace(".", ","));
+                                                this.txtValorINSS.Text = valorInss.ToString("n2");
                                             }
                                             catch
                                             {
                                             }
-                                            double num7 = 0.0;
+                                            double valorIr = 0.0;
                                             try
                                             {
-                                                num7 = Convert.ToDouble(xmlNode["ns3:ValorIr"].InnerText.Replace(".", ","));
-                                                this.txtValorIRRF.Text = num7.ToString("n2");
+                                                valorIr = Convert.ToDouble(xmlNode["ns3:ValorIr"].InnerText.Replace(".", ","));
+                                                this.txtValorIRRF.Text = valorIr.ToString("n2");
                                             }
                                             catch
                                             {
                                             }
-                                            double num8 = 0.0;
+                                            double valorCsll = 0.0;
                                             try
                                             {
-                                                num8 = Convert.ToDouble(xmlNode["ns3:ValorCsll"].InnerText.Replace(".", ","));
-                                                this.txtValorCSLL.Text = num8.ToString("n2");
+                                                valorCsll = Convert.ToDouble(xmlNode["ns3:ValorCsll"].InnerText.Replace(".", ","));
+                                                this.txtValorCSLL.Text = valorCsll.ToString("n2");
                                             }
                                             catch
                                             {
                                             }
-                                            double num9 = 0.0;
+                                            double outrasRetencoes = 0.0;
                                             try
                                             {
-                                                num9 = Convert.ToDouble(xmlNode["ns3:OutrasRetencoes"].InnerText.Replace(".", ","));
-                                                this.txtOutrasRetencoes.Text = num9.ToString("n2");
+                                                outrasRetencoes = Convert.ToDouble(xmlNode["ns3:OutrasRetencoes"].InnerText.Replace(".", ","));
+                                                this.txtOutrasRetencoes.Text = outrasRetencoes.ToString("n2");
                                             }
                                             catch
                                             {
                                             }
-                                            double num10 = 0.0;
+                                            double descontoIncondicionado = 0.0;
                                             try
                                             {
-                                                num10 = Convert.ToDouble(xmlNode["ns3:DescontoIncondicionado"].InnerText.Replace(".", ","));
-                                                this.txtDescIncondicionado.Text = num10.ToString("n2");
+                                                descontoIncondicionado = Convert.ToDouble(xmlNode["ns3:DescontoIncondicionado"].InnerText.Replace(".", ","));
+                                                this.txtDescIncondicionado.Text = descontoIncondicionado.ToString("n2");
                                             }
                                             catch
                                             {
                                             }
-                                            double num11 = 0.0;
+                                            double descontoCondicionado = 0.0;
                                             try
                                             {
-                                                num11 = Convert.ToDouble(xmlNode["ns3:DescontoCondicionado"].InnerText.Replace(".", ","));
-                                                this.txtDescCondicionado.Text = num11.ToString("n2");
+                                                descontoCondicionado = Convert.ToDouble(xmlNode["ns3:DescontoCondicionado"].InnerText.Replace(".", ","));
+                                                this.txtDescCondicionado.Text = descontoCondicionado.ToString("n2");
                                             }
                                             catch
                                             {
                                             }
-                                            double num12 = 0.0;
+                                            double valorIssRetido = 0.0;
                                             try
                                             {
-                                                num12 = Convert.ToDouble(xmlNode["ns3:ValorIssRetido"].InnerText.Replace(".", ","));
-                                                this.txtValorISSRetido.Text = num12.ToString("n2");
+                                                valorIssRetido = Convert.ToDouble(xmlNode["ns3:ValorIssRetido"].InnerText.Replace(".", ","));
+                                                this.txtValorISSRetido.Text = valorIssRetido.ToString("n2");
                                             }
                                             catch
                                             {
                                             }
-                                            string str6 = " ";
+                                            string issRetido = " ";
                                             try
                                             {
-                                                str6 = Convert.ToString(xmlNode["ns3:IssRetido"].InnerText);
+                                                issRetido = Convert.ToString(xmlNode["ns3:IssRetido"].InnerText);
                                             }
                                             catch
                                             {
                                             }
                                             try
                                             {
-                                                if (str6 == "1")
+                                                if (issRetido == "1")
                                                 {
                                                     this.combISSRetido.SelectedIndex = 0;
-                                                    this.txtValorISSRetido.Text = num12.ToString("n2");
+                                                    this.txtValorISSRetido.Text = valorIssRetido.ToString("n2");
                                                 }
-                                                else if (str6 == "2")
+                                                else if (issRetido == "2")
                                                 {
                                                     this.combISSRetido.SelectedIndex = 1;
-                                                    this.txtValorISSRetido.Text = num12.ToString("n2");
+                                                    this.txtValorISSRetido.Text = valorIssRetido.ToString("n2");
                                                 }
                                             }
                                             catch
@@ -695,20 +695,20 @@ namespace nota
                         // The unprefixed layout is looked up by element name. Each list may match
                         // elements from several parts of the document, such as Numero under
                         // different parents.
-                        XmlNodeList xmlNodeValidaNFSe = xmlDocument.GetElementsByTagName("CodigoVerificacao");
-                        XmlNodeList xmlNodeValidaNFSe2 = xmlDocument.GetElementsByTagName("IdentificacaoPrestador");
-                        XmlNodeList xmlNodeValidaNFSe3 = xmlDocument.GetElementsByTagName("InfNfse");
-                        XmlNodeList xmlNodeValidaNFSe4 = xmlDocument.GetElementsByTagName("Rps");
-                        XmlNodeList xmlNodeValidaNFSe5 = xmlDocument.GetElementsByTagName("Serie");
-                        XmlNodeList xmlNodeValidaNFSe6 = xmlDocument.GetElementsByTagName("Servico");
-                        XmlNodeList xmlNodeValidaNFSe7 = xmlDocument.GetElementsByTagName("Valores");
-                        XmlNodeList xmlNodeValidaNFSe8 = xmlDocument.GetElementsByTagName("ValoresNfse");
-                        XmlNodeList xmlNodeValidaNFSe9 = xmlDocument.GetElementsByTagName("ValorIssRetido");
-                        XmlNodeList xmlNodeValidaNFSe10 = xmlDocument.GetElementsByTagName("Prestador");
-                        XmlNodeList xmlNodeValidaNFSe11 = xmlDocument.GetElementsByTagName("IdentificacaoRps");
+                        XmlNodeList nosCodigoVerificacao = xmlDocument.GetElementsByTagName("CodigoVerificacao");
+                        XmlNodeList nosIdentificacaoPrestador = xmlDocument.GetElementsByTagName("IdentificacaoPrestador");
+                        XmlNodeList nosInfNfse = xmlDocument.GetElementsByTagName("InfNfse");
+                        XmlNodeList nosRps = xmlDocument.GetElementsByTagName("Rps");
+                        XmlNodeList nosSerie = xmlDocument.GetElementsByTagName("Serie");
+                        XmlNodeList nosServico = xmlDocument.GetElementsByTagName("Servico");
+                        XmlNodeList nosValores = xmlDocument.GetElementsByTagName("Valores");
+                        XmlNodeList nosValoresNfse = xmlDocument.GetElementsByTagName("ValoresNfse");
+                        XmlNodeList nosValorIssRetido = xmlDocument.GetElementsByTagName("ValorIssRetido");
+                        XmlNodeList nosPrestador = xmlDocument.GetElementsByTagName("Prestador");
+                        XmlNodeList nosIdentificacaoRps = xmlDocument.GetElementsByTagName("IdentificacaoRps");
                         // Without CodigoVerificacao the file is treated as not registered with the
                         // municipality.
-                        if (xmlNodeValidaNFSe.Count <= 0)
+                        if (nosCodigoVerificacao.Count <= 0)
                         {
                             MessageBox.Show("Arquivo não protocolado pela prefeitura do seu município!", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             this.LimpaCampos();
@@ -716,31 +716,31 @@ namespace nota
                         }
                         else
                         {
-                            string str1 = "";
-                            foreach (XmlNode xmlNode in xmlNodeValidaNFSe2)
-                                str1 = xmlNode["CpfCnpj"].InnerText;
-                            string str2 = "";
-                            string str6 = "";
-                            foreach (XmlNode xmlNode in xmlNodeValidaNFSe10)
+                            string cpfCnpjPrestador = "";
+                            foreach (XmlNode xmlNode in nosIdentificacaoPrestador)
+                                cpfCnpjPrestador = xmlNode["CpfCnpj"].InnerText;
+                            string cnpjPrestador = "";
+                            string cpfPrestador = "";
+                            foreach (XmlNode xmlNode in nosPrestador)
                             {
                                 // The first 14 characters of the Prestador text are taken as a
                                 // CNPJ, and the first 11 as a CPF. Text shorter than 14 characters
                                 // throws, and the exception reaches the outer catch with the load
                                 // error message.
-                                str2 = xmlNode.InnerText.Substring(0, 14);
-                                str6 = xmlNode.InnerText.Substring(0, 11);
+                                cnpjPrestador = xmlNode.InnerText.Substring(0, 14);
+                                cpfPrestador = xmlNode.InnerText.Substring(0, 11);
                             }
                             // CpfCnpj under IdentificacaoPrestador wins. Otherwise the
                             // 14-character prefix is used, so the 11-character value is only
                             // reached when the longer one is empty.
-                            if (string.IsNullOrEmpty(str1) && string.IsNullOrEmpty(str2) && string.IsNullOrEmpty(str6))
+                            if (string.IsNullOrEmpty(cpfCnpjPrestador) && string.IsNullOrEmpty(cnpjPrestador) && string.IsNullOrEmpty(cpfPrestador))
                                 this.lblCNPJCPFPrestador.Text = "";
-                            else if (!string.IsNullOrEmpty(str1))
-                                this.lblCNPJCPFPrestador.Text = str1.Replace(".", "").Replace("/", "").Replace("-", "");
-                            else if (!string.IsNullOrEmpty(str2))
-                                this.lblCNPJCPFPrestador.Text = str2.Replace(".", "").Replace("/", "").Replace("-", "");
-                            else if (!string.IsNullOrEmpty(str6))
-                                this.lblCNPJCPFPrestador.Text = str6.Replace(".", "").Replace("/", "").Replace("-", "");
+                            else if (!string.IsNullOrEmpty(cpfCnpjPrestador))
+                                this.lblCNPJCPFPrestador.Text = cpfCnpjPrestador.Replace(".", "").Replace("/", "").Replace("-", "");
+                            else if (!string.IsNullOrEmpty(cnpjPrestador))
+                                this.lblCNPJCPFPrestador.Text = cnpjPrestador.Replace(".", "").Replace("/", "").Replace("-", "");
+                            else if (!string.IsNullOrEmpty(cpfPrestador))
+                                this.lblCNPJCPFPrestador.Text = cpfPrestador.Replace(".", "").Replace("/", "").Replace("-", "");
                             if (string.IsNullOrEmpty(this.lblCNPJCPFPrestador.Text))
                             {
                                 MessageBox.Show("Você está tentando importar um arquivo XML que não corresponde à NFS-e!", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -749,32 +749,32 @@ namespace nota
                             }
                             else
                             {
-                                DataTable dataTable1 = new DataTable();
-                                dataTable1.Merge(ConsultaSQL.RetornaDataSet("SELECT d.record_id as idprestador, d.cgc_cic, d.nome, de.endereco, de.numero_imovel, de.cep, de.bairro, de.cidade, de.estado, de.complemento, dj.inscricao_municipal, ti.descricao as regime, ec.tipo_cadastro as vinculo FROM diversos_enderecos de, diversos d, empresa_clientes ec, diversos_juridica dj, tabelasitens ti WHERE d.record_id = ec.cliente_id AND de.empresa_id = d.record_id AND dj.empresa_id = d.record_id AND ti.item = dj.tipo_empresa AND ti.tabela_id = 9 AND ec.empresa_id = " + Empresa.ToString() + " AND d.cgc_cic = '" + this.lblCNPJCPFPrestador.Text.Replace("'", "''") + "'").Tables[0], true, MissingSchemaAction.Add);
-                                if (dataTable1.Rows.Count > 0)
+                                DataTable dtPrestador = new DataTable();
+                                dtPrestador.Merge(ConsultaSQL.RetornaDataSet("SELECT d.record_id as idprestador, d.cgc_cic, d.nome, de.endereco, de.numero_imovel, de.cep, de.bairro, de.cidade, de.estado, de.complemento, dj.inscricao_municipal, ti.descricao as regime, ec.tipo_cadastro as vinculo FROM diversos_enderecos de, diversos d, empresa_clientes ec, diversos_juridica dj, tabelasitens ti WHERE d.record_id = ec.cliente_id AND de.empresa_id = d.record_id AND dj.empresa_id = d.record_id AND ti.item = dj.tipo_empresa AND ti.tabela_id = 9 AND ec.empresa_id = " + Empresa.ToString() + " AND d.cgc_cic = '" + this.lblCNPJCPFPrestador.Text.Replace("'", "''") + "'").Tables[0], true, MissingSchemaAction.Add);
+                                if (dtPrestador.Rows.Count > 0)
                                 {
-                                    if (Convert.ToString(dataTable1.Rows[0]["vinculo"]) != "7" && Convert.ToString(dataTable1.Rows[0]["vinculo"]) != "0")
+                                    if (Convert.ToString(dtPrestador.Rows[0]["vinculo"]) != "7" && Convert.ToString(dtPrestador.Rows[0]["vinculo"]) != "0")
                                     {
-                                        this.lblCNPJCPFPrestador.Tag = dataTable1.Rows[0]["idprestador"].ToString();
-                                        this.lblRazaoSocialPrestador.Text = dataTable1.Rows[0]["nome"].ToString();
-                                        this.lblCEPPrestador.Text = dataTable1.Rows[0]["cep"].ToString();
-                                        this.lblEnderecoPrestador.Text = dataTable1.Rows[0]["endereco"].ToString();
-                                        this.lblNImovelPrestador.Text = dataTable1.Rows[0]["numero_imovel"].ToString();
-                                        this.lblComplementoPrestador.Text = dataTable1.Rows[0]["complemento"].ToString();
-                                        this.lblBairroPrestador.Text = dataTable1.Rows[0]["bairro"].ToString();
-                                        this.lblUFPrestador.Text = dataTable1.Rows[0]["estado"].ToString();
-                                        this.lblCidadePrestador.Text = dataTable1.Rows[0]["cidade"].ToString();
+                                        this.lblCNPJCPFPrestador.Tag = dtPrestador.Rows[0]["idprestador"].ToString();
+                                        this.lblRazaoSocialPrestador.Text = dtPrestador.Rows[0]["nome"].ToString();
+                                        this.lblCEPPrestador.Text = dtPrestador.Rows[0]["cep"].ToString();
+                                        this.lblEnderecoPrestador.Text = dtPrestador.Rows[0]["endereco"].ToString();
+                                        this.lblNImovelPrestador.Text = dtPrestador.Rows[0]["numero_imovel"].ToString();
+                                        this.lblComplementoPrestador.Text = dtPrestador.Rows[0]["complemento"].ToString();
+                                        this.lblBairroPrestador.Text = dtPrestador.Rows[0]["bairro"].ToString();
+                                        this.lblUFPrestador.Text = dtPrestador.Rows[0]["estado"].ToString();
+                                        this.lblCidadePrestador.Text = dtPrestador.Rows[0]["cidade"].ToString();
                                         // No try surrounds the reads of Numero and DataEmissao. A
                                         // missing element throws to the outer catch after the
                                         // supplier fields have already been filled.
-                                        foreach (XmlNode xmlNode in xmlNodeValidaNFSe3)
+                                        foreach (XmlNode xmlNode in nosInfNfse)
                                         {
-                                            string str3 = xmlNode["Numero"].InnerText;
-                                            string str4 = xmlNode["DataEmissao"].InnerText;
-                                            string[] strArray = str4.ToString().Split('T');
+                                            string numeroNfse = xmlNode["Numero"].InnerText;
+                                            string dataEmissao = xmlNode["DataEmissao"].InnerText;
+                                            string[] strArray = dataEmissao.ToString().Split('T');
                                             try
                                             {
-                                                this.txtNNFSe.Text = str3;
+                                                this.txtNNFSe.Text = numeroNfse;
                                             }
                                             catch
                                             {
@@ -790,9 +790,9 @@ namespace nota
                                         }
                                         // An empty Rps element falls back to the NFS-e number.
                                         // With several Rps elements, the last one decides.
-                                        if (xmlNodeValidaNFSe4.Count > 0)
+                                        if (nosRps.Count > 0)
                                         {
-                                            foreach (XmlNode xmlNode in xmlNodeValidaNFSe4)
+                                            foreach (XmlNode xmlNode in nosRps)
                                             {
                                                 if (string.IsNullOrEmpty(xmlNode.InnerText))
                                                     this.txtNRPS.Text = this.txtNNFSe.Text;
@@ -806,9 +806,9 @@ namespace nota
                                         }
                                         // IdentificacaoRps runs after Rps, so its Numero overrides
                                         // the RPS number set just above.
-                                        if (xmlNodeValidaNFSe11.Count > 0)
+                                        if (nosIdentificacaoRps.Count > 0)
                                         {
-                                            foreach (XmlNode xmlNode in xmlNodeValidaNFSe11)
+                                            foreach (XmlNode xmlNode in nosIdentificacaoRps)
                                             {
                                                 if (string.IsNullOrEmpty(xmlNode.InnerText))
                                                     this.txtNRPS.Text = this.txtNNFSe.Text;
@@ -818,9 +818,9 @@ namespace nota
                                         }
                                         // Series defaults to "0" when Serie is absent or empty.
                                         // With several Serie elements, the last one is kept.
-                                        if (xmlNodeValidaNFSe5.Count > 0)
+                                        if (nosSerie.Count > 0)
                                         {
-                                            foreach (XmlNode xmlNode in xmlNodeValidaNFSe5)
+                                            foreach (XmlNode xmlNode in nosSerie)
                                             {
                                                 if (string.IsNullOrEmpty(xmlNode.InnerText))
                                                     this.txtNSerie.Text = "0";
@@ -832,45 +832,45 @@ namespace nota
                                         {
                                             this.txtNSerie.Text = "0";
                                         }
-                                        // str5 is the municipality code for the city query, taken
+                                        // codigoMunicipio is the municipality code for the city query, taken
                                         // from the last Servico node.
-                                        string str5 = "";
-                                        foreach (XmlNode xmlNode in xmlNodeValidaNFSe6)
+                                        string codigoMunicipio = "";
+                                        foreach (XmlNode xmlNode in nosServico)
                                         {
-                                            string str3 = xmlNode["ItemListaServico"].InnerText;
-                                            string str4 = xmlNode["Discriminacao"].InnerText;
-                                            str5 = xmlNode["CodigoMunicipio"].InnerText;
-                                            this.txtCodigoServico.Text = str3.Replace(".", "");
-                                            this.txtDescricaoServico.Text = str4;
+                                            string itemListaServico = xmlNode["ItemListaServico"].InnerText;
+                                            string discriminacao = xmlNode["Discriminacao"].InnerText;
+                                            codigoMunicipio = xmlNode["CodigoMunicipio"].InnerText;
+                                            this.txtCodigoServico.Text = itemListaServico.Replace(".", "");
+                                            this.txtDescricaoServico.Text = discriminacao;
                                         }
-                                        DataTable dataTable2 = new DataTable();
-                                        dataTable2.Merge(ConsultaSQL.RetornaDataSet("SELECT uf, nome_cidade FROM estados INNER JOIN cidades ON estados.record_id = cidades.estado_id AND pais_id = 31 AND codigo_municipio = '" + str5.Replace("'", "''") + "'").Tables[0], true, MissingSchemaAction.Add);
-                                        if (dataTable2.Rows.Count > 0)
+                                        DataTable dtCidade = new DataTable();
+                                        dtCidade.Merge(ConsultaSQL.RetornaDataSet("SELECT uf, nome_cidade FROM estados INNER JOIN cidades ON estados.record_id = cidades.estado_id AND pais_id = 31 AND codigo_municipio = '" + codigoMunicipio.Replace("'", "''") + "'").Tables[0], true, MissingSchemaAction.Add);
+                                        if (dtCidade.Rows.Count > 0)
                                         {
-                                            this.combUF.Text = dataTable2.Rows[0]["uf"].ToString();
-                                            this.InsereCidade(dataTable2.Rows[0]["nome_cidade"].ToString());
-                                            this.combCidade.Text = dataTable2.Rows[0]["nome_cidade"].ToString();
+                                            this.combUF.Text = dtCidade.Rows[0]["uf"].ToString();
+                                            this.InsereCidade(dtCidade.Rows[0]["nome_cidade"].ToString());
+                                            this.combCidade.Text = dtCidade.Rows[0]["nome_cidade"].ToString();
                                         }
                                         // ValoresNfse supplies the base and the net value.
                                         // Valores, below, supplies the service total and the
                                         // taxes.
-                                        foreach (XmlNode xmlNode in xmlNodeValidaNFSe8)
+                                        foreach (XmlNode xmlNode in nosValoresNfse)
                                         {
-                                            string str3 = xmlNode["BaseCalculo"].InnerXml;
-                                            string str4 = xmlNode["ValorLiquidoNfse"].InnerXml;
-                                            this.txtBaseCalculo.Text = Convert.ToDouble(str3.Replace(".", ",")).ToString("n2");
-                                            this.txtValorLiquido.Text = Convert.ToDouble(str4.Replace(".", ",")).ToString("n2");
-                                            this.txtTotalPagar.Text = Convert.ToDouble(str4.Replace(".", ",")).ToString("n2");
+                                            string baseCalculo = xmlNode["BaseCalculo"].InnerXml;
+                                            string valorLiquido = xmlNode["ValorLiquidoNfse"].InnerXml;
+                                            this.txtBaseCalculo.Text = Convert.ToDouble(baseCalculo.Replace(".", ",")).ToString("n2");
+                                            this.txtValorLiquido.Text = Convert.ToDouble(valorLiquido.Replace(".", ",")).ToString("n2");
+                                            this.txtTotalPagar.Text = Convert.ToDouble(valorLiquido.Replace(".", ",")).ToString("n2");
                                         }
-                                        foreach (XmlNode xmlNode in xmlNodeValidaNFSe7)
+                                        foreach (XmlNode xmlNode in nosValores)
                                         {
-                                            string str3 = xmlNode["ValorServicos"].InnerXml;
-                                            this.txtTotalServico.Text = Convert.ToDouble(str3.Replace(".", ",")).ToString("n2");
-                                            double num1 = 0.0;
+                                            string valorServicos = xmlNode["ValorServicos"].InnerXml;
+                                            this.txtTotalServico.Text = Convert.ToDouble(valorServicos.Replace(".", ",")).ToString("n2");
+                                            double aliquota = 0.0;
                                             try
                                             {
-                                                num1 = Convert.ToDouble(xmlNode["Aliquota"].InnerText.Replace(".", ","));
-                                                this.txtAliquotaISS.Text = num1.ToString("n2");
+                                                aliquota = Convert.ToDouble(xmlNode["Aliquota"].InnerText.Replace(".", ","));
+                                                this.txtAliquotaISS.Text = aliquota.ToString("n2");
                                             }
                                             catch
                                             {
@@ -880,12 +880,12 @@ namespace nota
                                             // outer xmlNode. An empty element shows "0,00". A
                                             // missing element throws and is swallowed, leaving the
                                             // field unchanged.
-                                            double num2 = 0.0;
+                                            double deducoes = 0.0;
                                             try
                                             {
-                                                if (xmlNodeValidaNFSe7.Count > 0)
+                                                if (nosValores.Count > 0)
                                                 {
-                                                    foreach (XmlNode xmlNode2 in xmlNodeValidaNFSe7)
+                                                    foreach (XmlNode xmlNode2 in nosValores)
                                                     {
                                                         if (string.IsNullOrEmpty(xmlNode2["Deducoes"].InnerText))
                                                         {
@@ -893,8 +893,8 @@ namespace nota
                                                         }
                                                         else
                                                         {
-                                                            num2 = Convert.ToDouble(xmlNode["Deducoes"].InnerText.Replace(".", ","));
-                                                            this.txtDeducao.Text = num2.ToString("n2");
+                                                            deducoes = Convert.ToDouble(xmlNode["Deducoes"].InnerText.Replace(".", ","));
+                                                            this.txtDeducao.Text = deducoes.ToString("n2");
                                                         }
                                                     }
                                                 }
@@ -906,12 +906,12 @@ namespace nota
                                             catch
                                             {
                                             }
-                                            double num3 = 0.0;
+                                            double valorIss = 0.0;
                                             try
                                             {
-                                                if (xmlNodeValidaNFSe7.Count > 0)
+                                                if (nosValores.Count > 0)
                                                 {
-                                                    foreach (XmlNode xmlNode2 in xmlNodeValidaNFSe7)
+                                                    foreach (XmlNode xmlNode2 in nosValores)
                                                     {
                                                         if (string.IsNullOrEmpty(xmlNode2["ValorIss"].InnerText))
                                                         {
@@ -919,8 +919,8 @@ namespace nota
                                                         }
                                                         else
                                                         {
-                                                            num3 = Convert.ToDouble(xmlNode["ValorIss"].InnerText.Replace(".", ","));
-                                                            this.txtValorISS.Text = num3.ToString("n2");
+                                                            valorIss = Convert.ToDouble(xmlNode["ValorIss"].InnerText.Replace(".", ","));
+                                                            this.txtValorISS.Text = valorIss.ToString("n2");
                                                         }
                                                     }
                                                 }
@@ -932,12 +932,12 @@ namespace nota
                                             catch
                                             {
                                             }
-                                            double num4 = 0.0;
+                                            double valorPis = 0.0;
                                             try
                                             {
-                                                if (xmlNodeValidaNFSe7.Count > 0)
+                                                if (nosValores.Count > 0)
                                                 {
-                                                    foreach (XmlNode xmlNode2 in xmlNodeValidaNFSe7)
+                                                    foreach (XmlNode xmlNode2 in nosValores)
                                                     {
                                                         if (string.IsNullOrEmpty(xmlNode2["ValorPis"].InnerText))
                                                         {
@@ -945,8 +945,8 @@ namespace nota
                                                         }
                                                         else
                                                         {
-                                                            num4 = Convert.ToDouble(xmlNode["ValorPis"].InnerText.Replace(".", ","));
-                                                            this.txtValorPIS.Text = num4.ToString("n2");
+                                                            valorPis = Convert.ToDouble(xmlNode["ValorPis"].InnerText.Replace(".", ","));
+                                                            this.txtValorPIS.Text = valorPis.ToString("n2");
                                                         }
                                                     }
                                                 }
@@ -958,12 +958,12 @@ namespace nota
                                             catch
                                             {
                                             }
-                                            double num5 = 0.0;
+                                            double valorCofins = 0.0;
                                             try
                                             {
-                                                if (xmlNodeValidaNFSe7.Count > 0)
+                                                if (nosValores.Count > 0)
                                                 {
-                                                    foreach (XmlNode xmlNode2 in xmlNodeValidaNFSe7)
+                                                    foreach (XmlNode xmlNode2 in nosValores)
                                                     {
                                                         if (string.IsNullOrEmpty(xmlNode2["ValorCofins"].InnerText))
                                                         {
@@ -971,8 +971,8 @@ namespace nota
                                                         }
                                                         else
                                                         {
-                                                            num5 = Convert.ToDouble(xmlNode["ValorCofins"].InnerText.Replace(".", ","));
-                                                            this.txtValorCofins.Text = num5.ToString("n2");
+                                                            valorCofins = Convert.ToDouble(xmlNode["ValorCofins"].InnerText.Replace(".", ","));
+                                                            this.txtValorCofins.Text = valorCofins.ToString("n2");
                                                         }
                                                     }
                                                 }
@@ -984,12 +984,12 @@ namespace nota
                                             catch
                                             {
                                             }
-                                            double num6 = 0.0;
+                                            double valorInss = 0.0;
                                             try
                                             {
-                                                if (xmlNodeValidaNFSe7.Count > 0)
+                                                if (nosValores.Count > 0)
                                                 {
-                                                    foreach (XmlNode xmlNode2 in xmlNodeValidaNFSe7)
+                                                    foreach (XmlNode xmlNode2 in nosValores)
                                                     {
                                                         if (string.IsNullOrEmpty(xmlNode2["ValorInss"].InnerText))
                                                         {
@@ -997,8 +997,8 @@ namespace nota
                                                         }
                                                         else
                                                         {
-                                                            num6 = Convert.ToDouble(xmlNode["ValorInss"].InnerText.Replace(".", ","));
-                                                            this.txtValorINSS.Text = num6.ToString("n2");
+                                                            valorInss = Convert.ToDouble(xmlNode["ValorInss"].InnerText.Replace(".", ","));
+                                                            this.txtValorINSS.Text = valorInss.ToString("n2");
                                                         }
                                                     }
                                                 }
@@ -1010,12 +1010,12 @@ namespace nota
                                             catch
                                             {
                                             }
-                                            double num7 = 0.0;
+                                            double valorIr = 0.0;
                                             try
                                             {
-                                                if (xmlNodeValidaNFSe7.Count > 0)
+                                                if (nosValores.Count > 0)
                                                 {
-                                                    foreach (XmlNode xmlNode2 in xmlNodeValidaNFSe7)
+                                                    foreach (XmlNode xmlNode2 in nosValores)
                                                     {
                                                         if (string.IsNullOrEmpty(xmlNode2["ValorIr"].InnerText))
                                                         {
@@ -1023,8 +1023,8 @@ namespace nota
                                                         }
                                                         else
                                                         {
-                                                            num7 = Convert.ToDouble(xmlNode["ValorIr"].InnerText.Replace(".", ","));
-                                                            this.txtValorIRRF.Text = num7.ToString("n2");
+                                                            valorIr = Convert.ToDouble(xmlNode["ValorIr"].InnerText.Replace(".", ","));
+                                                            this.txtValorIRRF.Text = valorIr.ToString("n2");
                                                         }
                                                     }
                                                 }
@@ -1036,12 +1036,12 @@ namespace nota
                                             catch
                                             {
                                             }
-                                            double num8 = 0.0;
+                                            double valorCsll = 0.0;
                                             try
                                             {
-                                                if (xmlNodeValidaNFSe7.Count > 0)
+                                                if (nosValores.Count > 0)
                                                 {
-                                                    foreach (XmlNode xmlNode2 in xmlNodeValidaNFSe7)
+                                                    foreach (XmlNode xmlNode2 in nosValores)
                                                     {
                                                         if (string.IsNullOrEmpty(xmlNode2["ValorCsll"].InnerText))
                                                         {
@@ -1049,8 +1049,8 @@ namespace nota
                                                         }
                                                         else
                                                         {
-                                                            num8 = Convert.ToDouble(xmlNode["ValorCsll"].InnerText.Replace(".", ","));
-                                                            this.txtValorCSLL.Text = num8.ToString("n2");
+                                                            valorCsll = Convert.ToDouble(xmlNode["ValorCsll"].InnerText.Replace(".", ","));
+                                                            this.txtValorCSLL.Text = valorCsll.ToString("n2");
                                                         }
                                                     }
                                                 }
@@ -1062,12 +1062,12 @@ namespace nota
                                             catch
                                             {
                                             }
-                                            double num9 = 0.0;
+                                            double outrasRetencoes = 0.0;
                                             try
                                             {
-                                                if (xmlNodeValidaNFSe7.Count > 0)
+                                                if (nosValores.Count > 0)
                                                 {
-                                                    foreach (XmlNode xmlNode2 in xmlNodeValidaNFSe7)
+                                                    foreach (XmlNode xmlNode2 in nosValores)
                                                     {
                                                         if (string.IsNullOrEmpty(xmlNode2["OutrasRetencoes"].InnerText))
                                                         {
@@ -1075,8 +1075,8 @@ namespace nota
                                                         }
                                                         else
                                                         {
-                                                            num9 = Convert.ToDouble(xmlNode["OutrasRetencoes"].InnerText.Replace(".", ","));
-                                                            this.txtOutrasRetencoes.Text = num9.ToString("n2");
+                                                            outrasRetencoes = Convert.ToDouble(xmlNode["OutrasRetencoes"].InnerText.Replace(".", ","));
+                                                            this.txtOutrasRetencoes.Text = outrasRetencoes.ToString("n2");
                                                         }
                                                     }
                                                 }
@@ -1088,12 +1088,12 @@ namespace nota
                                             catch
                                             {
                                             }
-                                            double num10 = 0.0;
+                                            double descontoIncondicionado = 0.0;
                                             try
                                             {
-                                                if (xmlNodeValidaNFSe7.Count > 0)
+                                                if (nosValores.Count > 0)
                                                 {
-                                                    foreach (XmlNode xmlNode2 in xmlNodeValidaNFSe7)
+                                                    foreach (XmlNode xmlNode2 in nosValores)
                                                     {
                                                         if (string.IsNullOrEmpty(xmlNode2["DescontoIncondicionado"].InnerText))
                                                         {
@@ -1101,8 +1101,8 @@ namespace nota
                                                         }
                                                         else
                                                         {
-                                                            num10 = Convert.ToDouble(xmlNode["DescontoIncondicionado"].InnerText.Replace(".", ","));
-                                                            this.txtDescIncondicionado.Text = num10.ToString("n2");
+                                                            descontoIncondicionado = Convert.ToDouble(xmlNode["DescontoIncondicionado"].InnerText.Replace(".", ","));
+                                                            this.txtDescIncondicionado.Text = descontoIncondicionado.ToString("n2");
                                                         }
                                                     }
                                                 }
@@ -1114,12 +1114,12 @@ namespace nota
                                             catch
                                             {
                                             }
-                                            double num11 = 0.0;
+                                            double descontoCondicionado = 0.0;
                                             try
                                             {
-                                                if (xmlNodeValidaNFSe7.Count > 0)
+                                                if (nosValores.Count > 0)
                                                 {
-                                                    foreach (XmlNode xmlNode2 in xmlNodeValidaNFSe7)
+                                                    foreach (XmlNode xmlNode2 in nosValores)
                                                     {
                                                         if (string.IsNullOrEmpty(xmlNode2["DescontoCondicionado"].InnerText))
                                                         {
@@ -1127,8 +1127,8 @@ namespace nota
                                                         }
                                                         else
                                                         {
-                                                            num11 = Convert.ToDouble(xmlNode["DescontoCondicionado"].InnerText.Replace(".", ","));
-                                                            this.txtDescCondicionado.Text = num11.ToString("n2");
+                                                            descontoCondicionado = Convert.ToDouble(xmlNode["DescontoCondicionado"].InnerText.Replace(".", ","));
+                                                            this.txtDescCondicionado.Text = descontoCondicionado.ToString("n2");
                                                         }
                                                     }
                                                 }
@@ -1144,14 +1144,14 @@ namespace nota
                                             // only applies when a ValorIssRetido element exists
                                             // somewhere in the document; otherwise it starts as
                                             // "0,00".
-                                            double num12 = 0.0;
+                                            double valorIssRetido = 0.0;
                                             try
                                             {
-                                                if (xmlNodeValidaNFSe6.Count > 0)
+                                                if (nosServico.Count > 0)
                                                 {
-                                                    foreach (XmlNode xmlNode2 in xmlNodeValidaNFSe6)
+                                                    foreach (XmlNode xmlNode2 in nosServico)
                                                     {
-                                                        if (xmlNodeValidaNFSe9.Count > 0)
+                                                        if (nosValorIssRetido.Count > 0)
                                                         {
                                                             if (string.IsNullOrEmpty(xmlNode2["ValorIssRetido"].InnerText))
                                                             {
@@ -1159,47 +1159,47 @@ namespace nota
                                                             }
                                                             else
                                                             {
-                                                                num12 = Convert.ToDouble(xmlNode2["ValorIssRetido"].InnerText.Replace(".", ","));
-                                                                this.txtValorISSRetido.Text = num12.ToString("n2");
+                                                                valorIssRetido = Convert.ToDouble(xmlNode2["ValorIssRetido"].InnerText.Replace(".", ","));
+                                                                this.txtValorISSRetido.Text = valorIssRetido.ToString("n2");
                                                             }
                                                         }
                                                         else
                                                         {
                                                             this.txtValorISSRetido.Text = "0,00";
                                                         }
-                                                        // str7 has no try of its own. A missing IssRetido
+                                                        // issRetido has no try of its own. A missing IssRetido
                                                         // throws into the surrounding catch, which skips the
                                                         // combo selection.
-                                                        string str7 = " ";
-                                                        str7 = Convert.ToString(xmlNode2["IssRetido"].InnerText);
+                                                        string issRetido = " ";
+                                                        issRetido = Convert.ToString(xmlNode2["IssRetido"].InnerText);
                                                         // When ISS is retained but no retained value is
-                                                        // given, ValorIss (num3) is used instead. For
+                                                        // given, ValorIss (valorIss) is used instead. For
                                                         // example, ValorIss "75.00" with an empty
-                                                        // ValorIssRetido shows "75,00". If num3 is 0 or was
+                                                        // ValorIssRetido shows "75,00". If valorIss is 0 or was
                                                         // not parsed, "0,00" is shown.
-                                                        if (str7 == "1" && this.txtValorISSRetido.Text == "0,00")
+                                                        if (issRetido == "1" && this.txtValorISSRetido.Text == "0,00")
                                                         {
                                                             this.combISSRetido.SelectedIndex = 0;
-                                                            if (num3 > 0.0)
-                                                                this.txtValorISSRetido.Text = num3.ToString("n2");
+                                                            if (valorIss > 0.0)
+                                                                this.txtValorISSRetido.Text = valorIss.ToString("n2");
                                                             else
                                                                 this.txtValorISSRetido.Text = "0,00";
                                                         }
-                                                        else if (str7 == "1" && this.txtValorISSRetido.Text != "0,00")
+                                                        else if (issRetido == "1" && this.txtValorISSRetido.Text != "0,00")
                                                         {
                                                             this.combISSRetido.SelectedIndex = 0;
-                                                            this.txtValorISSRetido.Text = num12.ToString("n2");
+                                                            this.txtValorISSRetido.Text = valorIssRetido.ToString("n2");
                                                         }
-                                                        else if (str7 == "2" && this.txtValorISSRetido.Text != "0,00")
+                                                        else if (issRetido == "2" && this.txtValorISSRetido.Text != "0,00")
                                                         {
                                                             this.combISSRetido.SelectedIndex = 1;
-                                                            this.txtValorISSRetido.Text = num12.ToString("n2");
+                                                            this.txtValorISSRetido.Text = valorIssRetido.ToString("n2");
                                                         }
-                                                        else if (str7 == "2" && this.txtValorISSRetido.Text == "0,00")
+                                                        else if (issRetido == "2" && this.txtValorISSRetido.Text == "0,00")
                                                         {
                                                             this.combISSRetido.SelectedIndex = 1;
-                                                            if (num3 > 0.0)
-                                                                this.txtValorISSRetido.Text = num3.ToString("n2");
+                                                            if (valorIss > 0.0)
+                                                                this.txtValorISSRetido.Text = valorIss.ToString("n2");
                                                             else
                                                                 this.txtValorISSRetido.Text = "0,00";
                                                         }
