@@ -240,10 +240,10 @@ namespace nota
     {
       // The service code is the text before the first '-'. Text without a '-' makes IndexOf return
       // -1, and Substring then throws.
-      string str = this.combo_servico_municipio.Text.Substring(0, this.combo_servico_municipio.Text.IndexOf('-'));
+      string codigoServico = this.combo_servico_municipio.Text.Substring(0, this.combo_servico_municipio.Text.IndexOf('-'));
       // Any listed row for this code means the code is shared by several activities, so the user
       // must pick one.
-      DataRow[] dataRowArray = this.dtServicoRepetido.Select("codigo = '" + str.Replace("'", "''") + "'");
+      DataRow[] dataRowArray = this.dtServicoRepetido.Select("codigo = '" + codigoServico.Replace("'", "''") + "'");
       if (dataRowArray.Length != 0)
       {
         // The first listed activity is preselected, and it becomes the municipal taxation code

@@ -520,8 +520,8 @@ namespace nota
             re_05_00 = (Re_05_00)grd.Parent;
             try
             {
-                string str = "codigo='" + grd.Rows[grd.CurrentRow.Index].Cells[0].Value.ToString() + "'";
-                DataRow[] drEstoque = re_05_00.dtEstoque.Select(str);
+                string filtroCodigo = "codigo='" + grd.Rows[grd.CurrentRow.Index].Cells[0].Value.ToString() + "'";
+                DataRow[] drEstoque = re_05_00.dtEstoque.Select(filtroCodigo);
                 DataRow[] drUnidade = re_05_00.dtUnidade.Select("record_id='" + drEstoque[0]["unidade"].ToString() + "'");
                 // Only stock items of tipo 3 (services) are accepted. The catch below
                 // reports any failure, such as a code without a unit, without a sale price,

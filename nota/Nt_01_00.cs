@@ -193,11 +193,11 @@ namespace nota
 
             grid31.EndEdit();
             mensagensBindingSource.EndEdit();
-            List<string> str = new List<string>();
-            str.AddRange( sqlPadrao_.UpdateMensagens(dts3.mensagens));
+            List<string> comandosUpdate = new List<string>();
+            comandosUpdate.AddRange( sqlPadrao_.UpdateMensagens(dts3.mensagens));
             // A result above zero is taken as success and closes the form; zero or less keeps the
             // form open with the edits still in memory.
-            if (sql_.RetornaUpdate(str) > 0)
+            if (sql_.RetornaUpdate(comandosUpdate) > 0)
             {
                 MessageBox.Show("Dados salvos com sucesso !!!");
                 Close();

@@ -174,7 +174,7 @@ namespace nota
                 // Merge appends, so the old rows have to go first or each search would pile onto
                 // the last one.
                 this.dtNotas.Rows.Clear();
-                string str = "";
+                string filtro = "";
                 if (this.rbPeriodo.Checked)
                 {
                     if (this.dtFim.Value.Date < this.dtInicio.Value.Date)
@@ -184,7 +184,7 @@ namespace nota
                     // Adding a day and taking off a second stretches the end to the last second of
                     // the chosen day, so times on that day still match; 05/03 to 05/03 gives 05/03
                     // 00:00:00 up to 05/03 23:59:59.
-                    str = " AND n.data_emissao between '" + this.dtInicio.Value.Date.ToString() + "' AND '" + this.dtFim.Value.Date.AddDays(1.0).AddSeconds(-1.0).ToString() + "'";
+                    filtro = " AND n.data_emissao between '" + this.dtInicio.Value.Date.ToString() + "' AND '" + this.dtFim.Value.Date.AddDays(1.0).AddSeconds(-1.0).ToString() + "'";
                 }
                 else if (this.rbNotas.Checked)
                 {
@@ -195,7 +195,7 @@ namespace nota
                     {
                         throw new Exception("Digite o número da nota de venda!");
                     }
-                    str = " AND n.numero = " + numero.ToString();
+                    filtro = " AND n.numero = " + numero.ToString();
                 }
                 else if (this.rbCliente.Checked)
                 {
@@ -206,7 +206,7 @@ namespace nota
                     {
                         throw new Exception("Escolha um cliente!");
                     }
-                    str = " AND n.cliente_id =" + this.txtCgcCic.Tag.ToString();
+                    filtro = " AND n.cliente_id =" + this.txtCgcCic.Tag.ToString();
                 }
                 else if (this.rbPedProrr.Checked)
                 {
@@ -215,33 +215,33 @@ namespace nota
                         throw new Exception("Digite o número do pedido de prorrogação!");
                     }
                     // The request number is matched as text, with single quotes doubled.
-                    str = " AND n.nota = '" + this.txtNota.Text.Trim().Replace("'", "''") + "'";
+                    filtro = " AND n.nota = '" + this.txtNota.Text.Trim().Replace("'", "''") + "'";
                 }
-                string str5 = "";
-                string str6 = "";
+                string filtroEvento = "";
+                string codigoSituacao = "";
                 if (this.cbSituacao.SelectedIndex > 1)
                 {
-                    str6 = this.cbSituacao.Text.Split(new char[] { '-' })[0];
+                    codigoSituacao = this.cbSituacao.Text.Split(new char[] { '-' })[0];
                 }
                 switch (this.cbSituacao.SelectedIndex)
                 {
                     case 1:
-                        str5 = " AND especie = '111500'";
+                        filtroEvento = " AND especie = '111500'";
                         break;
 
                     case 2:
-                        str5 = " AND especie = '111501'";
+                        filtroEvento = " AND especie = '111501'";
                         break;
 
                     case 3:
-                        str5 = " AND especie = '111502'";
+                        filtroEvento = " AND especie = '111502'";
                         break;
 
                     case 4:
-                        str5 = " AND especie = '111503'";
+                        filtroEvento = " AND especie = '111503'";
                         break;
                 }
-                string selectCommandText = "SELECT n.nota as pedido, n.numero as nota, n.data_emissao as emissao, d.nome as cliente, n.status, n.especie as evento, n.estornada, '' As situacao  FROM nota n, diversos d  WHERE n.cliente_id = d.record_id AND n.uso = 26 AND n.modelo_nota = 26 AND n.empresa_id = " + this.Empresa.ToString() + str + str5;
+                string selectCommandText = "SELECT n.nota as pedido, n.numero as nota, n.data_emissao as emissao, d.nome as cliente, n.status, n.especie as evento, n.estornada, '' As situacao  FROM nota n, diversos d  WHERE n.cliente_id = d.record_id AND n.uso = 26 AND n.modelo_nota = 26 AND n.empresa_id = " + this.Empresa.ToString() + filtro + filtroEvento;
                 // MissingSchemaAction.Add brings in status and estornada, which the designer table
                 // lacks; the state loop below reads them, so they must stay in the SELECT.
                 this.dtNotas.Merge(this.ConsultaSQl.RetornaDataSet(selectCommandText).Tables[0], true, MissingSchemaAction.Add);

@@ -66,7 +66,7 @@ namespace nota
                 // Rows are cleared before validation, so a rejected search leaves the grid empty
                 // rather than showing the previous results.
                 this.dtNotas.Rows.Clear();
-                string str = "";
+                string filtro = "";
                 string sQL = "";
                 if (this.rbPeriodo.Checked)
                 {
@@ -77,7 +77,7 @@ namespace nota
                     // The end date is pushed to its last second so the inclusive BETWEEN covers
                     // the whole final day: an end of 10/03 becomes 10/03 23:59:59, and a one-day
                     // range from 10/03 to 10/03 still matches invoices issued that afternoon.
-                    str = " AND n.data_emissao between '" + this.dtInicio.Value.Date.ToString() + "' AND '" + this.dtFim.Value.Date.AddDays(1.0).AddSeconds(-1.0).ToString() + "'";
+                    filtro = " AND n.data_emissao between '" + this.dtInicio.Value.Date.ToString() + "' AND '" + this.dtFim.Value.Date.AddDays(1.0).AddSeconds(-1.0).ToString() + "'";
                 }
                 else if (this.rbNotas.Checked)
                 {
@@ -88,7 +88,7 @@ namespace nota
                     {
                         throw new Exception("Digite o número da nota!");
                     }
-                    str = " AND n.nota = " + numeroNota.ToString();
+                    filtro = " AND n.nota = " + numeroNota.ToString();
                 }
                 else if (this.rbCliente.Checked)
                 {
@@ -99,7 +99,7 @@ namespace nota
                     {
                         throw new Exception("Escolha um cliente!");
                     }
-                    str = " AND n.cliente_id =" + this.txtCgcCic.Tag.ToString();
+                    filtro = " AND n.cliente_id =" + this.txtCgcCic.Tag.ToString();
                 }
                 else if (this.rbChave.Checked)
                 {
@@ -109,12 +109,12 @@ namespace nota
                     {
                         throw new Exception("A chave de acesso deve ter 44 caracteres!");
                     }
-                    str = " AND n.nfe_chave_acesso = '" + this.txtChaveNota.Text.Trim().Replace("'", "''") + "'";
+                    filtro = " AND n.nfe_chave_acesso = '" + this.txtChaveNota.Text.Trim().Replace("'", "''") + "'";
                 }
                 // Every search mode shares these base filters and the current company, and the
                 // chosen mode's condition is appended at the end; only one mode's condition is
                 // ever added.
-                sQL = "SELECT n.nota, n.data_emissao as emissao, d.nome as cliente  FROM nota n, diversos d  WHERE n.cliente_id = d.record_id AND n.uso = 6 AND n.modelo_nota = 9 AND n.empresa_id = " + this.Empresa.ToString() + str;
+                sQL = "SELECT n.nota, n.data_emissao as emissao, d.nome as cliente  FROM nota n, diversos d  WHERE n.cliente_id = d.record_id AND n.uso = 6 AND n.modelo_nota = 9 AND n.empresa_id = " + this.Empresa.ToString() + filtro;
                 // The grid binds to dtNotas through bsNotas, so results are merged into that table
                 // instead of replacing it; the rows were cleared first, so each search shows only
                 // its own results.
