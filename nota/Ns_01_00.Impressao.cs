@@ -55,10 +55,10 @@ namespace nota
       // For the listed Empresa ids, the printed invoice's CFOP and nature of operation are
       // overwritten. This changes row 0 of dts3.nota in place, so the row must exist and the
       // change persists after printing.
-      if (((IEnumerable<int>) numArray).Contains<int>(this.Empresa))
+      if (numArray.Contains<int>(this.Empresa))
       {
-        this.dts3.nota.Rows[0]["cfop"] = (object) "0000";
-        this.dts3.nota.Rows[0]["natureza_operacao"] = (object) "FATURA DE LOCAÇÃO DE BENS MOVEIS";
+        this.dts3.nota.Rows[0]["cfop"] = "0000";
+        this.dts3.nota.Rows[0]["natureza_operacao"] = "FATURA DE LOCAÇÃO DE BENS MOVEIS";
       }
       parametroDataTable.Clear();
       // This loads only parameter item 48 for the current company. It is cleared and then merged
@@ -70,7 +70,7 @@ namespace nota
       {
         dataset.dts3.nota_itemRow row = notaItemDataTable.Newnota_itemRow();
         row.empresa_id = this.Empresa;
-        row.uso = (int) this.uso_master;
+        row.uso = this.uso_master;
         // Items are numbered from 1 in row order. Convert.ToInt16 throws once the count passes
         // 32767.
         row.item = System.Convert.ToInt16(index + 1);
@@ -117,7 +117,7 @@ namespace nota
         row.cofins = 0.0;
         row.imp_vii = 0.0;
         row.valor_ipi = 0.0;
-        row.modelo_nota = (int) this.uso_master;
+        row.modelo_nota = this.uso_master;
         row.valor_icms_st = 0.0;
         // The line total is quantity × unit price rounded to two decimals. For example, 2,5 ×
         // 3,333 = 8,3325, which becomes 8,33.
@@ -130,35 +130,35 @@ namespace nota
       ns_01_10.Database.Tables["empresa_parametro"].SetDataSource((DataTable) parametroDataTable);
       ns_01_10.Database.Tables["nota"].SetDataSource((DataTable) this.dts3.nota);
       ns_01_10.Database.Tables["nota_item"].SetDataSource((DataTable) notaItemDataTable);
-      ns_01_10.DataDefinition.ParameterFields["empresa"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros((object) Mestre.Ge_00_00.mestre.nome_empresa));
+      ns_01_10.DataDefinition.ParameterFields["empresa"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(Mestre.Ge_00_00.mestre.nome_empresa));
       // Every issuer field falls back to an empty string when TableDadosPrestador has no row, so
       // the report still opens without issuer data.
-      ns_01_10.DataDefinition.ParameterFields["cnpj_emitente"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosPrestador.Rows.Count > 0 ? (object) padrao.utilitarios.RetornaMascaraCPFCNPJ(this.TableDadosPrestador.Rows[0]["cgc_cic"].ToString()) : (object) ""));
-      ns_01_10.DataDefinition.ParameterFields["ie_emitente"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosPrestador.Rows.Count > 0 ? (object) this.TableDadosPrestador.Rows[0]["inscricao_estadual"].ToString() : (object) ""));
+      ns_01_10.DataDefinition.ParameterFields["cnpj_emitente"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosPrestador.Rows.Count > 0 ? padrao.utilitarios.RetornaMascaraCPFCNPJ(this.TableDadosPrestador.Rows[0]["cgc_cic"].ToString()) : ""));
+      ns_01_10.DataDefinition.ParameterFields["ie_emitente"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosPrestador.Rows.Count > 0 ? this.TableDadosPrestador.Rows[0]["inscricao_estadual"].ToString() : ""));
       // The issue date is the print moment, not a date stored on the invoice.
-      ns_01_10.DataDefinition.ParameterFields["emissao_documento"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros((object) DateTime.Now.ToString("dd/MM/yyyy")));
-      ns_01_10.DataDefinition.ParameterFields["rua_emitente"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosPrestador.Rows.Count > 0 ? (object) (this.TableDadosPrestador.Rows[0]["endereco"].ToString() + ", " + this.TableDadosPrestador.Rows[0]["numero_imovel"].ToString()) : (object) ""));
-      ns_01_10.DataDefinition.ParameterFields["bairro_emitente"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosPrestador.Rows.Count > 0 ? this.TableDadosPrestador.Rows[0]["bairro"] : (object) ""));
-      ns_01_10.DataDefinition.ParameterFields["cidade_emitente"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosPrestador.Rows.Count > 0 ? (object) (this.TableDadosPrestador.Rows[0]["cidade"].ToString() + " - " + this.TableDadosPrestador.Rows[0]["estado"]?.ToString()) : (object) ""));
-      ns_01_10.DataDefinition.ParameterFields["uf_emitente"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosPrestador.Rows.Count > 0 ? this.TableDadosPrestador.Rows[0]["estado"] : (object) ""));
-      ns_01_10.DataDefinition.ParameterFields["cep_emitente"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosPrestador.Rows.Count > 0 ? (object) padrao.utilitarios.RetornaMascaraCep(this.TableDadosPrestador.Rows[0]["cep"].ToString()) : (object) ""));
-      ns_01_10.DataDefinition.ParameterFields["fone_emitente"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosPrestador.Rows.Count > 0 ? this.TableDadosPrestador.Rows[0]["telefone"] : (object) ""));
-      ns_01_10.DataDefinition.ParameterFields["e-mail empresa"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosPrestador.Rows.Count > 0 ? this.TableDadosPrestador.Rows[0]["email"] : (object) ""));
+      ns_01_10.DataDefinition.ParameterFields["emissao_documento"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(DateTime.Now.ToString("dd/MM/yyyy")));
+      ns_01_10.DataDefinition.ParameterFields["rua_emitente"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosPrestador.Rows.Count > 0 ? (this.TableDadosPrestador.Rows[0]["endereco"].ToString() + ", " + this.TableDadosPrestador.Rows[0]["numero_imovel"].ToString()) : ""));
+      ns_01_10.DataDefinition.ParameterFields["bairro_emitente"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosPrestador.Rows.Count > 0 ? this.TableDadosPrestador.Rows[0]["bairro"] : ""));
+      ns_01_10.DataDefinition.ParameterFields["cidade_emitente"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosPrestador.Rows.Count > 0 ? (this.TableDadosPrestador.Rows[0]["cidade"].ToString() + " - " + this.TableDadosPrestador.Rows[0]["estado"]?.ToString()) : ""));
+      ns_01_10.DataDefinition.ParameterFields["uf_emitente"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosPrestador.Rows.Count > 0 ? this.TableDadosPrestador.Rows[0]["estado"] : ""));
+      ns_01_10.DataDefinition.ParameterFields["cep_emitente"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosPrestador.Rows.Count > 0 ? padrao.utilitarios.RetornaMascaraCep(this.TableDadosPrestador.Rows[0]["cep"].ToString()) : ""));
+      ns_01_10.DataDefinition.ParameterFields["fone_emitente"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosPrestador.Rows.Count > 0 ? this.TableDadosPrestador.Rows[0]["telefone"] : ""));
+      ns_01_10.DataDefinition.ParameterFields["e-mail empresa"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosPrestador.Rows.Count > 0 ? this.TableDadosPrestador.Rows[0]["email"] : ""));
       // Customer fields follow the same rule and are empty when TableDadosTomador has no row.
-      ns_01_10.DataDefinition.ParameterFields["empresa_destinatario"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosTomador.Rows.Count > 0 ? this.TableDadosTomador.Rows[0]["nome"] : (object) ""));
-      ns_01_10.DataDefinition.ParameterFields["cnpj_destinatario"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosTomador.Rows.Count > 0 ? (object) padrao.utilitarios.RetornaMascaraCPFCNPJ(this.TableDadosTomador.Rows[0]["cgc_cic"].ToString()) : (object) ""));
-      ns_01_10.DataDefinition.ParameterFields["ie_destinatario"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosTomador.Rows.Count > 0 ? (object) this.TableDadosTomador.Rows[0]["inscricao_estadual"].ToString() : (object) ""));
-      ns_01_10.DataDefinition.ParameterFields["rua_destinatario"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosTomador.Rows.Count > 0 ? (object) (this.TableDadosTomador.Rows[0]["endereco"].ToString() + ", " + this.TableDadosTomador.Rows[0]["numero_imovel"].ToString()) : (object) ""));
-      ns_01_10.DataDefinition.ParameterFields["bairro_destinatario"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosTomador.Rows.Count > 0 ? this.TableDadosTomador.Rows[0]["bairro"] : (object) ""));
-      ns_01_10.DataDefinition.ParameterFields["cidade_destinatario"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosTomador.Rows.Count > 0 ? this.TableDadosTomador.Rows[0]["cidade"] : (object) ""));
-      ns_01_10.DataDefinition.ParameterFields["estado_destinatario"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosTomador.Rows.Count > 0 ? this.TableDadosTomador.Rows[0]["estado"] : (object) ""));
-      ns_01_10.DataDefinition.ParameterFields["cep_destinatario"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosTomador.Rows.Count > 0 ? (object) padrao.utilitarios.RetornaMascaraCep(this.TableDadosTomador.Rows[0]["cep"].ToString()) : (object) ""));
-      ns_01_10.DataDefinition.ParameterFields["fone_destinatario"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosTomador.Rows.Count > 0 ? this.TableDadosTomador.Rows[0]["telefone"] : (object) ""));
+      ns_01_10.DataDefinition.ParameterFields["empresa_destinatario"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosTomador.Rows.Count > 0 ? this.TableDadosTomador.Rows[0]["nome"] : ""));
+      ns_01_10.DataDefinition.ParameterFields["cnpj_destinatario"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosTomador.Rows.Count > 0 ? padrao.utilitarios.RetornaMascaraCPFCNPJ(this.TableDadosTomador.Rows[0]["cgc_cic"].ToString()) : ""));
+      ns_01_10.DataDefinition.ParameterFields["ie_destinatario"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosTomador.Rows.Count > 0 ? this.TableDadosTomador.Rows[0]["inscricao_estadual"].ToString() : ""));
+      ns_01_10.DataDefinition.ParameterFields["rua_destinatario"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosTomador.Rows.Count > 0 ? (this.TableDadosTomador.Rows[0]["endereco"].ToString() + ", " + this.TableDadosTomador.Rows[0]["numero_imovel"].ToString()) : ""));
+      ns_01_10.DataDefinition.ParameterFields["bairro_destinatario"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosTomador.Rows.Count > 0 ? this.TableDadosTomador.Rows[0]["bairro"] : ""));
+      ns_01_10.DataDefinition.ParameterFields["cidade_destinatario"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosTomador.Rows.Count > 0 ? this.TableDadosTomador.Rows[0]["cidade"] : ""));
+      ns_01_10.DataDefinition.ParameterFields["estado_destinatario"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosTomador.Rows.Count > 0 ? this.TableDadosTomador.Rows[0]["estado"] : ""));
+      ns_01_10.DataDefinition.ParameterFields["cep_destinatario"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosTomador.Rows.Count > 0 ? padrao.utilitarios.RetornaMascaraCep(this.TableDadosTomador.Rows[0]["cep"].ToString()) : ""));
+      ns_01_10.DataDefinition.ParameterFields["fone_destinatario"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.TableDadosTomador.Rows.Count > 0 ? this.TableDadosTomador.Rows[0]["telefone"] : ""));
       // Setting the seller parameter is wrapped in a try block. If the report has no such
       // parameter, printing carries on.
       try
       {
-        ns_01_10.DataDefinition.ParameterFields["vendedor"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros((object) ""));
+        ns_01_10.DataDefinition.ParameterFields["vendedor"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(""));
       }
       catch
       {
@@ -170,26 +170,26 @@ namespace nota
       {
         try
         {
-          ns_01_10.DataDefinition.ParameterFields["duplicata_vencimento1"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 0 ? (object) System.Convert.ToDateTime(this.dts1.caixa_movimento.Rows[0]["vencimento"]).ToString("dd/MM/yyyy") : (object) ""));
-          ns_01_10.DataDefinition.ParameterFields["duplicata_valor1"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 0 ? (object) System.Convert.ToDecimal(this.dts1.caixa_movimento.Rows[0]["valor"]).ToString("n2") : (object) ""));
-          ns_01_10.DataDefinition.ParameterFields["duplicata_vencimento2"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 1 ? (object) System.Convert.ToDateTime(this.dts1.caixa_movimento.Rows[1]["vencimento"]).ToString("dd/MM/yyyy") : (object) ""));
-          ns_01_10.DataDefinition.ParameterFields["duplicata_valor2"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 1 ? (object) System.Convert.ToDecimal(this.dts1.caixa_movimento.Rows[1]["valor"]).ToString("n2") : (object) ""));
-          ns_01_10.DataDefinition.ParameterFields["duplicata_vencimento3"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 2 ? (object) System.Convert.ToDateTime(this.dts1.caixa_movimento.Rows[2]["vencimento"]).ToString("dd/MM/yyyy") : (object) ""));
-          ns_01_10.DataDefinition.ParameterFields["duplicata_valor3"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 2 ? (object) System.Convert.ToDecimal(this.dts1.caixa_movimento.Rows[2]["valor"]).ToString("n2") : (object) ""));
-          ns_01_10.DataDefinition.ParameterFields["duplicata_vencimento4"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 3 ? (object) System.Convert.ToDateTime(this.dts1.caixa_movimento.Rows[3]["vencimento"]).ToString("dd/MM/yyyy") : (object) ""));
-          ns_01_10.DataDefinition.ParameterFields["duplicata_valor4"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 3 ? (object) System.Convert.ToDecimal(this.dts1.caixa_movimento.Rows[3]["valor"]).ToString("n2") : (object) ""));
-          ns_01_10.DataDefinition.ParameterFields["duplicata_vencimento5"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 4 ? (object) System.Convert.ToDateTime(this.dts1.caixa_movimento.Rows[4]["vencimento"]).ToString("dd/MM/yyyy") : (object) ""));
-          ns_01_10.DataDefinition.ParameterFields["duplicata_valor5"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 4 ? (object) System.Convert.ToDecimal(this.dts1.caixa_movimento.Rows[4]["valor"]).ToString("n2") : (object) ""));
-          ns_01_10.DataDefinition.ParameterFields["duplicata_vencimento6"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 5 ? (object) System.Convert.ToDateTime(this.dts1.caixa_movimento.Rows[5]["vencimento"]).ToString("dd/MM/yyyy") : (object) ""));
-          ns_01_10.DataDefinition.ParameterFields["duplicata_valor6"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 5 ? (object) System.Convert.ToDecimal(this.dts1.caixa_movimento.Rows[5]["valor"]).ToString("n2") : (object) ""));
-          ns_01_10.DataDefinition.ParameterFields["duplicata_vencimento7"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 6 ? (object) System.Convert.ToDateTime(this.dts1.caixa_movimento.Rows[6]["vencimento"]).ToString("dd/MM/yyyy") : (object) ""));
-          ns_01_10.DataDefinition.ParameterFields["duplicata_valor7"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 6 ? (object) System.Convert.ToDecimal(this.dts1.caixa_movimento.Rows[6]["valor"]).ToString("n2") : (object) ""));
-          ns_01_10.DataDefinition.ParameterFields["duplicata_vencimento8"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 7 ? (object) System.Convert.ToDateTime(this.dts1.caixa_movimento.Rows[7]["vencimento"]).ToString("dd/MM/yyyy") : (object) ""));
-          ns_01_10.DataDefinition.ParameterFields["duplicata_valor8"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 7 ? (object) System.Convert.ToDecimal(this.dts1.caixa_movimento.Rows[7]["valor"]).ToString("n2") : (object) ""));
-          ns_01_10.DataDefinition.ParameterFields["duplicata_vencimento9"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 8 ? (object) System.Convert.ToDateTime(this.dts1.caixa_movimento.Rows[8]["vencimento"]).ToString("dd/MM/yyyy") : (object) ""));
-          ns_01_10.DataDefinition.ParameterFields["duplicata_valor9"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 8 ? (object) System.Convert.ToDecimal(this.dts1.caixa_movimento.Rows[8]["valor"]).ToString("n2") : (object) ""));
-          ns_01_10.DataDefinition.ParameterFields["duplicata_vencimento10"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 9 ? (object) System.Convert.ToDateTime(this.dts1.caixa_movimento.Rows[9]["vencimento"]).ToString("dd/MM/yyyy") : (object) ""));
-          ns_01_10.DataDefinition.ParameterFields["duplicata_valor10"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 9 ? (object) System.Convert.ToDecimal(this.dts1.caixa_movimento.Rows[9]["valor"]).ToString("n2") : (object) ""));
+          ns_01_10.DataDefinition.ParameterFields["duplicata_vencimento1"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 0 ? System.Convert.ToDateTime(this.dts1.caixa_movimento.Rows[0]["vencimento"]).ToString("dd/MM/yyyy") : ""));
+          ns_01_10.DataDefinition.ParameterFields["duplicata_valor1"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 0 ? System.Convert.ToDecimal(this.dts1.caixa_movimento.Rows[0]["valor"]).ToString("n2") : ""));
+          ns_01_10.DataDefinition.ParameterFields["duplicata_vencimento2"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 1 ? System.Convert.ToDateTime(this.dts1.caixa_movimento.Rows[1]["vencimento"]).ToString("dd/MM/yyyy") : ""));
+          ns_01_10.DataDefinition.ParameterFields["duplicata_valor2"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 1 ? System.Convert.ToDecimal(this.dts1.caixa_movimento.Rows[1]["valor"]).ToString("n2") : ""));
+          ns_01_10.DataDefinition.ParameterFields["duplicata_vencimento3"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 2 ? System.Convert.ToDateTime(this.dts1.caixa_movimento.Rows[2]["vencimento"]).ToString("dd/MM/yyyy") : ""));
+          ns_01_10.DataDefinition.ParameterFields["duplicata_valor3"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 2 ? System.Convert.ToDecimal(this.dts1.caixa_movimento.Rows[2]["valor"]).ToString("n2") : ""));
+          ns_01_10.DataDefinition.ParameterFields["duplicata_vencimento4"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 3 ? System.Convert.ToDateTime(this.dts1.caixa_movimento.Rows[3]["vencimento"]).ToString("dd/MM/yyyy") : ""));
+          ns_01_10.DataDefinition.ParameterFields["duplicata_valor4"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 3 ? System.Convert.ToDecimal(this.dts1.caixa_movimento.Rows[3]["valor"]).ToString("n2") : ""));
+          ns_01_10.DataDefinition.ParameterFields["duplicata_vencimento5"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 4 ? System.Convert.ToDateTime(this.dts1.caixa_movimento.Rows[4]["vencimento"]).ToString("dd/MM/yyyy") : ""));
+          ns_01_10.DataDefinition.ParameterFields["duplicata_valor5"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 4 ? System.Convert.ToDecimal(this.dts1.caixa_movimento.Rows[4]["valor"]).ToString("n2") : ""));
+          ns_01_10.DataDefinition.ParameterFields["duplicata_vencimento6"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 5 ? System.Convert.ToDateTime(this.dts1.caixa_movimento.Rows[5]["vencimento"]).ToString("dd/MM/yyyy") : ""));
+          ns_01_10.DataDefinition.ParameterFields["duplicata_valor6"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 5 ? System.Convert.ToDecimal(this.dts1.caixa_movimento.Rows[5]["valor"]).ToString("n2") : ""));
+          ns_01_10.DataDefinition.ParameterFields["duplicata_vencimento7"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 6 ? System.Convert.ToDateTime(this.dts1.caixa_movimento.Rows[6]["vencimento"]).ToString("dd/MM/yyyy") : ""));
+          ns_01_10.DataDefinition.ParameterFields["duplicata_valor7"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 6 ? System.Convert.ToDecimal(this.dts1.caixa_movimento.Rows[6]["valor"]).ToString("n2") : ""));
+          ns_01_10.DataDefinition.ParameterFields["duplicata_vencimento8"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 7 ? System.Convert.ToDateTime(this.dts1.caixa_movimento.Rows[7]["vencimento"]).ToString("dd/MM/yyyy") : ""));
+          ns_01_10.DataDefinition.ParameterFields["duplicata_valor8"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 7 ? System.Convert.ToDecimal(this.dts1.caixa_movimento.Rows[7]["valor"]).ToString("n2") : ""));
+          ns_01_10.DataDefinition.ParameterFields["duplicata_vencimento9"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 8 ? System.Convert.ToDateTime(this.dts1.caixa_movimento.Rows[8]["vencimento"]).ToString("dd/MM/yyyy") : ""));
+          ns_01_10.DataDefinition.ParameterFields["duplicata_valor9"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 8 ? System.Convert.ToDecimal(this.dts1.caixa_movimento.Rows[8]["valor"]).ToString("n2") : ""));
+          ns_01_10.DataDefinition.ParameterFields["duplicata_vencimento10"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 9 ? System.Convert.ToDateTime(this.dts1.caixa_movimento.Rows[9]["vencimento"]).ToString("dd/MM/yyyy") : ""));
+          ns_01_10.DataDefinition.ParameterFields["duplicata_valor10"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.dts1.caixa_movimento.Rows.Count > 9 ? System.Convert.ToDecimal(this.dts1.caixa_movimento.Rows[9]["valor"]).ToString("n2") : ""));
         }
         catch
         {
@@ -199,13 +199,13 @@ namespace nota
       ns_01_10.DataDefinition.ParameterFields["contrato"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(financeiro.Ge_23_23.ge_23_00.dts4.pedido.Rows[0]["pedido_original"]));
       // The receipt sentence uses the logged-in company name and ends with the fixed "FATURA DE
       // BENS" wording.
-      ns_01_10.DataDefinition.ParameterFields["recebimento"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros((object) ("Recebi(emos) de " + Mestre.Ge_00_00.mestre.nome_empresa + " a locação de bens constantes da FATURA DE BENS.")));
-      ns_01_10.DataDefinition.ParameterFields["info_complementares"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros((object) this.informacoes_complementares.ToString()));
-      ns_01_10.DataDefinition.ParameterFields["valor_total"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros((object) this.txt_valor_liquido.Text));
-      ns_01_10.DataDefinition.ParameterFields["fatura_bens"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros((object) this.fatura_bens));
+      ns_01_10.DataDefinition.ParameterFields["recebimento"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(("Recebi(emos) de " + Mestre.Ge_00_00.mestre.nome_empresa + " a locação de bens constantes da FATURA DE BENS.")));
+      ns_01_10.DataDefinition.ParameterFields["info_complementares"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.informacoes_complementares.ToString()));
+      ns_01_10.DataDefinition.ParameterFields["valor_total"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.txt_valor_liquido.Text));
+      ns_01_10.DataDefinition.ParameterFields["fatura_bens"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(this.fatura_bens));
       // The seller block is always hidden on this report.
-      ns_01_10.DataDefinition.ParameterFields["mostra_vendedor"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros((object) false));
-      Mestre.classes.relatorios_crystal.AbreTela((object) ns_01_10);
+      ns_01_10.DataDefinition.ParameterFields["mostra_vendedor"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(false));
+      Mestre.classes.relatorios_crystal.AbreTela(ns_01_10);
     }
 
     private System.Data.DataTable PegaInformacoesClienteEmpresa(int[] ids)
@@ -231,8 +231,8 @@ namespace nota
       if (this.dtServicoRepetido.Select("atividade = '" + (atividade ?? "").Replace("'", "''") + "' and codigo = '" + (codigo ?? "").Replace("'", "''") + "'").Length != 0)
         return;
       DataRow row = this.dtServicoRepetido.NewRow();
-      row["codigo"] = (object) codigo;
-      row["atividade"] = (object) atividade;
+      row["codigo"] = codigo;
+      row["atividade"] = atividade;
       this.dtServicoRepetido.Rows.Add(row);
     }
 
