@@ -323,7 +323,7 @@ namespace nota
                         work = new string[] { vAFRMMDataGridViewTextBoxColumn.Name };
                         if (work.Contains(gridImportacao.Columns[gridImportacao.CurrentCell.ColumnIndex].Name))
                         {
-                            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != 8 && e.KeyChar != ',')
+                            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back && e.KeyChar != ',')
                             {
                                 e.Handled = true;
                             }
@@ -342,7 +342,7 @@ namespace nota
                         work = new string[] { nDIDataGridViewTextBoxColumn.Name, cNPJDataGridViewTextBoxColumn2.Name };
                         if (work.Contains(gridImportacao.Columns[gridImportacao.CurrentCell.ColumnIndex].Name))
                         {
-                            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != 8)
+                            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back)
                             {
                                 e.Handled = true;
                             }
@@ -351,7 +351,7 @@ namespace nota
                         work = new string[] { dDIDataGridViewTextBoxColumn.Name, dDesembDataGridViewTextBoxColumn.Name };
                         if (work.Contains(gridImportacao.Columns[gridImportacao.CurrentCell.ColumnIndex].Name))
                         {
-                            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != 8 && e.KeyChar != '/')
+                            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back && e.KeyChar != '/')
                             {
                                 e.Handled = true;
                             }
@@ -373,7 +373,7 @@ namespace nota
                         {
                             // Besides digits and backspace, these three columns accept only the
                             // letter 'C'.
-                            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != 8 && e.KeyChar != 'C')
+                            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back && e.KeyChar != 'C')
                             {
                                 e.Handled = true;
                             }
@@ -382,7 +382,7 @@ namespace nota
                         work = new string[] { qExportDataGridViewTextBoxColumn.Name };
                         if (work.Contains(gridExportacao.Columns[gridExportacao.CurrentCell.ColumnIndex].Name))
                         {
-                            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != 8 && e.KeyChar != ',')
+                            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back && e.KeyChar != ',')
                             {
                                 e.Handled = true;
                             }

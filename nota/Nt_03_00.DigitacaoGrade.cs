@@ -28,10 +28,10 @@ namespace nota
                         string[] grids = { cnpjDataGridViewTextBoxColumn.Name };
                         if (grids.Contains(gridCNPJAut.Columns[gridCNPJAut.CurrentCell.ColumnIndex].Name))
                         {
-                            // (char)8 is Backspace and must stay allowed, or the user could not
+                            // Backspace, (char)Keys.Back, must stay allowed, or the user could not
                             // delete characters. The comma is also allowed. Char.IsNumber accepts
                             // any Unicode numeric character, not only 0-9.
-                            if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)8).ToString())
+                            if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)Keys.Back).ToString())
                                 & (e.KeyChar.ToString() != ","))
                             {
                                 e.Handled = true;
@@ -51,7 +51,7 @@ namespace nota
                         string[] grids = { dataGridViewTextBoxColumn1.Name, percentual.Name};
                         if (grids.Contains(gridCFOPPerm.Columns[gridCFOPPerm.CurrentCell.ColumnIndex].Name))
                         {
-                            if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)8).ToString())
+                            if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)Keys.Back).ToString())
                                 & (e.KeyChar.ToString() != ","))
                             {
                                 e.Handled = true;
@@ -75,7 +75,7 @@ namespace nota
                                            , redbaseicmsvendaDataGridViewTextBoxColumn.Name};
                         if (grids.Contains(gridSubstTrib.Columns[gridSubstTrib.CurrentCell.ColumnIndex].Name))
                         {
-                            if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)8).ToString())
+                            if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)Keys.Back).ToString())
                                 & (e.KeyChar.ToString() != ","))
                             {
                                 e.Handled = true;
@@ -102,7 +102,7 @@ namespace nota
                         grids = new string[] { "nCMDataGridViewTextBoxColumn2", cFOPDataGridViewTextBoxColumn3.Name };
                         if (grids.Contains(gridSubstTrib.Columns[gridSubstTrib.CurrentCell.ColumnIndex].Name))
                         {
-                            if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)8).ToString())
+                            if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)Keys.Back).ToString())
                                 & (e.KeyChar.ToString() != ","))
                             {
                                 e.Handled = true;
@@ -125,7 +125,7 @@ namespace nota
                         {
                             // Only digits and Backspace are accepted; the comma is rejected in
                             // this column.
-                            if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)8).ToString()))
+                            if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)Keys.Back).ToString()))
                             {
                                 e.Handled = true;
                             }
@@ -142,7 +142,7 @@ namespace nota
                             // Here "-" is part of the allowed set, so one test covers digits,
                             // Backspace, comma and minus. No single-comma check is made for this
                             // column.
-                            if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)8).ToString())
+                            if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)Keys.Back).ToString())
                                 & (e.KeyChar.ToString() != ",") & (e.KeyChar.ToString() != "-"))
                                 e.Handled = true;
                         }
@@ -151,7 +151,7 @@ namespace nota
                         {
                             // Code columns in this grid allow only digits and Backspace; the comma
                             // is rejected.
-                            if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)8).ToString()))
+                            if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)Keys.Back).ToString()))
                                 e.Handled = true;
                         }
 
@@ -166,7 +166,7 @@ namespace nota
                         string[] grids = { cfopDataGridViewTextBoxColumn4.Name };
                         if (grids.Contains(gridCFOPICMS.Columns[gridCFOPICMS.CurrentCell.ColumnIndex].Name))
                         {
-                            if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)8).ToString())
+                            if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)Keys.Back).ToString())
                                 & (e.KeyChar.ToString() != ","))
                             {
                                 e.Handled = true;
@@ -188,7 +188,7 @@ namespace nota
                             string[] grids = { cfoDataGridViewTextBoxColumn.Name, ncmDataGridViewTextBoxColumn4.Name };
                             if (grids.Contains(gridICMSporCFO.Columns[gridICMSporCFO.CurrentCell.ColumnIndex].Name))
                             {
-                                if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)8).ToString()))
+                                if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)Keys.Back).ToString()))
                                 {
                                     e.Handled = true;
                                 }
@@ -197,7 +197,7 @@ namespace nota
 
                             if (grids.Contains(gridICMSporCFO.Columns[gridICMSporCFO.CurrentCell.ColumnIndex].Name))
                             {
-                                if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)8).ToString())
+                                if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)Keys.Back).ToString())
                                     & (e.KeyChar.ToString() != ",") & (e.KeyChar.ToString() != "-"))
                                 {
                                     e.Handled = true;
@@ -224,7 +224,7 @@ namespace nota
                         string[] grids = { percpisDataGridViewTextBoxColumn.Name, perccofinsDataGridViewTextBoxColumn.Name };
                         if (grids.Contains(gridCSTs.Columns[gridCSTs.CurrentCell.ColumnIndex].Name))
                         {
-                            if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)8).ToString())
+                            if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)Keys.Back).ToString())
                                 & (e.KeyChar.ToString() != ","))
                             {
                                 e.Handled = true;
@@ -245,7 +245,7 @@ namespace nota
                         grids = new string[] { cFOPDataGridViewTextBoxColumn2.Name, nCMDataGridViewTextBoxColumn1.Name };
                         if (grids.Contains(gridCSTs.Columns[gridCSTs.CurrentCell.ColumnIndex].Name))
                         {
-                            if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)8).ToString())
+                            if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)Keys.Back).ToString())
                                 & (e.KeyChar.ToString() != ","))
                             {
                                 e.Handled = true;
@@ -262,7 +262,7 @@ namespace nota
                         string[] grids = { cFOPDataGridViewTextBoxColumn.Name, nCMDataGridViewTextBoxColumn.Name };
                         if (grids.Contains(gridMsgCFOP.Columns[gridMsgCFOP.CurrentCell.ColumnIndex].Name))
                         {
-                            if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)8).ToString())
+                            if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)Keys.Back).ToString())
                                 & (e.KeyChar.ToString() != ","))
                             {
                                 e.Handled = true;
@@ -279,7 +279,7 @@ namespace nota
                         string[] grids = {  cFOPDataGridViewTextBoxColumn1.Name  };
                         if (grids.Contains(gridCFOPFinanceiro.Columns[gridCFOPFinanceiro.CurrentCell.ColumnIndex].Name))
                         {
-                            if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)8).ToString())
+                            if (!Char.IsNumber(e.KeyChar) & (e.KeyChar.ToString() != ((char)Keys.Back).ToString())
                                 & (e.KeyChar.ToString() != ","))
                             {
                                 e.Handled = true;
@@ -299,7 +299,7 @@ namespace nota
                             // Uses short-circuit && where the other cases use the
                             // non-short-circuit &. Both give the same result here because the
                             // operands have no side effects.
-                            if (!Char.IsNumber(e.KeyChar) && (e.KeyChar.ToString() != ((char)8).ToString()))
+                            if (!Char.IsNumber(e.KeyChar) && (e.KeyChar.ToString() != ((char)Keys.Back).ToString()))
                             {
                                 e.Handled = true;
                             }
@@ -314,7 +314,7 @@ namespace nota
 
                         if (grids.Contains(gridCFOPsBloqueados.Columns[gridCFOPsBloqueados.CurrentCell.ColumnIndex].Name))
                         {
-                            if (!Char.IsNumber(e.KeyChar) && (e.KeyChar.ToString() != ((char)8).ToString()))
+                            if (!Char.IsNumber(e.KeyChar) && (e.KeyChar.ToString() != ((char)Keys.Back).ToString()))
                             {
                                 e.Handled = true;
                             }

@@ -33,7 +33,7 @@ namespace nota
                         {
                             // The non-short-circuit & evaluates every operand. Here that gives the
                             // same result as &&, because the operands are plain comparisons.
-                            if (!Char.IsNumber(e.KeyChar) & e.KeyChar != 8 & e.KeyChar != ',')
+                            if (!Char.IsNumber(e.KeyChar) & e.KeyChar != (char)Keys.Back & e.KeyChar != ',')
                             {
                                 e.Handled = true;
                             }
