@@ -646,14 +646,14 @@ namespace nota
 
                 List<String> sqls = new List<string>();
 
-                bool cp;
+                bool caixaLancado;
 
                 // For an order, a caixa flag already set means its cash movements were already
-                // posted: cp stays true and nothing is deleted.
+                // posted: caixaLancado stays true and nothing is deleted.
                 if (pedido_)
                 {
                     if ((bool)financeiro.Ge_23_23.ge_23_00.dts4.pedido.Rows[0]["caixa"])
-                        cp = true;
+                        caixaLancado = true;
                     else
                     {
                         if (gera_financeiro)
@@ -673,12 +673,12 @@ namespace nota
                         }
                         // The order is marked as posted to cash only if this invoice generates
                         // financial entries.
-                        cp = gera_financeiro;
+                        caixaLancado = gera_financeiro;
                     }
 
                     sqls.Add(
                         "UPDATE pedido SET situacao = True," +
-                        "caixa = " + cp.ToString() + "," +
+                        "caixa = " + caixaLancado.ToString() + "," +
                         "cliente_id = " + TableDadosTomador.Rows[0]["record_id"].ToString() + "," +
                         "itens = " + dts3.nota.Rows[0]["itens"] + "," +
                         "vendedor = " + financeiro.Ge_23_23.ge_23_00.dts4.pedido.Rows[0]["vendedor"] + "," +
@@ -735,9 +735,9 @@ namespace nota
 
                 // A negative return means the batch failed. It is turned into an exception so that
                 // the catch below reports it.
-                long o = sql_.RetornaUpdate(sqls);
+                long resultado = sql_.RetornaUpdate(sqls);
 
-                if (o < 0)
+                if (resultado < 0)
                 {
                     throw new Exception("Erro ao tentar salvar a nota!");
                 }

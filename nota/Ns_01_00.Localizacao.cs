@@ -114,9 +114,9 @@ namespace nota
                     label_situacao.ForeColor = System.Drawing.Color.Red;
                     bloqueia_libera_todos_campos(false);
                     editar_ = false;
-                    string a = dts3.nota.Rows[0]["motivo_cancelamento"].ToString();
-                    toolTip1.SetToolTip(label_situacao, a);
-                    toolTip1.Show(a, label_situacao, 10000);
+                    string dica = dts3.nota.Rows[0]["motivo_cancelamento"].ToString();
+                    toolTip1.SetToolTip(label_situacao, dica);
+                    toolTip1.Show(dica, label_situacao, 10000);
                     if (Convert.ToInt32(dts3.nota.Rows[0]["numero"]) > 0)
                         label_numero_nota.Text = "Nº Nota: " + dts3.nota.Rows[0]["numero"].ToString();
                 }
@@ -128,9 +128,9 @@ namespace nota
                         label_situacao.ForeColor = System.Drawing.Color.Blue;
                         bloqueia_libera_todos_campos(false);
                         editar_ = false;
-                        string a = "RPS já transmitido para Prefeitura Municipal.";
-                        toolTip1.SetToolTip(label_situacao, a);
-                        toolTip1.Show(a, label_situacao, 10000);
+                        string dica = "RPS já transmitido para Prefeitura Municipal.";
+                        toolTip1.SetToolTip(label_situacao, dica);
+                        toolTip1.Show(dica, label_situacao, 10000);
                         if (Convert.ToInt32(dts3.nota.Rows[0]["numero"]) > 0)
                             label_numero_nota.Text = "Nº Nota: " + dts3.nota.Rows[0]["numero"].ToString();
                     }

@@ -50,8 +50,8 @@ namespace nota
                         {
                             // An empty cell is accepted without lookup, so a row can be left with
                             // a blank code.
-                            bool vC = VerificaTemCFO(((DataGridView)gridCFOPPerm).CurrentRow.Cells["dataGridViewTextBoxColumn1"].Value.ToString());
-                            if (!vC)
+                            bool temCfo = VerificaTemCFO(((DataGridView)gridCFOPPerm).CurrentRow.Cells["dataGridViewTextBoxColumn1"].Value.ToString());
+                            if (!temCfo)
                             {
                                 toolTip1.ToolTipTitle = "Atenção!";
                                 toolTip1.Active = true;
@@ -75,8 +75,8 @@ namespace nota
                         ((DataGridView)gridSubstTrib).EndEdit();
                         if (!string.IsNullOrEmpty(((DataGridView)gridSubstTrib).CurrentRow.Cells["cFOPDataGridViewTextBoxColumn3"].Value.ToString()))
                         {
-                            bool vC = VerificaTemCFO(((DataGridView)gridSubstTrib).CurrentRow.Cells["cFOPDataGridViewTextBoxColumn3"].Value.ToString());
-                            if (!vC)
+                            bool temCfo = VerificaTemCFO(((DataGridView)gridSubstTrib).CurrentRow.Cells["cFOPDataGridViewTextBoxColumn3"].Value.ToString());
+                            if (!temCfo)
                             {
                                 toolTip1.ToolTipTitle = "Atenção!";
                                 toolTip1.Active = true;
@@ -93,8 +93,8 @@ namespace nota
                         ((DataGridView)gridCFOPSubst).EndEdit();
                         if (!string.IsNullOrEmpty(((DataGridView)gridCFOPSubst).CurrentRow.Cells["dataGridViewTextBoxColumn11"].Value.ToString()))
                         {
-                            bool vC = VerificaTemCFO(((DataGridView)gridCFOPSubst).CurrentRow.Cells["dataGridViewTextBoxColumn11"].Value.ToString());
-                            if (!vC)
+                            bool temCfo = VerificaTemCFO(((DataGridView)gridCFOPSubst).CurrentRow.Cells["dataGridViewTextBoxColumn11"].Value.ToString());
+                            if (!temCfo)
                             {
                                 toolTip1.ToolTipTitle = "Atenção!";
                                 toolTip1.Active = true;
@@ -117,8 +117,8 @@ namespace nota
                     {
                         if (!string.IsNullOrEmpty(((DataGridView)gridCFOPIPI).CurrentRow.Cells["cfopDataGridViewTextBoxColumn5"].Value.ToString()))
                         {
-                            bool vC = VerificaTemCFO(((DataGridView)gridCFOPIPI).CurrentRow.Cells["cfopDataGridViewTextBoxColumn5"].Value.ToString());
-                            if (!vC)
+                            bool temCfo = VerificaTemCFO(((DataGridView)gridCFOPIPI).CurrentRow.Cells["cfopDataGridViewTextBoxColumn5"].Value.ToString());
+                            if (!temCfo)
                             {
                                 toolTip1.ToolTipTitle = "Atenção!";
                                 toolTip1.Active = true;
@@ -146,8 +146,8 @@ namespace nota
                         ((DataGridView)gridCFOPICMS).EndEdit();
                         if (!string.IsNullOrEmpty(((DataGridView)gridCFOPICMS).CurrentRow.Cells["cfopDataGridViewTextBoxColumn4"].Value.ToString()))
                         {
-                            bool vC = VerificaTemCFO(((DataGridView)gridCFOPICMS).CurrentRow.Cells["cfopDataGridViewTextBoxColumn4"].Value.ToString());
-                            if (!vC)
+                            bool temCfo = VerificaTemCFO(((DataGridView)gridCFOPICMS).CurrentRow.Cells["cfopDataGridViewTextBoxColumn4"].Value.ToString());
+                            if (!temCfo)
                             {
                                 toolTip1.ToolTipTitle = "Atenção!";
                                 toolTip1.Active = true;
@@ -164,8 +164,8 @@ namespace nota
                         ((DataGridView)gridICMSporCFO).EndEdit();
                         if (!string.IsNullOrEmpty(((DataGridView)gridICMSporCFO).CurrentRow.Cells["cfoDataGridViewTextBoxColumn"].Value.ToString()))
                         {
-                            bool vC = VerificaTemCFO(((DataGridView)gridICMSporCFO).CurrentRow.Cells["cfoDataGridViewTextBoxColumn"].Value.ToString());
-                            if (!vC)
+                            bool temCfo = VerificaTemCFO(((DataGridView)gridICMSporCFO).CurrentRow.Cells["cfoDataGridViewTextBoxColumn"].Value.ToString());
+                            if (!temCfo)
                             {
                                 toolTip1.ToolTipTitle = "Atenção!";
                                 toolTip1.Active = true;
@@ -182,8 +182,8 @@ namespace nota
                     {
                         if (!string.IsNullOrEmpty(((DataGridView)gridMsgCFOP).CurrentRow.Cells["cFOPDataGridViewTextBoxColumn"].Value.ToString()))
                         {
-                            bool vC = VerificaTemCFO(((DataGridView)gridMsgCFOP).CurrentRow.Cells["cFOPDataGridViewTextBoxColumn"].Value.ToString());
-                            if (!vC)
+                            bool temCfo = VerificaTemCFO(((DataGridView)gridMsgCFOP).CurrentRow.Cells["cFOPDataGridViewTextBoxColumn"].Value.ToString());
+                            if (!temCfo)
                             {
                                 toolTip1.ToolTipTitle = "Atenção!";
                                 toolTip1.Active = true;
@@ -209,8 +209,8 @@ namespace nota
                         ((DataGridView)gridCFOPFinanceiro).EndEdit();
                         if (!string.IsNullOrEmpty(((DataGridView)gridCFOPFinanceiro).CurrentRow.Cells["cFOPDataGridViewTextBoxColumn1"].Value.ToString()))
                         {
-                            bool vC = VerificaTemCFO(((DataGridView)gridCFOPFinanceiro).CurrentRow.Cells["cFOPDataGridViewTextBoxColumn1"].Value.ToString());
-                            if (!vC)
+                            bool temCfo = VerificaTemCFO(((DataGridView)gridCFOPFinanceiro).CurrentRow.Cells["cFOPDataGridViewTextBoxColumn1"].Value.ToString());
+                            if (!temCfo)
                             {
                                 toolTip1.ToolTipTitle = "Atenção!";
                                 toolTip1.Active = true;
@@ -227,8 +227,8 @@ namespace nota
                     {
                         if (!string.IsNullOrEmpty(((DataGridView)gridCSTs).CurrentRow.Cells["cFOPDataGridViewTextBoxColumn2"].Value.ToString()))
                         {
-                            bool vC = VerificaTemCFO(((DataGridView)gridCSTs).CurrentRow.Cells["cFOPDataGridViewTextBoxColumn2"].Value.ToString());
-                            if (!vC)
+                            bool temCfo = VerificaTemCFO(((DataGridView)gridCSTs).CurrentRow.Cells["cFOPDataGridViewTextBoxColumn2"].Value.ToString());
+                            if (!temCfo)
                             {
                                 toolTip1.ToolTipTitle = "Atenção!";
                                 toolTip1.Active = true;

@@ -20,9 +20,9 @@ namespace nota
         /// </summary>
         private void gridKeyPress(object sender, KeyPressEventArgs e)
         {
-            int cb = 0;
-            var tb = ((DataGridViewTextBoxEditingControl)sender).EditingControlDataGridView.Name;
-            switch (tb)
+            int posicaoVirgula = 0;
+            var nomeGrade = ((DataGridViewTextBoxEditingControl)sender).EditingControlDataGridView.Name;
+            switch (nomeGrade)
             {
                 case "gridServicos":
                     try
@@ -38,10 +38,10 @@ namespace nota
                                 e.Handled = true;
                             }
                             // A cell still showing the default "0,00" is treated as having no
-                            // comma, so a comma may be typed again. Otherwise cb holds the comma's
+                            // comma, so a comma may be typed again. Otherwise posicaoVirgula holds the comma's
                             // position, and it stays -1 when the text has none.
-                            if (gridServicos.CurrentCell.EditedFormattedValue.ToString() != "0,00") cb = gridServicos.CurrentCell.EditedFormattedValue.ToString().IndexOf(',');
-                            if (e.KeyChar == ',' & cb > -1)
+                            if (gridServicos.CurrentCell.EditedFormattedValue.ToString() != "0,00") posicaoVirgula = gridServicos.CurrentCell.EditedFormattedValue.ToString().IndexOf(',');
+                            if (e.KeyChar == ',' & posicaoVirgula > -1)
                             {
                                 e.Handled = true;
                             }

@@ -126,20 +126,20 @@ namespace nota
             if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Tab)
             {
                 int numeroDigitado;
-                var founded = int.TryParse(txtNumeroVendedor.Text, out numeroDigitado) ? dtVendedores.Select("numero = " + numeroDigitado.ToString()) : new DataRow[0];
-                if (founded.Length > 0)
+                var encontrados = int.TryParse(txtNumeroVendedor.Text, out numeroDigitado) ? dtVendedores.Select("numero = " + numeroDigitado.ToString()) : new DataRow[0];
+                if (encontrados.Length > 0)
                 {
-                    cbVendedores.Text = founded[0]["Nome"].ToString();
-                    cbVendedores.SelectedValue = founded[0]["numero"].ToString();
+                    cbVendedores.Text = encontrados[0]["Nome"].ToString();
+                    cbVendedores.SelectedValue = encontrados[0]["numero"].ToString();
                 }
                 else
                 {
-                    founded = dtVendedores.Select("numero = " + nro_vendedorPadrao.ToString());
-                    if (founded.Length > 0)
+                    encontrados = dtVendedores.Select("numero = " + nro_vendedorPadrao.ToString());
+                    if (encontrados.Length > 0)
                     {
-                        cbVendedores.Text = founded[0]["Nome"].ToString();
-                        cbVendedores.SelectedValue = founded[0]["numero"].ToString();
-                        txtNumeroVendedor.Text = founded[0]["numero"].ToString();
+                        cbVendedores.Text = encontrados[0]["Nome"].ToString();
+                        cbVendedores.SelectedValue = encontrados[0]["numero"].ToString();
+                        txtNumeroVendedor.Text = encontrados[0]["numero"].ToString();
                     }
                     MessageBox.Show("Número de vendedor não entrado! Foi selecionado o vendedor padrão!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }

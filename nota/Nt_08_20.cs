@@ -659,15 +659,15 @@ namespace nota
 
                 for (int i = 0; i < dtFinanceiro.Rows.Count; i++)
                 {
-                    DataRow a = Nt_08_00.nt_08_00.dtFinanceiro.NewRow();
-                    a["parcela"] = dtFinanceiro.Rows[i]["parcela"];
-                    a["vencimento"] = dtFinanceiro.Rows[i]["vencimento"];
-                    a["valor"] = dtFinanceiro.Rows[i]["valor"];
-                    a["tipo"] = dtFinanceiro.Rows[i]["tipo"];
-                    a["tipo_string"] = dtFinanceiro.Rows[i]["tipo_string"];
-                    a["auxiliar"] = dtFinanceiro.Rows[i]["auxiliar"];
-                    a["nome_conta"] = dtFinanceiro.Rows[i]["nome_conta"];
-                    Nt_08_00.nt_08_00.dtFinanceiro.Rows.Add(a);
+                    DataRow novaParcela = Nt_08_00.nt_08_00.dtFinanceiro.NewRow();
+                    novaParcela["parcela"] = dtFinanceiro.Rows[i]["parcela"];
+                    novaParcela["vencimento"] = dtFinanceiro.Rows[i]["vencimento"];
+                    novaParcela["valor"] = dtFinanceiro.Rows[i]["valor"];
+                    novaParcela["tipo"] = dtFinanceiro.Rows[i]["tipo"];
+                    novaParcela["tipo_string"] = dtFinanceiro.Rows[i]["tipo_string"];
+                    novaParcela["auxiliar"] = dtFinanceiro.Rows[i]["auxiliar"];
+                    novaParcela["nome_conta"] = dtFinanceiro.Rows[i]["nome_conta"];
+                    Nt_08_00.nt_08_00.dtFinanceiro.Rows.Add(novaParcela);
                 }                
 
                 // Validation runs on the caller, and its generate-financial flag is cleared before

@@ -39,11 +39,11 @@ namespace nota
                 {
                     foreach (var item1 in System.IO.Directory.GetFiles(item))
                     {
-                        string teste = new System.IO.DirectoryInfo(System.IO.Path.GetDirectoryName(item1)).Name;
+                        string nomePasta = new System.IO.DirectoryInfo(System.IO.Path.GetDirectoryName(item1)).Name;
 
                         // Only files inside subfolders whose name is six characters long are
                         // moved; files sitting directly in the sent folder are never touched.
-                        if (teste.Length == 6)
+                        if (nomePasta.Length == 6)
                         {
                             if (System.IO.Path.GetExtension(item1) == ".xml")
                             {
