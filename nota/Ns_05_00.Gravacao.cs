@@ -181,17 +181,17 @@ namespace nota
                         if (dt1.Length != 0) valorPar = Convert.ToInt32(dt1[0]["campo_valor"]) + 1;
                     }
 
-                    var lisPegaFormas = PegaFormas();
+                    var formas = PegaFormas();
 
-                    var rec = record_id;
+                    var nroComumLancamento = record_id;
 
-                    for (int i = 0; i < lisPegaFormas.Count; i++)
+                    for (int i = 0; i < formas.Count; i++)
                     {
                         int record_uso = 0;
                         string uso = "";
-                        if (lisPegaFormas[i] != 1)
+                        if (formas[i] != 1)
                         {
-                            DataRow[] dr1 = dtFinanceiro.Select("tipo = " + lisPegaFormas[i]);
+                            DataRow[] dr1 = dtFinanceiro.Select("tipo = " + formas[i]);
                             if (dr1.Length != 0)
                             {
                                 record_uso = Convert.ToInt32(dr1[0]["auxiliar"]);
@@ -206,20 +206,20 @@ namespace nota
 
                         record_idcontrapartida = record_id;
                         StrSQL.Add(
-                            this.StrSQL = CriaSQLCorrente(23, -Convert.ToDouble(PegaTotalForma(lisPegaFormas[i])), true,
-                                "RPS N°" + numero_RPS.ToString() + " NOTA Nº " + txtNNFSe.Text, caixa_id, record_uso, Convert.ToInt32(lblCNPJCPFPrestador.Tag), 0, "ENTRADA NFSE", uso, record_id, lisPegaFormas[i].ToString(), Convert.ToInt32(txtPedidoNF.Text), false, true, 0, 0,
-                                rec, Convert.ToDateTime(dataEmissaoCompetencia.Text), numero_RPS, Convert.ToInt32(txtNRPS.Text), 28, 28));
+                            this.StrSQL = CriaSQLCorrente(23, -Convert.ToDouble(PegaTotalForma(formas[i])), true,
+                                "RPS N°" + numero_RPS.ToString() + " NOTA Nº " + txtNNFSe.Text, caixa_id, record_uso, Convert.ToInt32(lblCNPJCPFPrestador.Tag), 0, "ENTRADA NFSE", uso, record_id, formas[i].ToString(), Convert.ToInt32(txtPedidoNF.Text), false, true, 0, 0,
+                                nroComumLancamento, Convert.ToDateTime(dataEmissaoCompetencia.Text), numero_RPS, Convert.ToInt32(txtNRPS.Text), 28, 28));
                         record_uso = Convert.ToInt32(combDespesa.SelectedValue);
                         uso = combDespesa.Text;
                         record_id++;
                         StrSQL.Add(
-                            this.StrSQL = CriaSQLCorrente(23, Convert.ToDouble(PegaTotalForma(lisPegaFormas[i])), true,
-                                "RPS N°" + numero_RPS.ToString() + " NOTA Nº " + txtNNFSe.Text, caixa_id, record_uso, 0, 0, "ENTRADA NFSE", uso, record_id, lisPegaFormas[i].ToString(), Convert.ToInt32(txtPedidoNF.Text), true, true, 0, 0,
-                                rec, lisPegaFormas[i] == 1 ? DateTime.Now.Date : Convert.ToDateTime(dataEmissaoCompetencia.Text), numero_RPS, Convert.ToInt32(txtNRPS.Text), 28, 28));
-                        StrSQL.Add(this.StrSQL = CriaSQLContraPartida(record_idcontrapartida, record_id, rec));
-                        StrSQL.Add(this.StrSQL = CriaSQLContraPartida(record_id, record_idcontrapartida, rec));
+                            this.StrSQL = CriaSQLCorrente(23, Convert.ToDouble(PegaTotalForma(formas[i])), true,
+                                "RPS N°" + numero_RPS.ToString() + " NOTA Nº " + txtNNFSe.Text, caixa_id, record_uso, 0, 0, "ENTRADA NFSE", uso, record_id, formas[i].ToString(), Convert.ToInt32(txtPedidoNF.Text), true, true, 0, 0,
+                                nroComumLancamento, formas[i] == 1 ? DateTime.Now.Date : Convert.ToDateTime(dataEmissaoCompetencia.Text), numero_RPS, Convert.ToInt32(txtNRPS.Text), 28, 28));
+                        StrSQL.Add(this.StrSQL = CriaSQLContraPartida(record_idcontrapartida, record_id, nroComumLancamento));
+                        StrSQL.Add(this.StrSQL = CriaSQLContraPartida(record_id, record_idcontrapartida, nroComumLancamento));
                         var dv = dtFinanceiro.DefaultView;
-                        dv.RowFilter = "tipo = " + lisPegaFormas[i];
+                        dv.RowFilter = "tipo = " + formas[i];
                         for (int j = 0; j < dv.ToTable().Rows.Count; j++)
                         {
                             var record_idmovimento = record_contra;
@@ -246,7 +246,7 @@ namespace nota
                             {
                                 DataRow[] drcont = dv.ToTable().Select("tipo = " + dv.ToTable().Rows[j]["tipo"]);
                                 var historico = "RPS nº " + numero_RPS + " - Parc: " + Convert.ToInt32(dv.ToTable().Rows[j]["parcela"]) + "/" + drcont.Length;
-                                StrSQL.Add(this.StrSQL = CriaSQLTitulos(record_idcontrapartida, rec, record_idmovimento, Convert.ToDateTime(dv.ToTable().Rows[j]["vencimento"]), Convert.ToDouble(dv.ToTable().Rows[j]["valor"]), Convert.ToInt32(dv.ToTable().Rows[j]["tipo"]), Convert.ToInt32(dv.ToTable().Rows[j]["parcela"]), "", 0, 0, drcont.Length, historico));
+                                StrSQL.Add(this.StrSQL = CriaSQLTitulos(record_idcontrapartida, nroComumLancamento, record_idmovimento, Convert.ToDateTime(dv.ToTable().Rows[j]["vencimento"]), Convert.ToDouble(dv.ToTable().Rows[j]["valor"]), Convert.ToInt32(dv.ToTable().Rows[j]["tipo"]), Convert.ToInt32(dv.ToTable().Rows[j]["parcela"]), "", 0, 0, drcont.Length, historico));
                                 record_contra++;
                             }
                         }
@@ -257,11 +257,11 @@ namespace nota
                         record_id++;
                         StrSQL.Add(this.StrSQL = CriaSQLCorrente(23, -Convert.ToDouble(txtValorISSRetido.Text), true,
                                 "IMPOSTO ISS", caixa_id, Convert.ToInt32(combContaImposto.SelectedValue), Convert.ToInt32(txtCnpjCpf.Tag), 0, "ENTRADA NFSE", combContaImposto.Text, record_id, "8", Convert.ToInt32(txtPedidoNF.Text), false, true, 0, 0,
-                                rec, Convert.ToDateTime(dataEmissaoCompetencia.Text), numero_RPS, Convert.ToInt32(txtNRPS.Text), 28, 28));
+                                nroComumLancamento, Convert.ToDateTime(dataEmissaoCompetencia.Text), numero_RPS, Convert.ToInt32(txtNRPS.Text), 28, 28));
                         if (rbMunicipal.Checked && Convert.ToDouble(txtValorISSRetido.Text) > 0 && !string.IsNullOrEmpty(txtCnpjCpf.Text))
                         {
                             record_contra++;
-                            StrSQL.Add(this.StrSQL = CriaSQLTitulos(record_id, rec, record_contra, dataVencimentoImposto.Value, Convert.ToDouble(txtValorISSRetido.Text), 8, 1, "", 0, 0, 1, "RPS nº " + txtNRPS.Text + " - IMPOSTO ISS"));
+                            StrSQL.Add(this.StrSQL = CriaSQLTitulos(record_id, nroComumLancamento, record_contra, dataVencimentoImposto.Value, Convert.ToDouble(txtValorISSRetido.Text), 8, 1, "", 0, 0, 1, "RPS nº " + txtNRPS.Text + " - IMPOSTO ISS"));
                         }
                         record_idcontrapartida = record_id;
                         int record_uso = Convert.ToInt32(combDespesa.SelectedValue);
@@ -269,9 +269,9 @@ namespace nota
                         record_id++;
                         StrSQL.Add(this.StrSQL = CriaSQLCorrente(23, Convert.ToDouble(txtValorISSRetido.Text), true,
                                 "IMPOSTO ISS", caixa_id, record_uso, 0, 0, "ENTRADA NFSE", uso, record_id, "8", Convert.ToInt32(txtPedidoNF.Text), true, true, 0, 0,
-                                rec, Convert.ToDateTime(dataEmissaoCompetencia.Text), numero_RPS, Convert.ToInt32(txtNRPS.Text), 28, 28));
-                        StrSQL.Add(this.StrSQL = CriaSQLContraPartida(record_idcontrapartida, record_id, rec));
-                        StrSQL.Add(this.StrSQL = CriaSQLContraPartida(record_id, record_idcontrapartida, rec));
+                                nroComumLancamento, Convert.ToDateTime(dataEmissaoCompetencia.Text), numero_RPS, Convert.ToInt32(txtNRPS.Text), 28, 28));
+                        StrSQL.Add(this.StrSQL = CriaSQLContraPartida(record_idcontrapartida, record_id, nroComumLancamento));
+                        StrSQL.Add(this.StrSQL = CriaSQLContraPartida(record_id, record_idcontrapartida, nroComumLancamento));
                     }
 
 
