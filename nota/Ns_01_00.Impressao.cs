@@ -99,10 +99,10 @@ namespace nota
         row.nota = this.numero_nota;
         row.cupom = 0;
         row.codigo = financeiro.Ge_23_23.ge_23_00.dts4.pedido_item.Rows[index]["codigo"].ToString();
-        row.decimaisq = (short) 2;
-        row.decimaisu = (short) 2;
-        row.cst_pis = (short) 0;
-        row.cst_cofins = (short) 0;
+        row.decimaisq = 2;
+        row.decimaisu = 2;
+        row.cst_pis = 0;
+        row.cst_cofins = 0;
         row.aliquota_pis = 0.0;
         row.aliquota_cofins = 0.0;
         row.r_b_icms_per = 0.0;
@@ -110,9 +110,9 @@ namespace nota
         row.r_b_icms_s_per = 0.0;
         row.r_b_icms_s_valor = 0.0;
         row.conta_despesa = 0;
-        row.centro_custo = (short) 0;
+        row.centro_custo = 0;
         row.cliente_id = 0;
-        row.codigo_servico = (short) 0;
+        row.codigo_servico = 0;
         row.pis = 0.0;
         row.cofins = 0.0;
         row.imp_vii = 0.0;
@@ -124,7 +124,7 @@ namespace nota
         row.total = Math.Round(System.Convert.ToDouble(row.quantidade) * System.Convert.ToDouble(row.unitario), 2);
         row.v_icms = 0.0;
         row.cst_ipi = "0";
-        notaItemDataTable.Rows.Add((DataRow) row);
+        notaItemDataTable.Rows.Add(row);
       }
       // The report reads the item table built here, not a stored nota_item table.
       ns_01_10.Database.Tables["empresa_parametro"].SetDataSource((DataTable) parametroDataTable);
