@@ -29,8 +29,8 @@ namespace nota
       {
         // The default rate is restored whenever the operation is anything other than index 1.
         this.txt_aliquota_iss.Text = this.aliquota_iss_padrao.ToString("n2");
-        double num = System.Convert.ToDouble(this.txt_total_servico.Text);
-        this.txt_valor_iss.Text = num <= 0.0 ? "0,00" : (System.Convert.ToDouble(this.txt_aliquota_iss.Text) / 100.0 * System.Convert.ToDouble(num)).ToString("n2");
+        double totalServico = System.Convert.ToDouble(this.txt_total_servico.Text);
+        this.txt_valor_iss.Text = totalServico <= 0.0 ? "0,00" : (System.Convert.ToDouble(this.txt_aliquota_iss.Text) / 100.0 * System.Convert.ToDouble(totalServico)).ToString("n2");
         if (!this.reter_iss)
           this.combo_iss_retido.SelectedIndex = 1;
         else
@@ -45,7 +45,7 @@ namespace nota
       nota.Ns_01_10 ns_01_10 = new nota.Ns_01_10();
       dataset.dts3.empresa_parametroDataTable parametroDataTable = new dataset.dts3.empresa_parametroDataTable();
       dataset.dts3.nota_itemDataTable notaItemDataTable = new dataset.dts3.nota_itemDataTable();
-      int[] numArray = new int[4]
+      int[] empresasFaturaLocacao = new int[4]
       {
         77573,
         77343,
@@ -55,7 +55,7 @@ namespace nota
       // For the listed Empresa ids, the printed invoice's CFOP and nature of operation are
       // overwritten. This changes row 0 of dts3.nota in place, so the row must exist and the
       // change persists after printing.
-      if (numArray.Contains<int>(this.Empresa))
+      if (empresasFaturaLocacao.Contains<int>(this.Empresa))
       {
         this.dts3.nota.Rows[0]["cfop"] = "0000";
         this.dts3.nota.Rows[0]["natureza_operacao"] = "FATURA DE LOCAÇÃO DE BENS MOVEIS";
@@ -243,12 +243,12 @@ namespace nota
       string codigoServico = this.combo_servico_municipio.Text.Substring(0, this.combo_servico_municipio.Text.IndexOf('-'));
       // Any listed row for this code means the code is shared by several activities, so the user
       // must pick one.
-      DataRow[] dataRowArray = this.dtServicoRepetido.Select("codigo = '" + codigoServico.Replace("'", "''") + "'");
-      if (dataRowArray.Length != 0)
+      DataRow[] atividadesDoCodigo = this.dtServicoRepetido.Select("codigo = '" + codigoServico.Replace("'", "''") + "'");
+      if (atividadesDoCodigo.Length != 0)
       {
         // The first listed activity is preselected, and it becomes the municipal taxation code
         // until the user changes it.
-        this.cbAtividade.Text = dataRowArray[0]["atividade"].ToString();
+        this.cbAtividade.Text = atividadesDoCodigo[0]["atividade"].ToString();
         this.cbAtividade.Visible = true;
         this.lblAtividade.Visible = true;
         // The service combo is narrowed to make room for the activity picker. At 391 it fills the

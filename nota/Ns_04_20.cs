@@ -1730,10 +1730,10 @@ namespace nota
                             ConsultaSQL.RetornaUpdate("UPDATE pedido SET em_uso = false WHERE empresa_id = " + Empresa.ToString() + " AND uso = 1 AND pedido = " + pedidoRPSNFSE.Rows[0]["pedido"].ToString());
 
                         Mestre.classes.estorno CE = new Mestre.classes.estorno("Ns_04_00", NFSESUB.Rows[0]["rps_subst"].ToString(), 12, Empresa,id_caixa_substituido);
-                        string text = "";
+                        string avisoSubstituicao = "";
 
-                        text = "O RPS " + NFSESUB.Rows[0]["rps_subst"].ToString() + " foi cancelado na prefeitura! O RPS " + RPS_enviando.ToString() + " ficará em seu lugar. Será feito o estorno deste RPS no sistema!";
-                        Ns_04_00.ns_04_00.nfIcon.ShowBalloonTip(5000, "Situação do RPS", "RPS protocolado com sucesso! " + text+".", ToolTipIcon.Info);
+                        avisoSubstituicao = "O RPS " + NFSESUB.Rows[0]["rps_subst"].ToString() + " foi cancelado na prefeitura! O RPS " + RPS_enviando.ToString() + " ficará em seu lugar. Será feito o estorno deste RPS no sistema!";
+                        Ns_04_00.ns_04_00.nfIcon.ShowBalloonTip(5000, "Situação do RPS", "RPS protocolado com sucesso! " + avisoSubstituicao+".", ToolTipIcon.Info);
                     }
                 }
             }

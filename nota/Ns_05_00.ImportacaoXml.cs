@@ -270,17 +270,17 @@ namespace nota
                                         {
                                             // Only the date part before 'T' is kept. The time
                                             // portion of an ISO date-time is dropped.
-                                            string[] strArray = dataEmissaoNs4.ToString().Split('T');
+                                            string[] partesData = dataEmissaoNs4.ToString().Split('T');
                                             // Dots are removed from the number, so "1.234" becomes
                                             // "1234".
                                             this.txtNNFSe.Text = numeroNfseNs4.Replace(".", "");
-                                            this.dataEmissaoCompetencia.Text = strArray[0];
+                                            this.dataEmissaoCompetencia.Text = partesData[0];
                                         }
                                         else if (!string.IsNullOrEmpty(numeroNfseNs3) && !string.IsNullOrEmpty(dataEmissaoNs3))
                                         {
-                                            string[] strArray = dataEmissaoNs3.ToString().Split('T');
+                                            string[] partesData = dataEmissaoNs3.ToString().Split('T');
                                             this.txtNNFSe.Text = numeroNfseNs3.Replace(".", "");
-                                            this.dataEmissaoCompetencia.Text = strArray[0];
+                                            this.dataEmissaoCompetencia.Text = partesData[0];
                                         }
                                         string numeroRpsNs4 = "";
                                         string serieRpsNs4 = "";
@@ -771,7 +771,7 @@ namespace nota
                                         {
                                             string numeroNfse = xmlNode["Numero"].InnerText;
                                             string dataEmissao = xmlNode["DataEmissao"].InnerText;
-                                            string[] strArray = dataEmissao.ToString().Split('T');
+                                            string[] partesData = dataEmissao.ToString().Split('T');
                                             try
                                             {
                                                 this.txtNNFSe.Text = numeroNfse;
@@ -782,7 +782,7 @@ namespace nota
                                             }
                                             try
                                             {
-                                                this.dataEmissaoCompetencia.Text = strArray[0];
+                                                this.dataEmissaoCompetencia.Text = partesData[0];
                                             }
                                             catch
                                             {
