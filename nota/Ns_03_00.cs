@@ -29,7 +29,7 @@ namespace nota
             // The sort column and direction only ever come from these fixed literals, picked by
             // radio buttons.
             string ordenar = radioEmissao.Checked ? "n.data_emissao" : "d.nome";
-            string ordenar2 = radioCresc.Checked ? "Asc" : "Desc";
+            string direcao = radioCresc.Checked ? "Asc" : "Desc";
             // Both picker values are cut to midnight with .Date, and BETWEEN includes both ends.
             DataTable dT = sql_.RetornaDataSet("SELECT CAST(n.hora_saida as Interval) as hora_saida , n.*,d.nome " +
                                                                     "FROM nota n, diversos d " +
@@ -38,7 +38,7 @@ namespace nota
                                                                        "AND n.data_emissao BETWEEN '" + dateInicial.Value.Date + "' AND '" + dateFinal.Value.Date + "' " +
                                                                        "AND d.record_id = n.cliente_id  AND n.numero > 0  " +
                                                                        "AND n.status = " + tipo + " " +
-                                                                       "ORDER BY " + ordenar + " " + ordenar2 + "").Tables[0];
+                                                                       "ORDER BY " + ordenar + " " + direcao + "").Tables[0];
             // An empty result only shows a message and never opens the report window.
             if (dT.Rows.Count > 0) {
                 // The static reference is set before the dialog opens, so the form's public option

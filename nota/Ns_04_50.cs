@@ -652,7 +652,7 @@ namespace nota
 
         public void CarregaDiversos(string filtro)
         {
-            string filtro1 = "d.record_id, d.cgc_cic, d.nome, d.razao, de.endereco, de.tipo_endereco, " +
+            string campos = "d.record_id, d.cgc_cic, d.nome, d.razao, de.endereco, de.tipo_endereco, " +
                                 "de.numero_imovel, de.cep, de.bairro, de.cidade, de.estado, dc.descricao as fone, dc2.descricao as email, " +
                                 "df.rg, df.carteira_profissional, d.atividade_id " +
                                 "  ,dj.inscricao_estadual, dj.nome_fantasia as fantasia, dj.inscricao_municipal, dj.cnae_fiscal, dj.suframa, dj.tipo_empresa, p.nome as pais, " +
@@ -662,7 +662,7 @@ namespace nota
 
             dtDiversos.Rows.Clear();
             dtDiversos.Merge(Consulta_SQL.RetornaDataSet(
-            "SELECT " + filtro1 +
+            "SELECT " + campos +
             "FROM diversos d LEFT JOIN diversos_fisica df ON d.record_id = df.empresa_id " +
             "  LEFT JOIN diversos_juridica dj ON d.record_id = dj.empresa_id  " +
             "  , diversos_enderecos de, diversos_contatos dc, diversos_contatos dc2, estados e, pais p, cidades c, empresa_clientes ec " +

@@ -170,15 +170,15 @@ namespace nota
 
                     if (dtinv.Rows.Count > 0)
                     {
-                        DataRow[] dt1 = dtinv.Select("item = 19");
-                        if (dt1.Length != 0)
+                        DataRow[] linhasParametro = dtinv.Select("item = 19");
+                        if (linhasParametro.Length != 0)
                         {
-                            numeroRetorno = Convert.ToInt32(dt1[0]["campo_valor"]) + 1;
+                            numeroRetorno = Convert.ToInt32(linhasParametro[0]["campo_valor"]) + 1;
                             record_idcontrapartida = numeroRetorno;
                         }
 
-                        dt1 = dtinv.Select("item = 31");
-                        if (dt1.Length != 0) valorPar = Convert.ToInt32(dt1[0]["campo_valor"]) + 1;
+                        linhasParametro = dtinv.Select("item = 31");
+                        if (linhasParametro.Length != 0) valorPar = Convert.ToInt32(linhasParametro[0]["campo_valor"]) + 1;
                     }
 
                     var formas = PegaFormas();

@@ -375,11 +375,11 @@ namespace nota
             try
             {
 
-                DataTable dt1 = new DataTable();
+                DataTable dtTomador = new DataTable();
                 sql_padrao1 dd = new sql_padrao1();
-                // dt1.Rows[0] is read for every taker field below. If the company has no matching
+                // dtTomador.Rows[0] is read for every taker field below. If the company has no matching
                 // row, an index error falls into the catch and the print is abandoned.
-                dt1 = dd.CarregaDiversos(" AND d.record_id = " + Empresa, new List<String>() { "1" });
+                dtTomador = dd.CarregaDiversos(" AND d.record_id = " + Empresa, new List<String>() { "1" });
 
                 Ns_01_30 rp = new Ns_01_30();
 
@@ -402,12 +402,12 @@ namespace nota
                 rp.DataDefinition.ParameterFields["im__prestador"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(lblIMPrestador.Text.Trim()));
                 rp.DataDefinition.ParameterFields["telefone_prestador"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(""));
 
-                rp.DataDefinition.ParameterFields["cnpj_tomador"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(dt1.Rows[0]["cgc_cic"].ToString()));
-                rp.DataDefinition.ParameterFields["nome_tomador"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(dt1.Rows[0]["nome"].ToString()));
-                rp.DataDefinition.ParameterFields["im_tomador"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(dt1.Rows[0]["inscricao_municipal"].ToString()));
-                rp.DataDefinition.ParameterFields["endereco_tomador"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(dt1.Rows[0]["endereco"].ToString()));
-                rp.DataDefinition.ParameterFields["telefone_tomador"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(dt1.Rows[0]["fone"].ToString()));
-                rp.DataDefinition.ParameterFields["municipio_tomador"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(dt1.Rows[0]["cidade"].ToString() + " - " + dt1.Rows[0]["estado"].ToString()));
+                rp.DataDefinition.ParameterFields["cnpj_tomador"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(dtTomador.Rows[0]["cgc_cic"].ToString()));
+                rp.DataDefinition.ParameterFields["nome_tomador"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(dtTomador.Rows[0]["nome"].ToString()));
+                rp.DataDefinition.ParameterFields["im_tomador"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(dtTomador.Rows[0]["inscricao_municipal"].ToString()));
+                rp.DataDefinition.ParameterFields["endereco_tomador"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(dtTomador.Rows[0]["endereco"].ToString()));
+                rp.DataDefinition.ParameterFields["telefone_tomador"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(dtTomador.Rows[0]["fone"].ToString()));
+                rp.DataDefinition.ParameterFields["municipio_tomador"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(dtTomador.Rows[0]["cidade"].ToString() + " - " + dtTomador.Rows[0]["estado"].ToString()));
                 rp.DataDefinition.ParameterFields["codigo_servico"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(txtCodigoServico.Text.Trim() + "/" + txtCodigoAtividade.Text.Trim()));
                 // Competence is printed as month and two-digit year, so an issue date in March
                 // 2024 prints as "03/24".
