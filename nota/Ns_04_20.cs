@@ -44,7 +44,7 @@ namespace nota
         public string caminho_envio = AppDomain.CurrentDomain.BaseDirectory.ToString() + "nota_servico\\envio\\";
         public string caminho_enviados = AppDomain.CurrentDomain.BaseDirectory.ToString() + "nota_servico\\enviados\\";
 
-        private void painelGradiente_Controles_Paint(object sender, PaintEventArgs e)
+        private void tabMonitoracao_Paint(object sender, PaintEventArgs e)
         {
 
         }
@@ -2490,7 +2490,7 @@ namespace nota
             this.tabMonitoracao.Size = new System.Drawing.Size(961, 414);
             this.tabMonitoracao.TabIndex = 0;
             this.tabMonitoracao.Text = "Monitoração";
-            this.tabMonitoracao.Paint += new System.Windows.Forms.PaintEventHandler(this.painelGradiente_Controles_Paint);
+            this.tabMonitoracao.Paint += new System.Windows.Forms.PaintEventHandler(this.tabMonitoracao_Paint);
             // 
             // grid_monitoracao
             // 
