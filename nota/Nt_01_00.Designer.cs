@@ -325,7 +325,7 @@ namespace nota
             this.Controls.Add(this.grid31);
             this.Controls.Add(this.groupBox_cabecalho);
             this.Name = "Nt_01_00";
-            this.Shown += new System.EventHandler(this.Me_01_00_Shown);
+            this.Shown += new System.EventHandler(this.Nt_01_00_Shown);
             this.Controls.SetChildIndex(this.groupBox_cabecalho, 0);
             this.Controls.SetChildIndex(this.grid31, 0);
             this.Controls.SetChildIndex(this.txt_resposta, 0);

@@ -42,7 +42,7 @@ namespace nota
             InitializeComponent();
         }
 
-        private void Me_01_00_Shown(object sender, EventArgs e)
+        private void Nt_01_00_Shown(object sender, EventArgs e)
         {
             // Only company setting 1 sees the edit buttons and can type into the grid; everyone
             // else gets a read-only view.
