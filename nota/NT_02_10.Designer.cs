@@ -573,7 +573,7 @@ namespace nota
             this.gridLacres.TabIndex = 246;
             this.gridLacres.texto_maiusculo = true;
             this.gridLacres.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridLacres_CellClick);
-            this.gridLacres.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.gridCloneValores_DataError);
+            this.gridLacres.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.grid_DataError);
             // 
             // dataGridViewImageColumn4
             // 
@@ -721,7 +721,7 @@ namespace nota
             this.gridReboques.TabIndex = 245;
             this.gridReboques.texto_maiusculo = true;
             this.gridReboques.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridReboques_CellClick);
-            this.gridReboques.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.gridCloneValores_DataError);
+            this.gridReboques.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.grid_DataError);
             // 
             // dataGridViewImageColumn2
             // 
@@ -894,7 +894,7 @@ namespace nota
             this.gridVolumes.TabIndex = 246;
             this.gridVolumes.texto_maiusculo = true;
             this.gridVolumes.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridVolumes_CellClick);
-            this.gridVolumes.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.gridCloneValores_DataError);
+            this.gridVolumes.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.grid_DataError);
             this.gridVolumes.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.gridControlShowing_EditingControlShowing);
             // 
             // dataGridViewImageColumn3

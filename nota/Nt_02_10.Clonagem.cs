@@ -569,7 +569,7 @@ namespace nota
             dtCloneValor.Rows.Add(row);
         }
 
-        private void gridCloneValores_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        private void grid_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
 
         }

@@ -1045,7 +1045,7 @@ namespace nota
             this.gridSomaCFOPs.TabIndex = 251;
             this.gridSomaCFOPs.texto_maiusculo = true;
             this.gridSomaCFOPs.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridSomaCFOPs_CellClick);
-            this.gridSomaCFOPs.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.gridCloneValores_DataError);
+            this.gridSomaCFOPs.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.grid_DataError);
             // 
             // dataGridViewImageColumn7
             // 
@@ -1138,7 +1138,7 @@ namespace nota
             this.gridSomaNCM.TabIndex = 264;
             this.gridSomaNCM.texto_maiusculo = true;
             this.gridSomaNCM.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridSomaCFOPs_CellClick);
-            this.gridSomaNCM.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.gridCloneValores_DataError);
+            this.gridSomaNCM.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.grid_DataError);
             // 
             // dataGridViewImageColumn5
             // 
@@ -1242,7 +1242,7 @@ namespace nota
             this.gridSomaUF.TabIndex = 268;
             this.gridSomaUF.texto_maiusculo = true;
             this.gridSomaUF.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridSomaCFOPs_CellClick);
-            this.gridSomaUF.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.gridCloneValores_DataError);
+            this.gridSomaUF.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.grid_DataError);
             // 
             // dataGridViewImageColumn6
             // 

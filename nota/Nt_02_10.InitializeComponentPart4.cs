@@ -623,7 +623,7 @@ namespace nota
             this.gridCloneValores.Size = new System.Drawing.Size(302, 104);
             this.gridCloneValores.TabIndex = 288;
             this.gridCloneValores.texto_maiusculo = true;
-            this.gridCloneValores.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.gridCloneValores_DataError);
+            this.gridCloneValores.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.grid_DataError);
             this.gridCloneValores.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.gridControlShowing_EditingControlShowing);
             // 
             // campoDataGridViewTextBoxColumn
