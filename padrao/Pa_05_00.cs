@@ -34,7 +34,7 @@ namespace padrao
             InitializeComponent();
         }
 
-        private void Pa_02_00_Shown(object sender, EventArgs e)
+        private void Pa_05_00_Shown(object sender, EventArgs e)
         {
             dts3.empresa_parametro.Clear();
             // Reads the stored default output folder, item 16 of empresa_parametro for this

@@ -569,7 +569,7 @@ namespace padrao
             this.Controls.Add(this.panel7);
             this.Controls.Add(this.checkBox_todas);
             this.Name = "Pa_05_00";
-            this.Shown += new System.EventHandler(this.Pa_02_00_Shown);
+            this.Shown += new System.EventHandler(this.Pa_05_00_Shown);
             this.Controls.SetChildIndex(this.checkBox_todas, 0);
             this.Controls.SetChildIndex(this.painelGradiente_Controles, 0);
             this.Controls.SetChildIndex(this.panel7, 0);

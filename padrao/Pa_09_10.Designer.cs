@@ -84,7 +84,7 @@ namespace padrao
             this.Controls.Add(this.crv);
             this.Name = "Pa_09_10";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Shown += new System.EventHandler(this.Fa_26_11_Shown);
+            this.Shown += new System.EventHandler(this.Pa_09_10_Shown);
             this.Controls.SetChildIndex(this.painelGradiente_Controles, 0);
             this.Controls.SetChildIndex(this.crv, 0);
             this.painelGradiente_Controles.ResumeLayout(false);

@@ -23,7 +23,7 @@ namespace padrao
         /// it. All data is rebuilt on each call, and the report is only bound if the calling screen
         /// put at least one invoice row in tbMinuta.
         /// </summary>
-        private void Fa_26_11_Shown(object sender, EventArgs e)
+        private void Pa_09_10_Shown(object sender, EventArgs e)
         {
 
             Mestre.classes.comandos_sql sql = new Mestre.classes.comandos_sql();

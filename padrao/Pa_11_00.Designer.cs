@@ -692,7 +692,7 @@ namespace padrao
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.label2);
             this.Name = "Pa_11_00";
-            this.Shown += new System.EventHandler(this.Pa_11_01_Shown);
+            this.Shown += new System.EventHandler(this.Pa_11_00_Shown);
             this.Controls.SetChildIndex(this.label2, 0);
             this.Controls.SetChildIndex(this.panel2, 0);
             this.Controls.SetChildIndex(this.panel3, 0);

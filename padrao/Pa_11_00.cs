@@ -481,7 +481,7 @@ namespace padrao
         /// <summary>
         /// Products load before the group tree; the tree is needed only for adding by group.
         /// </summary>
-        private void Pa_11_01_Shown(object sender, EventArgs e)
+        private void Pa_11_00_Shown(object sender, EventArgs e)
         {
             CarregaDados();
             CarregaGrupoProduto();

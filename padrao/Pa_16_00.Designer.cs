@@ -300,8 +300,8 @@ namespace padrao
             this.Controls.Add(this.groupBoxCustom1);
             this.Controls.Add(this.groupBoxCustom2);
             this.Name = "Pa_16_00";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Pa_16_01_FormClosed);
-            this.Shown += new System.EventHandler(this.Pa_16_01_Shown);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Pa_16_00_FormClosed);
+            this.Shown += new System.EventHandler(this.Pa_16_00_Shown);
             this.Controls.SetChildIndex(this.panel1, 0);
             this.Controls.SetChildIndex(this.pic_info, 0);
             this.Controls.SetChildIndex(this.groupBoxCustom2, 0);

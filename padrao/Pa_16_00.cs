@@ -157,7 +157,7 @@ namespace padrao
             // Opens the report in the viewer screen used for preview and printing.
             relatorios_crystal.AbreTela(Relatorio);
         }
-        private void Pa_16_01_Shown(object sender, EventArgs e)
+        private void Pa_16_00_Shown(object sender, EventArgs e)
         {
             // Settings are only loaded from the database for the constructor that takes a
             // parameter item. The other constructor receives them ready in csMail.
@@ -167,7 +167,7 @@ namespace padrao
             }
 
         }
-        private void Pa_16_01_FormClosed(object sender, FormClosedEventArgs e)
+        private void Pa_16_00_FormClosed(object sender, FormClosedEventArgs e)
         {
             try
             {

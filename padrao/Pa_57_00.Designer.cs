@@ -532,7 +532,7 @@ namespace padrao
             this.btnLocalizarFornecedor.Click += this.btnLocalizarFornecedor_Click;
             this.btnRelatorio.Click += this.btnRelatorio_Click;
             this.cbNBS.Click += this.cbNBS_Click;
-            this.Shown += this.Pa_60_00_Shown;
+            this.Shown += this.Pa_57_00_Shown;
             this.cbTipoOrdem.Items.AddRange(new object[] { "ASC", "DESC" });
             this.cbEstoque.Items.AddRange(new object[] { "TODOS", "COM ESTOQUE", "SEM ESTOQUE", "ESTOQUE NEGATIVO" });
             this.ckProdutoAtivo.ThreeState = true;

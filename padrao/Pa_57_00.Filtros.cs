@@ -11,7 +11,7 @@ namespace padrao
     {
         #region Public Methods
 
-        private void Pa_60_00_Shown(object sender, EventArgs e)
+        private void Pa_57_00_Shown(object sender, EventArgs e)
         {
             CarregaCodEnqIPI();
 

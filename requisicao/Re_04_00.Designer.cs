@@ -1056,7 +1056,7 @@ namespace requisicao
             this.MaximizeBox = false;
             this.Name = "Re_04_00";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Re_04_00_FormClosing);
-            this.Shown += new System.EventHandler(this.Ct_08_00_Shown);
+            this.Shown += new System.EventHandler(this.Re_04_00_Shown);
             this.Controls.SetChildIndex(this.painelGradiente_Controles, 0);
             this.Controls.SetChildIndex(this.painelGradiente1, 0);
             this.Controls.SetChildIndex(this.grid31, 0);

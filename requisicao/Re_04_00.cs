@@ -23,7 +23,7 @@ namespace requisicao
             txtCgcCic.Tag = 0;
             colTotal.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
         }
-        private void Ct_08_00_Shown(object sender, EventArgs e)
+        private void Re_04_00_Shown(object sender, EventArgs e)
         {
             CriaLinhaColunas("pedido", "Requisicao");
             CriaLinhaColunas("emissao", "Emissão");
