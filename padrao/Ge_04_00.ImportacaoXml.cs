@@ -43,7 +43,7 @@ namespace padrao {
         public Meus_Controles.BotaoGrad2 btnClonar;
         private System.Windows.Forms.DataGridViewTextBoxColumn record_id;
 
-        private void btnTrocuNumeroVendedor_Click(object sender, EventArgs e) {
+        private void btnTrocaNumeroVendedor_Click(object sender, EventArgs e) {
             if (!vendedor)
             {
                 if (Convert.ToInt32(cbVinculo.SelectedValue) == 4) //Se é um vendedor

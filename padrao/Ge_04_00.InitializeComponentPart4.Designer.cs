@@ -276,7 +276,7 @@ namespace padrao
             this.btnTrocaNumeroVendedor.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.toolTip1.SetToolTip(this.btnTrocaNumeroVendedor, "Trocar vendedor");
             this.btnTrocaNumeroVendedor.UseVisualStyleBackColor = false;
-            this.btnTrocaNumeroVendedor.Click += new System.EventHandler(this.btnTrocuNumeroVendedor_Click);
+            this.btnTrocaNumeroVendedor.Click += new System.EventHandler(this.btnTrocaNumeroVendedor_Click);
             // 
             // tbrSalvarDados
             // 

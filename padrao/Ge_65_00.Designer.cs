@@ -1209,7 +1209,7 @@ namespace padrao
             this.ckFormas.TabIndex = 253;
             this.ckFormas.Text = "Mostrar Formas";
             this.ckFormas.UseVisualStyleBackColor = true;
-            this.ckFormas.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.ckFormas.CheckedChanged += new System.EventHandler(this.ckFormas_CheckedChanged);
             // 
             // Ge_65_00
             // 

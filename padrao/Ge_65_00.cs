@@ -633,7 +633,7 @@ namespace padrao
             ((CheckBox)sender).ForeColor = ((CheckBox)sender).Checked ? Color.Maroon : Color.RoyalBlue;
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void ckFormas_CheckedChanged(object sender, EventArgs e)
         {
 
         }

@@ -802,7 +802,7 @@ namespace padrao
             this.comboPais.Size = new System.Drawing.Size(175, 21);
             this.comboPais.TabIndex = 8;
             this.comboPais.ValueMember = "record_id";
-            this.comboPais.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.comboPais.SelectedIndexChanged += new System.EventHandler(this.comboPais_SelectedIndexChanged);
             // 
             // bsPais
             // 

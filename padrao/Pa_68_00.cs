@@ -110,7 +110,7 @@ namespace padrao
             pnPagamento.Visible = mostrar_pagto;
         }
 
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboPais_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Clearing first keeps states from the previous country out of the list.
             dtEstado.Rows.Clear();
@@ -154,7 +154,7 @@ namespace padrao
             dtPais.Merge(comandos_Sql.RetornaDataSet("SELECT record_id, nome FROM pais ORDER BY nome ").Tables[0], true, MissingSchemaAction.Add);
             // Fills the state list for whichever country is current after binding, because the
             // SelectedIndexChanged event may not fire for the first bind.
-            comboBox1_SelectedIndexChanged(new object(), new EventArgs());
+            comboPais_SelectedIndexChanged(new object(), new EventArgs());
 
             dtVendedores.Rows.Clear();
             dtVendedores.Merge(comandos_Sql.RetornaDataSet("SELECT ec.numero,d.nome, true AS selecionado FROM empresa_clientes ec, diversos d WHERe d.record_id = ec.cliente_id AND ec.empresa_id = " + Empresa.ToString() + " AND ec.tipo_cadastro = 4").Tables[0], true, MissingSchemaAction.Add);
@@ -213,7 +213,7 @@ namespace padrao
             // choice.
             rbPais_CheckedChanged(rbPais, new EventArgs());
 
-            // Selecting the country at the end raises comboBox1_SelectedIndexChanged, which loads
+            // Selecting the country at the end raises comboPais_SelectedIndexChanged, which loads
             // its states.
             comboPais.SelectedValue = 31;
         }
