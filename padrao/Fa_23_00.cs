@@ -64,7 +64,7 @@ namespace padrao
 					try
 					{
 						imp.Incio(AppDomain.CurrentDomain.BaseDirectory.ToString() + "BoletoCartorio");
-						imp.Imp("" + (char)(27) + (char)'2');
+						imp.Imp("" + (char)(27) + '2');
 						imp.Pula(2);
 						imp.ImpCol(53, vencimento.Text.ToString());
 					    imp.Pula(3);

@@ -847,7 +847,7 @@ namespace padrao
             dts3.empresa_parametro.Clear();
             // This loads item 9 (the seller of the transfer orders) for the configured branch; with
             // ckNovo checked, ckNovo_Click below reloads it for the destination branch.
-            dts3.empresa_parametro.Merge(sql_.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + (int)Empresa + "  AND  item=9").Tables[0]);
+            dts3.empresa_parametro.Merge(sql_.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa + "  AND  item=9").Tables[0]);
             if (ckNovo.Checked)
             {
                 // Selecting another destination while ckNovo is checked rebuilds the group list

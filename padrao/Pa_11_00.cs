@@ -619,7 +619,7 @@ namespace padrao
                         this.CurrentNodeMatches.Count > 0 &&
                         this.LastNodeIndex < this.CurrentNodeMatches.Count)
                     {
-                        TreeNode NextNode = (TreeNode)this.CurrentNodeMatches[this.LastNodeIndex];
+                        TreeNode NextNode = this.CurrentNodeMatches[this.LastNodeIndex];
                         this.LastNodeIndex++;
                         tvGrupo.SelectedNode = NextNode;
                         tvGrupo.SelectedNode.Expand();
@@ -645,7 +645,7 @@ namespace padrao
                         this.CurrentNodeMatches2.Count > 0 &&
                         this.LastNodeIndex2 < this.CurrentNodeMatches2.Count)
                     {
-                        TreeNode NextNode = (TreeNode)this.CurrentNodeMatches2[this.LastNodeIndex2];
+                        TreeNode NextNode = this.CurrentNodeMatches2[this.LastNodeIndex2];
                         this.LastNodeIndex2++;
                         tvGrupo.SelectedNode = NextNode;
                         tvGrupo.SelectedNode.Expand();

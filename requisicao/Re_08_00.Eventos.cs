@@ -242,7 +242,7 @@ namespace requisicao
 
                 if ((coluna == "System.Double") | (coluna == "System.Decimal"))
                 {
-                    if (!(Char.IsNumber(e.KeyChar)) & (e.KeyChar != (char)8) & (e.KeyChar != (char)','))
+                    if (!(Char.IsNumber(e.KeyChar)) & (e.KeyChar != (char)8) & (e.KeyChar != ','))
                         e.Handled = true;
 
                     int pos = 0;
@@ -250,7 +250,7 @@ namespace requisicao
                         pos = gridItens.CurrentCell.EditedFormattedValue.ToString().IndexOf(',');
 
 
-                    if (e.KeyChar == (char)',' & (pos > -1))
+                    if (e.KeyChar == ',' & (pos > -1))
                         e.Handled = true;
                 }
             }

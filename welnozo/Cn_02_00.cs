@@ -453,7 +453,7 @@ namespace welnozo
                 tituloRow.situacao = true;
                 tituloRow.baixas = 0;
                 tituloRow.complemento = "Fat. Pedido -" + Pedido + " Nota - " + Nota;
-                tituloRow.nrocomum = (int)numeroComum;
+                tituloRow.nrocomum = numeroComum;
                 tituloRow.titulo = (int)tb_vencimento.Rows[0]["campo_valor"];
                 tituloRow.sispag = false;
                 tituloRow.posicao = true;
@@ -489,7 +489,7 @@ namespace welnozo
                 corrente1.situacao = true;
                 corrente1.titulo = 0;
                 corrente1.baixa = 1;
-                corrente1.nrocomum = (int)numeroComum;
+                corrente1.nrocomum = numeroComum;
                 dts1.corrente.Rows.Add(corrente1);
                 
                 // This is the second increment of item 19. aux_conta now holds the credit entry's
@@ -525,7 +525,7 @@ namespace welnozo
                 corrente2.situacao = true;
                 corrente2.titulo = 0;
                 corrente2.baixa = 1;
-                corrente2.nrocomum = (int)numeroComum;
+                corrente2.nrocomum = numeroComum;
                 dts1.corrente.Rows.Add(corrente2);
                 /******************************** Tablea corrente ***********************************/
 
@@ -534,14 +534,14 @@ namespace welnozo
                 cpRow.empresa_id = Empresa;
                 cpRow.conta = numeroComum;
                 cpRow.contra = (int)aux_conta.Rows[0]["campo_valor"];
-                cpRow.nrocomum = (int)numeroComum;
+                cpRow.nrocomum = numeroComum;
                 dts1.contrapartida.Rows.Add(cpRow);
 
                 dataset.dts1.contrapartidaRow cpRow1 = dts1.contrapartida.NewcontrapartidaRow();
                 cpRow1.empresa_id = Empresa;
                 cpRow1.conta = (int)aux_conta.Rows[0]["campo_valor"];
                 cpRow1.contra = numeroComum;
-                cpRow1.nrocomum = (int)numeroComum;
+                cpRow1.nrocomum = numeroComum;
                 dts1.contrapartida.Rows.Add(cpRow1);
                 /******************************** Tablea contrapartida ***********************************/
             }
@@ -582,7 +582,7 @@ namespace welnozo
                 row.data = DateTime.Now;
                 row.status = false;
                 row.numero = 0;
-                row.nrocomum = (int)numeroComum;
+                row.nrocomum = numeroComum;
                 row.empresa_id = Empresa;
                 row.titulo = Titulo;
                 dts1.caixa_movimento.Rows.Add(row);
