@@ -299,7 +299,7 @@
 
                 if (lista.Contains(grid31.Columns[grid31.CurrentCell.ColumnIndex].Name))
                 {
-                    if (!char.IsNumber(e.KeyChar) & e.KeyChar != (char)8 & e.KeyChar != ',')
+                    if (!char.IsNumber(e.KeyChar) & e.KeyChar != (char)Keys.Back & e.KeyChar != ',')
                     {
                         e.Handled = true;
                     }

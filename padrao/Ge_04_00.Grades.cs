@@ -273,7 +273,7 @@ namespace padrao
             {
                 if (new string[] { "colCEP" }.Contains(gridEnderecos.Columns[gridEnderecos.CurrentCell.ColumnIndex].Name))
                 {
-                    if (!char.IsNumber(e.KeyChar) & (e.KeyChar != (char)8))
+                    if (!char.IsNumber(e.KeyChar) & (e.KeyChar != (char)Keys.Back))
                     {
                         e.Handled = true;
                     }

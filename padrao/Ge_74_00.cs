@@ -398,7 +398,7 @@ namespace padrao
         private void txt_mensagem_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Enter (character 13) is swallowed so it adds nothing to these single-line boxes.
-            if (e.KeyChar == Convert.ToChar(13))
+            if (e.KeyChar == (char)Keys.Return)
                 e.Handled = true;
         }
 

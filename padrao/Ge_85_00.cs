@@ -270,7 +270,7 @@ namespace padrao
         private void Ge_85_00_KeyDown(object sender, KeyEventArgs e)
         {
             // Esc hides the company grid if one has been built.
-            if (e.KeyValue == 27) 
+            if (e.KeyValue == (int)Keys.Escape) 
             {
                 MessageBox.Show("esc");
                 if (grid != null) grid.Visible = false;
@@ -281,11 +281,11 @@ namespace padrao
         private void grid31_KeyDown(object sender, KeyEventArgs e)
         {
             // Enter reloads for the selected company, and Esc hides the grid.
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Return)
             {
                 monta_inicio();
             }
-            if (e.KeyValue == 27) grid.Visible = false;
+            if (e.KeyValue == (int)Keys.Escape) grid.Visible = false;
         }
 
         private void grid1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

@@ -292,7 +292,7 @@ namespace padrao
 
 		private void txtCodigo_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (e.KeyValue == 13)
+			if (e.KeyValue == (int)Keys.Return)
 			{
 				pesquisaCodigo();
 			}

@@ -276,7 +276,7 @@ namespace padrao
                 if (ListaColunasPermitidas.Contains(grid_clientes.Columns[grid_clientes.CurrentCell.ColumnIndex].Name))
                 {
                     // In the Valor column only digits, backspace (char 8) and comma are allowed.
-                    if (!Char.IsNumber(e.KeyChar) & (!e.KeyChar.Equals((char)8)) & (!e.KeyChar.Equals(',')))
+                    if (!Char.IsNumber(e.KeyChar) & (!e.KeyChar.Equals((char)Keys.Back)) & (!e.KeyChar.Equals(',')))
                     {
                         e.Handled = true;
                     }

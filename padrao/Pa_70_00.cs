@@ -734,7 +734,7 @@ namespace padrao
         {
             // Backspace (8) passes, and any other non-digit key is swallowed, so only digits can
             // be typed.
-            if (e.KeyChar != 8) e.Handled = !Char.IsNumber(e.KeyChar);
+            if (e.KeyChar != (char)Keys.Back) e.Handled = !Char.IsNumber(e.KeyChar);
         }
 
         private void txtCPF_KeyUp(object sender, KeyEventArgs e)

@@ -504,7 +504,7 @@ namespace requisicao
                 string st_Res_1 = dtRequisicaoItens.Columns[((DataGridView)gridItens).Columns[((DataGridView)gridItens).CurrentCell.ColumnIndex].DataPropertyName].DataType.ToString();
                 if ((st_Res_1 == "System.Double" || st_Res_1 == "System.Decimal"))
                 {
-                    if (!(char.IsNumber(e.KeyChar)) & (e.KeyChar != (char)8) & (e.KeyChar != ','))
+                    if (!(char.IsNumber(e.KeyChar)) & (e.KeyChar != (char)Keys.Back) & (e.KeyChar != ','))
                         e.Handled = true;
                     int coluna_atual = 0;
                     if (((DataGridView)gridItens).CurrentCell.EditedFormattedValue.ToString() != "0,00")

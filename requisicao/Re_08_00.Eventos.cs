@@ -242,7 +242,7 @@ namespace requisicao
 
                 if ((coluna == "System.Double") | (coluna == "System.Decimal"))
                 {
-                    if (!(Char.IsNumber(e.KeyChar)) & (e.KeyChar != (char)8) & (e.KeyChar != ','))
+                    if (!(Char.IsNumber(e.KeyChar)) & (e.KeyChar != (char)Keys.Back) & (e.KeyChar != ','))
                         e.Handled = true;
 
                     int pos = 0;
