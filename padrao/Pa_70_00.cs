@@ -1194,8 +1194,7 @@ namespace padrao
         /// </summary>
         public string AtualizaParametro(int item, int valor)
         {
-            string sql = "UPDATE empresa_parametro SET campo_valor = " + valor.ToString() + " WHERE item = " + item.ToString() + " AND empresa_id = " + Empresa;
-            return sql;
+            return "UPDATE empresa_parametro SET campo_valor = " + valor.ToString() + " WHERE item = " + item.ToString() + " AND empresa_id = " + Empresa;
         }
 
         /// <summary>
