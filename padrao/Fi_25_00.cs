@@ -53,9 +53,9 @@ namespace padrao {
         public Fi_25_00() {
             InitializeComponent();
 
-            if (!dts3.nota_item.Columns.Contains("frete")) ((DataTable)dts3.nota_item).Columns.Add("frete", typeof(double));
-            if (!dts3.nota_item.Columns.Contains("seguro")) ((DataTable)dts3.nota_item).Columns.Add("seguro", typeof(double));
-            if (!dts3.nota_item.Columns.Contains("outras_despesas")) ((DataTable)dts3.nota_item).Columns.Add("outras_despesas", typeof(double));
+            if (!dts3.nota_item.Columns.Contains("frete")) dts3.nota_item.Columns.Add("frete", typeof(double));
+            if (!dts3.nota_item.Columns.Contains("seguro")) dts3.nota_item.Columns.Add("seguro", typeof(double));
+            if (!dts3.nota_item.Columns.Contains("outras_despesas")) dts3.nota_item.Columns.Add("outras_despesas", typeof(double));
         }
 
         /// <summary>
@@ -86,8 +86,8 @@ namespace padrao {
         /// an address loads no identity row.
         /// </summary>
         private void Fi_25_00_Shown(object sender, EventArgs e) {
-            ((DataTable)dts2.diversos).Rows.Clear();
-            ((DataTable)dts2.diversos).Merge(Consulta.RetornaDataSet(
+            dts2.diversos.Rows.Clear();
+            dts2.diversos.Merge(Consulta.RetornaDataSet(
             "SELECT d.nome, " +
             "d.cgc_cic, " +
             "dj.inscricao_estadual, " +
@@ -111,23 +111,23 @@ namespace padrao {
             " AND de.tipo_endereco = 1"
             ).Tables[0], true, MissingSchemaAction.Add);
 
-            ((DataTable)dts3.empresa_parametro).Rows.Clear();
-            ((DataTable)dts3.empresa_parametro).Merge(Consulta.RetornaDataSet(
+            dts3.empresa_parametro.Rows.Clear();
+            dts3.empresa_parametro.Merge(Consulta.RetornaDataSet(
             "SELECT * FROM empresa_parametro WHERE empresa_id = " + Empresa + " and item in(5,6,45)"
             ).Tables[0], true, MissingSchemaAction.Add);
 
             // Item 5 holds the sales export folder. When it is missing, a default path is shown,
             // and that path keeps the leading space exactly as written.
-            DataRow[] rows = ((DataTable)dts3.empresa_parametro).Select("item = 5");
+            DataRow[] rows = dts3.empresa_parametro.Select("item = 5");
             txt_path_saida.Text = rows.Length == 0? @" C:\Integração XML\Saida" : rows[0]["campo_string"].ToString();
 
             // Item 6 holds the purchase export folder, with the same fallback rule as item 5.
-            DataRow[] rows1 = ((DataTable)dts3.empresa_parametro).Select("item = 6");
+            DataRow[] rows1 = dts3.empresa_parametro.Select("item = 6");
             txt_path_entrada.Text = rows1.Length == 0? @" C:\Integração XML\Entrada" : rows1[0]["campo_string"].ToString();
 
             // If item 45 exists with a positive campo_valor, electronic sales are preselected
             // instead of printed sales. A null campo_valor is skipped and keeps the default.
-            DataRow[] rows2 = ((DataTable)dts3.empresa_parametro).Select("item = 45");
+            DataRow[] rows2 = dts3.empresa_parametro.Select("item = 45");
             if (rows2.Length != 0) {
 
                 if (rows2[0]["campo_valor"] != DBNull.Value && Convert.ToInt32(rows2[0]["campo_valor"]) > 0) {
@@ -146,8 +146,8 @@ namespace padrao {
         /// </summary>
         private void btn_filtrar_Click(object sender, EventArgs e) {
 
-            ((DataTable)dts3.nota).Clear();
-            ((DataTable)dts3.nota_item).Rows.Clear();
+            dts3.nota.Clear();
+            dts3.nota_item.Rows.Clear();
 
             Mestre.classes.comandos_sql Consulta = new Mestre.classes.comandos_sql();
             String uso = "";
@@ -170,7 +170,7 @@ namespace padrao {
                 saida = false;
 
             }
-            ((DataTable)dts3.nota).Merge(Consulta.RetornaDataSet("SELECT  DISTINCT CAST(n.hora_saida as interval) as hora_saida, n.*, " +
+            dts3.nota.Merge(Consulta.RetornaDataSet("SELECT  DISTINCT CAST(n.hora_saida as interval) as hora_saida, n.*, " +
                    "d.nome, d.cgc_cic, de.cep, de.endereco AS rua, de.numero_imovel, de.complemento, de.bairro AS bairro, de.cidade AS cidade, e.nome_estado AS estado, de.estado AS uf, p.nome as pais, n.numero, n.data_emissao, " +
                    "n.hora_saida, n.nota, n.serie, n.servico, n.outras, n.pis, n.cofins, n.inss, n.imposto_renda, n.csll, n.nota_paulista, n.iss, n.ipi, n.base_icms, n.aliquota_iss, n.mercadoria, n.base_icms_s, " +
                    "n.icms, n.icms_s, n.recibo_nfe, n.inscricao_estadual, n.local_embarque, n.nfe_chave_acesso, n.protocolo_nfe, n.cliente_id " +
@@ -186,8 +186,8 @@ namespace padrao {
             // already loaded. Items can arrive without a matching nota row, or as duplicates of a
             // key, and with constraints on, the merge would throw.
             dts3.EnforceConstraints = false;
-            ((DataTable)dts3.nota_item).Constraints.Clear();
-            ((DataTable)dts3.nota_item).Merge(Consulta.RetornaDataSet(
+            dts3.nota_item.Constraints.Clear();
+            dts3.nota_item.Merge(Consulta.RetornaDataSet(
                    "SELECT DISTINCT e.cf_codigo as ncm, ni.*, n.modelo_nota, n.cliente_id  FROM nota_item ni, nota n, " +
                    "estoque e  " +
                    "WHERE e.codigo = ni.codigo AND e.empresa_id = ni.empresa_id AND " +
@@ -212,11 +212,11 @@ namespace padrao {
         /// loaded, nothing changes.
         /// </summary>
         private void checkBox_todas_Click(object sender, EventArgs e) {
-            for (int i = 0; i < ((DataTable)dts3.nota).Rows.Count; i++) {
+            for (int i = 0; i < dts3.nota.Rows.Count; i++) {
                 if (checkBox_todas.Checked)
-                    ((DataTable)dts3.nota).Rows[i]["estornada"] = true;
+                    dts3.nota.Rows[i]["estornada"] = true;
                 else
-                    ((DataTable)dts3.nota).Rows[i]["estornada"] = false;
+                    dts3.nota.Rows[i]["estornada"] = false;
 
 
             }

@@ -30,7 +30,7 @@ namespace padrao
                     rota.Append(cbEstado.Text + ",");
                     rota.Append(cbCidade.Text.Trim() + ",");
                     rota.Append(txtEndereco.Text.Trim() + ",");
-                    rota.Append(((MaskedTextBox)txtCep).Text.Trim());
+                    rota.Append(txtCep.Text.Trim());
 
                     System.Diagnostics.Process.Start(rota.ToString());
                 }

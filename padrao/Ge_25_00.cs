@@ -99,8 +99,8 @@ namespace padrao
         /// </summary>
         public void gridbusca_DoubleClick(object sender, EventArgs e)
         {
-            ge_25_00.txtCodigoProduto.Text = ((DataGridView)re_05_00.grid31).Rows[((DataGridView)re_05_00.grid31).CurrentRow.Index].Cells[0].Value.ToString();
-            ge_25_00.txtNomeProduto.Text = ((DataGridView)re_05_00.grid31).Rows[((DataGridView)re_05_00.grid31).CurrentRow.Index].Cells[1].Value.ToString();
+            ge_25_00.txtCodigoProduto.Text = re_05_00.grid31.Rows[re_05_00.grid31.CurrentRow.Index].Cells[0].Value.ToString();
+            ge_25_00.txtNomeProduto.Text = re_05_00.grid31.Rows[re_05_00.grid31.CurrentRow.Index].Cells[1].Value.ToString();
             // TAB moves focus out of txtCodigoProduto, which fires its Validating. That check
             // re-reads the product and sets codigoProduto; the text alone does not set it.
             SendKeys.Send("{TAB}");
@@ -568,8 +568,8 @@ namespace padrao
             ge_25_00 = this;
             txtCodigoProduto.Focus();
             re_05_00 = new Re_05_00(this.Name);
-            ((DataGridView)re_05_00.grid31).PreviewKeyDown += new PreviewKeyDownEventHandler(gridbusca_PreviewKeyDown);
-            ((DataGridView)re_05_00.grid31).DoubleClick += new System.EventHandler(gridbusca_DoubleClick);
+            re_05_00.grid31.PreviewKeyDown += new PreviewKeyDownEventHandler(gridbusca_PreviewKeyDown);
+            re_05_00.grid31.DoubleClick += new System.EventHandler(gridbusca_DoubleClick);
             re_05_00.ShowDialog();
             SendKeys.Send("{TAB}");
         }

@@ -25,7 +25,7 @@ namespace requisicao
                 try
                 {
                     long Maximo_pedido;
-                    Boolean tem_despesa  = ((DataGridView)gridItens).Columns["colDespesa"].Visible;
+                    Boolean tem_despesa  = gridItens.Columns["colDespesa"].Visible;
                     log_ = new Mestre.classes.log_empresa();
                     Mestre.classes.sql_padrao1 sql_padrao = new Mestre.classes.sql_padrao1();
                     if (tem_despesa)
@@ -501,14 +501,14 @@ namespace requisicao
         {
             try
             {
-                string st_Res_1 = dtRequisicaoItens.Columns[((DataGridView)gridItens).Columns[((DataGridView)gridItens).CurrentCell.ColumnIndex].DataPropertyName].DataType.ToString();
+                string st_Res_1 = dtRequisicaoItens.Columns[gridItens.Columns[gridItens.CurrentCell.ColumnIndex].DataPropertyName].DataType.ToString();
                 if ((st_Res_1 == "System.Double" || st_Res_1 == "System.Decimal"))
                 {
                     if (!(char.IsNumber(e.KeyChar)) & (e.KeyChar != (char)Keys.Back) & (e.KeyChar != ','))
                         e.Handled = true;
                     int coluna_atual = 0;
-                    if (((DataGridView)gridItens).CurrentCell.EditedFormattedValue.ToString() != "0,00")
-                        coluna_atual = ((DataGridView)gridItens).CurrentCell.EditedFormattedValue.ToString().IndexOf(',');
+                    if (gridItens.CurrentCell.EditedFormattedValue.ToString() != "0,00")
+                        coluna_atual = gridItens.CurrentCell.EditedFormattedValue.ToString().IndexOf(',');
 
                     if (e.KeyChar == ',' & coluna_atual > -1) //Valida Virgula
                         e.Handled = true;
