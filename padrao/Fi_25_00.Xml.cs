@@ -272,8 +272,8 @@ namespace padrao
                                 }
                             }
                             sAux = "0.00";
-                            String sPerFrete = "0.00";
                             String sPerSeguro = "0.00";
+                            String sPerOutras = "0.00";
                             String sResFrete = "0.00";
                             String sResSeguro = "0.00";
                             String sResOutras = "0.00";
@@ -308,14 +308,14 @@ namespace padrao
                                 // separately. For example, a freight of 10.00 over 3 items gives
                                 // 3.33 each and a leftover of 10.00 - 9.99 = 0.01.
                                 sAux = (Math.Round(Convert.ToDouble(saux1[1]) / pro,2)).ToString();
-                                // Despite the names, sAux holds the freight share, sPerFrete the
-                                // insurance share and sPerSeguro the other-expenses share. The
+                                // Despite its name, sAux holds the freight share; sPerSeguro holds the
+                                // insurance share and sPerOutras the other-expenses share. The
                                 // three sRes values are the matching leftovers.
-                                sPerFrete = (Math.Round(Convert.ToDouble(saux2[1]) / pro, 2)).ToString();
-                                sPerSeguro = (Math.Round(Convert.ToDouble(saux3[1]) / pro, 2)).ToString();
+                                sPerSeguro = (Math.Round(Convert.ToDouble(saux2[1]) / pro, 2)).ToString();
+                                sPerOutras = (Math.Round(Convert.ToDouble(saux3[1]) / pro, 2)).ToString();
                                 sResFrete = (Math.Round(Convert.ToDouble(saux1[1]) - (Convert.ToDouble(sAux) * pro), 2)).ToString();
-                                sResSeguro = (Math.Round(Convert.ToDouble(saux2[1]) - (Convert.ToDouble(sPerFrete) * pro), 2)).ToString();
-                                sResOutras = (Math.Round(Convert.ToDouble(saux3[1]) - (Convert.ToDouble(sPerSeguro) * pro), 2)).ToString();
+                                sResSeguro = (Math.Round(Convert.ToDouble(saux2[1]) - (Convert.ToDouble(sPerSeguro) * pro), 2)).ToString();
+                                sResOutras = (Math.Round(Convert.ToDouble(saux3[1]) - (Convert.ToDouble(sPerOutras) * pro), 2)).ToString();
                                 bool primeiro = true;
                                 for (int f=0; f < dts3.nota_item.Rows.Count; f++)
                                 {
@@ -330,13 +330,13 @@ namespace padrao
                                         else
                                             dts3.nota_item.Rows[f]["frete"] = sAux;
                                         if (primeiro && Convert.ToDouble(sResSeguro) > 0)
-                                            dts3.nota_item.Rows[f]["seguro"] = Convert.ToDouble(sPerFrete) + Convert.ToDouble(sResSeguro);
+                                            dts3.nota_item.Rows[f]["seguro"] = Convert.ToDouble(sPerSeguro) + Convert.ToDouble(sResSeguro);
                                         else
-                                            dts3.nota_item.Rows[f]["seguro"] = sPerFrete;
-                                        if (primeiro && Convert.ToDouble(sPerSeguro) > 0)
-                                            dts3.nota_item.Rows[f]["outras_despesas"] = Convert.ToDouble(sPerSeguro) + Convert.ToDouble(sResOutras);
+                                            dts3.nota_item.Rows[f]["seguro"] = sPerSeguro;
+                                        if (primeiro && Convert.ToDouble(sPerOutras) > 0)
+                                            dts3.nota_item.Rows[f]["outras_despesas"] = Convert.ToDouble(sPerOutras) + Convert.ToDouble(sResOutras);
                                         else
-                                            dts3.nota_item.Rows[f]["outras_despesas"] = sPerSeguro;
+                                            dts3.nota_item.Rows[f]["outras_despesas"] = sPerOutras;
                                         primeiro = false;
                                     }
                                 }
@@ -1040,8 +1040,8 @@ namespace padrao
                                 }
                             }
                             sAux = "0.00";
-                            String sPerFrete = "0.00";
                             String sPerSeguro = "0.00";
+                            String sPerOutras = "0.00";
                             String sResFrete = "0.00";
                             String sResSeguro = "0.00";
                             String sResOutras = "0.00";
@@ -1057,11 +1057,11 @@ namespace padrao
                                 view.RowFilter = "nota = " + dts3.nota.Rows[i]["nota"] + " AND cliente_id = " + dts3.nota.Rows[i]["cliente_id"];
                                 int pro = (view.ToTable().Rows.Count);
                                 sAux = (Math.Round(Convert.ToDouble(saux1[1]) / pro, 2)).ToString();
-                                sPerFrete = (Math.Round(Convert.ToDouble(saux2[1]) / pro, 2)).ToString();
-                                sPerSeguro = (Math.Round(Convert.ToDouble(saux3[1]) / pro, 2)).ToString();
+                                sPerSeguro = (Math.Round(Convert.ToDouble(saux2[1]) / pro, 2)).ToString();
+                                sPerOutras = (Math.Round(Convert.ToDouble(saux3[1]) / pro, 2)).ToString();
                                 sResFrete = (Math.Round(Convert.ToDouble(saux1[1]) - (Convert.ToDouble(sAux) * pro), 2)).ToString();
-                                sResSeguro = (Math.Round(Convert.ToDouble(saux2[1]) - (Convert.ToDouble(sPerFrete) * pro), 2)).ToString();
-                                sResOutras = (Math.Round(Convert.ToDouble(saux3[1]) - (Convert.ToDouble(sPerSeguro) * pro), 2)).ToString();
+                                sResSeguro = (Math.Round(Convert.ToDouble(saux2[1]) - (Convert.ToDouble(sPerSeguro) * pro), 2)).ToString();
+                                sResOutras = (Math.Round(Convert.ToDouble(saux3[1]) - (Convert.ToDouble(sPerOutras) * pro), 2)).ToString();
                                 bool primeiro = true;
                                 for (int f = 0; f < dts3.nota_item.Rows.Count; f++)
                                 {
@@ -1073,13 +1073,13 @@ namespace padrao
                                         else
                                             dts3.nota_item.Rows[f]["frete"] = sAux;
                                         if (primeiro && Convert.ToDouble(sResSeguro) > 0)
-                                            dts3.nota_item.Rows[f]["seguro"] = Convert.ToDouble(sPerFrete) + Convert.ToDouble(sResSeguro);
+                                            dts3.nota_item.Rows[f]["seguro"] = Convert.ToDouble(sPerSeguro) + Convert.ToDouble(sResSeguro);
                                         else
-                                            dts3.nota_item.Rows[f]["seguro"] = sPerFrete;
-                                        if (primeiro && Convert.ToDouble(sPerSeguro) > 0)
-                                            dts3.nota_item.Rows[f]["outras_despesas"] = Convert.ToDouble(sPerSeguro) + Convert.ToDouble(sResOutras);
+                                            dts3.nota_item.Rows[f]["seguro"] = sPerSeguro;
+                                        if (primeiro && Convert.ToDouble(sPerOutras) > 0)
+                                            dts3.nota_item.Rows[f]["outras_despesas"] = Convert.ToDouble(sPerOutras) + Convert.ToDouble(sResOutras);
                                         else
-                                            dts3.nota_item.Rows[f]["outras_despesas"] = sPerSeguro;
+                                            dts3.nota_item.Rows[f]["outras_despesas"] = sPerOutras;
                                         primeiro = false;
                                     }
                                 }
