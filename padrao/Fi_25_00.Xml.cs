@@ -65,11 +65,11 @@ namespace padrao
                     }
                     if(rbEntradaNFSe.Checked)
                     {
-                        sql_padrao1 teste = new sql_padrao1();
+                        sql_padrao1 sql_padrao = new sql_padrao1();
                         // This table is filled only when the service-invoice option is checked. It
                         // holds the company row plus one row per client id on the grid, and the
                         // uso 28 branch looks up the provider and taker here.
-                        dt = teste.CarregaDiversos($@" AND d.record_id IN({Empresa.ToString()},{string.Join(",", lst)})", new List<string>() { "1"});
+                        dt = sql_padrao.CarregaDiversos($@" AND d.record_id IN({Empresa.ToString()},{string.Join(",", lst)})", new List<string>() { "1"});
                     }
                     int i_nota = 0;
                     for (int i = 0; i < dts3.nota.Rows.Count; i++)
@@ -1714,8 +1714,8 @@ namespace padrao
                 catch (Exception th)
                 {
                     // The error is logged first, so it is recorded even if cleanup fails.
-                    Mestre.classes.sql_padrao1 teste = new Mestre.classes.sql_padrao1();
-                    teste.relata_erros(Name, th.Message, "btn_gerar_Click()", th.StackTrace);
+                    Mestre.classes.sql_padrao1 sql_padrao = new Mestre.classes.sql_padrao1();
+                    sql_padrao.relata_erros(Name, th.Message, "btn_gerar_Click()", th.StackTrace);
                     try
                     {
                         // The open XML writer is closed so its file can be removed with the rest

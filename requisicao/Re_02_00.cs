@@ -477,8 +477,8 @@ namespace requisicao
                     // double or decimal columns are right-aligned.
                     if (!string.IsNullOrEmpty(gridItens.Columns[j].DataPropertyName.Trim()))
                     {
-                        string teste = dtRequisicaoItens.Columns[gridItens.Columns[j].DataPropertyName].DataType.ToString();
-                        if (teste == "System.Double" || teste == "System.Decimal")
+                        string tipo_coluna = dtRequisicaoItens.Columns[gridItens.Columns[j].DataPropertyName].DataType.ToString();
+                        if (tipo_coluna == "System.Double" || tipo_coluna == "System.Decimal")
                             gridItens.Columns[j].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                     }
                 }
