@@ -386,13 +386,13 @@ namespace padrao
                             int codigo_cidade = 0;
                             string codigo_municipio = null;
                             string estado_sigla = null;
-                            int nam1;
+                            int codPais;
                             // Emitter and recipient swap sides: in output mode the company is the
                             // emitter and the invoice party is the recipient, and in entry mode it
                             // is the reverse.
-                            if (!saida) nam1 = Convert.ToInt32(nf_e.codigo_pais(dts2.diversos.Rows[0]["pais"].ToString()));
-                            else nam1 = Convert.ToInt32(nf_e.codigo_pais(dts3.nota.Rows[i]["pais"].ToString()));
-                            int idPais = nam1;
+                            if (!saida) codPais = Convert.ToInt32(nf_e.codigo_pais(dts2.diversos.Rows[0]["pais"].ToString()));
+                            else codPais = Convert.ToInt32(nf_e.codigo_pais(dts3.nota.Rows[i]["pais"].ToString()));
+                            int idPais = codPais;
                             string sIE_Destinatario;
                             if (!saida) sIE_Destinatario = String.Join(null, System.Text.RegularExpressions.Regex.Split(dts2.diversos.Rows[0]["inscricao_estadual"].ToString(), "[^\\d]"));
                             else sIE_Destinatario = String.Join(null, System.Text.RegularExpressions.Regex.Split(dts3.nota.Rows[i]["inscricao_estadual"].ToString(), "[^\\d]"));
@@ -1120,10 +1120,10 @@ namespace padrao
                             int codigo_cidade = 0;
                             string codigo_municipio = null;
                             string estado_sigla = null;
-                            int nam1;
-                            if (!saida) nam1 = Convert.ToInt32(nf_e.codigo_pais(dts2.diversos.Rows[0]["pais"].ToString()));
-                            else nam1 = Convert.ToInt32(nf_e.codigo_pais(dts3.nota.Rows[i]["pais"].ToString()));
-                            int idPais = nam1;
+                            int codPais;
+                            if (!saida) codPais = Convert.ToInt32(nf_e.codigo_pais(dts2.diversos.Rows[0]["pais"].ToString()));
+                            else codPais = Convert.ToInt32(nf_e.codigo_pais(dts3.nota.Rows[i]["pais"].ToString()));
+                            int idPais = codPais;
                             string sIE_Destinatario;
                             if (!saida) sIE_Destinatario = String.Join(null, System.Text.RegularExpressions.Regex.Split(dts2.diversos.Rows[0]["inscricao_estadual"].ToString(), "[^\\d]"));
                             else sIE_Destinatario = String.Join(null, System.Text.RegularExpressions.Regex.Split(dts3.nota.Rows[i]["inscricao_estadual"].ToString(), "[^\\d]"));

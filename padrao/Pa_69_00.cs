@@ -246,7 +246,7 @@ namespace padrao
                 { 
                     // The product code is quoted into the Select filter; only the first match is
                     // used when a code appears more than once in the plan.
-                    DataRow[] pevisto = dtEstruturaProduto.Select("codigo = '" + dtConsumoReal.Rows[i]["codigo"]?.ToString() + "'");
+                    DataRow[] linhas_previstas = dtEstruturaProduto.Select("codigo = '" + dtConsumoReal.Rows[i]["codigo"]?.ToString() + "'");
 
                     DataRow produto = dtFinalConsumo.NewRow();
                     produto["pedido"] = ordem_producao;
@@ -254,10 +254,10 @@ namespace padrao
                     produto["produto"] = dtConsumoReal.Rows[i]["produto"];
                     produto["unidade"] = dtConsumoReal.Rows[i]["unidade"];
 
-                    if (pevisto.Length > 0)
+                    if (linhas_previstas.Length > 0)
                     {
-                        produto["qtde_prevista"] = pevisto[0]["quantidade"];
-                        produto["custo_previsto"] = Convert.ToDecimal(pevisto[0]["quantidade"]) * Convert.ToDecimal(pevisto[0]["custo_medio"]);
+                        produto["qtde_prevista"] = linhas_previstas[0]["quantidade"];
+                        produto["custo_previsto"] = Convert.ToDecimal(linhas_previstas[0]["quantidade"]) * Convert.ToDecimal(linhas_previstas[0]["custo_medio"]);
                     }
                     else
                     {
@@ -329,23 +329,23 @@ namespace padrao
                 // quantity 3 at cost 20 gives diferenca_custo of -60.
                 for (int i = 0; i < dtEstruturaProduto.Rows.Count; i++)
                 {
-                    DataRow pevisto = dtFinalConsumo.NewRow();
+                    DataRow linha_prevista = dtFinalConsumo.NewRow();
 
-                    pevisto["pedido"] = ordem_producao;
-                    pevisto["codigo"] = dtEstruturaProduto.Rows[i]["codigo"];
-                    pevisto["produto"] = dtEstruturaProduto.Rows[i]["produto"];
-                    pevisto["unidade"] = dtEstruturaProduto.Rows[i]["unidade"];
-                    pevisto["qtde_prevista"] = dtEstruturaProduto.Rows[i]["quantidade"];
-                    pevisto["custo_previsto"] = Convert.ToDecimal(dtEstruturaProduto.Rows[i]["quantidade"]) * Convert.ToDecimal(dtEstruturaProduto.Rows[i]["custo_medio"]);
+                    linha_prevista["pedido"] = ordem_producao;
+                    linha_prevista["codigo"] = dtEstruturaProduto.Rows[i]["codigo"];
+                    linha_prevista["produto"] = dtEstruturaProduto.Rows[i]["produto"];
+                    linha_prevista["unidade"] = dtEstruturaProduto.Rows[i]["unidade"];
+                    linha_prevista["qtde_prevista"] = dtEstruturaProduto.Rows[i]["quantidade"];
+                    linha_prevista["custo_previsto"] = Convert.ToDecimal(dtEstruturaProduto.Rows[i]["quantidade"]) * Convert.ToDecimal(dtEstruturaProduto.Rows[i]["custo_medio"]);
 
-                    pevisto["qtde_real"] = 0;
-                    pevisto["custo_real"] = 0;
+                    linha_prevista["qtde_real"] = 0;
+                    linha_prevista["custo_real"] = 0;
 
-                    pevisto["diferenca_qtde"] = Convert.ToDecimal(pevisto["qtde_real"]) - Convert.ToDecimal(pevisto["qtde_prevista"]);
-                    pevisto["diferenca_custo"] = Convert.ToDecimal(pevisto["custo_real"]) - Convert.ToDecimal(pevisto["custo_previsto"]);
+                    linha_prevista["diferenca_qtde"] = Convert.ToDecimal(linha_prevista["qtde_real"]) - Convert.ToDecimal(linha_prevista["qtde_prevista"]);
+                    linha_prevista["diferenca_custo"] = Convert.ToDecimal(linha_prevista["custo_real"]) - Convert.ToDecimal(linha_prevista["custo_previsto"]);
 
 
-                    dtFinalConsumo.Rows.Add(pevisto);
+                    dtFinalConsumo.Rows.Add(linha_prevista);
                 }
             }
         }

@@ -107,12 +107,12 @@ namespace padrao
                     if (string.IsNullOrEmpty(dtReceitas.Rows[i]["desconto"].ToString().Trim()))
                     { dtReceitas.Rows[i]["desconto"] = 0; }
                     double juros = 0;
-                    double vcc = 0;
+                    double desconto = 0;
                     double tot = 0;
                     tot = (double)dtReceitas.Rows[i]["valor"] < 0 ? (double)dtReceitas.Rows[i]["valor"] * -1 : (double)dtReceitas.Rows[i]["valor"];
                     juros = (double)dtReceitas.Rows[i]["juro"] < 0 ? (double)dtReceitas.Rows[i]["juro"] * -1 : (double)dtReceitas.Rows[i]["juro"];
-                    vcc = (double)dtReceitas.Rows[i]["desconto"] < 0 ? (double)dtReceitas.Rows[i]["desconto"] * -1 : (double)dtReceitas.Rows[i]["desconto"];
-                    dtReceitas.Rows[i]["total"] = Math.Round(tot + juros - vcc, 2);
+                    desconto = (double)dtReceitas.Rows[i]["desconto"] < 0 ? (double)dtReceitas.Rows[i]["desconto"] * -1 : (double)dtReceitas.Rows[i]["desconto"];
+                    dtReceitas.Rows[i]["total"] = Math.Round(tot + juros - desconto, 2);
                     //Preenchendo o Centro de Custo nos rateios de despesa
                     if (dtCentroCusto.Rows.Count > 0)
                     {
@@ -249,12 +249,12 @@ namespace padrao
                     if (string.IsNullOrEmpty(dtDespesas.Rows[i]["desconto"].ToString().Trim()))
                     { dtDespesas.Rows[i]["desconto"] = 0; }
                     double juros = 0;
-                    double vcc = 0;
+                    double desconto = 0;
                     double tot = 0;
                     tot = (double)dtDespesas.Rows[i]["valor"] < 0 ? (double)dtDespesas.Rows[i]["valor"] * -1 : (double)dtDespesas.Rows[i]["valor"];
                     juros = (double)dtDespesas.Rows[i]["juro"] < 0 ? (double)dtDespesas.Rows[i]["juro"] * -1 : (double)dtDespesas.Rows[i]["juro"];
-                    vcc = (double)dtDespesas.Rows[i]["desconto"] < 0 ? (double)dtDespesas.Rows[i]["desconto"] * -1 : (double)dtDespesas.Rows[i]["desconto"];
-                    dtDespesas.Rows[i]["total"] = Math.Round(tot + juros - vcc, 2);
+                    desconto = (double)dtDespesas.Rows[i]["desconto"] < 0 ? (double)dtDespesas.Rows[i]["desconto"] * -1 : (double)dtDespesas.Rows[i]["desconto"];
+                    dtDespesas.Rows[i]["total"] = Math.Round(tot + juros - desconto, 2);
                     //Preenchendo o Centro de Custo nos rateios de despesa
                     if (dtCentroCusto.Rows.Count > 0)
                     {

@@ -99,16 +99,16 @@ namespace requisicao
 
                             // DataTable.Select takes a bare filter expression, so the filter is
                             // rebuilt here without the leading AND used in the SQL text above.
-                            DataRow[] jp = dtRequisicaoItens.Select(codigo_barra);
+                            DataRow[] itens_existentes = dtRequisicaoItens.Select(codigo_barra);
                             DataRow[] _dr = dt.Select(codigo_barra);
 
                             DataRow[] unidade = dtUnidade.Select("record_id='" + _dr[0]["unidade"].ToString() + "'");
 
                             //Adiciona um novo item no pedido
-                            if (jp.Length == 0)
-                                InserirNovoItem(_dr[0], _dr, Convert.ToDouble(txtQntdBarra.Text), ((jp.Length == 0) == false), 0);
+                            if (itens_existentes.Length == 0)
+                                InserirNovoItem(_dr[0], _dr, Convert.ToDouble(txtQntdBarra.Text), ((itens_existentes.Length == 0) == false), 0);
                             else
-                                InserirNovoItem(_dr[0], _dr, Convert.ToDouble(txtQntdBarra.Text), ((jp.Length == 0) == false), 0);
+                                InserirNovoItem(_dr[0], _dr, Convert.ToDouble(txtQntdBarra.Text), ((itens_existentes.Length == 0) == false), 0);
                         }
                     }
                     else
@@ -357,7 +357,7 @@ namespace requisicao
                     {
 
                         string calcula = "codigo='" + dt.Rows[newRow]["codigo"].ToString() + "'";
-                        DataRow[] jp = this.dtRequisicaoItens.Select(calcula);
+                        DataRow[] itens_existentes = this.dtRequisicaoItens.Select(calcula);
                         // Select returns every row of the order with the same code, and the first
                         // of them is passed on as the item.
                         DataRow[] _dr = dt.Select(calcula);
@@ -365,10 +365,10 @@ namespace requisicao
                         DataRow[] unidade = dtUnidade.Select("record_id='" + _dr[0]["unidade"].ToString() + "'");
 
                         //Adiciona um novo item no pedido
-                        if (jp.Length == 0)
-                            InserirNovoItem(_dr[0], _dr, Convert.ToDouble(dt.Rows[newRow]["quantidade"]), ((jp.Length == 0) == false), 0);
+                        if (itens_existentes.Length == 0)
+                            InserirNovoItem(_dr[0], _dr, Convert.ToDouble(dt.Rows[newRow]["quantidade"]), ((itens_existentes.Length == 0) == false), 0);
                         else
-                            InserirNovoItem(_dr[0], _dr, Convert.ToDouble(dt.Rows[newRow]["quantidade"]), ((jp.Length == 0) == false), 0);
+                            InserirNovoItem(_dr[0], _dr, Convert.ToDouble(dt.Rows[newRow]["quantidade"]), ((itens_existentes.Length == 0) == false), 0);
 
                     }
 
@@ -426,16 +426,16 @@ namespace requisicao
                     {
 
                         string calcula = "codigo='" + dt.Rows[newRow]["codigo"].ToString() + "'";
-                        DataRow[] jp = this.dtRequisicaoItens.Select(calcula);
+                        DataRow[] itens_existentes = this.dtRequisicaoItens.Select(calcula);
                         DataRow[] _dr = dt.Select(calcula);
 
                         DataRow[] unidade = dtUnidade.Select("record_id='" + _dr[0]["unidade"].ToString() + "'");
 
                         //Adiciona um novo item no pedido
-                        if (jp.Length == 0)
-                            InserirNovoItem(_dr[0], _dr, Convert.ToDouble(dt.Rows[newRow]["quantidade"]), ((jp.Length == 0) == false), 0);
+                        if (itens_existentes.Length == 0)
+                            InserirNovoItem(_dr[0], _dr, Convert.ToDouble(dt.Rows[newRow]["quantidade"]), ((itens_existentes.Length == 0) == false), 0);
                         else
-                            InserirNovoItem(_dr[0], _dr, Convert.ToDouble(dt.Rows[newRow]["quantidade"]), ((jp.Length == 0) == false), 0);
+                            InserirNovoItem(_dr[0], _dr, Convert.ToDouble(dt.Rows[newRow]["quantidade"]), ((itens_existentes.Length == 0) == false), 0);
 
                     }
 
