@@ -485,8 +485,8 @@ namespace os
             System.Data.DataTable dtAux = new System.Data.DataTable();
             System.Data.DataView dv = new System.Data.DataView(dtAux);
             string condicoes = "";
-            var frs = new Mestre.classes.comandos_sql();
-            dtAux.Merge(frs
+            var consulta = new Mestre.classes.comandos_sql();
+            dtAux.Merge(consulta
                 .RetornaDataSet("SELECT * FROM planos_condicoes pc, planos_pagamento pp WHERE pp.record_id = pc.plano_id AND pp.empresa_id = " + Empresa.ToString())
                 .Tables[0], true, MissingSchemaAction.Add);
 
@@ -524,7 +524,7 @@ namespace os
         /// </summary>
         private void CarregaOrdem()
         {
-            var frs = new Mestre.classes.comandos_sql();
+            var consulta = new Mestre.classes.comandos_sql();
             long numeroOS;
             // The mask's '_' placeholders are trimmed before parsing. If the text is empty or not
             // a number, TryParse leaves 0, and the query then looks for order number 0.
@@ -556,32 +556,32 @@ namespace os
                         " ORDER BY d.nome";
             // Merge with preserveChanges true keeps pending edits already in the table, rather
             // than overwriting them with database values.
-            dts3.ordem_servico.Merge(frs.RetornaDataSet(sql).Tables[0], true, MissingSchemaAction.Add);
+            dts3.ordem_servico.Merge(consulta.RetornaDataSet(sql).Tables[0], true, MissingSchemaAction.Add);
         }
         public void CarregarParametros()
         {
-            var frs = new Mestre.classes.comandos_sql();
+            var consulta = new Mestre.classes.comandos_sql();
             // Only parameters 9, 32 and 65 are loaded: default salesperson, selling with zero
             // stock, and the OS field sequence. The Shown handler requires 32 and 65.
-            dts3.empresa_parametro.Merge(frs.RetornaDataSet("SELECT * FROM empresa_parametro WHERE empresa_id=" + Empresa.ToString() + " AND item in (9,32,65)").Tables[0], true, MissingSchemaAction.Add);
+            dts3.empresa_parametro.Merge(consulta.RetornaDataSet("SELECT * FROM empresa_parametro WHERE empresa_id=" + Empresa.ToString() + " AND item in (9,32,65)").Tables[0], true, MissingSchemaAction.Add);
         }
 
         public void CarregaGrade()
         {
-            var frs = new comandos_sql();
+            var consulta = new comandos_sql();
             // The grid is cleared before the merge, so a reload replaces the item list rather than
             // adding to it. Only items with tipo '1' are loaded, ordered by number.
             dts2.empresa_grade_itens.Rows.Clear();
-            dts2.empresa_grade_itens.Merge(frs.RetornaDataSet("SELECT * FROM empresa_grade_itens WHERE empresa_id= " + this.Empresa.ToString() + " AND tipo= '1' ORDER BY numero").Tables[0], true, MissingSchemaAction.Add);
+            dts2.empresa_grade_itens.Merge(consulta.RetornaDataSet("SELECT * FROM empresa_grade_itens WHERE empresa_id= " + this.Empresa.ToString() + " AND tipo= '1' ORDER BY numero").Tables[0], true, MissingSchemaAction.Add);
         }
 
         public void CarregarVendedores()
         {
-            var frs = new Mestre.classes.comandos_sql();
+            var consulta = new Mestre.classes.comandos_sql();
             // Only registrations of type 3 and 4 are loaded, in number order. The Shown handler
             // treats type 4 as salesperson and technician, and the rest as technician only.
             string sql = "SELECT * FROM empresa_clientes c, diversos d WHERE c.cliente_id = d.record_id AND c.empresa_id = " + this.Empresa.ToString() + "  AND c.tipo_cadastro in (3,4) ORDER BY c.numero";
-            dts2.empresa_clientes.Merge(frs.RetornaDataSet(sql).Tables[0], true, MissingSchemaAction.Add);
+            dts2.empresa_clientes.Merge(consulta.RetornaDataSet(sql).Tables[0], true, MissingSchemaAction.Add);
         }
 
         /// <summary>
@@ -590,9 +590,9 @@ namespace os
         /// </summary>
         public void CarregaCampos()
         {
-            var frs = new Mestre.classes.comandos_sql();
+            var consulta = new Mestre.classes.comandos_sql();
             this.dtCampos.Rows.Clear();
-            dtCampos.Merge(frs.RetornaDataSet("Select * from empresa_parametro where item = 65 and empresa_id = " + this.Empresa.ToString()).Tables[0], true, MissingSchemaAction.Add);
+            dtCampos.Merge(consulta.RetornaDataSet("Select * from empresa_parametro where item = 65 and empresa_id = " + this.Empresa.ToString()).Tables[0], true, MissingSchemaAction.Add);
         }
     }
 }
