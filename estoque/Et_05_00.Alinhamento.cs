@@ -270,7 +270,7 @@ namespace estoque
             lbl_alinhamento_mov.Text = dt_produto_movimentacao.Rows[dt_produto_movimentacao.Rows.Count - 1]["qtde_atual"].ToString();
         }
 
-        private void label8_Click(object sender, EventArgs e)
+        private void lbl_fechar_alinhamento_Click(object sender, EventArgs e)
         {
             painelGradiente_Controles.Visible = true;
             panel_form.Visible = true;

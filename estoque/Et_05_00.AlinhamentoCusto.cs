@@ -11,7 +11,7 @@ namespace estoque
 {
 	public partial class Et_05_00 : Form_pai2
 	{
-		private void radioButton2_Click(object sender, EventArgs e)
+		private void rb_situacao_Click(object sender, EventArgs e)
 		{
 			this.rb_movimentacao.ForeColor = Color.RoyalBlue;
 			this.rb_sem_movimentacao.ForeColor = Color.RoyalBlue;
@@ -20,18 +20,18 @@ namespace estoque
 			// The panel and label are hidden only while the "updated stock" option is checked.
 			this.panel_movimentacao.Visible = !this.rb_movimentacao.Checked;
 			this.lbl_movimentacao.Visible = !this.rb_movimentacao.Checked;
-			string text = "";
+			string situacao = "";
 			if (this.rb_movimentacao.Checked)
 			{
-				text = " AND atualizou_estoque = true";
+				situacao = " AND atualizou_estoque = true";
 			}
 			else if (this.rb_sem_movimentacao.Checked)
 			{
-				text = " AND atualizou_estoque = false";
+				situacao = " AND atualizou_estoque = false";
 			}
 			else if (this.rb_tudo.Checked)
 			{
-				text = "";
+				situacao = "";
 			}
 			// The end bound becomes 23:59:59 of the final day (final date + 1 day − 1 second), so
 			// that whole day's entries are included.
@@ -42,7 +42,7 @@ namespace estoque
 				"' AND lancamento <='",
 				this.data_final.Value.Date.AddDays(1.0).AddSeconds(-1.0).ToString(),
 				"'",
-				text
+				situacao
 			});
 			this.pinta_grid();
 		}
@@ -56,20 +56,20 @@ namespace estoque
 			}
 			// The last grid row is taken as the latest computed average cost, so the result
 			// depends on the grid's row order and on the chosen end date.
-			decimal num = Convert.ToDecimal(this.grid31.Rows[this.grid31.Rows.Count - 1].Cells["custo_medio"].Value);
+			decimal custo_alinha = Convert.ToDecimal(this.grid31.Rows[this.grid31.Rows.Count - 1].Cells["custo_medio"].Value);
 			if (DialogResult.Yes == MessageBox.Show(string.Concat(new string[]
 			{
 				"Deseja alinhar o custo médio calculado com o custo médio do produto ",
 				this.dt_produto_estoque.Rows[0]["codigo"].ToString(),
 				" para o valor ",
-				num.ToString(),
+				custo_alinha.ToString(),
 				"?\n\rCertifique que a data final da pesquisa seja o dia de hoje."
 			}), "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
 			{
 				new comandos_sql().RetornaUpdate(string.Concat(new string[]
 				{
 					"UPDATE estoque SET custo_medio =",
-					num.ToString().Replace(".", "").Replace(",", "."),
+					custo_alinha.ToString().Replace(".", "").Replace(",", "."),
 					" WHERE empresa_id =",
 					this.Empresa_id.ToString(),
 					" AND codigo='",

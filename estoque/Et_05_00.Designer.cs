@@ -389,7 +389,7 @@ namespace estoque
             this.panel_saida.Name = "panel_saida";
             this.panel_saida.Size = new System.Drawing.Size(76, 21);
             this.panel_saida.TabIndex = 31;
-            this.panel_saida.Click += new System.EventHandler(this.panel3_Click);
+            this.panel_saida.Click += new System.EventHandler(this.panel_saida_Click);
             // 
             // lbl_saidas
             // 
@@ -402,7 +402,7 @@ namespace estoque
             this.lbl_saidas.TabIndex = 34;
             this.lbl_saidas.Text = "0";
             this.lbl_saidas.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lbl_saidas.Click += new System.EventHandler(this.panel3_Click);
+            this.lbl_saidas.Click += new System.EventHandler(this.panel_saida_Click);
             // 
             // panel_entrada
             // 
@@ -865,7 +865,7 @@ namespace estoque
             this.label8.Size = new System.Drawing.Size(16, 14);
             this.label8.TabIndex = 212;
             this.label8.Text = "X";
-            this.label8.Click += new System.EventHandler(this.label8_Click);
+            this.label8.Click += new System.EventHandler(this.lbl_fechar_alinhamento_Click);
             // 
             // groupBoxCustom2
             // 
@@ -1060,7 +1060,7 @@ namespace estoque
             this.rb_sem_movimentacao.TabIndex = 216;
             this.rb_sem_movimentacao.Text = "Visualizar apenas sem movimentação no Estoque";
             this.rb_sem_movimentacao.UseVisualStyleBackColor = true;
-            this.rb_sem_movimentacao.Click += new System.EventHandler(this.radioButton2_Click);
+            this.rb_sem_movimentacao.Click += new System.EventHandler(this.rb_situacao_Click);
             // 
             // rb_movimentacao
             // 
@@ -1076,7 +1076,7 @@ namespace estoque
             this.rb_movimentacao.TabStop = true;
             this.rb_movimentacao.Text = "Visualizar apenas movimentação no Estoque";
             this.rb_movimentacao.UseVisualStyleBackColor = true;
-            this.rb_movimentacao.Click += new System.EventHandler(this.radioButton2_Click);
+            this.rb_movimentacao.Click += new System.EventHandler(this.rb_situacao_Click);
             // 
             // rb_tudo
             // 
@@ -1090,7 +1090,7 @@ namespace estoque
             this.rb_tudo.TabIndex = 214;
             this.rb_tudo.Text = "Visualizar tudo";
             this.rb_tudo.UseVisualStyleBackColor = true;
-            this.rb_tudo.Click += new System.EventHandler(this.radioButton2_Click);
+            this.rb_tudo.Click += new System.EventHandler(this.rb_situacao_Click);
             // 
             // pic_info
             // 

@@ -422,7 +422,7 @@ namespace estoque
 
         }
 
-        private void panel3_Click(object sender, EventArgs e)
+        private void panel_saida_Click(object sender, EventArgs e)
         {
             if (colorDialog.ShowDialog() == DialogResult.OK)
             {
