@@ -100,9 +100,9 @@ namespace estoque
             this.op_06_01 = this;
             // A Tag of "0" means no client or product has been chosen. btnEnviarProduto_Click
             // checks this.
-            this.txtCNPJCliente.Tag = (object)"0";
-            this.txtCodProdPesquisa.Tag = (object)"0";
-            this.txtCNPJCliente.Tag = (object)"0";
+            this.txtCNPJCliente.Tag = "0";
+            this.txtCodProdPesquisa.Tag = "0";
+            this.txtCNPJCliente.Tag = "0";
             this.Nota = nota;
             // Runs after InitializeComponent so these formats replace the N2 set by the designer.
             this.quantidadeDataGridViewTextBoxColumn.DefaultCellStyle.Format = "n" + Op_06_00.op_06_00.casas_quantidade.ToString();
@@ -161,7 +161,7 @@ namespace estoque
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message, "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(ex.Message, "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -171,7 +171,7 @@ namespace estoque
             // These handlers let Enter or a double click on the search grid pick a product.
             this.re_05_00.grid31.PreviewKeyDown += new PreviewKeyDownEventHandler(this.gridbusca_PreviewKeyDown);
             this.re_05_00.grid31.DoubleClick += new EventHandler(this.gridbusca2_DoubleClick);
-            int num = (int)this.re_05_00.ShowDialog();
+            this.re_05_00.ShowDialog();
             this.re_05_00.Dispose();
         }
 
@@ -179,7 +179,7 @@ namespace estoque
         {
             // Enter picks the current row and Escape closes the search.
             if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Return)
-                this.gridbusca2_DoubleClick((object)this.re_05_00.grid31, new EventArgs());
+                this.gridbusca2_DoubleClick(this.re_05_00.grid31, new EventArgs());
             if (e.KeyCode != Keys.Escape)
                 return;
             this.re_05_00.Close();
@@ -199,7 +199,7 @@ namespace estoque
         {
             this.ge_63_00 = new Ge_63_00(this.Name);
             this.ge_63_00.Tipo_Consulta = 1;
-            int num = (int)this.ge_63_00.ShowDialog();
+            this.ge_63_00.ShowDialog();
             // A null drRetorno means the search was closed without a choice, and nothing changes.
             if (this.ge_63_00.drRetorno == null)
                 return;
@@ -222,12 +222,12 @@ namespace estoque
                 DataTable table = this.ConsultaSQL.RetornaDataSet("SELECT codigo, nome, record_id, peso, cf as referencia FROM estoque WHERE codigo = '" + this.txtCodProdPesquisa.Text.Trim().Replace("'", "''") + "'").Tables[0];
                 if (table.Rows.Count == 0)
                 {
-                    int num = (int)MessageBox.Show("Código não encontrado!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show("Código não encontrado!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 else
                 {
                     this.txtDescProdPesq.Text = table.Rows[0]["nome"].ToString();
-                    this.txtCodProdPesquisa.Tag = (object)table.Rows[0]["record_id"].ToString();
+                    this.txtCodProdPesquisa.Tag = table.Rows[0]["record_id"].ToString();
                     this.referencia_produto = table.Rows[0]["referencia"].ToString();
                     this.peso_produto = Convert.ToDouble(table.Rows[0]["peso"]);
                     // the product row that Enviar hands to Op_06_00.PesquisaCodigo, as the search sets it (its quantity is set there)
@@ -306,8 +306,8 @@ namespace estoque
                         {
                             num2 = Convert.ToDouble(dataRowArray[index2]["quantidade"]);
                             row["saldo"] = dataRowArray[index2]["saldo"];
-                            row["saldo_futuro"] = (object)(Convert.ToDouble(dataRowArray[index2]["saldo"]) - num1);
-                            row["quantidade"] = (object)num1;
+                            row["saldo_futuro"] = Convert.ToDouble(dataRowArray[index2]["saldo"]) - num1;
+                            row["quantidade"] = num1;
                             row["unitario"] = dataRowArray[index2]["unitario"];
                             row["codigo"] = table1.Rows[index1]["componente"];
                             row["custo_medio"] = table1.Rows[index1]["custo_medio"];
@@ -321,7 +321,7 @@ namespace estoque
                         // and this invoice's future balance becomes zero.
                         row["saldo"] = dataRowArray[index2]["saldo"];
                         row["quantidade"] = dataRowArray[index2]["saldo"];
-                        row["saldo_futuro"] = (object)0;
+                        row["saldo_futuro"] = 0;
                         row["unitario"] = dataRowArray[index2]["unitario"];
                         // Whatever is still needed carries over to the next, newer invoice.
                         num1 -= Convert.ToDouble(dataRowArray[index2]["saldo"]);
@@ -338,15 +338,15 @@ namespace estoque
                     // recipe query joined.
                     DataRow row = this.dtNotasProduto.NewRow();
                     double num = Convert.ToDouble(this.txtQtdeProduto.Text.Trim()) * Convert.ToDouble(table1.Rows[index1]["quantidade"]);
-                    row["nota"] = (object)0;
-                    row["saldo"] = (object)0;
-                    row["saldo_futuro"] = (object)0;
-                    row["quantidade"] = (object)num;
+                    row["nota"] = 0;
+                    row["saldo"] = 0;
+                    row["saldo_futuro"] = 0;
+                    row["quantidade"] = num;
                     row["unitario"] = table1.Rows[index1]["valor"];
                     row["codigo"] = table1.Rows[index1]["componente"];
                     row["produto"] = table1.Rows[index1]["produto"];
-                    row["record_id_nota_item"] = (object)0;
-                    row["record_id_nota"] = (object)0;
+                    row["record_id_nota_item"] = 0;
+                    row["record_id_nota"] = 0;
                     row["estoque_id"] = table1.Rows[index1]["record_id"];
                     row["custo_medio"] = table1.Rows[index1]["custo_medio"];
                     this.dtNotasProduto.Rows.Add(row);
@@ -372,13 +372,13 @@ namespace estoque
             // closing the search.
             if (!(((DataRowView)this.re_05_00.estoqueBindingSource.Current)["tipo"].ToString() == "1") && !(((DataRowView)this.re_05_00.estoqueBindingSource.Current)["tipo"].ToString() == "4") && !(((DataRowView)this.re_05_00.estoqueBindingSource.Current)["tipo"].ToString() == "5") && !(((DataRowView)this.re_05_00.estoqueBindingSource.Current)["tipo"].ToString() == "7"))
             {
-                int num = (int)MessageBox.Show("Este produto não pode ser inserido!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("Este produto não pode ser inserido!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
             else
             {
                 this.txtCodProdPesquisa.Text = ((DataRowView)this.re_05_00.estoqueBindingSource.Current)["codigo"].ToString();
                 this.txtDescProdPesq.Text = ((DataRowView)this.re_05_00.estoqueBindingSource.Current)["nome"].ToString();
-                this.txtCodProdPesquisa.Tag = (object)((DataRowView)this.re_05_00.estoqueBindingSource.Current)["record_id"].ToString();
+                this.txtCodProdPesquisa.Tag = ((DataRowView)this.re_05_00.estoqueBindingSource.Current)["record_id"].ToString();
                 this.referencia_produto = ((DataRowView)this.re_05_00.estoqueBindingSource.Current)["cf"].ToString().Trim();
                 this.peso_produto = Convert.ToDouble(((DataRowView)this.re_05_00.estoqueBindingSource.Current)["peso"]);
                 // Closing a modal dialog ends its loop only after this handler returns. The
@@ -389,7 +389,7 @@ namespace estoque
                 // runs PesquisaEstrutura.
                 if (this.txtCNPJCliente.Tag.ToString() == "0")
                 {
-                    this.btnPesqCliente_Click((object)this.btnPesqCliente, new EventArgs());
+                    this.btnPesqCliente_Click(this.btnPesqCliente, new EventArgs());
                     this.txtQtdeProduto.Focus();
                     this.txtQtdeProduto.SelectAll();
                 }
@@ -412,7 +412,7 @@ namespace estoque
         {
             if (!string.IsNullOrEmpty(this.txtCodProdPesquisa.Text.Trim()))
                 return;
-            this.btnPesquisaProduto_Click((object)this.btnPesquisaProduto, new EventArgs());
+            this.btnPesquisaProduto_Click(this.btnPesquisaProduto, new EventArgs());
             this.txtQtdeProduto.Focus();
             this.txtQtdeProduto.SelectAll();
         }
@@ -543,7 +543,7 @@ namespace estoque
             this.label_Controles.Text = "ESCOLHER OS DADOS";
             this.checkBox_controles.Location = new Point(647, 10);
             this.checkBox_controles.Visible = false;
-            this.bsItens.DataSource = (object)this.ds;
+            this.bsItens.DataSource = this.ds;
             this.bsItens.DataMember = "dtItens";
             this.ds.DataSetName = "ds";
             this.ds.Tables.AddRange(new DataTable[3]
@@ -633,7 +633,7 @@ namespace estoque
             this.dataColumn22.DataType = typeof(long);
             this.dataColumn24.ColumnName = "custo_medio";
             this.dataColumn24.DataType = typeof(double);
-            this.bsNotas.DataSource = (object)this.ds;
+            this.bsNotas.DataSource = this.ds;
             this.bsNotas.DataMember = "dtNotas";
             this.txtQtdeProduto.BorderStyle = BorderStyle.FixedSingle;
             this.txtQtdeProduto.casas_decimais_manual = false;
@@ -741,7 +741,7 @@ namespace estoque
             this.gridNotasPorProduto.Columns.AddRange((DataGridViewColumn)this.notaDataGridViewTextBoxColumn1, (DataGridViewColumn)this.estoqueidDataGridViewTextBoxColumn, (DataGridViewColumn)this.codigoDataGridViewTextBoxColumn, (DataGridViewColumn)this.produtoDataGridViewTextBoxColumn, (DataGridViewColumn)this.quantidadeDataGridViewTextBoxColumn, (DataGridViewColumn)this.saldo, (DataGridViewColumn)this.saldo_futuro, (DataGridViewColumn)this.unitario, (DataGridViewColumn)this.dataGridViewTextBoxColumn1);
             this.gridNotasPorProduto.colunas_decimais = (List<string>)null;
             this.gridNotasPorProduto.colunas_numerico = (List<string>)null;
-            this.gridNotasPorProduto.DataSource = (object)this.bsNotasProduto;
+            this.gridNotasPorProduto.DataSource = this.bsNotasProduto;
             gridViewCellStyle3.Alignment = DataGridViewContentAlignment.MiddleLeft;
             gridViewCellStyle3.BackColor = Color.White;
             gridViewCellStyle3.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
@@ -789,7 +789,7 @@ namespace estoque
             this.quantidadeDataGridViewTextBoxColumn.DataPropertyName = "quantidade";
             gridViewCellStyle5.Alignment = DataGridViewContentAlignment.MiddleRight;
             gridViewCellStyle5.Format = "N2";
-            gridViewCellStyle5.NullValue = (object)"0";
+            gridViewCellStyle5.NullValue = "0";
             this.quantidadeDataGridViewTextBoxColumn.DefaultCellStyle = gridViewCellStyle5;
             this.quantidadeDataGridViewTextBoxColumn.HeaderText = "Qtde Nota";
             this.quantidadeDataGridViewTextBoxColumn.Name = "quantidadeDataGridViewTextBoxColumn";
@@ -797,7 +797,7 @@ namespace estoque
             this.saldo.DataPropertyName = "saldo";
             gridViewCellStyle6.Alignment = DataGridViewContentAlignment.MiddleRight;
             gridViewCellStyle6.Format = "N2";
-            gridViewCellStyle6.NullValue = (object)"0";
+            gridViewCellStyle6.NullValue = "0";
             this.saldo.DefaultCellStyle = gridViewCellStyle6;
             this.saldo.HeaderText = "Saldo Atual";
             this.saldo.Name = "saldo";
@@ -805,7 +805,7 @@ namespace estoque
             this.saldo_futuro.DataPropertyName = "saldo_futuro";
             gridViewCellStyle7.Alignment = DataGridViewContentAlignment.MiddleRight;
             gridViewCellStyle7.Format = "N2";
-            gridViewCellStyle7.NullValue = (object)"0";
+            gridViewCellStyle7.NullValue = "0";
             this.saldo_futuro.DefaultCellStyle = gridViewCellStyle7;
             this.saldo_futuro.HeaderText = "Saldo Futuro";
             this.saldo_futuro.Name = "saldo_futuro";
@@ -813,7 +813,7 @@ namespace estoque
             this.unitario.DataPropertyName = "unitario";
             gridViewCellStyle8.Alignment = DataGridViewContentAlignment.MiddleRight;
             gridViewCellStyle8.Format = "N2";
-            gridViewCellStyle8.NullValue = (object)"0";
+            gridViewCellStyle8.NullValue = "0";
             this.unitario.DefaultCellStyle = gridViewCellStyle8;
             this.unitario.HeaderText = "unitario";
             this.unitario.Name = "unitario";
@@ -824,7 +824,7 @@ namespace estoque
             this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
             this.dataGridViewTextBoxColumn1.ReadOnly = true;
             this.dataGridViewTextBoxColumn1.Visible = false;
-            this.bsNotasProduto.DataSource = (object)this.ds;
+            this.bsNotasProduto.DataSource = this.ds;
             this.bsNotasProduto.DataMember = "dtNotasProduto";
             this.gbPesqProdProd.BackgroundColor = Color.Gainsboro;
             this.gbPesqProdProd.BackgroundGradientColor = Color.Gainsboro;

@@ -537,28 +537,28 @@ namespace financeiro2
                     CB_tabela.Text = "1";
                     return true;
                 case Keys.Control | Keys.Space | Keys.ShiftKey | Keys.RButton://Tabela 2
-                    if (CB_tabela.Items.Contains((object)"2")) CB_tabela.Text = "2";
+                    if (CB_tabela.Items.Contains("2")) CB_tabela.Text = "2";
                     return true;
                 case Keys.Control | Keys.Space | Keys.ShiftKey | Keys.LButton | Keys.RButton://Tabela 3
-                    if (CB_tabela.Items.Contains((object)"3")) CB_tabela.Text = "3";
+                    if (CB_tabela.Items.Contains("3")) CB_tabela.Text = "3";
                     return true;
                 case Keys.Control | Keys.Space | Keys.ShiftKey | Keys.MButton://Tabela 4
-                    if (CB_tabela.Items.Contains((object)"4")) CB_tabela.Text = "4";
+                    if (CB_tabela.Items.Contains("4")) CB_tabela.Text = "4";
                     return true;
                 case Keys.Control | Keys.Space | Keys.ShiftKey | Keys.LButton | Keys.MButton://Tabela 5
-                    if (CB_tabela.Items.Contains((object)"5")) CB_tabela.Text = "5";
+                    if (CB_tabela.Items.Contains("5")) CB_tabela.Text = "5";
                     return true;
                 case Keys.Control | Keys.Space | Keys.ShiftKey | Keys.RButton | Keys.MButton://Tabela 6
                     CB_tabela.Text = "6";
                     return true;
                 case Keys.Control | Keys.Space | Keys.ShiftKey | Keys.LButton | Keys.RButton | Keys.MButton://Tabela 7
-                    if (CB_tabela.Items.Contains((object)"7")) CB_tabela.Text = "7";
+                    if (CB_tabela.Items.Contains("7")) CB_tabela.Text = "7";
                     return true;
                 case Keys.Control | Keys.Space | Keys.ShiftKey | Keys.Back://Tabela 8
-                    if (CB_tabela.Items.Contains((object)"8")) CB_tabela.Text = "8";
+                    if (CB_tabela.Items.Contains("8")) CB_tabela.Text = "8";
                     return true;
                 case Keys.Control | Keys.Space | Keys.ShiftKey | Keys.LButton | Keys.Back://Tabela 9
-                    if (CB_tabela.Items.Contains((object)"9")) CB_tabela.Text = "9";
+                    if (CB_tabela.Items.Contains("9")) CB_tabela.Text = "9";
                     return true;
                 case Keys.T | Keys.Control:
                     btnAlteraTab_Click(new object(), new EventArgs());
