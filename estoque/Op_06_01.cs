@@ -253,81 +253,81 @@ namespace estoque
             // The inner joins drop any component with no matching unit or estoque_venda row with
             // tabela 1, so such a component never reaches dtNotasProduto. Quotes in the code are
             // doubled so it stays a single SQL literal.
-            DataTable table1 = this.ConsultaSQL.RetornaDataSet("SELECT e.record_id, pc.codigo, e.nome as produto, pc.componente, u.abreviado as unidade, pc.unidade as unidade_nro, pc.quantidade, e.quantidade as estoque, ev.valor, e.custo_medio  FROM produtos_receita pc, estoque e, unidade u, estoque_venda ev  WHERE ev.codigo = e.codigo AND ev.empresa_id = e.empresa_id AND ev.tabela = 1 AND u.record_id = e.unidade AND e.codigo = pc.componente AND e.empresa_id = pc.empresa_id AND pc.empresa_id = " + this.Empresa.ToString() + " and pc.codigo = '" + this.txtCodProdPesquisa.Text.Replace("'", "''") + "' and e.tipo = 1 AND e.abc = '4'").Tables[0];
+            DataTable componentes = this.ConsultaSQL.RetornaDataSet("SELECT e.record_id, pc.codigo, e.nome as produto, pc.componente, u.abreviado as unidade, pc.unidade as unidade_nro, pc.quantidade, e.quantidade as estoque, ev.valor, e.custo_medio  FROM produtos_receita pc, estoque e, unidade u, estoque_venda ev  WHERE ev.codigo = e.codigo AND ev.empresa_id = e.empresa_id AND ev.tabela = 1 AND u.record_id = e.unidade AND e.codigo = pc.componente AND e.empresa_id = pc.empresa_id AND pc.empresa_id = " + this.Empresa.ToString() + " and pc.codigo = '" + this.txtCodProdPesquisa.Text.Replace("'", "''") + "' and e.tipo = 1 AND e.abc = '4'").Tables[0];
             // An empty recipe returns before the clear below, so rows from an earlier search stay
             // in the grid.
-            if (table1.Rows.Count <= 0)
+            if (componentes.Rows.Count <= 0)
                 return;
-            List<string> stringList = new List<string>();
-            for (int index = 0; index < table1.Rows.Count; ++index)
+            List<string> codigos_componentes = new List<string>();
+            for (int index = 0; index < componentes.Rows.Count; ++index)
             {
-                if (!stringList.Contains(table1.Rows[index]["codigo"].ToString()))
-                    stringList.Add("'" + table1.Rows[index]["componente"].ToString().Replace("'", "''") + "'");
+                if (!codigos_componentes.Contains(componentes.Rows[index]["codigo"].ToString()))
+                    codigos_componentes.Add("'" + componentes.Rows[index]["componente"].ToString().Replace("'", "''") + "'");
             }
-            string str = "";
+            string filtro_nota = "";
             // An empty or non-integer txtNotaEspec is treated as no filter. 0 means no filter, as
             // its label says. A positive value limits the search to that invoice number.
             int notaEspec;
             if (int.TryParse(this.txtNotaEspec.Text.Trim(), out notaEspec) && notaEspec > 0)
-                str = " AND n.nota = " + notaEspec.ToString();
+                filtro_nota = " AND n.nota = " + notaEspec.ToString();
             // The allocation depends on this ascending order by emission date, time and number. It
             // is what makes the oldest invoice get drawn first. If the client has not been chosen,
             // the Tag is "0" and the filter matches cliente_id = 0.
-            DataTable table2 = this.ConsultaSQL.RetornaDataSet("SELECT ni.record_id,ni.codigo,ni.nota, ni.quantidade, ni.saldo, ni.unitario, e.record_id as estoque_id, n.record_id as id_nota, e.custo_medio  FROM nota_item ni, nota n, estoque e   WHERE ni.empresa_id = " + this.Empresa.ToString() + " AND saldo > 0 AND n.nota = ni.nota and n.tipo = 3 AND n.uso = ni.uso AND ni.empresa_id = n.empresa_id AND ni.codigo in (" + string.Join(",", (IEnumerable<string>)stringList) + ") AND n.uso = 7 AND e.record_id = ni.estoque_id AND n.estornada = false AND e.abc = '4' AND n.cliente_id = " + this.txtCNPJCliente.Tag?.ToString() + str + " ORDER BY n.data_emissao, n.hora_saida, n.nota Asc").Tables[0];
+            DataTable notas_saldo = this.ConsultaSQL.RetornaDataSet("SELECT ni.record_id,ni.codigo,ni.nota, ni.quantidade, ni.saldo, ni.unitario, e.record_id as estoque_id, n.record_id as id_nota, e.custo_medio  FROM nota_item ni, nota n, estoque e   WHERE ni.empresa_id = " + this.Empresa.ToString() + " AND saldo > 0 AND n.nota = ni.nota and n.tipo = 3 AND n.uso = ni.uso AND ni.empresa_id = n.empresa_id AND ni.codigo in (" + string.Join(",", (IEnumerable<string>)codigos_componentes) + ") AND n.uso = 7 AND e.record_id = ni.estoque_id AND n.estornada = false AND e.abc = '4' AND n.cliente_id = " + this.txtCNPJCliente.Tag?.ToString() + filtro_nota + " ORDER BY n.data_emissao, n.hora_saida, n.nota Asc").Tables[0];
             // Cleared only after both queries succeed, so a failing query leaves the previous rows
             // visible.
             this.dtNotasProduto.Rows.Clear();
-            for (int index1 = 0; index1 < table1.Rows.Count; ++index1)
+            for (int index1 = 0; index1 < componentes.Rows.Count; ++index1)
             {
-                DataRow[] dataRowArray = table2.Select("codigo = '" + table1.Rows[index1]["componente"]?.ToString() + "'");
+                DataRow[] notas_componente = notas_saldo.Select("codigo = '" + componentes.Rows[index1]["componente"]?.ToString() + "'");
                 // No rows are created for a component until at least one open invoice is found for
                 // it.
-                if (dataRowArray.Length != 0)
+                if (notas_componente.Length != 0)
                 {
                     // Demand for this component is the quantity typed times the recipe quantity,
                     // e.g. 10 pieces × 2 per piece = 20.
-                    double num1 = Convert.ToDouble(this.txtQtdeProduto.Text.Trim()) * Convert.ToDouble(table1.Rows[index1]["quantidade"]);
+                    double necessario = Convert.ToDouble(this.txtQtdeProduto.Text.Trim()) * Convert.ToDouble(componentes.Rows[index1]["quantidade"]);
                     double num2 = 0.0;
                     // If every balance is used up and demand remains, the loop ends with no row
                     // for the remainder.
-                    for (int index2 = 0; index2 < dataRowArray.Length; ++index2)
+                    for (int index2 = 0; index2 < notas_componente.Length; ++index2)
                     {
                         DataRow row = this.dtNotasProduto.NewRow();
-                        row["codigo"] = table1.Rows[index1]["componente"];
-                        row["produto"] = table1.Rows[index1]["produto"];
-                        row["record_id_nota_item"] = dataRowArray[index2]["record_id"];
-                        row["record_id_nota"] = dataRowArray[index2]["id_nota"];
-                        row["estoque_id"] = dataRowArray[index2]["estoque_id"];
-                        row["nota"] = dataRowArray[index2]["nota"];
+                        row["codigo"] = componentes.Rows[index1]["componente"];
+                        row["produto"] = componentes.Rows[index1]["produto"];
+                        row["record_id_nota_item"] = notas_componente[index2]["record_id"];
+                        row["record_id_nota"] = notas_componente[index2]["id_nota"];
+                        row["estoque_id"] = notas_componente[index2]["estoque_id"];
+                        row["nota"] = notas_componente[index2]["nota"];
                         // A balance that covers what is still needed ends this component. With 20
                         // needed and balances 8 then 15, the first row takes all 8 (saldo_futuro
                         // 0), 12 remain, and the second takes 12, leaving saldo_futuro 3.
-                        if (Convert.ToDouble(dataRowArray[index2]["saldo"]) >= num1)
+                        if (Convert.ToDouble(notas_componente[index2]["saldo"]) >= necessario)
                         {
-                            num2 = Convert.ToDouble(dataRowArray[index2]["quantidade"]);
-                            row["saldo"] = dataRowArray[index2]["saldo"];
-                            row["saldo_futuro"] = Convert.ToDouble(dataRowArray[index2]["saldo"]) - num1;
-                            row["quantidade"] = num1;
-                            row["unitario"] = dataRowArray[index2]["unitario"];
-                            row["codigo"] = table1.Rows[index1]["componente"];
-                            row["custo_medio"] = table1.Rows[index1]["custo_medio"];
+                            num2 = Convert.ToDouble(notas_componente[index2]["quantidade"]);
+                            row["saldo"] = notas_componente[index2]["saldo"];
+                            row["saldo_futuro"] = Convert.ToDouble(notas_componente[index2]["saldo"]) - necessario;
+                            row["quantidade"] = necessario;
+                            row["unitario"] = notas_componente[index2]["unitario"];
+                            row["codigo"] = componentes.Rows[index1]["componente"];
+                            row["custo_medio"] = componentes.Rows[index1]["custo_medio"];
                             this.dtNotasProduto.Rows.Add(row);
                             break;
                         }
-                        double num3 = Convert.ToDouble(dataRowArray[index2]["quantidade"]);
-                        double num4 = Convert.ToDouble(dataRowArray[index2]["saldo"]);
-                        num2 = Convert.ToDouble(dataRowArray[index2]["quantidade"]);
+                        double num3 = Convert.ToDouble(notas_componente[index2]["quantidade"]);
+                        double num4 = Convert.ToDouble(notas_componente[index2]["saldo"]);
+                        num2 = Convert.ToDouble(notas_componente[index2]["quantidade"]);
                         // The balance is smaller than what is still needed, so all of it is taken
                         // and this invoice's future balance becomes zero.
-                        row["saldo"] = dataRowArray[index2]["saldo"];
-                        row["quantidade"] = dataRowArray[index2]["saldo"];
+                        row["saldo"] = notas_componente[index2]["saldo"];
+                        row["quantidade"] = notas_componente[index2]["saldo"];
                         row["saldo_futuro"] = 0;
-                        row["unitario"] = dataRowArray[index2]["unitario"];
+                        row["unitario"] = notas_componente[index2]["unitario"];
                         // Whatever is still needed carries over to the next, newer invoice.
-                        num1 -= Convert.ToDouble(dataRowArray[index2]["saldo"]);
-                        row["unitario"] = dataRowArray[index2]["unitario"];
-                        row["codigo"] = table1.Rows[index1]["componente"];
-                        row["custo_medio"] = table1.Rows[index1]["custo_medio"];
+                        necessario -= Convert.ToDouble(notas_componente[index2]["saldo"]);
+                        row["unitario"] = notas_componente[index2]["unitario"];
+                        row["codigo"] = componentes.Rows[index1]["componente"];
+                        row["custo_medio"] = componentes.Rows[index1]["custo_medio"];
                         this.dtNotasProduto.Rows.Add(row);
                     }
                 }
@@ -337,18 +337,18 @@ namespace estoque
                     // has nota and record ids of 0 and is priced from the sales-price row the
                     // recipe query joined.
                     DataRow row = this.dtNotasProduto.NewRow();
-                    double num = Convert.ToDouble(this.txtQtdeProduto.Text.Trim()) * Convert.ToDouble(table1.Rows[index1]["quantidade"]);
+                    double necessario = Convert.ToDouble(this.txtQtdeProduto.Text.Trim()) * Convert.ToDouble(componentes.Rows[index1]["quantidade"]);
                     row["nota"] = 0;
                     row["saldo"] = 0;
                     row["saldo_futuro"] = 0;
-                    row["quantidade"] = num;
-                    row["unitario"] = table1.Rows[index1]["valor"];
-                    row["codigo"] = table1.Rows[index1]["componente"];
-                    row["produto"] = table1.Rows[index1]["produto"];
+                    row["quantidade"] = necessario;
+                    row["unitario"] = componentes.Rows[index1]["valor"];
+                    row["codigo"] = componentes.Rows[index1]["componente"];
+                    row["produto"] = componentes.Rows[index1]["produto"];
                     row["record_id_nota_item"] = 0;
                     row["record_id_nota"] = 0;
-                    row["estoque_id"] = table1.Rows[index1]["record_id"];
-                    row["custo_medio"] = table1.Rows[index1]["custo_medio"];
+                    row["estoque_id"] = componentes.Rows[index1]["record_id"];
+                    row["custo_medio"] = componentes.Rows[index1]["custo_medio"];
                     this.dtNotasProduto.Rows.Add(row);
                 }
             }
