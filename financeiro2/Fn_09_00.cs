@@ -202,7 +202,7 @@ namespace financeiro2
                 {
                     MessageBox.Show("A Consulta não retornou nenhum resultado dentro deste período!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                double num = 0.0;
+                double total = 0.0;
                 for (int i = 0; i < this.gridEnderecos.Rows.Count; i++)
                 {
                     // Tipo 2 and 8 are coloured green and 3 and 9 red, matching the Receita and
@@ -218,9 +218,9 @@ namespace financeiro2
                     }
                     // The total adds every row as given, with no sign change for red rows. For
                     // example, rows of 100 and 40 show 140,00, not 60,00.
-                    num += Convert.ToDouble(this.gridEnderecos.Rows[i].Cells["colTotal"].Value);
+                    total += Convert.ToDouble(this.gridEnderecos.Rows[i].Cells["colTotal"].Value);
                 }
-                this.lblTotal.Text = num.ToString("n2");
+                this.lblTotal.Text = total.ToString("n2");
             }
             else
             {
@@ -296,8 +296,8 @@ namespace financeiro2
             this.tvGrupo.Visible = true;
             if (!string.IsNullOrEmpty(this.txtLocCentro.Text.Trim()))
             {
-                string text = this.txtLocCentro.Text;
-                if (string.IsNullOrEmpty(text))
+                string pesquisa = this.txtLocCentro.Text;
+                if (string.IsNullOrEmpty(pesquisa))
                 {
                     return;
                 }
@@ -361,12 +361,12 @@ namespace financeiro2
             this.nodeMestre.NodeFont = new Font("Arial", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.nodeMestre.Text = this.dtCentros.Rows[0]["auxiliar"].ToString() + " - " + this.dtCentros.Rows[0]["descricao"].ToString() + "    ";
             this.tvGrupo.Nodes.Add(this.nodeMestre);
-            string text = this.dtCentros.Rows[0]["record_id"].ToString();
+            string raiz_id = this.dtCentros.Rows[0]["record_id"].ToString();
             // First pass: direct children of the root, meaning rows whose filho equals the root's
             // record_id.
             for (int i = 0; i < this.dtCentros.Rows.Count; i++)
             {
-                if (text == this.dtCentros.Rows[i]["filho"].ToString())
+                if (raiz_id == this.dtCentros.Rows[i]["filho"].ToString())
                 {
                     this.nodeItem = new TreeNode();
                     this.nodeItem.Name = this.dtCentros.Rows[i]["descricao"].ToString();
@@ -396,13 +396,13 @@ namespace financeiro2
 
         private void Buscar(string valorProcurado, string nome, string componente, TreeNodeCollection treeview)
         {
-            int num = 0;
+            int indice = 0;
             foreach (TreeNode node in treeview)
             {
                 // Recursing before the Tag test means a child added here is not searched again for
                 // this same row. It also visits the whole tree for each row, so the cost grows
                 // with rows × nodes.
-                this.Buscar(valorProcurado, nome, componente, treeview[num].Nodes);
+                this.Buscar(valorProcurado, nome, componente, treeview[indice].Nodes);
                 if (node.Tag.ToString() == valorProcurado)
                 {
                     try
@@ -413,13 +413,13 @@ namespace financeiro2
                         this.nodeItem.NodeFont = new Font("Arial", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
                         this.nodeItem.Text = this.dtCentros.Rows[this.i]["auxiliar"].ToString() + " - " + this.dtCentros.Rows[this.i]["descricao"].ToString() + "    ";
                         this.nodeItem.ForeColor = Color.RoyalBlue;
-                        treeview[num].Nodes.Add(this.nodeItem);
+                        treeview[indice].Nodes.Add(this.nodeItem);
                     }
                     catch
                     {
                     }
                 }
-                num++;
+                indice++;
             }
         }
 
