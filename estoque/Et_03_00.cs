@@ -151,11 +151,11 @@ namespace estoque
             nodeMestre.NodeFont = new System.Drawing.Font("Arial", 9, System.Drawing.FontStyle.Bold);
             nodeMestre.Text = dts2.empresa_grupo.Rows[0]["sequencia"].ToString() + " - " + dts2.empresa_grupo.Rows[0]["descricao"].ToString();
             tvGrupo.Nodes.Add(nodeMestre);
-            string test = dts2.empresa_grupo.Rows[0]["record_id"].ToString();
+            string raiz_id = dts2.empresa_grupo.Rows[0]["record_id"].ToString();
 
             for (int i = 0; i < dts2.empresa_grupo.Rows.Count; i++)
             {
-                if (test == dts2.empresa_grupo.Rows[i]["filho"].ToString())
+                if (raiz_id == dts2.empresa_grupo.Rows[i]["filho"].ToString())
                 {
                     nodeItem = new TreeNode();
                     nodeItem.Name = dts2.empresa_grupo.Rows[i]["numero"].ToString();

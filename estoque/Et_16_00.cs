@@ -456,9 +456,9 @@ namespace estoque
                     // The grid rows are cleared once all commands are built, so the table is empty
                     // after this call whether the commands succeed or not.
                     dts3.estoque.Rows.Clear();
-                    long wrc = Consulta.RetornaUpdate(comando);
+                    long retorno = Consulta.RetornaUpdate(comando);
                     // A count of zero is treated as failure and returns false without any message.
-                    if (wrc > 0)
+                    if (retorno > 0)
                     {
                         if (perguntar)
                             MessageBox.Show(utilitarios.MensagensErro.DadosAtalizados, "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1253,8 +1253,8 @@ namespace estoque
         {
             // The value is saved as "True|HH:mm" or "False|HH:mm". Et_16_00_Shown splits it on '|'
             // to restore the check box and the time.
-            long wrc = Consulta.RetornaUpdate("UPDATE empresa_parametro SET campo_string = '" + ckAtualizarHora.Checked + "|" + dtAgenda.Value.ToString("HH:mm") + "' WHERE item = 80 and empresa_id = " + Empresa + "");
-            if (wrc > 0)
+            long retorno = Consulta.RetornaUpdate("UPDATE empresa_parametro SET campo_string = '" + ckAtualizarHora.Checked + "|" + dtAgenda.Value.ToString("HH:mm") + "' WHERE item = 80 and empresa_id = " + Empresa + "");
+            if (retorno > 0)
             {
                 MessageBox.Show("Parâmetros atualizados com sucesso!", "Atenção!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }

@@ -513,10 +513,10 @@ namespace estoque
                 parametros.Add(cbOrdemEstrutura.SelectedIndex.ToString());
                 parametros.Add(txtObsOPPadrao.Text.Trim());
                 
-                var temp3 = ConsultaSQL.RetornaUpdate("UPDATE empresa_parametro SET campo_string = '" + EscapaSQL(string.Join("|", parametros)) + "' WHERE item = 73 AND empresa_id = " + Empresa.ToString());
+                var retorno = ConsultaSQL.RetornaUpdate("UPDATE empresa_parametro SET campo_string = '" + EscapaSQL(string.Join("|", parametros)) + "' WHERE item = 73 AND empresa_id = " + Empresa.ToString());
 
 
-                if (temp3 > 0)
+                if (retorno > 0)
                 {
                     CarregarParametros();
                     CarregarEspecificacoes();

@@ -305,25 +305,25 @@ namespace financeiro2
                                                     alinhamento = alinhamento + " ";
                                                 }
                                                 vencido = alinhamento + vencido;
-                                                DataRow novariga = TabelaFinal.NewRow();
-                                                novariga["record_id"] = 0;
-                                                novariga["caixa_id"] = 0;
+                                                DataRow nova_linha = TabelaFinal.NewRow();
+                                                nova_linha["record_id"] = 0;
+                                                nova_linha["caixa_id"] = 0;
                                                 // Detail lines carry pedido 10, caixa_id 0 and
                                                 // status false, so the report can tell them apart
                                                 // from plan and account rows.
-                                                novariga["pedido"] = 10;
-                                                novariga["juros_dia"] = 0;
+                                                nova_linha["pedido"] = 10;
+                                                nova_linha["juros_dia"] = 0;
 
-                                                novariga["convenio_id"] = 0;
-                                                novariga["valor"] = tituloarray[currow]["valor"];
-                                                novariga["nome_conta"] = vencido;
-                                                novariga["status"] = false;
+                                                nova_linha["convenio_id"] = 0;
+                                                nova_linha["valor"] = tituloarray[currow]["valor"];
+                                                nova_linha["nome_conta"] = vencido;
+                                                nova_linha["status"] = false;
                                                 // A title with any "baixas" greater than 0 is
                                                 // labelled "Baixado", otherwise "Aberto".
-                                                novariga["nome_rede"] = Convert.ToInt32(tituloarray[currow]["baixas"]) > 0 ? "Baixado" : "Aberto";
-                                                novariga["vencimento"] = Convert.ToDateTime(tituloarray[currow]["data"]).ToString("dd/MM/yyyy");
-                                                novariga["nome_administradora"] = "Título";
-                                                TabelaFinal.Rows.Add(novariga);
+                                                nova_linha["nome_rede"] = Convert.ToInt32(tituloarray[currow]["baixas"]) > 0 ? "Baixado" : "Aberto";
+                                                nova_linha["vencimento"] = Convert.ToDateTime(tituloarray[currow]["data"]).ToString("dd/MM/yyyy");
+                                                nova_linha["nome_administradora"] = "Título";
+                                                TabelaFinal.Rows.Add(nova_linha);
                                             }
                                         }
 
