@@ -746,8 +746,7 @@ namespace financeiro2
         /// </summary>
         public string CorrigirValor(double valor_total)
         {
-            string teste = valor_total.ToString().Replace(".", "").Replace(",", ".");
-            return teste;
+            return valor_total.ToString().Replace(".", "").Replace(",", ".");
         }
 
     }
