@@ -14,7 +14,7 @@ using utilitarios = padrao.utilitarios;
 namespace estoque
 {
     /// <summary>
-    /// Core of the production order screen (its main piece is missing from the first commit). A production order is a
+    /// Core of the production order screen. A production order is a
     /// pedido uso 19 of the client whose material is processed (cliente_id, nota = the client's invoice, codigo/produto =
     /// the product, qtd_total = its quantity, pedido_original/ordem_producao = the process, numero_mesa = furnace,
     /// total_custo = weight cut, custo_medio = quantity returned without processing, observacao = specification,
