@@ -180,7 +180,7 @@ namespace estoque
                 {
                     // Only digits, backspace (8) and comma (44) are accepted in the balance
                     // column.
-                    if (!char.IsNumber(e.KeyChar) & e.KeyChar != (char)8 & e.KeyChar != (char)44)
+                    if (!char.IsNumber(e.KeyChar) & e.KeyChar != (char)Keys.Back & e.KeyChar != (char)44)
                         e.Handled = true;
 
                     // A second comma is refused; the default "0,00" text is treated as having no

@@ -126,7 +126,7 @@ namespace estoque
                         {
                             // Only digits, backspace (8), the comma decimal separator and minus
                             // reach Double/Decimal cells; the comma assumes a pt-BR style format.
-                            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)8 && e.KeyChar != ',' && e.KeyChar != '-')
+                            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back && e.KeyChar != ',' && e.KeyChar != '-')
                                 e.Handled = true;
 
                             Int32 existeVirgula = 0;
@@ -150,7 +150,7 @@ namespace estoque
                         string dataType = dtComposicao.Columns[gridComposicao.Columns[gridComposicao.CurrentCell.ColumnIndex].DataPropertyName].DataType.ToString();
                         if (dataType == "System.Double" || dataType == "System.Decimal")
                         {
-                            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)8 && e.KeyChar != ',' && e.KeyChar != '-')
+                            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back && e.KeyChar != ',' && e.KeyChar != '-')
                                 e.Handled = true;
 
                             Int32 existeVirgula = 0;
@@ -170,7 +170,7 @@ namespace estoque
                         string dataType = dtRetrabalho.Columns[gridRetrabalho.Columns[gridRetrabalho.CurrentCell.ColumnIndex].DataPropertyName].DataType.ToString();
                         if (dataType == "System.Double" || dataType == "System.Decimal")
                         {
-                            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)8 && e.KeyChar != ',' && e.KeyChar != '-')
+                            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back && e.KeyChar != ',' && e.KeyChar != '-')
                                 e.Handled = true;
 
                             Int32 existeVirgula = 0;
@@ -190,7 +190,7 @@ namespace estoque
                         string dataType = dtAprovacao.Columns[gridAprovacao.Columns[gridAprovacao.CurrentCell.ColumnIndex].DataPropertyName].DataType.ToString();
                         if (dataType == "System.Double" || dataType == "System.Decimal")
                         {
-                            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)8 && e.KeyChar != ',' && e.KeyChar != '-')
+                            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back && e.KeyChar != ',' && e.KeyChar != '-')
                                 e.Handled = true;
 
                             Int32 existeVirgula = 0;

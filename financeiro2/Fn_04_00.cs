@@ -587,7 +587,7 @@ namespace financeiro2
                 // decimal comma.
                 if (grid31.CurrentCell.ColumnIndex == 1)
                 {
-                    if (!((char.IsNumber(e.KeyChar)) || (e.KeyChar == (char)8) || (e.KeyChar == ',')))
+                    if (!((char.IsNumber(e.KeyChar)) || (e.KeyChar == (char)Keys.Back) || (e.KeyChar == ',')))
                     {
                         e.Handled = true;
                     }
@@ -708,8 +708,8 @@ namespace financeiro2
 
         private void txtCfo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!(Char.IsNumber(e.KeyChar)) && (e.KeyChar != (char)13) &&
-                    (e.KeyChar != (char)8))
+            if (!(Char.IsNumber(e.KeyChar)) && (e.KeyChar != (char)Keys.Enter) &&
+                    (e.KeyChar != (char)Keys.Back))
                 e.Handled = true;
         }
 

@@ -339,7 +339,7 @@ namespace os
                 string[] numeros = new string[] { "colQtde", "colUnitario", "total" };
                 if (numeros.Contains(grid31.Columns[grid31.CurrentCell.ColumnIndex].Name))
                 {
-                    if (!(Char.IsNumber(e.KeyChar)) & !(e.KeyChar == (char)8) & !(e.KeyChar == (char)44))
+                    if (!(Char.IsNumber(e.KeyChar)) & !(e.KeyChar == (char)Keys.Back) & !(e.KeyChar == (char)44))
                     {
                         e.Handled = true;
                     }
