@@ -500,18 +500,18 @@ namespace financeiro2
         /// </summary>
         private void BuscaPlanos(int id)
         {
-            string str = "";
+            string recuo = "";
             DataView dvPlano = new DataView(plano_ordenado);
             dvPlano.RowFilter = "filho = " + id;
             for (int i = 0; i < dvPlano.ToTable().Rows.Count; i++)
             {
                 int maximo = Convert.ToInt32(dvPlano.ToTable().Rows[i]["grupo"]) * 3;
                 
-                // str is empty or blank before this call, so PadLeft yields exactly maximo spaces.
-                str = str.Trim().PadLeft(maximo, ' ');
+                // recuo is empty or blank before this call, so PadLeft yields exactly maximo spaces.
+                recuo = recuo.Trim().PadLeft(maximo, ' ');
 
                 dataset.dts4.planoRow row = this.dtPlano2.NewplanoRow();
-                row.descricao = str + dvPlano[i]["descricao"].ToString().Trim();
+                row.descricao = recuo + dvPlano[i]["descricao"].ToString().Trim();
 
                 row.record_id = (Int32)dvPlano[i]["record_id"];
                 row.filho = (Int32)dvPlano[i]["filho"];
@@ -544,18 +544,18 @@ namespace financeiro2
         private void BuscaContas(int id, int g)
         {
             DataView dvPlano = new DataView(dtContas);
-            string str = "";
+            string recuo = "";
             dvPlano.RowFilter = "filho = " + id;
             for (int i = 0; i < dvPlano.ToTable().Rows.Count; i++)
             {
                 int maximo = g * 5;
-                str = str.Trim().PadLeft(maximo, ' ');
+                recuo = recuo.Trim().PadLeft(maximo, ' ');
                 dataset.dts4.planoRow row = this.dtPlano2.NewplanoRow();
 
                 
                 int xx = (int)dvPlano[i]["grupo"];
 
-                row.descricao = str + dvPlano[i]["descricao"].ToString().Trim();
+                row.descricao = recuo + dvPlano[i]["descricao"].ToString().Trim();
                 row.record_id = (Int32)dvPlano[i]["record_id"];
                 row.filho = (Int32)dvPlano[i]["filho"];
                 row.grupo = Convert.ToInt16(dvPlano[i]["grupo"]);

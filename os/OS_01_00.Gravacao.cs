@@ -435,33 +435,33 @@ namespace os
 
 
             // Inclui no caixa
-            DataRow row10 = dts1.caixa_movimento.NewRow();
-            row10["caixa_id"] = -1;
-            row10["empresa_id"] = Empresa;
-            row10["tipo"] = 1;
-            row10["vencimento"] = DateTime.Now;
-            row10["pedido"] = PedidoNovo;
-            row10["uso"] = 1;
-            row10["parcela"] = 1;
-            row10["parcelas"] = 1;
-            row10["auxiliar"] = 0;
-            row10["diversos_id"] = cliente_id;
+            DataRow linha_caixa = dts1.caixa_movimento.NewRow();
+            linha_caixa["caixa_id"] = -1;
+            linha_caixa["empresa_id"] = Empresa;
+            linha_caixa["tipo"] = 1;
+            linha_caixa["vencimento"] = DateTime.Now;
+            linha_caixa["pedido"] = PedidoNovo;
+            linha_caixa["uso"] = 1;
+            linha_caixa["parcela"] = 1;
+            linha_caixa["parcelas"] = 1;
+            linha_caixa["auxiliar"] = 0;
+            linha_caixa["diversos_id"] = cliente_id;
             // The account name is cut to its first 50 characters.
-            row10["nome_conta"] = label_nome_cliente.Text.Length > 50 ? label_nome_cliente.Text.Substring(0, 50) : label_nome_cliente.Text;
-            row10["historico"] = 1;
-            row10["valor"] = (tipo == 3 ? lblTotServicos.Text : lblTotProdutos.Text);
-            row10["hora"] = System.DateTime.Now.Hour.ToString("00") + ":" + System.DateTime.Now.Minute.ToString("00");
-            row10["nota"] = 0;
-            row10["cupom"] = 0;
-            row10["convenio_id"] = 0;
-            row10["data"] = System.DateTime.Now;
-            row10["status"] = false;
-            row10["numero"] = 0;
-            row10["nrocomum"] = 0;
-            row10["titulo"] = 0;
-            row10["modelo_nota"] = 0;
+            linha_caixa["nome_conta"] = label_nome_cliente.Text.Length > 50 ? label_nome_cliente.Text.Substring(0, 50) : label_nome_cliente.Text;
+            linha_caixa["historico"] = 1;
+            linha_caixa["valor"] = (tipo == 3 ? lblTotServicos.Text : lblTotProdutos.Text);
+            linha_caixa["hora"] = System.DateTime.Now.Hour.ToString("00") + ":" + System.DateTime.Now.Minute.ToString("00");
+            linha_caixa["nota"] = 0;
+            linha_caixa["cupom"] = 0;
+            linha_caixa["convenio_id"] = 0;
+            linha_caixa["data"] = System.DateTime.Now;
+            linha_caixa["status"] = false;
+            linha_caixa["numero"] = 0;
+            linha_caixa["nrocomum"] = 0;
+            linha_caixa["titulo"] = 0;
+            linha_caixa["modelo_nota"] = 0;
 
-            dts1.caixa_movimento.Rows.Add(row10);
+            dts1.caixa_movimento.Rows.Add(linha_caixa);
 
             return PedidoNovo;
 
