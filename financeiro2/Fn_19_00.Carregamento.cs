@@ -939,7 +939,7 @@ namespace financeiro2
             if (gridItens.CurrentCell.ColumnIndex == colQtde.Index)
             {
                 // Only digits, backspace (8) and the comma get through.
-                if (!char.IsNumber(e.KeyChar) & e.KeyChar != 8 & e.KeyChar != ',')
+                if (!char.IsNumber(e.KeyChar) & e.KeyChar != (char)Keys.Back & e.KeyChar != ',')
                 {
                     e.Handled = true;
                 }
