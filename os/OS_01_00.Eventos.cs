@@ -12,7 +12,7 @@ namespace os
     {
         private List<string> updateOS(dataset.dts3.ordem_servicoDataTable datasetOS)
         {
-            List<string> lerrosSqlOS = new List<string>();
+            List<string> comandos = new List<string>();
             for (int i = 0; i < datasetOS.Rows.Count; i++)
             {
                 if (datasetOS.Rows[i].RowState != DataRowState.Deleted)
@@ -50,7 +50,7 @@ namespace os
                                 string.IsNullOrEmpty(datasetOS.Rows[i]["problemas_identificados"].ToString()) ? "''" :"'"+ datasetOS.Rows[i]["problemas_identificados"].ToString().Replace("'", "''") +"'",
                                 string.IsNullOrEmpty(datasetOS.Rows[i]["servicos_executados"].ToString()) ? "''" :"'"+ datasetOS.Rows[i]["servicos_executados"].ToString().Replace("'", "''") +"'",
                                 string.IsNullOrEmpty(datasetOS.Rows[i]["observacao"].ToString()) ? "''" :"'"+ datasetOS.Rows[i]["observacao"].ToString().Replace("'", "''") +"'"} ) + ")";
-                            lerrosSqlOS.Add(sInsert);
+                            comandos.Add(sInsert);
                         }
                         else
                         {
@@ -81,7 +81,7 @@ namespace os
                                  ", servicos_executados = "+ (string.IsNullOrEmpty(datasetOS.Rows[i]["servicos_executados"].ToString()) ? "''" :"'"+ datasetOS.Rows[i]["servicos_executados"].ToString().Replace("'", "''") +"'") +
                                  ", observacao = " + (string.IsNullOrEmpty(datasetOS.Rows[i]["observacao"].ToString()) ? "''" : "'" + datasetOS.Rows[i]["observacao"].ToString().Replace("'", "''") + "'") +
                                  " WHERE record_id =" + datasetOS.Rows[i]["record_id"].ToString();
-                            lerrosSqlOS.Add(sSQLOS);
+                            comandos.Add(sSQLOS);
                         }
                     }
                 }
@@ -90,11 +90,11 @@ namespace os
                     if (int.Parse(datasetOS.Rows[i]["record_id", DataRowVersion.Original].ToString()) > 0)
                     {
                         string sSQLOS = "DELETE FROM ordem_servico WHERE record_id=" + datasetOS.Rows[i]["record_id", DataRowVersion.Original].ToString();
-                        lerrosSqlOS.Add(sSQLOS);
+                        comandos.Add(sSQLOS);
                     }
                 }
             }
-            return lerrosSqlOS;
+            return comandos;
         }
         private void tbrNFe_Click(object sender, EventArgs e)
         {

@@ -384,12 +384,12 @@ namespace os
                             {
 
                                 int buscaUltimoPedido = 0;
-                                DataRow[] dr_don = ((DataTable)dts4.pedido_item).Select("tipo_produto <> 3");
-                                DataRow[] drDon2 = ((DataTable)dts4.pedido_item).Select("tipo_produto = 3");
+                                DataRow[] itens_produtos = ((DataTable)dts4.pedido_item).Select("tipo_produto <> 3");
+                                DataRow[] itens_servicos = ((DataTable)dts4.pedido_item).Select("tipo_produto = 3");
                                 // A group gets a new order only when it has items but no existing
                                 // order row was found. The PegaUltimoPedido result is overwritten
                                 // right away by CriaPedidosFinal.
-                                if (pedidoNFe.Length == 0 && dr_don.Length > 0)
+                                if (pedidoNFe.Length == 0 && itens_produtos.Length > 0)
                                 {
                                     buscaUltimoPedido = PegaUltimoPedido();
                                     buscaUltimoPedido = CriaPedidosFinal(1);// CRIA PEDIDO PRODUTOS
@@ -397,7 +397,7 @@ namespace os
                                     idpedidoprodu = buscaUltimoPedido;
                                 }
 
-                                if (pedidoNFS.Length == 0 && drDon2.Length > 0)
+                                if (pedidoNFS.Length == 0 && itens_servicos.Length > 0)
                                 {
                                     buscaUltimoPedido = PegaUltimoPedido();
                                     buscaUltimoPedido = CriaPedidosFinal(3); // CRIA PEDIDO SERVIÇOS

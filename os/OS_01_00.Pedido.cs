@@ -413,31 +413,31 @@ namespace os
             // Creates the uso 9 sales order for this OS and saves it together with the current
             // item. It is called only for the first item, while ja_possui_pedido is false.
             pedido = 0;
-            int c = 0;
-            DataRow[] d1 = dts3.empresa_parametro.Select("item = 9");
+            int plano = 0;
+            DataRow[] parametro_vendedor = dts3.empresa_parametro.Select("item = 9");
 
             if (ckOutroPlano.Checked)
-                c = System.Convert.ToInt32(cbPlano.SelectedValue);
+                plano = System.Convert.ToInt32(cbPlano.SelectedValue);
             else
             {
                 // With the standard plans, combo index 0 to 3 maps to plan ids -1 to -4. Any other
-                // index leaves c at 0.
+                // index leaves plano at 0.
                 switch (cbPlano.SelectedIndex)
                 {
                     case 0:
-                        c = -1;
+                        plano = -1;
                         break;
 
                     case 1:
-                        c = -2;
+                        plano = -2;
                         break;
 
                     case 2:
-                        c = -3;
+                        plano = -3;
                         break;
 
                     case 3:
-                        c = -4;
+                        plano = -4;
                         break;
                 }
             }
@@ -470,9 +470,9 @@ namespace os
             dr["emissao"] = DateTime.Now;
             dr["entrega"] = DateTime.Now;
 
-            // The seller comes from empresa_parametro item 9. d1[0] throws if that parameter is
+            // The seller comes from empresa_parametro item 9. parametro_vendedor[0] throws if that parameter is
             // missing.
-            dr["vendedor"] = System.Convert.ToInt32(d1[0]["campo_valor"]);
+            dr["vendedor"] = System.Convert.ToInt32(parametro_vendedor[0]["campo_valor"]);
             dr["em_uso"] = true;
             dr["pedido_original"] = "";
             dr["status"] = true;
@@ -488,7 +488,7 @@ namespace os
             dr["possui_cupom"] = false;
             dr["possui_nota"] = false;
             dr["nrocomum"] = 0;
-            dr["plano_pagamento_id"] = c;
+            dr["plano_pagamento_id"] = plano;
             dr["hora"] = DateTime.Now.ToString("HH:mm:ss");
             dr["n_os"] = System.Convert.ToInt32(((DataRowView)ordem_servicoBindingSource.Current)["n_os"]);
             dr["atualizou_estoque"] = true;
@@ -537,7 +537,7 @@ namespace os
 
         private void atualiza_pedido_banco_dados()
         {
-            List<string> cS = new List<string>();
+            List<string> comandos = new List<string>();
             Int32 n_os = Convert.ToInt32(NumeroOS);
             // Pending grid and binding edits are committed first so that the generated SQL
             // includes them.
@@ -546,12 +546,12 @@ namespace os
             pedido_itemBindingSource.EndEdit();
             try
             {
-                cS.AddRange(sqlPadrao_.UpdatePedido(dts4.pedido));
-                cS.AddRange(sqlPadrao_.UpdatePedido_item(dts4.pedido_item));
+                comandos.AddRange(sqlPadrao_.UpdatePedido(dts4.pedido));
+                comandos.AddRange(sqlPadrao_.UpdatePedido_item(dts4.pedido_item));
 
                 // The screen is reloaded only when the update affected rows. On an exception the
                 // message is shown and the local rows are kept as they are.
-                long retorno_ = Consulta.RetornaUpdate(cS);
+                long retorno_ = Consulta.RetornaUpdate(comandos);
 
                 if (retorno_ > 0)
                 {
