@@ -405,7 +405,7 @@ namespace estoque
 
                     DataTable dtCustos = cmdsql.RetornaDataSet("SELECT e.*, u.abreviado as unidade_descricao, ev.valor FROM estoque e, unidade u, estoque_venda ev WHERE ev.codigo = e.codigo AND ev.empresa_id = e.empresa_id AND ev.tabela = 1 AND " +
                         " u.record_id = e.medida_saida AND e.empresa_id = " + Empresa + " AND e.codigo in (" + String.Join(",", lCodigos) + ")").Tables[0];
-                    DataRow[] P = null;
+                    DataRow[] custos = null;
 
                     double custoLote = 0;
                     for (int y = 0; y < dtItensProduzir.Rows.Count; y++)
@@ -416,9 +416,9 @@ namespace estoque
                         }
                         else
                         {
-                            DataRow[] DMP = dtCustos.Select("codigo = '" + dtItensProduzir.Rows[y]["codigo"].ToString() + "'");
-                            if (DMP.Length != 0)
-                                custoLote += Convert.ToDouble(String.IsNullOrEmpty(dtItensProduzir.Rows[y]["quantidade"].ToString()) ? 0 : Convert.ToDouble(dtItensProduzir.Rows[y]["quantidade"])) * Convert.ToDouble(String.IsNullOrEmpty(DMP[0]["custo_mercadoria"].ToString()) ? 0 : Convert.ToDouble(DMP[0]["custo_mercadoria"]));
+                            DataRow[] custos_item = dtCustos.Select("codigo = '" + dtItensProduzir.Rows[y]["codigo"].ToString() + "'");
+                            if (custos_item.Length != 0)
+                                custoLote += Convert.ToDouble(String.IsNullOrEmpty(dtItensProduzir.Rows[y]["quantidade"].ToString()) ? 0 : Convert.ToDouble(dtItensProduzir.Rows[y]["quantidade"])) * Convert.ToDouble(String.IsNullOrEmpty(custos_item[0]["custo_mercadoria"].ToString()) ? 0 : Convert.ToDouble(custos_item[0]["custo_mercadoria"]));
                         }
                     }
 
@@ -461,9 +461,9 @@ namespace estoque
                             }
                             else
                             {
-                                P = dtCustos.Select("codigo = '" + dtItensProduzir.Rows[y]["codigo"]?.ToString() + "'");
-                                if (P.Length != 0)
-                                    valor += Convert.ToDecimal(dtItensProduzir.Rows[y]["quantidade"]) * Convert.ToDecimal(P[0]["valor"]);
+                                custos = dtCustos.Select("codigo = '" + dtItensProduzir.Rows[y]["codigo"]?.ToString() + "'");
+                                if (custos.Length != 0)
+                                    valor += Convert.ToDecimal(dtItensProduzir.Rows[y]["quantidade"]) * Convert.ToDecimal(custos[0]["valor"]);
                             }
                         }
 
@@ -475,8 +475,8 @@ namespace estoque
                             }
                             else
                             {
-                                P = dtCustos.Select("codigo = '" + dtNotasCompra.Rows[y]["codigo"]?.ToString() + "'");
-                                if (P.Length != 0)
+                                custos = dtCustos.Select("codigo = '" + dtNotasCompra.Rows[y]["codigo"]?.ToString() + "'");
+                                if (custos.Length != 0)
                                     valorNota += Convert.ToDecimal(dtNotasCompra.Rows[y]["quantidade"]) * Convert.ToDecimal(dtNotasCompra.Rows[y]["unitario"]);
                             }
                         }
@@ -581,8 +581,8 @@ namespace estoque
                             }
                             else
                             {
-                                P = dtCustos.Select("codigo = '" + dtItensProduzir.Rows[y]["codigo"]?.ToString() + "'");
-                                if (P.Length != 0)
+                                custos = dtCustos.Select("codigo = '" + dtItensProduzir.Rows[y]["codigo"]?.ToString() + "'");
+                                if (custos.Length != 0)
                                 {
                                     StrSQL = "INSERT INTO pedido_item(" +
                                         "atualizou_estoque, " +
@@ -614,17 +614,17 @@ namespace estoque
                                         "grade," +
                                         "conta_despesa, " +
                                         "centro_custo) VALUES(false, '" + dtItensProduzir.Rows[y]["codigo"]?.ToString().Replace("'", "''") + "', " + Empresa + ", " +
-                                        dtItensProduzir.Rows[y]["record_id"]?.ToString() + ", " + itemPedido.ToString() + ", '" + P[0]["Marca"]?.ToString().Replace("'", "''") + "', '', " +
+                                        dtItensProduzir.Rows[y]["record_id"]?.ToString() + ", " + itemPedido.ToString() + ", '" + custos[0]["Marca"]?.ToString().Replace("'", "''") + "', '', " +
                                         ppdv.ToString() + ", '" + dtItensProduzir.Rows[y]["produto"]?.ToString().Replace("'", "''") + "', " +
                                        dtItensProduzir.Rows[y]["record_id"]?.ToString() + ", " + dtItensProduzir.Rows[y]["quantidade"].ToString().Replace(".", "").Replace(",", ".") + ", 1, '" + dtItensProduzir.Rows[y]["unidade"].ToString().Replace("'", "''") + "', " + dtItensProduzir.Rows[y]["unidade_nro"].ToString() + ", " +
-                                         Convert.ToDouble(P[0]["valor"]).ToString("n" + casas_unitario.ToString()).Replace(".", "").Replace(",", ".") + ",1,0, 0, " +
-                                         P[0]["icmsv"].ToString().Replace(".", "").Replace(",", ".") + ", " +
-                                         P[0]["percentual_ipi"].ToString().Replace(".", "").Replace(",", ".") + ", false, '" +
-                                         P[0]["cfo_saida"].ToString().Replace("'", "''") + "', " +
-                                         P[0]["aliquota_pis"].ToString().Replace(".", "").Replace(",", ".") + "," +
-                                         P[0]["aliquota_cofins"].ToString().Replace(".", "").Replace(",", ".") + "," +
-                                         P[0]["icmsv"].ToString().Replace(".", "").Replace(",", ".") + "," +
-                                         P[0]["peso"].ToString().Replace(".", "").Replace(",", ".") + ", 0,0,0)";
+                                         Convert.ToDouble(custos[0]["valor"]).ToString("n" + casas_unitario.ToString()).Replace(".", "").Replace(",", ".") + ",1,0, 0, " +
+                                         custos[0]["icmsv"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                                         custos[0]["percentual_ipi"].ToString().Replace(".", "").Replace(",", ".") + ", false, '" +
+                                         custos[0]["cfo_saida"].ToString().Replace("'", "''") + "', " +
+                                         custos[0]["aliquota_pis"].ToString().Replace(".", "").Replace(",", ".") + "," +
+                                         custos[0]["aliquota_cofins"].ToString().Replace(".", "").Replace(",", ".") + "," +
+                                         custos[0]["icmsv"].ToString().Replace(".", "").Replace(",", ".") + "," +
+                                         custos[0]["peso"].ToString().Replace(".", "").Replace(",", ".") + ", 0,0,0)";
                                     ListaPesquisa.Add(StrSQL);
 
                                     itemPedido++;
@@ -638,8 +638,8 @@ namespace estoque
                         {
                             if(dtEstrutura.Rows[y]["tipo"].ToString() == "4")
                             {
-                                P = dtCustos.Select("codigo = '" + dtEstrutura.Rows[y]["codigo"]?.ToString() + "'");
-                                if (P.Length == 0)
+                                custos = dtCustos.Select("codigo = '" + dtEstrutura.Rows[y]["codigo"]?.ToString() + "'");
+                                if (custos.Length == 0)
                                     continue;
                                 DataRow[] UniInfoV = dtUnidade.Select("abreviado = '" + dtEstrutura.Rows[y]["unidade"]?.ToString() + "'");
 
@@ -673,17 +673,17 @@ namespace estoque
                                         "grade," +
                                         "conta_despesa, " +
                                         "centro_custo) VALUES(false, '" + dtEstrutura.Rows[y]["Codigo"]?.ToString().Replace("'", "''") + "', " + Empresa + ", " +
-                                        dtEstrutura.Rows[y]["record_id"]?.ToString() + ", " + itemPedido.ToString() + ", '" + P[0]["Marca"]?.ToString().Replace("'", "''") + "', '', " +
+                                        dtEstrutura.Rows[y]["record_id"]?.ToString() + ", " + itemPedido.ToString() + ", '" + custos[0]["Marca"]?.ToString().Replace("'", "''") + "', '', " +
                                         (ckSepPedido.Checked ? qPedV2 : ppdv).ToString() + ", '" + dtEstrutura.Rows[y]["produto"]?.ToString().Replace("'", "''") + "', " +
                                        dtEstrutura.Rows[y]["record_id"]?.ToString() + ", " + dtEstrutura.Rows[y]["Quantidade"].ToString().Replace(".", "").Replace(",", ".") + ", 1, '" + UniInfoV[0]["abreviado"]?.ToString().Replace("'", "''") + "', " + UniInfoV[0]["record_id"]?.ToString() + ", " +
-                                         Convert.ToDouble(P[0]["custo_mercadoria"]).ToString().Replace(".", "").Replace(",", ".") + ",1,0, 0, " +
-                                         P[0]["icmsv"].ToString().Replace(".", "").Replace(",", ".") + ", " +
-                                         P[0]["percentual_ipi"].ToString().Replace(".", "").Replace(",", ".") + ", false, '" +
-                                         P[0]["cfo_saida"].ToString().Replace("'", "''") + "', " +
-                                         P[0]["aliquota_pis"].ToString().Replace(".", "").Replace(",", ".") + "," +
-                                         P[0]["aliquota_cofins"].ToString().Replace(".", "").Replace(",", ".") + "," +
-                                         P[0]["icmsv"].ToString().Replace(".", "").Replace(",", ".") + "," +
-                                         P[0]["peso"].ToString().Replace(".", "").Replace(",", ".") + ", 0,0,0)";
+                                         Convert.ToDouble(custos[0]["custo_mercadoria"]).ToString().Replace(".", "").Replace(",", ".") + ",1,0, 0, " +
+                                         custos[0]["icmsv"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                                         custos[0]["percentual_ipi"].ToString().Replace(".", "").Replace(",", ".") + ", false, '" +
+                                         custos[0]["cfo_saida"].ToString().Replace("'", "''") + "', " +
+                                         custos[0]["aliquota_pis"].ToString().Replace(".", "").Replace(",", ".") + "," +
+                                         custos[0]["aliquota_cofins"].ToString().Replace(".", "").Replace(",", ".") + "," +
+                                         custos[0]["icmsv"].ToString().Replace(".", "").Replace(",", ".") + "," +
+                                         custos[0]["peso"].ToString().Replace(".", "").Replace(",", ".") + ", 0,0,0)";
                                 ListaPesquisa.Add(StrSQL);
                                 itemPedido++;
                             }
@@ -695,8 +695,8 @@ namespace estoque
                             {
                                 if(Convert.ToBoolean(dtNotasCompra.Rows[y]["utSaldoRes"]))
                                 {
-                                    P = dtCustos.Select("codigo = '" + dtNotasCompra.Rows[y]["codigo"]?.ToString() + "'");
-                                    if (P.Length == 0)
+                                    custos = dtCustos.Select("codigo = '" + dtNotasCompra.Rows[y]["codigo"]?.ToString() + "'");
+                                    if (custos.Length == 0)
                                         continue;
 
                                     DataRow[] uf = dtEstrutura.Select("codigo = '" + dtNotasCompra.Rows[y]["codigo"]?.ToString() + "'");
@@ -741,17 +741,17 @@ namespace estoque
                                         "grade," +
                                         "conta_despesa, " +
                                         "centro_custo) VALUES(false, '" + dtNotasCompra.Rows[y]["Codigo"]?.ToString().Replace("'", "''") + "', " + Empresa + ", " +
-                                        dtNotasCompra.Rows[y]["estoque_id"]?.ToString() + ", " + itemPedido.ToString() + ", '" + P[0]["Marca"]?.ToString().Replace("'", "''") + "', '', " +
+                                        dtNotasCompra.Rows[y]["estoque_id"]?.ToString() + ", " + itemPedido.ToString() + ", '" + custos[0]["Marca"]?.ToString().Replace("'", "''") + "', '', " +
                                         (ckSepPedido.Checked ? qPedV2 : ppdv).ToString() + ", '" + dtNotasCompra.Rows[y]["produto"]?.ToString().Replace("'", "''") + "', " +
                                        dtNotasCompra.Rows[y]["record_id"]?.ToString() + ", " + dtNotasCompra.Rows[y]["saldo_futuro"].ToString().Replace(".", "").Replace(",", ".") + ", 1, '" + UniInfoV[0]["abreviado"]?.ToString().Replace("'", "''") + "', " + UniInfoV[0]["record_id"]?.ToString() + ", " +
-                                         Convert.ToDouble(P[0]["custo_mercadoria"]).ToString().Replace(".", "").Replace(",", ".") + ",1,0, 0, " +
-                                         P[0]["icmsv"].ToString().Replace(".", "").Replace(",", ".") + ", " +
-                                         P[0]["percentual_ipi"].ToString().Replace(".", "").Replace(",", ".") + ", false, '" +
-                                         P[0]["cfo_saida"].ToString().Replace("'", "''") + "', " +
-                                         P[0]["aliquota_pis"].ToString().Replace(".", "").Replace(",", ".") + "," +
-                                         P[0]["aliquota_cofins"].ToString().Replace(".", "").Replace(",", ".") + "," +
-                                         P[0]["icmsv"].ToString().Replace(".", "").Replace(",", ".") + "," +
-                                         P[0]["peso"].ToString().Replace(".", "").Replace(",", ".") + ", 0,0,0)";
+                                         Convert.ToDouble(custos[0]["custo_mercadoria"]).ToString().Replace(".", "").Replace(",", ".") + ",1,0, 0, " +
+                                         custos[0]["icmsv"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                                         custos[0]["percentual_ipi"].ToString().Replace(".", "").Replace(",", ".") + ", false, '" +
+                                         custos[0]["cfo_saida"].ToString().Replace("'", "''") + "', " +
+                                         custos[0]["aliquota_pis"].ToString().Replace(".", "").Replace(",", ".") + "," +
+                                         custos[0]["aliquota_cofins"].ToString().Replace(".", "").Replace(",", ".") + "," +
+                                         custos[0]["icmsv"].ToString().Replace(".", "").Replace(",", ".") + "," +
+                                         custos[0]["peso"].ToString().Replace(".", "").Replace(",", ".") + ", 0,0,0)";
                                     ListaPesquisa.Add(StrSQL);
                                     itemPedido++;
                                 }
