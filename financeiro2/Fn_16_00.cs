@@ -356,33 +356,33 @@ namespace financeiro2
         {
             dt_notas.Clear();
             string titulares = "";
-            string cfp = "";
+            string cfops = "";
             string cancelados = "";
             // Customer and CFOP selections become IN lists of IDs and codes. An empty list adds no
             // condition at all.
             if (grid_titular.Rows.Count > 0)
             {
-                string cl = "";
+                string ids_titulares = "";
                 for (int i = 0; i < dt_lista_titular.Rows.Count; i++)
                 {
-                    cl = cl.Length == 0 ? dt_lista_titular.Rows[i]["record_id"].ToString() : cl + "," + dt_lista_titular.Rows[i]["record_id"].ToString();
+                    ids_titulares = ids_titulares.Length == 0 ? dt_lista_titular.Rows[i]["record_id"].ToString() : ids_titulares + "," + dt_lista_titular.Rows[i]["record_id"].ToString();
                 }
-                titulares = " AND n.cliente_id in(" + cl + ")";
+                titulares = " AND n.cliente_id in(" + ids_titulares + ")";
             }
 
             if (grid_cfop.Rows.Count > 0)
             {
-                string o = "";
+                string codigos_cfop = "";
                 for (int i = 0; i < dt_lista_cfop.Rows.Count; i++)
                 {
-                    o = o.Length == 0 ? dt_lista_cfop.Rows[i]["codigo"].ToString() : o + "," + dt_lista_cfop.Rows[i]["codigo"].ToString();
+                    codigos_cfop = codigos_cfop.Length == 0 ? dt_lista_cfop.Rows[i]["codigo"].ToString() : codigos_cfop + "," + dt_lista_cfop.Rows[i]["codigo"].ToString();
                 }
                 // The "Descartar" option excludes the listed CFOP codes, while "Filtrar por"
                 // restricts the results to them.
                 if (rb_descartar.Checked)
-                    cfp = " AND n.cfop NOT in (" + o + ") ";
+                    cfops = " AND n.cfop NOT in (" + codigos_cfop + ") ";
                 else if (rb_filtrar.Checked)
-                    cfp = " AND n.cfop in (" + o + ") ";
+                    cfops = " AND n.cfop in (" + codigos_cfop + ") ";
             }
 
             if (rb_canceladas.Checked)
@@ -409,7 +409,7 @@ namespace financeiro2
                     AND cx.uso = p.uso 
                     AND p.empresa_id =cx.empresa_id 
                     AND n.data_emissao BETWEEN '" + dataInicial.Value.ToString() + @"' 
-                    AND '" + dataFinal.Value.ToString() + @"'" + titulares + cfp + cancelados + @" 
+                    AND '" + dataFinal.Value.ToString() + @"'" + titulares + cfops + cancelados + @" 
                     AND n.status = true 
                     AND n.estornada = false 
                     AND p.caixa = true 

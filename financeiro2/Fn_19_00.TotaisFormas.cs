@@ -12,7 +12,7 @@ namespace financeiro2 {
 
         public List<int> PegaFormas() {
 
-            List<int> lt = new List<int>();
+            List<int> formas = new List<int>();
 
             var distinct = dtFinanceiro.AsEnumerable().Distinct().AsQueryable();
             var types = distinct.Select(f => f["tipo"]);
@@ -20,9 +20,9 @@ namespace financeiro2 {
             // Each "tipo" value is unboxed to int here, so a DBNull or non-int column type throws
             // InvalidCastException.
             foreach (int type in types.Distinct().AsQueryable().AsEnumerable()) {
-                lt.Add(type);
+                formas.Add(type);
             }
-            return lt;
+            return formas;
         }
 
         public double PegaTotalForma(int forma) {
