@@ -368,8 +368,8 @@ namespace financeiro2
                         {
                             TabelaFinal.Merge(linhas1.ToTable());
                         }
-                        double tot = 0;
-                        double tot2 = 0;
+                        double total_despesas = 0;
+                        double total_receitas = 0;
                         DataView despesas = new DataView(dtCaixaMovimento);
                         // status false marks analytic rows, so the totals add only account rows
                         // and never the synthetic rows that already hold their sums. Both totals
@@ -379,8 +379,8 @@ namespace financeiro2
                         //// TOTAL DE DESPESAS
                         for (int z = 0; z < despesas.ToTable().Rows.Count; z++)
                         {
-                            tot = tot + Convert.ToDouble(despesas.ToTable().Rows[z]["valor"]);
-                            tot2 = tot2 + Convert.ToDouble(despesas.ToTable().Rows[z]["juros_dia"]);
+                            total_despesas = total_despesas + Convert.ToDouble(despesas.ToTable().Rows[z]["valor"]);
+                            total_receitas = total_receitas + Convert.ToDouble(despesas.ToTable().Rows[z]["juros_dia"]);
                         }
                         //// TOTAL DE DESPESAS <<----
 
@@ -394,12 +394,12 @@ namespace financeiro2
                         dre.DataDefinition.ParameterFields["data_final"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(dtFim.Value.Date.ToShortDateString()));
 
                         /////LUCRO E PREJUIZO
-                        dre.DataDefinition.ParameterFields["total_despesas"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(tot.ToString("n2")));
-                        dre.DataDefinition.ParameterFields["total_receitas"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(tot2.ToString("n2")));
+                        dre.DataDefinition.ParameterFields["total_despesas"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(total_despesas.ToString("n2")));
+                        dre.DataDefinition.ParameterFields["total_receitas"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(total_receitas.ToString("n2")));
                         // Revenues are summed as negative amounts, so their sign is flipped before
-                        // expenses are subtracted. For example, tot2 = -1000 and tot = 300 give
-                        // (1000) - 300 = 700 profit, and tot = 1200 gives -200, a loss.
-                        dre.DataDefinition.ParameterFields["lucro_prejuizo"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(((tot2 * -1) - (tot)).ToString("n2")));
+                        // expenses are subtracted. For example, total_receitas = -1000 and total_despesas = 300 give
+                        // (1000) - 300 = 700 profit, and total_despesas = 1200 gives -200, a loss.
+                        dre.DataDefinition.ParameterFields["lucro_prejuizo"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(((total_receitas * -1) - (total_despesas)).ToString("n2")));
 
                         relatorios_crystal.AbreTela(dre);
                 }
@@ -450,13 +450,13 @@ namespace financeiro2
 
         private void Buscar(string valorProcurado, string nome, string componente, TreeNodeCollection treeview)
         {
-            int v = 0;
+            int indice = 0;
             foreach (TreeNode node in treeview)
             {
                 // Recursion goes into the children before this node is tested, so a match is
                 // searched depth-first through the whole tree. A node added here lands under every
                 // node whose Tag equals valorProcurado.
-                this.Buscar(valorProcurado, nome, componente, treeview[v].Nodes);
+                this.Buscar(valorProcurado, nome, componente, treeview[indice].Nodes);
                 if (node.Tag.ToString() == valorProcurado)
                 {
                     try
@@ -469,13 +469,13 @@ namespace financeiro2
                         // describes the current dtPlano row.
                         nodeItem.Text = dtPlano.Rows[i]["record_id"].ToString() + " - " + dtPlano.Rows[i]["descricao"].ToString() + "    ";
                         nodeItem.ForeColor = System.Drawing.Color.RoyalBlue;
-                        treeview[v].Nodes.Add(nodeItem);
+                        treeview[indice].Nodes.Add(nodeItem);
                     }
                     catch
                     {
                     }
                 }
-                v++;
+                indice++;
             }
         }
 
