@@ -386,7 +386,7 @@ namespace financeiro2
 
                         Fn_20_10 dre = new Fn_20_10();
 
-                        dre.Database.Tables["caixa_movimento"].SetDataSource((DataTable)TabelaFinal);
+                        dre.Database.Tables["caixa_movimento"].SetDataSource(TabelaFinal);
 
                         dre.DataDefinition.ParameterFields["nome_empresa"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(Mestre.Ge_00_00.mestre.nome_empresa));
                         dre.DataDefinition.ParameterFields["usuario"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(Mestre.Properties.Settings.Default.SettingUsuario));

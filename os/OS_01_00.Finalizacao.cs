@@ -206,10 +206,10 @@ namespace os
                 if (Salvar(false))
                 {
                     #region "Valida produtos e vendedor"
-                    if (((DataTable)dts4.pedido_item).Rows.Count == 0) throw new Exception("O pedido não possui itens. Favor verificar!!!");
-                    for (int finaliza_os = 0; finaliza_os < ((DataTable)dts4.pedido_item).Rows.Count; finaliza_os++)
+                    if (dts4.pedido_item.Rows.Count == 0) throw new Exception("O pedido não possui itens. Favor verificar!!!");
+                    for (int finaliza_os = 0; finaliza_os < dts4.pedido_item.Rows.Count; finaliza_os++)
                     {
-                        if (Convert.ToDouble(((DataTable)dts4.pedido_item).Rows[finaliza_os]["quantidade"]) <= 0)
+                        if (Convert.ToDouble(dts4.pedido_item.Rows[finaliza_os]["quantidade"]) <= 0)
                             throw new Exception("Produto com a quantidade zerada. Favor verificar!!!");
                     }
                     if (combo_vendedor.SelectedIndex < 0) throw new Exception("Escolha o vendedor!");
@@ -231,7 +231,7 @@ namespace os
                             if (ckSeparar.Checked)
                             {
                                 #region "Cria os pedidos de NFE (Produtos) como se fosse separar nota fiscal por tipo de produto"
-                                DataRow[] drNFE = ((DataTable)dts4.pedido_item).Select("tipo_produto <> 3");
+                                DataRow[] drNFE = dts4.pedido_item.Select("tipo_produto <> 3");
                                 if (drNFE.Length > 0)
                                 {
                                     pedidoCriado = CriaPedidosFinal(1);// CRIA PEDIDO PRODUTOS
@@ -240,7 +240,7 @@ namespace os
                                 }
                                 #endregion
                                 #region "Cria os pedidos de NFS (Serviços)"
-                                drNFE = ((DataTable)dts4.pedido_item).Select("tipo_produto = 3");
+                                drNFE = dts4.pedido_item.Select("tipo_produto = 3");
                                 if (drNFE.Length > 0)
                                 {
                                     pedidoCriado = CriaPedidosFinal(3); // CRIA PEDIDO SERVIÇOS
@@ -268,10 +268,10 @@ namespace os
                             // invoices. They are marked deleted so the batch removes them while
                             // the process goes on. Delete only marks rows that already existed, so
                             // Rows.Count stays the same and the index stays valid.
-                            for (int remover_NFEcanceladas = 0; remover_NFEcanceladas < ((DataTable)dts4.pedido).Rows.Count; remover_NFEcanceladas++)
+                            for (int remover_NFEcanceladas = 0; remover_NFEcanceladas < dts4.pedido.Rows.Count; remover_NFEcanceladas++)
                             {
-                                if (Convert.ToInt32(((DataTable)dts4.pedido).Rows[remover_NFEcanceladas]["pedido"]) < 0)
-                                    ((DataTable)dts4.pedido).Rows[remover_NFEcanceladas].Delete();
+                                if (Convert.ToInt32(dts4.pedido.Rows[remover_NFEcanceladas]["pedido"]) < 0)
+                                    dts4.pedido.Rows[remover_NFEcanceladas].Delete();
                             }
                             #endregion
 
@@ -280,30 +280,30 @@ namespace os
                             // they can end up on different orders. For example, items P, S, P, S
                             // get item numbers 1, 1, 2, 2.
                             int numProduto = 1, numService = 1;
-                            for (int preencher_pedido_NFE_NFS = 0; preencher_pedido_NFE_NFS < ((DataTable)dts4.pedido_item).Rows.Count; preencher_pedido_NFE_NFS++)
+                            for (int preencher_pedido_NFE_NFS = 0; preencher_pedido_NFE_NFS < dts4.pedido_item.Rows.Count; preencher_pedido_NFE_NFS++)
                             {
                                 // Deleted or detached rows are skipped because reading their
                                 // fields would throw.
-                                if (((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE_NFS].RowState != DataRowState.Deleted && ((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE_NFS].RowState != DataRowState.Detached)
+                                if (dts4.pedido_item.Rows[preencher_pedido_NFE_NFS].RowState != DataRowState.Deleted && dts4.pedido_item.Rows[preencher_pedido_NFE_NFS].RowState != DataRowState.Detached)
                                 {
-                                    if (Convert.ToInt32(((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE_NFS]["tipo_produto"]) == 3)
+                                    if (Convert.ToInt32(dts4.pedido_item.Rows[preencher_pedido_NFE_NFS]["tipo_produto"]) == 3)
                                     {
-                                        ((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE_NFS]["item"] = numService;
+                                        dts4.pedido_item.Rows[preencher_pedido_NFE_NFS]["item"] = numService;
                                         numService = numService + 1;
                                     }
                                     else
                                     {
-                                        ((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE_NFS]["item"] = numProduto;
+                                        dts4.pedido_item.Rows[preencher_pedido_NFE_NFS]["item"] = numProduto;
                                         numProduto = numProduto + 1;
                                     }
-                                    ((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE_NFS]["pedido"] = (((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE_NFS]["tipo_produto"].ToString() == "3") ? pedido_nfs : pedido_nfe;
+                                    dts4.pedido_item.Rows[preencher_pedido_NFE_NFS]["pedido"] = (dts4.pedido_item.Rows[preencher_pedido_NFE_NFS]["tipo_produto"].ToString() == "3") ? pedido_nfs : pedido_nfe;
                                     #region "Insere o uso do produto"
-                                    ((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE_NFS]["uso"] = 1;
+                                    dts4.pedido_item.Rows[preencher_pedido_NFE_NFS]["uso"] = 1;
                                     #endregion
                                     // One running total covers products and services together.
                                     // Header totals are later summed per order from its own items,
                                     // so split orders each get their own sum.
-                                    Total_Pedido_NFe += Convert.ToDecimal(((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE_NFS]["quantidade"]) * Convert.ToDecimal(((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE_NFS]["unitario"]);
+                                    Total_Pedido_NFe += Convert.ToDecimal(dts4.pedido_item.Rows[preencher_pedido_NFE_NFS]["quantidade"]) * Convert.ToDecimal(dts4.pedido_item.Rows[preencher_pedido_NFE_NFS]["unitario"]);
                                 }
                             }
 
@@ -316,7 +316,7 @@ namespace os
                             // This branch runs when invoices were already issued. The existing
                             // order rows are found by number, and an empty result means that order
                             // does not exist yet.
-                            DataRow[] pedidoNFe = ((DataTable)dts4.pedido).Select("pedido = " + pedido_nfe.ToString());
+                            DataRow[] pedidoNFe = dts4.pedido.Select("pedido = " + pedido_nfe.ToString());
                             #region "Gera a OS para os produtos"
 
                             // The seller code is taken as the text before the first '-' in the
@@ -351,7 +351,7 @@ namespace os
                             #endregion
                             #region "Gera a OS para os serviços"
 
-                            DataRow[] pedidoNFS = ((DataTable)dts4.pedido).Select("pedido = " + pedido_nfs.ToString());
+                            DataRow[] pedidoNFS = dts4.pedido.Select("pedido = " + pedido_nfs.ToString());
 
                             if (nfs_cancelada == false)
                             {
@@ -384,8 +384,8 @@ namespace os
                             {
 
                                 int buscaUltimoPedido = 0;
-                                DataRow[] itens_produtos = ((DataTable)dts4.pedido_item).Select("tipo_produto <> 3");
-                                DataRow[] itens_servicos = ((DataTable)dts4.pedido_item).Select("tipo_produto = 3");
+                                DataRow[] itens_produtos = dts4.pedido_item.Select("tipo_produto <> 3");
+                                DataRow[] itens_servicos = dts4.pedido_item.Select("tipo_produto = 3");
                                 // A group gets a new order only when it has items but no existing
                                 // order row was found. The PegaUltimoPedido result is overwritten
                                 // right away by CriaPedidosFinal.
@@ -407,26 +407,26 @@ namespace os
 
                                 #region "Preenche os dados no pedido em cima do cursor e recalcula"
                                 int numProduto = 1, numService = 1;
-                                for (int preencher_pedido_NFE_NFS = 0; preencher_pedido_NFE_NFS < ((DataTable)dts4.pedido_item).Rows.Count; preencher_pedido_NFE_NFS++)
+                                for (int preencher_pedido_NFE_NFS = 0; preencher_pedido_NFE_NFS < dts4.pedido_item.Rows.Count; preencher_pedido_NFE_NFS++)
                                 {
-                                    if (((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE_NFS].RowState != DataRowState.Deleted && ((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE_NFS].RowState != DataRowState.Detached)
+                                    if (dts4.pedido_item.Rows[preencher_pedido_NFE_NFS].RowState != DataRowState.Deleted && dts4.pedido_item.Rows[preencher_pedido_NFE_NFS].RowState != DataRowState.Detached)
                                     {
-                                        if (Convert.ToInt32(((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE_NFS]["tipo_produto"]) == 3)
+                                        if (Convert.ToInt32(dts4.pedido_item.Rows[preencher_pedido_NFE_NFS]["tipo_produto"]) == 3)
                                         {
-                                            ((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE_NFS]["item"] = numService;
+                                            dts4.pedido_item.Rows[preencher_pedido_NFE_NFS]["item"] = numService;
                                             numService = numService + 1;
                                         }
                                         else
                                         {
-                                            ((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE_NFS]["item"] = numProduto;
+                                            dts4.pedido_item.Rows[preencher_pedido_NFE_NFS]["item"] = numProduto;
                                             numProduto = numProduto + 1;
                                         }
                                         #region "Insere o uso do produto, preenche o pedido e soma o total para gravar no cabecalho"
-                                        ((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE_NFS]["pedido"] = (((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE_NFS]["tipo_produto"].ToString() == "3") ? pedido_nfs : pedido_nfe;
-                                        ((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE_NFS]["uso"] = 1;
+                                        dts4.pedido_item.Rows[preencher_pedido_NFE_NFS]["pedido"] = (dts4.pedido_item.Rows[preencher_pedido_NFE_NFS]["tipo_produto"].ToString() == "3") ? pedido_nfs : pedido_nfe;
+                                        dts4.pedido_item.Rows[preencher_pedido_NFE_NFS]["uso"] = 1;
 
                                         #endregion
-                                        Total_Pedido_NFe += Convert.ToDecimal(((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE_NFS]["quantidade"]) * Convert.ToDecimal(((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE_NFS]["unitario"]);
+                                        Total_Pedido_NFe += Convert.ToDecimal(dts4.pedido_item.Rows[preencher_pedido_NFE_NFS]["quantidade"]) * Convert.ToDecimal(dts4.pedido_item.Rows[preencher_pedido_NFE_NFS]["unitario"]);
                                     }
                                 }
 
@@ -441,14 +441,14 @@ namespace os
                                 // in one sequence, services included. The header total is summed
                                 // from these items further down.
                                 int numProduto = 1;
-                                for (int preencher_pedido_NFE = 0; preencher_pedido_NFE < ((DataTable)dts4.pedido_item).Rows.Count; preencher_pedido_NFE++)
+                                for (int preencher_pedido_NFE = 0; preencher_pedido_NFE < dts4.pedido_item.Rows.Count; preencher_pedido_NFE++)
                                 {
-                                    if (((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE].RowState != DataRowState.Deleted && ((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE].RowState != DataRowState.Detached)
+                                    if (dts4.pedido_item.Rows[preencher_pedido_NFE].RowState != DataRowState.Deleted && dts4.pedido_item.Rows[preencher_pedido_NFE].RowState != DataRowState.Detached)
                                     {
-                                        ((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE]["item"] = numProduto;
-                                        ((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE]["pedido"] = pedido_nfe;
+                                        dts4.pedido_item.Rows[preencher_pedido_NFE]["item"] = numProduto;
+                                        dts4.pedido_item.Rows[preencher_pedido_NFE]["pedido"] = pedido_nfe;
                                         #region "Insere o uso do produto"
-                                        ((DataTable)dts4.pedido_item).Rows[preencher_pedido_NFE]["uso"] = 1;
+                                        dts4.pedido_item.Rows[preencher_pedido_NFE]["uso"] = 1;
                                         #endregion
                                         numProduto = numProduto + 1;
                                     }
@@ -472,14 +472,14 @@ namespace os
                         // does not subtract the same quantity twice.
                         if (!nfe_nfs_excluido)
                         {
-                            for (int update_qtd_estoque = 0; update_qtd_estoque < ((DataTable)dts4.pedido_item).Rows.Count; update_qtd_estoque++)
+                            for (int update_qtd_estoque = 0; update_qtd_estoque < dts4.pedido_item.Rows.Count; update_qtd_estoque++)
                             {
-                                if (((DataTable)dts4.pedido_item).Rows[update_qtd_estoque].RowState != DataRowState.Deleted && ((DataTable)dts4.pedido_item).Rows[update_qtd_estoque].RowState != DataRowState.Detached)
+                                if (dts4.pedido_item.Rows[update_qtd_estoque].RowState != DataRowState.Deleted && dts4.pedido_item.Rows[update_qtd_estoque].RowState != DataRowState.Detached)
                                 {
-                                    if (Convert.ToInt32(((DataTable)dts4.pedido_item).Rows[update_qtd_estoque]["centro_custo"]) == 99 && Convert.ToBoolean(((DataTable)dts4.pedido_item).Rows[update_qtd_estoque]["atualizou_estoque"]) == false)
+                                    if (Convert.ToInt32(dts4.pedido_item.Rows[update_qtd_estoque]["centro_custo"]) == 99 && Convert.ToBoolean(dts4.pedido_item.Rows[update_qtd_estoque]["atualizou_estoque"]) == false)
                                     {
-                                        UpdateQuantidade(Convert.ToDecimal(((DataTable)dts4.pedido_item).Rows[update_qtd_estoque]["quantidade"]), Empresa, ((DataTable)dts4.pedido_item).Rows[update_qtd_estoque]["codigo"].ToString(), "-");
-                                        ((DataTable)dts4.pedido_item).Rows[update_qtd_estoque]["atualizou_estoque"] = true;
+                                        UpdateQuantidade(Convert.ToDecimal(dts4.pedido_item.Rows[update_qtd_estoque]["quantidade"]), Empresa, dts4.pedido_item.Rows[update_qtd_estoque]["codigo"].ToString(), "-");
+                                        dts4.pedido_item.Rows[update_qtd_estoque]["atualizou_estoque"] = true;
                                     }
 
                                 }
@@ -492,17 +492,17 @@ namespace os
 
                         #region "Atualiza os totais no pedido"
 
-                        for (int atualiza_total = 0; atualiza_total < ((DataTable)dts4.pedido).Rows.Count; atualiza_total++)
+                        for (int atualiza_total = 0; atualiza_total < dts4.pedido.Rows.Count; atualiza_total++)
                         {
-                            if (((DataTable)dts4.pedido).Rows[atualiza_total].RowState != DataRowState.Deleted && ((DataTable)dts4.pedido).Rows[atualiza_total].RowState != DataRowState.Detached)
+                            if (dts4.pedido.Rows[atualiza_total].RowState != DataRowState.Deleted && dts4.pedido.Rows[atualiza_total].RowState != DataRowState.Detached)
                             {
                                 decimal total_do_pedido = 0;
-                                foreach (DataRow item_total in ((DataTable)dts4.pedido_item).Rows)
+                                foreach (DataRow item_total in dts4.pedido_item.Rows)
                                 {
-                                    if (item_total.RowState != DataRowState.Deleted && item_total.RowState != DataRowState.Detached && item_total["pedido"].ToString() == ((DataTable)dts4.pedido).Rows[atualiza_total]["pedido"].ToString())
+                                    if (item_total.RowState != DataRowState.Deleted && item_total.RowState != DataRowState.Detached && item_total["pedido"].ToString() == dts4.pedido.Rows[atualiza_total]["pedido"].ToString())
                                         total_do_pedido += Convert.ToDecimal(item_total["quantidade"]) * Convert.ToDecimal(item_total["unitario"]);
                                 }
-                                ((DataTable)dts4.pedido).Rows[atualiza_total]["total_pedido"] = total_do_pedido;
+                                dts4.pedido.Rows[atualiza_total]["total_pedido"] = total_do_pedido;
                             }
                         }
 
