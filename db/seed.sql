@@ -106,7 +106,7 @@ INSERT INTO empresa_grupo (record_id, empresa_id, descricao, numero, tipo, grupo
   (3, 1, 'SERVIÇOS', 2, TRUE, 2, 2, 1);
 -- 0003 starts with 100 in stock: the sales tests each sell 2 of it, and the whole run must not empty it (later tests find none)
 -- 0005 is a service (tipo 3) with hours in stock: Re_05_00's "Atualizar estoque" (checked by default) refuses a quantity above
--- the stock for any kind (OS_01_00.4.cs btnbuscaOk_Click), while a service's stock is never lowered
+-- the stock for any kind (OS_01_00.Carregamento.cs btnbuscaOk_Click), while a service's stock is never lowered
 INSERT INTO estoque (record_id, empresa_id, codigo, codigo1, codigo_barra, nome, marca, unidade, unidade1, medida_entrada, medida_saida, quantidade, minimo, maximo, custo_mercadoria, custo_medio, valor, situacao, tipo, cf, cf_codigo, cfo_entrada, cfo_saida, icms, ipi, peso, peso_liquido, aliquota_pis, aliquota_cofins, cst_pis, cst_cofins, st, csosn, abc, local, controla_lote, decimaisq, decimaisu, moeda, nacional, web, codigo_servico, qtd_estocagem, data, id_fornecedor) VALUES
   (1, 1, '0001', '1', '7891000100103', 'PARAFUSO SEXTAVADO 1/4', 'GENÉRICA', 1, 'UN', 1, 1, 500, 10, 1000, 0.25, 0.25, 0.60, TRUE, 1, '73181500', '73181500', '1102', '5102', 18, 0, 0.01, 0.01, 1.65, 7.6, 1, 1, '00', '102', '1', 'A1', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 5),
   (2, 1, '0002', '1', '7891000100110', 'PORCA SEXTAVADA 1/4', 'GENÉRICA', 1, 'UN', 1, 1, 800, 10, 2000, 0.10, 0.10, 0.30, TRUE, 1, '73181600', '73181600', '1102', '5102', 18, 0, 0.005, 0.005, 1.65, 7.6, 1, 1, '00', '102', '1', 'A2', false, 0, 2, 1, TRUE, FALSE, 0, 1, '2020-01-01', 5),
@@ -342,7 +342,7 @@ INSERT INTO nbs (record_id, codigo, descricao) VALUES
 -- 16: purchase order counter and the output folder (campo_string, Pa_05_00); 23/24/27: interest, discount and settlement accounts (32, 44, 13);
 -- 48: purchase order footer|smtp;e-mail;port;ssl;user;password;authorizer's e-mail|authorizer|approver|purchase limit (0,00: none)|technical
 -- data|unit price flag|update cost flag (Oc_01_00); 58 and 71: smtp|port|ssl|user|password|copy to, the user being the
--- sender's full address (Ge_23_23.PesquisaPedido, OS_01_00.7/.8, Ge_92_00 and Ge_00_00 send from it and log in with it; Pa_16_00 alone
+-- sender's full address (Ge_23_23.PesquisaPedido, OS_01_00.Impressao/.RelatoriosEspeciais, Ge_92_00 and Ge_00_00 send from it and log in with it; Pa_16_00 alone
 -- builds user@smtp from it, which no single value satisfies); 78: the PDV's payment forms and flags (Fn_19_00).
 
 INSERT INTO empresa_parametro (record_id, empresa_id, item, campo_valor, campo_string, status, usuario, grupo, tabela) VALUES
