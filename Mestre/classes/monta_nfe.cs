@@ -244,7 +244,7 @@ namespace Mestre.classes
                         DataColumn col = tabela.Columns[colunas[i]];
                         try
                         {
-                            row[col] = col.DataType == typeof(string) ? (object)valores[i]
+                            row[col] = col.DataType == typeof(string) ? valores[i]
                                 : Convert.ChangeType(valores[i], col.DataType, new CultureInfo("pt-BR"));
                         }
                         catch (FormatException)
