@@ -156,7 +156,7 @@ namespace financeiro
                             dataset.dts4.titulosRow dtRow = dts4.titulos.NewtitulosRow();
 
                             // número
-                            dtRow.origem = (long)(int)dt_id.Rows[0]["campo_valor"];
+                            dtRow.origem = (int)dt_id.Rows[0]["campo_valor"];
                             // data vencimento
                             dtRow.vencimento = (DateTime)dv.ToTable().Rows[x]["vencimento"];
                             // valor
@@ -290,18 +290,18 @@ namespace financeiro
                         dtlinesRow.lancamento = System.Convert.ToDateTime(System.DateTime.Now);
                         // The entry number is the item 19 value reserved at the start of this
                         // payment, equal to idContra and ValorCaixa.
-                        dtlinesRow.numero = (long)(int)dt_id.Rows[0]["campo_valor"];
+                        dtlinesRow.numero = (int)dt_id.Rows[0]["campo_valor"];
                         dtlinesRow.tipo = (int)grid_pagamentos.Rows[i].Cells["tipo"].Value;
-                        dtlinesRow.numero_banco = (long)0;
-                        dtlinesRow.cartao = (float)0;
-                        dtlinesRow.operacao = (long)0;
-                        dtlinesRow.convenio_id = (long)0;
+                        dtlinesRow.numero_banco = 0;
+                        dtlinesRow.cartao = 0;
+                        dtlinesRow.operacao = 0;
+                        dtlinesRow.convenio_id = 0;
                         dtlinesRow.pedido = (int)dt_pedido.Rows[0]["pedido"];
                         // contra true marks this side of the pair as the payment account. The
                         // revenue entries of this block are written with false.
                         dtlinesRow.contra = true;
                         dtlinesRow.situacao = true;
-                        dtlinesRow.titulo = (long)0;
+                        dtlinesRow.titulo = 0;
                         dtlinesRow.baixa = System.Convert.ToInt16(1);
                         dtlinesRow.nrocomum = idContra;
 
@@ -374,13 +374,13 @@ namespace financeiro
                             // "auxiliar" code.
                             dtlinesRow1.nome_conta = dsStringContas.Rows[0]["descricao"].ToString();
                             dtlinesRow1.lancamento = System.Convert.ToDateTime(System.DateTime.Now);
-                            dtlinesRow1.numero = (long)(int)dt_id.Rows[0]["campo_valor"];
+                            dtlinesRow1.numero = (int)dt_id.Rows[0]["campo_valor"];
                             // tipo 0 separates the revenue entries from the payment entry, which
                             // carries the payment type.
                             dtlinesRow1.tipo = 0;
                             dtlinesRow1.numero_banco = 0;
-                            dtlinesRow1.operacao = (long)0;
-                            dtlinesRow1.convenio_id = (long)0;
+                            dtlinesRow1.operacao = 0;
+                            dtlinesRow1.convenio_id = 0;
                             dtlinesRow1.pedido = (int)dt_pedido.Rows[0]["pedido"];
 
                             // The revenue side of the pair is written with contra false.
@@ -400,7 +400,7 @@ namespace financeiro
                             dtRow1.empresa_id = Empresa_id;
                             // ValorCaixa still holds the number reserved at the start of this
                             // payment, because dt_id has since moved on.
-                            dtRow1.conta = ((int)ValorCaixa);
+                            dtRow1.conta = ValorCaixa;
                             dtRow1.contra = ((int)dt_id.Rows[0]["campo_valor"]);
                             dtRow1.nrocomum = idContra;
 
@@ -414,7 +414,7 @@ namespace financeiro
                             // 101 and revenue 102 give the pairs 101→102 and 102→101.
                             dtRow2.empresa_id = Empresa_id;
                             dtRow2.conta = ((int)dt_id.Rows[0]["campo_valor"]);
-                            dtRow2.contra = ((int)ValorCaixa);
+                            dtRow2.contra = ValorCaixa;
                             dtRow2.nrocomum = idContra;
 
                             dts1.contrapartida.Rows.Add(dtRow2);
@@ -479,7 +479,7 @@ namespace financeiro
                                                 // The type is compared as trimmed text here and as
                                                 // int a few lines below. Both must refer to the same
                                                 // code.
-                                                if ((String)grid_pagamentos.Rows[i].Cells["tipo"].Value.ToString().Trim() == dt_caixa_movimento.Rows[y]["tipo"].ToString().Trim())
+                                                if (grid_pagamentos.Rows[i].Cells["tipo"].Value.ToString().Trim() == dt_caixa_movimento.Rows[y]["tipo"].ToString().Trim())
                                                 {
 
                                                     dt_caixa_movimento.Rows[y]["nome_administradora"] = grid_pagamentos.Rows[i].Cells["cartao_"].Value;
@@ -533,18 +533,18 @@ namespace financeiro
                                 dtlinesRow.hora = System.DateTime.Now.Hour.ToString("00") + ":" + System.DateTime.Now.Minute.ToString("00");
                                 dtlinesRow.nome_conta = "CAIXA";
                                 dtlinesRow.lancamento = System.Convert.ToDateTime(System.DateTime.Now);
-                                dtlinesRow.numero = (long)(int)dt_id.Rows[0]["campo_valor"];
+                                dtlinesRow.numero = (int)dt_id.Rows[0]["campo_valor"];
                                 dtlinesRow.tipo = (int)grid_pagamentos.Rows[i].Cells["tipo"].Value;
-                                dtlinesRow.numero_banco = (long)0;
-                                dtlinesRow.cartao = (float)0;
-                                dtlinesRow.operacao = (long)0;
-                                dtlinesRow.convenio_id = (long)0;
+                                dtlinesRow.numero_banco = 0;
+                                dtlinesRow.cartao = 0;
+                                dtlinesRow.operacao = 0;
+                                dtlinesRow.convenio_id = 0;
                                 dtlinesRow.pedido = (int)dt_pedido.Rows[0]["pedido"];
                                 // In this path, the payment entry is contra false and the revenue
                                 // entries are contra true, the opposite of the instalment path.
                                 dtlinesRow.contra = false;
                                 dtlinesRow.situacao = true;
-                                dtlinesRow.titulo = (long)0;
+                                dtlinesRow.titulo = 0;
                                 dtlinesRow.baixa = System.Convert.ToInt16(1);
                                 dtlinesRow.nrocomum = idContra;
 
@@ -598,11 +598,11 @@ namespace financeiro
 
                                     dtlinesRow1.nome_conta = dsStringContas.Rows[0]["descricao"].ToString();
                                     dtlinesRow1.lancamento = System.Convert.ToDateTime(System.DateTime.Now);
-                                    dtlinesRow1.numero = (long)(int)dt_id.Rows[0]["campo_valor"];
+                                    dtlinesRow1.numero = (int)dt_id.Rows[0]["campo_valor"];
                                     dtlinesRow1.tipo = 0;
                                     dtlinesRow1.numero_banco = 0;
-                                    dtlinesRow1.operacao = (long)0;
-                                    dtlinesRow1.convenio_id = (long)0;
+                                    dtlinesRow1.operacao = 0;
+                                    dtlinesRow1.convenio_id = 0;
                                     dtlinesRow1.pedido = (int)dt_pedido.Rows[0]["pedido"];
 
                                     //conta debito
@@ -619,7 +619,7 @@ namespace financeiro
                                     dataset.dts1.contrapartidaRow dtRow1 = dts1.contrapartida.NewcontrapartidaRow();
 
                                     dtRow1.empresa_id = Empresa_id;
-                                    dtRow1.conta = ((int)ValorCaixa);
+                                    dtRow1.conta = ValorCaixa;
                                     dtRow1.contra = ((int)dt_id.Rows[0]["campo_valor"]);
                                     dtRow1.nrocomum = idContra;
 
@@ -630,7 +630,7 @@ namespace financeiro
 
                                     dtRow2.empresa_id = Empresa_id;
                                     dtRow2.conta = ((int)dt_id.Rows[0]["campo_valor"]);
-                                    dtRow2.contra = ((int)ValorCaixa);
+                                    dtRow2.contra = ValorCaixa;
                                     dtRow2.nrocomum = idContra;
 
                                     dts1.contrapartida.Rows.Add(dtRow2);
@@ -680,7 +680,7 @@ namespace financeiro
                                             if (grid_pagamentos.Rows[i].Cells["cartao_"].Value.ToString().Trim().Length > 0)
                                             {
 
-                                                if ((String)grid_pagamentos.Rows[i].Cells["tipo"].Value.ToString().Trim() == dt_caixa_movimento.Rows[y]["tipo"].ToString().Trim())
+                                                if (grid_pagamentos.Rows[i].Cells["tipo"].Value.ToString().Trim() == dt_caixa_movimento.Rows[y]["tipo"].ToString().Trim())
                                                 {
 
                                                     dt_caixa_movimento.Rows[y]["nome_administradora"] = grid_pagamentos.Rows[i].Cells["cartao_"].Value;
@@ -727,16 +727,16 @@ namespace financeiro
                                 dtlinesRow.hora = System.DateTime.Now.Hour.ToString("00") + ":" + System.DateTime.Now.Minute.ToString("00");
                                 dtlinesRow.nome_conta = "CAIXA";
                                 dtlinesRow.lancamento = System.Convert.ToDateTime(System.DateTime.Now);
-                                dtlinesRow.numero = (long)(int)dt_id.Rows[0]["campo_valor"];
+                                dtlinesRow.numero = (int)dt_id.Rows[0]["campo_valor"];
                                 dtlinesRow.tipo = (int)grid_pagamentos.Rows[i].Cells["tipo"].Value;
-                                dtlinesRow.numero_banco = (long)0;
-                                dtlinesRow.cartao = (float)0;
-                                dtlinesRow.operacao = (long)0;
-                                dtlinesRow.convenio_id = (long)0;
+                                dtlinesRow.numero_banco = 0;
+                                dtlinesRow.cartao = 0;
+                                dtlinesRow.operacao = 0;
+                                dtlinesRow.convenio_id = 0;
                                 dtlinesRow.pedido = (int)dt_pedido.Rows[0]["pedido"];
                                 dtlinesRow.contra = false;
                                 dtlinesRow.situacao = true;
-                                dtlinesRow.titulo = (long)0;
+                                dtlinesRow.titulo = 0;
                                 dtlinesRow.baixa = System.Convert.ToInt16(1);
                                 dtlinesRow.nrocomum = idContra;
 
@@ -784,11 +784,11 @@ namespace financeiro
 
                                     dtlinesRow1.nome_conta = dsStringContas.Rows[0]["descricao"].ToString();
                                     dtlinesRow1.lancamento = System.Convert.ToDateTime(System.DateTime.Now);
-                                    dtlinesRow1.numero = (long)(int)dt_id.Rows[0]["campo_valor"];
+                                    dtlinesRow1.numero = (int)dt_id.Rows[0]["campo_valor"];
                                     dtlinesRow1.tipo = 0;
                                     dtlinesRow1.numero_banco = 0;
-                                    dtlinesRow1.operacao = (long)0;
-                                    dtlinesRow1.convenio_id = (long)0;
+                                    dtlinesRow1.operacao = 0;
+                                    dtlinesRow1.convenio_id = 0;
                                     dtlinesRow1.pedido = (int)dt_pedido.Rows[0]["pedido"];
 
                                     //conta debito
@@ -805,7 +805,7 @@ namespace financeiro
                                     dataset.dts1.contrapartidaRow dtRow1 = dts1.contrapartida.NewcontrapartidaRow();
 
                                     dtRow1.empresa_id = Empresa_id;
-                                    dtRow1.conta = ((int)ValorCaixa);
+                                    dtRow1.conta = ValorCaixa;
                                     dtRow1.contra = ((int)dt_id.Rows[0]["campo_valor"]);
                                     dtRow1.nrocomum = idContra;
 
@@ -816,7 +816,7 @@ namespace financeiro
 
                                     dtRow2.empresa_id = Empresa_id;
                                     dtRow2.conta = ((int)dt_id.Rows[0]["campo_valor"]);
-                                    dtRow2.contra = ((int)ValorCaixa);
+                                    dtRow2.contra = ValorCaixa;
                                     dtRow2.nrocomum = idContra;
 
                                     dts1.contrapartida.Rows.Add(dtRow2);
@@ -875,7 +875,7 @@ namespace financeiro
                                         // type, and null values are swallowed by the catch.
                                         try
                                         {
-                                            if ((String)grid_pagamentos.Rows[i].Cells["tipo"].Value.ToString().Trim() == dt_caixa_movimento.Rows[y]["tipo"].ToString().Trim())
+                                            if (grid_pagamentos.Rows[i].Cells["tipo"].Value.ToString().Trim() == dt_caixa_movimento.Rows[y]["tipo"].ToString().Trim())
                                             {
 
                                                 dt_caixa_movimento.Rows[y]["nome_administradora"] = grid_pagamentos.Rows[i].Cells["cartao_"].Value;
@@ -926,16 +926,16 @@ namespace financeiro
                                 // txtClienteNome, trimmed.
                                 dtlinesRow.nome_conta = txtClienteNome.Text.Trim();
                                 dtlinesRow.lancamento = System.Convert.ToDateTime(System.DateTime.Now);
-                                dtlinesRow.numero = (long)(int)dt_id.Rows[0]["campo_valor"];
+                                dtlinesRow.numero = (int)dt_id.Rows[0]["campo_valor"];
                                 dtlinesRow.tipo = (int)grid_pagamentos.Rows[i].Cells["tipo"].Value;
-                                dtlinesRow.numero_banco = (long)0;
-                                dtlinesRow.cartao = (float)0;
-                                dtlinesRow.operacao = (long)0;
-                                dtlinesRow.convenio_id = (long)0;
+                                dtlinesRow.numero_banco = 0;
+                                dtlinesRow.cartao = 0;
+                                dtlinesRow.operacao = 0;
+                                dtlinesRow.convenio_id = 0;
                                 dtlinesRow.pedido = (int)dt_pedido.Rows[0]["pedido"];
                                 dtlinesRow.contra = false;
                                 dtlinesRow.situacao = true;
-                                dtlinesRow.titulo = (long)0;
+                                dtlinesRow.titulo = 0;
                                 dtlinesRow.baixa = System.Convert.ToInt16(1);
                                 dtlinesRow.nrocomum = idContra;
 
@@ -984,11 +984,11 @@ namespace financeiro
 
                                     dtlinesRow1.nome_conta = dsStringContas.Rows[0]["descricao"].ToString();
                                     dtlinesRow1.lancamento = System.Convert.ToDateTime(System.DateTime.Now);
-                                    dtlinesRow1.numero = (long)(int)dt_id.Rows[0]["campo_valor"];
+                                    dtlinesRow1.numero = (int)dt_id.Rows[0]["campo_valor"];
                                     dtlinesRow1.tipo = 0;
                                     dtlinesRow1.numero_banco = 0;
-                                    dtlinesRow1.operacao = (long)0;
-                                    dtlinesRow1.convenio_id = (long)0;
+                                    dtlinesRow1.operacao = 0;
+                                    dtlinesRow1.convenio_id = 0;
                                     dtlinesRow1.pedido = (int)dt_pedido.Rows[0]["pedido"];
 
                                     //conta debito
@@ -1005,7 +1005,7 @@ namespace financeiro
                                     dataset.dts1.contrapartidaRow dtRow1 = dts1.contrapartida.NewcontrapartidaRow();
 
                                     dtRow1.empresa_id = Empresa_id;
-                                    dtRow1.conta = ((int)ValorCaixa);
+                                    dtRow1.conta = ValorCaixa;
                                     dtRow1.contra = ((int)dt_id.Rows[0]["campo_valor"]);
                                     dtRow1.nrocomum = idContra;
 
@@ -1016,7 +1016,7 @@ namespace financeiro
 
                                     dtRow2.empresa_id = Empresa_id;
                                     dtRow2.conta = ((int)dt_id.Rows[0]["campo_valor"]);
-                                    dtRow2.contra = ((int)ValorCaixa);
+                                    dtRow2.contra = ValorCaixa;
                                     dtRow2.nrocomum = idContra;
 
                                     dts1.contrapartida.Rows.Add(dtRow2);
@@ -1071,18 +1071,18 @@ namespace financeiro
                                     dtlinesRow.hora = System.DateTime.Now.Hour.ToString("00") + ":" + System.DateTime.Now.Minute.ToString("00");
                                     dtlinesRow.nome_conta = txtClienteNome.Text;
                                     dtlinesRow.lancamento = System.Convert.ToDateTime(System.DateTime.Now);
-                                    dtlinesRow.numero = (long)(int)dt_id.Rows[0]["campo_valor"];
+                                    dtlinesRow.numero = (int)dt_id.Rows[0]["campo_valor"];
                                     // tipo 0 on the customer side. The receiving side below
                                     // carries the payment type.
                                     dtlinesRow.tipo = 0;
-                                    dtlinesRow.numero_banco = (long)0;
-                                    dtlinesRow.cartao = (float)0;
-                                    dtlinesRow.operacao = (long)0;
-                                    dtlinesRow.convenio_id = (long)0;
+                                    dtlinesRow.numero_banco = 0;
+                                    dtlinesRow.cartao = 0;
+                                    dtlinesRow.operacao = 0;
+                                    dtlinesRow.convenio_id = 0;
                                     dtlinesRow.pedido = (int)dt_pedido.Rows[0]["pedido"];
                                     dtlinesRow.contra = false;
                                     dtlinesRow.situacao = true;
-                                    dtlinesRow.titulo = (long)0;
+                                    dtlinesRow.titulo = 0;
                                     dtlinesRow.baixa = System.Convert.ToInt16(1);
                                     dtlinesRow.nrocomum = idContra;
 
@@ -1126,16 +1126,16 @@ namespace financeiro
                                     // cell throws here, because this line is not inside the try.
                                     dtlinesRow.nome_conta = grid_pagamentos.Rows[i].Cells["nome_conta"].Value.ToString();
                                     dtlinesRow.lancamento = System.Convert.ToDateTime(System.DateTime.Now);
-                                    dtlinesRow.numero = (long)(int)dt_id.Rows[0]["campo_valor"];
+                                    dtlinesRow.numero = (int)dt_id.Rows[0]["campo_valor"];
                                     dtlinesRow.tipo = (int)grid_pagamentos.Rows[i].Cells["tipo"].Value;
-                                    dtlinesRow.numero_banco = (long)0;
-                                    dtlinesRow.cartao = (float)0;
-                                    dtlinesRow.operacao = (long)0;
-                                    dtlinesRow.convenio_id = (long)0;
+                                    dtlinesRow.numero_banco = 0;
+                                    dtlinesRow.cartao = 0;
+                                    dtlinesRow.operacao = 0;
+                                    dtlinesRow.convenio_id = 0;
                                     dtlinesRow.pedido = (int)dt_pedido.Rows[0]["pedido"];
                                     dtlinesRow.contra = true;
                                     dtlinesRow.situacao = true;
-                                    dtlinesRow.titulo = (long)0;
+                                    dtlinesRow.titulo = 0;
                                     dtlinesRow.baixa = System.Convert.ToInt16(1);
                                     dtlinesRow.nrocomum = idContra;
 
@@ -1147,7 +1147,7 @@ namespace financeiro
                                     dataset.dts1.contrapartidaRow dtRow1 = dts1.contrapartida.NewcontrapartidaRow();
 
                                     dtRow1.empresa_id = Empresa_id;
-                                    dtRow1.conta = ((int)ValorCaixa);
+                                    dtRow1.conta = ValorCaixa;
 
                                     dtRow1.contra = ((int)dt_id.Rows[0]["campo_valor"]);
                                     dtRow1.nrocomum = idContra;
@@ -1159,7 +1159,7 @@ namespace financeiro
                                     dtRow2.empresa_id = Empresa_id;
                                     dtRow2.conta = ((int)dt_id.Rows[0]["campo_valor"]);
 
-                                    dtRow2.contra = ((int)ValorCaixa);
+                                    dtRow2.contra = ValorCaixa;
                                     dtRow2.nrocomum = idContra;
 
                                     dts1.contrapartida.Rows.Add(dtRow2);
@@ -1209,7 +1209,7 @@ namespace financeiro
                                             if (grid_pagamentos.Rows[i].Cells["cartao_"].Value.ToString().Trim().Length > 0)
                                             {
 
-                                                if ((String)grid_pagamentos.Rows[i].Cells["tipo"].Value.ToString().Trim() == dt_caixa_movimento.Rows[y]["tipo"].ToString().Trim())
+                                                if (grid_pagamentos.Rows[i].Cells["tipo"].Value.ToString().Trim() == dt_caixa_movimento.Rows[y]["tipo"].ToString().Trim())
                                                 {
 
                                                     dt_caixa_movimento.Rows[y]["nome_administradora"] = grid_pagamentos.Rows[i].Cells["cartao_"].Value;
@@ -1259,16 +1259,16 @@ namespace financeiro
                                 dtlinesRow.hora = System.DateTime.Now.Hour.ToString("00") + ":" + System.DateTime.Now.Minute.ToString("00");
                                 dtlinesRow.nome_conta = txtClienteNome.Text;
                                 dtlinesRow.lancamento = System.Convert.ToDateTime(System.DateTime.Now);
-                                dtlinesRow.numero = (long)(int)dt_id.Rows[0]["campo_valor"];
+                                dtlinesRow.numero = (int)dt_id.Rows[0]["campo_valor"];
                                 dtlinesRow.tipo = (int)grid_pagamentos.Rows[i].Cells["tipo"].Value;
-                                dtlinesRow.numero_banco = (long)0;
-                                dtlinesRow.cartao = (float)0;
-                                dtlinesRow.operacao = (long)0;
-                                dtlinesRow.convenio_id = (long)0;
+                                dtlinesRow.numero_banco = 0;
+                                dtlinesRow.cartao = 0;
+                                dtlinesRow.operacao = 0;
+                                dtlinesRow.convenio_id = 0;
                                 dtlinesRow.pedido = (int)dt_pedido.Rows[0]["pedido"];
                                 dtlinesRow.contra = false;
                                 dtlinesRow.situacao = true;
-                                dtlinesRow.titulo = (long)0;
+                                dtlinesRow.titulo = 0;
                                 dtlinesRow.baixa = System.Convert.ToInt16(1);
                                 dtlinesRow.nrocomum = idContra;
 
@@ -1318,11 +1318,11 @@ namespace financeiro
 
                                     dtlinesRow1.nome_conta = dsStringContas.Rows[0]["descricao"].ToString();
                                     dtlinesRow1.lancamento = System.Convert.ToDateTime(System.DateTime.Now);
-                                    dtlinesRow1.numero = (long)(int)dt_id.Rows[0]["campo_valor"];
+                                    dtlinesRow1.numero = (int)dt_id.Rows[0]["campo_valor"];
                                     dtlinesRow1.tipo = 0;
                                     dtlinesRow1.numero_banco = 0;
-                                    dtlinesRow1.operacao = (long)0;
-                                    dtlinesRow1.convenio_id = (long)0;
+                                    dtlinesRow1.operacao = 0;
+                                    dtlinesRow1.convenio_id = 0;
                                     dtlinesRow1.pedido = (int)dt_pedido.Rows[0]["pedido"];
 
                                     //conta debito
@@ -1339,7 +1339,7 @@ namespace financeiro
                                     dataset.dts1.contrapartidaRow dtRow1 = dts1.contrapartida.NewcontrapartidaRow();
 
                                     dtRow1.empresa_id = Empresa_id;
-                                    dtRow1.conta = ((int)ValorCaixa);
+                                    dtRow1.conta = ValorCaixa;
                                     dtRow1.contra = ((int)dt_id.Rows[0]["campo_valor"]);
                                     dtRow1.nrocomum = idContra;
 
@@ -1350,7 +1350,7 @@ namespace financeiro
 
                                     dtRow2.empresa_id = Empresa_id;
                                     dtRow2.conta = ((int)dt_id.Rows[0]["campo_valor"]);
-                                    dtRow2.contra = ((int)ValorCaixa);
+                                    dtRow2.contra = ValorCaixa;
                                     dtRow2.nrocomum = idContra;
 
                                     dts1.contrapartida.Rows.Add(dtRow2);
@@ -1489,17 +1489,17 @@ namespace financeiro
                 linha_troca.hora = System.DateTime.Now.Hour.ToString("00") + ":" + System.DateTime.Now.Minute.ToString("00");
                 linha_troca.nome_conta = ContaDescricoTr;
                 linha_troca.lancamento = System.Convert.ToDateTime(System.DateTime.Now);
-                linha_troca.numero = (long)(int)dt_id.Rows[0]["campo_valor"];
+                linha_troca.numero = (int)dt_id.Rows[0]["campo_valor"];
                 // tipo 25 marks the customer side of the trade-in. The stock side uses 0.
                 linha_troca.tipo = 25;
-                linha_troca.numero_banco = (long)0;
-                linha_troca.cartao = (float)0;
-                linha_troca.operacao = (long)0;
-                linha_troca.convenio_id = (long)0;
+                linha_troca.numero_banco = 0;
+                linha_troca.cartao = 0;
+                linha_troca.operacao = 0;
+                linha_troca.convenio_id = 0;
                 linha_troca.pedido = (int)dt_pedido.Rows[0]["pedido"];
                 linha_troca.contra = false;
                 linha_troca.situacao = true;
-                linha_troca.titulo = (long)0;
+                linha_troca.titulo = 0;
                 linha_troca.baixa = System.Convert.ToInt16(1);
                 linha_troca.nrocomum = idContra;
 
@@ -1539,11 +1539,11 @@ namespace financeiro
                 linha_troca.hora = System.DateTime.Now.Hour.ToString("00") + ":" + System.DateTime.Now.Minute.ToString("00");
                 linha_troca.nome_conta = ContaDescricaoEs;
                 linha_troca.lancamento = System.Convert.ToDateTime(System.DateTime.Now);
-                linha_troca.numero = (long)(int)dt_id.Rows[0]["campo_valor"];
+                linha_troca.numero = (int)dt_id.Rows[0]["campo_valor"];
                 linha_troca.tipo = 0;
                 linha_troca.numero_banco = 0;
-                linha_troca.operacao = (long)0;
-                linha_troca.convenio_id = (long)0;
+                linha_troca.operacao = 0;
+                linha_troca.convenio_id = 0;
                 linha_troca.pedido = (int)dt_pedido.Rows[0]["pedido"];
 
                 //conta debito
@@ -1564,7 +1564,7 @@ namespace financeiro
                 // The two-way link between the customer-side number (ValorCaixa) and the
                 // stock-side number, under the shared idContra.
                 dtRow1.empresa_id = Empresa_id;
-                dtRow1.conta = ((int)ValorCaixa);
+                dtRow1.conta = ValorCaixa;
                 dtRow1.contra = ((int)dt_id.Rows[0]["campo_valor"]);
                 dtRow1.nrocomum = idContra;
 
@@ -1575,7 +1575,7 @@ namespace financeiro
 
                 dtRow2.empresa_id = Empresa_id;
                 dtRow2.conta = ((int)dt_id.Rows[0]["campo_valor"]);
-                dtRow2.contra = ((int)ValorCaixa);
+                dtRow2.contra = ValorCaixa;
                 dtRow2.nrocomum = idContra;
 
                 dts1.contrapartida.Rows.Add(dtRow2);

@@ -152,7 +152,7 @@ namespace financeiro
                             drv["hora"] = DateTime.Now.Hour.ToString("00") + ":" + DateTime.Now.Minute.ToString("00");
                             drv["nome_conta"] = foundRows[cont]["titular"];
                             drv["lancamento"] = DateTime.Now;
-                            drv["numero"] = (int)Numero;
+                            drv["numero"] = Numero;
                             drv["tipo"] = gridPagamentos.Rows[i].Cells[0].Value;
                             drv["numero_banco"] = 0;
                             drv["cartao"] = !cartao2 ? 0 : 1;
@@ -174,26 +174,26 @@ namespace financeiro
                             // 102), both with nrocomum 101.
                             dts1.contrapartidaRow drv_contra = dts1.contrapartida.NewcontrapartidaRow();
                             drv_contra.empresa_id = Empresa_id;
-                            drv_contra.conta = (long)Numero;
-                            drv_contra.contra = (long)NumeroComum;
-                            drv_contra.nrocomum = (long)NumeroComum;
+                            drv_contra.conta = Numero;
+                            drv_contra.contra = NumeroComum;
+                            drv_contra.nrocomum = NumeroComum;
                             dts1.contrapartida.Rows.Add(drv_contra);
                             dts1.contrapartidaRow drv_contra2 = dts1.contrapartida.NewcontrapartidaRow();
                             drv_contra2.empresa_id = Empresa_id;
-                            drv_contra2.conta = (long)NumeroComum;
-                            drv_contra2.contra = (long)Numero;
-                            drv_contra2.nrocomum = (long)NumeroComum;
+                            drv_contra2.conta = NumeroComum;
+                            drv_contra2.contra = Numero;
+                            drv_contra2.nrocomum = NumeroComum;
                             dts1.contrapartida.Rows.Add(drv_contra2);
 
                             // Interest and discount entries are made only for positive values.
                             // They receive NumeroComum so they join the same group as the title.
                             if (Convert.ToDecimal(foundRows[cont]["juro"]) > 0)
                             {
-                                Juros(foundRows[cont], (int)NumeroComum, (int)gridPagamentos.Rows[i].Cells[0].Value);
+                                Juros(foundRows[cont], NumeroComum, (int)gridPagamentos.Rows[i].Cells[0].Value);
                             }
                             if (Convert.ToDecimal(foundRows[cont]["desconto"]) > 0)
                             {
-                                Descontos(foundRows[cont], (int)NumeroComum, (int)gridPagamentos.Rows[i].Cells[0].Value);
+                                Descontos(foundRows[cont], NumeroComum, (int)gridPagamentos.Rows[i].Cells[0].Value);
                             }
                             string conciliacao = "";
                             // Conciliation fields are added only when the title's titulo column is
@@ -357,7 +357,7 @@ namespace financeiro
                                     drv["hora"] = DateTime.Now.Hour.ToString("00") + ":" + DateTime.Now.Minute.ToString("00");
                                     drv["nome_conta"] = foundRows[cont]["titular"];
                                     drv["lancamento"] = DateTime.Now;
-                                    drv["numero"] = (int)Numero;
+                                    drv["numero"] = Numero;
                                     drv["tipo"] = gridPagamentos.Rows[i].Cells[0].Value;
                                     drv["numero_banco"] = 0;
                                     // Cheque title rows are never flagged as card.
@@ -374,24 +374,24 @@ namespace financeiro
 
                                     dts1.contrapartidaRow drv_contra = dts1.contrapartida.NewcontrapartidaRow();
                                     drv_contra.empresa_id = Empresa_id;
-                                    drv_contra.conta = (long)Numero;
-                                    drv_contra.contra = (long)NumeroComum;
-                                    drv_contra.nrocomum = (long)NumeroComum;
+                                    drv_contra.conta = Numero;
+                                    drv_contra.contra = NumeroComum;
+                                    drv_contra.nrocomum = NumeroComum;
                                     dts1.contrapartida.Rows.Add(drv_contra);
                                     dts1.contrapartidaRow drv_contra2 = dts1.contrapartida.NewcontrapartidaRow();
                                     drv_contra2.empresa_id = Empresa_id;
-                                    drv_contra2.conta = (long)NumeroComum;
-                                    drv_contra2.contra = (long)Numero;
-                                    drv_contra2.nrocomum = (long)NumeroComum;
+                                    drv_contra2.conta = NumeroComum;
+                                    drv_contra2.contra = Numero;
+                                    drv_contra2.nrocomum = NumeroComum;
                                     dts1.contrapartida.Rows.Add(drv_contra2);
 
                                     if (Convert.ToDecimal(foundRows[cont]["juro"]) > 0)
                                     {
-                                        Juros(foundRows[cont], (int)NumeroComum, (int)gridPagamentos.Rows[i].Cells[0].Value);
+                                        Juros(foundRows[cont], NumeroComum, (int)gridPagamentos.Rows[i].Cells[0].Value);
                                     }
                                     if (Convert.ToDecimal(foundRows[cont]["desconto"]) > 0)
                                     {
-                                        Descontos(foundRows[cont], (int)NumeroComum, (int)gridPagamentos.Rows[i].Cells[0].Value);
+                                        Descontos(foundRows[cont], NumeroComum, (int)gridPagamentos.Rows[i].Cells[0].Value);
                                     }
 
                                     sqlLista.Add("UPDATE titulos SET " +
@@ -495,7 +495,7 @@ namespace financeiro
                                     drv["hora"] = DateTime.Now.Hour.ToString("00") + ":" + DateTime.Now.Minute.ToString("00");
                                     drv["nome_conta"] = foundRows[cont]["titular"];
                                     drv["lancamento"] = DateTime.Now;
-                                    drv["numero"] = (int)Numero;
+                                    drv["numero"] = Numero;
                                     drv["tipo"] = gridPagamentos.Rows[i].Cells[0].Value;
                                     drv["numero_banco"] = 0;
                                     drv["cartao"] = 0;
@@ -511,15 +511,15 @@ namespace financeiro
 
                                     dts1.contrapartidaRow drv_contra = dts1.contrapartida.NewcontrapartidaRow();
                                     drv_contra.empresa_id = Empresa_id;
-                                    drv_contra.conta = (long)Numero;
-                                    drv_contra.contra = (long)NumeroComum;
-                                    drv_contra.nrocomum = (long)NumeroComum;
+                                    drv_contra.conta = Numero;
+                                    drv_contra.contra = NumeroComum;
+                                    drv_contra.nrocomum = NumeroComum;
                                     dts1.contrapartida.Rows.Add(drv_contra);
                                     dts1.contrapartidaRow drv_contra2 = dts1.contrapartida.NewcontrapartidaRow();
                                     drv_contra2.empresa_id = Empresa_id;
-                                    drv_contra2.conta = (long)NumeroComum;
-                                    drv_contra2.contra = (long)Numero;
-                                    drv_contra2.nrocomum = (long)NumeroComum;
+                                    drv_contra2.conta = NumeroComum;
+                                    drv_contra2.contra = Numero;
+                                    drv_contra2.nrocomum = NumeroComum;
                                     dts1.contrapartida.Rows.Add(drv_contra2);
 
                                     if (Convert.ToDecimal(foundRows[cont]["juro"]) > 0)

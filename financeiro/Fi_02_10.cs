@@ -476,8 +476,8 @@ namespace financeiro
             dr_corrente_juro.numero = (int)dt_emp_ult_regs.Rows[0]["campo_valor"];
             dr_corrente_juro.tipo = tipo;
             dr_corrente_juro.numero_banco = 0;
-            dr_corrente_juro.cartao = (float)0;
-            dr_corrente_juro.operacao = (long)0;
+            dr_corrente_juro.cartao = 0;
+            dr_corrente_juro.operacao = 0;
             dr_corrente_juro.convenio_id = Convert.ToInt64(dr_titulo_juro["convenio_id"]);
             dr_corrente_juro.pedido = (int)dr_titulo_juro["pedido"];
             dr_corrente_juro.contra = false;
@@ -547,8 +547,8 @@ namespace financeiro
             dr_corrente_desconto.numero = (int)dt_emp_ult_regs.Rows[0]["campo_valor"];
             dr_corrente_desconto.tipo = tipo;
             dr_corrente_desconto.numero_banco = 0;
-            dr_corrente_desconto.cartao = (float)0;
-            dr_corrente_desconto.operacao = (long)0;
+            dr_corrente_desconto.cartao = 0;
+            dr_corrente_desconto.operacao = 0;
             dr_corrente_desconto.convenio_id = Convert.ToInt64(dr_titulo_desconto["convenio_id"]);
             dr_corrente_desconto.pedido = (int)dr_titulo_desconto["pedido"];
             dr_corrente_desconto.contra = false;
