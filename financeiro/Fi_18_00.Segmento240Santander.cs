@@ -245,20 +245,20 @@ namespace financeiro
 
                     // CPF - Preenche com zeros.
 
-                    if (((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Length == 11)
+                    if (dts2.diversos.Rows[0]["cgc_cic"].ToString().Length == 11)
                     {
-                        cedente_raiz = ((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Substring(0, 9);
+                        cedente_raiz = dts2.diversos.Rows[0]["cgc_cic"].ToString().Substring(0, 9);
                         cedente_filial = "0000";
-                        cedente_dv = ((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Substring(9, 2);
+                        cedente_dv = dts2.diversos.Rows[0]["cgc_cic"].ToString().Substring(9, 2);
                     }
 
                     // CNPJ - Original.
 
                     else
                     {
-                        cedente_raiz = ((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Substring(0, 8).PadLeft(9, '0');
-                        cedente_filial = ((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Substring(8, 4);
-                        cedente_dv = ((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Substring(12, 2);
+                        cedente_raiz = dts2.diversos.Rows[0]["cgc_cic"].ToString().Substring(0, 8).PadLeft(9, '0');
+                        cedente_filial = dts2.diversos.Rows[0]["cgc_cic"].ToString().Substring(8, 4);
+                        cedente_dv = dts2.diversos.Rows[0]["cgc_cic"].ToString().Substring(12, 2);
                     }
 
                     #endregion

@@ -15,12 +15,12 @@ namespace financeiro
             sb.AppendLine("".PadRight(9, ' '));
             // The type digit is 1 when cgc_cic has exactly 11 characters and 2 for any other
             // length. Every header and segment Q repeats this same rule.
-            sb.AppendLine(((((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Length == 11) ? 1 : 2).ToString());
+            sb.AppendLine(((dts2.diversos.Rows[0]["cgc_cic"].ToString().Length == 11) ? 1 : 2).ToString());
             // An 11-character cgc_cic is widened to 14 by putting "000" between its first 9 and
             // last 2 characters, for example "12345678901" becomes "123456789" + "000" + "01". Any
             // other length is only space-padded to 14, so a value longer than 14 passes through
             // uncut.
-            sb.AppendLine(((((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Length == 11) ? ((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Substring(0, 9) + "000" + ((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Substring(9, 2) : ((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().PadRight(14, ' ')));
+            sb.AppendLine(((dts2.diversos.Rows[0]["cgc_cic"].ToString().Length == 11) ? dts2.diversos.Rows[0]["cgc_cic"].ToString().Substring(0, 9) + "000" + dts2.diversos.Rows[0]["cgc_cic"].ToString().Substring(9, 2) : dts2.diversos.Rows[0]["cgc_cic"].ToString().PadRight(14, ' ')));
             sb.AppendLine(codigo_convenio.ToString().PadRight(20, ' '));
             sb.AppendLine(comboAgencias.Text.PadRight(5, ' '));
             sb.AppendLine(((DataRowView)AgenciaBindingSource.Current)["dac_agencia"].ToString().PadRight(1, ' '));
@@ -51,8 +51,8 @@ namespace financeiro
             sb.Append("0000");
             sb.Append(0);
             sb.Append("".PadRight(8, ' '));
-            sb.Append((((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Length == 11) ? 1 : 2);
-            sb.Append(((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().PadLeft(15, '0'));
+            sb.Append((dts2.diversos.Rows[0]["cgc_cic"].ToString().Length == 11) ? 1 : 2);
+            sb.Append(dts2.diversos.Rows[0]["cgc_cic"].ToString().PadLeft(15, '0'));
             sb.Append(BuscaCodigoTransmissaoSantander());
             sb.Append("".PadRight(25, ' '));
             sb.Append(nome_emitente.ToString().PadRight(30, ' '));
@@ -74,22 +74,22 @@ namespace financeiro
             string cnpj_empresa = null;
             string cnpj_empresa_final = null;
 
-            if (((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Length == 11)
+            if (dts2.diversos.Rows[0]["cgc_cic"].ToString().Length == 11)
             {
                 // The 11-character case is split 9/2, with "0000" inserted between the parts so
                 // the field is still 15 characters wide.
-                cnpj_empresa = ((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Substring(0, 9);
+                cnpj_empresa = dts2.diversos.Rows[0]["cgc_cic"].ToString().Substring(0, 9);
                 cnpj_emitente = "0000";
-                cnpj_empresa_final = ((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Substring(9, 2);
+                cnpj_empresa_final = dts2.diversos.Rows[0]["cgc_cic"].ToString().Substring(9, 2);
             }
             else
             {
                 // A 14-character cgc_cic is split 8/4/2, and the first part is left-padded to 9.
                 // For example, "12345678000195" gives "012345678", "0001" and "95", which is 15
                 // characters in total. A value shorter than 14 characters makes Substring throw.
-                cnpj_empresa = ((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Substring(0, 8).PadLeft(9, '0');
-                cnpj_emitente = ((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Substring(8, 4);
-                cnpj_empresa_final = ((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Substring(12, 2);
+                cnpj_empresa = dts2.diversos.Rows[0]["cgc_cic"].ToString().Substring(0, 8).PadLeft(9, '0');
+                cnpj_emitente = dts2.diversos.Rows[0]["cgc_cic"].ToString().Substring(8, 4);
+                cnpj_empresa_final = dts2.diversos.Rows[0]["cgc_cic"].ToString().Substring(12, 2);
             }
             
             reg_lote++;
@@ -102,7 +102,7 @@ namespace financeiro
             header_registro = header_registro + "00";
             header_registro = header_registro + versao_layout_lote;
             header_registro = header_registro + " ";
-            header_registro = header_registro + (((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Length == 11 ? 1 : 2);
+            header_registro = header_registro + (dts2.diversos.Rows[0]["cgc_cic"].ToString().Length == 11 ? 1 : 2);
             header_registro = header_registro + cnpj_empresa + cnpj_emitente + cnpj_empresa_final;
             header_registro = header_registro + codigo_convenio.PadRight(20, ' ');
             header_registro = header_registro + comboAgencias.Text.Trim().PadLeft(5, '0');
@@ -134,9 +134,9 @@ namespace financeiro
             header_registro = header_registro + espaco_emBranco.PadLeft(2, '0');
             header_registro = header_registro + "030";
             header_registro = header_registro + " ";
-            header_registro = header_registro + (((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Length == 11 ? 1 : 2).ToString();
-            header_registro = header_registro + (((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Length == 11 ? ((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Substring(0, 9) + "000" + ((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Substring(9, 2)
-                                             : ((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Trim()).PadLeft(15, '0');
+            header_registro = header_registro + (dts2.diversos.Rows[0]["cgc_cic"].ToString().Length == 11 ? 1 : 2).ToString();
+            header_registro = header_registro + (dts2.diversos.Rows[0]["cgc_cic"].ToString().Length == 11 ? dts2.diversos.Rows[0]["cgc_cic"].ToString().Substring(0, 9) + "000" + dts2.diversos.Rows[0]["cgc_cic"].ToString().Substring(9, 2)
+                                             : dts2.diversos.Rows[0]["cgc_cic"].ToString().Trim()).PadLeft(15, '0');
             // codigo_convenio is written twice in this header, each time space-padded to 6
             // characters, and it is not cut when it is longer.
             header_registro = header_registro + codigo_convenio.PadRight(6, ' ');
@@ -165,17 +165,17 @@ namespace financeiro
             // cont_header_lote is incremented on every call and is never reset here.
             cont_header_lote++;
             
-            if (((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Length == 11)
+            if (dts2.diversos.Rows[0]["cgc_cic"].ToString().Length == 11)
             {
-                cnpj_empresa = ((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Substring(0, 9);
+                cnpj_empresa = dts2.diversos.Rows[0]["cgc_cic"].ToString().Substring(0, 9);
                 cnpj_emitente = "0000";
-                cnpj_empresa_final = ((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Substring(9, 2);
+                cnpj_empresa_final = dts2.diversos.Rows[0]["cgc_cic"].ToString().Substring(9, 2);
             }
             else
             {
-                cnpj_empresa = ((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Substring(0, 8).PadLeft(9, '0');
-                cnpj_emitente = ((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Substring(8, 4);
-                cnpj_empresa_final = ((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Substring(12, 2);
+                cnpj_empresa = dts2.diversos.Rows[0]["cgc_cic"].ToString().Substring(0, 8).PadLeft(9, '0');
+                cnpj_emitente = dts2.diversos.Rows[0]["cgc_cic"].ToString().Substring(8, 4);
+                cnpj_empresa_final = dts2.diversos.Rows[0]["cgc_cic"].ToString().Substring(12, 2);
             }
 
             sb.Remove(0, sb.Length);
@@ -187,7 +187,7 @@ namespace financeiro
             sb.Append("".PadRight(2, ' '));
             sb.Append("030");
             sb.Append("".PadRight(1, ' '));
-            sb.Append(((((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Length == 11) ? 1 : 2));
+            sb.Append(((dts2.diversos.Rows[0]["cgc_cic"].ToString().Length == 11) ? 1 : 2));
             sb.Append((cnpj_empresa + cnpj_emitente + cnpj_empresa_final).PadLeft(15, '0'));
             sb.Append("".PadRight(20, ' '));
             sb.Append(BuscaCodigoTransmissaoSantander());
@@ -215,29 +215,29 @@ namespace financeiro
             string cnpj_favorecido_empresa_final = null;
             // Only rows whose selecionado is true are written. A DBNull value in that column makes
             // the bool cast throw.
-            for (int i = 0; i < ((DataTable)dts4.titulos).Rows.Count; i++)
+            for (int i = 0; i < dts4.titulos.Rows.Count; i++)
             {
-                if ((bool)((DataTable)dts4.titulos).Rows[i]["selecionado"])
+                if ((bool)dts4.titulos.Rows[i]["selecionado"])
                 {
                     // When the title has no interest code, the company's code and monthly rate are
                     // used. When the title has a code but no rate, interest is written as code "0"
                     // and value "0".
-                    if (string.IsNullOrEmpty(((DataTable)dts4.titulos).Rows[i]["codigo_juro"].ToString()))
+                    if (string.IsNullOrEmpty(dts4.titulos.Rows[i]["codigo_juro"].ToString()))
                     {
-                        codigo_juro = ((DataTable)dts2.empresa_clientes).Rows[0]["codigo_juro"].ToString();
+                        codigo_juro = dts2.empresa_clientes.Rows[0]["codigo_juro"].ToString();
                         // A rate becomes implied-decimal digits: N2 formatting is done first, then
                         // every comma and dot is removed. For example, 2.5 becomes "2.50", then
                         // "250", then "000000000000250". Both separators are removed, so a group
                         // separator also disappears: 1234.5 becomes "1,234.50" and then "123450".
-                        valor_percentual_juro = Convert.ToDouble(((DataTable)dts2.empresa_clientes).Rows[0]["txa_mensal_juro"]).ToString("N2").Replace(",", "").Replace(".", "").PadLeft(15, '0');
+                        valor_percentual_juro = Convert.ToDouble(dts2.empresa_clientes.Rows[0]["txa_mensal_juro"]).ToString("N2").Replace(",", "").Replace(".", "").PadLeft(15, '0');
                     }
                     else
                     {
-                        string taxa_juros_cliente = ((DataTable)dts4.titulos).Rows[i]["txa_mensal_juro"].ToString().Trim();
+                        string taxa_juros_cliente = dts4.titulos.Rows[i]["txa_mensal_juro"].ToString().Trim();
                         if (!string.IsNullOrEmpty(taxa_juros_cliente))
                         {
-                            codigo_juro = ((DataTable)dts4.titulos).Rows[i]["codigo_juro"].ToString();
-                            valor_percentual_juro = Convert.ToDouble(((DataTable)dts4.titulos).Rows[i]["txa_mensal_juro"]).ToString("N2").Replace(",", "").Replace(".", "").PadLeft(15, '0');
+                            codigo_juro = dts4.titulos.Rows[i]["codigo_juro"].ToString();
+                            valor_percentual_juro = Convert.ToDouble(dts4.titulos.Rows[i]["txa_mensal_juro"]).ToString("N2").Replace(",", "").Replace(".", "").PadLeft(15, '0');
                         }
                         else
                         {
@@ -249,18 +249,18 @@ namespace financeiro
                     // This overrides both the title code and the company code, but the rate chosen
                     // above is kept.
                     if (Empresa == 60474) codigo_juro = "2";
-                    if (string.IsNullOrEmpty(((DataTable)dts4.titulos).Rows[i]["codigo_desconto"].ToString()))
+                    if (string.IsNullOrEmpty(dts4.titulos.Rows[i]["codigo_desconto"].ToString()))
                     {
-                        codigo_desconto = ((DataTable)dts2.empresa_clientes).Rows[0]["codigo_desconto"].ToString();
-                        valor_percentual_desconto = Convert.ToDouble(((DataTable)dts2.empresa_clientes).Rows[0]["txa_mensal_desconto"]).ToString("N2").Replace(",", "").Replace(".", "").PadLeft(15, '0');
+                        codigo_desconto = dts2.empresa_clientes.Rows[0]["codigo_desconto"].ToString();
+                        valor_percentual_desconto = Convert.ToDouble(dts2.empresa_clientes.Rows[0]["txa_mensal_desconto"]).ToString("N2").Replace(",", "").Replace(".", "").PadLeft(15, '0');
                     }
                     else
                     {
-                        string taxa_desconto_cliente = ((DataTable)dts4.titulos).Rows[i]["txa_mensal_desconto"].ToString().Trim();
+                        string taxa_desconto_cliente = dts4.titulos.Rows[i]["txa_mensal_desconto"].ToString().Trim();
                         if (!string.IsNullOrEmpty(taxa_desconto_cliente))
                         {
-                            codigo_desconto = ((DataTable)dts4.titulos).Rows[i]["codigo_desconto"].ToString();
-                            valor_percentual_desconto = Convert.ToDouble(((DataTable)dts4.titulos).Rows[i]["txa_mensal_desconto"]).ToString("N2").Replace(",", "").Replace(".", "").PadLeft(15, '0');
+                            codigo_desconto = dts4.titulos.Rows[i]["codigo_desconto"].ToString();
+                            valor_percentual_desconto = Convert.ToDouble(dts4.titulos.Rows[i]["txa_mensal_desconto"]).ToString("N2").Replace(",", "").Replace(".", "").PadLeft(15, '0');
                         }
                         else
                         {
@@ -272,15 +272,15 @@ namespace financeiro
                     // In redespacho, "0" means take the fine code and the iss value from the
                     // company. "1" turns the fine off. Any other value is itself the fine code,
                     // and the title's iss is used, with 0 when iss is empty.
-                    if (((DataTable)dts4.titulos).Rows[i]["redespacho"].ToString() == "0")
+                    if (dts4.titulos.Rows[i]["redespacho"].ToString() == "0")
                     {
-                        codigo_multa = ((DataTable)dts2.empresa_clientes).Rows[0]["redespacho"].ToString();
+                        codigo_multa = dts2.empresa_clientes.Rows[0]["redespacho"].ToString();
                         // The fine is padded only to 4 characters here, for example 2 becomes
                         // "200" and then "0200". It is widened to 15 characters when segment R is
                         // written.
-                        valor_multa = Convert.ToDouble(((DataTable)dts2.empresa_clientes).Rows[0]["iss"]).ToString("N2").Replace(",", "").Replace(".", "").PadLeft(4, '0');
+                        valor_multa = Convert.ToDouble(dts2.empresa_clientes.Rows[0]["iss"]).ToString("N2").Replace(",", "").Replace(".", "").PadLeft(4, '0');
                     }
-                    else if (((DataTable)dts4.titulos).Rows[i]["redespacho"].ToString() == "1")
+                    else if (dts4.titulos.Rows[i]["redespacho"].ToString() == "1")
                     {
                         // A fine code of "0" means segment R is not written for this title.
                         codigo_multa = "0";
@@ -288,34 +288,34 @@ namespace financeiro
                     }
                     else
                     {
-                        codigo_multa = ((DataTable)dts4.titulos).Rows[i]["redespacho"].ToString();
-                        valor_multa = Convert.ToDouble(string.IsNullOrEmpty(((DataTable)dts4.titulos).Rows[i]["iss"].ToString()) ? "0" : ((DataTable)dts4.titulos).Rows[i]["iss"].ToString()).ToString("N2").Replace(",", "").Replace(".", "").PadLeft(4, '0');
+                        codigo_multa = dts4.titulos.Rows[i]["redespacho"].ToString();
+                        valor_multa = Convert.ToDouble(string.IsNullOrEmpty(dts4.titulos.Rows[i]["iss"].ToString()) ? "0" : dts4.titulos.Rows[i]["iss"].ToString()).ToString("N2").Replace(",", "").Replace(".", "").PadLeft(4, '0');
                     }
 
                     // When the title has no protest code, both the code and the number of days
                     // come from the company. Days are left-padded to 2 characters, so "5" becomes
                     // "05", while a longer value is not cut.
-                    if (string.IsNullOrEmpty(((DataTable)dts4.titulos).Rows[i]["codigo_protesto"].ToString()))
+                    if (string.IsNullOrEmpty(dts4.titulos.Rows[i]["codigo_protesto"].ToString()))
                     {
-                        codigo_protesto = ((DataTable)dts2.empresa_clientes).Rows[0]["codigo_protesto"].ToString();
-                        dias_protesto = ((DataTable)dts2.empresa_clientes).Rows[0]["nro_dias_protesto"].ToString().PadLeft(2, '0');
+                        codigo_protesto = dts2.empresa_clientes.Rows[0]["codigo_protesto"].ToString();
+                        dias_protesto = dts2.empresa_clientes.Rows[0]["nro_dias_protesto"].ToString().PadLeft(2, '0');
                     }
                     else
                     {
-                        codigo_protesto = ((DataTable)dts4.titulos).Rows[i]["codigo_protesto"].ToString();
-                        dias_protesto = ((DataTable)dts4.titulos).Rows[i]["nro_dias_protesto"].ToString().PadLeft(2, '0');
+                        codigo_protesto = dts4.titulos.Rows[i]["codigo_protesto"].ToString();
+                        dias_protesto = dts4.titulos.Rows[i]["nro_dias_protesto"].ToString().PadLeft(2, '0');
                     }
 
                     // Only this branch pads the document number to 15 characters. Segment P pads
                     // it again, but it does not cut a longer value.
-                    if (((DataTable)dts2.empresa_bancos).Rows[0]["emite_boleto"].ToString() == "0")
-                        numero_documento = ((DataTable)dts4.titulos).Rows[i]["titulo"].ToString().PadRight(15, ' ');
+                    if (dts2.empresa_bancos.Rows[0]["emite_boleto"].ToString() == "0")
+                        numero_documento = dts4.titulos.Rows[i]["titulo"].ToString().PadRight(15, ' ');
                     else
                     {
                         // When the bank emits the slip, the document number comes from
                         // complemento. Each '-'-separated part has its non-digits removed, and the
                         // parts are joined with "/". For example, "12A-3" becomes "12/3".
-                        string[] array_num = ((DataTable)dts4.titulos).Rows[i]["complemento"].ToString().Split('-');
+                        string[] array_num = dts4.titulos.Rows[i]["complemento"].ToString().Split('-');
                         for (int num = 0; num < array_num.Length; num++)
                         {
                             array_num[num] = String.Join(null, System.Text.RegularExpressions.Regex.Split(array_num[num].ToString(), "[^\\d]"));
@@ -333,39 +333,39 @@ namespace financeiro
                     cnpj_favorecido_empresa_final = null;
                     string nome_emitente_titulo = null;
 
-                    if (((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Length == 11)
+                    if (dts2.diversos.Rows[0]["cgc_cic"].ToString().Length == 11)
                     {
-                        cnpj_empresa = ((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Substring(0, 9);
+                        cnpj_empresa = dts2.diversos.Rows[0]["cgc_cic"].ToString().Substring(0, 9);
                         cnpj_emitente = "0000";
-                        cnpj_empresa_final = ((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Substring(9, 2);
+                        cnpj_empresa_final = dts2.diversos.Rows[0]["cgc_cic"].ToString().Substring(9, 2);
                     }
                     else
                     {
-                        cnpj_empresa = ((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Substring(0, 8).PadLeft(9, '0');
-                        cnpj_emitente = ((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Substring(8, 4);
-                        cnpj_empresa_final = ((DataTable)dts2.diversos).Rows[0]["cgc_cic"].ToString().Substring(12, 2);
+                        cnpj_empresa = dts2.diversos.Rows[0]["cgc_cic"].ToString().Substring(0, 8).PadLeft(9, '0');
+                        cnpj_emitente = dts2.diversos.Rows[0]["cgc_cic"].ToString().Substring(8, 4);
+                        cnpj_empresa_final = dts2.diversos.Rows[0]["cgc_cic"].ToString().Substring(12, 2);
                     }
                     // The payer's cgc_cic uses the same 9/4/2 and 8/4/2 split as the issuer. It
                     // must be 11 characters, or at least 14, or Substring throws.
-                    if (((DataTable)dts4.titulos).Rows[i]["cgc_cic"].ToString().Length == 11)
+                    if (dts4.titulos.Rows[i]["cgc_cic"].ToString().Length == 11)
                     {
-                        cnpj_favorecido = ((DataTable)dts4.titulos).Rows[i]["cgc_cic"].ToString().Substring(0, 9);
+                        cnpj_favorecido = dts4.titulos.Rows[i]["cgc_cic"].ToString().Substring(0, 9);
                         cnpj_favorecido_empresa = "0000";
-                        cnpj_favorecido_empresa_final = ((DataTable)dts4.titulos).Rows[i]["cgc_cic"].ToString().Substring(9, 2);
+                        cnpj_favorecido_empresa_final = dts4.titulos.Rows[i]["cgc_cic"].ToString().Substring(9, 2);
                     }
                     else
                     {
-                        cnpj_favorecido = ((DataTable)dts4.titulos).Rows[i]["cgc_cic"].ToString().Substring(0, 8).PadLeft(9, '0');
-                        cnpj_favorecido_empresa = ((DataTable)dts4.titulos).Rows[i]["cgc_cic"].ToString().Substring(8, 4);
-                        cnpj_favorecido_empresa_final = ((DataTable)dts4.titulos).Rows[i]["cgc_cic"].ToString().Substring(12, 2);
+                        cnpj_favorecido = dts4.titulos.Rows[i]["cgc_cic"].ToString().Substring(0, 8).PadLeft(9, '0');
+                        cnpj_favorecido_empresa = dts4.titulos.Rows[i]["cgc_cic"].ToString().Substring(8, 4);
+                        cnpj_favorecido_empresa_final = dts4.titulos.Rows[i]["cgc_cic"].ToString().Substring(12, 2);
                     }
 
                     // The name is cut or space-padded to exactly 40 characters. The cut is taken
                     // from the untrimmed name, so leading spaces count toward the 40.
-                    if (((DataTable)dts4.titulos).Rows[i]["nome"].ToString().Trim().Length > 40)
-                        nome_cliente = ((DataTable)dts4.titulos).Rows[i]["nome"].ToString().Substring(0, 40);
+                    if (dts4.titulos.Rows[i]["nome"].ToString().Trim().Length > 40)
+                        nome_cliente = dts4.titulos.Rows[i]["nome"].ToString().Substring(0, 40);
                     else
-                        nome_cliente = ((DataTable)dts4.titulos).Rows[i]["nome"].ToString().Trim() + espaco_emBranco.PadRight(40 - ((DataTable)dts4.titulos).Rows[i]["nome"].ToString().Trim().Length);
+                        nome_cliente = dts4.titulos.Rows[i]["nome"].ToString().Trim() + espaco_emBranco.PadRight(40 - dts4.titulos.Rows[i]["nome"].ToString().Trim().Length);
                     padrao.utilitarios.RemoverAcentos(nome_cliente);
 
                     bool ok = false;
@@ -376,7 +376,7 @@ namespace financeiro
                     {
                         for (int w = 0; w < TableEndCobranca.Rows.Count; w++)
                         {
-                            if (Convert.ToInt32(((DataTable)dts4.titulos).Rows[i]["diversos_id"]) == Convert.ToInt32(TableEndCobranca.Rows[w]["diversos_id"]))
+                            if (Convert.ToInt32(dts4.titulos.Rows[i]["diversos_id"]) == Convert.ToInt32(TableEndCobranca.Rows[w]["diversos_id"]))
                             {
                                 endereco_cliente = TableEndCobranca.Rows[w]["nome_rua"].ToString().Trim() + " " + TableEndCobranca.Rows[w]["numero_imovel"].ToString().Trim();
                                 bairro_cliente = TableEndCobranca.Rows[w]["nome_bairro"].ToString().Trim();
@@ -390,11 +390,11 @@ namespace financeiro
                     }
                     if (!ok)
                     {
-                        endereco_cliente = ((DataTable)dts4.titulos).Rows[i]["nome_rua"].ToString().Trim() + " " + ((DataTable)dts4.titulos).Rows[i]["numero_imovel"].ToString().Trim();
-                        bairro_cliente = ((DataTable)dts4.titulos).Rows[i]["nome_bairro"].ToString().Trim();
-                        cidade_cliente = ((DataTable)dts4.titulos).Rows[i]["nome_cidade"].ToString().Trim();
-                        cep_cliente = ((DataTable)dts4.titulos).Rows[i]["cep"].ToString().Trim();
-                        uf_cliente = ((DataTable)dts4.titulos).Rows[i]["uf"].ToString().Trim();
+                        endereco_cliente = dts4.titulos.Rows[i]["nome_rua"].ToString().Trim() + " " + dts4.titulos.Rows[i]["numero_imovel"].ToString().Trim();
+                        bairro_cliente = dts4.titulos.Rows[i]["nome_bairro"].ToString().Trim();
+                        cidade_cliente = dts4.titulos.Rows[i]["nome_cidade"].ToString().Trim();
+                        cep_cliente = dts4.titulos.Rows[i]["cep"].ToString().Trim();
+                        uf_cliente = dts4.titulos.Rows[i]["uf"].ToString().Trim();
                     }
 
                     // The address is forced to exactly 40 characters because segment Q places it
@@ -407,10 +407,10 @@ namespace financeiro
                     // The length test uses the untrimmed name, but the pad length comes from the
                     // trimmed one. When the name has trailing spaces, the result is shorter than
                     // 40 characters.
-                    if (((DataTable)dts2.diversos).Rows[0]["nome"].ToString().Length > 40)
-                        nome_emitente_titulo = ((DataTable)dts2.diversos).Rows[0]["nome"].ToString().Substring(0, 40);
+                    if (dts2.diversos.Rows[0]["nome"].ToString().Length > 40)
+                        nome_emitente_titulo = dts2.diversos.Rows[0]["nome"].ToString().Substring(0, 40);
                     else
-                        nome_emitente_titulo = ((DataTable)dts2.diversos).Rows[0]["nome"].ToString().Trim() + espaco_emBranco.PadRight(40 - ((DataTable)dts2.diversos).Rows[0]["nome"].ToString().Length);
+                        nome_emitente_titulo = dts2.diversos.Rows[0]["nome"].ToString().Trim() + espaco_emBranco.PadRight(40 - dts2.diversos.Rows[0]["nome"].ToString().Length);
 
                     padrao.utilitarios.RemoverAcentos(nome_emitente_titulo);
                     padrao.utilitarios.RemoverAcentos(endereco_cliente);
@@ -421,10 +421,10 @@ namespace financeiro
                     // a string without padding, for example "41" becomes "42".
                     if (Convert.ToInt16(((DataRowView)carteirasBindingSource.Current)["emite_boleto"]) == 0)
                     {
-                        if (((DataTable)dts2.empresa_bancos).Rows[0]["nosso_numero"].ToString() == string.Empty) throw new Exception("Campo Nosso Número não pode estar em branco !!!\nFavor verificar no menu Contas Bancárias a conta selecionada !!!");
-                        ((DataTable)dts2.empresa_bancos).Rows[0]["nosso_numero"] = (Convert.ToInt64(((DataTable)dts2.empresa_bancos).Rows[0]["nosso_numero"]) + 1).ToString().Trim();
+                        if (dts2.empresa_bancos.Rows[0]["nosso_numero"].ToString() == string.Empty) throw new Exception("Campo Nosso Número não pode estar em branco !!!\nFavor verificar no menu Contas Bancárias a conta selecionada !!!");
+                        dts2.empresa_bancos.Rows[0]["nosso_numero"] = (Convert.ToInt64(dts2.empresa_bancos.Rows[0]["nosso_numero"]) + 1).ToString().Trim();
                         // The padded form is 10 digits, for example 42 becomes "0000000042".
-                        conta_pagamento_favorecido = ((DataTable)dts2.empresa_bancos).Rows[0]["nosso_numero"].ToString().PadLeft(10, '0');
+                        conta_pagamento_favorecido = dts2.empresa_bancos.Rows[0]["nosso_numero"].ToString().PadLeft(10, '0');
                     }
                     
                     // This is cleared for every title so that a number produced for an earlier
@@ -445,9 +445,9 @@ namespace financeiro
                         // For bank "001" with a 7-character operacao, the last two characters of
                         // the number are dropped for the file. The log row still stores the full
                         // number.
-                        if (((DataTable)dts2.empresa_bancos).Rows[0]["banco"].ToString() == "001")
+                        if (dts2.empresa_bancos.Rows[0]["banco"].ToString() == "001")
                         {
-                            if (((DataTable)dts2.empresa_bancos).Rows[0]["operacao"].ToString().Length == 7)
+                            if (dts2.empresa_bancos.Rows[0]["operacao"].ToString().Length == 7)
                                 nosso_numero_nota = boletos.nosso_numero_final.Substring(0, boletos.nosso_numero_final.Length - 2);
                             else
                                 nosso_numero_nota = boletos.nosso_numero_final;
@@ -484,30 +484,30 @@ namespace financeiro
                     seg_p = seg_p + (Convert.ToInt16(((DataRowView)carteirasBindingSource.Current)["emite_boleto"]) == 0 ? "2" : "1");
                     seg_p = seg_p + numero_documento.PadRight(15, ' ');
                     // The due date is written as ddMMyyyy.
-                    seg_p = seg_p + Convert.ToDateTime(((DataTable)dts4.titulos).Rows[i]["vencimento"]).ToString("dd") + Convert.ToDateTime(((DataTable)dts4.titulos).Rows[i]["vencimento"]).ToString("MM") + Convert.ToDateTime(((DataTable)dts4.titulos).Rows[i]["vencimento"]).ToString("yyyy");//Data do vencimento
+                    seg_p = seg_p + Convert.ToDateTime(dts4.titulos.Rows[i]["vencimento"]).ToString("dd") + Convert.ToDateTime(dts4.titulos.Rows[i]["vencimento"]).ToString("MM") + Convert.ToDateTime(dts4.titulos.Rows[i]["vencimento"]).ToString("yyyy");//Data do vencimento
                     // The nominal value uses the same N2-and-strip rule, for example 150 becomes
                     // "150.00", then "15000", then padded to 15 characters.
-                    seg_p = seg_p + Convert.ToDouble(((DataTable)dts4.titulos).Rows[i]["valor"]).ToString("N2").Replace(",", "").Replace(".", "").PadLeft(15, '0');//Valor Nominal
+                    seg_p = seg_p + Convert.ToDouble(dts4.titulos.Rows[i]["valor"]).ToString("N2").Replace(",", "").Replace(".", "").PadLeft(15, '0');//Valor Nominal
                     seg_p = seg_p + "00000";//Agência Encarregada da Cobrança
                     seg_p = seg_p + "0";
                     seg_p = seg_p + especie_doc;//Espécie do documento
-                    seg_p = seg_p + ((DataTable)dts2.empresa_bancos).Rows[0]["aceite"].ToString();
-                    seg_p = seg_p + Convert.ToDateTime(((DataTable)dts4.titulos).Rows[i]["emissao"]).ToString("dd") + Convert.ToDateTime(((DataTable)dts4.titulos).Rows[i]["emissao"]).ToString("MM") + Convert.ToDateTime(((DataTable)dts4.titulos).Rows[i]["emissao"]).ToString("yyyy");
+                    seg_p = seg_p + dts2.empresa_bancos.Rows[0]["aceite"].ToString();
+                    seg_p = seg_p + Convert.ToDateTime(dts4.titulos.Rows[i]["emissao"]).ToString("dd") + Convert.ToDateTime(dts4.titulos.Rows[i]["emissao"]).ToString("MM") + Convert.ToDateTime(dts4.titulos.Rows[i]["emissao"]).ToString("yyyy");
                     seg_p = seg_p + codigo_juro;
                     // Interest code "3" writes zeros for both the date and the value. Any other
                     // code uses the due date and the rate chosen above.
-                    seg_p = seg_p + (codigo_juro == "3" ? "00000000" : Convert.ToDateTime(((DataTable)dts4.titulos).Rows[i]["vencimento"]).ToString("dd") + Convert.ToDateTime(((DataTable)dts4.titulos).Rows[i]["vencimento"]).ToString("MM") + Convert.ToDateTime(((DataTable)dts4.titulos).Rows[i]["vencimento"]).ToString("yyyy"));
+                    seg_p = seg_p + (codigo_juro == "3" ? "00000000" : Convert.ToDateTime(dts4.titulos.Rows[i]["vencimento"]).ToString("dd") + Convert.ToDateTime(dts4.titulos.Rows[i]["vencimento"]).ToString("MM") + Convert.ToDateTime(dts4.titulos.Rows[i]["vencimento"]).ToString("yyyy"));
                     seg_p = seg_p + (codigo_juro == "3" ? "000000000000000" : valor_percentual_juro);
                     
                     // Discount code "7" is written as code "0" with a zero date and a zero value.
                     seg_p = seg_p + (codigo_desconto == "7" ? "0" : codigo_desconto);
-                    seg_p = seg_p + (codigo_desconto == "7" ? "00000000" : Convert.ToDateTime(((DataTable)dts4.titulos).Rows[i]["vencimento"]).ToString("dd") + Convert.ToDateTime(((DataTable)dts4.titulos).Rows[i]["vencimento"]).ToString("MM") + Convert.ToDateTime(((DataTable)dts4.titulos).Rows[i]["vencimento"]).ToString("yyyy"));
+                    seg_p = seg_p + (codigo_desconto == "7" ? "00000000" : Convert.ToDateTime(dts4.titulos.Rows[i]["vencimento"]).ToString("dd") + Convert.ToDateTime(dts4.titulos.Rows[i]["vencimento"]).ToString("MM") + Convert.ToDateTime(dts4.titulos.Rows[i]["vencimento"]).ToString("yyyy"));
                     seg_p = seg_p + (codigo_desconto == "7" ? "000000000000000" : valor_percentual_desconto);
                     
                     seg_p = seg_p + "000000000000000";//redução de imposto
                     seg_p = seg_p + "000000000000000";//abatimento
                     // The title number is repeated here, space-padded to 25 characters.
-                    seg_p = seg_p + ((DataTable)dts4.titulos).Rows[i]["titulo"].ToString().PadRight(25, ' ');
+                    seg_p = seg_p + dts4.titulos.Rows[i]["titulo"].ToString().PadRight(25, ' ');
                     seg_p = seg_p + codigo_protesto;
                     seg_p = seg_p + dias_protesto;
                     seg_p = seg_p + "2";
@@ -529,7 +529,7 @@ namespace financeiro
                     seg_q = seg_q + "01";
                     // Segment Q takes the payer's type digit from the title's cgc_cic, not from
                     // the issuer's.
-                    seg_q = seg_q + ((((DataTable)dts4.titulos).Rows[i]["cgc_cic"].ToString().Length == 11) ? 1 : 2);
+                    seg_q = seg_q + ((dts4.titulos.Rows[i]["cgc_cic"].ToString().Length == 11) ? 1 : 2);
                     seg_q = seg_q + cnpj_favorecido + cnpj_favorecido_empresa + cnpj_favorecido_empresa_final;
                     seg_q = seg_q + padrao.utilitarios.RemoverAcentos(nome_cliente);
                     seg_q = seg_q + padrao.utilitarios.RemoverAcentos(endereco_cliente);
@@ -569,7 +569,7 @@ namespace financeiro
                         seg_r = seg_r + "0".PadRight(15, '0');//valor percentural a ser concedido
                         // The fine date is always the due date.
                         seg_r = seg_r + codigo_multa;
-                        seg_r = seg_r + Convert.ToDateTime(((DataTable)dts4.titulos).Rows[i]["vencimento"]).ToString("dd") + Convert.ToDateTime(((DataTable)dts4.titulos).Rows[i]["vencimento"]).ToString("MM") + Convert.ToDateTime(((DataTable)dts4.titulos).Rows[i]["vencimento"]).ToString("yyyy");
+                        seg_r = seg_r + Convert.ToDateTime(dts4.titulos.Rows[i]["vencimento"]).ToString("dd") + Convert.ToDateTime(dts4.titulos.Rows[i]["vencimento"]).ToString("MM") + Convert.ToDateTime(dts4.titulos.Rows[i]["vencimento"]).ToString("yyyy");
                         // The 4-character fine value is widened to 15 characters here, for example
                         // "0200" becomes "000000000000200".
                         seg_r = seg_r + valor_multa.PadLeft(15, '0');
@@ -587,11 +587,11 @@ namespace financeiro
                     }
                     // One log row is added for each title written, carrying the remittance
                     // sequence, today's date and the slip data produced above.
-                    rowAdd = ((DataTable)dts4.sispag).NewRow();
+                    rowAdd = dts4.sispag.NewRow();
                     rowAdd["empresa_id"] = Empresa;
                     rowAdd["nome"] = nome_cliente;
-                    rowAdd["vencimento"] = Convert.ToDateTime(((DataTable)dts4.titulos).Rows[i]["vencimento"]);
-                    rowAdd["valor"] = Convert.ToDouble(((DataTable)dts4.titulos).Rows[i]["valor"]);
+                    rowAdd["vencimento"] = Convert.ToDateTime(dts4.titulos.Rows[i]["vencimento"]);
+                    rowAdd["valor"] = Convert.ToDouble(dts4.titulos.Rows[i]["valor"]);
                     rowAdd["remessa"] = sequencia_remessa;
                     rowAdd["data"] = DateTime.Now.Date;
                     rowAdd["tipo"] = "RM";
@@ -610,16 +610,16 @@ namespace financeiro
                     rowAdd["ocorrencia"] = RemoveEspacos(instrucoes + instrucoes2);
                     // The title number must parse as an Int64 here, or the log row throws before
                     // it is added.
-                    rowAdd["titulo"] = Convert.ToInt64(((DataTable)dts4.titulos).Rows[i]["titulo"]);
-                    rowAdd["cliente_id"] = Convert.ToInt32(((DataTable)dts4.titulos).Rows[i]["diversos_id"]);
+                    rowAdd["titulo"] = Convert.ToInt64(dts4.titulos.Rows[i]["titulo"]);
+                    rowAdd["cliente_id"] = Convert.ToInt32(dts4.titulos.Rows[i]["diversos_id"]);
                     rowAdd["nosso_numero"] = boletos.nosso_numero_final;
                     rowAdd["linha_digitavel"] = boletos.linha_digitavel;
                     rowAdd["codigo_barra"] = boletos.codigo_barras;
                     rowAdd["carteira"] = comboCarteira.Text;
                     rowAdd["ag_codcedente"] = boletos.Ag_CodCedente;
-                    ((DataTable)dts4.sispag).Rows.Add(rowAdd);
+                    dts4.sispag.Rows.Add(rowAdd);
 
-                    ((DataTable)dts4.titulos).Rows[i]["sispag"] = true;
+                    dts4.titulos.Rows[i]["sispag"] = true;
                 }
             }
         }

@@ -22,7 +22,7 @@ namespace financeiro {
                     // keeps the target's pending values. MissingSchemaAction.Add creates any
                     // column the target lacks. The same pattern is used in every case below except
                     // Ns_01_00.
-                    System.Data.DataTable novos = ((System.Data.DataTable)dtCaixaMovimento).GetChanges(System.Data.DataRowState.Added);
+                    System.Data.DataTable novos = dtCaixaMovimento.GetChanges(System.Data.DataRowState.Added);
                     if (novos != null)
                         Fa_10_10.fa_10_10.dt_caixa_movimento.Merge(novos, true, System.Data.MissingSchemaAction.Add);
                     // Unlike the other cases, this one matches each dsTipo row to the payment row
@@ -71,7 +71,7 @@ namespace financeiro {
                 case "Co_07_10":
                     if (Convert.ToDouble(txtValor.Text) != 0) {
                         compras.Co_07_10.PagamentoCompras.dts1.caixa_movimento.Rows.Clear();
-                        compras.Co_07_10.PagamentoCompras.dts1.caixa_movimento.Merge(((System.Data.DataTable)dtCaixaMovimento).GetChanges(System.Data.DataRowState.Added), true, System.Data.MissingSchemaAction.Add);
+                        compras.Co_07_10.PagamentoCompras.dts1.caixa_movimento.Merge(dtCaixaMovimento.GetChanges(System.Data.DataRowState.Added), true, System.Data.MissingSchemaAction.Add);
                         // In this case ge is recomputed for each matching row. Tipos 1 and 19 are
                         // not posted, and every other tipo is.
                         bool ge = false;
@@ -129,7 +129,7 @@ namespace financeiro {
                 case "Oc_02_00":
                     if (Convert.ToDouble(txtValor.Text) != 0) {
                         compras.Oc_02_00.oc_02_00.dts1.caixa_movimento.Rows.Clear();
-                        compras.Oc_02_00.oc_02_00.dts1.caixa_movimento.Merge(((System.Data.DataTable)dtCaixaMovimento).GetChanges(System.Data.DataRowState.Added), true, System.Data.MissingSchemaAction.Add);
+                        compras.Oc_02_00.oc_02_00.dts1.caixa_movimento.Merge(dtCaixaMovimento.GetChanges(System.Data.DataRowState.Added), true, System.Data.MissingSchemaAction.Add);
                         bool ge = false;
                         // Only non-cash types take the supplier account from the combo. Cash is
                         // set from parameter item 26 inside the loop, converted to int and back to
@@ -199,7 +199,7 @@ namespace financeiro {
                     // payment row and movements as they were.
                     if (Convert.ToDouble(txtValor.Text) != 0) {
                         nota.Cp_01_20.cp_01_20.dtFinanceiro.Rows.Clear();
-                        nota.Cp_01_20.cp_01_20.dtFinanceiro.Merge(((System.Data.DataTable)dtCaixaMovimento).GetChanges(System.Data.DataRowState.Added), true, System.Data.MissingSchemaAction.Add);
+                        nota.Cp_01_20.cp_01_20.dtFinanceiro.Merge(dtCaixaMovimento.GetChanges(System.Data.DataRowState.Added), true, System.Data.MissingSchemaAction.Add);
                         // In this case and the nota and financeiro2 cases below, ge starts false
                         // and is only ever set to true. Once one matching row is neither tipo 1
                         // nor tipo 4, later iterations in the same call keep ge true.
@@ -258,7 +258,7 @@ namespace financeiro {
                         // An unmatched FormaPagto still replaces them even though no payment row
                         // is then written.
                         nota.Ns_04_10.ns_04_10.dtFinanceiro.Rows.Clear();
-                        nota.Ns_04_10.ns_04_10.dtFinanceiro.Merge(((System.Data.DataTable)dtCaixaMovimento).GetChanges(System.Data.DataRowState.Added), true, System.Data.MissingSchemaAction.Add);
+                        nota.Ns_04_10.ns_04_10.dtFinanceiro.Merge(dtCaixaMovimento.GetChanges(System.Data.DataRowState.Added), true, System.Data.MissingSchemaAction.Add);
                         bool ge = false;
                         nota.Ns_04_10.ns_04_10.conta_financeira = Convert.ToInt32(cbConta.SelectedValue);
                         for (int id = 0; id < ds.Tables["dsTipo"].Rows.Count; id++) {
@@ -326,7 +326,7 @@ namespace financeiro {
                 case "Nt_02_20":
                     if (Convert.ToDouble(txtValor.Text) != 0) {
                         nota.Nt_02_20.nt_02_20.dtFinanceiro.Rows.Clear();
-                        nota.Nt_02_20.nt_02_20.dtFinanceiro.Merge(((System.Data.DataTable)dtCaixaMovimento).GetChanges(System.Data.DataRowState.Added), true, System.Data.MissingSchemaAction.Add);
+                        nota.Nt_02_20.nt_02_20.dtFinanceiro.Merge(dtCaixaMovimento.GetChanges(System.Data.DataRowState.Added), true, System.Data.MissingSchemaAction.Add);
                         bool ge = false;
 
                         nota.Nt_02_00.nt_02_00.conta_cliente = Convert.ToInt32(cbConta.SelectedValue);
@@ -372,7 +372,7 @@ namespace financeiro {
                 case "Nt_08_20":
                     if (Convert.ToDouble(txtValor.Text) != 0) {
                         nota.Nt_08_20.nt_08_20.dtFinanceiro.Rows.Clear();
-                        nota.Nt_08_20.nt_08_20.dtFinanceiro.Merge(((System.Data.DataTable)dtCaixaMovimento).GetChanges(System.Data.DataRowState.Added), true, System.Data.MissingSchemaAction.Add);
+                        nota.Nt_08_20.nt_08_20.dtFinanceiro.Merge(dtCaixaMovimento.GetChanges(System.Data.DataRowState.Added), true, System.Data.MissingSchemaAction.Add);
                         bool ge = false;
                         nota.Nt_08_00.nt_08_00.conta_cliente = Convert.ToInt32(cbConta.SelectedValue);
                         nota.Nt_08_00.nt_08_00.nome_conta_cliente = cbConta.Text;
@@ -419,7 +419,7 @@ namespace financeiro {
                 case "Fn_19_00":
                     if (Convert.ToDouble(txtValor.Text) != 0) {
                         financeiro2.Fn_19_00.fn_19_00.dtFinanceiro.Rows.Clear();
-                        financeiro2.Fn_19_00.fn_19_00.dtFinanceiro.Merge(((System.Data.DataTable)dtCaixaMovimento).GetChanges(System.Data.DataRowState.Added), true, System.Data.MissingSchemaAction.Add);
+                        financeiro2.Fn_19_00.fn_19_00.dtFinanceiro.Merge(dtCaixaMovimento.GetChanges(System.Data.DataRowState.Added), true, System.Data.MissingSchemaAction.Add);
                         bool ge = false;
                         for (int id = 0; id < ds.Tables["dsTipo"].Rows.Count; id++) {
                             for (int i = 0; i < financeiro2.Fn_19_00.fn_19_00.dtPagamentos.Rows.Count; i++) {
@@ -473,7 +473,7 @@ namespace financeiro {
                 case "Cp_04_10":
                     if (Convert.ToDouble(txtValor.Text) != 0) {
                         nota.Cp_04_10.cp_04_10.dtFinanceiro.Rows.Clear();
-                        nota.Cp_04_10.cp_04_10.dtFinanceiro.Merge(((System.Data.DataTable)dtCaixaMovimento).GetChanges(System.Data.DataRowState.Added), true, System.Data.MissingSchemaAction.Add);
+                        nota.Cp_04_10.cp_04_10.dtFinanceiro.Merge(dtCaixaMovimento.GetChanges(System.Data.DataRowState.Added), true, System.Data.MissingSchemaAction.Add);
                         bool ge = false;
                         for (int id = 0; id < ds.Tables["dsTipo"].Rows.Count; id++) {
                             for (int i = 0; i < nota.Cp_04_10.cp_04_10.dsPagamentos.Rows.Count; i++) {
@@ -521,7 +521,7 @@ namespace financeiro {
                 case "Fa_10_12":
                     if (Convert.ToDouble(txtValor.Text) != 0) {
                         nota.Fa_10_12.fa_10_12.dtFinanceiro.Rows.Clear();
-                        nota.Fa_10_12.fa_10_12.dtFinanceiro.Merge(((System.Data.DataTable)dtCaixaMovimento).GetChanges(System.Data.DataRowState.Added), true, System.Data.MissingSchemaAction.Add);
+                        nota.Fa_10_12.fa_10_12.dtFinanceiro.Merge(dtCaixaMovimento.GetChanges(System.Data.DataRowState.Added), true, System.Data.MissingSchemaAction.Add);
                         bool ge = false;
                         for (int id = 0; id < ds.Tables["dsTipo"].Rows.Count; id++) {
                             for (int i = 0; i < nota.Fa_10_12.fa_10_12.dsPagamentos.Rows.Count; i++) {
