@@ -85,7 +85,7 @@ namespace financeiro
                         // The parameter row with item 9 supplies the salesperson when none is
                         // shown on this screen; without it the order cannot be created and the
                         // message below is shown.
-                        DataRow[] result2 = (Ge_23_23.ge_23_00.dts3.empresa_parametro as DataTable).Select("item = 9");
+                        DataRow[] result2 = Ge_23_23.ge_23_00.dts3.empresa_parametro.Select("item = 9");
                         if (!string.IsNullOrEmpty(lblNumeroVendedor.Text))
                         {
                             rowPedido["vendedor"] = lblNumeroVendedor.Text;

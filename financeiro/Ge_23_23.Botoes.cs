@@ -145,8 +145,8 @@ namespace financeiro
                 PesoTotalCalc = 0;
                 quantidadeTotalCalc = 0;
                 Retorno = false;
-                ((Control)btnFechaPedido).Enabled = true;
-                ((Control)btn_estornar).Enabled = false;
+                btnFechaPedido.Enabled = true;
+                btn_estornar.Enabled = false;
                 Retorno_String.Add("Os seguintes produtos estão com o valor unitário zerados:" + "\n" + String.Join("\n", ValorUnitarioZero));
             }
             if (ValorItemZero.Count > 0)
@@ -154,8 +154,8 @@ namespace financeiro
                 PesoTotalCalc = 0;
                 quantidadeTotalCalc = 0;
                 Retorno = false;
-                ((Control)btnFechaPedido).Enabled = true;
-                ((Control)btn_estornar).Enabled = false;
+                btnFechaPedido.Enabled = true;
+                btn_estornar.Enabled = false;
                 Retorno_String.Add("Os seguintes produtos estão com as quantidades zeradas:" + "\n" + String.Join("\n", ValorItemZero));
             }
             if(lote_null.Count > 0)
@@ -163,8 +163,8 @@ namespace financeiro
                 PesoTotalCalc = 0;
                 quantidadeTotalCalc = 0;
                 Retorno = false;
-                ((Control)btnFechaPedido).Enabled = true;
-                ((Control)btn_estornar).Enabled = false;
+                btnFechaPedido.Enabled = true;
+                btn_estornar.Enabled = false;
                 Retorno_String.Add("Tabela Lote dos Produtos vazia! Favor inserir lote para o(s) produto(s):" + "\n" + String.Join("\n", lote_null));
             }
             if(lote_qtde_validade.Count > 0)
@@ -172,8 +172,8 @@ namespace financeiro
                 PesoTotalCalc = 0;
                 quantidadeTotalCalc = 0;
                 Retorno = false;
-                ((Control)btnFechaPedido).Enabled = true;
-                ((Control)btn_estornar).Enabled = false;
+                btnFechaPedido.Enabled = true;
+                btn_estornar.Enabled = false;
                 Retorno_String.Add("Quantidade total dos seguintes produtos diferem da quantidade total de seus respectivos lotes:" + "\n" + String.Join("\n", lote_qtde_validade));
             }
             if(lote_quantidade.Count > 0)
@@ -181,8 +181,8 @@ namespace financeiro
                 PesoTotalCalc = 0;
                 quantidadeTotalCalc = 0;
                 Retorno = false;
-                ((Control)btnFechaPedido).Enabled = true;
-                ((Control)btn_estornar).Enabled = false;
+                btnFechaPedido.Enabled = true;
+                btn_estornar.Enabled = false;
                 Retorno_String.Add("Os seguintes lotes estão com quantidade insuficiente:" + "\n" + String.Join("\n", lote_quantidade));
             }
             if(lote_venc.Count > 0)
@@ -190,8 +190,8 @@ namespace financeiro
                 PesoTotalCalc = 0;
                 quantidadeTotalCalc = 0;
                 Retorno = false;
-                ((Control)btnFechaPedido).Enabled = true;
-                ((Control)btn_estornar).Enabled = false;
+                btnFechaPedido.Enabled = true;
+                btn_estornar.Enabled = false;
                 Retorno_String.Add("Os seguintes lotes estão vencidos:" + "\n" + String.Join("\n", lote_venc));
             }
             if (cfops.Count > 0)
@@ -203,8 +203,8 @@ namespace financeiro
                     {
                         Retorno_String.Add("Acerte o CFOP");
                         Retorno = false;
-                        ((Control)btnFechaPedido).Enabled = true;
-                        ((Control)btn_estornar).Enabled = false;
+                        btnFechaPedido.Enabled = true;
+                        btn_estornar.Enabled = false;
                     }
                 }
                 else
@@ -214,8 +214,8 @@ namespace financeiro
                     {
                         Retorno_String.Add("Acerte o CFOP");
                         Retorno = false;
-                        ((Control)btnFechaPedido).Enabled = true;
-                        ((Control)btn_estornar).Enabled = false;
+                        btnFechaPedido.Enabled = true;
+                        btn_estornar.Enabled = false;
                     }
                 }
             }

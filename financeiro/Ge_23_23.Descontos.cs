@@ -185,10 +185,10 @@ namespace financeiro
             txtDescricaoTransportadora.Text = "";
             txtCnpjTransp.Tag = "0";
 
-            if (((DataTable)dts4.pedido).Rows.Count > 0)
+            if (dts4.pedido.Rows.Count > 0)
             {
                 ConsultaSQL.RetornaDataSet("UPDATE pedido SET transporte_id = " + txtCnpjTransp.Tag?.ToString() + " WHERE empresa_id = " + Empresa
-                    + " AND record_id = " + ((DataTable)dts4.pedido).Rows[0]["record_id"]?.ToString());
+                    + " AND record_id = " + dts4.pedido.Rows[0]["record_id"]?.ToString());
             }
         }
 
@@ -427,17 +427,17 @@ namespace financeiro
         {
             List<string> cmdsel = new List<string>();
             DataTable dtSelecionados;
-            if (((DataTable)dts4.pedido_item).Rows.Count > 0)
+            if (dts4.pedido_item.Rows.Count > 0)
             {
                 if (DialogResult.Yes == MessageBox.Show("Deseja realmente realizar a atualização do valor unitário do(s) produto(s) deste pedido, com relação ao valor de cotação do dia referente ao câmbio escolhido?" +
                     "\n\nLembrando que, para a conversão, será utilizado o preço de venda referente à tabela 1.", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    for (int i = 0; i < ((DataTable)dts4.pedido_item).Rows.Count; i++)
+                    for (int i = 0; i < dts4.pedido_item.Rows.Count; i++)
                     {
-                        if (((DataTable)dts4.pedido_item).Rows[i].RowState != System.Data.DataRowState.Deleted
-                            && (((DataTable)dts4.pedido_item).Rows[i].RowState != System.Data.DataRowState.Detached))
+                        if (dts4.pedido_item.Rows[i].RowState != System.Data.DataRowState.Deleted
+                            && (dts4.pedido_item.Rows[i].RowState != System.Data.DataRowState.Detached))
                         {
-                            cmdsel.Add("'" + ((DataTable)dts4.pedido_item).Rows[i]["codigo"]?.ToString().Replace("'", "''") + "'");
+                            cmdsel.Add("'" + dts4.pedido_item.Rows[i]["codigo"]?.ToString().Replace("'", "''") + "'");
                         }
                     }
                 }
@@ -451,7 +451,7 @@ namespace financeiro
 
             for (int k = 0; k < dtSelecionados.Rows.Count; k++)
             {
-                DataRow[] SelectedRows = ((DataTable)dts4.pedido_item).Select("codigo = '" + dtSelecionados.Rows[k]["codigo"]?.ToString().Replace("'", "''") + "'");
+                DataRow[] SelectedRows = dts4.pedido_item.Select("codigo = '" + dtSelecionados.Rows[k]["codigo"]?.ToString().Replace("'", "''") + "'");
                 if (SelectedRows.Length > 0)
                 {
                     SelectedRows[0]["unitario"] = Convert.ToDouble(dtSelecionados.Rows[k]["valor"]) * Convert.ToDouble(txtCotacaoDia.Text);
@@ -475,14 +475,14 @@ namespace financeiro
             dtItens.Columns.Add("lotes", typeof(string));
             dtItens.Columns.Add("qtd_lote", typeof(string));
 
-            for (int linha = 0; linha < ((DataTable)dts4.pedido_item).Rows.Count; linha++)
+            for (int linha = 0; linha < dts4.pedido_item.Rows.Count; linha++)
             {
                 DataRow dr = dtItens.NewRow();
-                dr["codigo"] = ((DataTable)dts4.pedido_item).Rows[linha]["codigo"];
-                dr["produto"] = ((DataTable)dts4.pedido_item).Rows[linha]["produto"];
-                dr["codigo_anvisa"] = ((DataTable)dts4.pedido_item).Rows[linha]["codigo_anvisa"];
+                dr["codigo"] = dts4.pedido_item.Rows[linha]["codigo"];
+                dr["produto"] = dts4.pedido_item.Rows[linha]["produto"];
+                dr["codigo_anvisa"] = dts4.pedido_item.Rows[linha]["codigo_anvisa"];
 
-                DataRow[] SelectedRows = dtProdutosLote.Select("codigo = '" + ((DataTable)dts4.pedido_item).Rows[linha]["codigo"]?.ToString() + "'");
+                DataRow[] SelectedRows = dtProdutosLote.Select("codigo = '" + dts4.pedido_item.Rows[linha]["codigo"]?.ToString() + "'");
                 if (SelectedRows.Length > 0)
                 {
                     List<string> lotes = new List<string>();
@@ -504,7 +504,7 @@ namespace financeiro
 
             DataTable dados = ConsultaSQL.RetornaDataSet("SELECT de.numero_imovel, de.complemento, de.cep, de.endereco, de.cidade, de.bairro, de.estado, dc.descricao AS telefone_cliente, dc2.descricao AS email_cliente, " +
                 "d.cgc_cic AS cnpj_cliente, d.nome AS nome_cliente FROM diversos_enderecos de,diversos_contatos dc, diversos_contatos dc2,diversos d WHERE de.empresa_id = " +
-                "" + ((DataTable)dts4.pedido).Rows[0]["cliente_id"]?.ToString() + " AND de.tipo_endereco = 1 AND dc.empresa_id =de.empresa_id AND dc.local = 1 AND dc.tipo = 1 " +
+                "" + dts4.pedido.Rows[0]["cliente_id"]?.ToString() + " AND de.tipo_endereco = 1 AND dc.empresa_id =de.empresa_id AND dc.local = 1 AND dc.tipo = 1 " +
                 "AND dc2.empresa_id = de.empresa_id AND dc2.local = 1 AND dc2.tipo = 3 AND d.record_id = de.empresa_id").Tables[0];
 
             var consignacao = new Fa_17_15();
@@ -518,8 +518,8 @@ namespace financeiro
             consignacao.DataDefinition.ParameterFields["endereco_cliente"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(dados.Rows[0]["endereco"]?.ToString() + "," + dados.Rows[0]["numero_imovel"]?.ToString() + " - " +
                 "" + dados.Rows[0]["bairro"]?.ToString()
                 + " - " + dados.Rows[0]["cidade"]?.ToString() + " - " + dados.Rows[0]["estado"]?.ToString()));
-            consignacao.DataDefinition.ParameterFields["data"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(((DataTable)dts4.pedido).Rows[0]["emissao"]));
-            consignacao.DataDefinition.ParameterFields["pedido"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(((DataTable)dts4.pedido).Rows[0]["pedido"]));
+            consignacao.DataDefinition.ParameterFields["data"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(dts4.pedido.Rows[0]["emissao"]));
+            consignacao.DataDefinition.ParameterFields["pedido"].ApplyCurrentValues(CrystalFuncoes.DefinirParametros(dts4.pedido.Rows[0]["pedido"]));
             relatorios_crystal.AbreTela(consignacao);
         }
 
@@ -635,7 +635,7 @@ namespace financeiro
         {
             try
             {
-                if (((DataTable)dts4.pedido_item).Rows.Count > 0 && ((DataTable)dts4.pedido).Rows.Count > 0 && ((bool)((DataTable)dts4.pedido).Rows[0]["situacao"]))
+                if (dts4.pedido_item.Rows.Count > 0 && dts4.pedido.Rows.Count > 0 && ((bool)dts4.pedido.Rows[0]["situacao"]))
                 {
                     tipo_devolucao = true;
                     pega_numero_pedido = txtPedido.Text.Trim();
@@ -655,15 +655,15 @@ namespace financeiro
                     abrir.btnInserir_Click(new object(), new EventArgs());
                     abrir.btnAgrupar_Click(new object(), new EventArgs());
 
-                    for (int i = 0; i < ((DataTable)dts4.pedido_item).Rows.Count; i++)
+                    for (int i = 0; i < dts4.pedido_item.Rows.Count; i++)
                     {
-                        if (((DataTable)dts4.pedido_item).Rows[i].RowState != System.Data.DataRowState.Deleted
-                        && (((DataTable)dts4.pedido_item).Rows[i].RowState != System.Data.DataRowState.Detached))
+                        if (dts4.pedido_item.Rows[i].RowState != System.Data.DataRowState.Deleted
+                        && (dts4.pedido_item.Rows[i].RowState != System.Data.DataRowState.Detached))
                         {
-                            if (((DataTable)dts4.pedido_item).Rows[i]["cfo"].ToString().Substring(0, 1) == "5")
-                                ((DataTable)dts4.pedido_item).Rows[i]["cfo"] = ("1" + ((DataTable)dts4.pedido_item).Rows[i]["cfo"].ToString().Substring(1));
-                            else if (((DataTable)dts4.pedido_item).Rows[i]["cfo"].ToString().Substring(0, 1) == "6")
-                                ((DataTable)dts4.pedido_item).Rows[i]["cfo"] = ("2" + ((DataTable)dts4.pedido_item).Rows[i]["cfo"].ToString().Substring(1));
+                            if (dts4.pedido_item.Rows[i]["cfo"].ToString().Substring(0, 1) == "5")
+                                dts4.pedido_item.Rows[i]["cfo"] = ("1" + dts4.pedido_item.Rows[i]["cfo"].ToString().Substring(1));
+                            else if (dts4.pedido_item.Rows[i]["cfo"].ToString().Substring(0, 1) == "6")
+                                dts4.pedido_item.Rows[i]["cfo"] = ("2" + dts4.pedido_item.Rows[i]["cfo"].ToString().Substring(1));
                         }
                     }
 

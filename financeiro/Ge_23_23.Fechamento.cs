@@ -107,7 +107,7 @@ namespace financeiro
                                dts4.pedido_item.Rows[i]["item"]?.ToString());
                         if (selectCmp.Count() > 0)
                         {
-                            var ctrNat2 = ((DataRow[])dts3.empresa_parametro.Select("item = 25"));
+                            var ctrNat2 = dts3.empresa_parametro.Select("item = 25");
                             for (int it = 0; it < selectCmp.Count(); it++)
                             {
                                 double vlr = Convert.ToDouble(selectCmp[it]["quantidade"]) * Convert.ToDouble(dts4.pedido_item.Rows[i]["unitario"]);
@@ -142,7 +142,7 @@ namespace financeiro
             }
             else
             {
-                var aa_ = ((DataRow[])dts3.empresa_parametro.Select("item = 22"));
+                var aa_ = dts3.empresa_parametro.Select("item = 22");
                 if (aa_.Length > 0)
                 {
                     if (!String.IsNullOrEmpty(aa_[0]["campo_string"].ToString()))

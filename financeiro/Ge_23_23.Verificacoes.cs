@@ -76,7 +76,7 @@ namespace financeiro
             List<string> listColunas = new List<string>();
             List<string> listColunaAuxiliar = new List<string>();
 
-            if (((CheckBox)ckAtualizaEstoque).Checked)
+            if (ckAtualizaEstoque.Checked)
             {
                 DataRow[] row = dts3.empresa_parametro.Select("item = 32");
                 if ((bool)row[0]["status"] == false)

@@ -469,7 +469,7 @@ namespace financeiro
             Ge_23_23.ge_23_00.DTcentro_custo_m = dtCentro_produtos;
             for (int i = 0; i < dts4.pedido_item.Count; i++)
             {
-                DataRow[] dr1 = ((DataTable)Ge_23_23.ge_23_00.dts4.pedido_item).Select("codigo = '" +
+                DataRow[] dr1 = Ge_23_23.ge_23_00.dts4.pedido_item.Select("codigo = '" +
                     dts4.pedido_item[i]["codigo"].ToString() + "' AND item = " +
                      dts4.pedido_item[i]["item"].ToString());
                 if (dr1.Length != 0)
