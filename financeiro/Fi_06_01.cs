@@ -165,15 +165,15 @@ namespace financeiro
 			}
 			// On CellClick the current row is the clicked row, so these values belong to the entry
 			// being printed.
-			dataRow["usuario"] = ((DataGridView)gridPesquisaLancamento).CurrentRow.Cells["usuario"].Value.ToString();
-			dataRow["data"] = Convert.ToDateTime(((DataGridView)gridPesquisaLancamento).CurrentRow.Cells["data"].Value).ToString("dd/MM/yyyy");
-			dataRow["hora"] = Convert.ToDateTime(((DataGridView)gridPesquisaLancamento).CurrentRow.Cells["hora"].Value).ToString("HH:mm");
-			dataRow["valor"] = Convert.ToDouble(((DataGridView)gridPesquisaLancamento).CurrentRow.Cells["valor"].Value);
-			dataRow["descricao"] = ((DataGridView)gridPesquisaLancamento).CurrentRow.Cells["descricao"].Value.ToString();
-			dataRow["complemento"] = ((DataGridView)gridPesquisaLancamento).CurrentRow.Cells["complemento"].Value.ToString();
-			dataRow["historico"] = ((DataGridView)gridPesquisaLancamento).CurrentRow.Cells["historico"].Value.ToString();
-			dataRow["cnpj_cpf"] = ((DataGridView)gridPesquisaLancamento).CurrentRow.Cells["cnpj_cpf"].Value.ToString();
-			dataRow["situacao"] = ((DataGridView)gridPesquisaLancamento).CurrentRow.Cells["situacao"].Value.ToString();
+			dataRow["usuario"] = gridPesquisaLancamento.CurrentRow.Cells["usuario"].Value.ToString();
+			dataRow["data"] = Convert.ToDateTime(gridPesquisaLancamento.CurrentRow.Cells["data"].Value).ToString("dd/MM/yyyy");
+			dataRow["hora"] = Convert.ToDateTime(gridPesquisaLancamento.CurrentRow.Cells["hora"].Value).ToString("HH:mm");
+			dataRow["valor"] = Convert.ToDouble(gridPesquisaLancamento.CurrentRow.Cells["valor"].Value);
+			dataRow["descricao"] = gridPesquisaLancamento.CurrentRow.Cells["descricao"].Value.ToString();
+			dataRow["complemento"] = gridPesquisaLancamento.CurrentRow.Cells["complemento"].Value.ToString();
+			dataRow["historico"] = gridPesquisaLancamento.CurrentRow.Cells["historico"].Value.ToString();
+			dataRow["cnpj_cpf"] = gridPesquisaLancamento.CurrentRow.Cells["cnpj_cpf"].Value.ToString();
+			dataRow["situacao"] = gridPesquisaLancamento.CurrentRow.Cells["situacao"].Value.ToString();
 			// Left empty because no logged-in user is passed to the receipt.
 			dataRow["usuario_logado"] = "";
 			dataTable.Rows.Add(dataRow);
@@ -187,10 +187,10 @@ namespace financeiro
 		{
 			// Repaints the Imprimir cells of all rows on every row paint so the button colours
 			// stay in place.
-			for (int i = 0; i < ((DataGridView)gridPesquisaLancamento).Rows.Count; i++)
+			for (int i = 0; i < gridPesquisaLancamento.Rows.Count; i++)
 			{
-				((DataGridView)gridPesquisaLancamento).Rows[i].Cells["colImprimir"].Style.BackColor = Color.DodgerBlue;
-				((DataGridView)gridPesquisaLancamento).Rows[i].Cells["colImprimir"].Style.ForeColor = Color.White;
+				gridPesquisaLancamento.Rows[i].Cells["colImprimir"].Style.BackColor = Color.DodgerBlue;
+				gridPesquisaLancamento.Rows[i].Cells["colImprimir"].Style.ForeColor = Color.White;
 			}
 		}
 

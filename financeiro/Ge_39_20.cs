@@ -252,7 +252,7 @@ namespace financeiro
         /// </summary>
         private void BuscaContas(int id, int g)
         {
-            DataView Data_local = new System.Data.DataView((DataTable)this.dts1.contas);
+            DataView Data_local = new System.Data.DataView(this.dts1.contas);
             string nbs = "";
             Data_local.RowFilter = "filho = " + id;
             for (int i = 0; i < Data_local.ToTable().Rows.Count; i++)

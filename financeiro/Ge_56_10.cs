@@ -93,7 +93,7 @@ namespace financeiro
             Empresa = Mestre.Properties.Settings.Default.SettingEmpresa;
 
             //FILTRA APENAS PRODUTOS SELECIONADOS
-            DataView view = new DataView((DataTable)Ge_56_00.ge_56_00.dts3.estoque_venda);
+            DataView view = new DataView(Ge_56_00.ge_56_00.dts3.estoque_venda);
             // Only the rows ticked on the calling screen reach this form. Unticked rows are never
             // shown, changed or saved.
             view.RowFilter = "selecionado = true";

@@ -66,7 +66,7 @@ namespace financeiro
             // dts1.centro_custo is filled only by monta_treeview, which the SelectedIndex
             // assignment above triggers through cbOrderCentro_SelectedIndexChanged. That
             // assignment must stay before this check.
-            if (((DataTable)dts1.centro_custo).Rows.Count == 0)
+            if (dts1.centro_custo.Rows.Count == 0)
             {
                 MessageBox.Show("Não existe centro de custo cadastrado !!!", "Aviso !", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 Close();
@@ -98,11 +98,11 @@ namespace financeiro
         /// </summary>
         public void monta_treeview()
         {
-            ((DataTable)dts1.centro_custo).Rows.Clear();
-            ((DataTable)dts1.centro_custo).Merge(ConsultaSQL.RetornaDataSet("SELECT * FROM centro_custo WHERE (empresa_id=" + Empresa.ToString() + ") ORDER BY " + ordem).Tables[0], true, MissingSchemaAction.Add);
+            dts1.centro_custo.Rows.Clear();
+            dts1.centro_custo.Merge(ConsultaSQL.RetornaDataSet("SELECT * FROM centro_custo WHERE (empresa_id=" + Empresa.ToString() + ") ORDER BY " + ordem).Tables[0], true, MissingSchemaAction.Add);
 
             // Verifica se tem PRESIDENCIA, caso não tenha insere um registro.
-            if (((DataTable)dts1.centro_custo).Rows.Count == 0)
+            if (dts1.centro_custo.Rows.Count == 0)
             {
                 centro_custoBindingSource.AddNew();
 
@@ -124,8 +124,8 @@ namespace financeiro
 
                 if (x > 0)
                 {
-                    ((DataTable)dts1.centro_custo).Rows.Clear();
-                    ((DataTable)dts1.centro_custo).Merge(ConsultaSQL.RetornaDataSet("SELECT * FROM centro_custo WHERE (empresa_id=" + Empresa.ToString() + ") ORDER BY " + ordem).Tables[0], true, MissingSchemaAction.Add);
+                    dts1.centro_custo.Rows.Clear();
+                    dts1.centro_custo.Merge(ConsultaSQL.RetornaDataSet("SELECT * FROM centro_custo WHERE (empresa_id=" + Empresa.ToString() + ") ORDER BY " + ordem).Tables[0], true, MissingSchemaAction.Add);
                 }
                 else
                 {
@@ -138,22 +138,22 @@ namespace financeiro
 
             nodeMestre = new TreeNode();
             nodeMestre.ForeColor = System.Drawing.Color.Red;
-            nodeMestre.Tag = ((DataTable)dts1.centro_custo).Rows[0]["record_id"].ToString();
-            nodeMestre.Name = ((DataTable)dts1.centro_custo).Rows[0]["descricao"].ToString();
+            nodeMestre.Tag = dts1.centro_custo.Rows[0]["record_id"].ToString();
+            nodeMestre.Name = dts1.centro_custo.Rows[0]["descricao"].ToString();
             nodeMestre.NodeFont = new System.Drawing.Font("Arial", 9, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, Convert.ToByte(0));
-            nodeMestre.Text = ((DataTable)dts1.centro_custo).Rows[0]["auxiliar"].ToString() + " - " + ((DataTable)dts1.centro_custo).Rows[0]["descricao"].ToString() + "    ";
+            nodeMestre.Text = dts1.centro_custo.Rows[0]["auxiliar"].ToString() + " - " + dts1.centro_custo.Rows[0]["descricao"].ToString() + "    ";
             treeView_estrutura.Nodes.Add(nodeMestre); 
-            string numero = ((DataTable)dts1.centro_custo).Rows[0]["record_id"].ToString();
+            string numero = dts1.centro_custo.Rows[0]["record_id"].ToString();
             // First level: rows whose filho equals the root's record_id.
-            for (int z = 0; z < ((DataTable)dts1.centro_custo).Rows.Count; z++)
+            for (int z = 0; z < dts1.centro_custo.Rows.Count; z++)
             {
-                if (numero == ((DataTable)dts1.centro_custo).Rows[z]["filho"].ToString())
+                if (numero == dts1.centro_custo.Rows[z]["filho"].ToString())
                 {
                     nodeItem = new TreeNode();
-                    nodeItem.Name = ((DataTable)dts1.centro_custo).Rows[z]["descricao"].ToString();
-                    nodeItem.Tag = ((DataTable)dts1.centro_custo).Rows[z]["record_id"].ToString();
+                    nodeItem.Name = dts1.centro_custo.Rows[z]["descricao"].ToString();
+                    nodeItem.Tag = dts1.centro_custo.Rows[z]["record_id"].ToString();
                     nodeItem.NodeFont = new System.Drawing.Font("Arial", 9, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, Convert.ToByte(0));
-                    nodeItem.Text = ((DataTable)dts1.centro_custo).Rows[z]["auxiliar"].ToString() + " - " + ((DataTable)dts1.centro_custo).Rows[z]["descricao"].ToString() + "    ";
+                    nodeItem.Text = dts1.centro_custo.Rows[z]["auxiliar"].ToString() + " - " + dts1.centro_custo.Rows[z]["descricao"].ToString() + "    ";
                     nodeItem.ForeColor = System.Drawing.Color.Navy;
                     treeView_estrutura.Nodes[nodeMestre.Index].Nodes.Add(nodeItem);
                 }
@@ -162,9 +162,9 @@ namespace financeiro
             // Nodes whose parent is neither the first row nor 0 are hung under their parent by a
             // recursive search. This works only if the parent node was already placed, so it
             // relies on the query's ORDER BY "filho" putting parents before children.
-            for ( i = 0; i < ((DataTable)dts1.centro_custo).Rows.Count; i++)
+            for ( i = 0; i < dts1.centro_custo.Rows.Count; i++)
             {
-                if (((DataRow)dts1.centro_custo[i])["filho"].ToString() != ((DataTable)dts1.centro_custo).Rows[0]["record_id"].ToString() && (int)((DataRow)dts1.centro_custo[i])["filho"] != 0)
+                if (dts1.centro_custo[i]["filho"].ToString() != dts1.centro_custo.Rows[0]["record_id"].ToString() && (int)dts1.centro_custo[i]["filho"] != 0)
                 {
                     Buscar(((DataRow)dts1.centro_custo[i])["filho"].ToString(), ((DataRow)dts1.centro_custo[i])["descricao"].ToString(), ((DataRow)dts1.centro_custo[i])["record_id"].ToString(), treeView_estrutura.Nodes);
                 }
@@ -225,7 +225,7 @@ namespace financeiro
             {
                 DataRow[] foundRows;
                 // A null Tag gives the filter "record_id=", and Select then throws.
-                foundRows = ((DataTable)dts1.centro_custo).Select("record_id=" + e.Node.Tag?.ToString());
+                foundRows = dts1.centro_custo.Select("record_id=" + e.Node.Tag?.ToString());
 
                 DataRow[] fh;
                 // Looks for the chosen center across every expense in the shared table, not just
@@ -306,7 +306,7 @@ namespace financeiro
                             {
                                 SomaAqui = SomaAqui + (double)Fi_03_02.fi_03_02.ds.Tables["dsCentroCusto"].Rows[i]["valor"];
 
-                                DataRow[] row = ((DataTable)dts1.centro_custo).Select("auxiliar=" + Fi_03_02.fi_03_02.ds.Tables["dsCentroCusto"].Rows[i]["numero"].ToString());
+                                DataRow[] row = dts1.centro_custo.Select("auxiliar=" + Fi_03_02.fi_03_02.ds.Tables["dsCentroCusto"].Rows[i]["numero"].ToString());
                                 // Throws if the center number has no matching row in
                                 // dts1.centro_custo.
                                 Centros = Centros + row[0]["descricao"].ToString().Trim() + "/";
@@ -321,7 +321,7 @@ namespace financeiro
         {
             if (m.Msg == 0x0010) // WM_CLOSE
             {
-                if (((DataTable)dts1.centro_custo).Rows.Count != 0)
+                if (dts1.centro_custo.Rows.Count != 0)
                 {
                     Validate();
                     centro_custoBindingSource.EndEdit();
