@@ -32,7 +32,7 @@ namespace financeiro
             int idx = 0;
             // The company id is read each time the form is shown and is used in every query, so
             // all lists and totals belong to this one company.
-            Empresa = (int)Mestre.Properties.Settings.Default.SettingEmpresa;
+            Empresa = Mestre.Properties.Settings.Default.SettingEmpresa;
 
             DataTable dt_marcas = sql_.RetornaDataSet("SELECT DISTINCT marca FROM estoque e1  WHERE e1.empresa_id =" + Empresa.ToString()).Tables[0];
             DataTable dt_clientes = sql_.RetornaDataSet(" SELECT d.nome, d.record_id FROM diversos d, empresa_clientes ec  WHERE ec.empresa_id =" + Empresa.ToString() + " AND ec.cliente_id = d.record_id  AND ec.tipo_cadastro not in (7)  ORDER BY d.nome ").Tables[0];

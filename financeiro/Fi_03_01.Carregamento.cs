@@ -664,7 +664,7 @@ namespace financeiro
                             // 10/04.
                             for (int i = 0; i < Convert.ToUInt32(comboNParcela.Text); i++)
                             {
-                                dt = dt.AddDays((double)dias);
+                                dt = dt.AddDays(dias);
 
                                 DataRow row = dtGridGeral.NewRow();
                                 row["vencimento"] = dt.ToString("dd/MM/yyyy");

@@ -145,8 +145,8 @@ namespace financeiro
 				}
 				else
 				{
-					this.prestacao = Math.Round(this.ValorPedido / (double)Convert.ToInt32(this.txtCondicao.Text), 2);
-					for (short num = 0; (int)num < Convert.ToInt32(this.txtCondicao.Text); num += 1)
+					this.prestacao = Math.Round(this.ValorPedido / Convert.ToInt32(this.txtCondicao.Text), 2);
+					for (short num = 0; num < Convert.ToInt32(this.txtCondicao.Text); num += 1)
 					{
 						if (this.ckInicio.Checked)
 						{
@@ -154,7 +154,7 @@ namespace financeiro
 							// later one is the interval after the previous. Without one, even the
 							// first is the interval after today. With 30 days from 10/01 that
 							// gives 09/02, 11/03 and so on.
-							if ((int)num > 0)
+							if (num > 0)
 							{
 								this.data1 = this.data1.AddDays(double.Parse(this.txtIntervalo.Text));
 							}
@@ -165,7 +165,7 @@ namespace financeiro
 						}
 						DataRow dataRow = this.dts1.caixa_movimento.NewRow();
 						dataRow["parcela"] = this.parcela;
-						if (this.ckInicio.Checked && (int)num == 0)
+						if (this.ckInicio.Checked && num == 0)
 						{
 							dataRow["vencimento"] = this.dateInicio.Value;
 						}
@@ -213,7 +213,7 @@ namespace financeiro
 						// to the month's last day.
 						this.data3 = new DateTime(DateTime.Today.Year, DateTime.Today.Month, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month));
 					}
-					this.prestacao = this.ValorPedido / (double)Convert.ToInt32(this.txtParcelas_dia.Text);
+					this.prestacao = this.ValorPedido / Convert.ToInt32(this.txtParcelas_dia.Text);
 					this.mes = this.data3.Month;
 					this.ano = this.data3.Year;
 					for (int i = 0; i < int.Parse(this.txtParcelas_dia.Text); i++)
@@ -273,14 +273,14 @@ namespace financeiro
 				}
 				if (this.ParcelaEmpresa >= this.Linhas)
 				{
-					this.prestacao = Math.Round(Convert.ToDouble(this.txtValor.Text) / (double)this.Linhas, 2);
+					this.prestacao = Math.Round(Convert.ToDouble(this.txtValor.Text) / this.Linhas, 2);
 					for (int i = 0; i < this.dts4.planos_condicoes.Rows.Count; i++)
 					{
 						if ((short)this.dts4.planos_condicoes.Rows[i]["plano"] == (short)this.comboPlano.SelectedValue)
 						{
 							// Each plan row's dias is an offset from the start date itself, not
 							// from the previous instalment.
-							this.data2 = this.data1.AddDays((double)((short)this.dts4.planos_condicoes.Rows[i]["dias"]));
+							this.data2 = this.data1.AddDays((short)this.dts4.planos_condicoes.Rows[i]["dias"]);
 							this.Tot -= this.prestacao;
 							DataRow dataRow = this.dts1.caixa_movimento.NewRow();
 							dataRow["parcela"] = this.parcela;

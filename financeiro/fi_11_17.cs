@@ -524,7 +524,7 @@ namespace financeiro
 
 
                     // tipo_opcao lets the report pick its layout.
-                    ParameterValues patipoOpcao = CrystalFuncoes.DefinirParametros((object)tp_rel);
+                    ParameterValues patipoOpcao = CrystalFuncoes.DefinirParametros(tp_rel);
 
 
                     rel.DataDefinition.ParameterFields["tipo_opcao"].ApplyCurrentValues(patipoOpcao);
@@ -802,7 +802,7 @@ namespace financeiro
 
                     #endregion
 
-                    ParameterValues patipoOpcao = CrystalFuncoes.DefinirParametros((object)tp_rel);
+                    ParameterValues patipoOpcao = CrystalFuncoes.DefinirParametros(tp_rel);
                     rel.DataDefinition.ParameterFields["tipo_opcao"].ApplyCurrentValues(patipoOpcao);
 
 
