@@ -19,10 +19,10 @@ namespace financeiro
             comandos_sql comandos_sql = new comandos_sql();
             // The amount is rounded per instalment, and the last instalment absorbs the rounding
             // remainder so the instalments add up exactly to valor. For 100.00 in 3 instalments,
-            // num is 33.33, and the last becomes 100.00 - 99.99 + 33.33 = 33.34. parcelas must be
+            // valor_parcela is 33.33, and the last becomes 100.00 - 99.99 + 33.33 = 33.34. parcelas must be
             // at least 1, because decimal division by zero throws DivideByZeroException.
-            decimal num = Math.Round(valor / parcelas, 2);
-            decimal num2 = 0M;
+            decimal valor_parcela = Math.Round(valor / parcelas, 2);
+            decimal acumulado = 0M;
             DataTable table = new DataTable();
             for (int i = 0; i < parcelas; i++)
             {
@@ -33,14 +33,14 @@ namespace financeiro
                 table = comandos_sql.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + this.Empresa_id.ToString() + "  AND  item=31").Tables[0];
                 table.Rows[0]["campo_valor"] = (((int)table.Rows[0]["campo_valor"]) + 1);
                 comandos_sql.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + ((int)table.Rows[0]["campo_valor"]).ToString() + " WHERE empresa_id = " + this.Empresa_id.ToString() + " AND item = 31");
-                num2 += num;
+                acumulado += valor_parcela;
                 if (i == (parcelas - 1))
                 {
-                    // num2 switches meaning here, from the running total to the leftover cent
+                    // acumulado switches meaning here, from the running total to the leftover cent
                     // difference. It may be negative when rounding went up, e.g. 100.00 / 6 gives
                     // 16.67 each and the last becomes 16.65.
-                    num2 = valor - num2;
-                    num += num2;
+                    acumulado = valor - acumulado;
+                    valor_parcela += acumulado;
                 }
                 // Each instalment creates both a caixa_movimento row and a titulos row. Both carry
                 // the same title number from the counter.
@@ -65,7 +65,7 @@ namespace financeiro
                 row["historico"] = historico_cartao_cheque;
                 row["convenio_id"] = 0;
                 row["cnpj_cic"] = cnpj_cliente_cartao;
-                row["valor"] = num;
+                row["valor"] = valor_parcela;
                 row["auxiliar"] = auxiliar_conta_cliente_cartao;
                 row["diversos_id"] = cliente_id_cartao;
                 row["nome_conta"] = nome_conta_cartao;
@@ -90,10 +90,10 @@ namespace financeiro
                 tituloRow.origem = numero_comum_;
                 tituloRow.vencimento = vencimento_parc;
                 // A new title starts fully open: saldo equals valor and baixas is 0.
-                tituloRow.saldo = Math.Round(Convert.ToDouble(num), 2);
+                tituloRow.saldo = Math.Round(Convert.ToDouble(valor_parcela), 2);
                 tituloRow.comissao = 0;
                 tituloRow.empresa_id = Empresa_id;
-                tituloRow.valor = Math.Round(Convert.ToDouble(num), 2);
+                tituloRow.valor = Math.Round(Convert.ToDouble(valor_parcela), 2);
                 tituloRow.situacao = true;
                 tituloRow.baixas = 0;
                 // The complement is prefixed with "BAIXA CARTAO" followed directly by the user's
@@ -188,8 +188,8 @@ namespace financeiro
             if (e.ColumnIndex == this.valorDataGridViewTextBoxColumn.Index)
             {
                 // Throws IndexOutOfRangeException if TipoPagamentos has no row for this item code.
-                System.Data.DataRow[] dataRowArray = this.TipoPagamentos.Select("item =" + this.gridPagamentos.CurrentRow.Cells[0].Value?.ToString() );
-                this.lbl_forma_pagto.Text = dataRowArray[0]["descricao"].ToString();
+                System.Data.DataRow[] tipo_pagamento = this.TipoPagamentos.Select("item =" + this.gridPagamentos.CurrentRow.Cells[0].Value?.ToString() );
+                this.lbl_forma_pagto.Text = tipo_pagamento[0]["descricao"].ToString();
                 // Codes other than 2, 3 and 4 take the plain path, with no card or cheque panel. 2
                 // and 3 take the card path and 4 takes the cheque path.
                 if (((int)this.gridPagamentos.CurrentRow.Cells[0].Value != 4) && ((((int)this.gridPagamentos.CurrentRow.Cells[0].Value != 2) && ((int)this.gridPagamentos.CurrentRow.Cells[0].Value != 3))))
@@ -198,8 +198,8 @@ namespace financeiro
                     // Full grid height is used when no extra panel sits below it. The card and
                     // cheque paths shrink it to make room.
                     this.grid_forma_pagto.Size = new Size(0x26b, 290);
-                    System.Data.DataRow[] dataRowArray2 = this.TipoPagamentos.Select("item=" + this.gridPagamentos.CurrentRow.Cells[0].Value.ToString());
-                    this.lbl_forma_pagto.Text = dataRowArray2[0]["descricao"].ToString();
+                    System.Data.DataRow[] tipo_pagamento_simples = this.TipoPagamentos.Select("item=" + this.gridPagamentos.CurrentRow.Cells[0].Value.ToString());
+                    this.lbl_forma_pagto.Text = tipo_pagamento_simples[0]["descricao"].ToString();
                     this.txt_valor.Text = this.lblValorDiferenca.Text;
                     this.dt_forma_pgto.Clear();
                     // The grid edits dt_forma_pgto, a copy refilled from dt_selecionados on every
@@ -211,7 +211,7 @@ namespace financeiro
                     // so one bill cannot be claimed twice.
                     this.forma_pagtoBindingSource.Filter = "forma_pgto in (0," + this.gridPagamentos.CurrentRow.Cells[0].Value?.ToString() + ")";
                     this.grid_forma_pagto.DataSource = this.forma_pagtoBindingSource;
-                    decimal num2 = 0M;
+                    decimal total_selecionado = 0M;
                     this.painelGradiente_Controles.Visible = false;
                     this.group_forma_pagto.Visible = true;
                     this.group_uma_conta.Visible = false;
@@ -236,9 +236,9 @@ namespace financeiro
                         this.grid_forma_pagto.Rows[i].Cells["forma_pagamento"].Value = this.gridPagamentos.CurrentRow.Cells[0].Value;
                         // The amount is read by position (column 3), so reordering the grid
                         // columns changes what gets summed.
-                        num2 += Convert.ToDecimal(this.grid_forma_pagto.Rows[i].Cells[3].Value);
+                        total_selecionado += Convert.ToDecimal(this.grid_forma_pagto.Rows[i].Cells[3].Value);
                     }
-                    this.txt_valor.Text = num2.ToString("n2");
+                    this.txt_valor.Text = total_selecionado.ToString("n2");
                 }
                 else if (((int)this.gridPagamentos.CurrentRow.Cells[0].Value == 2) || ((int)this.gridPagamentos.CurrentRow.Cells[0].Value == 3))
                 {
@@ -292,7 +292,7 @@ namespace financeiro
                     this.forma_pagtoBindingSource.DataSource = this.dt_forma_pgto;
                     this.forma_pagtoBindingSource.Filter = "forma_pgto in (0," + this.gridPagamentos.CurrentRow.Cells[0].Value?.ToString() + ")";
                     this.grid_forma_pagto.DataSource = this.forma_pagtoBindingSource;
-                    decimal num = 0M;
+                    decimal total_selecionado = 0M;
                     base.FormBorderStyle = FormBorderStyle.None;
                     this.painelGradiente_Controles.Visible = false;
                     this.group_forma_pagto.Visible = true;
@@ -309,9 +309,9 @@ namespace financeiro
                         }
                         this.grid_forma_pagto.Rows[j].Cells["selecionar_"].Value = true;
                         this.grid_forma_pagto.Rows[j].Cells["forma_pagamento"].Value = this.gridPagamentos.CurrentRow.Cells[0].Value;
-                        num += Convert.ToDecimal(this.grid_forma_pagto.Rows[j].Cells[3].Value);
+                        total_selecionado += Convert.ToDecimal(this.grid_forma_pagto.Rows[j].Cells[3].Value);
                     }
-                    this.txt_valor.Text = num.ToString("n2");
+                    this.txt_valor.Text = total_selecionado.ToString("n2");
                 }
                 else if ((((int)this.gridPagamentos.CurrentRow.Cells[0].Value == 4) && Fi_02_00.fi_02_00.recebimento))
                 {
@@ -328,7 +328,7 @@ namespace financeiro
                     this.forma_pagtoBindingSource.DataSource = this.dt_forma_pgto;
                     this.forma_pagtoBindingSource.Filter = "forma_pgto in (0," + this.gridPagamentos.CurrentRow.Cells[0].Value?.ToString() + ")";
                     this.grid_forma_pagto.DataSource = this.forma_pagtoBindingSource;
-                    decimal num3 = 0M;
+                    decimal total_selecionado = 0M;
                     this.painelGradiente_Controles.Visible = false;
                     this.group_forma_pagto.Visible = true;
                     this.group_uma_conta.Visible = false;
@@ -350,7 +350,7 @@ namespace financeiro
                             }
                             this.grid_forma_pagto.Rows[k].Cells["selecionar_"].Value = true;   
                             this.grid_forma_pagto.Rows[k].Cells["forma_pagamento"].Value = this.gridPagamentos.CurrentRow.Cells[0].Value;
-                            num3 += Convert.ToDecimal(this.grid_forma_pagto.Rows[k].Cells[3].Value);
+                            total_selecionado += Convert.ToDecimal(this.grid_forma_pagto.Rows[k].Cells[3].Value);
                         }
                         this.date_vencimento_cheque.Enabled = false;
                         this.rb_lancar_titulo.Enabled = true;
@@ -397,7 +397,7 @@ namespace financeiro
                             {
                                 this.grid_forma_pagto.Rows[l].DefaultCellStyle.BackColor = Color.White;
                             }
-                            num3 += Convert.ToDecimal(this.grid_forma_pagto.Rows[l].Cells[3].Value);
+                            total_selecionado += Convert.ToDecimal(this.grid_forma_pagto.Rows[l].Cells[3].Value);
                         }
                         this.btn_editar.Visible = true;
                         this.rb_lancar_titulo.Enabled = false;
@@ -415,7 +415,7 @@ namespace financeiro
                     // This runs after the radio states are set, so the handler sees the final
                     // choice.
                     this.rb_bx_direto_Click(sender, e);
-                    this.txt_valor.Text = num3.ToString("n2");
+                    this.txt_valor.Text = total_selecionado.ToString("n2");
                 }
                 else if ((((int)this.gridPagamentos.CurrentRow.Cells[0].Value == 4) && !Fi_02_00.fi_02_00.recebimento))
                 {
@@ -428,7 +428,7 @@ namespace financeiro
                     this.forma_pagtoBindingSource.DataSource = this.dt_forma_pgto;
                     this.forma_pagtoBindingSource.Filter = "forma_pgto in (0," + this.gridPagamentos.CurrentRow.Cells[0].Value?.ToString() + ")";
                     this.grid_forma_pagto.DataSource = this.forma_pagtoBindingSource;
-                    decimal num4 = 0M;
+                    decimal total_selecionado = 0M;
                     this.painelGradiente_Controles.Visible = false;
                     this.group_forma_pagto.Visible = true;
                     this.group_uma_conta.Visible = false;
@@ -447,7 +447,7 @@ namespace financeiro
                             }
                             this.grid_forma_pagto.Rows[m].Cells["selecionar_"].Value = true;
                             this.grid_forma_pagto.Rows[m].Cells["forma_pagamento"].Value = this.gridPagamentos.CurrentRow.Cells[0].Value;
-                            num4 += Convert.ToDecimal(this.grid_forma_pagto.Rows[m].Cells[3].Value);
+                            total_selecionado += Convert.ToDecimal(this.grid_forma_pagto.Rows[m].Cells[3].Value);
                         }
                         this.date_vencimento_cheque.Enabled = false;
                         this.rb_lancar_titulo.Enabled = true;
@@ -490,7 +490,7 @@ namespace financeiro
                             {
                                 this.grid_forma_pagto.Rows[n].DefaultCellStyle.BackColor = Color.White;
                             }
-                            num4 += Convert.ToDecimal(this.grid_forma_pagto.Rows[n].Cells[3].Value);
+                            total_selecionado += Convert.ToDecimal(this.grid_forma_pagto.Rows[n].Cells[3].Value);
                         }
                         this.btn_editar.Visible = true;
                         this.rb_lancar_titulo.Enabled = false;
@@ -503,7 +503,7 @@ namespace financeiro
                         this.txt_cheque_cheque.Enabled = false;
                     }
                     this.rb_bx_direto_Click(sender, e);
-                    this.txt_valor.Text = num4.ToString("n2");
+                    this.txt_valor.Text = total_selecionado.ToString("n2");
                 }
             }
             // Clearing a method returns its bills to unassigned and unselected so other methods
