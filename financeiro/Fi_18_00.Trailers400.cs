@@ -299,87 +299,87 @@ namespace financeiro
 				// 0.30 per day.
 				valorJuro = Convert.ToDouble(valorTitulo) * (taxaJuro / 100.0) / 30.0;
 				// JM1 JUROS DE MORA DE X% POR DIA CORRIDO
-				DataRow dataRow = this.dtMensagens.NewRow();
-				dataRow["mensagem"] = "JUROS DE MORA DE " + taxaJuro.ToString("n2") + "% POR DIA CORRIDO.";
-				list.Add(dataRow["mensagem"].ToString());
+				DataRow msgJuroTaxaDiaCorrido = this.dtMensagens.NewRow();
+				msgJuroTaxaDiaCorrido["mensagem"] = "JUROS DE MORA DE " + taxaJuro.ToString("n2") + "% POR DIA CORRIDO.";
+				list.Add(msgJuroTaxaDiaCorrido["mensagem"].ToString());
 				// JM2 JUROS DE MORA DE X% POR DIA ÚTIL
-				DataRow dataRow2 = this.dtMensagens.NewRow();
-				dataRow2["mensagem"] = "JUROS DE MORA DE " + taxaJuro.ToString("n2") + "% POR DIA ÚTIL.";
-				list.Add(dataRow2["mensagem"].ToString());
+				DataRow msgJuroTaxaDiaUtil = this.dtMensagens.NewRow();
+				msgJuroTaxaDiaUtil["mensagem"] = "JUROS DE MORA DE " + taxaJuro.ToString("n2") + "% POR DIA ÚTIL.";
+				list.Add(msgJuroTaxaDiaUtil["mensagem"].ToString());
 				// JM3 JUROS DE MORA DE X POR DIA CORRIDO
-				DataRow dataRow3 = this.dtMensagens.NewRow();
-				dataRow3["mensagem"] = "JUROS DE MORA DE " + valorJuro.ToString("n2") + " POR DIA CORRIDO.";
-				list.Add(dataRow3["mensagem"].ToString());
+				DataRow msgJuroValorDiaCorrido = this.dtMensagens.NewRow();
+				msgJuroValorDiaCorrido["mensagem"] = "JUROS DE MORA DE " + valorJuro.ToString("n2") + " POR DIA CORRIDO.";
+				list.Add(msgJuroValorDiaCorrido["mensagem"].ToString());
 				// JM4 JUROS DE MORA DE X POR DIA ÚTIL
-				DataRow dataRow4 = this.dtMensagens.NewRow();
-				dataRow4["mensagem"] = "JUROS DE MORA DE " + valorJuro.ToString("n2") + " POR DIA ÚTIL.";
-				list.Add(dataRow4["mensagem"].ToString());
+				DataRow msgJuroValorDiaUtil = this.dtMensagens.NewRow();
+				msgJuroValorDiaUtil["mensagem"] = "JUROS DE MORA DE " + valorJuro.ToString("n2") + " POR DIA ÚTIL.";
+				list.Add(msgJuroValorDiaUtil["mensagem"].ToString());
 			}
 			else if (codJuro == "2")
 			{
 				// Code 2 keeps the whole monthly amount: 300.00 at 3% gives 9.00 per month.
 				valorJuro = Convert.ToDouble(valorTitulo) * (taxaJuro / 100.0);
-				DataRow dataRow5 = this.dtMensagens.NewRow();
-				dataRow5["mensagem"] = "JUROS DE MORA DE " + taxaJuro.ToString("n2") + "% POR DIA CORRIDO.";
-				list.Add(dataRow5["mensagem"].ToString());
-				DataRow dataRow6 = this.dtMensagens.NewRow();
-				dataRow6["mensagem"] = "JUROS DE MORA DE " + Convert.ToDouble(valorJuro).ToString("n2") + " POR MÊS.";
-				list.Add(dataRow6["mensagem"].ToString());
+				DataRow msgJuroTaxaDiaCorrido = this.dtMensagens.NewRow();
+				msgJuroTaxaDiaCorrido["mensagem"] = "JUROS DE MORA DE " + taxaJuro.ToString("n2") + "% POR DIA CORRIDO.";
+				list.Add(msgJuroTaxaDiaCorrido["mensagem"].ToString());
+				DataRow msgJuroValorMes = this.dtMensagens.NewRow();
+				msgJuroValorMes["mensagem"] = "JUROS DE MORA DE " + Convert.ToDouble(valorJuro).ToString("n2") + " POR MÊS.";
+				list.Add(msgJuroValorMes["mensagem"].ToString());
 			}
 			if (codMulta == "1" || codMulta == "2")
 			{
 				// Same 30-day spread as interest: 300.00 at 2% gives 0.20 per day.
 				double valorMulta = Convert.ToDouble(valorTitulo) * (taxaMulta / 100.0) / 30.0;
-				DataRow dataRow7 = this.dtMensagens.NewRow();
-				dataRow7["mensagem"] = "MULTA DE " + Convert.ToDouble(taxaMulta).ToString("n2") + "% AO DIA APÓS A DATA DE VENCIMENTO.";
-				list.Add(dataRow7["mensagem"].ToString());
-				DataRow dataRow8 = this.dtMensagens.NewRow();
-				dataRow8["mensagem"] = "MULTA DE " + Convert.ToDouble(valorMulta).ToString("n2") + " AO DIA APÓS A DATA DE VENCIMENTO.";
-				list.Add(dataRow8["mensagem"].ToString());
+				DataRow msgMultaTaxa = this.dtMensagens.NewRow();
+				msgMultaTaxa["mensagem"] = "MULTA DE " + Convert.ToDouble(taxaMulta).ToString("n2") + "% AO DIA APÓS A DATA DE VENCIMENTO.";
+				list.Add(msgMultaTaxa["mensagem"].ToString());
+				DataRow msgMultaValor = this.dtMensagens.NewRow();
+				msgMultaValor["mensagem"] = "MULTA DE " + Convert.ToDouble(valorMulta).ToString("n2") + " AO DIA APÓS A DATA DE VENCIMENTO.";
+				list.Add(msgMultaValor["mensagem"].ToString());
 			}
 			if (codDesconto == "1")
 			{
-				DataRow dataRow9 = this.dtMensagens.NewRow();
-				dataRow9["mensagem"] = "CONCEDER DESCONTO DE R$" + taxaDesconto.ToString("n2") + " ATÉ A DATA DO VENCIMENTO.";
-				list.Add(dataRow9["mensagem"].ToString());
+				DataRow msgDescontoValor = this.dtMensagens.NewRow();
+				msgDescontoValor["mensagem"] = "CONCEDER DESCONTO DE R$" + taxaDesconto.ToString("n2") + " ATÉ A DATA DO VENCIMENTO.";
+				list.Add(msgDescontoValor["mensagem"].ToString());
 			}
 			else if (codDesconto == "2")
 			{
 				// CD2
-				DataRow dataRow10 = this.dtMensagens.NewRow();
-				dataRow10["mensagem"] =
+				DataRow msgDescontoTaxa = this.dtMensagens.NewRow();
+				msgDescontoTaxa["mensagem"] =
 					"CONCEDER DESCONTO DE " + taxaDesconto.ToString("n2") + "% ATÉ A DATA DO VENCIMENTO.";
-				list.Add(dataRow10["mensagem"].ToString());
+				list.Add(msgDescontoTaxa["mensagem"].ToString());
 			}
 			else if (codDesconto == "3")
 			{
 				// VALOR*(TMD/100)/30
 				valorDesconto = (Convert.ToDouble(valorTitulo) * (taxaDesconto / 100.0) / 30.0);
 				// CD3
-				DataRow dataRow11 = this.dtMensagens.NewRow();
-				dataRow11["mensagem"] =
+				DataRow msgDescontoDiaCorrido = this.dtMensagens.NewRow();
+				msgDescontoDiaCorrido["mensagem"] =
 					"CONCEDER DESCONTO DE " + valorDesconto.ToString("n2") + " POR ANTECIPAÇÃO DE DIA CORRIDO.";
-				list.Add(dataRow11["mensagem"].ToString());
+				list.Add(msgDescontoDiaCorrido["mensagem"].ToString());
 				// CD3(2)
-				DataRow dataRow12 = this.dtMensagens.NewRow();
-				dataRow12["mensagem"] =
+				DataRow msgDescontoDiaUtil = this.dtMensagens.NewRow();
+				msgDescontoDiaUtil["mensagem"] =
 					"CONCEDER DESCONTO DE " + valorDesconto.ToString("n2") + " POR ANTECIPAÇÃO DE DIA ÚTIL.";
-				list.Add(dataRow12["mensagem"].ToString());
+				list.Add(msgDescontoDiaUtil["mensagem"].ToString());
 			}
 			else if (codDesconto == "4")
 			{
 				// VALOR*(TMD/100)/30
 				valorDesconto = (Convert.ToDouble(valorTitulo) * (taxaDesconto / 100.0) / 30.0);
 				// CD4
-				DataRow dataRow13 = this.dtMensagens.NewRow();
-				dataRow13["mensagem"] =
+				DataRow msgDescontoDiaCorrido = this.dtMensagens.NewRow();
+				msgDescontoDiaCorrido["mensagem"] =
 					"CONCEDER DESCONTO DE " + valorDesconto.ToString("n2") + " POR ANTECIPAÇÃO DE DIA CORRIDO.";
-				list.Add(dataRow13["mensagem"].ToString());
+				list.Add(msgDescontoDiaCorrido["mensagem"].ToString());
 				// CD4(2)
-				DataRow dataRow14 = this.dtMensagens.NewRow();
-				dataRow14["mensagem"] =
+				DataRow msgDescontoDiaUtil = this.dtMensagens.NewRow();
+				msgDescontoDiaUtil["mensagem"] =
 					"CONCEDER DESCONTO DE " + valorDesconto.ToString("n2") + " POR ANTECIPAÇÃO DE DIA ÚTIL.";
-				list.Add(dataRow14["mensagem"].ToString());
+				list.Add(msgDescontoDiaUtil["mensagem"].ToString());
 			}
 			// Code 7 writes straight into the general instruction box instead of the pick list.
 			// The amount is the full percentage of the bill, not split by 30: 300.00 at 2% gives
@@ -395,21 +395,21 @@ namespace financeiro
 			// This test reads the field codigo_protesto, not the local codProtesto computed above.
 			if (this.codigo_protesto != "3")
 			{
-				DataRow dataRow15 = this.dtMensagens.NewRow();
-				dataRow15["mensagem"] = "PROTESTAR " + diasProtesto.ToString() + " DIAS ÚTEIS APÓS O VENCIMENTO";
-				list.Add(dataRow15["mensagem"].ToString());
-				DataRow dataRow16 = this.dtMensagens.NewRow();
-				dataRow16["mensagem"] = "PROTESTAR " + diasProtesto.ToString() + " DIAS CORRIDOS APÓS O VENCIMENTO";
-				list.Add(dataRow16["mensagem"].ToString());
+				DataRow msgProtestoDiasUteis = this.dtMensagens.NewRow();
+				msgProtestoDiasUteis["mensagem"] = "PROTESTAR " + diasProtesto.ToString() + " DIAS ÚTEIS APÓS O VENCIMENTO";
+				list.Add(msgProtestoDiasUteis["mensagem"].ToString());
+				DataRow msgProtestoDiasCorridos = this.dtMensagens.NewRow();
+				msgProtestoDiasCorridos["mensagem"] = "PROTESTAR " + diasProtesto.ToString() + " DIAS CORRIDOS APÓS O VENCIMENTO";
+				list.Add(msgProtestoDiasCorridos["mensagem"].ToString());
 			}
-			DataRow dataRow17 = this.dtMensagens.NewRow();
-			dataRow17["mensagem"] = "BANCO AUTORIZADO A RECEBER ATÉ " + shortDateString;
-			list.Add(dataRow17["mensagem"].ToString());
-			DataRow dataRow18 = this.dtMensagens.NewRow();
-			dataRow18["mensagem"] =
+			DataRow msgPrazoRecebimento = this.dtMensagens.NewRow();
+			msgPrazoRecebimento["mensagem"] = "BANCO AUTORIZADO A RECEBER ATÉ " + shortDateString;
+			list.Add(msgPrazoRecebimento["mensagem"].ToString());
+			DataRow msgReferencia = this.dtMensagens.NewRow();
+			msgReferencia["mensagem"] =
 				"REFERENTE A " +
 				((DataRowView)this.titulosBindingSource.Current)["complemento"].ToString();
-			list.Add(dataRow18["mensagem"].ToString());
+			list.Add(msgReferencia["mensagem"].ToString());
 			// Sorting is alphabetical, so messages appear by text, not grouped by interest, fine,
 			// discount and protest.
 			list.Sort();
@@ -625,12 +625,12 @@ namespace financeiro
 		/// Returns null after showing a message when the bytes are not a readable image, so callers
 		/// must handle null.
 		/// </summary>
-		private Image ArrayByteParaImagem(byte[] array)
+		private Image ArrayByteParaImagem(byte[] bytes)
 		{
 			Image result;
 			try
 			{
-				MemoryStream memoryStream = new MemoryStream(array);
+				MemoryStream memoryStream = new MemoryStream(bytes);
 				Image image;
 				using (Image origem = Image.FromStream(memoryStream))
 				{
