@@ -259,7 +259,7 @@ namespace financeiro
                     {
                         Vendedor_ += dts4.tabelasitens.Rows[0]["descricao"].ToString()+":";
                     }
-                    int num = 0;
+                    int qtde_vendedores = 0;
                     for (int j = 0; j < dts1.comissao.Rows.Count; j++)
                     {
                         // The order's own salesperson is skipped here because it is printed
@@ -269,7 +269,7 @@ namespace financeiro
                         {
 
                             Vendedor_ += dts1.comissao[j]["nome"].ToString().Trim() + "; ";
-                            num++;
+                            qtde_vendedores++;
 
 
                         }
@@ -285,7 +285,7 @@ namespace financeiro
                     Vendedor_ += "\n";
                     // When a type adds no names, Vendedor_ is set to empty. This also drops text
                     // already built for the earlier type in the loop.
-                    if (num == 0)
+                    if (qtde_vendedores == 0)
                     {
                         Vendedor_ = "";
                     }

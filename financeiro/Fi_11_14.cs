@@ -1063,22 +1063,22 @@ namespace financeiro
         /// </summary>
         public string PreencheSharp(string texto, int tamanho)
         {
-            int num = texto.Length;
+            int comprimento = texto.Length;
 
-            StringBuilder str1 = new StringBuilder();
+            StringBuilder resultado = new StringBuilder();
 
-            str1.Append(texto);
+            resultado.Append(texto);
 
-            if (num < tamanho)
+            if (comprimento < tamanho)
             {
-                tamanho -= num;
+                tamanho -= comprimento;
                 for (int j = 0; j <= tamanho; j++)
                 {
-                    str1.Append("#");
+                    resultado.Append("#");
                 }
             }
 
-            return str1.ToString();
+            return resultado.ToString();
         }
 
         /// <summary>

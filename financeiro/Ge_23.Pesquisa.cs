@@ -508,10 +508,10 @@ namespace financeiro
                         {
                             if (!string.IsNullOrEmpty(p))
                             {
-                                string[] array = p.Split(';');
-                                if (array.Length > 1)
+                                string[] campos = p.Split(';');
+                                if (campos.Length > 1)
                                 {
-                                    if (array[1] == grid1.Rows[i].Cells["codigo"].Value.ToString())
+                                    if (campos[1] == grid1.Rows[i].Cells["codigo"].Value.ToString())
                                     {
                                         grid1.Rows[i].Cells["notas_ref"].Value = "Sim";
                                         break;

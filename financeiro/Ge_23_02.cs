@@ -146,7 +146,7 @@ namespace financeiro
 				else
 				{
 					this.prestacao = Math.Round(this.ValorPedido / Convert.ToInt32(this.txtCondicao.Text), 2);
-					for (short num = 0; num < Convert.ToInt32(this.txtCondicao.Text); num += 1)
+					for (short indiceParcela = 0; indiceParcela < Convert.ToInt32(this.txtCondicao.Text); indiceParcela += 1)
 					{
 						if (this.ckInicio.Checked)
 						{
@@ -154,7 +154,7 @@ namespace financeiro
 							// later one is the interval after the previous. Without one, even the
 							// first is the interval after today. With 30 days from 10/01 that
 							// gives 09/02, 11/03 and so on.
-							if (num > 0)
+							if (indiceParcela > 0)
 							{
 								this.data1 = this.data1.AddDays(double.Parse(this.txtIntervalo.Text));
 							}
@@ -165,7 +165,7 @@ namespace financeiro
 						}
 						DataRow dataRow = this.dts1.caixa_movimento.NewRow();
 						dataRow["parcela"] = this.parcela;
-						if (this.ckInicio.Checked && num == 0)
+						if (this.ckInicio.Checked && indiceParcela == 0)
 						{
 							dataRow["vencimento"] = this.dateInicio.Value;
 						}

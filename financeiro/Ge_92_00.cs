@@ -320,10 +320,10 @@ namespace financeiro
             str.Append("http://www.prosolinformatica.com.br");
             str.Append(Environment.NewLine);
             str.Append(Environment.NewLine);
-            string str1 = str.ToString();
+            string corpo = str.ToString();
             // The body is sent as HTML, so line breaks become <br/> tags.
-            if (str1.Contains(Environment.NewLine))
-                str1 = str1.Replace(Environment.NewLine, "<br/>");
+            if (corpo.Contains(Environment.NewLine))
+                corpo = corpo.Replace(Environment.NewLine, "<br/>");
             if (!sep[0].Contains("terra"))
             {
                 try
@@ -334,11 +334,11 @@ namespace financeiro
                 }
                 catch { }
 
-                str_body = "<html><body>" + str1 + "</body></html>";
+                str_body = "<html><body>" + corpo + "</body></html>";
             }
             else
             {
-                str_body = "<html><body>" + str1 + "</body></html>";
+                str_body = "<html><body>" + corpo + "</body></html>";
             }
         }       
 
