@@ -13,7 +13,7 @@ namespace financeiro
         double SomaCentro;
         double SomaAqui;
 
-        bool flag = false;
+        bool bloqueiaFechamento = false;
 
         int Empresa;
 
@@ -335,10 +335,10 @@ namespace financeiro
                         if (centro_custoBindingSource.Count != 0)
                         {
                             MessageBox.Show("Totais não conferem  !!!", "Aviso !", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                            flag = true;
+                            bloqueiaFechamento = true;
                         }
                         else
-                            flag = false;
+                            bloqueiaFechamento = false;
                     }
                     else
                     {
@@ -360,7 +360,7 @@ namespace financeiro
                             Fi_03_02.fi_03_02.ds.Tables["dsCentroCusto"].Clear();
                             Fi_03_02.fi_03_02.ds.Tables["dsCentroCusto"].Merge(dsProvisorio);
                         }
-                        flag = false;
+                        bloqueiaFechamento = false;
                     }
                 }
             }
@@ -370,7 +370,7 @@ namespace financeiro
 
         private void Fi_03_30_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (flag) e.Cancel = true;
+            if (bloqueiaFechamento) e.Cancel = true;
         }
 
         private void toolStripButton1_Click(object sender, EventArgs e)
