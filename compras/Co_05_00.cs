@@ -368,9 +368,9 @@ namespace compras
                             {
                                 // The next purchase number is the highest existing purchase order
                                 // (uso = 2) plus one, and it is stored into parameter 16. If that
-                                // query or its cast throws, the fallback takes parameter 16 plus
+                                // query or its conversion throws, the fallback takes parameter 16 plus
                                 // one instead.
-                                PedidoAnterior = (long)sql_.RetornaScalar("SELECT pedido FROM pedido WHERE uso = 2 AND pedido=(SELECT max(pedido) FROM pedido WHERE uso = 2 AND empresa_id = " + Empresa + ") ");
+                                PedidoAnterior = sql_.RetornaScalar("SELECT pedido FROM pedido WHERE uso = 2 AND pedido=(SELECT max(pedido) FROM pedido WHERE uso = 2 AND empresa_id = " + Empresa + ") ");
                                 SequenciaPedidoCompras = sql_.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa + "  AND  item=16").Tables[0];
                                 SequenciaPedidoCompras.Rows[0]["campo_valor"] = (int)(PedidoAnterior + 1);
                                 sql_.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + (int)SequenciaPedidoCompras.Rows[0]["campo_valor"] + " WHERE  empresa_id  =" + Empresa + " AND item = 16");

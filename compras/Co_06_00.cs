@@ -665,7 +665,7 @@ namespace compras
                 estoque.medida_saida = (int)dts4.pedido_item.Rows[i]["unidade_nro"];
                 estoque.medida_entrada = (int)dts4.pedido_item.Rows[i]["unidade_nro"];
                 estoque.marckup = 0;
-                estoque.quantidade = (double)Convert.ToInt32(dts4.pedido_item.Rows[i]["quantidade"]);
+                estoque.quantidade = Convert.ToInt32(dts4.pedido_item.Rows[i]["quantidade"]);
                 estoque.giro = 0;
                 estoque.minimo = 0;
                 estoque.maximo = 0;

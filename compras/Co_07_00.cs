@@ -404,7 +404,7 @@ namespace compras
                     nova["unitario"] = pi["unitario"];
                     nova["total"] = Numero(pi["quantidade"]) * Numero(pi["unitario"]);
                     nova["conta_despesa"] = pi["conta_despesa"] == DBNull.Value ? 0 : pi["conta_despesa"];
-                    nova["centro_custo"] = pi["centro_custo"] == DBNull.Value ? (object)(short)0 : pi["centro_custo"];
+                    nova["centro_custo"] = pi["centro_custo"] == DBNull.Value ? (short)0 : pi["centro_custo"];
                     nova["desconto"] = Numero(pi["desconto"]);
                     ProdutoDoItem(nova);
                     nova["cfo"] = cfop_padrao;

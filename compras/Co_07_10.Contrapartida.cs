@@ -58,7 +58,7 @@ namespace compras
             TRlinha.baixa = 0;
             TRlinha.nrocomum = nrocomum;
             TRlinha.nota = Convert.ToInt32(Co_07_00.ComprasCompleto.txtNumeroNota.Text.Trim());
-            TRlinha.modelo_nota = (int)Co_07_00.ComprasCompleto.modelo_nota;
+            TRlinha.modelo_nota = Co_07_00.ComprasCompleto.modelo_nota;
             TRlinha.uso = 7;
 
 

@@ -125,7 +125,7 @@ namespace compras
                         ICMS.nrocomum = NumeroComum;
 
                         ICMS.nota = Convert.ToInt32(Co_07_00.ComprasCompleto.txtNumeroNota.Text.Trim());
-                        ICMS.modelo_nota = (int)Co_07_00.ComprasCompleto.modelo_nota;
+                        ICMS.modelo_nota = Co_07_00.ComprasCompleto.modelo_nota;
                         ICMS.uso = 7; // fechamento
                         // This tag is what VerificaImposto later filters on, so it has to match
                         // the tipo_imposto passed there.
@@ -173,7 +173,7 @@ namespace compras
                         ICMS.nrocomum = NumeroComum;
 
                         ICMS.nota = Convert.ToInt32(Co_07_00.ComprasCompleto.txtNumeroNota.Text.Trim());
-                        ICMS.modelo_nota = (int)Co_07_00.ComprasCompleto.modelo_nota;
+                        ICMS.modelo_nota = Co_07_00.ComprasCompleto.modelo_nota;
                         ICMS.uso = 7; // fechamento
                         // Tagged without the hyphen; reconciliation for this tax must use
                         // "ICMSST".
@@ -215,7 +215,7 @@ namespace compras
                         IPI.nrocomum = NumeroComum;
 
                         IPI.nota = Convert.ToInt32(Co_07_00.ComprasCompleto.txtNumeroNota.Text.Trim());
-                        IPI.modelo_nota = (int)Co_07_00.ComprasCompleto.modelo_nota;
+                        IPI.modelo_nota = Co_07_00.ComprasCompleto.modelo_nota;
                         IPI.uso = 7; // fechamento
                         IPI["tipo_imposto"] = "IPI";
                         Co_07_00.ComprasCompleto.dts1.corrente.Rows.Add(IPI);
@@ -257,7 +257,7 @@ namespace compras
                         PIS.nrocomum = NumeroComum;
 
                         PIS.nota = Convert.ToInt32(Co_07_00.ComprasCompleto.txtNumeroNota.Text.Trim());
-                        PIS.modelo_nota = (int)Co_07_00.ComprasCompleto.modelo_nota;
+                        PIS.modelo_nota = Co_07_00.ComprasCompleto.modelo_nota;
                         PIS.uso = 7; // fechamento
                         PIS["tipo_imposto"] = "PIS";
                         Co_07_00.ComprasCompleto.dts1.corrente.Rows.Add(PIS);
@@ -296,7 +296,7 @@ namespace compras
                         COFINS.nrocomum = NumeroComum;
 
                         COFINS.nota = Convert.ToInt32(Co_07_00.ComprasCompleto.txtNumeroNota.Text.Trim());
-                        COFINS.modelo_nota = (int)Co_07_00.ComprasCompleto.modelo_nota;
+                        COFINS.modelo_nota = Co_07_00.ComprasCompleto.modelo_nota;
                         COFINS.uso = 7; // fechamento
                         COFINS["tipo_imposto"] = "COFINS";
                         Co_07_00.ComprasCompleto.dts1.corrente.Rows.Add(COFINS);
@@ -338,7 +338,7 @@ namespace compras
                         FRETE.nrocomum = NumeroComum;
 
                         FRETE.nota = Convert.ToInt32(Co_07_00.ComprasCompleto.txtNumeroNota.Text.Trim());
-                        FRETE.modelo_nota = (int)Co_07_00.ComprasCompleto.modelo_nota;
+                        FRETE.modelo_nota = Co_07_00.ComprasCompleto.modelo_nota;
                         FRETE.uso = 7; // fechamento
                         FRETE["tipo_imposto"] = "FRETE";
                         Co_07_00.ComprasCompleto.dts1.corrente.Rows.Add(FRETE);
@@ -377,7 +377,7 @@ namespace compras
                         SEGURO.nrocomum = NumeroComum;
 
                         SEGURO.nota = Convert.ToInt32(Co_07_00.ComprasCompleto.txtNumeroNota.Text.Trim());
-                        SEGURO.modelo_nota = (int)Co_07_00.ComprasCompleto.modelo_nota;
+                        SEGURO.modelo_nota = Co_07_00.ComprasCompleto.modelo_nota;
                         SEGURO.uso = 7; // fechamento
                         SEGURO["tipo_imposto"] = "SEGURO";
                         Co_07_00.ComprasCompleto.dts1.corrente.Rows.Add(SEGURO);
@@ -418,7 +418,7 @@ namespace compras
                         OUTRAS_DESPESAS.nrocomum = NumeroComum;
 
                         OUTRAS_DESPESAS.nota = Convert.ToInt32(Co_07_00.ComprasCompleto.txtNumeroNota.Text.Trim());
-                        OUTRAS_DESPESAS.modelo_nota = (int)Co_07_00.ComprasCompleto.modelo_nota;
+                        OUTRAS_DESPESAS.modelo_nota = Co_07_00.ComprasCompleto.modelo_nota;
                         OUTRAS_DESPESAS.uso = 7; // fechamento
                         OUTRAS_DESPESAS["tipo_imposto"] = "OUTRAS";
                         Co_07_00.ComprasCompleto.dts1.corrente.Rows.Add(OUTRAS_DESPESAS);

@@ -229,7 +229,7 @@ namespace compras
             ((DataRowView)Co_07_00.ComprasCompleto.notaBindingSource.Current)["outras"] = double.Parse(Co_07_00.ComprasCompleto.txtDespesas.Text);
 
             ((DataRowView)Co_07_00.ComprasCompleto.notaBindingSource.Current)["total"] = double.Parse(Co_07_00.ComprasCompleto.txtTotal.Text);
-            ((DataRowView)Co_07_00.ComprasCompleto.notaBindingSource.Current)["quantidade"] = (Double)Quantidade;
+            ((DataRowView)Co_07_00.ComprasCompleto.notaBindingSource.Current)["quantidade"] = Quantidade;
             ((DataRowView)Co_07_00.ComprasCompleto.notaBindingSource.Current)["peso_bruto"] = double.Parse(Co_07_00.ComprasCompleto.txtPesoBruto.Text);
             ((DataRowView)Co_07_00.ComprasCompleto.notaBindingSource.Current)["peso_liquido"] = double.Parse(Co_07_00.ComprasCompleto.txtPesoLiquido.Text);
             ((DataRowView)Co_07_00.ComprasCompleto.notaBindingSource.Current)["servico"] = 0;

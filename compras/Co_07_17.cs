@@ -850,7 +850,7 @@ namespace compras
 
             // Builds the list of distinct expense names, then totals valor and quantidade per
             // name. Quotes are doubled for the Select filter.
-            IQueryable<string> desp = (IQueryable<string>)dtCentrosFinal.AsEnumerable().AsQueryable().Distinct().Select(despesa => despesa["despesa"].ToString());
+            IQueryable<string> desp = dtCentrosFinal.AsEnumerable().AsQueryable().Distinct().Select(despesa => despesa["despesa"].ToString());
             foreach (string desp2 in desp.Distinct())
             {
                 DataRow[] despes = dtCentrosFinal.Select("despesa = '" + desp2.Replace("'", "''") + "'");
@@ -878,7 +878,7 @@ namespace compras
             dtCentroFechado.Rows.Clear();
             Double valor = 0, qtde = 0;
             // Same grouping as TotalFinalDespesas, keyed by center name.
-            IQueryable<string> centro = (IQueryable<string>)dtCentrosFinal.AsEnumerable().AsQueryable().Distinct().Select(linha => linha["centro"].ToString());
+            IQueryable<string> centro = dtCentrosFinal.AsEnumerable().AsQueryable().Distinct().Select(linha => linha["centro"].ToString());
             foreach (string desp2 in centro.Distinct())
             {
                 valor = 0; qtde = 0;
