@@ -42,8 +42,8 @@ namespace compras
                         txtNumero.Text = Math.Round( Convert.ToDouble(txtNumero.Text),0).ToString();
                         txtRodapePorPedido.Clear();
                         
-                        ((DataTable)Oc_01_00.oc_01_00.dts4.pedido_item).Rows.Clear();
-                        ((DataTable)Oc_01_00.oc_01_00.dts4.pedido_item).Merge(Consulta_SQL.RetornaDataSet("SELECT pi.*, ((pi.quantidade*pi.unitario))  AS total, e.cf_codigo as ncm, e.quantidade as colEstoque, e.custo_medio, cast(0 AS double precision) AS custo_medio, cast(0 AS double precision) AS colEstoque, e.dados_tecnicos, e.cf as referencia   FROM pedido_item pi, estoque e  WHERE pi.codigo = e.codigo AND pi.empresa_id = e.empresa_id AND pi.empresa_id = " + Empresa.ToString() + " AND pi.pedido = " + txtNumero.Text + " AND pi.uso = 7 AND pi.n_os = 0 ORDER BY item").Tables[0], true, MissingSchemaAction.Add);
+                        Oc_01_00.oc_01_00.dts4.pedido_item.Rows.Clear();
+                        Oc_01_00.oc_01_00.dts4.pedido_item.Merge(Consulta_SQL.RetornaDataSet("SELECT pi.*, ((pi.quantidade*pi.unitario))  AS total, e.cf_codigo as ncm, e.quantidade as colEstoque, e.custo_medio, cast(0 AS double precision) AS custo_medio, cast(0 AS double precision) AS colEstoque, e.dados_tecnicos, e.cf as referencia   FROM pedido_item pi, estoque e  WHERE pi.codigo = e.codigo AND pi.empresa_id = e.empresa_id AND pi.empresa_id = " + Empresa.ToString() + " AND pi.pedido = " + txtNumero.Text + " AND pi.uso = 7 AND pi.n_os = 0 ORDER BY item").Tables[0], true, MissingSchemaAction.Add);
                         
                         for (int t = 0; t < Oc_01_00.oc_01_00.dts4.pedido_item.Rows.Count; t++)
                         {
@@ -59,8 +59,8 @@ namespace compras
                                 }
                             }
                         }
-                        ((DataTable)Oc_01_00.oc_01_00.dts4.pedido).Rows.Clear();
-                        ((DataTable)Oc_01_00.oc_01_00.dts4.pedido).Merge(Consulta_SQL.RetornaDataSet("SELECT p.*, d.nome, d.cgc_cic FROM pedido p, diversos d WHERE  p.cliente_id = d.record_id AND p.empresa_id = " + Empresa.ToString() + " AND p.uso = 7  AND p.pedido = " + Convert.ToInt32(txtNumero.Text).ToString()).Tables[0], true, MissingSchemaAction.Add);
+                        Oc_01_00.oc_01_00.dts4.pedido.Rows.Clear();
+                        Oc_01_00.oc_01_00.dts4.pedido.Merge(Consulta_SQL.RetornaDataSet("SELECT p.*, d.nome, d.cgc_cic FROM pedido p, diversos d WHERE  p.cliente_id = d.record_id AND p.empresa_id = " + Empresa.ToString() + " AND p.uso = 7  AND p.pedido = " + Convert.ToInt32(txtNumero.Text).ToString()).Tables[0], true, MissingSchemaAction.Add);
                         if (Oc_01_00.oc_01_00.dts4.pedido.Rows.Count > 0)
                         {
                             if (String.IsNullOrEmpty(Oc_01_00.oc_01_00.dts4.pedido.Rows[0]["transporte_id"].ToString())) Oc_01_00.oc_01_00.dts4.pedido.Rows[0]["transporte_id"] = 0;
@@ -74,8 +74,8 @@ namespace compras
                             txtRequisicao.Text = transf.ToString();
 
 
-                            ((DataTable)Oc_01_00.oc_01_00.dts3.nota_pedido).Rows.Clear();
-                            ((DataTable)Oc_01_00.oc_01_00.dts3.nota_pedido).Merge(Consulta_SQL.RetornaDataSet("SELECT np.*, ni.quantidade, ni.record_id as nota_item_id, ni.codigo FROM nota_pedido np, nota_item ni WHERE ni.serie = np.serie AND ni.record_id = np.nota_item_id AND np.pedido = " + Oc_01_00.oc_01_00.dts4.pedido.Rows[0]["pedido"].ToString() + " and np.uso = 7 and np.empresa_id = " + Empresa.ToString()).Tables[0], true, MissingSchemaAction.Add);
+                            Oc_01_00.oc_01_00.dts3.nota_pedido.Rows.Clear();
+                            Oc_01_00.oc_01_00.dts3.nota_pedido.Merge(Consulta_SQL.RetornaDataSet("SELECT np.*, ni.quantidade, ni.record_id as nota_item_id, ni.codigo FROM nota_pedido np, nota_item ni WHERE ni.serie = np.serie AND ni.record_id = np.nota_item_id AND np.pedido = " + Oc_01_00.oc_01_00.dts4.pedido.Rows[0]["pedido"].ToString() + " and np.uso = 7 and np.empresa_id = " + Empresa.ToString()).Tables[0], true, MissingSchemaAction.Add);
 
                             DataView filtro = new DataView(dts3.mensagens);
                             dts3.mensagens.Merge(Consulta_SQL.RetornaDataSet("SELECT * from mensagens WHERE empresa_id = " + Empresa.ToString() + " and tipo in('8', '12') and numero = " + txtNumero.Text).Tables[0], true, MissingSchemaAction.Add);
@@ -122,14 +122,14 @@ namespace compras
                             btnIncluirCusto.Enabled = false;
                             btnExcluirCusto.Enabled = false;
 
-                            ((DataTable)dts1.caixa).Rows.Clear();
-                            ((DataTable)dts1.caixa_movimento).Merge(Consulta_SQL.RetornaDataSet("SELECT cx.*, cx.cupom as nota,(SELECT ti.descricao FROM  tabelasitens ti WHERE ti.item = cx.tipo and tabela_id =25 ) as forma, (SELECT ti.baixas FROM titulos ti WHERE ti.titulo = cx.titulo and ti.empresa_id = cx.empresa_id and cx.nrocomum = ti.nrocomum) as baixado , (SELECT ti.saldo FROM titulos ti WHERE ti.titulo = cx.titulo and ti.empresa_id = cx.empresa_id and cx.nrocomum = ti.nrocomum) as saldo FROM pedido p, caixa_movimento cx  WHERE p.empresa_id = cx.empresa_id AND p.pedido = cx.pedido  AND p.uso = cx.uso AND p.empresa_id = " + Empresa.ToString() + " AND cx.pedido = " + txtNumero.Text + " AND p.uso = 7 and cx.nota <> 0 ORDER BY cx.parcela").Tables[0], true, MissingSchemaAction.Add);
+                            dts1.caixa.Rows.Clear();
+                            dts1.caixa_movimento.Merge(Consulta_SQL.RetornaDataSet("SELECT cx.*, cx.cupom as nota,(SELECT ti.descricao FROM  tabelasitens ti WHERE ti.item = cx.tipo and tabela_id =25 ) as forma, (SELECT ti.baixas FROM titulos ti WHERE ti.titulo = cx.titulo and ti.empresa_id = cx.empresa_id and cx.nrocomum = ti.nrocomum) as baixado , (SELECT ti.saldo FROM titulos ti WHERE ti.titulo = cx.titulo and ti.empresa_id = cx.empresa_id and cx.nrocomum = ti.nrocomum) as saldo FROM pedido p, caixa_movimento cx  WHERE p.empresa_id = cx.empresa_id AND p.pedido = cx.pedido  AND p.uso = cx.uso AND p.empresa_id = " + Empresa.ToString() + " AND cx.pedido = " + txtNumero.Text + " AND p.uso = 7 and cx.nota <> 0 ORDER BY cx.parcela").Tables[0], true, MissingSchemaAction.Add);
 
 
                             DataTable temp = new DataTable();
                             temp.Merge(Consulta_SQL.RetornaDataSet("SELECT cx.*, cx.cupom as nota,(SELECT ti.descricao FROM  tabelasitens ti WHERE ti.item = cx.tipo and tabela_id =25 ) as forma, (SELECT ti.baixas FROM titulos ti WHERE ti.titulo = cx.titulo and ti.empresa_id = cx.empresa_id and cx.nrocomum = ti.nrocomum) as baixado , (SELECT ti.saldo FROM titulos ti WHERE ti.titulo = cx.titulo and ti.empresa_id = cx.empresa_id and cx.nrocomum = ti.nrocomum) as saldo FROM pedido p, caixa_movimento cx  WHERE p.empresa_id = cx.empresa_id AND p.pedido = cx.pedido  AND p.uso = cx.uso AND p.empresa_id = " + Empresa.ToString() + " AND cx.pedido = " + txtNumero.Text + " AND p.uso = 7 and cx.nota = 0 ORDER BY cx.parcela").Tables[0], true, MissingSchemaAction.Add);
 
-                            if (((DataTable)dts1.caixa_movimento).Rows.Count == 0)
+                            if (dts1.caixa_movimento.Rows.Count == 0)
                             {
                                 DataTable caixa = Consulta_SQL.RetornaDataSet("SELECT DISTINCT np.nota, n.total, n.modelo_nota FROM nota_pedido np, nota n WHERE np.serie = n.serie AND np.nota = n.nota AND n.empresa_id = np.empresa_id AND n.uso = 7 AND " +
                                     "np.pedido =  " + txtNumero.Text + " AND np.empresa_id = " + Empresa.ToString()).Tables[0];
@@ -179,7 +179,7 @@ namespace compras
                             }
                             grid33.Tamanho();
                             
-                            if (((DataTable)dts1.caixa_movimento).Rows.Count > 0)
+                            if (dts1.caixa_movimento.Rows.Count > 0)
                             {
 
                                 tabPedido.TabPages.Add(tabForma);
@@ -226,9 +226,9 @@ namespace compras
 
                             
 
-                            ((DataTable)dts3.nota).Clear();
-                            ((DataTable)dts3.nota).Constraints.Clear();
-                            ((DataTable)dts3.nota).Merge(Consulta_SQL.RetornaDataSet("SELECT DISTINCT n.record_id, n.nota, n.data_emissao, n.data_saida, " +
+                            dts3.nota.Clear();
+                            dts3.nota.Constraints.Clear();
+                            dts3.nota.Merge(Consulta_SQL.RetornaDataSet("SELECT DISTINCT n.record_id, n.nota, n.data_emissao, n.data_saida, " +
                                                                        " CAST(n.hora_saida AS interval) AS hora_saida, " +
                                                                        " n.itens, n.total, n.status, " +
                                                                        " n.motivo_cancelamento, n.estornada, n.modelo_nota, n.nfe_chave_acesso, " +
@@ -252,7 +252,7 @@ namespace compras
                          " and cx.pedido = " + txtNumero.Text +
                                                                        "  ORDER BY nota desc").Tables[0], true, MissingSchemaAction.Add);
 
-                            ((DataTable)dts3.nota).Merge(Consulta_SQL.RetornaDataSet("SELECT DISTINCT n.uso, n.nota, cx.pedido, n.record_id, n.nota, n.data_emissao, n.data_saida, " +
+                            dts3.nota.Merge(Consulta_SQL.RetornaDataSet("SELECT DISTINCT n.uso, n.nota, cx.pedido, n.record_id, n.nota, n.data_emissao, n.data_saida, " +
                                                                        " CAST(n.hora_saida AS interval) AS hora_saida, " +
                                                                        " n.itens, n.total, n.status, " +
                                                                        " n.motivo_cancelamento, n.estornada, n.modelo_nota, n.nfe_chave_acesso, " +
@@ -339,7 +339,7 @@ namespace compras
                             else
                                 tbrExportar.Enabled = true;
 
-                            if (((DataTable)dts1.caixa_movimento).Rows.Count == 0 && notasNaoGeraramFinanceiro > 0)
+                            if (dts1.caixa_movimento.Rows.Count == 0 && notasNaoGeraramFinanceiro > 0)
                                 tabPedido.TabPages.Remove(tabFinanceiro);
 
                             TotaisGerais();
@@ -371,8 +371,8 @@ namespace compras
                                     AtualizaUso(PedidoemUso, false);
                                 PedidoemUso = Convert.ToInt32(txtNumero.Text);
 
-                                ((DataTable)Oc_01_00.oc_01_00.dts4.pedido).Rows.Clear();
-                                ((DataTable)Oc_01_00.oc_01_00.dts4.pedido).Merge(Consulta_SQL.RetornaDataSet("SELECT p.*, d.nome, d.cgc_cic FROM pedido p, diversos d WHERE p.cliente_id = d.record_id AND (p.empresa_id = " + Empresa.ToString() + ") AND (p.uso = 7) AND (p.pedido = " + Convert.ToInt32(txtNumero.Text).ToString() + ") ").Tables[0], true, MissingSchemaAction.Add);
+                                Oc_01_00.oc_01_00.dts4.pedido.Rows.Clear();
+                                Oc_01_00.oc_01_00.dts4.pedido.Merge(Consulta_SQL.RetornaDataSet("SELECT p.*, d.nome, d.cgc_cic FROM pedido p, diversos d WHERE p.cliente_id = d.record_id AND (p.empresa_id = " + Empresa.ToString() + ") AND (p.uso = 7) AND (p.pedido = " + Convert.ToInt32(txtNumero.Text).ToString() + ") ").Tables[0], true, MissingSchemaAction.Add);
 
                                 ckAtualizaEstoque.Checked = (String.IsNullOrEmpty(Oc_01_00.oc_01_00.dts4.pedido.Rows[0]["atualizou_estoque"].ToString())) ? false : Convert.ToBoolean(Oc_01_00.oc_01_00.dts4.pedido.Rows[0]["atualizou_estoque"]);
 
@@ -407,7 +407,7 @@ namespace compras
                                             ctrl.Enabled = false;
                                     }
                                     Oc_01_00.oc_01_00.grid1.ReadOnly = true;
-                                    if (((DataTable)dts1.caixa_movimento).Rows.Count == 0)
+                                    if (dts1.caixa_movimento.Rows.Count == 0)
                                         CriaCaixaCotacao(Convert.ToInt32(Oc_01_00.oc_01_00.dts4.pedido.Rows[0]["plano_pagamento_id"]));
 
                                     grid35.ReadOnly = true;
@@ -466,7 +466,7 @@ namespace compras
                                 CarregaCampos(Convert.ToInt32(Oc_01_00.oc_01_00.dts4.pedido.Rows[0]["cliente_id"]).ToString() + " ," +
                                 Convert.ToInt32(Oc_01_00.oc_01_00.dts4.pedido.Rows[0]["vendedor"]).ToString() + "," +
                                 Convert.ToInt32(Oc_01_00.oc_01_00.dts4.pedido.Rows[0]["transporte_id"]).ToString());
-                                if (((DataTable)dts2.diversos).Rows.Count > 0)
+                                if (dts2.diversos.Rows.Count > 0)
                                 {
                                     DataView filtrar = new DataView(dts2.diversos);
                                     filtrar.RowFilter = "record_id = " + Convert.ToInt32(Oc_01_00.oc_01_00.dts4.pedido.Rows[0]["cliente_id"]).ToString();

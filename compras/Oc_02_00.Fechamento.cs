@@ -176,10 +176,10 @@ namespace compras
                     // the payable entry are always saved as 0.
                     int nroComum = 0;
                     dataset.dts4.pedidoRow pedidoRow1 = Oc_01_00.oc_01_00.dts4.pedido.NewpedidoRow();
-                    ((DataRow)pedidoRow1).SetField("empresa_id", Empresa);
+                    pedidoRow1.SetField("empresa_id", Empresa);
                     // uso 7 marks purchase orders. The number query, the payable lookup, the items
                     // and the payable entry all filter or set uso 7, so these must stay in step.
-                    pedidoRow1.uso = (short)7;
+                    pedidoRow1.uso = 7;
                     pedidoRow1.pedido = numero;
                     pedidoRow1.itens = itens;
                     pedidoRow1.cliente_id = Convert.ToInt32(this.txtCgcCic.Tag);
@@ -193,39 +193,39 @@ namespace compras
                     pedidoRow1.pedido_original = this.pedido_originalTextBox.Text;
                     pedidoRow1.status = true;
                     pedidoRow1.lancamento = DateTime.Now;
-                    pedidoRow1.venda_dia = (short)1;
+                    pedidoRow1.venda_dia = 1;
                     pedidoRow1.caixa = false;
-                    pedidoRow1.tipo = (short)6;
-                    pedidoRow1.destino = (short)1;
+                    pedidoRow1.tipo = 6;
+                    pedidoRow1.destino = 1;
                     // This value for transferencia is replaced below by the requisition number, so
                     // only the later assignment reaches the row.
-                    pedidoRow1.transferencia = (short)2;
+                    pedidoRow1.transferencia = 2;
                     pedidoRow1.transporte_id = this.transportadora_id;
                     pedidoRow1.possui_cupom = this.ckTransito.Checked;
                     pedidoRow1.possui_nota = true;
-                    pedidoRow1.nrocomum = (long)nroComum;
+                    pedidoRow1.nrocomum = nroComum;
                     pedidoRow1.n_os = 0;
                     pedidoRow1.atualizou_estoque = this.ckAtualizaEstoque.Checked;
                     pedidoRow1.plano_pagamento_id = 0;
                     // An empty requisition becomes 0. Convert.ToInt16 throws on text outside the
                     // Int16 range, such as a value above 32767.
-                    pedidoRow1.transferencia = (int)Convert.ToInt16(!string.IsNullOrEmpty(this.txtRequisicao.Text.Trim()) ? this.txtRequisicao.Text.Trim() : "0");
+                    pedidoRow1.transferencia = Convert.ToInt16(!string.IsNullOrEmpty(this.txtRequisicao.Text.Trim()) ? this.txtRequisicao.Text.Trim() : "0");
                     pedidoRow1.hora = DateTime.Now.ToString("HH:mm");
-                    Oc_01_00.oc_01_00.dts4.pedido.Rows.Add((DataRow)pedidoRow1);
+                    Oc_01_00.oc_01_00.dts4.pedido.Rows.Add(pedidoRow1);
                     // One payable entry is created for the whole order total, as a single
                     // installment due on the emission date.
                     dataset.dts1.caixa_movimentoRow caixaMovimentoRow1 = Oc_01_00.oc_01_00.dts1.caixa_movimento.Newcaixa_movimentoRow();
                     caixaMovimentoRow1.caixa_id = -1;
-                    caixaMovimentoRow1.tipo = (short)1;
+                    caixaMovimentoRow1.tipo = 1;
                     caixaMovimentoRow1.vencimento = this.dtEmissao.Value;
                     caixaMovimentoRow1.pedido = numero;
-                    caixaMovimentoRow1.uso = (short)7;
+                    caixaMovimentoRow1.uso = 7;
                     caixaMovimentoRow1.banco = "";
                     caixaMovimentoRow1.agencia = "";
                     caixaMovimentoRow1.conta = "";
                     caixaMovimentoRow1.cheque = "";
-                    caixaMovimentoRow1.parcela = (short)1;
-                    caixaMovimentoRow1.parcelas = (short)1;
+                    caixaMovimentoRow1.parcela = 1;
+                    caixaMovimentoRow1.parcelas = 1;
                     caixaMovimentoRow1.linha_digitavel = "";
                     caixaMovimentoRow1.codigo_barra = "0";
                     caixaMovimentoRow1.juros_dia = 0.0;
@@ -244,15 +244,15 @@ namespace compras
                     caixaMovimentoRow1.cupom = 0;
                     caixaMovimentoRow1.data = DateTime.Now.Date;
                     caixaMovimentoRow1.status = false;
-                    caixaMovimentoRow1.numero = (long)nroComum;
-                    caixaMovimentoRow1.nrocomum = (long)nroComum;
+                    caixaMovimentoRow1.numero = nroComum;
+                    caixaMovimentoRow1.nrocomum = nroComum;
                     caixaMovimentoRow1.empresa_id = Empresa;
                     caixaMovimentoRow1.titulo = 0L;
                     caixaMovimentoRow1.nome_rede = "";
                     caixaMovimentoRow1.datalimitedesconto = this.dtEmissao.Value;
                     caixaMovimentoRow1.percentual_titulo = 0.0f;
-                    caixaMovimentoRow1.modelo_nota = (short)7;
-                    Oc_01_00.oc_01_00.dts1.caixa_movimento.Rows.Add((DataRow)caixaMovimentoRow1);
+                    caixaMovimentoRow1.modelo_nota = 7;
+                    Oc_01_00.oc_01_00.dts1.caixa_movimento.Rows.Add(caixaMovimentoRow1);
                     // Only new orders advance the stored counter, and it is written in the same
                     // batch as the order, so a failed save leaves it unchanged.
                     nextNumeroLivre = true;
@@ -285,7 +285,7 @@ namespace compras
                             ((DataRow)mensagensRow)["sequencia"] = 1;
                             ((DataRow)mensagensRow)["descricao"] = string.Join("|", stringList.ToArray());
                             ((DataRow)mensagensRow)["modelo_nota"] = 0;
-                            ((DataTable)this.dts3.mensagens).Rows.Add((DataRow)mensagensRow);
+                            this.dts3.mensagens.Rows.Add(mensagensRow);
                         }
                     }
                     // Footer, authorizer and approver share note type 8 with sequences 1, 2 and 3.
@@ -299,7 +299,7 @@ namespace compras
                         ((DataRow)mensagensRow)["sequencia"] = 1;
                         ((DataRow)mensagensRow)["descricao"] = this.txtRodapePorPedido.Text;
                         ((DataRow)mensagensRow)["modelo_nota"] = 0;
-                        ((DataTable)this.dts3.mensagens).Rows.Add((DataRow)mensagensRow);
+                        this.dts3.mensagens.Rows.Add(mensagensRow);
                     }
                     if (!string.IsNullOrEmpty(this.txtAutorizante.Text.Trim()))
                     {
@@ -310,7 +310,7 @@ namespace compras
                         ((DataRow)mensagensRow)["sequencia"] = 2;
                         ((DataRow)mensagensRow)["descricao"] = this.txtAutorizante.Text.Trim();
                         ((DataRow)mensagensRow)["modelo_nota"] = 0;
-                        ((DataTable)this.dts3.mensagens).Rows.Add((DataRow)mensagensRow);
+                        this.dts3.mensagens.Rows.Add(mensagensRow);
                     }
                     if (!string.IsNullOrEmpty(this.txtAprovador.Text.Trim()))
                     {
@@ -321,7 +321,7 @@ namespace compras
                         ((DataRow)mensagensRow)["sequencia"] = 3;
                         ((DataRow)mensagensRow)["descricao"] = this.txtAprovador.Text.Trim();
                         ((DataRow)mensagensRow)["modelo_nota"] = 0;
-                        ((DataTable)this.dts3.mensagens).Rows.Add((DataRow)mensagensRow);
+                        this.dts3.mensagens.Rows.Add(mensagensRow);
                     }
                 }
                 else
@@ -369,7 +369,7 @@ namespace compras
                     // a row added since the last accept removes it from the collection, which
                     // would shift later indexes in this loop.
                     for (int index = 0; index < this.dts3.mensagens.Rows.Count; ++index)
-                        ((DataTable)this.dts3.mensagens).Rows[index].Delete();
+                        this.dts3.mensagens.Rows[index].Delete();
                     if (this.dtCustos.Rows.Count > 0)
                     {
                         bool possuiCusto = false;
@@ -396,7 +396,7 @@ namespace compras
                             ((DataRow)mensagensRow)["sequencia"] = 1;
                             ((DataRow)mensagensRow)["descricao"] = string.Join("|", stringList.ToArray());
                             ((DataRow)mensagensRow)["modelo_nota"] = 0;
-                            ((DataTable)this.dts3.mensagens).Rows.Add((DataRow)mensagensRow);
+                            this.dts3.mensagens.Rows.Add(mensagensRow);
                         }
                     }
                     // This branch rebuilds the footer note but not the authorizer or approver
@@ -410,7 +410,7 @@ namespace compras
                         ((DataRow)mensagensRow)["sequencia"] = 1;
                         ((DataRow)mensagensRow)["descricao"] = this.txtRodapePorPedido.Text;
                         ((DataRow)mensagensRow)["modelo_nota"] = 0;
-                        ((DataTable)this.dts3.mensagens).Rows.Add((DataRow)mensagensRow);
+                        this.dts3.mensagens.Rows.Add(mensagensRow);
                     }
                 }
                 // Items are renumbered 1..n in grid order, skipping removed rows, so numbering has
@@ -454,11 +454,11 @@ namespace compras
                         // Log statements are queued before the data statements, using the first
                         // pedido row's number as the key, so the order must have a row at this
                         // point.
-                        this.strInsert.AddRange(this.log_.iserir_dadosGetSQL((DataTable)Oc_01_00.oc_01_00.dts4.pedido, true, this.Name, Oc_01_00.oc_01_00.dts4.pedido.Rows[0]["pedido"].ToString(), "pedido"));
-                        this.strInsert.AddRange(this.log_.iserir_dadosGetSQL((DataTable)Oc_01_00.oc_01_00.dts4.pedido_item, true, this.Name, "@codigo", "pedido_item"));
-                        this.strInsert.AddRange(this.log_.iserir_dadosGetSQL((DataTable)Oc_01_00.oc_01_00.dts1.caixa_movimento, true, this.Name, Oc_01_00.oc_01_00.dts4.pedido.Rows[0]["pedido"].ToString(), "caixa movimento"));
-                        this.strInsert.AddRange(this.log_.iserir_dadosGetSQL((DataTable)this.dts3.estoque, true, this.Name, Oc_01_00.oc_01_00.dts4.pedido.Rows[0]["pedido"].ToString(), "estoque"));
-                        this.strInsert.AddRange(this.log_.iserir_dadosGetSQL((DataTable)Oc_01_00.oc_01_00.dts3.empresa_parametro, true, this.Name, Oc_01_00.oc_01_00.dts4.pedido.Rows[0]["pedido"].ToString(), "empresa_parametro"));
+                        this.strInsert.AddRange(this.log_.iserir_dadosGetSQL(Oc_01_00.oc_01_00.dts4.pedido, true, this.Name, Oc_01_00.oc_01_00.dts4.pedido.Rows[0]["pedido"].ToString(), "pedido"));
+                        this.strInsert.AddRange(this.log_.iserir_dadosGetSQL(Oc_01_00.oc_01_00.dts4.pedido_item, true, this.Name, "@codigo", "pedido_item"));
+                        this.strInsert.AddRange(this.log_.iserir_dadosGetSQL(Oc_01_00.oc_01_00.dts1.caixa_movimento, true, this.Name, Oc_01_00.oc_01_00.dts4.pedido.Rows[0]["pedido"].ToString(), "caixa movimento"));
+                        this.strInsert.AddRange(this.log_.iserir_dadosGetSQL(this.dts3.estoque, true, this.Name, Oc_01_00.oc_01_00.dts4.pedido.Rows[0]["pedido"].ToString(), "estoque"));
+                        this.strInsert.AddRange(this.log_.iserir_dadosGetSQL(Oc_01_00.oc_01_00.dts3.empresa_parametro, true, this.Name, Oc_01_00.oc_01_00.dts4.pedido.Rows[0]["pedido"].ToString(), "empresa_parametro"));
                     }
                     this.strInsert.AddRange(sqlPadrao1.UpdatePedido(Oc_01_00.oc_01_00.dts4.pedido));
                     this.strInsert.AddRange(sqlPadrao1.UpdatePedido_item(Oc_01_00.oc_01_00.dts4.pedido_item));

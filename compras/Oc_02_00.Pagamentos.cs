@@ -26,13 +26,13 @@ namespace compras
         {
             // Only runs when an order is loaded; its number is the starting point for stepping
             // back.
-            if (((DataTable)Oc_01_00.oc_01_00.dts4.pedido).Rows.Count > 0)
+            if (Oc_01_00.oc_01_00.dts4.pedido.Rows.Count > 0)
             {
                 try
                 {
-                    Int32 pedido = (Int32)((DataTable)Oc_01_00.oc_01_00.dts4.pedido).Rows[0]["pedido"];
+                    Int32 pedido = (Int32)Oc_01_00.oc_01_00.dts4.pedido.Rows[0]["pedido"];
                     // Shows the number one below the current order, e.g. order 120 loads 119.
-                    txtNumero.Text = ((Int32)((DataTable)Oc_01_00.oc_01_00.dts4.pedido).Rows[0]["pedido"] - 1).ToString();
+                    txtNumero.Text = ((Int32)Oc_01_00.oc_01_00.dts4.pedido.Rows[0]["pedido"] - 1).ToString();
                     // Simulates Return and then Validating so the normal lookup path loads the
                     // earlier order, as if the user had typed it.
                     txtNumero_PreviewKeyDown(new object(), new PreviewKeyDownEventArgs(Keys.Return));
@@ -54,10 +54,10 @@ namespace compras
             {
                 dataset.dts2.diversosDataTable p1 = new dataset.dts2.diversosDataTable();
                 comandos_sql Consulta_SQL = new comandos_sql();
-                ((DataTable)p1).Rows.Clear();
-                ((DataTable)p1).Merge(Consulta_SQL.RetornaDataSet("SELECT DISTINCT d.*, c.situacao_cliente, c.plano_pagamento,c.tabela,c.cfo, c.tipo_cadastro FROM empresa_clientes c, diversos d WHERE (c.cliente_id = d.record_id ) AND (c.empresa_id = " + Empresa.ToString() + ") AND (c.tipo_cadastro = 3) AND (d.cgc_cic = '" + txtCgcComp.Text.Replace("'", "''") + "')").Tables[0], true, MissingSchemaAction.Add);
+                p1.Rows.Clear();
+                p1.Merge(Consulta_SQL.RetornaDataSet("SELECT DISTINCT d.*, c.situacao_cliente, c.plano_pagamento,c.tabela,c.cfo, c.tipo_cadastro FROM empresa_clientes c, diversos d WHERE (c.cliente_id = d.record_id ) AND (c.empresa_id = " + Empresa.ToString() + ") AND (c.tipo_cadastro = 3) AND (d.cgc_cic = '" + txtCgcComp.Text.Replace("'", "''") + "')").Tables[0], true, MissingSchemaAction.Add);
 
-                DataView dv = new DataView((DataTable)p1);
+                DataView dv = new DataView(p1);
                 // Repeats the tipo_cadastro = 3 rule from the query, so only that registration
                 // type can become the buyer.
                 dv.RowFilter = "tipo_cadastro = 3";
@@ -117,11 +117,11 @@ namespace compras
         private void CalculaCustoMedio()
         {
             StringBuilder lcWhere = new StringBuilder();
-            for (int i = 0; i < ((DataTable)Oc_01_00.oc_01_00.dts4.pedido_item).Rows.Count; i++)
+            for (int i = 0; i < Oc_01_00.oc_01_00.dts4.pedido_item.Rows.Count; i++)
             {
                 // Deleted and detached rows are skipped, so removed lines never enter the IN list.
-                if (((DataTable)Oc_01_00.oc_01_00.dts4.pedido_item).Rows[i].RowState != DataRowState.Deleted && ((DataTable)Oc_01_00.oc_01_00.dts4.pedido_item).Rows[i].RowState != DataRowState.Detached)
-                    lcWhere.Append("'" + ((DataTable)Oc_01_00.oc_01_00.dts4.pedido_item).Rows[i]["codigo"].ToString().Replace("'", "''") + "',");
+                if (Oc_01_00.oc_01_00.dts4.pedido_item.Rows[i].RowState != DataRowState.Deleted && Oc_01_00.oc_01_00.dts4.pedido_item.Rows[i].RowState != DataRowState.Detached)
+                    lcWhere.Append("'" + Oc_01_00.oc_01_00.dts4.pedido_item.Rows[i]["codigo"].ToString().Replace("'", "''") + "',");
             }
             // Drops the trailing comma after the last quoted code.
             lcWhere.Remove(lcWhere.Length - 1, 1);
@@ -143,19 +143,19 @@ namespace compras
             qtd = 0;
             lmedio = 0;
 
-            for (int i = 0; i < ((DataTable)Oc_01_00.oc_01_00.dts4.pedido_item).Rows.Count; i++)
+            for (int i = 0; i < Oc_01_00.oc_01_00.dts4.pedido_item.Rows.Count; i++)
             {
-                if (((DataTable)Oc_01_00.oc_01_00.dts4.pedido_item).Rows[i].RowState != DataRowState.Deleted && ((DataTable)Oc_01_00.oc_01_00.dts4.pedido_item).Rows[i].RowState != DataRowState.Detached)
+                if (Oc_01_00.oc_01_00.dts4.pedido_item.Rows[i].RowState != DataRowState.Deleted && Oc_01_00.oc_01_00.dts4.pedido_item.Rows[i].RowState != DataRowState.Detached)
                 {
                     // Selects the history row for the current line's code.
-                    dv.RowFilter = "codigo = '" + ((DataTable)Oc_01_00.oc_01_00.dts4.pedido_item).Rows[i]["codigo"].ToString() + "'";
+                    dv.RowFilter = "codigo = '" + Oc_01_00.oc_01_00.dts4.pedido_item.Rows[i]["codigo"].ToString() + "'";
                     if (dv.ToTable().Rows.Count > 0)
                     {
-                        qtd = Convert.ToDouble(dv.ToTable().Rows[0]["total"]) + Convert.ToDouble(((DataTable)Oc_01_00.oc_01_00.dts4.pedido_item).Rows[i]["quantidade"]);
+                        qtd = Convert.ToDouble(dv.ToTable().Rows[0]["total"]) + Convert.ToDouble(Oc_01_00.oc_01_00.dts4.pedido_item.Rows[i]["quantidade"]);
                         // The new line adds quantity * unit price, with no discount. Example:
                         // history of 10 units worth 100.00 plus 5 new units at 12.00 gives (100 +
                         // 60) / 15 = 10.67.
-                        vltotal = Convert.ToDouble(dv.ToTable().Rows[0]["valor_total"]) + Convert.ToDouble(((DataTable)Oc_01_00.oc_01_00.dts4.pedido_item).Rows[i]["quantidade"]) * Convert.ToDouble(((DataTable)Oc_01_00.oc_01_00.dts4.pedido_item).Rows[i]["unitario"]);
+                        vltotal = Convert.ToDouble(dv.ToTable().Rows[0]["valor_total"]) + Convert.ToDouble(Oc_01_00.oc_01_00.dts4.pedido_item.Rows[i]["quantidade"]) * Convert.ToDouble(Oc_01_00.oc_01_00.dts4.pedido_item.Rows[i]["unitario"]);
 
                         lmedio = Math.Round((vltotal / qtd), 2);
                     }
@@ -163,11 +163,11 @@ namespace compras
                     {
                         // With no earlier stock purchases, the average is just this line's unit
                         // price, rounded to 2 places.
-                        lmedio = Math.Round(Convert.ToDouble(((DataTable)Oc_01_00.oc_01_00.dts4.pedido_item).Rows[i]["unitario"]), 2);
+                        lmedio = Math.Round(Convert.ToDouble(Oc_01_00.oc_01_00.dts4.pedido_item.Rows[i]["unitario"]), 2);
                     }
                     // A culture-formatted decimal comma is changed to a dot so the SQL parses the
                     // number, e.g. 10,67 becomes 10.67.
-                    strInsert.Add("UPDATE estoque SET custo_medio =" + lmedio.ToString().Replace(",", ".") + " WHERE record_id = " + ((DataTable)Oc_01_00.oc_01_00.dts4.pedido_item).Rows[i]["estoque_id"]);
+                    strInsert.Add("UPDATE estoque SET custo_medio =" + lmedio.ToString().Replace(",", ".") + " WHERE record_id = " + Oc_01_00.oc_01_00.dts4.pedido_item.Rows[i]["estoque_id"]);
                 }
             }
         }
@@ -182,9 +182,9 @@ namespace compras
             // Each id is parsed as Int64 and written back, so only integers reach the IN list. An
             // empty or non-numeric entry throws FormatException.
             ids = String.Join(",", ids.Split(',').Select(id => Int64.Parse(id.Trim()).ToString()));
-            ((DataTable)dts2.diversos).Rows.Clear();
-            ((DataTable)dts2.diversos).Constraints.Clear();
-            ((DataTable)dts2.diversos).Merge(Consulta_SQL.RetornaDataSet(
+            dts2.diversos.Rows.Clear();
+            dts2.diversos.Constraints.Clear();
+            dts2.diversos.Merge(Consulta_SQL.RetornaDataSet(
                 "SELECT d.record_id, d.nome, d.cgc_cic, d.razao, de.endereco, de.numero_imovel, de.cep, de.cidade, de.bairro, de.estado, " +
                 "(Select dc.descricao from diversos_contatos dc WHERE dc.empresa_id = d.record_id AND dc.tipo = 1 and dc.local =1 LIMIT 1) as fone, " +
                 "(Select dc.descricao from diversos_contatos dc WHERE dc.empresa_id = d.record_id AND dc.tipo = 3 and dc.local =1 LIMIT 1) as email, " +
@@ -300,8 +300,8 @@ namespace compras
 
         public void btnLimpar_Click(object sender, EventArgs e)
         {
-            ((DataTable)dts1.caixa_movimento).Rows.Clear();
-            ((DataTable)dts1.caixa_movimento).AcceptChanges();
+            dts1.caixa_movimento.Rows.Clear();
+            dts1.caixa_movimento.AcceptChanges();
             for (int i = 0; i < grid34.Rows.Count; i++)
             {
                 // Resets the value, balance, flag and text columns of each payment line, then
@@ -392,7 +392,7 @@ namespace compras
                     if (idCaixa != 0)
                     {
                         ValorTotal = Convert.ToDouble(Oc_01_00.oc_01_00.lblTotal.Text);
-                        Fi_26_00 ff = new Fi_26_00(0, Convert.ToInt32(txtCgcCic.Tag.ToString()), txtFornecedor.Text, ValorTotal, (DataTable)dts1.caixa_movimento, idCaixa, Name, TipoPagto, true, 2);
+                        Fi_26_00 ff = new Fi_26_00(0, Convert.ToInt32(txtCgcCic.Tag.ToString()), txtFornecedor.Text, ValorTotal, dts1.caixa_movimento, idCaixa, Name, TipoPagto, true, 2);
                         ff.ContaPadrao = Convert.ToInt64(Oc_01_00.oc_01_00.ParametrosFinanceiros.Auxiliar_fornecedor);
                         ff.ShowDialog();
                         ff.Close();
