@@ -185,7 +185,7 @@ namespace estoque
             dts3.mensagens.Rows.Clear();
             dts3.mensagens.Merge(Consulta.RetornaDataSet("SELECT record_id, descricao FROM mensagens WHERE empresa_id = " + Empresa + " AND tipo = '14' ORDER BY sequencia").Tables[0], true, MissingSchemaAction.Add);
             dataset.dts3.mensagensRow mRow;
-            mRow = (dataset.dts3.mensagensRow)dts3.mensagens.NewmensagensRow();
+            mRow = dts3.mensagens.NewmensagensRow();
             mRow["empresa_id"] = Empresa;
             mRow["tipo"] = 14;
             mRow["sequencia"] = 0;
