@@ -81,7 +81,7 @@ namespace financeiro2
         private void btnRelatorio_Click(object sender, EventArgs e)
         {
             #region "aba cuva"
-            if ((TabPage)flatTabControl1.SelectedTab == tabCurva)
+            if (flatTabControl1.SelectedTab == tabCurva)
             {
                 decimal valores = 0;
                 bool h = false;
@@ -823,11 +823,11 @@ namespace financeiro2
 
         private void flatTabControl1_Click(object sender, EventArgs e)
         {
-            if ((TabPage)flatTabControl1.SelectedTab == tabCurva)
+            if (flatTabControl1.SelectedTab == tabCurva)
             {
                 label6.Text = "Período de Lançamento:";
             }
-            else if ((TabPage)flatTabControl1.SelectedTab == tabCliente)
+            else if (flatTabControl1.SelectedTab == tabCliente)
             {
                 label6.Text = "Período de Emissão da(s) Venda(s):";
             }

@@ -238,7 +238,7 @@ namespace financeiro2
                 return;
             }
             string periodo = dtEntrada.Value.ToString("dd/MM/yyyy") + " a " + dtFinal.Value.ToString("dd/MM/yyyy");
-            object modelo = cbModelo.SelectedValue == null ? (object)DBNull.Value : Convert.ToInt32(cbModelo.SelectedValue);
+            object modelo = cbModelo.SelectedValue == null ? DBNull.Value : Convert.ToInt32(cbModelo.SelectedValue);
             if (Numero_Contrato == 0)
             {
                 // the contract is known by its base order (cliente_id), as the contract search Fn_06_20 hands it on

@@ -189,7 +189,7 @@ namespace financeiro2
                         // Fills dtPlano2 in tree order: each synthetic plan is followed by its
                         // accounts and then its sub-plans. The movement loop below relies on this
                         // order.
-                        this.BuscaPlanos((int)Convert.ToInt32(plano_ordenado.Rows[0]["record_id"].ToString()));
+                        this.BuscaPlanos(Convert.ToInt32(plano_ordenado.Rows[0]["record_id"].ToString()));
 
                         this.dtCaixaMovimento.Rows.Clear();
 
