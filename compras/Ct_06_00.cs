@@ -469,20 +469,20 @@ namespace compras
             this.dtPlanos.Merge(comandosSql.RetornaDataSet("SELECT * FROM planos_condicoes pc, planos_pagamento pp WHERE pp.record_id = pc.plano_id AND pp.empresa_id = " + Empresa.ToString()).Tables[0], true, MissingSchemaAction.Add);
             // The projection plus Distinct on the next line leaves each plano_id once, so each
             // plan gets exactly one row.
-            IQueryable<object> iqueryable = this.dtPlanos.AsEnumerable().AsQueryable().Distinct().Select(pl => pl["plano_id"]);
+            IQueryable<object> idsPlanos = this.dtPlanos.AsEnumerable().AsQueryable().Distinct().Select(pl => pl["plano_id"]);
             // Each id is unboxed to int, so plano_id must come back as Int32, or the cast throws.
-            foreach (int num in iqueryable.Distinct().AsQueryable())
+            foreach (int idPlano in idsPlanos.Distinct().AsQueryable())
             {
-                dataView.RowFilter = "plano_id = " + num.ToString();
-                string str = "";
+                dataView.RowFilter = "plano_id = " + idPlano.ToString();
+                string condicao = "";
                 // dataView.ToTable() builds a new table for every count check and row access.
                 for (int index = 0; index < dataView.ToTable().Rows.Count; ++index)
-                    str = str + dataView.ToTable().Rows[index]["dias"].ToString() + "/";
+                    condicao = condicao + dataView.ToTable().Rows[index]["dias"].ToString() + "/";
                 DataRow row = this.dsPlano.NewRow();
-                row["idplano"] = num;
-                // Drops the trailing '/'. Every id comes from at least one row, so str is never
+                row["idplano"] = idPlano;
+                // Drops the trailing '/'. Every id comes from at least one row, so condicao is never
                 // empty here.
-                row["condicao"] = str.Remove(str.Length - 1);
+                row["condicao"] = condicao.Remove(condicao.Length - 1);
                 this.dsPlano.Rows.Add(row);
             }
         }

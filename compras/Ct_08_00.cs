@@ -265,14 +265,14 @@ namespace compras
             DataRow[] result = dtCustos.Select("numero = " + pedido.ToString());
             if (result.Length != 0)
             {
-                string[] t2 = result[0]["descricao"].ToString().Split(':');
-                string[] qt = t2[0].Split('|');
-                foreach (string obj in qt)
+                string[] partes = result[0]["descricao"].ToString().Split(':');
+                string[] custos = partes[0].Split('|');
+                foreach (string custo in custos)
                 {
-                    string[] str = obj.Split(';');
-                    if (str.Length > 1)
+                    string[] campos = custo.Split(';');
+                    if (campos.Length > 1)
                     {
-                        if (!String.IsNullOrEmpty(str[1])) total += Convert.ToDouble(str[1]);
+                        if (!String.IsNullOrEmpty(campos[1])) total += Convert.ToDouble(campos[1]);
 
                     }
 

@@ -431,16 +431,16 @@ namespace compras
                 if (list.Contains(grid1.Columns[grid1.CurrentCell.ColumnIndex].Name))
                 {
                     // Only digits, backspace and comma are accepted in numeric columns. A second
-                    // comma is refused, except when the text is exactly "0,00", where num stays 0
+                    // comma is refused, except when the text is exactly "0,00", where posicaoVirgula stays 0
                     // and a comma still passes.
                     if (((!char.IsNumber(e.KeyChar) & (e.KeyChar != '\b')) && (e.KeyChar != ',')))
                     {
                         e.Handled = true;
                     }
-                    int num = 0;
+                    int posicaoVirgula = 0;
                     if (grid1.CurrentCell.EditedFormattedValue.ToString() != "0,00")
-                        num = grid1.CurrentCell.EditedFormattedValue.ToString().IndexOf(",");
-                    if ((e.KeyChar == ',') & (num > -1))
+                        posicaoVirgula = grid1.CurrentCell.EditedFormattedValue.ToString().IndexOf(",");
+                    if ((e.KeyChar == ',') & (posicaoVirgula > -1))
                     {
                         e.Handled = true;
                     }
@@ -463,19 +463,19 @@ namespace compras
 
         public void Oc_01_00_FormClosing(object sender, FormClosingEventArgs e)
         {
-            bool flag = false;
-            bool flag2 = false;
-            bool flag3 = false;
+            bool semPedido = false;
+            bool situacaoPedido = false;
+            bool temPedido = false;
             // A prompt is needed when there is no order row, or when the order's situacao is
             // false. A true situacao closes without asking.
             if (this.dts4.pedido.Rows.Count == 0)
             {
-                flag = true;
+                semPedido = true;
             }
             else
             {
-                flag2 = Convert.ToBoolean(this.dts4.pedido.Rows[0]["situacao"]);
-                flag3 = true;
+                situacaoPedido = Convert.ToBoolean(this.dts4.pedido.Rows[0]["situacao"]);
+                temPedido = true;
             }
             // When the main window is shutting down (Fechar), the companion form is closed at once
             // with fechado_login set and no prompt.
@@ -483,7 +483,7 @@ namespace compras
             {
                 if (this.dts4.HasChanges())
                 {
-                    if (flag & !flag2 || flag3 && !flag2)
+                    if (semPedido & !situacaoPedido || temPedido && !situacaoPedido)
                     {
                         switch (MessageBox.Show("Se este formulário for fechado o pedido de compras atual será perdido! Deseja fechar assim mesmo ?", "Atenção...?", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                         {
@@ -1191,9 +1191,9 @@ namespace compras
             string cod = "codigo='" + re_05_00.grid31.Rows[re_05_00.grid31.CurrentRow.Index].Cells[0].Value.ToString().Replace("'", "''") + "'";
             DataRow[] dr = re_05_00.dtEstoque.Select(cod);
             DataRow[] dr_und = re_05_00.dtUnidade.Select("record_id='" + dr[0]["unidade"].ToString() + "'");
-            string str = ("produto_id = " + dr[0]["record_id"]);
+            string filtro = ("produto_id = " + dr[0]["record_id"]);
 
-            DataRow[] drBusca = oc_01_00.dts4.pedido_item.Select(str);
+            DataRow[] drBusca = oc_01_00.dts4.pedido_item.Select(filtro);
 
             // A product can appear only once per order; the check uses produto_id against rows
             // already in the table.

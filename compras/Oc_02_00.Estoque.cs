@@ -597,13 +597,13 @@ namespace compras
             if (Oc_01_00.oc_01_00.dts4.pedido.Rows.Count > 0)
             {
                 
-                int num = 0;
+                int numeroPedido = 0;
                 pedidoAnterior = Convert.ToInt32(Oc_01_00.oc_01_00.dts4.pedido.Rows[0]["pedido"]);
 
                 try
                 {
 
-                    num = Convert.ToInt32(Oc_01_00.oc_01_00.dts4.pedido.Rows[0]["pedido"]);
+                    numeroPedido = Convert.ToInt32(Oc_01_00.oc_01_00.dts4.pedido.Rows[0]["pedido"]);
                     // Moves to order number + 1, which may not exist. The previous number is kept
                     // so a failure reloads the order that was shown before.
                     txtNumero.Text = (Convert.ToInt32(Oc_01_00.oc_01_00.dts4.pedido.Rows[0]["pedido"]) + 1).ToString();
@@ -612,7 +612,7 @@ namespace compras
                 }
                 catch 
                 {
-                    num = Convert.ToInt32(pedidoAnterior);
+                    numeroPedido = Convert.ToInt32(pedidoAnterior);
                     txtNumero.Text = pedidoAnterior.ToString();
                     txtNumero_PreviewKeyDown(new object(), new PreviewKeyDownEventArgs(Keys.Enter));
                     txtNumero_Validating(new object(), new CancelEventArgs());

@@ -367,10 +367,10 @@ namespace compras
                     Consulta_SQL.RetornaUpdate(strInsert);
 
                     tabPedido.SelectedTab = tabPagePedido;
-                    int num = Convert.ToInt32(txtNumero.Text);
+                    int numeroPedido = Convert.ToInt32(txtNumero.Text);
                     // Reloads the order by number so the screen shows what was saved.
                     Oc_01_00.oc_01_00.Novo();
-                    txtNumero.Text = num.ToString();
+                    txtNumero.Text = numeroPedido.ToString();
                     txtNumero_Validating(new object(), new System.ComponentModel.CancelEventArgs());
 
                     MessageBox.Show("Financeiro gerado com sucesso !", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -495,9 +495,9 @@ namespace compras
                             Consulta_SQL.RetornaUpdate(strInsert);
 
                             tabPedido.SelectedTab = tabPagePedido;
-                            int num = Convert.ToInt32(txtNumero.Text);
+                            int numeroPedido = Convert.ToInt32(txtNumero.Text);
                             Oc_01_00.oc_01_00.Novo();
-                            txtNumero.Text = num.ToString();
+                            txtNumero.Text = numeroPedido.ToString();
                             txtNumero_Validating(new object(), new System.ComponentModel.CancelEventArgs());
 
                             MessageBox.Show("Financeiro estornado com sucesso !", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
