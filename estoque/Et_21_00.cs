@@ -338,8 +338,8 @@ namespace estoque
                     {
                         // The selected code is looked up again in the search form's stock table to
                         // get its name.
-                        string str = "codigo='" + re_05_00.grid31.Rows[re_05_00.grid31.CurrentRow.Index].Cells[0].Value.ToString() + "'";
-                        DataRow[] dr = re_05_00.dtEstoque.Select(str);
+                        string filtro = "codigo='" + re_05_00.grid31.Rows[re_05_00.grid31.CurrentRow.Index].Cells[0].Value.ToString() + "'";
+                        DataRow[] dr = re_05_00.dtEstoque.Select(filtro);
 
                         if (dr.Length > 0)
                         {

@@ -9,8 +9,8 @@ namespace estoque
         void btnAddMsg_Click(Object sender, EventArgs e)
         {
             // Adds an empty specification row for the user to fill in.
-            DataRow dataRow = dtEspecificacoes.NewRow();
-            dtEspecificacoes.Rows.Add(dataRow);
+            DataRow especificacao = dtEspecificacoes.NewRow();
+            dtEspecificacoes.Rows.Add(especificacao);
         }
     }
 }

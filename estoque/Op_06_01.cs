@@ -287,7 +287,7 @@ namespace estoque
                     // Demand for this component is the quantity typed times the recipe quantity,
                     // e.g. 10 pieces × 2 per piece = 20.
                     double necessario = Convert.ToDouble(this.txtQtdeProduto.Text.Trim()) * Convert.ToDouble(componentes.Rows[index1]["quantidade"]);
-                    double num2 = 0.0;
+                    double quantidadeNota = 0.0;
                     // If every balance is used up and demand remains, the loop ends with no row
                     // for the remainder.
                     for (int index2 = 0; index2 < notas_componente.Length; ++index2)
@@ -304,7 +304,7 @@ namespace estoque
                         // 0), 12 remain, and the second takes 12, leaving saldo_futuro 3.
                         if (Convert.ToDouble(notas_componente[index2]["saldo"]) >= necessario)
                         {
-                            num2 = Convert.ToDouble(notas_componente[index2]["quantidade"]);
+                            quantidadeNota = Convert.ToDouble(notas_componente[index2]["quantidade"]);
                             row["saldo"] = notas_componente[index2]["saldo"];
                             row["saldo_futuro"] = Convert.ToDouble(notas_componente[index2]["saldo"]) - necessario;
                             row["quantidade"] = necessario;
@@ -314,9 +314,9 @@ namespace estoque
                             this.dtNotasProduto.Rows.Add(row);
                             break;
                         }
-                        double num3 = Convert.ToDouble(notas_componente[index2]["quantidade"]);
-                        double num4 = Convert.ToDouble(notas_componente[index2]["saldo"]);
-                        num2 = Convert.ToDouble(notas_componente[index2]["quantidade"]);
+                        double quantidadeItem = Convert.ToDouble(notas_componente[index2]["quantidade"]);
+                        double saldoItem = Convert.ToDouble(notas_componente[index2]["saldo"]);
+                        quantidadeNota = Convert.ToDouble(notas_componente[index2]["quantidade"]);
                         // The balance is smaller than what is still needed, so all of it is taken
                         // and this invoice's future balance becomes zero.
                         row["saldo"] = notas_componente[index2]["saldo"];
@@ -395,8 +395,8 @@ namespace estoque
                 }
                 // The code comes from the selected row of dtEstoque, so the lookup is expected to
                 // find it at index 0.
-                DataRow[] dataRowArray = this.re_05_00.dtEstoque.Select("codigo = '" + ((DataRowView)this.re_05_00.estoqueBindingSource.Current)["codigo"].ToString() + "'");
-                this.drProdutoPrincipal = dataRowArray[0];
+                DataRow[] linhasProduto = this.re_05_00.dtEstoque.Select("codigo = '" + ((DataRowView)this.re_05_00.estoqueBindingSource.Current)["codigo"].ToString() + "'");
+                this.drProdutoPrincipal = linhasProduto[0];
             }
         }
 
