@@ -347,11 +347,11 @@ namespace financeiro2
 
                                 for (int i = 0; i < dt.Rows.Count; i++)
                                 {
-                                    DataRow[] row1 = dts3.nota_item.Select("dado1 = '" + dt.Rows[i]["dado1"].ToString().Replace("'", "''") + "'");
+                                    DataRow[] existentes = dts3.nota_item.Select("dado1 = '" + dt.Rows[i]["dado1"].ToString().Replace("'", "''") + "'");
 
                                     // Repeats the NOT IN check on the client side. An item already
                                     // present is never added twice.
-                                    if (row1.Length == 0)
+                                    if (existentes.Length == 0)
                                     {
                                         DataRow row = dts3.nota_item.NewRow();
                                         row["dado1"] = dt.Rows[i]["dado1"];

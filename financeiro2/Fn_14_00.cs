@@ -337,26 +337,26 @@ namespace financeiro2
                     txtNumero.Text = "1";
                 }
                 dtTitulos.Rows.Clear();
-                DataRow dataRow = dtTitulos.NewRow();
+                DataRow linhaTitulo = dtTitulos.NewRow();
                 // The text goes into an int column. The key filter and MaxLength 6 keep it to at
                 // most 999999 digits, and an empty field was set to "1" just above.
-                dataRow["titulo"] = txtNumero.Text;
-                dataRow["valor"] = txtValor.Text;
-                dataRow["vencimento_t"] = dtVencimento.Value.Day + " de " + utilitarios.PegaNomeMes(dtVencimento.Value.Month, false) + " de " + dtVencimento.Value.Year;
-                dataRow["nome_analista"] = txtRazaoNomeAnalista.Text;
-                dataRow["cnpj_analista"] = txtCgcCic.Text;
+                linhaTitulo["titulo"] = txtNumero.Text;
+                linhaTitulo["valor"] = txtValor.Text;
+                linhaTitulo["vencimento_t"] = dtVencimento.Value.Day + " de " + utilitarios.PegaNomeMes(dtVencimento.Value.Month, false) + " de " + dtVencimento.Value.Year;
+                linhaTitulo["nome_analista"] = txtRazaoNomeAnalista.Text;
+                linhaTitulo["cnpj_analista"] = txtCgcCic.Text;
                 // The report receives the RTF markup, not plain text, so the report field has to
                 // interpret RTF.
-                dataRow["observacao"] = txtDescricao.Rtf;
-                dataRow["cidade"] = cbCidade.Text;
-                dataRow["cnpj_emitente"] = txtCNPJEmitente.Text;
-                dataRow["nome_emitente"] = txtRazaoNomeEmitente.Text;
+                linhaTitulo["observacao"] = txtDescricao.Rtf;
+                linhaTitulo["cidade"] = cbCidade.Text;
+                linhaTitulo["cnpj_emitente"] = txtCNPJEmitente.Text;
+                linhaTitulo["nome_emitente"] = txtRazaoNomeEmitente.Text;
                 // The place-and-date line uses today's date, while vencimento_t uses the due date.
-                dataRow["cidade_data"] = cbCidade.Text + ", " + DateTime.Now.Day + " de " + utilitarios.PegaNomeMes(DateTime.Now.Month, false) + " de " + DateTime.Now.Year;
+                linhaTitulo["cidade_data"] = cbCidade.Text + ", " + DateTime.Now.Day + " de " + utilitarios.PegaNomeMes(DateTime.Now.Month, false) + " de " + DateTime.Now.Year;
                 // This reads the first address row of the selected emitente, and stays blank when
                 // the emitente has no address row.
-                dataRow["endereco"] = (dtEmitente.Rows.Count > 0) ? dtEmitente.Rows[0]["endereco"] : "";
-                dtTitulos.Rows.Add(dataRow);
+                linhaTitulo["endereco"] = (dtEmitente.Rows.Count > 0) ? dtEmitente.Rows[0]["endereco"] : "";
+                dtTitulos.Rows.Add(linhaTitulo);
                 Fn_14_10 relatorio = new Fn_14_10();
                 relatorio.Database.Tables["titulos"].SetDataSource(dtTitulos);
                 relatorios_crystal.AbreTela(relatorio);
