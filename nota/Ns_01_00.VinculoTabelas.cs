@@ -19,7 +19,7 @@ namespace nota
                 // Only a new invoice writes its number into the first empresa_parametro row. An
                 // invoice that was already issued keeps its number.
                 if (!nota_emitida)
-                 ((DataTable)dts3.empresa_parametro).Rows[0]["campo_valor"] = numero_nota;
+                 dts3.empresa_parametro.Rows[0]["campo_valor"] = numero_nota;
                 string numero_di = string.Empty;
                 string numero_cfop = string.Empty;
                 string local_embarque = string.Empty;
@@ -198,17 +198,17 @@ namespace nota
                             // If several invoice items share one code, the last one matched
                             // decides the order item's description, quantity and unit price. Order
                             // items with no match are left unchanged.
-                            for (int i = 0; i < ((DataTable)financeiro.Ge_23_23.ge_23_00.dts4.pedido_item).Rows.Count; i++)
+                            for (int i = 0; i < financeiro.Ge_23_23.ge_23_00.dts4.pedido_item.Rows.Count; i++)
                             {
-                                for (int j = 0; j < ((DataTable)dts3.nota_item).Rows.Count; j++)
+                                for (int j = 0; j < dts3.nota_item.Rows.Count; j++)
                                 {
-                                    if (((DataTable)financeiro.Ge_23_23.ge_23_00.dts4.pedido_item).Rows[i]["codigo"].ToString().Trim()
+                                    if (financeiro.Ge_23_23.ge_23_00.dts4.pedido_item.Rows[i]["codigo"].ToString().Trim()
                                         ==
-                                        ((DataTable)dts3.nota_item).Rows[j]["codigo"].ToString().Trim())
+                                        dts3.nota_item.Rows[j]["codigo"].ToString().Trim())
                                     {
-                                        ((DataTable)financeiro.Ge_23_23.ge_23_00.dts4.pedido_item).Rows[i]["produto"] = ((DataTable)dts3.nota_item).Rows[j]["produto"].ToString().Trim().Length > 1024 ? ((DataTable)dts3.nota_item).Rows[j]["produto"].ToString().Trim().Substring(0, 1023) : ((DataTable)dts3.nota_item).Rows[j]["produto"].ToString().Trim();
-                                        ((DataTable)financeiro.Ge_23_23.ge_23_00.dts4.pedido_item).Rows[i]["quantidade"] = Convert.ToDouble(((DataTable)dts3.nota_item).Rows[j]["quantidade"]);
-                                        ((DataTable)financeiro.Ge_23_23.ge_23_00.dts4.pedido_item).Rows[i]["unitario"] = Convert.ToDouble(((DataTable)dts3.nota_item).Rows[j]["unitario"]);
+                                        financeiro.Ge_23_23.ge_23_00.dts4.pedido_item.Rows[i]["produto"] = dts3.nota_item.Rows[j]["produto"].ToString().Trim().Length > 1024 ? dts3.nota_item.Rows[j]["produto"].ToString().Trim().Substring(0, 1023) : dts3.nota_item.Rows[j]["produto"].ToString().Trim();
+                                        financeiro.Ge_23_23.ge_23_00.dts4.pedido_item.Rows[i]["quantidade"] = Convert.ToDouble(dts3.nota_item.Rows[j]["quantidade"]);
+                                        financeiro.Ge_23_23.ge_23_00.dts4.pedido_item.Rows[i]["unitario"] = Convert.ToDouble(dts3.nota_item.Rows[j]["unitario"]);
                                     }
                                 }
 
@@ -252,31 +252,31 @@ namespace nota
                         // TableCaixaMovimentoInicial as a single row carrying the full invoice
                         // total and the tomador's data. That rebuild needs TableDadosTomador to
                         // hold a row.
-                        if ((bool)((DataTable)financeiro.Ge_23_23.ge_23_00.dts4.pedido).Rows[0]["caixa"])
+                        if ((bool)financeiro.Ge_23_23.ge_23_00.dts4.pedido.Rows[0]["caixa"])
                         {
                             double dinheiro = 0;
                             // Each entry is summed and tagged with the invoice number. "historico"
                             // is set on the first row only.
-                            for (int i = 0; i < ((DataTable)dts1.caixa_movimento).Rows.Count; i++)
+                            for (int i = 0; i < dts1.caixa_movimento.Rows.Count; i++)
                             {
-                                dinheiro += Convert.ToDouble(((DataTable)dts1.caixa_movimento).Rows[i]["valor"]);
-                                ((DataTable)dts1.caixa_movimento).Rows[i]["nota"] = Convert.ToInt32(((DataTable)dts3.nota).Rows[0]["nota"]);
-                                ((DataTable)dts1.caixa_movimento).Rows[i]["uso"] = 1;
-                                ((DataTable)dts1.caixa_movimento).Rows[i]["modelo_nota"] = uso_master;
-                                ((DataTable)dts1.caixa_movimento).Rows[0]["historico"] = 1;
+                                dinheiro += Convert.ToDouble(dts1.caixa_movimento.Rows[i]["valor"]);
+                                dts1.caixa_movimento.Rows[i]["nota"] = Convert.ToInt32(dts3.nota.Rows[0]["nota"]);
+                                dts1.caixa_movimento.Rows[i]["uso"] = 1;
+                                dts1.caixa_movimento.Rows[i]["modelo_nota"] = uso_master;
+                                dts1.caixa_movimento.Rows[0]["historico"] = 1;
                             }
                             // The check fires when the entries fall short of the invoice total or
                             // exceed it. Only then is the difference spread.
-                            if (Convert.ToDouble(((DataTable)dts3.nota).Rows[0]["total"]) > dinheiro
+                            if (Convert.ToDouble(dts3.nota.Rows[0]["total"]) > dinheiro
                                 ||
-                                Convert.ToDouble(((DataTable)dts3.nota).Rows[0]["total"]) < dinheiro)
+                                Convert.ToDouble(dts3.nota.Rows[0]["total"]) < dinheiro)
                             {
                                 // The difference is split equally across the entries and rounded
                                 // to 2 decimals. For example, a total of 100 against entries
                                 // summing 90 over 2 rows gives 5.00 per row. With 3 rows it gives
                                 // 3.33 per row, so the rounded shares add up to 9.99 and not 10.
-                                resto_total_original_final = Math.Round((Convert.ToDouble(((DataTable)dts3.nota).Rows[0]["total"]) - dinheiro) /
-                              ((DataTable)dts1.caixa_movimento).Rows.Count, 2);
+                                resto_total_original_final = Math.Round((Convert.ToDouble(dts3.nota.Rows[0]["total"]) - dinheiro) /
+                              dts1.caixa_movimento.Rows.Count, 2);
 
                                 // atualiza_lancamento applies resto_total_original_final, so the
                                 // field must be set before this call.
@@ -285,23 +285,23 @@ namespace nota
                         }
                         else
                         {
-                            ((DataTable)dts1.caixa_movimento).Clear();
-                            ((DataTable)dts1.caixa_movimento).Merge(TableCaixaMovimentoInicial);
-                            ((DataTable)dts1.caixa_movimento).Rows[0]["nota"] = Convert.ToInt32(((DataTable)dts3.nota).Rows[0]["nota"]);
-                            ((DataTable)dts1.caixa_movimento).Rows[0]["uso"] = 1;
-                            ((DataTable)dts1.caixa_movimento).Rows[0]["modelo_nota"] = uso_master;
-                            ((DataTable)dts1.caixa_movimento).Rows[0]["valor"] = Convert.ToDouble(((DataTable)dts3.nota).Rows[0]["total"]);
-                            ((DataTable)dts1.caixa_movimento).Rows[0]["cnpj_cic"] = TableDadosTomador.Rows[0]["cgc_cic"].ToString();
-                            ((DataTable)dts1.caixa_movimento).Rows[0]["diversos_id"] = Convert.ToInt32(TableDadosTomador.Rows[0]["record_id"]);
-                            ((DataTable)dts1.caixa_movimento).Rows[0]["nome_conta"] = TableDadosTomador.Rows[0]["nome"].ToString();
-                            ((DataTable)dts1.caixa_movimento).Rows[0]["historico"] = 1;
+                            dts1.caixa_movimento.Clear();
+                            dts1.caixa_movimento.Merge(TableCaixaMovimentoInicial);
+                            dts1.caixa_movimento.Rows[0]["nota"] = Convert.ToInt32(dts3.nota.Rows[0]["nota"]);
+                            dts1.caixa_movimento.Rows[0]["uso"] = 1;
+                            dts1.caixa_movimento.Rows[0]["modelo_nota"] = uso_master;
+                            dts1.caixa_movimento.Rows[0]["valor"] = Convert.ToDouble(dts3.nota.Rows[0]["total"]);
+                            dts1.caixa_movimento.Rows[0]["cnpj_cic"] = TableDadosTomador.Rows[0]["cgc_cic"].ToString();
+                            dts1.caixa_movimento.Rows[0]["diversos_id"] = Convert.ToInt32(TableDadosTomador.Rows[0]["record_id"]);
+                            dts1.caixa_movimento.Rows[0]["nome_conta"] = TableDadosTomador.Rows[0]["nome"].ToString();
+                            dts1.caixa_movimento.Rows[0]["historico"] = 1;
                         }
                         
 
                     }
                     else
                     {
-                        ((DataTable)dts1.caixa_movimento).Clear();
+                        dts1.caixa_movimento.Clear();
                     }
                 }
             }
