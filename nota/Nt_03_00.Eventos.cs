@@ -332,7 +332,7 @@ namespace nota
             switch (((DataGridView)sender).Name)
             {
                 case "gridCFOPPerm":
-                    switch (((DataGridView)this.gridCFOPPerm).Columns[((DataGridView)this.gridCFOPPerm).CurrentCell.ColumnIndex].Name)
+                    switch (this.gridCFOPPerm.Columns[this.gridCFOPPerm.CurrentCell.ColumnIndex].Name)
                     {
                         case "dataGridViewTextBoxColumn1":
 
@@ -364,7 +364,7 @@ namespace nota
                     }
                     break;
                 case "gridCFOPSubst":
-                    switch (((DataGridView)this.gridCFOPSubst).Columns[((DataGridView)this.gridCFOPSubst).CurrentCell.ColumnIndex].Name)
+                    switch (this.gridCFOPSubst.Columns[this.gridCFOPSubst.CurrentCell.ColumnIndex].Name)
                     {
                         case "dataGridViewTextBoxColumn11":
 
@@ -379,7 +379,7 @@ namespace nota
                     }
                     break;
                 case "gridSubstTrib":
-                    switch (((DataGridView)this.gridSubstTrib).Columns[((DataGridView)this.gridSubstTrib).CurrentCell.ColumnIndex].Name)
+                    switch (this.gridSubstTrib.Columns[this.gridSubstTrib.CurrentCell.ColumnIndex].Name)
                     {
                         case "cFOPDataGridViewTextBoxColumn3":
 
@@ -394,7 +394,7 @@ namespace nota
                     }
                     break;
                 case "gridCFOPPermIpi":
-                    switch (((DataGridView)this.gridCFOPPermIpi).Columns[((DataGridView)this.gridCFOPPermIpi).CurrentCell.ColumnIndex].Name)
+                    switch (this.gridCFOPPermIpi.Columns[this.gridCFOPPermIpi.CurrentCell.ColumnIndex].Name)
                     {
                         case "dataGridViewTextBoxColumn7":
 
@@ -409,7 +409,7 @@ namespace nota
                     }
                     break;
                 case "gridCFOPIPI":
-                    switch (((DataGridView)this.gridCFOPIPI).Columns[((DataGridView)this.gridCFOPIPI).CurrentCell.ColumnIndex].Name)
+                    switch (this.gridCFOPIPI.Columns[this.gridCFOPIPI.CurrentCell.ColumnIndex].Name)
                     {
                         case "cfopDataGridViewTextBoxColumn5":
 
@@ -431,7 +431,7 @@ namespace nota
                     }
                     break;
                 case "gridCFOPICMS":
-                    switch (((DataGridView)this.gridCFOPICMS).Columns[((DataGridView)this.gridCFOPICMS).CurrentCell.ColumnIndex].Name)
+                    switch (this.gridCFOPICMS.Columns[this.gridCFOPICMS.CurrentCell.ColumnIndex].Name)
                     {
                         case "cfopDataGridViewTextBoxColumn4":
 
@@ -446,7 +446,7 @@ namespace nota
                     }
                     break;
                 case "gridICMSporCFO":
-                    switch (((DataGridView)this.gridICMSporCFO).Columns[((DataGridView)this.gridICMSporCFO).CurrentCell.ColumnIndex].Name)
+                    switch (this.gridICMSporCFO.Columns[this.gridICMSporCFO.CurrentCell.ColumnIndex].Name)
                     {
                         case "cfoDataGridViewTextBoxColumn":
 
@@ -468,7 +468,7 @@ namespace nota
                     }
                     break;
                 case "gridMsgCFOP":
-                    switch (((DataGridView)this.gridMsgCFOP).Columns[((DataGridView)this.gridMsgCFOP).CurrentCell.ColumnIndex].Name)
+                    switch (this.gridMsgCFOP.Columns[this.gridMsgCFOP.CurrentCell.ColumnIndex].Name)
                     {
                         case "cFOPDataGridViewTextBoxColumn":
 
@@ -483,7 +483,7 @@ namespace nota
                     }
                     break;
                 case "gridCFOPFinanceiro":
-                    switch (((DataGridView)this.gridCFOPFinanceiro).Columns[((DataGridView)this.gridCFOPFinanceiro).CurrentCell.ColumnIndex].Name)
+                    switch (this.gridCFOPFinanceiro.Columns[this.gridCFOPFinanceiro.CurrentCell.ColumnIndex].Name)
                     {
                         case "cFOPDataGridViewTextBoxColumn1":
 
@@ -498,7 +498,7 @@ namespace nota
                     }
                     break;
                 case "gridCSTs":
-                    switch (((DataGridView)this.gridCSTs).Columns[((DataGridView)this.gridCSTs).CurrentCell.ColumnIndex].Name)
+                    switch (this.gridCSTs.Columns[this.gridCSTs.CurrentCell.ColumnIndex].Name)
                     {
                         case "cFOPDataGridViewTextBoxColumn2":
 
@@ -515,7 +515,7 @@ namespace nota
                 
 
                 case "gridOpcoes":
-                    switch (((DataGridView)this.gridOpcoes).Columns[((DataGridView)this.gridOpcoes).CurrentCell.ColumnIndex].Name)
+                    switch (this.gridOpcoes.Columns[this.gridOpcoes.CurrentCell.ColumnIndex].Name)
                     {
                         case "cfopDataGridViewTextBoxColumn7":
 
@@ -530,7 +530,7 @@ namespace nota
                     }
                     break;
                 case "gridCFOPsBloqueados":
-                    switch (((DataGridView)this.gridCFOPsBloqueados).Columns[((DataGridView)this.gridCFOPsBloqueados).CurrentCell.ColumnIndex].Name)
+                    switch (this.gridCFOPsBloqueados.Columns[this.gridCFOPsBloqueados.CurrentCell.ColumnIndex].Name)
                     {
                         case "cFOPDataGridViewTextBoxColumn6":
 

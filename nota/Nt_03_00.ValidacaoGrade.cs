@@ -46,11 +46,11 @@ namespace nota
                         // Value.ToString() is called on the cell value directly, so a cell holding
                         // null throws here; rows created by BotaoAdicionar_Click start with "" and
                         // pass.
-                        if (!string.IsNullOrEmpty(((DataGridView)gridCFOPPerm).CurrentRow.Cells["dataGridViewTextBoxColumn1"].Value.ToString()))
+                        if (!string.IsNullOrEmpty(gridCFOPPerm.CurrentRow.Cells["dataGridViewTextBoxColumn1"].Value.ToString()))
                         {
                             // An empty cell is accepted without lookup, so a row can be left with
                             // a blank code.
-                            bool temCfo = VerificaTemCFO(((DataGridView)gridCFOPPerm).CurrentRow.Cells["dataGridViewTextBoxColumn1"].Value.ToString());
+                            bool temCfo = VerificaTemCFO(gridCFOPPerm.CurrentRow.Cells["dataGridViewTextBoxColumn1"].Value.ToString());
                             if (!temCfo)
                             {
                                 toolTip1.ToolTipTitle = "Atenção!";
@@ -70,12 +70,12 @@ namespace nota
                 case "gridSubstTrib":
                     // This grid and the others below match the column by name rather than index,
                     // so they survive column reordering.
-                    if (((DataGridView)gridSubstTrib).Columns[e.ColumnIndex].Name == "cFOPDataGridViewTextBoxColumn3")
+                    if (gridSubstTrib.Columns[e.ColumnIndex].Name == "cFOPDataGridViewTextBoxColumn3")
                     {
                         ((DataGridView)gridSubstTrib).EndEdit();
-                        if (!string.IsNullOrEmpty(((DataGridView)gridSubstTrib).CurrentRow.Cells["cFOPDataGridViewTextBoxColumn3"].Value.ToString()))
+                        if (!string.IsNullOrEmpty(gridSubstTrib.CurrentRow.Cells["cFOPDataGridViewTextBoxColumn3"].Value.ToString()))
                         {
-                            bool temCfo = VerificaTemCFO(((DataGridView)gridSubstTrib).CurrentRow.Cells["cFOPDataGridViewTextBoxColumn3"].Value.ToString());
+                            bool temCfo = VerificaTemCFO(gridSubstTrib.CurrentRow.Cells["cFOPDataGridViewTextBoxColumn3"].Value.ToString());
                             if (!temCfo)
                             {
                                 toolTip1.ToolTipTitle = "Atenção!";
@@ -88,12 +88,12 @@ namespace nota
                     }
                     break;
                 case "gridCFOPSubst":
-                    if (((DataGridView)gridCFOPSubst).Columns[e.ColumnIndex].Name == "dataGridViewTextBoxColumn11")
+                    if (gridCFOPSubst.Columns[e.ColumnIndex].Name == "dataGridViewTextBoxColumn11")
                     {
                         ((DataGridView)gridCFOPSubst).EndEdit();
-                        if (!string.IsNullOrEmpty(((DataGridView)gridCFOPSubst).CurrentRow.Cells["dataGridViewTextBoxColumn11"].Value.ToString()))
+                        if (!string.IsNullOrEmpty(gridCFOPSubst.CurrentRow.Cells["dataGridViewTextBoxColumn11"].Value.ToString()))
                         {
-                            bool temCfo = VerificaTemCFO(((DataGridView)gridCFOPSubst).CurrentRow.Cells["dataGridViewTextBoxColumn11"].Value.ToString());
+                            bool temCfo = VerificaTemCFO(gridCFOPSubst.CurrentRow.Cells["dataGridViewTextBoxColumn11"].Value.ToString());
                             if (!temCfo)
                             {
                                 toolTip1.ToolTipTitle = "Atenção!";
@@ -115,9 +115,9 @@ namespace nota
                     // index.
                     if (e.ColumnIndex == 1)
                     {
-                        if (!string.IsNullOrEmpty(((DataGridView)gridCFOPIPI).CurrentRow.Cells["cfopDataGridViewTextBoxColumn5"].Value.ToString()))
+                        if (!string.IsNullOrEmpty(gridCFOPIPI.CurrentRow.Cells["cfopDataGridViewTextBoxColumn5"].Value.ToString()))
                         {
-                            bool temCfo = VerificaTemCFO(((DataGridView)gridCFOPIPI).CurrentRow.Cells["cfopDataGridViewTextBoxColumn5"].Value.ToString());
+                            bool temCfo = VerificaTemCFO(gridCFOPIPI.CurrentRow.Cells["cfopDataGridViewTextBoxColumn5"].Value.ToString());
                             if (!temCfo)
                             {
                                 toolTip1.ToolTipTitle = "Atenção!";
@@ -130,11 +130,11 @@ namespace nota
                     }
                     else if (e.ColumnIndex == 2)
                     {
-                        if (!string.IsNullOrEmpty(((DataGridView)gridCFOPIPI).CurrentRow.Cells["ncmDataGridViewTextBoxColumn3"].Value.ToString()))
+                        if (!string.IsNullOrEmpty(gridCFOPIPI.CurrentRow.Cells["ncmDataGridViewTextBoxColumn3"].Value.ToString()))
                         {
                             // NCM lengths other than 8 or 2 are detected, but the branch takes no
                             // action, so any length is accepted.
-                            if (((DataGridView)gridCFOPIPI).CurrentRow.Cells["ncmDataGridViewTextBoxColumn3"].Value.ToString().Length != 8 && ((DataGridView)gridCFOPIPI).CurrentRow.Cells["ncmDataGridViewTextBoxColumn3"].Value.ToString().Length != 2)
+                            if (gridCFOPIPI.CurrentRow.Cells["ncmDataGridViewTextBoxColumn3"].Value.ToString().Length != 8 && gridCFOPIPI.CurrentRow.Cells["ncmDataGridViewTextBoxColumn3"].Value.ToString().Length != 2)
                             {
                             }
                         }
@@ -144,9 +144,9 @@ namespace nota
                     if (e.ColumnIndex == 1)
                     {
                         ((DataGridView)gridCFOPICMS).EndEdit();
-                        if (!string.IsNullOrEmpty(((DataGridView)gridCFOPICMS).CurrentRow.Cells["cfopDataGridViewTextBoxColumn4"].Value.ToString()))
+                        if (!string.IsNullOrEmpty(gridCFOPICMS.CurrentRow.Cells["cfopDataGridViewTextBoxColumn4"].Value.ToString()))
                         {
-                            bool temCfo = VerificaTemCFO(((DataGridView)gridCFOPICMS).CurrentRow.Cells["cfopDataGridViewTextBoxColumn4"].Value.ToString());
+                            bool temCfo = VerificaTemCFO(gridCFOPICMS.CurrentRow.Cells["cfopDataGridViewTextBoxColumn4"].Value.ToString());
                             if (!temCfo)
                             {
                                 toolTip1.ToolTipTitle = "Atenção!";
@@ -162,9 +162,9 @@ namespace nota
                     if (e.ColumnIndex == 1)
                     {
                         ((DataGridView)gridICMSporCFO).EndEdit();
-                        if (!string.IsNullOrEmpty(((DataGridView)gridICMSporCFO).CurrentRow.Cells["cfoDataGridViewTextBoxColumn"].Value.ToString()))
+                        if (!string.IsNullOrEmpty(gridICMSporCFO.CurrentRow.Cells["cfoDataGridViewTextBoxColumn"].Value.ToString()))
                         {
-                            bool temCfo = VerificaTemCFO(((DataGridView)gridICMSporCFO).CurrentRow.Cells["cfoDataGridViewTextBoxColumn"].Value.ToString());
+                            bool temCfo = VerificaTemCFO(gridICMSporCFO.CurrentRow.Cells["cfoDataGridViewTextBoxColumn"].Value.ToString());
                             if (!temCfo)
                             {
                                 toolTip1.ToolTipTitle = "Atenção!";
@@ -178,11 +178,11 @@ namespace nota
                     break;
                 case "gridMsgCFOP":
                     ((DataGridView)gridMsgCFOP).EndEdit();
-                    if (((DataGridView)gridMsgCFOP).Columns[e.ColumnIndex].Name == "cFOPDataGridViewTextBoxColumn")
+                    if (gridMsgCFOP.Columns[e.ColumnIndex].Name == "cFOPDataGridViewTextBoxColumn")
                     {
-                        if (!string.IsNullOrEmpty(((DataGridView)gridMsgCFOP).CurrentRow.Cells["cFOPDataGridViewTextBoxColumn"].Value.ToString()))
+                        if (!string.IsNullOrEmpty(gridMsgCFOP.CurrentRow.Cells["cFOPDataGridViewTextBoxColumn"].Value.ToString()))
                         {
-                            bool temCfo = VerificaTemCFO(((DataGridView)gridMsgCFOP).CurrentRow.Cells["cFOPDataGridViewTextBoxColumn"].Value.ToString());
+                            bool temCfo = VerificaTemCFO(gridMsgCFOP.CurrentRow.Cells["cFOPDataGridViewTextBoxColumn"].Value.ToString());
                             if (!temCfo)
                             {
                                 toolTip1.ToolTipTitle = "Atenção!";
@@ -193,11 +193,11 @@ namespace nota
                             }
                         }
                     }
-                    else if (((DataGridView)gridMsgCFOP).Columns[e.ColumnIndex].Name == "nCMDataGridViewTextBoxColumn")
+                    else if (gridMsgCFOP.Columns[e.ColumnIndex].Name == "nCMDataGridViewTextBoxColumn")
                     {
                         // The NCM value is trimmed before the emptiness test, but nothing is done
                         // with a non-empty value.
-                        if (!string.IsNullOrEmpty((((DataGridView)gridMsgCFOP).CurrentRow.Cells["nCMDataGridViewTextBoxColumn"].Value.ToString().Trim())))
+                        if (!string.IsNullOrEmpty((gridMsgCFOP.CurrentRow.Cells["nCMDataGridViewTextBoxColumn"].Value.ToString().Trim())))
                         {
                         }
                     }
@@ -207,9 +207,9 @@ namespace nota
                     if (e.ColumnIndex == 1)
                     {
                         ((DataGridView)gridCFOPFinanceiro).EndEdit();
-                        if (!string.IsNullOrEmpty(((DataGridView)gridCFOPFinanceiro).CurrentRow.Cells["cFOPDataGridViewTextBoxColumn1"].Value.ToString()))
+                        if (!string.IsNullOrEmpty(gridCFOPFinanceiro.CurrentRow.Cells["cFOPDataGridViewTextBoxColumn1"].Value.ToString()))
                         {
-                            bool temCfo = VerificaTemCFO(((DataGridView)gridCFOPFinanceiro).CurrentRow.Cells["cFOPDataGridViewTextBoxColumn1"].Value.ToString());
+                            bool temCfo = VerificaTemCFO(gridCFOPFinanceiro.CurrentRow.Cells["cFOPDataGridViewTextBoxColumn1"].Value.ToString());
                             if (!temCfo)
                             {
                                 toolTip1.ToolTipTitle = "Atenção!";
@@ -223,11 +223,11 @@ namespace nota
                     break;
                 case "gridCSTs":
                     ((DataGridView)gridCSTs).EndEdit();
-                    if (((DataGridView)gridCSTs).Columns[e.ColumnIndex].Name == "cFOPDataGridViewTextBoxColumn2")
+                    if (gridCSTs.Columns[e.ColumnIndex].Name == "cFOPDataGridViewTextBoxColumn2")
                     {
-                        if (!string.IsNullOrEmpty(((DataGridView)gridCSTs).CurrentRow.Cells["cFOPDataGridViewTextBoxColumn2"].Value.ToString()))
+                        if (!string.IsNullOrEmpty(gridCSTs.CurrentRow.Cells["cFOPDataGridViewTextBoxColumn2"].Value.ToString()))
                         {
-                            bool temCfo = VerificaTemCFO(((DataGridView)gridCSTs).CurrentRow.Cells["cFOPDataGridViewTextBoxColumn2"].Value.ToString());
+                            bool temCfo = VerificaTemCFO(gridCSTs.CurrentRow.Cells["cFOPDataGridViewTextBoxColumn2"].Value.ToString());
                             if (!temCfo)
                             {
                                 toolTip1.ToolTipTitle = "Atenção!";
@@ -238,9 +238,9 @@ namespace nota
                             }
                         }
                     }
-                    else if (((DataGridView)gridCSTs).Columns[e.ColumnIndex].Name == "nCMDataGridViewTextBoxColumn1")
+                    else if (gridCSTs.Columns[e.ColumnIndex].Name == "nCMDataGridViewTextBoxColumn1")
                     {
-                        if (!string.IsNullOrEmpty((((DataGridView)gridCSTs).CurrentRow.Cells["nCMDataGridViewTextBoxColumn1"].Value.ToString())))
+                        if (!string.IsNullOrEmpty((gridCSTs.CurrentRow.Cells["nCMDataGridViewTextBoxColumn1"].Value.ToString())))
                         {
                         }
                     }
@@ -474,8 +474,8 @@ namespace nota
                 case "gridMsgCFOP":
                     if (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back)
                     {
-                        if (((DataGridView)gridMsgCFOP).Columns[((DataGridView)gridMsgCFOP).CurrentCell.ColumnIndex].Name == "cnpj")
-                            ((DataGridView)gridMsgCFOP).CurrentCell.Value = "";
+                        if (gridMsgCFOP.Columns[gridMsgCFOP.CurrentCell.ColumnIndex].Name == "cnpj")
+                            gridMsgCFOP.CurrentCell.Value = "";
                     }
                     break;
             }
@@ -488,25 +488,25 @@ namespace nota
         {
             // CurrentCell is used without a null test, so this handler relies on a cell being
             // current when the dirty state changes.
-            if (((DataGridView)gridSubstTrib).Columns[((DataGridView)gridSubstTrib).CurrentCell.ColumnIndex].Name == "estadoDataGridViewTextBoxColumn1")
+            if (gridSubstTrib.Columns[gridSubstTrib.CurrentCell.ColumnIndex].Name == "estadoDataGridViewTextBoxColumn1")
             {
                 ((DataGridView)gridSubstTrib).EndEdit();
                 // The state is read with ?. so an empty cell gives an empty filter value and
                 // matches no state.
                 DataRow[] ln_verifica =
-                    dtEstados.Select("uf = '" + ((DataGridView)gridSubstTrib).CurrentRow.Cells["estadoDataGridViewTextBoxColumn1"].Value?.ToString() + "'");
+                    dtEstados.Select("uf = '" + gridSubstTrib.CurrentRow.Cells["estadoDataGridViewTextBoxColumn1"].Value?.ToString() + "'");
                 // With a matching state, its rate is written as text with two decimals in the
                 // current culture; with no match the rate is set to 0. EndEdit commits the value
                 // in both branches.
                 if (ln_verifica.Length != 0)
                 {
-                    ((DataGridView)gridSubstTrib).CurrentRow.Cells["icmsvendaDataGridViewTextBoxColumn"].Value =
+                    gridSubstTrib.CurrentRow.Cells["icmsvendaDataGridViewTextBoxColumn"].Value =
                         Convert.ToDecimal(ln_verifica[0]["icms"]).ToString("n2");
                     ((DataGridView)gridSubstTrib).EndEdit();
                 }
                 else
                 {
-                    ((DataGridView)gridSubstTrib).CurrentRow.Cells["icmsvendaDataGridViewTextBoxColumn"].Value = 0;
+                    gridSubstTrib.CurrentRow.Cells["icmsvendaDataGridViewTextBoxColumn"].Value = 0;
                     ((DataGridView)gridSubstTrib).EndEdit();
                 }
             }
