@@ -43,7 +43,7 @@ namespace nota {
             // without an .err file or a message box.
             docX1.LoadXml(vXml);
             XmlNode nodeX1 = null;
-            nodeX1 = (XmlNode)docX1.DocumentElement;
+            nodeX1 = docX1.DocumentElement;
             // The reply is cleared before each call so a later save never writes the previous
             // call's reply.
             vStrXmlRetorno = string.Empty;

@@ -95,11 +95,11 @@ namespace nota
                 X509Certificate2 oX509Certificado = new X509Certificate2();
                 X509Store oStore = new X509Store("MY", StoreLocation.CurrentUser);
                 oStore.Open(OpenFlags.OpenExistingOnly);
-                X509Certificate2Collection collection = (X509Certificate2Collection)oStore.Certificates;
+                X509Certificate2Collection collection = oStore.Certificates;
                 // Matching is by subject distinguished name with validOnly false, so expired or
                 // otherwise invalid certificates are also returned. When several share the
                 // subject, the first one in the collection is used.
-                X509Certificate2Collection collection1 = (X509Certificate2Collection)collection.Find(X509FindType.FindBySubjectDistinguishedName, cNomeCertificado, false);
+                X509Certificate2Collection collection1 = collection.Find(X509FindType.FindBySubjectDistinguishedName, cNomeCertificado, false);
                 if (collection1.Count == 0)
                 {
                     vResultado = 2;

@@ -493,11 +493,11 @@ namespace nota
             store.Open(OpenFlags.OpenExistingOnly);
 
             //obtem a lista de certificados
-            X509Certificate2Collection collection = (X509Certificate2Collection)store.Certificates;
+            X509Certificate2Collection collection = store.Certificates;
 
             //filtra a lista de certificados, se a lista estiver vazia
             //não existem certificados para o usuário atual
-            X509Certificate2Collection collection1 = (X509Certificate2Collection)collection.Find(X509FindType.FindBySubjectDistinguishedName, certificado_SubjectName, false);
+            X509Certificate2Collection collection1 = collection.Find(X509FindType.FindBySubjectDistinguishedName, certificado_SubjectName, false);
             // When no certificate matches, the method returns null and oCertificado keeps its
             // previous value.
             if (collection1.Count == 0)
