@@ -267,7 +267,7 @@ namespace nota
             txtPedido_PreviewKeyDown(txtPedido, new PreviewKeyDownEventArgs(Keys.Return));
             // depois de aberta (a tela se fecha ao fim da transmissão)
             if (fechar_pdv && btnGerarNFe.Enabled)
-                BeginInvoke((Action)(() => btnGerarNFe_Click(btnGerarNFe, EventArgs.Empty)));
+                BeginInvoke(() => btnGerarNFe_Click(btnGerarNFe, EventArgs.Empty));
         }
 
         /// <summary>

@@ -302,7 +302,7 @@ namespace nota
 
         private void btnExcluiCFOPFin_Click(object sender, EventArgs e)
         {
-            ((DataTable)dsConfig.dtCFOPFinanceiro).Rows.Clear();
+            dsConfig.dtCFOPFinanceiro.Rows.Clear();
         }
 
         private void grid31_CellClick(object sender, DataGridViewCellEventArgs e)

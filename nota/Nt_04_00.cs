@@ -325,7 +325,7 @@ namespace nota
                         DataRow[] dr = dv.ToTable().Select("ano = " + dv.ToTable().Rows[i]["ano"].ToString());
                         foreach (DataRow drow in dr)
                         {
-                            td_mes = new TreeNode(padrao.utilitarios.PegaNomeMes((Int16)Convert.ToInt16(drow["mes"]), false), 0, 0);
+                            td_mes = new TreeNode(padrao.utilitarios.PegaNomeMes(Convert.ToInt16(drow["mes"]), false), 0, 0);
                             // The month node's Tag carries the folder that tvMesAno_NodeMouseClick
                             // lists. Year nodes have no Tag, so clicking one only clears the grid.
                             // tbrEmailContador_Click also needs a month node, since it reads

@@ -615,7 +615,7 @@ namespace nota
         }
         private void gridKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            DataGridView grid_referencia = (DataGridView)((DataGridViewTextBoxEditingControl)sender).EditingControlDataGridView;
+            DataGridView grid_referencia = ((DataGridViewTextBoxEditingControl)sender).EditingControlDataGridView;
 
             switch (grid_referencia.Name)
             {
@@ -640,7 +640,7 @@ namespace nota
         {
             try
             {
-                DataGridView grid_referencia = (DataGridView)((DataGridViewTextBoxEditingControl)sender).EditingControlDataGridView;
+                DataGridView grid_referencia = ((DataGridViewTextBoxEditingControl)sender).EditingControlDataGridView;
 
                 switch (grid_referencia.Name)
                 {
