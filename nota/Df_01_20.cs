@@ -116,7 +116,7 @@ namespace nota
         private void btnDanfe_Click(object sender, EventArgs e)
         {
             Array_notasProcessadas.Clear();
-            IEnumerable linhas = grid.SelectedRows.Count > 0 ? (IEnumerable)grid.SelectedRows : grid.Rows;
+            IEnumerable linhas = grid.SelectedRows.Count > 0 ? grid.SelectedRows : grid.Rows;
             foreach (DataGridViewRow linha in linhas)
             {
                 DataRowView drv = linha.DataBoundItem as DataRowView;

@@ -1403,7 +1403,7 @@ namespace nota
                     DataRow[] empresa_param = financeiro.Ge_23_23.ge_23_00.dts3.empresa_parametro.Select("item = 22"); // Dias de atrazo no pagamento de títulos
                     #endregion "PARAMETROS"
 
-                    if (((Control)financeiro.Ge_23_23.ge_23_00.txtCgc).Text.Trim()!="99999")// nao consumidor
+                    if (financeiro.Ge_23_23.ge_23_00.txtCgc.Text.Trim()!="99999")// nao consumidor
                     {                        
                         if (empresa_param.Length != 0)
                         {

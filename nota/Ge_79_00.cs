@@ -578,7 +578,7 @@ namespace nota
                 cfoBindingSource.DataSource = cfo;
             }
 
-            int posicao = cfoBindingSource.Find("codigo", cfo.Columns["codigo"] != null && cfo.Columns["codigo"].DataType == typeof(string) ? (object)codigo : (object)Convert.ToInt32(codigo));
+            int posicao = cfoBindingSource.Find("codigo", cfo.Columns["codigo"] != null && cfo.Columns["codigo"].DataType == typeof(string) ? (object)codigo : Convert.ToInt32(codigo));
             if (posicao < 0)
             {
                 txtNatOperacao.Text = string.Empty;

@@ -1783,20 +1783,20 @@ namespace nota
                         }
 
                         // For example, (1000,00 - 200,00 BEN - 100,00 EQUI) × 11 % gives 77,00.
-                        txt_valor_inss.Text = (Convert.ToDecimal(txt_aliquota_inss.Text) / (decimal)100 *
+                        txt_valor_inss.Text = (Convert.ToDecimal(txt_aliquota_inss.Text) / 100 *
                            (Convert.ToDecimal(txt_total_servico.Text) - outras_retencoes_ - equip))
                             .ToString("n2");
 
-                        txt_valor_irrf.Text = (Convert.ToDecimal(txt_aliquota_irrf.Text) / (decimal)100 *
+                        txt_valor_irrf.Text = (Convert.ToDecimal(txt_aliquota_irrf.Text) / 100 *
                                                Convert.ToDecimal(txt_total_servico.Text)).ToString("n2");
 
-                        txt_valor_pis.Text = (Convert.ToDecimal(txt_aliquota_pis.Text) / (decimal)100 *
+                        txt_valor_pis.Text = (Convert.ToDecimal(txt_aliquota_pis.Text) / 100 *
                                               Convert.ToDecimal(txt_total_servico.Text)).ToString("n2");
 
-                        txt_valor_cofins.Text = (Convert.ToDecimal(txt_aliquota_cofins.Text) / (decimal)100 *
+                        txt_valor_cofins.Text = (Convert.ToDecimal(txt_aliquota_cofins.Text) / 100 *
                                                  Convert.ToDecimal(txt_total_servico.Text)).ToString("n2");
 
-                        txt_valor_csll.Text = (Convert.ToDecimal(txt_aliquota_csll.Text) / (decimal)100 *
+                        txt_valor_csll.Text = (Convert.ToDecimal(txt_aliquota_csll.Text) / 100 *
                                                Convert.ToDecimal(txt_total_servico.Text)).ToString("n2");
 
                         txt_valor_liquido.Text = Math.Round(

@@ -477,8 +477,8 @@ namespace nota
                             // Links a commission titulo to its rate row through vendedor =
                             // sequencia_duplicata. With no match the titulo is left unchanged;
                             // with several, the first is used.
-                            dataset.dts1.comissaoRow[] cms = ((DataRow[])dts1.comissao.Select(
-                                "vendedor = " + dts4.titulos.Rows[i]["sequencia_duplicata"])).Cast<dataset.dts1.comissaoRow>().ToArray();
+                            dataset.dts1.comissaoRow[] cms = dts1.comissao.Select(
+                                "vendedor = " + dts4.titulos.Rows[i]["sequencia_duplicata"]).Cast<dataset.dts1.comissaoRow>().ToArray();
 
                             if (cms.Length > 0)
                             {

@@ -128,7 +128,7 @@ namespace nota
                 }
                 // The payment screen works on the same caixa_movimento table, so its edits land in
                 // dts1.
-                financeiro.Fi_26_00 fi_incluir_pagamentos = new financeiro.Fi_26_00(pedido, 0, "", Convert.ToDouble(txt_total_receber.Text), (DataTable)dts1.caixa_movimento, 0, this.Name, 5, true, 1);
+                financeiro.Fi_26_00 fi_incluir_pagamentos = new financeiro.Fi_26_00(pedido, 0, "", Convert.ToDouble(txt_total_receber.Text), dts1.caixa_movimento, 0, this.Name, 5, true, 1);
                 fi_incluir_pagamentos.ShowDialog();
 
             }
