@@ -15,17 +15,17 @@ namespace nota
     public partial class Ge_76_00 : Meus_Controles.Form_pai2
     {
         /// <summary>
-        /// Returns the text for one field of the form, chosen by num, which matches the "numero"
+        /// Returns the text for one field of the form, chosen by numero_campo, which matches the "numero"
         /// column of the position table. A null result leaves the field blank. For item and service
         /// fields, coluna is stored together with an imprime_ flag so these values are available
         /// after the call.
         /// </summary>
-        private string verifica_campo(int num, int coluna)
+        private string verifica_campo(int numero_campo, int coluna)
         {
             string resultado = null;
             string registro;
 
-            switch (num)
+            switch (numero_campo)
             {
                 case 1:   // Verificar se eh operacao venda
                     // A CFO above 4000 marks this box and one below 4000 marks the box of field 2.
@@ -1212,7 +1212,7 @@ namespace nota
                     break;
             } // fim switch 
 
-            // Any num without a case, including 104, returns null, so that field is left blank.
+            // Any numero_campo without a case, including 104, returns null, so that field is left blank.
             return resultado;
         }
     }

@@ -595,19 +595,19 @@ namespace nota
 		/// </summary>
 		private string monta_mascara(double valor, string mascara, string campo)
         {
-            string num = null;
+            string valor_formatado = null;
             int i = 0;
             try
             {
                 string[] SEPARADOR = mascara.Split(',');
                 i = SEPARADOR[1].Length;
-                num = valor.ToString("n" + i.ToString());
+                valor_formatado = valor.ToString("n" + i.ToString());
             }
             catch
             {
                 MessageBox.Show("Problemas ao montar mascara do campo " + campo, "ERRO !!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            return num;
+            return valor_formatado;
         }
     }
 }
