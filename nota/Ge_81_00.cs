@@ -456,7 +456,7 @@ namespace nota
             // version.
             if (dtVersaoXML.Rows.Count == 0)
             {
-                long num = this.sql_.RetornaUpdate("INSERT INTO nota_calculos(empresa_id, tipo_nota, nome_calculo, ativo, percentual, numero, selecionado, descricao) " +
+                long registros_gravados = this.sql_.RetornaUpdate("INSERT INTO nota_calculos(empresa_id, tipo_nota, nome_calculo, ativo, percentual, numero, selecionado, descricao) " +
                 "VALUES(" + this.Empresa.ToString() + ", 9, '4.00',true,0,26,true, 'VERSAO XML')");
             }
 
@@ -545,8 +545,8 @@ namespace nota
 
         public void consistencia()
         {
-            string str = null;
-            bool flag1 = false;
+            string documento_destinatario = null;
+            bool erro = false;
 
             List<int> lstNota = new List<int>();
             for (int i = 0; i < Table_lote.Rows.Count; i++)
@@ -559,11 +559,11 @@ namespace nota
                 // The invoice numbers come from the file names, so one file per number is
                 // expected; only invoices with uso = 6 are matched, and a file with no such row
                 // keeps erro false.
-                DataTable table1 = this.sql_.RetornaDataSet("SELECT Cast(n.hora_saida as interval) As hora_saida, n.*, d.cgc_cic FROM nota n, diversos d WHERE n.empresa_id =" + this.Empresa.ToString() + " AND n.uso = 6 AND d.record_id = cliente_id AND nota in(" + string.Join(",", lstNota.ToArray()) + ")").Tables[0];
+                DataTable dtNotas = this.sql_.RetornaDataSet("SELECT Cast(n.hora_saida as interval) As hora_saida, n.*, d.cgc_cic FROM nota n, diversos d WHERE n.empresa_id =" + this.Empresa.ToString() + " AND n.uso = 6 AND d.record_id = cliente_id AND nota in(" + string.Join(",", lstNota.ToArray()) + ")").Tables[0];
                 for (int index = 0; index < Table_lote.Rows.Count; ++index)
                 {
-                    DataRow[] dataRowArray = table1.Select("nota=" + Convert.ToInt32(Table_lote.Rows[index]["nota"]).ToString());
-                    if (dataRowArray.Length != 0)
+                    DataRow[] linhas_nota = dtNotas.Select("nota=" + Convert.ToInt32(Table_lote.Rows[index]["nota"]).ToString());
+                    if (linhas_nota.Length != 0)
                     {
                         // The folder is listed again for every matched invoice, so the work grows
                         // with invoices times files.
@@ -575,19 +575,19 @@ namespace nota
                             {
                                 if (file.Name.Length == 52 & file.Name.Substring(44, 4) == "-nfe")
                                 {
-                                    if (file.Name.Substring(0, 44) == dataRowArray[0]["nfe_chave_acesso"].ToString())
+                                    if (file.Name.Substring(0, 44) == linhas_nota[0]["nfe_chave_acesso"].ToString())
                                     {
-                                        flag1 = false;
-                                        DataSet dataSet = new DataSet();
+                                        erro = false;
+                                        DataSet dsXml = new DataSet();
                                         // The whole invoice XML is loaded as a DataSet, and the
                                         // enderDest, ide, dest, ICMSTot and infNfe tables must be
                                         // present or this row throws.
-                                        dataSet.ReadXml(pasta + "\\" + file.Name);
+                                        dsXml.ReadXml(pasta + "\\" + file.Name);
 
                                         // The recipient document is compared only when the country
                                         // is BRASIL and tpAmb is 1; other invoices are checked on
                                         // their total alone.
-                                        if (dataSet.Tables["enderDest"].Rows[0]["xPais"].ToString().Trim() == "BRASIL" & Convert.ToInt16(dataSet.Tables["ide"].Rows[0]["tpAmb"]) == 1)
+                                        if (dsXml.Tables["enderDest"].Rows[0]["xPais"].ToString().Trim() == "BRASIL" & Convert.ToInt16(dsXml.Tables["ide"].Rows[0]["tpAmb"]) == 1)
                                         {
                                             try
                                             {
@@ -595,27 +595,27 @@ namespace nota
                                                 // no such column, and the catch then falls back to
                                                 // CNPJ; a recipient with neither makes the second
                                                 // read throw out of consistencia.
-                                                str =dataSet.Tables["dest"].Rows[0]["CPF"].ToString();
+                                                documento_destinatario =dsXml.Tables["dest"].Rows[0]["CPF"].ToString();
                                             }
                                             catch
                                             {
-                                                str = dataSet.Tables["dest"].Rows[0]["CNPJ"].ToString();
+                                                documento_destinatario = dsXml.Tables["dest"].Rows[0]["CNPJ"].ToString();
                                             }
 
-                                            if (str.Trim() != dataRowArray[0]["cgc_cic"].ToString().Trim())
-                                                flag1 = true;
+                                            if (documento_destinatario.Trim() != linhas_nota[0]["cgc_cic"].ToString().Trim())
+                                                erro = true;
                                         }
 
-                                        if (Convert.ToDouble(dataSet.Tables["ICMSTot"].Rows[0]["vNF"].ToString().Replace(".",",")) >Convert.ToDouble(dataRowArray[0]["total"]) 
-                                            || Convert.ToDouble(dataSet.Tables["ICMSTot"].Rows[0]["vNF"].ToString().Replace(".", ",")) < Convert.ToDouble(dataRowArray[0]["total"]))
-                                            flag1 = true;                                        
+                                        if (Convert.ToDouble(dsXml.Tables["ICMSTot"].Rows[0]["vNF"].ToString().Replace(".",",")) >Convert.ToDouble(linhas_nota[0]["total"]) 
+                                            || Convert.ToDouble(dsXml.Tables["ICMSTot"].Rows[0]["vNF"].ToString().Replace(".", ",")) < Convert.ToDouble(linhas_nota[0]["total"]))
+                                            erro = true;                                        
 
                                         // tpEmis is stored as text into an int column, so the
                                         // DataTable converts it; RowPrePaint and CellContentClick
                                         // then read it back as int.
-                                        Table_lote.Rows[index]["tipo_emissao"] = dataSet.Tables["ide"].Rows[0]["tpEmis"].ToString();                                        
-                                        Table_lote.Rows[index]["erro"] = flag1;
-                                        Table_lote.Rows[index]["versao"] = dataSet.Tables["infNfe"].Rows[0]["versao"].ToString();
+                                        Table_lote.Rows[index]["tipo_emissao"] = dsXml.Tables["ide"].Rows[0]["tpEmis"].ToString();                                        
+                                        Table_lote.Rows[index]["erro"] = erro;
+                                        Table_lote.Rows[index]["versao"] = dsXml.Tables["infNfe"].Rows[0]["versao"].ToString();
                                     }
                                 }
                             }
