@@ -182,11 +182,11 @@ namespace nota
                 }
                 else
                 {
-                    for (int num = 0; num < ds.Tables["respostas"].Rows.Count; num++)
+                    for (int j = 0; j < ds.Tables["respostas"].Rows.Count; j++)
                     {
-                        if (Convert.ToInt32(ds.Tables["respostas"].Rows[num]["sequencia_r"]) == Convert.ToInt32(dts3.mensagens.Rows[i]["sequencia"])
-                            && Convert.ToInt32(ds.Tables["respostas"].Rows[num]["numero_r"]) == Convert.ToInt32(dts3.mensagens.Rows[i]["numero"]))
-                            dts3.mensagens.Rows[i]["descricao"] = ds.Tables["respostas"].Rows[num]["descricao_r"].ToString();
+                        if (Convert.ToInt32(ds.Tables["respostas"].Rows[j]["sequencia_r"]) == Convert.ToInt32(dts3.mensagens.Rows[i]["sequencia"])
+                            && Convert.ToInt32(ds.Tables["respostas"].Rows[j]["numero_r"]) == Convert.ToInt32(dts3.mensagens.Rows[i]["numero"]))
+                            dts3.mensagens.Rows[i]["descricao"] = ds.Tables["respostas"].Rows[j]["descricao_r"].ToString();
                     }
                 }
             }

@@ -392,11 +392,11 @@ namespace nota
                         // The item number of the current volume. Every seal belonging to that
                         // volume is deleted before the volume itself, so no seal is left pointing
                         // to a removed volume.
-                        int num = Convert.ToInt32(((DataRowView)bsVolumes.Current)["item"]);
+                        int item_volume = Convert.ToInt32(((DataRowView)bsVolumes.Current)["item"]);
                         // Rows already marked Deleted are skipped because reading their current
                         // "item" value throws. Any other row is deleted only when its item matches
                         // the volume.
-                        if (dtLacre.Rows[i].RowState != DataRowState.Deleted && Convert.ToInt32(dtLacre.Rows[i]["item"]) == num)
+                        if (dtLacre.Rows[i].RowState != DataRowState.Deleted && Convert.ToInt32(dtLacre.Rows[i]["item"]) == item_volume)
                             dtLacre.Rows[i].Delete();
                     }
                     ((DataRowView)bsVolumes.Current).Delete();
