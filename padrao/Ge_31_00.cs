@@ -168,7 +168,7 @@ namespace padrao
                 new NpgsqlParameter("empresa", Empresa),
                 new NpgsqlParameter("codigo", txtCodigo.Text.Trim()),
                 new NpgsqlParameter("nome", txtNome.Text.Trim()),
-                new NpgsqlParameter("unidade", cbUnidade.SelectedValue == null ? (object)DBNull.Value : Convert.ToInt32(cbUnidade.SelectedValue)),
+                new NpgsqlParameter("unidade", cbUnidade.SelectedValue == null ? DBNull.Value : Convert.ToInt32(cbUnidade.SelectedValue)),
                 new NpgsqlParameter("valor", Numero(txtValor.Text)),
                 new NpgsqlParameter("cf_codigo", txtClassificacaoFiscal.Text.Trim()),
                 new NpgsqlParameter("codigo_barra", txtCodigoBarra.Text.Trim()),

@@ -113,7 +113,7 @@ namespace padrao
                 return;
             drRetorno = ((DataRowView)Diverso.Current).Row;
             if (fechar_tela)
-                BeginInvoke((Action)(() => { if (!IsDisposed && Visible) Close(); }));
+                BeginInvoke(() => { if (!IsDisposed && Visible) Close(); });
         }
     }
 }

@@ -113,7 +113,7 @@ namespace welnozo
                         new NpgsqlParameter("@nome", linha["nome_documento"]),
                         new NpgsqlParameter("@tipo", linha["tipo_documento"]),
                         new NpgsqlParameter("@descricao", linha["descricao"]),
-                        new NpgsqlParameter("@logotipo", linha["logotipo"] == DBNull.Value ? (object)false : linha["logotipo"])
+                        new NpgsqlParameter("@logotipo", linha["logotipo"] == DBNull.Value ? false : linha["logotipo"])
                     };
                     string sql;
                     if (linha.RowState == DataRowState.Added)
