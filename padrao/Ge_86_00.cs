@@ -351,7 +351,7 @@ namespace padrao
 		/// </summary>
 		public void monta_treeview()
 		{
-			bool flag = true;
+			bool temEstrutura = true;
 			comandos_sql comandos_sql = new comandos_sql();
 			codigoPesqTeste.Clear();
 			dts4.produtos_receita.Rows.Clear();
@@ -365,7 +365,7 @@ namespace padrao
 			// children.
 			if (dts4.produtos_receita.Rows.Count == 0)
 			{
-				flag = false;
+				temEstrutura = false;
 			}
 			// The old mode reads its first level from this copy, while the second pass reads dts4
 			// directly. Both hold the same rows at this point.
@@ -386,7 +386,7 @@ namespace padrao
 				nodeMestre.SelectedImageIndex = 0;
 				// With no rows, BuscarComponentes is skipped, so codigos_atualizar stays empty for
 				// this product.
-				if (flag)
+				if (temEstrutura)
 				{
 					BuscarComponentes(txtCodigo.Text, nodeMestre);
 				}
@@ -403,12 +403,12 @@ namespace padrao
 				nodeMestre.ImageIndex = 0;
 				nodeMestre.SelectedImageIndex = 0;
 				treeView_estrutura.Nodes.Add(nodeMestre);
-				if (flag)
+				if (temEstrutura)
 				{
-					string text = txtCodigo.Text.Trim();
+					string codigo = txtCodigo.Text.Trim();
 					for (int i = 0; i < TableProdutosReceitaClone.Rows.Count; i++)
 					{
-						if (text == TableProdutosReceitaClone.Rows[i]["codigo"].ToString())
+						if (codigo == TableProdutosReceitaClone.Rows[i]["codigo"].ToString())
 						{
 							nodeItem = new TreeNode();
 							nodeItem.Name = TableProdutosReceitaClone.Rows[i]["nome"].ToString();
@@ -561,12 +561,12 @@ namespace padrao
 		/// </summary>
 		private void Buscar(string valorProcurado, string nome, string componente, string tipo_produto, TreeNodeCollection treeview)
 		{
-			int num = 0;
+			int indice = 0;
 			foreach (TreeNode item in treeview)
 			{
-				// treeview[num] is the same node as item; num tracks the position because nodes
+				// treeview[indice] is the same node as item; indice tracks the position because nodes
 				// are appended during the loop.
-				Buscar(valorProcurado, nome, componente, tipo_produto, treeview[num].Nodes);
+				Buscar(valorProcurado, nome, componente, tipo_produto, treeview[indice].Nodes);
 				if (item.Tag.ToString() == valorProcurado)
 				{
 					try
@@ -588,7 +588,7 @@ namespace padrao
 							nodeItem.SelectedImageIndex = 1;
 							nodeItem.ForeColor = Color.Green;
 						}
-						treeview[num].Nodes.Add(nodeItem);
+						treeview[indice].Nodes.Add(nodeItem);
 						// cont counts every node attached this way.
 						cont++;
 					}
@@ -596,7 +596,7 @@ namespace padrao
 					{
 					}
 				}
-				num++;
+				indice++;
 			}
 		}
 
@@ -661,8 +661,8 @@ namespace padrao
 					dataRow["observacao"] = produtos_receitaDataTable.Rows[i]["observacao"];
 					produtos_receitaDataTable2.Rows.Add(dataRow);
 				}
-				long num = comandos_sql.RetornaUpdate(sqlPadrao_.UpdateProdutos_receita(produtos_receitaDataTable2));
-				if (num > 0)
+				long linhas = comandos_sql.RetornaUpdate(sqlPadrao_.UpdateProdutos_receita(produtos_receitaDataTable2));
+				if (linhas > 0)
 				{
 					// Clearing codigo_pesquisado and searching again reloads the tree so the
 					// copied components show.
@@ -706,8 +706,8 @@ namespace padrao
 					dataRow["observacao"] = produtos_receitaDataTable.Rows[i]["observacao"];
 					produtos_receitaDataTable2.Rows.Add(dataRow);
 				}
-				long num = comandos_sql.RetornaUpdate(sqlPadrao_.UpdateProdutos_receita(produtos_receitaDataTable2));
-				if (num > 0)
+				long linhas = comandos_sql.RetornaUpdate(sqlPadrao_.UpdateProdutos_receita(produtos_receitaDataTable2));
+				if (linhas > 0)
 				{
 				}
 				else
@@ -737,8 +737,8 @@ namespace padrao
 			{
 				if (ckEstrutura.Checked)
 				{
-					DataRow[] array = dts4.produtos_receita.Select("codigo = '" + txtCodigo.Text.Trim() + "'");
-					if (array.Length != 0)
+					DataRow[] componentes = dts4.produtos_receita.Select("codigo = '" + txtCodigo.Text.Trim() + "'");
+					if (componentes.Length != 0)
 					{
 						// When the user answers No, the box stays checked even though nothing was
 						// saved.
