@@ -123,10 +123,10 @@ namespace padrao
         /// </summary>
         private void Buscar(string valorProcurado, string nome, string componente, TreeNodeCollection treeview)
         {
-            int num = 0;
+            int indice = 0;
             foreach (TreeNode n in treeview)
             {
-                Buscar(valorProcurado, nome, componente, treeview[num].Nodes);
+                Buscar(valorProcurado, nome, componente, treeview[indice].Nodes);
                 if (n.Tag.ToString() == valorProcurado)
                 {
                     try
@@ -137,11 +137,11 @@ namespace padrao
                         nodeItem.NodeFont = new Font("Arial", 9, FontStyle.Bold);
                         nodeItem.Text = dtPlanos.Rows[i]["record_id"].ToString() + " - " + dtPlanos.Rows[i]["descricao"].ToString()+"    ";
                         nodeItem.ForeColor = Color.RoyalBlue;
-                        treeview[num].Nodes.Add(nodeItem);
+                        treeview[indice].Nodes.Add(nodeItem);
                     }
                     catch { }
                 }
-                num++;
+                indice++;
             }
         }
         List<int> listaTags = new List<int>();

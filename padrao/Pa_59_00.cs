@@ -211,10 +211,10 @@ namespace padrao
         /// </summary>
         private void Buscar(string valorProcurado, string nome, string componente, TreeNodeCollection treeview)
         {
-            int num = 0;
+            int indice = 0;
             foreach (TreeNode item in treeview)
             {
-                Buscar(valorProcurado, nome, componente, treeview[num].Nodes);
+                Buscar(valorProcurado, nome, componente, treeview[indice].Nodes);
                 if (item.Tag.ToString() == valorProcurado)
                 {
                     try
@@ -229,13 +229,13 @@ namespace padrao
                         // at the row being placed. Only the name and tag come from the arguments.
                         nodeItem.Text = dts1.centro_custo[i]["auxiliar"]?.ToString() + " - " + dts1.centro_custo[i]["descricao"]?.ToString() + "    ";
                         nodeItem.ForeColor = Color.RoyalBlue;
-                        treeview[num].Nodes.Add(nodeItem);
+                        treeview[indice].Nodes.Add(nodeItem);
                     }
                     catch
                     {
                     }
                 }
-                num++;
+                indice++;
             }
         }
 
@@ -286,16 +286,16 @@ namespace padrao
             }
             if (!ckImprimirTodos.Checked && tvCentro.SelectedNode != null)
             {
-                DataRow[] array = dts1.centro_custo.Select("record_id = " + tvCentro.SelectedNode.Tag);
-                long num = 0L;
+                DataRow[] linhasCentro = dts1.centro_custo.Select("record_id = " + tvCentro.SelectedNode.Tag);
+                long codigoAuxiliar = 0L;
                 DataRow[] dataRows = dts1.centro_custo.Select("record_id = " + tvCentro.SelectedNode.Tag);
                 if (dataRows.Length != 0)
                 {
-                    num = Convert.ToInt64(array[0]["auxiliar"]);
-                    CentrosCol[0] = num;
+                    codigoAuxiliar = Convert.ToInt64(linhasCentro[0]["auxiliar"]);
+                    CentrosCol[0] = codigoAuxiliar;
                     dataView.RowFilter = "filho = " + tvCentro.SelectedNode.Tag;
                     dtCentro.Rows.Clear();
-                    dtCentro.ImportRow(array[0]);
+                    dtCentro.ImportRow(linhasCentro[0]);
                     BuscaCentrosFilhos(Convert.ToInt32(tvCentro.SelectedNode.Tag));
                     dts1.centro_custo.Clear();
                     dts1.centro_custo.Merge(dtCentro);
