@@ -74,19 +74,19 @@ namespace padrao
 
                         // Empty ids become 0 and empty codes become ''. Single quotes in codes are
                         // doubled, so a code AB'1 is written as 'AB''1'.
-                        string str1 = "INSERT INTO produtos_clientes " +
+                        string sqlInsert = "INSERT INTO produtos_clientes " +
                                                 " (empresa_id, cliente_id, codigo, codigo_fornecedor) " +
                                                 " VALUES ( " + String.Join(",", new string[]{
                                                         String.IsNullOrEmpty(datasetProdutos_clientes.Rows[i]["empresa_id"].ToString()) ? "0" : datasetProdutos_clientes.Rows[i]["empresa_id"].ToString(),
                                                         String.IsNullOrEmpty(datasetProdutos_clientes.Rows[i]["cliente_id"].ToString()) ? "0" : datasetProdutos_clientes.Rows[i]["cliente_id"].ToString(),
                                                         String.IsNullOrEmpty(datasetProdutos_clientes.Rows[i]["codigo"].ToString()) ? "''" : "'" + datasetProdutos_clientes.Rows[i]["codigo"].ToString().Replace("'", "''") + "'",
                                                         String.IsNullOrEmpty(datasetProdutos_clientes.Rows[i]["codigo_fornecedor"].ToString()) ? "''" : "'" + datasetProdutos_clientes.Rows[i]["codigo_fornecedor"].ToString().Replace("'", "''") + "'" }) + ")";
-                        sql_.RetornaUpdate(str1);
+                        sql_.RetornaUpdate(sqlInsert);
 
                     }
                     else
                     {
-                        string str2 = " UPDATE produtos_clientes " +
+                        string sqlUpdate = " UPDATE produtos_clientes " +
                                     " SET " +
                                     " empresa_id = " + (String.IsNullOrEmpty(datasetProdutos_clientes.Rows[i]["empresa_id"].ToString()) ? "0" : datasetProdutos_clientes.Rows[i]["empresa_id"].ToString()) + ", " +
                                     " cliente_id = " + (String.IsNullOrEmpty(datasetProdutos_clientes.Rows[i]["cliente_id"].ToString()) ? "0" : datasetProdutos_clientes.Rows[i]["cliente_id"].ToString()) + ", " +
@@ -94,7 +94,7 @@ namespace padrao
                                     " codigo_fornecedor = " + (String.IsNullOrEmpty(datasetProdutos_clientes.Rows[i]["codigo_fornecedor"].ToString()) ? "''" : "'" + datasetProdutos_clientes.Rows[i]["codigo_fornecedor"].ToString().Replace("'", "''") + "'") +
                                     " WHERE record_id = " + datasetProdutos_clientes.Rows[i]["record_id"].ToString();
 
-                        sql_.RetornaUpdate(str2);
+                        sql_.RetornaUpdate(sqlUpdate);
                     }
 
                 }
