@@ -233,7 +233,7 @@ namespace welnozo
             // Expects at least 11 digit characters with no mask: positions 0..8 are the base
             // number and 9..10 the check digits. A shorter string or a non-digit throws here or in
             // Convert, because this method has no catch, unlike Cgc.
-            string num = cpf.Substring(0, 9);
+            string numeroBase = cpf.Substring(0, 9);
             string d1d2 = cpf.Substring(9, 2);
             int x;
             int sum = 0;
