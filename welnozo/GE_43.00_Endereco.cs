@@ -282,15 +282,15 @@ namespace welnozo {
             this.gridCidade.EndEdit();
             if (e.ColumnIndex == 0)
             {
-                string str = string.Join(null, Regex.Split(e.FormattedValue.ToString(), "[^\\d]"));
-                if (str != e.FormattedValue.ToString())
+                string digitos = string.Join(null, Regex.Split(e.FormattedValue.ToString(), "[^\\d]"));
+                if (digitos != e.FormattedValue.ToString())
                 {
                     e.Cancel = true;
                     MessageBox.Show("Coloque somente números sem o dígito!!!", "ERRO !!!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 if (!string.IsNullOrEmpty(e.FormattedValue.ToString()))
                 {
-                    if (str.Length != 7)
+                    if (digitos.Length != 7)
                     {
                         e.Cancel = true;
                         MessageBox.Show("O Código da cidade deve ter 7 números!!!", "ERRO !!!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -463,12 +463,12 @@ namespace welnozo {
                 {
                     this.gridEstado.EndEdit();
                     this.bsEstados.EndEdit();
-                    string str = ((DataRowView)this.bsEstados.Current)["nome_estado"].ToString();
+                    string nomeEstado = ((DataRowView)this.bsEstados.Current)["nome_estado"].ToString();
                     this.dtEstado.Rows.Clear();
                     this.dtEstado.Merge(this.ConsultaSQL.RetornaDataSet("SELECT * FROM estados WHERE (pais_id=" + this.gridPais.Rows[this.gridPais.CurrentRow.Index].Cells["id_pais"].Value.ToString() + ") ORDER BY nome_estado").Tables[0], true, MissingSchemaAction.Add);
                     this.gridEstado.EndEdit();
                     this.bsEstados.EndEdit();
-                    this.bsEstados.Position = this.bsEstados.Find("nome_estado", str);
+                    this.bsEstados.Position = this.bsEstados.Find("nome_estado", nomeEstado);
                     this.gridEstado_Click(new object(), new EventArgs());
                     this.modificou_estado = false;
                 }
@@ -505,19 +505,19 @@ namespace welnozo {
             {
                 if (e.ColumnIndex == 1)
                 {
-                    long num1 = 0L;
+                    long linhas = 0L;
                     this.gridPais.CurrentRow.Cells["colPaisNome"].Value = utilitarios.RemoverAcentos(this.gridPais.CurrentRow.Cells["colPaisNome"].Value.ToString()).Trim();
                     if (Convert.ToInt32(this.gridPais.CurrentRow.Cells["id_pais"].Value) > 0)
-                        num1 = this.ConsultaSQL.RetornaUpdate("UPDATE pais SET nome = '" + TextoSql(this.gridPais.CurrentRow.Cells["colPaisNome"].Value.ToString()) + "' WHERE record_id = " + this.gridPais.CurrentRow.Cells["id_pais"].Value);
+                        linhas = this.ConsultaSQL.RetornaUpdate("UPDATE pais SET nome = '" + TextoSql(this.gridPais.CurrentRow.Cells["colPaisNome"].Value.ToString()) + "' WHERE record_id = " + this.gridPais.CurrentRow.Cells["id_pais"].Value);
                     else
                     {
-                        string str = this.gridPais.CurrentRow.Cells["colPaisNome"].Value.ToString().Trim();
-                        if (!string.IsNullOrEmpty(str))
+                        string nomePais = this.gridPais.CurrentRow.Cells["colPaisNome"].Value.ToString().Trim();
+                        if (!string.IsNullOrEmpty(nomePais))
                         {
-                            num1 = this.ConsultaSQL.RetornaUpdate("INSERT INTO pais(nome) VALUES('" + TextoSql(str) + "')");
+                            linhas = this.ConsultaSQL.RetornaUpdate("INSERT INTO pais(nome) VALUES('" + TextoSql(nomePais) + "')");
                             this.dtPais.Rows.Clear();
                             this.dtPais.Merge(this.ConsultaSQL.RetornaDataSet("SELECT * FROM pais order by nome").Tables[0], true, MissingSchemaAction.Add);
-                            this.bsPais.Position = this.bsPais.Find("nome", str);
+                            this.bsPais.Position = this.bsPais.Find("nome", nomePais);
                         }
                     }
                 }
@@ -525,7 +525,7 @@ namespace welnozo {
                 {
                     if (Convert.ToInt32(this.gridPais.CurrentRow.Cells["id_pais"].Value) > 0)
                     {
-                        long num2 = this.ConsultaSQL.RetornaUpdate("UPDATE pais SET codigo_pais = '" + TextoSql(this.gridPais.CurrentRow.Cells["codigo_pais"].Value.ToString()) + "' WHERE record_id = " + this.gridPais.CurrentRow.Cells["id_pais"].Value);
+                        long linhas = this.ConsultaSQL.RetornaUpdate("UPDATE pais SET codigo_pais = '" + TextoSql(this.gridPais.CurrentRow.Cells["codigo_pais"].Value.ToString()) + "' WHERE record_id = " + this.gridPais.CurrentRow.Cells["id_pais"].Value);
                     }
                 }
             }
@@ -536,7 +536,7 @@ namespace welnozo {
             if (this.gridEstado.Rows.Count > 0)
             {
                 this.gridEstado.EndEdit();
-                bool flag = true;
+                bool podeGravar = true;
                 if (e.ColumnIndex == 2)
                 {
                     comandos_sql _sql = new comandos_sql();
@@ -544,20 +544,20 @@ namespace welnozo {
                     table.Merge(_sql.RetornaDataSet("SELECT * FROM estados WHERE uf = '" + TextoSql(this.gridEstado.CurrentRow.Cells[2].Value.ToString().Trim()) + "'").Tables[0], true, MissingSchemaAction.Add);
                     if (table.Rows.Count > 0)
                     {
-                        flag = false;
+                        podeGravar = false;
                         MessageBox.Show("Sigla de estado já cadastrada!", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                 }
-                if (flag)
+                if (podeGravar)
                 {
-                    long num = 0L;
+                    long linhas = 0L;
                     if (!string.IsNullOrEmpty(this.gridEstado.CurrentRow.Cells["colNomeEstado"].Value.ToString()) && !string.IsNullOrEmpty(this.gridEstado.CurrentRow.Cells["colUF"].Value.ToString()))
                     {
                         if (Convert.ToInt32(this.gridEstado.CurrentRow.Cells["colIDEstado"].Value) > 0)
-                            num = this.ConsultaSQL.RetornaUpdate("UPDATE estados SET nome_estado = '" + TextoSql(this.gridEstado.CurrentRow.Cells["colNomeEstado"].Value.ToString()) + "', uf ='" + TextoSql(this.gridEstado.CurrentRow.Cells["colUF"].Value.ToString()) + "', pais_id = " + this.gridEstado.CurrentRow.Cells["colPais"].Value + ", icms = " + this.gridEstado.CurrentRow.Cells["colICMS"].Value.ToString().Replace(".", "").Replace(",", ".") + "  WHERE record_id = " + this.gridEstado.CurrentRow.Cells["colIDEstado"].Value);
+                            linhas = this.ConsultaSQL.RetornaUpdate("UPDATE estados SET nome_estado = '" + TextoSql(this.gridEstado.CurrentRow.Cells["colNomeEstado"].Value.ToString()) + "', uf ='" + TextoSql(this.gridEstado.CurrentRow.Cells["colUF"].Value.ToString()) + "', pais_id = " + this.gridEstado.CurrentRow.Cells["colPais"].Value + ", icms = " + this.gridEstado.CurrentRow.Cells["colICMS"].Value.ToString().Replace(".", "").Replace(",", ".") + "  WHERE record_id = " + this.gridEstado.CurrentRow.Cells["colIDEstado"].Value);
                         else
                         {
-                            num = this.ConsultaSQL.RetornaUpdate("INSERT INTO estados(nome_estado, uf, pais_id, icms) VALUES('" + TextoSql(this.gridEstado.CurrentRow.Cells["colNomeEstado"].Value.ToString()) + "','" + TextoSql(this.gridEstado.CurrentRow.Cells["colUF"].Value.ToString()) + "', " + this.gridEstado.CurrentRow.Cells["colPais"].Value + "," + this.gridEstado.CurrentRow.Cells["colICMS"].Value.ToString().Replace(".", "").Replace(",", ".") + ")");
+                            linhas = this.ConsultaSQL.RetornaUpdate("INSERT INTO estados(nome_estado, uf, pais_id, icms) VALUES('" + TextoSql(this.gridEstado.CurrentRow.Cells["colNomeEstado"].Value.ToString()) + "','" + TextoSql(this.gridEstado.CurrentRow.Cells["colUF"].Value.ToString()) + "', " + this.gridEstado.CurrentRow.Cells["colPais"].Value + "," + this.gridEstado.CurrentRow.Cells["colICMS"].Value.ToString().Replace(".", "").Replace(",", ".") + ")");
                             this.dtEstado.Rows.Clear();
                             this.dtEstado.Merge(this.ConsultaSQL.RetornaDataSet("SELECT * FROM estados WHERE (pais_id=" + this.gridPais.Rows[this.gridPais.CurrentRow.Index].Cells["id_pais"].Value.ToString() + ") ORDER BY nome_estado").Tables[0], true, MissingSchemaAction.Add);
                         }
@@ -570,7 +570,7 @@ namespace welnozo {
         {
             if (this.gridCidade.Rows.Count > 0)
             {
-                long num = 0L;
+                long linhas = 0L;
                 this.gridCidade.EndEdit();
                 if (this.gridCidade.CurrentRow != null)
                 {
@@ -578,7 +578,7 @@ namespace welnozo {
                     if (string.IsNullOrEmpty(Convert.ToString(this.gridCidade.CurrentRow.Cells["modelo_nfse"].Value)))
                         this.gridCidade.CurrentRow.Cells["modelo_nfse"].Value = "1";
                     if (Convert.ToInt32(this.gridCidade.CurrentRow.Cells["colIDCidade"].Value) > 0)
-                        num = this.ConsultaSQL.RetornaUpdate("UPDATE cidades SET nome_cidade = '" + TextoSql(utilitarios.RemoverAcentos(this.gridCidade.CurrentRow.Cells["colNomeCidade"].Value.ToString())) + "', codigo_municipio = '" + TextoSql(Convert.ToString(this.gridCidade.CurrentRow.Cells["codigo_municipio"].Value)) + "', estado_id = " + this.gridCidade.CurrentRow.Cells["colEstadoID"].Value + ", sistema_nfse = " + (string.IsNullOrEmpty(Convert.ToString(this.gridCidade.CurrentRow.Cells["modelo_nfse"].Value)) ? "sistema_nfse" : this.gridCidade.CurrentRow.Cells["modelo_nfse"].Value.ToString().Substring(0, 1)) + ", url_nfse = '" + TextoSql(this.gridCidade.CurrentRow.Cells["urlNFse"].Value.ToString().ToLower()) + "' WHERE record_id = " + this.gridCidade.CurrentRow.Cells["colIDCidade"].Value);
+                        linhas = this.ConsultaSQL.RetornaUpdate("UPDATE cidades SET nome_cidade = '" + TextoSql(utilitarios.RemoverAcentos(this.gridCidade.CurrentRow.Cells["colNomeCidade"].Value.ToString())) + "', codigo_municipio = '" + TextoSql(Convert.ToString(this.gridCidade.CurrentRow.Cells["codigo_municipio"].Value)) + "', estado_id = " + this.gridCidade.CurrentRow.Cells["colEstadoID"].Value + ", sistema_nfse = " + (string.IsNullOrEmpty(Convert.ToString(this.gridCidade.CurrentRow.Cells["modelo_nfse"].Value)) ? "sistema_nfse" : this.gridCidade.CurrentRow.Cells["modelo_nfse"].Value.ToString().Substring(0, 1)) + ", url_nfse = '" + TextoSql(this.gridCidade.CurrentRow.Cells["urlNFse"].Value.ToString().ToLower()) + "' WHERE record_id = " + this.gridCidade.CurrentRow.Cells["colIDCidade"].Value);
                     else
                     {
                         try
@@ -588,7 +588,7 @@ namespace welnozo {
                             string nome = utilitarios.RemoverAcentos(this.gridCidade.CurrentRow.Cells["colNomeCidade"].Value.ToString());
                             if (!string.IsNullOrEmpty(nome))
                             {
-                                num = this.ConsultaSQL.RetornaUpdate("INSERT INTO cidades(nome_cidade, codigo_municipio,estado_id, sistema_nfse, url_nfse) VALUES('" + TextoSql(utilitarios.RemoverAcentos(this.gridCidade.CurrentRow.Cells["colNomeCidade"].Value.ToString())) + "','" + TextoSql(Convert.ToString(this.gridCidade.CurrentRow.Cells["codigo_municipio"].Value)) + "', " + this.gridCidade.CurrentRow.Cells["colEstadoID"].Value + ", " + this.gridCidade.CurrentRow.Cells["modelo_nfse"].Value.ToString().Substring(0, 1) + ", '" + TextoSql(this.gridCidade.CurrentRow.Cells["urlNFse"].Value.ToString().ToLower()) + "')");
+                                linhas = this.ConsultaSQL.RetornaUpdate("INSERT INTO cidades(nome_cidade, codigo_municipio,estado_id, sistema_nfse, url_nfse) VALUES('" + TextoSql(utilitarios.RemoverAcentos(this.gridCidade.CurrentRow.Cells["colNomeCidade"].Value.ToString())) + "','" + TextoSql(Convert.ToString(this.gridCidade.CurrentRow.Cells["codigo_municipio"].Value)) + "', " + this.gridCidade.CurrentRow.Cells["colEstadoID"].Value + ", " + this.gridCidade.CurrentRow.Cells["modelo_nfse"].Value.ToString().Substring(0, 1) + ", '" + TextoSql(this.gridCidade.CurrentRow.Cells["urlNFse"].Value.ToString().ToLower()) + "')");
                                 this.CarregaCidades();
                                 // the city saved stays the current one (as bsPais after a country is added): what the edit still writes goes to it
                                 this.bsCidade.Position = this.bsCidade.Find("nome_cidade", nome);
@@ -611,27 +611,27 @@ namespace welnozo {
         {
             this.dtCidade.Rows.Clear();
             this.dtCidade.Merge(this.ConsultaSQL.RetornaDataSet("SELECT  *,url_nfse as urlNFse  FROM cidades WHERE (estado_id=" + ((int)((DataRowView)this.bsEstados.Current)["record_id"]).ToString() + ") ORDER BY nome_cidade").Tables[0], true, MissingSchemaAction.Add);
-            int num1 = this.dtCidade.Rows.Count - 1;
-            for (int num2 = 0; num2 <= num1; num2 = num2 + 1)
+            int ultima = this.dtCidade.Rows.Count - 1;
+            for (int i = 0; i <= ultima; i = i + 1)
             {
-                if (this.dtCidade.Rows[num2]["sistema_nfse"].ToString() == "1")
-                    this.dtCidade.Rows[num2]["modelo_nfse"] = "1 - Ginfes";
-                else if (this.dtCidade.Rows[num2]["sistema_nfse"].ToString() == "2")
-                    this.dtCidade.Rows[num2]["modelo_nfse"] = "2 - Paulistana";
-                else if (this.dtCidade.Rows[num2]["sistema_nfse"].ToString() == "3")
-                    this.dtCidade.Rows[num2]["modelo_nfse"] = "3 - Carioca";
-                else if (this.dtCidade.Rows[num2]["sistema_nfse"].ToString() == "4")
-                    this.dtCidade.Rows[num2]["modelo_nfse"] = "4 - Betha";
-                else if (this.dtCidade.Rows[num2]["sistema_nfse"].ToString() == "5")
-                    this.dtCidade.Rows[num2]["modelo_nfse"] = "5 - Sistemas4R";
-                else if (this.dtCidade.Rows[num2]["sistema_nfse"].ToString() == "6")
-                    this.dtCidade.Rows[num2]["modelo_nfse"] = "6 - Notacontrol";
-                else if (this.dtCidade.Rows[num2]["sistema_nfse"].ToString() == "7")
-                    this.dtCidade.Rows[num2]["modelo_nfse"] = "7 - NF-e Leme";
-                else if (this.dtCidade.Rows[num2]["sistema_nfse"].ToString() == "8")
-                    this.dtCidade.Rows[num2]["modelo_nfse"] = "8 - SimplISS";
-                else if (this.dtCidade.Rows[num2]["sistema_nfse"].ToString() == "9")
-                    this.dtCidade.Rows[num2]["modelo_nfse"] = "9 - Conan";
+                if (this.dtCidade.Rows[i]["sistema_nfse"].ToString() == "1")
+                    this.dtCidade.Rows[i]["modelo_nfse"] = "1 - Ginfes";
+                else if (this.dtCidade.Rows[i]["sistema_nfse"].ToString() == "2")
+                    this.dtCidade.Rows[i]["modelo_nfse"] = "2 - Paulistana";
+                else if (this.dtCidade.Rows[i]["sistema_nfse"].ToString() == "3")
+                    this.dtCidade.Rows[i]["modelo_nfse"] = "3 - Carioca";
+                else if (this.dtCidade.Rows[i]["sistema_nfse"].ToString() == "4")
+                    this.dtCidade.Rows[i]["modelo_nfse"] = "4 - Betha";
+                else if (this.dtCidade.Rows[i]["sistema_nfse"].ToString() == "5")
+                    this.dtCidade.Rows[i]["modelo_nfse"] = "5 - Sistemas4R";
+                else if (this.dtCidade.Rows[i]["sistema_nfse"].ToString() == "6")
+                    this.dtCidade.Rows[i]["modelo_nfse"] = "6 - Notacontrol";
+                else if (this.dtCidade.Rows[i]["sistema_nfse"].ToString() == "7")
+                    this.dtCidade.Rows[i]["modelo_nfse"] = "7 - NF-e Leme";
+                else if (this.dtCidade.Rows[i]["sistema_nfse"].ToString() == "8")
+                    this.dtCidade.Rows[i]["modelo_nfse"] = "8 - SimplISS";
+                else if (this.dtCidade.Rows[i]["sistema_nfse"].ToString() == "9")
+                    this.dtCidade.Rows[i]["modelo_nfse"] = "9 - Conan";
             }
         }
 
