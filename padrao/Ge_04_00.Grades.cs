@@ -241,14 +241,14 @@ namespace padrao
                             if (dr2.Length == 0)
                             {
                                 e.Cancel = true;
-                                bool flag;
+                                bool enderecoEmSP;
 
                                 if (gridEnderecos.CurrentRow.Cells["colPais"].Value.ToString() == "BRASIL")
-                                    flag = gridEnderecos.CurrentRow.Cells["colEstado"].Value.ToString() == "SP";
+                                    enderecoEmSP = gridEnderecos.CurrentRow.Cells["colEstado"].Value.ToString() == "SP";
                                 else
-                                    flag = false;
+                                    enderecoEmSP = false;
 
-                                if (flag)
+                                if (enderecoEmSP)
                                     gridEnderecos.CurrentRow.Cells["colCidade"].Value = "SAO CARLOS";
                                 else
                                     gridEnderecos.CurrentRow.Cells["colCidade"].Value = "";
