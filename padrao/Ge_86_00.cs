@@ -1007,7 +1007,7 @@ namespace padrao
 				{
 					string arg = lstExcluirEstr.Items[i].ToString();
 					string sql = "DELETE FROM produtos_receita WHERE empresa_id = " + Empresa + " AND codigo = '" + EscapaSql(arg) + "'";
-					long num = comandos_sql.RetornaUpdate(sql);
+					comandos_sql.RetornaUpdate(sql);
 				}
 				lstExcluirEstr.Items.Clear();
 				pnExcluirEstr.Visible = false;
