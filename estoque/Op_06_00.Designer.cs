@@ -125,7 +125,7 @@ namespace estoque
         private System.Windows.Forms.BindingSource bsComposicao;
 
         /// <summary>
-        /// Creates the form's controls (their designer part is missing from the first commit): tool strips on top, the
+        /// Creates the form's controls: tool strips on top, the
         /// first tab control filling the form, the other controls in a scrolling flow panel, and the handlers wired.
         /// </summary>
         private void InitializeComponent()

@@ -77,7 +77,7 @@ namespace financeiro
             // the title's issue is its till entry's date (titulos keeps none), as the bank-slip queries read it
             string emissao = "(SELECT MIN(cm.data) FROM caixa_movimento cm WHERE cm.empresa_id = t.empresa_id AND cm.titulo = t.titulo)";
             string data = radioVencimento.Checked ? "t.vencimento" : emissao;
-            // the title's holder is its ledger row's (titulos keeps none), as the first commit's title queries read it
+            // the title's holder is its ledger row's (titulos keeps none), as the other title queries read it
             string titular = "(SELECT c.diversos_id FROM corrente c WHERE c.empresa_id = t.empresa_id AND c.numero = t.origem ORDER BY c.record_id LIMIT 1)";
             string sql =
                 "SELECT t.record_id, t.titulo, t.parcela, t.parcelas, COALESCE(d.nome, '') AS nome, " + emissao + " AS data_emissao, t.vencimento, t.complemento, t.valor, t.saldo, " +

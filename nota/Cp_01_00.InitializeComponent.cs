@@ -1,4 +1,4 @@
-// Part 1 of Cp_01_00's InitializeComponent is missing from the first commit: it created the controls that parts 2-8
+// Part 1 of Cp_01_00's InitializeComponent: it creates the controls that parts 2-8
 // (Cp_01_00.Designer.cs, Cp_01_00.InitializeComponentPart3-7 files, CP_01_00_Design.cs) set up, place and wire.
 namespace nota
 {

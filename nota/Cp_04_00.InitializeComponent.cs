@@ -1,5 +1,5 @@
-// The designer parts 2-5 of Cp_04_00 are missing from the first commit (part 1, Cp_04_00.InitializeComponent.Designer.cs, creates
-// the controls). These place what part 1 creates and does not place, in a generic layout (the original positions
+// The designer parts 2-5 of Cp_04_00 (part 1, Cp_04_00.InitializeComponent.Designer.cs, creates
+// the controls): these place what part 1 creates and does not place, in a generic layout (the original positions
 // are unknown), and wire the handlers named <control>_<Event>.
 namespace nota
 {

@@ -210,7 +210,7 @@ namespace nota
             this.label57 = new System.Windows.Forms.Label();
             this.txtCondUsoTransp = new System.Windows.Forms.TextBox();
             this.cbAutorEventoTransp = new System.Windows.Forms.ComboBox();
-            // the lists of the carrier event (ator interessado); their designer lines are missing from the first commit
+            // the lists of the carrier event (ator interessado)
             this.cbTipoAutTransp.Items.AddRange(new object[] { "0 - Não permite autorizar outros transportadores", "1 - Permite autorizar outros transportadores" });
             this.cbAutorEventoTransp.Items.AddRange(new object[] { "1 - Emitente", "2 - Destinatário", "3 - Transportador" });
             this.cbVersaoXML.Items.AddRange(new object[] { "3.10", "4.00" });

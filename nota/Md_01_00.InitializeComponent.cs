@@ -1214,7 +1214,7 @@ namespace nota
             this.btnAddLocPercurso.Click += this.btnAddLocPercurso_Click;
             this.btnAddUFPerc.Click += this.btnAddUFPerc_Click;
             this.Shown += this.Md_01_00_Shown;
-            // code lists of the MDF-e fields (the designer lines with them are missing from the first commit)
+            // code lists of the MDF-e fields
             this.cbTipoEmitConfig.Items.AddRange(new object[] { "1 - Prestador de serviço de transporte", "2 - Transportador de carga própria", "3 - Prestador de serviço de transporte que emitirá CT-e globalizado" });
             this.cbTipoEmitente.Items.AddRange(new object[] { "1 - Prestador de serviço de transporte", "2 - Transportador de carga própria", "3 - Prestador de serviço de transporte que emitirá CT-e globalizado" });
             this.cbModalConfig.Items.AddRange(new object[] { "Rodoviário", "Aéreo", "Marítimo", "Ferroviário" });

@@ -3,7 +3,7 @@ namespace os
     partial class OS_01_00
     {
         /// <summary>
-        /// Creates the form's controls (their designer part is missing from the first commit): tool strips on top, the
+        /// Creates the form's controls: tool strips on top, the
         /// first tab control filling the form below the title strip, each page's controls in a scrolling flow panel (by
         /// the groups and pages the code uses), and the handlers wired.
         /// </summary>

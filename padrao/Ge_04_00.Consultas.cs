@@ -11,7 +11,7 @@ using Npgsql;
 namespace padrao
 {
     /// <summary>
-    /// The members of the registration screen that its other pieces call and that the first commit lacks: the lists
+    /// The members of the registration screen that its other pieces call: the lists
     /// loaded on Load, clearing and enabling the fields, loading a registration by its CPF/CNPJ (the reverse of
     /// SalvarDados), the document box's handlers, the statistics tab, the CEP lookup and the picture buttons.
     /// </summary>

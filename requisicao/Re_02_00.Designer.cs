@@ -3,7 +3,7 @@ namespace requisicao
     partial class Re_02_00
     {
         /// <summary>
-        /// Creates the form's controls (their designer part is missing from the first commit): tool strips on top, the
+        /// Creates the form's controls: tool strips on top, the
         /// first tab control filling the form, the other controls in a scrolling flow panel, and the handlers wired.
         /// </summary>
         private void InitializeComponent()
