@@ -708,7 +708,7 @@ namespace financeiro2
 
         private void txtCfo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!(Char.IsNumber(e.KeyChar)) && (e.KeyChar != (char)Keys.Enter) &&
+            if (!(Char.IsNumber(e.KeyChar)) && (e.KeyChar != (char)Keys.Return) &&
                     (e.KeyChar != (char)Keys.Back))
                 e.Handled = true;
         }

@@ -96,7 +96,7 @@ namespace financeiro2
 
         private void txt_loc_pedido_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!(Char.IsNumber(e.KeyChar)) && e.KeyChar != (char)Keys.Enter && e.KeyChar != (char)Keys.Back && e.KeyChar != 44)
+            if (!(Char.IsNumber(e.KeyChar)) && e.KeyChar != (char)Keys.Return && e.KeyChar != (char)Keys.Back && e.KeyChar != 44)
             {
                 e.Handled = true;
             }
