@@ -279,5 +279,15 @@ namespace Mestre.classes
                 return Convert.ToInt64(o);
             }
         }
+
+        /// <summary>
+        /// Confere no banco a senha digitada para o usuário (empresa_senhas.record_id), sem trazer a senha
+        /// guardada ao cliente; como as telas comparavam, sem os espaços das pontas.
+        /// </summary>
+        public bool SenhaConfere(object usuarioId, string senha)
+        {
+            return RetornaScalar(ComParametros("SELECT count(*) FROM empresa_senhas WHERE record_id = @id AND trim(senha) = @senha",
+                new NpgsqlParameter("id", Convert.ToInt32(usuarioId)), new NpgsqlParameter("senha", senha.Trim()))) > 0;
+        }
     }
 }
