@@ -488,7 +488,8 @@ namespace estoque
         /// <summary>
         /// Fills dts3.estoque with the products to show. In component mode the list holds the
         /// products above the searched code in the structure; in the other modes it comes from
-        /// filtro. It may run on the worker thread, so text box changes go through BeginInvoke.
+        /// filtro. In the full run the worker calls it through Invoke; text box changes go through
+        /// BeginInvoke.
         /// </summary>
         private void CarregaFiltro(string filtro)
         {
@@ -567,8 +568,7 @@ namespace estoque
                 
             }
 
-            // Button states and messages are skipped in the background, since this code is then
-            // running on the worker thread.
+            // Button states and messages are skipped in the background run.
             if (rodando_background == false)
             {
                 if (dts3.estoque.Rows.Count == 0)
@@ -1068,8 +1068,8 @@ namespace estoque
         }
 
         /// <summary>
-        /// The handler is also called from the worker thread, so the description and code boxes are
-        /// changed through BeginInvoke.
+        /// The handler is also called by the worker, through Invoke; the description and code boxes
+        /// are changed through BeginInvoke.
         /// </summary>
         public void txtCodProdPesquisa_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
@@ -1199,10 +1199,13 @@ namespace estoque
                  }));
                  codigo_componente_pesquisado = dtProdutosEstr.Rows[i]["codigo"].ToString();
                  // A fake Return is passed so the key handler runs its search-and-check path as if
-                 // the user had typed the code.
-                 txtCodProdPesquisa_PreviewKeyDown(new object(), new PreviewKeyDownEventArgs(Keys.Return));
+                 // the user had typed the code. It and the save fill, change and clear dts3.estoque,
+                 // which the grid is bound to, so they run on the UI thread.
+                 Invoke((MethodInvoker)(() => {
+                     txtCodProdPesquisa_PreviewKeyDown(new object(), new PreviewKeyDownEventArgs(Keys.Return));
                 
-                 SalvarDados();
+                     SalvarDados();
+                 }));
                  // The progress value is the zero-based row index, not a percentage;
                  // ProgressChanged adds one to show it.
                  backgroundWorker1.ReportProgress(i);

@@ -253,6 +253,47 @@ namespace Tests
                 limpa();
             }
         }
+        /// <summary>
+        /// Cost update (Et_16_00), Verificação Geral over a structure's components: the worker rolls each component's cost
+        /// up to the product made of it (3 × 4 + 2 = 14) and saves it, the grid's table filled on the screen's thread.
+        /// </summary>
+        [Fact]
+        public void VerificacaoGeralLevaOsCustosDosComponentesAoProduto()
+        {
+            var banco = new comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(new System.Collections.Generic.List<string> {
+                "DELETE FROM produtos_receita WHERE codigo = 'T1601'", "DELETE FROM estoque_venda WHERE codigo = 'T1601'", "DELETE FROM estoque WHERE codigo IN ('T1601', 'T1602', 'T1603')" });
+            limpa();
+            NpgsqlParameter[] e = { new NpgsqlParameter("e", Empresa) };
+            Func<NpgsqlParameter[]> p = () => e.Select(x => new NpgsqlParameter(x.ParameterName, x.Value)).ToArray();
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO estoque (empresa_id, codigo, nome, unidade, quantidade, custo_mercadoria, marckup, situacao, abc, tipo, qtd_estocagem) VALUES " +
+                "(@e, 'T1601', 'CONJUNTO DE TESTE', 1, 0, 6, 0, TRUE, '1', 1, 1), (@e, 'T1602', 'PEÇA DE TESTE', 1, 0, 4, 0, TRUE, '2', 1, 1), (@e, 'T1603', 'TAMPA DE TESTE', 1, 0, 2, 0, TRUE, '2', 1, 1)", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO produtos_receita (empresa_id, codigo, componente, quantidade, unidade) VALUES (@e, 'T1601', 'T1602', 3, '1'), (@e, 'T1601', 'T1603', 1, '1')", p()));
+            banco.RetornaUpdate(comandos_sql.ComParametros("INSERT INTO estoque_venda (empresa_id, codigo, tabela, valor) VALUES (@e, 'T1601', 1, 10)", p()));
+            Form tela = Abre("Et_16_00");
+            // the screen's controls refuse other threads, as .NET's do under a debugger
+            bool verifica = Control.CheckForIllegalCrossThreadCalls;
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                // the structure's codes, as Ge_86_00 hands them
+                Campo<System.Collections.Generic.List<string>>(tela, "lista_codigos_estrutura").Add("'T1601'");
+                System.ComponentModel.BackgroundWorker atualiza = Campo<System.ComponentModel.BackgroundWorker>(tela, "backgroundWorker1");
+                var avisos = Respondendo(DialogResult.OK, () =>
+                {
+                    Campo<ToolStripButton>(tela, "tbrVerGeral").PerformClick();
+                    for (DateTime limite = DateTime.Now.AddSeconds(60); atualiza.IsBusy && DateTime.Now < limite; System.Threading.Thread.Sleep(20))
+                        Application.DoEvents();
+                });
+                Assert.True(14.0 == Convert.ToDouble(Consulta("SELECT custo_mercadoria FROM estoque WHERE codigo = 'T1601'").Rows[0][0]), string.Join("\n", avisos));
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = verifica;
+                if (!tela.IsDisposed) Fecha(tela);
+                limpa();
+            }
+        }
         /// <summary>Stock position (Et_04_00 → Et_04_10): Imprimir lists the company's products with their stock in the report.</summary>
         [Fact]
         public void PosicaoDoEstoqueListaOsProdutosNoRelatorio()
