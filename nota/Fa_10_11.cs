@@ -1559,7 +1559,7 @@ namespace nota
         {
           
             comandos_sql sql_ = new comandos_sql();
-            if (txtSenha.Text.Trim() == comboUsuario.SelectedValue.ToString().Trim())
+            if (sql_.SenhaConfere(comboUsuario.SelectedValue, txtSenha.Text))
             {
                 if (liberar)
                 {
@@ -1634,7 +1634,7 @@ namespace nota
         private void CarregaEmpresaSenhas()
         {
             comandos_sql sql_ = new comandos_sql();
-            DataTable empresa_senha = sql_.RetornaDataSet("SELECT * FROM empresa_senhas WHERE empresa_id = " + Empresa.ToString() + " AND tipo_usuario = 2").Tables[0];
+            DataTable empresa_senha = sql_.RetornaDataSet("SELECT record_id, caixa_id, cargo, dados_adicionais, data, email, empresa_id, menu_inicial, nome_completo, operador, pai, tipo_senha, tipo_usuario, usuario, vendedor FROM empresa_senhas WHERE empresa_id = " + Empresa.ToString() + " AND tipo_usuario = 2").Tables[0];
             dts3.empresa_parametro.Rows.Clear();
             dts3.empresa_senhas.Merge(empresa_senha);
         }
@@ -2521,7 +2521,7 @@ namespace nota
             this.comboUsuario.Name = "comboUsuario";
             this.comboUsuario.Size = new System.Drawing.Size(200, 21);
             this.comboUsuario.TabIndex = 0;
-            this.comboUsuario.ValueMember = "empresa_senhas.senha";
+            this.comboUsuario.ValueMember = "empresa_senhas.record_id";
             // 
             // label15
             // 

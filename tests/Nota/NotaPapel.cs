@@ -17,9 +17,10 @@ namespace Tests
 
         /// <summary>
         /// Paper invoice of a client's closed order (Ge_23_23 → Ge_76_00): the plan (nota.Fa_10_11) opens on the order's plan
-        /// without an error, "30/60/90" generates three instalments that go to the invoice and, with the duplicata ticked, to
-        /// its mirror (Ge_76_10); a manual total typed in the taxes (Ge_76_20) is the invoice's; after the mirror, Imprimir
-        /// through the day's till (Pa_08_00) saves invoice and instalments, prints them (nota.txt) and closes.
+        /// without an error, "30/60/90" generates three instalments (Liberar with a manager's password) that go to the
+        /// invoice and, with the duplicata ticked, to its mirror (Ge_76_10); a manual total typed in the taxes (Ge_76_20) is
+        /// the invoice's; after the mirror, Imprimir through the day's till (Pa_08_00) saves invoice and instalments, prints
+        /// them (nota.txt) and closes.
         /// </summary>
         [Fact]
         public void NotaDePapelImpressaComAsParcelasDoPlano()
@@ -55,6 +56,11 @@ namespace Tests
                     ComboBox plano = Campo<ComboBox>(d, "comboPlano");
                     plano.SelectedIndex = plano.FindStringExact("30/60/90");
                     Chama(d, "btnGerar_Click", d, EventArgs.Empty);
+                    // Liberar with the manager's password, checked in the database (no password is loaded into the form)
+                    Chama(d, "btnLiberar_Click", d, EventArgs.Empty);
+                    Campo<TextBox>(d, "txtSenha").Text = "ADMIN";
+                    Chama(d, "btnOk_Click", d, EventArgs.Empty);
+                    Assert.All(Campo<DataSet>(d, "dts3").Tables["empresa_senhas"].Rows.Cast<DataRow>(), r => Assert.True(r.IsNull("senha")));
                     Chama(d, "btnAtualiza_Click", d, EventArgs.Empty);
                     // a plan that keeps itself open (as it does for a consumer's instalments) fails the test, not hangs it
                     if (d.Visible && d.DialogResult == DialogResult.None) { d.Hide(); throw new Exception("Fa_10_11 ficou aberto"); }
