@@ -29,6 +29,7 @@ namespace nota
         public bool consumidor_parcelado = false;
         public bool Bloqueio = false;
         public bool liberar = false;
+        private bool liberando = false; // the password panel opened by Liberar; liberar is set once its password is right
         private comandos_sql sql_ = new comandos_sql();
         DataTable TipoPlano = new DataTable();
         DateTime data1 = new DateTime();
@@ -1561,8 +1562,9 @@ namespace nota
             comandos_sql sql_ = new comandos_sql();
             if (sql_.SenhaConfere(comboUsuario.SelectedValue, txtSenha.Text))
             {
-                if (liberar)
+                if (liberando)
                 {
+                    liberar = true;
                     panelUserSenha.Visible = false;
                     txtSenha.Clear();
                     painelDadosCliente.Visible = false;
@@ -1627,7 +1629,7 @@ namespace nota
         private void btnLiberar_Click(object sender, EventArgs e)
         {
             CarregaEmpresaSenhas();
-            liberar = true;
+            liberando = true;
             panelUserSenha.Visible = true;
             txtSenha.Focus();
         }

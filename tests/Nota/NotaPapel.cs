@@ -17,10 +17,10 @@ namespace Tests
 
         /// <summary>
         /// Paper invoice of a client's closed order (Ge_23_23 → Ge_76_00): the plan (nota.Fa_10_11) opens on the order's plan
-        /// without an error, "30/60/90" generates three instalments (Liberar with a manager's password) that go to the
-        /// invoice and, with the duplicata ticked, to its mirror (Ge_76_10); a manual total typed in the taxes (Ge_76_20) is
-        /// the invoice's; after the mirror, Imprimir through the day's till (Pa_08_00) saves invoice and instalments, prints
-        /// them (nota.txt) and closes.
+        /// without an error, "30/60/90" generates three instalments (a blocked client's saved only once Liberar got a
+        /// manager's password) that go to the invoice and, with the duplicata ticked, to its mirror (Ge_76_10); a manual
+        /// total typed in the taxes (Ge_76_20) is the invoice's; after the mirror, Imprimir through the day's till (Pa_08_00)
+        /// saves invoice and instalments, prints them (nota.txt) and closes.
         /// </summary>
         [Fact]
         public void NotaDePapelImpressaComAsParcelasDoPlano()
@@ -56,6 +56,12 @@ namespace Tests
                     ComboBox plano = Campo<ComboBox>(d, "comboPlano");
                     plano.SelectedIndex = plano.FindStringExact("30/60/90");
                     Chama(d, "btnGerar_Click", d, EventArgs.Empty);
+                    // a blocked client: Liberar's password panel closed without the password, the save is still refused
+                    Campo<CheckBox>(d, "ckBloqueio").Checked = true;
+                    Chama(d, "btnLiberar_Click", d, EventArgs.Empty);
+                    Chama(d, "btnFecharGerente_Click", d, EventArgs.Empty);
+                    Chama(d, "btnAtualiza_Click", d, EventArgs.Empty);
+                    Assert.True(Campo<bool>(d, "Bloqueio"), "salvo sem a senha do gerente");
                     // Liberar with the manager's password, checked in the database (no password is loaded into the form)
                     Chama(d, "btnLiberar_Click", d, EventArgs.Empty);
                     Campo<TextBox>(d, "txtSenha").Text = "ADMIN";
@@ -67,7 +73,7 @@ namespace Tests
                 } } }, () => Chama(tela, "toolStripButton_plano_Click", tela, EventArgs.Empty)));
                 DataTable parcelas = Campo<DataSet>(tela, "dts1").Tables["caixa_movimento"];
                 Assert.True(parcelas.Rows.Count == 3, string.Join("\n", avisos));
-                Assert.Empty(avisos);
+                Assert.Equal(new[] { "Atenção...: Cliente bloqueado !" }, avisos);
 
                 Campo<CheckBox>(tela, "checkBox_imprimeDulicata").Checked = true;
                 string espelho = null;
