@@ -816,7 +816,7 @@ namespace Tests
                 grava(antes);
             }
         }
-        /// <summary>The cash register choice (Pa_08_00): the till chosen, with its password, is taken when it was opened for the day; a wrong password is refused.</summary>
+        /// <summary>The cash register choice (Pa_08_00): the till chosen, with its password (checked in the database, none loaded), is taken when it was opened for the day; a wrong password is refused.</summary>
         [Fact]
         public void EscolhaDoCaixaAceitaOCaixaAbertoComASenha()
         {
@@ -831,6 +831,7 @@ namespace Tests
             {
                 ComboBox caixas = Campo<ComboBox>(tela, "comboCaixa");
                 caixas.SelectedIndex = caixas.FindStringExact("CAIXA 1");
+                Assert.All(Campo<DataSet>(tela, "dts3").Tables["empresa_senhas"].Rows.Cast<DataRow>(), r => Assert.Equal(DBNull.Value, r["senha"]));
                 TextBox senha = Campo<TextBox>(tela, "txtSenha");
                 senha.Text = "999";
                 var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnConfirmaCaixa_Click", tela, EventArgs.Empty));
