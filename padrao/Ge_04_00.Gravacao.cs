@@ -12,6 +12,7 @@ using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;
 using Mestre;
 using Mestre.classes;
+using Npgsql;
 
 namespace padrao
 {
@@ -54,18 +55,18 @@ namespace padrao
                     {
                         if ( dtEmpresaClientes.Rows.Count > 0 )
                         {
-                            str_sql = "UPDATE empresa_clientes SET " +
+                            str_sql = comandos_sql.ComParametros ( "UPDATE empresa_clientes SET " +
                                         " plano_pagamento = " + ( cbPlanoPadrao.SelectedValue == null ? 0 : cbPlanoPadrao.SelectedValue ).ToString () + ", " +
                                         " cfo = '" + txtCfo.Text.Replace ( "'", "''" ) + "', " +
                                         " tipo_cadastro= " + cbVinculo.SelectedValue?.ToString () + ", " +
                                         " cliente_id= " + id_diversos.ToString () + ", " +
-                                        " limite_credito= " + txtLimiteCredito.Text.Replace ( ".", "" ).Replace ( ",", "." ) + ", " +
-                                        " comissao_vendedor= " + txtPercComissao.Text.Replace ( ".", "" ).Replace ( ",", "." ) + ", " +
+                                        " limite_credito= @limite_credito, " +
+                                        " comissao_vendedor= @comissao_vendedor, " +
                                         " tabela= " + cbTabelaPreco.SelectedValue?.ToString () + ", " +
                                         " numero = " + vendedor_relacionado.ToString () + ", " +
                                         " observacao = '" + txtObservacao.Text.Replace ( "'", "''" ) + "', " +
                                         " curva_abc = '" + txtEmailNFe.Text.Replace ( "'", "''" ) + "', " +
-                                        " auxiliar = " + txtAuxiliarContabil.Text + ", " +
+                                        " auxiliar = @auxiliar, " +
                                         " bloqueio = " + ckBloqueio.Checked.ToString () + ", " +
                                         " cooperado = " + ckCooperado.Checked.ToString () + ", " +
                                         " motivo_bloqueio = '" + txtMotivoBloqueio.Text.Replace ( "'", "''" ) + "', " +
@@ -77,22 +78,24 @@ namespace padrao
                                         " bloqueado_web = " + ckBloqueioWeb.Checked.ToString () + ", " +
                                         " horario_entrega = '" + txtHorarioEntrega.Text.Trim ().Replace ( "'", "''" ) + "', " +
                                         " titular = " + txtCFPResponsavel.Tag.ToString () + ", " +
-                                        " vencimento = " + txtDiaVencimento.Text.Trim () + ", " +
+                                        " vencimento = @vencimento, " +
                                         " banco_padrao = " + cbBancoPadrao.SelectedValue?.ToString () +
-                                " WHERE record_id = " + dtEmpresaClientes.Rows[ 0 ][ "record_id" ]?.ToString ();
+                                " WHERE record_id = " + dtEmpresaClientes.Rows[ 0 ][ "record_id" ]?.ToString (),
+                                    new NpgsqlParameter ( "limite_credito", Convert.ToDouble ( txtLimiteCredito.Text.Replace ( ".", "" ).Replace ( ",", "." ), System.Globalization.CultureInfo.InvariantCulture ) ), new NpgsqlParameter ( "comissao_vendedor", Convert.ToDouble ( txtPercComissao.Text.Replace ( ".", "" ).Replace ( ",", "." ), System.Globalization.CultureInfo.InvariantCulture ) ), new NpgsqlParameter ( "auxiliar", Convert.ToInt32 ( txtAuxiliarContabil.Text ) ), new NpgsqlParameter ( "vencimento", Convert.ToInt32 ( txtDiaVencimento.Text.Trim () ) ) );
                         }
                         else
                         {
-                            str_sql = "INSERT INTO empresa_clientes(txa_mensal_desconto, observacao, curva_abc, auxiliar, bloqueio, motivo_bloqueio, id_departamento, " +
+                            str_sql = comandos_sql.ComParametros ( "INSERT INTO empresa_clientes(txa_mensal_desconto, observacao, curva_abc, auxiliar, bloqueio, motivo_bloqueio, id_departamento, " +
                                                                     " transportadora_id, observacao2, calcula_impostos,cfo, empresa_id, cliente_id, tipo_cadastro, status, data, emite_nota, redespacho, " +
                                                                     " nro_dias_protesto, codigo_protesto, txa_mensal_juro, codigo_desconto, codigo_juro, bloqueado_web, cooperado" +
                                                                     ", usuario_web, endereco_nota, itens, iss, tabela, " +
                                                                     " regime, comissao_vendedor, limite_credito, numero, entrega, cobranca, conta_banco_id, plano_pagamento, vencimento, faturamento, transportadora, situacao_cliente, " +
                                                                     " horario_entrega,titular, banco_padrao, debito_automatico, contratado) " +
-                                    "VALUES(0, '" + txtObservacao.Text.Replace ( "'", "''" ) + "', '" + txtEmailNFe.Text.Replace ( "'", "''" ) + "', " + txtAuxiliarContabil.Text + "," + ckBloqueio.Checked.ToString () + ", '" + txtMotivoBloqueio.Text.Replace ( "'", "''" ) + "', " + id_departamento.ToString () + "," + id_transportadora.ToString () + ", '" + txtObservacao2.Text.Replace ( "'", "''" ) + "', " + str_calcula_impostos + ",'" + txtCfo.Text.Replace ( "'", "''" ) + "', " + Empresa.ToString () + ", " + id_diversos.ToString () + ", " + vinculo_id.ToString () +
+                                    "VALUES(0, '" + txtObservacao.Text.Replace ( "'", "''" ) + "', '" + txtEmailNFe.Text.Replace ( "'", "''" ) + "', @auxiliar," + ckBloqueio.Checked.ToString () + ", '" + txtMotivoBloqueio.Text.Replace ( "'", "''" ) + "', " + id_departamento.ToString () + "," + id_transportadora.ToString () + ", '" + txtObservacao2.Text.Replace ( "'", "''" ) + "', " + str_calcula_impostos + ",'" + txtCfo.Text.Replace ( "'", "''" ) + "', " + Empresa.ToString () + ", " + id_diversos.ToString () + ", " + vinculo_id.ToString () +
                                     ", " + true.ToString () + ", '" + DateTime.Now.ToString () + "', " + false.ToString () + ", " + 0.ToString () + ", null, null, null, null, null, " + true.ToString ()/*BLOQUEIO WEB*/ + ", " + false.ToString () + ", '', " + 1.ToString () + ", " + 1.ToString () + ", " + 0.ToString () + ", " + cbTabelaPreco.SelectedValue?.ToString () + ", " +
-                                    true.ToString () + ", " + txtPercComissao.Text.Trim ().Replace ( ".", "" ).Replace ( ",", "." ) + ", " + 0.ToString () + ", " + vendedor_relacionado.ToString () + "," + 1.ToString () + ", " + 1.ToString () + "," + 1.ToString () + "," + ( cbPlanoPadrao.SelectedValue == null ? 0 : cbPlanoPadrao.SelectedValue ).ToString () + "," + txtDiaVencimento.Text.Trim () + "," + 1.ToString () +
-                                    "," + transportadora.ToString () + "," + true.ToString () + ",'" + txtHorarioEntrega.Text.Trim ().Replace ( "'", "''" ) + "'," + txtCFPResponsavel.Tag.ToString () + ", " + cbBancoPadrao.SelectedValue?.ToString () + "," + ckDebitoAutoMilitar.Checked.ToString() + "," + (cbSituacaoMilitar.SelectedIndex == 0 ? "true" : "false") + ")";
+                                    true.ToString () + ", @comissao_vendedor, " + 0.ToString () + ", " + vendedor_relacionado.ToString () + "," + 1.ToString () + ", " + 1.ToString () + "," + 1.ToString () + "," + ( cbPlanoPadrao.SelectedValue == null ? 0 : cbPlanoPadrao.SelectedValue ).ToString () + ",@vencimento," + 1.ToString () +
+                                    "," + transportadora.ToString () + "," + true.ToString () + ",'" + txtHorarioEntrega.Text.Trim ().Replace ( "'", "''" ) + "'," + txtCFPResponsavel.Tag.ToString () + ", " + cbBancoPadrao.SelectedValue?.ToString () + "," + ckDebitoAutoMilitar.Checked.ToString() + "," + (cbSituacaoMilitar.SelectedIndex == 0 ? "true" : "false") + ")",
+                                        new NpgsqlParameter ( "auxiliar", Convert.ToInt32 ( txtAuxiliarContabil.Text ) ), new NpgsqlParameter ( "comissao_vendedor", Convert.ToDouble ( txtPercComissao.Text.Trim ().Replace ( ".", "" ).Replace ( ",", "." ), System.Globalization.CultureInfo.InvariantCulture ) ), new NpgsqlParameter ( "vencimento", Convert.ToInt32 ( txtDiaVencimento.Text.Trim () ) ) );
                         }
                         resultado = Consulta_SQL.RetornaUpdate ( str_sql );
                         if ( resultado > 0 ) MessageBox.Show ( utilitarios.MensagensErro.DadosAtalizados, "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk );
@@ -212,17 +215,18 @@ namespace padrao
                             }
 
 
-                            str_sql = "INSERT INTO empresa_clientes(txa_mensal_desconto, observacao, curva_abc, auxiliar, bloqueio, motivo_bloqueio, id_departamento, " +
+                            str_sql = comandos_sql.ComParametros ( "INSERT INTO empresa_clientes(txa_mensal_desconto, observacao, curva_abc, auxiliar, bloqueio, motivo_bloqueio, id_departamento, " +
                                                                     " transportadora_id, observacao2, calcula_impostos,cfo, empresa_id, cliente_id, tipo_cadastro, status, data, emite_nota, redespacho, " +
                                                                     " nro_dias_protesto, codigo_protesto, txa_mensal_juro, codigo_desconto, codigo_juro, bloqueado_web, cooperado" +
                                                                     ", usuario_web, endereco_nota, itens, iss, tabela, " +
                                                                     " regime, comissao_vendedor, limite_credito, numero, entrega, cobranca, conta_banco_id, plano_pagamento, vencimento, faturamento, transportadora, situacao_cliente, " +
                                                                     " horario_entrega,titular, banco_padrao, debito_automatico, contratado) " +
-                                    "VALUES(null, '" + txtObservacao.Text.Trim ().Replace ( "'", "''" ) + "', '" + txtEmailNFe.Text.Trim ().Replace ( "'", "''" ) + "', " + txtAuxiliarContabil.Text + "," + ckBloqueio.Checked.ToString () + ", '" + txtMotivoBloqueio.Text.Trim ().Replace ( "'", "''" ) + "', " + id_departamento.ToString () + "," + id_transportadora.ToString () + ", '" + txtObservacao2.Text.Trim ().Replace ( "'", "''" ) + "', " + str_calcula_impostos + ",'" + txtCfo.Text.Replace ( "'", "''" ) + "', " +
+                                    "VALUES(null, '" + txtObservacao.Text.Trim ().Replace ( "'", "''" ) + "', '" + txtEmailNFe.Text.Trim ().Replace ( "'", "''" ) + "', @auxiliar," + ckBloqueio.Checked.ToString () + ", '" + txtMotivoBloqueio.Text.Trim ().Replace ( "'", "''" ) + "', " + id_departamento.ToString () + "," + id_transportadora.ToString () + ", '" + txtObservacao2.Text.Trim ().Replace ( "'", "''" ) + "', " + str_calcula_impostos + ",'" + txtCfo.Text.Replace ( "'", "''" ) + "', " +
                                                 Empresa.ToString () + ", " + id_diversos.ToString () + ", " + vinculo_id.ToString () + ", " + true.ToString () + ", '" + DateTime.Now.ToString () + "', " + false.ToString () + ", " + 0.ToString () + ", null, null, null, null, null, " + ckBloqueioWeb.Checked.ToString ()/*BLOQUEIO WEB*/ + ", " + ckCooperado.Checked.ToString () + ", '', " + 1.ToString () + ", " + 1.ToString () + ", " +
-                                                0.ToString () + ", " + cbTabelaPreco.SelectedValue?.ToString () + ", " + true.ToString () + ", " + txtPercComissao.Text.Trim ().Replace ( ".", "" ).Replace ( ",", "." ) + ", " + 0.ToString () + ", " + vendedor_relacionado.ToString () + "," + 1.ToString () + ", " +
-                                                1.ToString () + "," + 1.ToString () + "," + ( cbPlanoPadrao.SelectedValue == null ? 0 : cbPlanoPadrao.SelectedValue ).ToString () + "," + txtDiaVencimento.Text + "," + 1.ToString () + "," + transportadora.ToString () + "," + true.ToString () +
-                                                ",'" + txtHorarioEntrega.Text.Trim ().Replace ( "'", "''" ) + "'," + txtCFPResponsavel.Tag.ToString () + ", " + cbBancoPadrao.SelectedValue?.ToString () + "," + ckDebitoAutoMilitar.Checked.ToString() + "," + (cbSituacaoMilitar.SelectedIndex == 0 ? "true" : "false") + ")";
+                                                0.ToString () + ", " + cbTabelaPreco.SelectedValue?.ToString () + ", " + true.ToString () + ", @comissao_vendedor, " + 0.ToString () + ", " + vendedor_relacionado.ToString () + "," + 1.ToString () + ", " +
+                                                1.ToString () + "," + 1.ToString () + "," + ( cbPlanoPadrao.SelectedValue == null ? 0 : cbPlanoPadrao.SelectedValue ).ToString () + ",@vencimento," + 1.ToString () + "," + transportadora.ToString () + "," + true.ToString () +
+                                                ",'" + txtHorarioEntrega.Text.Trim ().Replace ( "'", "''" ) + "'," + txtCFPResponsavel.Tag.ToString () + ", " + cbBancoPadrao.SelectedValue?.ToString () + "," + ckDebitoAutoMilitar.Checked.ToString() + "," + (cbSituacaoMilitar.SelectedIndex == 0 ? "true" : "false") + ")",
+                                                    new NpgsqlParameter ( "auxiliar", Convert.ToInt32 ( txtAuxiliarContabil.Text ) ), new NpgsqlParameter ( "comissao_vendedor", Convert.ToDouble ( txtPercComissao.Text.Trim ().Replace ( ".", "" ).Replace ( ",", "." ), System.Globalization.CultureInfo.InvariantCulture ) ), new NpgsqlParameter ( "vencimento", Convert.ToInt32 ( txtDiaVencimento.Text ) ) );
                             log_.CriaLinhaLotesLog ( str_sql, dtEmpresaClientes, 0, 0, -1, txtCgcCic.Text, "empresa_clientes" );
                             lst_sql.Add ( str_sql );
                             #endregion
@@ -416,18 +420,18 @@ namespace padrao
 
                             if ( dtEmpresaClientes.Rows.Count > 0 )
                             {
-                                str_sql = "UPDATE empresa_clientes SET " +
+                                str_sql = comandos_sql.ComParametros ( "UPDATE empresa_clientes SET " +
                                           " plano_pagamento = " + ( cbPlanoPadrao.SelectedValue == null ? 0 : cbPlanoPadrao.SelectedValue ).ToString () + ", " +
                                           " cfo = '" + txtCfo.Text.Replace ( "'", "''" ) + "', " +
                                           " tipo_cadastro= " + cbVinculo.SelectedValue?.ToString () + ", " +
                                           " cliente_id= " + id_diversos.ToString () + ", " +
-                                          " limite_credito= " + txtLimiteCredito.Text.Replace ( ".", "" ).Replace ( ",", "." ) + ", " +
-                                          " comissao_vendedor= " + txtPercComissao.Text.Replace ( ".", "" ).Replace ( ",", "." ) + ", " +
+                                          " limite_credito= @limite_credito, " +
+                                          " comissao_vendedor= @comissao_vendedor, " +
                                           " tabela= " + cbTabelaPreco.SelectedValue?.ToString () + ", " +
                                           " numero = " + vendedor_relacionado.ToString () + ", " +
                                           " observacao = '" + txtObservacao.Text.Replace ( "'", "''" ) + "', " +
                                           " curva_abc = '" + txtEmailNFe.Text.Replace ( "'", "''" ) + "', " +
-                                          " auxiliar = " + txtAuxiliarContabil.Text + ", " +
+                                          " auxiliar = @auxiliar, " +
                                           " bloqueio = " + ckBloqueio.Checked.ToString () + ", " +
                                           " motivo_bloqueio = '" + txtMotivoBloqueio.Text.Replace ( "'", "''" ) + "', " +
                                           " id_departamento = " + id_departamento.ToString () + ", " +
@@ -439,22 +443,24 @@ namespace padrao
                                           " cooperado = " + ckCooperado.Checked.ToString () + ", " +
                                           " horario_entrega = '" + txtHorarioEntrega.Text.Replace ( "'", "''" ) + "', " +
                                           " titular = " + txtCFPResponsavel.Tag.ToString () + " , " +
-                                          " vencimento = " + txtDiaVencimento.Text.Trim () + " , " +
+                                          " vencimento = @vencimento , " +
                                           " banco_padrao = " + cbBancoPadrao.SelectedValue?.ToString () + " , " +
                                           " debito_automatico = " + ckDebitoAutoMilitar.Checked.ToString () + " , " +
                                           " contratado = " + ( cbSituacaoMilitar.SelectedIndex == 0 ? "true" : "false" ) +
-                                    " WHERE record_id = " + dtEmpresaClientes.Rows[ 0 ][ "record_id" ]?.ToString ();
+                                    " WHERE record_id = " + dtEmpresaClientes.Rows[ 0 ][ "record_id" ]?.ToString (),
+                                        new NpgsqlParameter ( "limite_credito", Convert.ToDouble ( txtLimiteCredito.Text.Replace ( ".", "" ).Replace ( ",", "." ), System.Globalization.CultureInfo.InvariantCulture ) ), new NpgsqlParameter ( "comissao_vendedor", Convert.ToDouble ( txtPercComissao.Text.Replace ( ".", "" ).Replace ( ",", "." ), System.Globalization.CultureInfo.InvariantCulture ) ), new NpgsqlParameter ( "auxiliar", Convert.ToInt32 ( txtAuxiliarContabil.Text ) ), new NpgsqlParameter ( "vencimento", Convert.ToInt32 ( txtDiaVencimento.Text.Trim () ) ) );
                                 log_.CriaLinhaLotesLog ( str_sql, dtEmpresaClientes, 0, 1, Convert.ToInt32 ( dtEmpresaClientes.Rows[ 0 ][ "record_id" ] ), txtCgcCic.Text, "empresa_clientes" );
                             }
                             else
                             {
-                                str_sql = "INSERT INTO empresa_clientes(txa_mensal_desconto, observacao, curva_abc, auxiliar, bloqueio, motivo_bloqueio, id_departamento, " +
+                                str_sql = comandos_sql.ComParametros ( "INSERT INTO empresa_clientes(txa_mensal_desconto, observacao, curva_abc, auxiliar, bloqueio, motivo_bloqueio, id_departamento, " +
                                                                                 " transportadora_id, observacao2, calcula_impostos,cfo, empresa_id, cliente_id, tipo_cadastro, status, data, emite_nota, redespacho, " +
                                                                     " nro_dias_protesto, codigo_protesto, txa_mensal_juro, codigo_desconto, codigo_juro, bloqueado_web, cooperado, usuario_web, endereco_nota, itens, iss, tabela, " +
                                                                     "regime, comissao_vendedor, limite_credito, numero, entrega, cobranca, conta_banco_id, plano_pagamento, vencimento, faturamento, transportadora, situacao_cliente, horario_entrega, titular, banco_padrao, debito_automatico, contratado) " +
-                                "VALUES(0, '" + txtObservacao.Text.Replace ( "'", "''" ) + "', '" + txtEmailNFe.Text.Replace ( "'", "''" ) + "', " + txtAuxiliarContabil.Text + "," + ckBloqueio.Checked.ToString () + ", '" + txtMotivoBloqueio.Text.Replace ( "'", "''" ) + "', " + id_departamento.ToString () + "," + id_transportadora.ToString () + ", '" + txtObservacao2.Text.Replace ( "'", "''" ) + "', " + str_calcula_impostos + ",'" + txtCfo.Text.Replace ( "'", "''" ) + "', " + Empresa.ToString () + ", " + id_diversos.ToString () + ", " + vinculo_id.ToString () +
-                                ", " + true.ToString () + ", '" + DateTime.Now.ToString () + "', " + false.ToString () + "," + 0.ToString () + ", null, null, null, null, null, " + ckBloqueioWeb.Checked.ToString () + ", " + ckCooperado.Checked.ToString () + ", '', " + 1.ToString () + ", " + 1.ToString () + ", " + 0.ToString () + ", " + cbTabelaPreco.SelectedValue?.ToString () + ", " + true.ToString () + ", " + txtPercComissao.Text.Trim ().Replace ( ".", "" ).Replace ( ",", "." ) + ", " + 0.ToString () + ", " + vendedor_relacionado.ToString () + ", " + 1.ToString () + ", " + 1.ToString () + ", " + 1.ToString () + "," + ( cbPlanoPadrao.SelectedValue == null ? 0 : cbPlanoPadrao.SelectedValue ).ToString () + "," + txtDiaVencimento.Text + "," + 1.ToString () + ", " + transportadora.ToString () + "," + true.ToString ()
-                                +",'" + txtHorarioEntrega.Text.Trim ().Replace ( "'", "''" ) + "'," + txtCFPResponsavel.Tag.ToString () + ", " + cbBancoPadrao.SelectedValue?.ToString () + "," + ckDebitoAutoMilitar.Checked.ToString() + "," + (cbSituacaoMilitar.SelectedIndex == 0 ? "true" : "false") + ")";
+                                "VALUES(0, '" + txtObservacao.Text.Replace ( "'", "''" ) + "', '" + txtEmailNFe.Text.Replace ( "'", "''" ) + "', @auxiliar," + ckBloqueio.Checked.ToString () + ", '" + txtMotivoBloqueio.Text.Replace ( "'", "''" ) + "', " + id_departamento.ToString () + "," + id_transportadora.ToString () + ", '" + txtObservacao2.Text.Replace ( "'", "''" ) + "', " + str_calcula_impostos + ",'" + txtCfo.Text.Replace ( "'", "''" ) + "', " + Empresa.ToString () + ", " + id_diversos.ToString () + ", " + vinculo_id.ToString () +
+                                ", " + true.ToString () + ", '" + DateTime.Now.ToString () + "', " + false.ToString () + "," + 0.ToString () + ", null, null, null, null, null, " + ckBloqueioWeb.Checked.ToString () + ", " + ckCooperado.Checked.ToString () + ", '', " + 1.ToString () + ", " + 1.ToString () + ", " + 0.ToString () + ", " + cbTabelaPreco.SelectedValue?.ToString () + ", " + true.ToString () + ", @comissao_vendedor, " + 0.ToString () + ", " + vendedor_relacionado.ToString () + ", " + 1.ToString () + ", " + 1.ToString () + ", " + 1.ToString () + "," + ( cbPlanoPadrao.SelectedValue == null ? 0 : cbPlanoPadrao.SelectedValue ).ToString () + ",@vencimento," + 1.ToString () + ", " + transportadora.ToString () + "," + true.ToString ()
+                                +",'" + txtHorarioEntrega.Text.Trim ().Replace ( "'", "''" ) + "'," + txtCFPResponsavel.Tag.ToString () + ", " + cbBancoPadrao.SelectedValue?.ToString () + "," + ckDebitoAutoMilitar.Checked.ToString() + "," + (cbSituacaoMilitar.SelectedIndex == 0 ? "true" : "false") + ")",
+                                    new NpgsqlParameter ( "auxiliar", Convert.ToInt32 ( txtAuxiliarContabil.Text ) ), new NpgsqlParameter ( "comissao_vendedor", Convert.ToDouble ( txtPercComissao.Text.Trim ().Replace ( ".", "" ).Replace ( ",", "." ), System.Globalization.CultureInfo.InvariantCulture ) ), new NpgsqlParameter ( "vencimento", Convert.ToInt32 ( txtDiaVencimento.Text ) ) );
                                 log_.CriaLinhaLotesLog ( str_sql, dtEmpresaClientes, 0, 0, -1, txtCgcCic.Text, "empresa_clientes" );
                             }
                             lst_sql.Add ( str_sql );
