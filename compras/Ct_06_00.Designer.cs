@@ -700,7 +700,7 @@ namespace compras
             this.dataColumn45.ColumnName = "cotacao"; this.dataColumn45.DataType = typeof(int); this.dataColumn45.DefaultValue = 0;
             this.dtCotacaoItens.Columns.AddRange(new System.Data.DataColumn[] { this.dataColumn26, this.dataColumn27, this.dataColumn28, this.dataColumn29, this.dataColumn30, this.dataColumn31, this.dataColumn32, this.dataColumn33, this.dataColumn34, this.dataColumn35, this.dataColumn36, this.dataColumn37, this.dataColumn38, this.dataColumn39, this.dataColumn40, this.dataColumn41, this.dataColumn56, this.dataColumn42, this.dataColumn43, this.dataColumn44, this.dataColumn45 });
             this.dataColumn46.ColumnName = "usuario";
-            this.dataColumn47.ColumnName = "senha";
+            this.dataColumn47.ColumnName = "record_id"; this.dataColumn47.DataType = typeof(int);
             this.dtSenha.Columns.AddRange(new System.Data.DataColumn[] { this.dataColumn46, this.dataColumn47 });
             this.fornecedoresBindingSource.DataSource = this.dtFornecedores;
             this.cotacaoBindingSource.DataSource = this.dtCotacaoItens;
@@ -765,7 +765,7 @@ namespace compras
             this.gridFornecedores.DataSource = this.fornecedoresBindingSource;
             this.cotacaoGrid3.DataSource = this.cotacaoBindingSource;
             this.gridCusto.DataSource = this.bsCustos;
-            this.cbUsuario.DataSource = this.dtSenha; this.cbUsuario.DisplayMember = "usuario"; this.cbUsuario.ValueMember = "senha"; this.cbUsuario.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbUsuario.DataSource = this.dtSenha; this.cbUsuario.DisplayMember = "usuario"; this.cbUsuario.ValueMember = "record_id"; this.cbUsuario.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ctxRelatorio.Items.Remove(this.tbrLocReq);
             this.toolStrip1.Items.Add(this.tbrLocReq);
             this.imprimirACotaçãoToolStripMenuItem.Text = "Imprimir a cotação";

@@ -242,6 +242,38 @@ namespace Tests
         }
 
         /// <summary>
+        /// Quotation (Ct_06_00) authorized by a manager: the manager's password typed (Enter) is checked in the database,
+        /// and the managers' list on screen holds no password; a wrong one is refused ("Senha incorreta!").
+        /// </summary>
+        [Fact]
+        public void CotacaoAutorizadaComASenhaDoGerenteSemTrazerAsSenhas()
+        {
+            Form tela = Abre("Ct_06_00");
+            try
+            {
+                Respondendo(DialogResult.OK, () =>
+                {
+                    Chama(tela, "IncluirFornecedor", 5, "FORNECEDORA DE PEÇAS LTDA", "60701190000104");
+                    Chama(tela, "IncluirProduto", 1, "0001", "PARAFUSO SEXTAVADO 1/4", 10.0);
+                    Campo<Button>(tela, "btnSalvarRequisicao").PerformClick();
+                });
+                int cotacao = Convert.ToInt32(Campo<TextBox>(tela, "txtNumero").Text);
+                Campo<Button>(tela, "btnAutorizar").PerformClick();
+                DataTable gerentes = Campo<DataTable>(tela, "dtSenha");
+                Assert.True(gerentes.Rows.Count > 0 && !gerentes.Columns.Contains("senha"));
+                var avisos = Respondendo(DialogResult.OK, () => Janelas.Digita("ERRADA{ENTER}"));
+                Assert.Contains(avisos, a => a.Contains("Senha incorreta!"));
+                avisos = Respondendo(DialogResult.OK, () => { Campo<Control>(tela, "txtSenha").Focus(); Janelas.Digita("ADMIN{ENTER}"); });
+                Assert.True(Consulta("SELECT * FROM pedido WHERE empresa_id = @e AND uso = 8 AND n_os = @c AND transferencia = 1",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", cotacao)).Rows.Count == 1, string.Join("\n", avisos));
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
+        /// <summary>
         /// Purchase of goods (Co_06_00): an item of a product group with its cost and sale price closes as a purchase order
         /// (pedido uso 2) of the default supplier and creates the product (estoque: cost, quantity) with its sale price.
         /// </summary>
