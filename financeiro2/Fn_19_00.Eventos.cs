@@ -131,7 +131,7 @@ namespace financeiro2
         private void btnOk_Click(object sender, EventArgs e)
         {
             Mestre.classes.comandos_sql com = new Mestre.classes.comandos_sql();
-            if (txtSenha.Text.Trim() == comboUsuario.SelectedValue.ToString().Trim())
+            if (com.SenhaConfere(comboUsuario.SelectedValue, txtSenha.Text))
             {
                 if (liberar)
                 {
@@ -224,7 +224,7 @@ namespace financeiro2
         private void btnOK_Click_1(object sender, EventArgs e)
         {
             Mestre.classes.comandos_sql com = new Mestre.classes.comandos_sql();
-            if (txtSenha.Text.Trim() == comboUsuario.SelectedValue.ToString().Trim())
+            if (com.SenhaConfere(comboUsuario.SelectedValue, txtSenha.Text))
             {
                 if (liberar)
                 {

@@ -2134,7 +2134,7 @@ namespace financeiro2
             this.comboUsuario.Name = "comboUsuario";
             this.comboUsuario.Size = new System.Drawing.Size(200, 21);
             this.comboUsuario.TabIndex = 0;
-            this.comboUsuario.ValueMember = "dtEmpresaSenhas.senha";
+            this.comboUsuario.ValueMember = "dtEmpresaSenhas.record_id";
             // 
             // label32
             // 
@@ -2684,7 +2684,7 @@ namespace financeiro2
             // Combos bound to the table itself (Mono lists a DataSet itself for a "table.column" member)
             this.comboUsuario.DataSource = this.ds.Tables["dtEmpresaSenhas"];
             this.comboUsuario.DisplayMember = "usuario";
-            this.comboUsuario.ValueMember = "senha";
+            this.comboUsuario.ValueMember = "record_id";
         }
     }
 }

@@ -183,6 +183,34 @@ namespace Tests
             }
         }
         /// <summary>
+        /// PDV (Fn_19_00): the client over its credit limit released ("Liberar") with a manager's password typed, checked in
+        /// the database; the managers' list on screen holds no password, and a wrong one is refused.
+        /// </summary>
+        [Fact]
+        public void PdvLiberaOClienteComASenhaDoGerenteSemTrazerAsSenhas()
+        {
+            Form tela = Compras.Abre("Fn_19_00");
+            try
+            {
+                // the client's credit panel, as the sale over the client's limit shows it
+                Compras.Campo<Control>(tela, "painelDadosCliente").Visible = true;
+                Compras.Campo<Button>(tela, "btnLiberar").PerformClick();
+                DataTable gerentes = Compras.Campo<DataTable>(tela, "dtEmpresaSenhas");
+                Assert.True(gerentes.Rows.Count > 0 && gerentes.Rows.Cast<DataRow>().All(r => r.IsNull("senha")));
+                foreach (string senha in new[] { "ERRADA", "ADMIN" })
+                {
+                    Compras.Campo<Control>(tela, "txtSenha").Focus();
+                    Janelas.Digita(senha);
+                    var avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Campo<Button>(tela, "btnOK").PerformClick());
+                    Assert.True(Compras.Campo<bool>(tela, "Bloqueio") == (senha == "ERRADA") && avisos.Any(a => a.Contains("inválida")) == (senha == "ERRADA"), senha + ": " + string.Join("\n", avisos));
+                }
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
         /// PDV sale (Fn_19_00) from the start: an item, then money (F1) asks for the till (Pa_08_00); its day is not open,
         /// so the till is opened there (Fa_11_00) and the money paid (Fi_26_00); closing the sale writes the order with
         /// its item and the till's payment.
