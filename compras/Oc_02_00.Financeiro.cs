@@ -82,9 +82,10 @@ namespace compras
                     // entry pair and only when the row's value is above zero.
                     if ((bool)grid34.Rows[i].Cells[4].Value && grid34.Rows[i].Cells[0].Value.ToString().Trim() != "1") // se marcou no grid uma forma de pagamento diferente de 1.
                     {
-                        // The first payment type that produces titles uses the counter as read.
-                        // Each later one advances it, so every group gets its own entry number.
-                        if (auxConta > 0) contador++;
+                        // The first payment type that produces titles uses the counter as read,
+                        // unless an earlier entry has already taken it. Each later one advances
+                        // it, so every group gets its own entry number.
+                        if (auxConta > 0 || contador != NumeroComum) contador++;
                         auxConta++;
                         auxContraCredito = contador;
                         total = 0;
