@@ -279,7 +279,7 @@ string.IsNullOrEmpty(datasetEmpresaMenuMestre.Rows[row]["disponivel"].ToString()
         private void CarregaUsuarios()
         {
             comandos_sql sql_ = new comandos_sql();
-            string sql = "SELECT usuario, senha FROM empresa_senhas es, diversos d WHERE d.record_id = '" + Empresa + "' AND es.empresa_id = d.record_id AND es.tipo_usuario != 5 order by usuario";
+            string sql = "SELECT usuario FROM empresa_senhas es, diversos d WHERE d.record_id = '" + Empresa + "' AND es.empresa_id = d.record_id AND es.tipo_usuario != 5 order by usuario";
             TableUsuarios = sql_.RetornaDataSet(sql).Tables[0];
         }
 
