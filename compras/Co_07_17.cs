@@ -490,7 +490,7 @@ namespace compras
                     }
                     else
                     {
-                        for (int i = 0; i < dtCentros.Rows.Count; i++)
+                        for (int i = dtCentros.Rows.Count - 1; i >= 0; i--)
                         {
                             if (dtCentros.Rows[i]["auxiliar_conta"].ToString() == ((DataRowView)bsItens.Current)["conta_despesa"].ToString())
                                 dtCentros.Rows[i].Delete();

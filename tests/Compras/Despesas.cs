@@ -119,6 +119,28 @@ namespace Tests
         }
 
         /// <summary>
+        /// Co_07_17: item 1 on DESPESAS ADMINISTRATIVAS split 4/6 over two centres, then moved to SERVIÇOS TOMADOS and
+        /// "Alterar despesa?" answered No: both centres are removed, none is left under the old account.
+        /// </summary>
+        [Fact]
+        public void DespesaTrocadaSemOsCentrosRemoveTodos()
+        {
+            NaNotaDoPedido(96615, 5504, (tela, daNota) =>
+            {
+                string visto = null;
+                var avisos = Janelas.NosDialogos(new Dictionary<string, Action<Form>> { { "Co_07_17", d =>
+                {
+                    Despesa(d, 0, "DESPESAS ADMINISTRATIVAS");
+                    Centro(d, "ADMINISTRATIVO", "4");
+                    DuploCliqueNo(d, "tvCentro", "COMERCIAL");
+                    Despesa(d, 0, "SERVIÇOS TOMADOS");
+                    visto = string.Join(" | ", Campo<DataTable>(d, "dtCentros").Rows.Cast<DataRow>().Where(l => l.RowState != DataRowState.Deleted).Select(l => l["auxiliar"] + " " + l["auxiliar_conta"]));
+                } } }, DialogResult.No, () => Campo<Button>(tela, "btnDespesas").PerformClick());
+                Assert.True(avisos.Any(a => a.StartsWith("Alterar despesa?")) && visto == "", visto + "\n" + string.Join("\n", avisos));
+            });
+        }
+
+        /// <summary>
         /// Item 1 on DESPESAS ADMINISTRATIVAS (42) split 4/6 over two cost centres, item 2 on SERVIÇOS TOMADOS (43), paid by
         /// debit card in two instalments (30/60) or at once (Lança unchecked: Co_07_10's single payment): the ledger debits
         /// each expense account for its items' value against the credit of 26,50; the instalments keep item 1's 2,50 as
