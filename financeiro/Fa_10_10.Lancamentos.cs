@@ -209,7 +209,7 @@ namespace financeiro
                             for (int y = 0; y < dt_caixa_movimento.Rows.Count; y++)
                             {
 
-                                // Deleted rows are skipped in the matching, because reading the
+                                // Deleted rows are skipped, because reading the
                                 // fields of a deleted DataRow throws.
                                 if (dt_caixa_movimento.Rows[y].RowState != DataRowState.Deleted)
                                 {
@@ -238,13 +238,13 @@ namespace financeiro
                                         }
 
                                     }
-                                }
 
-                                // This sits outside the RowState check and inside the instalment
-                                // loop. The "valor" of every movement row is therefore added once
-                                // per instalment processed. For example, 2 instalments and 3
-                                // movement rows of 50 add 300.
-                                valor_financeiro += Convert.ToDecimal(dt_caixa_movimento.Rows[y]["valor"]);
+                                    // This sits inside the instalment loop. The "valor" of every
+                                    // live movement row is therefore added once per instalment
+                                    // processed. For example, 2 instalments and 3 movement rows of
+                                    // 50 add 300.
+                                    valor_financeiro += Convert.ToDecimal(dt_caixa_movimento.Rows[y]["valor"]);
+                                }
                             }
                         }
                         #endregion
@@ -498,11 +498,10 @@ namespace financeiro
 
                                             dt_caixa_movimento.Rows[y]["nrocomum"] = idContra;
                                         }
-                                    }
 
-                                    // Runs for every movement row, once per posted payment,
-                                    // outside the RowState check.
-                                    valor_financeiro += Convert.ToDecimal(dt_caixa_movimento.Rows[y]["valor"]);
+                                        // Runs for every live movement row, once per posted payment.
+                                        valor_financeiro += Convert.ToDecimal(dt_caixa_movimento.Rows[y]["valor"]);
+                                    }
                                 }
 
                                 // sistema financeiro
@@ -697,9 +696,9 @@ namespace financeiro
 
                                             dt_caixa_movimento.Rows[y]["nrocomum"] = idContra;
                                         }
-                                    }
 
-                                    valor_financeiro += Convert.ToDecimal(dt_caixa_movimento.Rows[y]["valor"]);
+                                        valor_financeiro += Convert.ToDecimal(dt_caixa_movimento.Rows[y]["valor"]);
+                                    }
                                 }
 
                                 // sistema financeiro
@@ -892,9 +891,9 @@ namespace financeiro
 
                                             dt_caixa_movimento.Rows[y]["nrocomum"] = idContra;
                                         }
-                                    }
 
-                                    valor_financeiro += Convert.ToDecimal(dt_caixa_movimento.Rows[y]["valor"]);
+                                        valor_financeiro += Convert.ToDecimal(dt_caixa_movimento.Rows[y]["valor"]);
+                                    }
                                 }
 
                                 // sistema financeiro
@@ -1226,9 +1225,9 @@ namespace financeiro
 
                                             dt_caixa_movimento.Rows[y]["nrocomum"] = idContra;
                                         }
-                                    }
 
-                                    valor_financeiro += Convert.ToDecimal(dt_caixa_movimento.Rows[y]["valor"]);
+                                        valor_financeiro += Convert.ToDecimal(dt_caixa_movimento.Rows[y]["valor"]);
+                                    }
                                 }
 
                                 // sistema financeiro
