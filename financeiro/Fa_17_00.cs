@@ -488,6 +488,7 @@ namespace financeiro
 
             paginto = new ParameterDiscreteValue();
             paginto.Value = Endreco;
+            CurrentValues.Clear();
             CurrentValues.Add(paginto);
             rptPedidoRetrato.DataDefinition.ParameterFields["enderecoProprio"].ApplyCurrentValues(CurrentValues);
             rptPedidoPaisagem.DataDefinition.ParameterFields["enderecoProprio"].ApplyCurrentValues(CurrentValues);
@@ -495,12 +496,14 @@ namespace financeiro
 
             paginto = new ParameterDiscreteValue();
             paginto.Value = NroImovelEntrega;
+            CurrentValues.Clear();
             CurrentValues.Add(paginto);
             rptPedidoRetrato.DataDefinition.ParameterFields["numeroImovelEntrega"].ApplyCurrentValues(CurrentValues);
             rptPedidoPaisagem.DataDefinition.ParameterFields["numeroImovelEntrega"].ApplyCurrentValues(CurrentValues);
 
             paginto = new ParameterDiscreteValue();
             paginto.Value = NroImovelProprio;
+            CurrentValues.Clear();
             CurrentValues.Add(paginto);
             rptPedidoRetrato.DataDefinition.ParameterFields["numeroImovelProprio"].ApplyCurrentValues(CurrentValues);
             rptPedidoPaisagem.DataDefinition.ParameterFields["numeroImovelProprio"].ApplyCurrentValues(CurrentValues);
@@ -508,12 +511,14 @@ namespace financeiro
 
             paginto = new ParameterDiscreteValue();
             paginto.Value = CepEntrega;
+            CurrentValues.Clear();
             CurrentValues.Add(paginto);
             rptPedidoRetrato.DataDefinition.ParameterFields["cepEntrega"].ApplyCurrentValues(CurrentValues);
             rptPedidoPaisagem.DataDefinition.ParameterFields["cepEntrega"].ApplyCurrentValues(CurrentValues);
 
             paginto = new ParameterDiscreteValue();
             paginto.Value = CepProprio;
+            CurrentValues.Clear();
             CurrentValues.Add(paginto);
             rptPedidoRetrato.DataDefinition.ParameterFields["cepProprio"].ApplyCurrentValues(CurrentValues);
             rptPedidoPaisagem.DataDefinition.ParameterFields["cepProprio"].ApplyCurrentValues(CurrentValues);
@@ -521,12 +526,14 @@ namespace financeiro
 
             paginto = new ParameterDiscreteValue();
             paginto.Value = CidadeEntrega;
+            CurrentValues.Clear();
             CurrentValues.Add(paginto);
             rptPedidoRetrato.DataDefinition.ParameterFields["cidadeEntrega"].ApplyCurrentValues(CurrentValues);
             rptPedidoPaisagem.DataDefinition.ParameterFields["cidadeEntrega"].ApplyCurrentValues(CurrentValues);
 
             paginto = new ParameterDiscreteValue();
             paginto.Value = CidadeProprio;
+            CurrentValues.Clear();
             CurrentValues.Add(paginto);
             // The parameter name is spelled "cidadePropio" in all three layouts. It must match the
             // report field exactly.
@@ -536,12 +543,14 @@ namespace financeiro
 
             paginto = new ParameterDiscreteValue();
             paginto.Value = BairroEntrega;
+            CurrentValues.Clear();
             CurrentValues.Add(paginto);
             rptPedidoRetrato.DataDefinition.ParameterFields["bairroEntrega"].ApplyCurrentValues(CurrentValues);
             rptPedidoPaisagem.DataDefinition.ParameterFields["bairroEntrega"].ApplyCurrentValues(CurrentValues);
 
             paginto = new ParameterDiscreteValue();
             paginto.Value = BairroProprio;
+            CurrentValues.Clear();
             CurrentValues.Add(paginto);
             rptPedidoRetrato.DataDefinition.ParameterFields["bairroProprio"].ApplyCurrentValues(CurrentValues);
             rptPedidoPaisagem.DataDefinition.ParameterFields["bairroProprio"].ApplyCurrentValues(CurrentValues);
@@ -549,12 +558,14 @@ namespace financeiro
 
             paginto = new ParameterDiscreteValue();
             paginto.Value = UFEntrega;
+            CurrentValues.Clear();
             CurrentValues.Add(paginto);
             rptPedidoRetrato.DataDefinition.ParameterFields["estadoEntrega"].ApplyCurrentValues(CurrentValues);
             rptPedidoPaisagem.DataDefinition.ParameterFields["estadoEntrega"].ApplyCurrentValues(CurrentValues);
 
             paginto = new ParameterDiscreteValue();
             paginto.Value = UFProprio;
+            CurrentValues.Clear();
             CurrentValues.Add(paginto);
             rptPedidoRetrato.DataDefinition.ParameterFields["estadoProprio"].ApplyCurrentValues(CurrentValues);
             rptPedidoPaisagem.DataDefinition.ParameterFields["estadoProprio"].ApplyCurrentValues(CurrentValues);
@@ -562,12 +573,14 @@ namespace financeiro
 
             paginto = new ParameterDiscreteValue();
             paginto.Value = ComplementoEntrega;
+            CurrentValues.Clear();
             CurrentValues.Add(paginto);
             rptPedidoRetrato.DataDefinition.ParameterFields["complementoEntrega"].ApplyCurrentValues(CurrentValues);
             rptPedidoPaisagem.DataDefinition.ParameterFields["complementoEntrega"].ApplyCurrentValues(CurrentValues);
 
             paginto = new ParameterDiscreteValue();
             paginto.Value = ComplementoProprio;
+            CurrentValues.Clear();
             CurrentValues.Add(paginto);
             rptPedidoRetrato.DataDefinition.ParameterFields["complementoProprio"].ApplyCurrentValues(CurrentValues);
             rptPedidoPaisagem.DataDefinition.ParameterFields["complementoProprio"].ApplyCurrentValues(CurrentValues);
@@ -575,6 +588,7 @@ namespace financeiro
 
             paginto = new ParameterDiscreteValue();
             paginto.Value = RZNome;
+            CurrentValues.Clear();
             CurrentValues.Add(paginto);
             rptPedidoRetrato.DataDefinition.ParameterFields["nome_cliente"].ApplyCurrentValues(CurrentValues);
             rptPedidoPaisagem.DataDefinition.ParameterFields["nome_cliente"].ApplyCurrentValues(CurrentValues);
@@ -582,6 +596,7 @@ namespace financeiro
 
             paginto = new ParameterDiscreteValue();
             paginto.Value = Cpf_cnpj;
+            CurrentValues.Clear();
             CurrentValues.Add(paginto);
             rptPedidoRetrato.DataDefinition.ParameterFields["cpf_cnpj_cliente"].ApplyCurrentValues(CurrentValues);
             rptPedidoPaisagem.DataDefinition.ParameterFields["cpf_cnpj_cliente"].ApplyCurrentValues(CurrentValues);
@@ -589,6 +604,7 @@ namespace financeiro
 
             paginto = new ParameterDiscreteValue();
             paginto.Value = Email;
+            CurrentValues.Clear();
             CurrentValues.Add(paginto);
             rptPedidoRetrato.DataDefinition.ParameterFields["email"].ApplyCurrentValues(CurrentValues);
             rptPedidoPaisagem.DataDefinition.ParameterFields["email"].ApplyCurrentValues(CurrentValues);
@@ -596,6 +612,7 @@ namespace financeiro
 
             paginto = new ParameterDiscreteValue();
             paginto.Value = telefone;
+            CurrentValues.Clear();
             CurrentValues.Add(paginto);
             rptPedidoRetrato.DataDefinition.ParameterFields["telefone"].ApplyCurrentValues(CurrentValues);
             rptPedidoPaisagem.DataDefinition.ParameterFields["telefone"].ApplyCurrentValues(CurrentValues);
@@ -603,6 +620,7 @@ namespace financeiro
 
             paginto = new ParameterDiscreteValue();
             paginto.Value = string.IsNullOrEmpty(Vendedor_) ? " " : Vendedor_;
+            CurrentValues.Clear();
             CurrentValues.Add(paginto);
             rptPedidoRetrato.DataDefinition.ParameterFields["vendedor"].ApplyCurrentValues(CurrentValues);
             rptPedidoPaisagem.DataDefinition.ParameterFields["vendedor"].ApplyCurrentValues(CurrentValues);
@@ -610,6 +628,7 @@ namespace financeiro
 
             paginto = new ParameterDiscreteValue();
             paginto.Value = vendedor_pedido;
+            CurrentValues.Clear();
             CurrentValues.Add(paginto);
             rptPedidoRetrato.DataDefinition.ParameterFields["vendedor_pedido"].ApplyCurrentValues(CurrentValues);
             rptPedidoPaisagem.DataDefinition.ParameterFields["vendedor_pedido"].ApplyCurrentValues(CurrentValues);
@@ -617,6 +636,7 @@ namespace financeiro
 
             paginto = new ParameterDiscreteValue();
             paginto.Value = textoRodap;
+            CurrentValues.Clear();
             CurrentValues.Add(paginto);
             rptPedidoRetrato.DataDefinition.ParameterFields["texto_pedido"].ApplyCurrentValues(CurrentValues);
             rptPedidoPaisagem.DataDefinition.ParameterFields["texto_pedido"].ApplyCurrentValues(CurrentValues);
@@ -625,6 +645,7 @@ namespace financeiro
 
             paginto = new ParameterDiscreteValue();
             paginto.Value = ValorDesconto;
+            CurrentValues.Clear();
             CurrentValues.Add(paginto);
             rptPedidoRetrato.DataDefinition.ParameterFields["valorDesconto"].ApplyCurrentValues(CurrentValues);
             rptPedidoPaisagem.DataDefinition.ParameterFields["valorDesconto"].ApplyCurrentValues(CurrentValues);
@@ -633,6 +654,7 @@ namespace financeiro
 
             paginto = new ParameterDiscreteValue();
             paginto.Value = ocultaValores;
+            CurrentValues.Clear();
             CurrentValues.Add(paginto);
             rptPedidoRetrato.DataDefinition.ParameterFields["oculta_valor"].ApplyCurrentValues(CurrentValues);
             rptPedidoPaisagem.DataDefinition.ParameterFields["oculta_valor"].ApplyCurrentValues(CurrentValues);
@@ -641,6 +663,7 @@ namespace financeiro
             paginto = new ParameterDiscreteValue();
             // suprimir_desconto is not applied to the two-copy layout.
             paginto.Value = suprimir_desconto;
+            CurrentValues.Clear();
             CurrentValues.Add(paginto);
             rptPedidoRetrato.DataDefinition.ParameterFields["suprimir_desconto"].ApplyCurrentValues(CurrentValues);
             rptPedidoPaisagem.DataDefinition.ParameterFields["suprimir_desconto"].ApplyCurrentValues(CurrentValues);
@@ -651,6 +674,7 @@ namespace financeiro
             {
                 paginto = new ParameterDiscreteValue();
                 paginto.Value = Ge_23_23.ge_23_00.txtFrete.Text;
+                CurrentValues.Clear();
                 CurrentValues.Add(paginto);
                 rptPedidoRetrato.DataDefinition.ParameterFields["frete"].ApplyCurrentValues(CurrentValues);
                 rptPedidoPaisagem.DataDefinition.ParameterFields["frete"].ApplyCurrentValues(CurrentValues);
@@ -659,6 +683,7 @@ namespace financeiro
 
                 paginto = new ParameterDiscreteValue();
                 paginto.Value = tipo_frete_;
+                CurrentValues.Clear();
                 CurrentValues.Add(paginto);
                 rptPedidoRetrato.DataDefinition.ParameterFields["tipo_frete"].ApplyCurrentValues(CurrentValues);
                 rptPedidoPaisagem.DataDefinition.ParameterFields["tipo_frete"].ApplyCurrentValues(CurrentValues);
@@ -668,6 +693,7 @@ namespace financeiro
             {
                 paginto = new ParameterDiscreteValue();
                 paginto.Value = Fa_10_10.fa_10_10.lblFrete.Text;
+                CurrentValues.Clear();
                 CurrentValues.Add(paginto);
                 rptPedidoRetrato.DataDefinition.ParameterFields["frete"].ApplyCurrentValues(CurrentValues);
                 rptPedidoPaisagem.DataDefinition.ParameterFields["frete"].ApplyCurrentValues(CurrentValues);
@@ -675,6 +701,7 @@ namespace financeiro
                 
                 paginto = new ParameterDiscreteValue();
                 paginto.Value = tipo_frete_;
+                CurrentValues.Clear();
                 CurrentValues.Add(paginto);
                 rptPedidoRetrato.DataDefinition.ParameterFields["tipo_frete"].ApplyCurrentValues(CurrentValues);
                 rptPedidoPaisagem.DataDefinition.ParameterFields["tipo_frete"].ApplyCurrentValues(CurrentValues);
@@ -685,12 +712,14 @@ namespace financeiro
             // The carrier parameters exist only on the portrait and landscape layouts. The flag is
             // false whenever transp was 0 or the lookup found no row.
             paginto.Value = dtTransp.Rows.Count > 0;
+            CurrentValues.Clear();
             CurrentValues.Add(paginto);
             rptPedidoRetrato.DataDefinition.ParameterFields["bool_transportadora"].ApplyCurrentValues(CurrentValues);
             rptPedidoPaisagem.DataDefinition.ParameterFields["bool_transportadora"].ApplyCurrentValues(CurrentValues);
 
             paginto = new ParameterDiscreteValue();
             paginto.Value = dtTransp.Rows.Count > 0 ? dtTransp.Rows[0]["cgc_cic"].ToString() + " - " + dtTransp.Rows[0]["nome"].ToString() : "";
+            CurrentValues.Clear();
             CurrentValues.Add(paginto);
             rptPedidoRetrato.DataDefinition.ParameterFields["transportadora"].ApplyCurrentValues(CurrentValues);
             rptPedidoPaisagem.DataDefinition.ParameterFields["transportadora"].ApplyCurrentValues(CurrentValues);

@@ -362,7 +362,7 @@ namespace Tests
         }
         /// <summary>
         /// Printing a closed order from the order screen (Ge_23_23's laser print, portrait → Fa_17_00): the report holds the
-        /// order's item and its DINHEIRO payment, with the seller.
+        /// order's item and its DINHEIRO payment, with the seller; each parameter holds its own value alone.
         /// </summary>
         [Fact]
         public void ImpressaoDoPedidoListaItemPagamentoEVendedor()
@@ -389,6 +389,7 @@ namespace Tests
                 Assert.Contains("ÓLEO LUBRIFICANTE 1L", listagem);
                 Assert.Contains("DINHEIRO", listagem);
                 Assert.Contains("MARIA VENDEDORA", listagem);
+                Assert.Matches(@"(?m)^  vendedor = [^;\r\n]*\r?$", listagem);
             }
             finally
             {
