@@ -955,7 +955,7 @@ namespace financeiro
                                     }
                                 }
 
-                                ConsultaSQL.RetornaDataSet("" +
+                                strConsultas.Add("" +
                                      "DELETE FROM pedido_item " +
                                      "WHERE empresa_id = " + Empresa + " " +
                                      "AND uso = 33 " +

@@ -361,6 +361,36 @@ namespace Tests
             }
         }
         /// <summary>
+        /// An open order with an ingredient line (uso 33) saved again while its seller is inactive: the save is refused and
+        /// the ingredient line is kept.
+        /// </summary>
+        [Fact]
+        public void PedidoComVendedorInativoGuardaOsIngredientes()
+        {
+            Form busca;
+            Form tela = AbrePedidoNovo(out busca);
+            Func<string, object> grava = sql => Compras.Consulta(sql + " RETURNING 1", new NpgsqlParameter("e", Empresa)).Rows.Count;
+            try
+            {
+                InsereProduto(busca, "0003", "1");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty));
+                string numero = Compras.Campo<Control>(tela, "txtPedido").Text;
+                grava("UPDATE pedido SET situacao = FALSE WHERE empresa_id = @e AND uso = 1 AND pedido = " + numero);
+                grava("INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, tempo_produto) VALUES (@e, 33, " + numero + ", 1, '0001', 'INGREDIENTE', 1, '0003')");
+                Compras.Campo<Control>(tela, "txtPedido").Text = numero;
+                Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "txtPedido_Validating", tela, new System.ComponentModel.CancelEventArgs()));
+                grava("UPDATE empresa_clientes SET vendedor_ativo = FALSE WHERE empresa_id = @e AND tipo_cadastro = 4");
+                List<string> avisos = Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty));
+                Assert.True(avisos.Any(a => a.Contains("desativado")), string.Join("\n", avisos));
+                Assert.Equal(1, Compras.Consulta("SELECT 1 FROM pedido_item WHERE empresa_id = @e AND uso = 33 AND pedido = " + numero, new NpgsqlParameter("e", Empresa)).Rows.Count);
+            }
+            finally
+            {
+                grava("UPDATE empresa_clientes SET vendedor_ativo = TRUE WHERE empresa_id = @e AND tipo_cadastro = 4");
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
         /// Printing a closed order from the order screen (Ge_23_23's laser print, portrait → Fa_17_00): the report holds the
         /// order's item and its DINHEIRO payment, with the seller; each parameter holds its own value alone.
         /// </summary>
