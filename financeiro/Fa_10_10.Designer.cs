@@ -1979,7 +1979,7 @@ namespace financeiro
             this.comboUsuario.Name = "comboUsuario";
             this.comboUsuario.Size = new System.Drawing.Size(200, 21);
             this.comboUsuario.TabIndex = 0;
-            this.comboUsuario.ValueMember = "dtEmpresaSenhas.senha";
+            this.comboUsuario.ValueMember = "dtEmpresaSenhas.record_id";
             // 
             // label32
             // 
@@ -2252,7 +2252,7 @@ namespace financeiro
             this.cbPlano.ValueMember = "record_id";
             this.comboUsuario.DataSource = this.ds.Tables["dtEmpresaSenhas"];
             this.comboUsuario.DisplayMember = "usuario";
-            this.comboUsuario.ValueMember = "senha";
+            this.comboUsuario.ValueMember = "record_id";
         }
 
     }

@@ -518,9 +518,9 @@ namespace financeiro
         private void btnOk_Click_1(object sender, EventArgs e)
         {
             comandos_sql sql = new comandos_sql();
-            // The typed password must equal the SelectedValue of the user combo, which
-            // CarregaEmpresaSenhas loads.
-            if (txtSenha.Text.Trim() == comboUsuario.SelectedValue.ToString().Trim())
+            // The typed password is checked in the database against the user chosen in the combo,
+            // whose SelectedValue is the record_id that CarregaEmpresaSenhas loads.
+            if (sql.SenhaConfere(comboUsuario.SelectedValue, txtSenha.Text))
             {
                 // Release mode clears Bloqueio for this screen, so the next close skips the credit
                 // limit check. It does not change the customer record.
