@@ -536,7 +536,7 @@ namespace nota
                 // untouched here, because this inner test also requires the box to be empty.
                 if (File.Exists(@"\\fileserver.example\compartilhamento\usuario\Meus Dados\SAT\certificado.pfx") && string.IsNullOrEmpty(txtAssinaturaACSat.Text.Trim()))
                 {
-                    X509Certificate2 cert = new X509Certificate2(@"\\fileserver.example\compartilhamento\usuario\Meus Dados\SAT\certificado.pfx", System.Configuration.ConfigurationManager.AppSettings["senha_certificado_sat"], X509KeyStorageFlags.Exportable);
+                    X509Certificate2 cert = new X509Certificate2(@"\\fileserver.example\compartilhamento\usuario\Meus Dados\SAT\certificado.pfx", Mestre.classes.utilitarios.ValorConfiguracao("senha_certificado_sat"), X509KeyStorageFlags.Exportable);
                     var privateKey = (System.Security.Cryptography.RSACryptoServiceProvider)cert.PrivateKey;
 
                     // The key is copied into a new provider before signing because SignData with a

@@ -153,7 +153,7 @@ namespace welnozo
             {
                 // Runs only on Enter. The typed text is trimmed before the comparison, so leading
                 // or trailing spaces around the password are accepted.
-                if (txt_senha.Text.Trim() == System.Configuration.ConfigurationManager.AppSettings["senha_nivel_avancado"])
+                if (txt_senha.Text.Trim() == Mestre.classes.utilitarios.ValorConfiguracao("senha_nivel_avancado"))
                 {
                     if (MessageBox.Show("Deseja realmente excluir TODOS registros deste cliente?", "ATENÇÃO!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {

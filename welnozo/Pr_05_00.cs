@@ -479,7 +479,7 @@ namespace welnozo
                         SmtpClient smtp = new SmtpClient("smtp.suporte.example");
                         smtp.EnableSsl = true;
                         smtp.Port = 587;
-                        smtp.Credentials = new NetworkCredential("contato@suporte.example", System.Configuration.ConfigurationManager.AppSettings["senha_email_suporte"]);
+                        smtp.Credentials = new NetworkCredential("contato@suporte.example", Mestre.classes.utilitarios.ValorConfiguracao("senha_email_suporte"));
                         smtp.Send(message_);
                         MessageBox.Show("E-mail enviado com sucesso !!!", "Sucesso !!!", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }

@@ -277,6 +277,18 @@ namespace Mestre.classes
             }
         }
 
+        /// <summary>
+        /// Valor da chave em appSettings, lido do próprio arquivo de configuração: no Mono, um cliente SOAP criado
+        /// antes troca o sistema do ConfigurationManager por um sem os appSettings do programa.
+        /// </summary>
+        public static string ValorConfiguracao(string chave)
+        {
+            System.Configuration.KeyValueConfigurationElement valor = System.Configuration.ConfigurationManager.OpenMappedExeConfiguration(
+                new System.Configuration.ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile },
+                System.Configuration.ConfigurationUserLevel.None).AppSettings.Settings[chave];
+            return valor == null ? null : valor.Value;
+        }
+
         #endregion
     }
 }
