@@ -530,7 +530,7 @@ namespace financeiro
       this.comboUsuario.Name = "comboUsuario";
       this.comboUsuario.Size = new Size(181, 21);
       this.comboUsuario.TabIndex = 0;
-      this.comboUsuario.ValueMember = "empresa_senhas.senha";
+      this.comboUsuario.ValueMember = "empresa_senhas.record_id";
       this.txtSenha.BorderStyle = BorderStyle.FixedSingle;
       this.txtSenha.CharacterCasing = CharacterCasing.Upper;
       this.txtSenha.Cor_padrao = SystemColors.Window;

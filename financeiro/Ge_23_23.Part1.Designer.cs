@@ -22,7 +22,7 @@ namespace financeiro
             this.cbTipoEndereco.SelectedIndexChanged -= new System.EventHandler(this.cbTipoEndereco_SelectedIndexChanged);
             this.comboUsuario.DataSource = this.dts3.Tables["empresa_senhas"];
             this.comboUsuario.DisplayMember = "usuario";
-            this.comboUsuario.ValueMember = "senha";
+            this.comboUsuario.ValueMember = "record_id";
             this.cbEnderecos.DataSource = this.ds.Tables["dtEndEntrega"];
             this.cbEnderecos.DisplayMember = "endereco";
             this.cbEnderecos.ValueMember = "record_id";

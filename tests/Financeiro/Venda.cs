@@ -753,5 +753,36 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>
+        /// The seller's commission (Ge_23_23, "Comissão %") changed under a manager's password: the managers listed hold
+        /// no password; a wrong one is refused and puts the commission back, ADMIN's own lets the new commission stay.
+        /// </summary>
+        [Fact]
+        public void ComissaoDoVendedorPedeASenhaDoGerente()
+        {
+            Form busca;
+            Form tela = AbrePedidoNovo(out busca);
+            try
+            {
+                Compras.Chama(tela, "btnOpcoesVendedor_Click", tela, EventArgs.Empty);
+                Assert.All(Compras.Campo<DataSet>(tela, "dts3").Tables["empresa_senhas"].Rows.Cast<DataRow>(), r => Assert.True(r.IsNull("senha")));
+                ComboBox usuario = Compras.Campo<ComboBox>(tela, "comboUsuario");
+                usuario.SelectedIndex = usuario.FindStringExact("ADMIN");
+                Control comissao = Compras.Campo<Control>(tela, "txtcomissaoVendedor");
+                List<string> avisos = new List<string>();
+                foreach (string senha in new[] { "ERRADA", "ADMIN" })
+                {
+                    comissao.Text = "3,00";
+                    Compras.Campo<TextBox>(tela, "txtSenha").Text = senha;
+                    avisos.AddRange(Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "txtSenha_Validating", tela, new System.ComponentModel.CancelEventArgs())));
+                    Assert.True((senha == "ADMIN") == (comissao.Text == "3,00"), senha + " " + comissao.Text + " " + string.Join("\n", avisos));
+                }
+                Assert.True(avisos.Count == 1 && avisos[0].Contains("Senha Incorreta!"), string.Join("\n", avisos));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
     }
 }
