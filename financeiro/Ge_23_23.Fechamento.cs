@@ -609,7 +609,7 @@ namespace financeiro
                     if (libera == true)
                     {
                         DataTable dts = new DataTable();
-                        dts.Merge(ConsultaSQL.RetornaDataSet("SELECT dados_adicionais FROM empresa_senhas WHERE empresa_id = " + Empresa + " AND usuario = '" + nome_usuario + "'").Tables[0], true);
+                        dts.Merge(ConsultaSQL.RetornaDataSet("SELECT dados_adicionais FROM empresa_senhas WHERE empresa_id = " + Empresa + " AND usuario = '" + (nome_usuario ?? "").Replace("'", "''") + "'").Tables[0], true);
                         if (dts.Rows.Count > 0)
                         {
                             string[] dados;
