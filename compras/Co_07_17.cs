@@ -481,10 +481,10 @@ namespace compras
                     {
                         for (int i = 0; i < dtCentros.Rows.Count; i++)
                         {
-                            // Only rows whose auxiliar_conta matches the item's old expense are
-                            // touched. Rows are compared as strings, so "0" and an empty value do
-                            // not match.
-                            if (dtCentros.Rows[i]["auxiliar_conta"].ToString() == ((DataRowView)bsItens.Current)["conta_despesa"].ToString())
+                            // Only the current item's rows (its product and item) whose auxiliar_conta
+                            // matches its old expense are touched. Rows are compared as strings, so
+                            // "0" and an empty value do not match.
+                            if (dtCentros.Rows[i]["auxiliar_conta"].ToString() == ((DataRowView)bsItens.Current)["conta_despesa"].ToString() && dtCentros.Rows[i]["codigo_produto"].ToString() == ((DataRowView)bsItens.Current)["codigo"].ToString() && dtCentros.Rows[i]["item"].ToString() == ((DataRowView)bsItens.Current)["item"].ToString())
                                 dtCentros.Rows[i]["auxiliar_conta"] = auxiliar;
                         }
                     }
@@ -492,7 +492,7 @@ namespace compras
                     {
                         for (int i = dtCentros.Rows.Count - 1; i >= 0; i--)
                         {
-                            if (dtCentros.Rows[i]["auxiliar_conta"].ToString() == ((DataRowView)bsItens.Current)["conta_despesa"].ToString())
+                            if (dtCentros.Rows[i]["auxiliar_conta"].ToString() == ((DataRowView)bsItens.Current)["conta_despesa"].ToString() && dtCentros.Rows[i]["codigo_produto"].ToString() == ((DataRowView)bsItens.Current)["codigo"].ToString() && dtCentros.Rows[i]["item"].ToString() == ((DataRowView)bsItens.Current)["item"].ToString())
                                 dtCentros.Rows[i].Delete();
                         }
                     }

@@ -120,7 +120,7 @@ namespace Tests
 
         /// <summary>
         /// Co_07_17: item 1 on DESPESAS ADMINISTRATIVAS split 4/6 over two centres, then moved to SERVIÇOS TOMADOS and
-        /// "Alterar despesa?" answered No: both centres are removed, none is left under the old account.
+        /// "Alterar despesa?" answered No: both its centres are removed; item 2's centre on the same account stays.
         /// </summary>
         [Fact]
         public void DespesaTrocadaSemOsCentrosRemoveTodos()
@@ -133,10 +133,12 @@ namespace Tests
                     Despesa(d, 0, "DESPESAS ADMINISTRATIVAS");
                     Centro(d, "ADMINISTRATIVO", "4");
                     DuploCliqueNo(d, "tvCentro", "COMERCIAL");
+                    Despesa(d, 1, "DESPESAS ADMINISTRATIVAS");
+                    Centro(d, "ADMINISTRATIVO", "2");
                     Despesa(d, 0, "SERVIÇOS TOMADOS");
                     visto = string.Join(" | ", Campo<DataTable>(d, "dtCentros").Rows.Cast<DataRow>().Where(l => l.RowState != DataRowState.Deleted).Select(l => l["auxiliar"] + " " + l["auxiliar_conta"]));
                 } } }, DialogResult.No, () => Campo<Button>(tela, "btnDespesas").PerformClick());
-                Assert.True(avisos.Any(a => a.StartsWith("Alterar despesa?")) && visto == "", visto + "\n" + string.Join("\n", avisos));
+                Assert.True(avisos.Any(a => a.StartsWith("Alterar despesa?")) && visto == "1 42", visto + "\n" + string.Join("\n", avisos));
             });
         }
 
