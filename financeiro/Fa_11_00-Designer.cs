@@ -92,7 +92,7 @@ namespace financeiro
             this.comboUsuario.Name = "comboUsuario";
             this.comboUsuario.Size = new System.Drawing.Size(142, 21);
             this.comboUsuario.TabIndex = 1;
-            this.comboUsuario.ValueMember = "empresa_senhas.senha";
+            this.comboUsuario.ValueMember = "empresa_senhas.record_id";
             this.comboUsuario.SelectedIndexChanged += new System.EventHandler(this.comboUsuario_SelectedIndexChanged);
             // 
             // dts3
@@ -377,7 +377,7 @@ namespace financeiro
             this.comboContaCaixa.ValueMember = "auxiliar";
             this.comboUsuario.DataSource = this.dts3.Tables["empresa_senhas"];
             this.comboUsuario.DisplayMember = "usuario";
-            this.comboUsuario.ValueMember = "senha";
+            this.comboUsuario.ValueMember = "record_id";
             this.comboUsuario.SelectedIndexChanged += new System.EventHandler(this.comboUsuario_SelectedIndexChanged);
         }
 

@@ -449,6 +449,28 @@ namespace Tests
             }
         }
         /// <summary>
+        /// Till opening (Fa_11_00): the till users' passwords are not loaded into the screen (the combo's value is the
+        /// user's record); the password typed is checked in the database, a wrong one refused.
+        /// </summary>
+        [Fact]
+        public void AberturaDoCaixaNaoCarregaAsSenhasDosCaixas()
+        {
+            Form tela = Compras.Abre("Fa_11_00");
+            try
+            {
+                ComboBox usuario = Compras.Campo<ComboBox>(tela, "comboUsuario");
+                usuario.SelectedIndex = usuario.FindStringExact("CAIXA 1");
+                Assert.All(Compras.Campo<DataSet>(tela, "dts3").Tables["empresa_senhas"].Rows.Cast<DataRow>(), r => Assert.True(r.IsNull("senha")));
+                Compras.Campo<TextBox>(tela, "txtSenha").Text = "124";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "txtSenha_Validating", tela, new System.ComponentModel.CancelEventArgs()));
+                Assert.Contains(avisos, a => a.Contains("Senha Incorreta"));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
         /// Account search (Ge_64_00, opened by the cash entry Fi_06_00 for its counter-account): the account found by the
         /// start of its name and double-clicked becomes the cash entry's counter-account.
         /// </summary>
