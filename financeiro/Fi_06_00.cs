@@ -53,7 +53,7 @@ namespace financeiro
             
             dts3.empresa_senhas.Clear();
             dts3.empresa_senhas.Merge(sql_.RetornaDataSet(
-                                            "SELECT * " +
+                                            "SELECT record_id, caixa_id, cargo, dados_adicionais, data, email, empresa_id, menu_inicial, nome_completo, operador, pai, tipo_senha, tipo_usuario, usuario, vendedor " +
                                             "FROM empresa_senhas " +
                                             "WHERE empresa_id = " + Empresa.ToString() + " AND " +
                                             "tipo_usuario = 5").Tables[0]);
@@ -169,7 +169,7 @@ namespace financeiro
         {
             if (txtSenha.Text.Trim().Length != 0)
             {
-                if (dts3.empresa_senhas.Rows[comboCaixas.SelectedIndex]["senha"].ToString() != txtSenha.Text.Trim())
+                if (!sql_.SenhaConfere(comboCaixas.SelectedValue, txtSenha.Text))
                 {                    
                     MessageBox.Show("Senha Incorreta...", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     txtSenha.Clear();

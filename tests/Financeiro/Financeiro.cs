@@ -471,6 +471,28 @@ namespace Tests
             }
         }
         /// <summary>
+        /// Cash entry (Fi_06_00): the tills' passwords are not loaded into the screen; the password typed for the chosen till
+        /// is checked in the database, a wrong one refused.
+        /// </summary>
+        [Fact]
+        public void LancamentoDeCaixaNaoCarregaAsSenhasDosCaixas()
+        {
+            Form tela = Compras.Abre("Fi_06_00");
+            try
+            {
+                DataTable senhas = Compras.Campo<DataSet>(tela, "dts3").Tables["empresa_senhas"];
+                Assert.All(senhas.Rows.Cast<DataRow>(), r => Assert.True(r.IsNull("senha")));
+                Compras.Campo<ComboBox>(tela, "comboCaixas").SelectedIndex = senhas.Rows.IndexOf(senhas.Select("usuario = 'CAIXA 1'")[0]);
+                Compras.Campo<TextBox>(tela, "txtSenha").Text = "124";
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "txtSenha_Validating", tela, new System.ComponentModel.CancelEventArgs()));
+                Assert.Contains(avisos, a => a.Contains("Senha Incorreta"));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
         /// Account search (Ge_64_00, opened by the cash entry Fi_06_00 for its counter-account): the account found by the
         /// start of its name and double-clicked becomes the cash entry's counter-account.
         /// </summary>
