@@ -267,14 +267,14 @@ namespace financeiro
             if (txtBanco.Text == "033")
             {
                 // A raw ACCTID longer than 10 characters also carries the agency. The first 4 are
-                // the agency and the next 8 the account: "1234130012345" gives agency "1234",
-                // account "13001234" and DV "5".
+                // the agency and the next 8 (in a shorter value, those before the DV) the account:
+                // "1234130012345" gives agency "1234", account "13001234" and DV "5".
                 if (dsArqOFX.Tables["BANKACCTFROM"].Rows[0]["ACCTID"].ToString().Length > 10)
                 {
                     txtAgencia.Text = dsArqOFX.Tables["BANKACCTFROM"].Rows[0]["ACCTID"].ToString().Substring(0, 4);
                     // MaxLength set by verifica_banco limits only typing, so text assigned here is
                     // kept whole.
-                    txtConta.Text = dsArqOFX.Tables["BANKACCTFROM"].Rows[0]["ACCTID"].ToString().Substring(4, 8);
+                    txtConta.Text = dsArqOFX.Tables["BANKACCTFROM"].Rows[0]["ACCTID"].ToString().Substring(4, Math.Min(8, dsArqOFX.Tables["BANKACCTFROM"].Rows[0]["ACCTID"].ToString().Length - 5));
                 }
 
                 else

@@ -190,6 +190,26 @@ namespace Tests
             }
         }
         /// <summary>
+        /// Bank account from an imported OFX (Fa_01_00 given the file's data): a bank 033 ACCTID of 11 characters gives the
+        /// agency (its first 4), the account (those up to the last) and the DV (the last).
+        /// </summary>
+        [Fact]
+        public void ContaBancariaDoOfxDoBanco033ComOnzeDigitos()
+        {
+            DataSet ofx = new DataSet();
+            ofx.Tables.Add("BANKACCTFROM").Columns.AddRange(new[] { new DataColumn("BANKID"), new DataColumn("ACCTID") });
+            ofx.Tables[0].Rows.Add("33", "12340012345");
+            Form tela = null;
+            Janelas.Principal();
+            Compras.Respondendo(DialogResult.OK, () => tela = new financeiro.Fa_01_00(ofx));
+            using (tela)
+            {
+                Assert.Equal("1234", Compras.Campo<TextBox>(tela, "txtAgencia").Text);
+                Assert.Equal("001234", Compras.Campo<TextBox>(tela, "txtConta").Text);
+                Assert.Equal("5", Compras.Campo<TextBox>(tela, "txtDv").Text);
+            }
+        }
+        /// <summary>
         /// Cost centre listing (Ge_40_00 → Ge_40_10): for the ticked centre, the period's debits (centro_custo_m tipo 3),
         /// credits (tipo 2) and forecast (tipo 4) go to the report's row, with the share of the forecast used; a centre whose
         /// record id is above 32767, ticked too, is listed with its debits.
