@@ -237,7 +237,7 @@ namespace financeiro
 
                 campo = conta.Substring(1, 6);
                 campo += Digitao.ToString();
-                campo += nosso_numero.Substring(0, 3);
+                campo += nosso_numero.PadLeft(13, '0').Substring(0, 3);
 
                 mod10(Peso.Length - 1, campo, 1);
                 bloco2 = campo.Substring(0, 5) + "." + campo.Substring(5) + Dig.ToString();
@@ -923,7 +923,7 @@ namespace financeiro
 
                 campo = conta.Substring(1, 6);
                 campo += Digitao.ToString();
-                campo += nosso_numero.Substring(0, 3);
+                campo += nosso_numero.PadLeft(13, '0').Substring(0, 3);
 
                 mod10(Peso.Length - 1, campo, 1);
                 bloco2 = campo.Substring(0, 5) + "." + campo.Substring(5) + Dig.ToString();

@@ -691,6 +691,22 @@ namespace Tests
         }
 
         /// <summary>
+        /// Bank slips of banks 356 and 347, wallet 20 (Calculos_Boleto, as Fa_24_00 calls it): the typeable line's group 2
+        /// carries the account, its digit and the first three of the 13-digit reference number, as the bar code does.
+        /// </summary>
+        [Fact]
+        public void BoletoDaCarteiraVinteTemNaLinhaDigitavelONossoNumeroDoCodigoDeBarras()
+        {
+            foreach (string banco in new[] { "356", "347" })
+            {
+                financeiro.Calculos_Boleto calculo = new financeiro.Calculos_Boleto();
+                calculo.calculos(banco, "1234", "1234567", "0", "1234567", DateTime.Today.AddDays(30), 100, "20", 0, "", "", "0", "1");
+                string dv = calculo.Ag_CodCedente.Substring(calculo.Ag_CodCedente.Length - 1);
+                Assert.Equal("234567" + dv + "000", calculo.linha_digitavel.Split(' ')[1].Replace(".", "").Substring(0, 10));
+            }
+        }
+
+        /// <summary>
         /// Bank slips of remitted titles (Fa_24_00 with parameter 55 set, the "Sispag" mode): a title remitted today on the
         /// company's bank 001 (its sispag row inserted here, as the CNAB remittance Fi_18_00 writes it) is listed with its
         /// remittance, which the remittance filter offers.
