@@ -569,6 +569,7 @@ namespace Tests
                 titulos.Rows[0]["opcao"] = true;
 
                 string saldo = null;
+                Form abertura = null;
                 avisos.AddRange(Janelas.NosDialogos(new Dictionary<string, Action<Form>>
                 {
                     { "Fi_02_20", f =>
@@ -578,6 +579,7 @@ namespace Tests
                     } },
                     { "Fa_11_00", f =>
                     {
+                        abertura = f;
                         Compras.Campo<TextBox>(f, "txtSenha").Text = "123";
                         Compras.Chama(f, "txtSenha_Validating", f, new System.ComponentModel.CancelEventArgs());
                         ComboBox conta = Compras.Campo<ComboBox>(f, "comboContaCaixa");
@@ -589,6 +591,8 @@ namespace Tests
                         Compras.Chama(f, "button_21_Click", f, EventArgs.Empty);
                     } }
                 }, DialogResult.Yes, () => Compras.Chama(tela, "btn_para_caixa_Click", tela, EventArgs.Empty)));
+                // the till screen, shown as a dialog, is left undisposed owning its notices; Mono's finalizer would lay it out at the run's end with finalized fonts
+                abertura?.Dispose();
 
                 Assert.True(Compras.Consulta("SELECT 1 FROM caixa WHERE empresa_id = @e AND usuario = 'CAIXA 1' AND abertura_dia = @d AND status",
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today }).Rows.Count == 1, string.Join("\n", avisos));
