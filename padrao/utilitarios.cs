@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -21,10 +20,8 @@ namespace padrao
         {
             get
             {
-                // read from the config file itself: under Mono a SOAP client made before swaps ConfigurationManager's system for one without the program's appSettings
-                KeyValueConfigurationElement endereco = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile },
-                    ConfigurationUserLevel.None).AppSettings.Settings["endereco_servidor"];
-                return endereco == null || string.IsNullOrEmpty(endereco.Value) ? "http://localhost/" : endereco.Value;
+                string endereco = ValorConfiguracao("endereco_servidor");
+                return string.IsNullOrEmpty(endereco) ? "http://localhost/" : endereco;
             }
         }
 
