@@ -45,7 +45,7 @@ namespace compras
 
             if (cbUsuario.Items.Count == 0)
             {
-                dtSenha.Merge(Consulta_SQL.RetornaDataSet("SELECT record_id, caixa_id, cargo, dados_adicionais, data, email, empresa_id, menu_inicial, nome_completo, operador, pai, tipo_senha, tipo_usuario, usuario, vendedor FROM empresa_senhas WHERE empresa_id = " + Empresa + " AND tipo_usuario = 2").Tables[0], true, MissingSchemaAction.Add);
+                dtSenha.Merge(Consulta_SQL.RetornaDataSet("SELECT " + Mestre.classes.comandos_sql.ColunasUsuarioSemSenha + " FROM empresa_senhas WHERE empresa_id = " + Empresa + " AND tipo_usuario = 2").Tables[0], true, MissingSchemaAction.Add);
             }
             pnSenha.Visible = true;
 

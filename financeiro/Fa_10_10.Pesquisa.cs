@@ -409,7 +409,7 @@ namespace financeiro {
             data_caixa_ = date_caixa.Value.Date;
             comandos_sql con = new comandos_sql();
             dt_caixas_abertos_hoje = con.RetornaDataSet("SELECT * FROM caixa WHERE empresa_id = " + Empresa_id + " AND abertura_dia='" + data_caixa_.ToString() + "'").Tables[0];
-            dt_caixas = con.RetornaDataSet("SELECT record_id, caixa_id, cargo, dados_adicionais, data, email, empresa_id, menu_inicial, nome_completo, operador, pai, tipo_senha, tipo_usuario, usuario, vendedor FROM empresa_senhas WHERE empresa_id= " + Empresa_id + " AND tipo_usuario = 5 order by usuario").Tables[0];
+            dt_caixas = con.RetornaDataSet("SELECT " + Mestre.classes.comandos_sql.ColunasUsuarioSemSenha + " FROM empresa_senhas WHERE empresa_id= " + Empresa_id + " AND tipo_usuario = 5 order by usuario").Tables[0];
 
             Boolean visivel = true;
 

@@ -284,7 +284,7 @@ namespace financeiro
             dtEmpresaSenhas.Rows.Clear();
             // Clears the rows first so that reloading does not accumulate managers.
             // MissingSchemaAction.Add lets the query add columns the table does not yet define.
-            dtEmpresaSenhas.Merge(Consulta_SQL.RetornaDataSet("SELECT record_id, caixa_id, cargo, dados_adicionais, data, email, empresa_id, menu_inicial, nome_completo, operador, pai, tipo_senha, tipo_usuario, usuario, vendedor FROM empresa_senhas WHERE empresa_id = " + Empresa + " AND tipo_usuario = 2").Tables[0], true, MissingSchemaAction.Add);
+            dtEmpresaSenhas.Merge(Consulta_SQL.RetornaDataSet("SELECT " + Mestre.classes.comandos_sql.ColunasUsuarioSemSenha + " FROM empresa_senhas WHERE empresa_id = " + Empresa + " AND tipo_usuario = 2").Tables[0], true, MissingSchemaAction.Add);
         }
 
         /// <summary>
@@ -345,7 +345,7 @@ namespace financeiro
         private void carrega_usuarios_gerente()
         {
             Mestre.classes.comandos_sql Consulta = new Mestre.classes.comandos_sql();
-            DataTable gerentes = Consulta.RetornaDataSet("SELECT record_id, caixa_id, cargo, dados_adicionais, data, email, empresa_id, menu_inicial, nome_completo, operador, pai, tipo_senha, tipo_usuario, usuario, vendedor FROM empresa_senhas WHERE empresa_id = " + Empresa_id + " AND tipo_usuario = 2").Tables[0];
+            DataTable gerentes = Consulta.RetornaDataSet("SELECT " + Mestre.classes.comandos_sql.ColunasUsuarioSemSenha + " FROM empresa_senhas WHERE empresa_id = " + Empresa_id + " AND tipo_usuario = 2").Tables[0];
         }
 
         /// <summary>

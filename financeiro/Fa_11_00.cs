@@ -244,7 +244,7 @@ namespace financeiro
             {
                 dts3.empresa_parametro.Merge(dtParametros);
                 
-                var empresa_senha = sql_.RetornaDataSet(" SELECT record_id, caixa_id, cargo, dados_adicionais, data, email, empresa_id, menu_inicial, nome_completo, operador, pai, tipo_senha, tipo_usuario, usuario, vendedor FROM empresa_senhas  WHERE empresa_id = " + Empresa + " AND tipo_usuario = 5").Tables[0];
+                var empresa_senha = sql_.RetornaDataSet(" SELECT " + Mestre.classes.comandos_sql.ColunasUsuarioSemSenha + " FROM empresa_senhas  WHERE empresa_id = " + Empresa + " AND tipo_usuario = 5").Tables[0];
                 if (empresa_senha.Rows.Count > 0)
                 {
                     dts3.empresa_senhas.Merge(empresa_senha);

@@ -262,7 +262,7 @@ namespace financeiro
         private void CarregaEmpresaSenhas()
         {
             dtEmpresaSenhas.Rows.Clear();
-            string sql = "SELECT record_id, caixa_id, cargo, dados_adicionais, data, email, empresa_id, menu_inicial, nome_completo, operador, pai, tipo_senha, tipo_usuario, usuario, vendedor FROM empresa_senhas WHERE empresa_id = " + Empresa.ToString() + " AND tipo_usuario = 2";
+            string sql = "SELECT " + Mestre.classes.comandos_sql.ColunasUsuarioSemSenha + " FROM empresa_senhas WHERE empresa_id = " + Empresa.ToString() + " AND tipo_usuario = 2";
             dtEmpresaSenhas.Merge(Consulta_SQL.RetornaDataSet(sql).Tables[0], true, MissingSchemaAction.Add);
         }
         private void pic_help_Click(object sender, EventArgs e)

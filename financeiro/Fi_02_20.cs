@@ -1012,7 +1012,7 @@ namespace financeiro
             dt_caixas_abertos_hoje = cd.RetornaDataSet("SELECT * FROM caixa WHERE empresa_id = " + Empresa_id.ToString()
                                                         + " AND abertura_dia='" + data_caixa_.ToString() + "'").Tables[0];
 
-            dt_caixas = cd.RetornaDataSet("SELECT record_id, caixa_id, cargo, dados_adicionais, data, email, empresa_id, menu_inicial, nome_completo, operador, pai, tipo_senha, tipo_usuario, usuario, vendedor FROM empresa_senhas WHERE empresa_id= " + Empresa_id.ToString() + " AND tipo_usuario = 5").Tables[0];
+            dt_caixas = cd.RetornaDataSet("SELECT " + Mestre.classes.comandos_sql.ColunasUsuarioSemSenha + " FROM empresa_senhas WHERE empresa_id= " + Empresa_id.ToString() + " AND tipo_usuario = 5").Tables[0];
 
             for (int i = 0; i < dt_caixas.Rows.Count; i++)
             {

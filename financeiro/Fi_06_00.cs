@@ -53,7 +53,7 @@ namespace financeiro
             
             dts3.empresa_senhas.Clear();
             dts3.empresa_senhas.Merge(sql_.RetornaDataSet(
-                                            "SELECT record_id, caixa_id, cargo, dados_adicionais, data, email, empresa_id, menu_inicial, nome_completo, operador, pai, tipo_senha, tipo_usuario, usuario, vendedor " +
+                                            "SELECT " + Mestre.classes.comandos_sql.ColunasUsuarioSemSenha + " " +
                                             "FROM empresa_senhas " +
                                             "WHERE empresa_id = " + Empresa.ToString() + " AND " +
                                             "tipo_usuario = 5").Tables[0]);

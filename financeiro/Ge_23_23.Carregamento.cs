@@ -502,7 +502,7 @@ namespace financeiro
             cb_vendedores_BindingSource.EndEdit();
             cb_vendedores_BindingSource.DataSource = Vendedores;
 
-            DataTable pega_parametros = uti.RetornaDataSet(@"SELECT record_id, caixa_id, cargo, dados_adicionais, data, email, empresa_id, menu_inicial, nome_completo, operador, pai, tipo_senha, tipo_usuario, usuario, vendedor FROM empresa_senhas
+            DataTable pega_parametros = uti.RetornaDataSet(@"SELECT " + Mestre.classes.comandos_sql.ColunasUsuarioSemSenha + @" FROM empresa_senhas
                                                                     WHERE empresa_id = " + Empresa_id.ToString() + @"AND tipo_usuario = 2").Tables[0];
             dts3.empresa_senhas.Merge(pega_parametros);
         }

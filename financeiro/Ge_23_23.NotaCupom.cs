@@ -375,7 +375,7 @@ private void txtOs_Validating(object sender, System.ComponentModel.CancelEventAr
       txtSenha.Clear();
       ComissaoAtual = Convert.ToDouble(this.txtcomissaoVendedor.Text);
 
-      DataTable ds = sql_.RetornaDataSet("SELECT record_id, caixa_id, cargo, dados_adicionais, data, email, empresa_id, menu_inicial, nome_completo, operador, pai, tipo_senha, tipo_usuario, usuario, vendedor FROM empresa_senhas WHERE empresa_id = "+Empresa_id+" AND tipo_usuario = 2").Tables[0];
+      DataTable ds = sql_.RetornaDataSet("SELECT " + Mestre.classes.comandos_sql.ColunasUsuarioSemSenha + " FROM empresa_senhas WHERE empresa_id = "+Empresa_id+" AND tipo_usuario = 2").Tables[0];
       this.dts3.empresa_senhas.Merge(ds);
 
       panelUserSenha.Visible = true;

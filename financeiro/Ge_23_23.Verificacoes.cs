@@ -272,7 +272,7 @@ namespace financeiro
                 sql.Add("SELECT DISTINCT tabela  FROM estoque_venda  WHERE empresa_id = " + Empresa_id.ToString() + " ORDER BY tabela Asc");
                 sql.Add("SELECT d.record_id,(d.nome || '-' || d.cgc_cic) as nome , d.cgc_cic, ec.*  FROM diversos d, empresa_clientes ec  WHERE ec.empresa_id = " + Empresa_id.ToString() + "  AND ec.tipo_cadastro not in(0,7)  AND ec.cliente_id = d.record_id  ORDER BY d.nome ");
                 sql.Add("SELECT d.nome,d.cgc_cic,ec.* FROM diversos d, empresa_clientes ec WHERE ec.empresa_id =" + Empresa_id.ToString() + " AND ec.tipo_cadastro = 4 AND d.record_id = ec.cliente_id");
-                sql.Add("SELECT record_id, caixa_id, cargo, dados_adicionais, data, email, empresa_id, menu_inicial, nome_completo, operador, pai, tipo_senha, tipo_usuario, usuario, vendedor FROM empresa_senhas WHERE empresa_id = " + Empresa_id.ToString() + " AND tipo_usuario = 2");
+                sql.Add("SELECT " + Mestre.classes.comandos_sql.ColunasUsuarioSemSenha + " FROM empresa_senhas WHERE empresa_id = " + Empresa_id.ToString() + " AND tipo_usuario = 2");
                 sql.Add("SELECT * FROM empresa_parametro WHERE empresa_id=" + Empresa_id.ToString() + " AND item in(5, 9, 11, 16, 20, 22,23, 25, 26, 29, 32, 33, 34, 36, 37, 38, 66, 67, 53, 82,93,95,101)");
                 sql.Add("select * FROM unidade");
                 sql.Add("SELECT * FROM cfo");

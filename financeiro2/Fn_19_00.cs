@@ -371,7 +371,7 @@ namespace financeiro2
             // adds any returned column the table lacks. Only rows with tipo_usuario 2 are loaded.
             dtEmpresaSenhas.Rows.Clear();
 
-            dtEmpresaSenhas.Merge(Consulta_SQL.RetornaDataSet("SELECT record_id, caixa_id, cargo, dados_adicionais, data, email, empresa_id, menu_inicial, nome_completo, operador, pai, tipo_senha, tipo_usuario, usuario, vendedor FROM empresa_senhas WHERE empresa_id = " + Empresa.ToString() + " AND tipo_usuario = 2").Tables[0], true, MissingSchemaAction.Add);
+            dtEmpresaSenhas.Merge(Consulta_SQL.RetornaDataSet("SELECT " + Mestre.classes.comandos_sql.ColunasUsuarioSemSenha + " FROM empresa_senhas WHERE empresa_id = " + Empresa.ToString() + " AND tipo_usuario = 2").Tables[0], true, MissingSchemaAction.Add);
         }
         
         public void HabilitarPaineis(bool habilitar)

@@ -1636,7 +1636,7 @@ namespace nota
         private void CarregaEmpresaSenhas()
         {
             comandos_sql sql_ = new comandos_sql();
-            DataTable empresa_senha = sql_.RetornaDataSet("SELECT record_id, caixa_id, cargo, dados_adicionais, data, email, empresa_id, menu_inicial, nome_completo, operador, pai, tipo_senha, tipo_usuario, usuario, vendedor FROM empresa_senhas WHERE empresa_id = " + Empresa.ToString() + " AND tipo_usuario = 2").Tables[0];
+            DataTable empresa_senha = sql_.RetornaDataSet("SELECT " + Mestre.classes.comandos_sql.ColunasUsuarioSemSenha + " FROM empresa_senhas WHERE empresa_id = " + Empresa.ToString() + " AND tipo_usuario = 2").Tables[0];
             dts3.empresa_parametro.Rows.Clear();
             dts3.empresa_senhas.Merge(empresa_senha);
         }

@@ -36,7 +36,7 @@ namespace padrao
         public void Pa_08_00_Shown(object sender, EventArgs e)
         {
             this.dts3.empresa_senhas.Clear();
-            this.dts3.empresa_senhas.Merge(sql_.RetornaDataSet("SELECT record_id, caixa_id, cargo, dados_adicionais, data, email, empresa_id, menu_inicial, nome_completo, operador, pai, tipo_senha, tipo_usuario, usuario, vendedor FROM empresa_senhas WHERE empresa_id = " + Empresa.ToString() + " AND tipo_usuario = 5").Tables[0]);
+            this.dts3.empresa_senhas.Merge(sql_.RetornaDataSet("SELECT " + Mestre.classes.comandos_sql.ColunasUsuarioSemSenha + " FROM empresa_senhas WHERE empresa_id = " + Empresa.ToString() + " AND tipo_usuario = 5").Tables[0]);
 
             if (this.dts3.empresa_senhas.Rows.Count == 0)
             {
@@ -74,7 +74,7 @@ namespace padrao
                     txtSenha.Focus();
                     this.dts3.empresa_senhas.Rows.Clear();
                     this.dts3.empresa_senhas.Clear();
-                    this.dts3.empresa_senhas.Merge(sql_.RetornaDataSet("SELECT record_id, caixa_id, cargo, dados_adicionais, data, email, empresa_id, menu_inicial, nome_completo, operador, pai, tipo_senha, tipo_usuario, usuario, vendedor FROM empresa_senhas WHERE empresa_id = " + Empresa.ToString() + " AND tipo_usuario = 5").Tables[0]);
+                    this.dts3.empresa_senhas.Merge(sql_.RetornaDataSet("SELECT " + Mestre.classes.comandos_sql.ColunasUsuarioSemSenha + " FROM empresa_senhas WHERE empresa_id = " + Empresa.ToString() + " AND tipo_usuario = 5").Tables[0]);
                     autorizado = false;
 
 

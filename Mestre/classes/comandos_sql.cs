@@ -280,6 +280,10 @@ namespace Mestre.classes
             }
         }
 
+        /// <summary>As colunas de empresa_senhas menos a senha: as listas de usuários das telas não a trazem ao cliente.</summary>
+        public const string ColunasUsuarioSemSenha = "record_id, caixa_id, cargo, dados_adicionais, data, email, empresa_id, menu_inicial, " +
+            "nome_completo, operador, pai, tipo_senha, tipo_usuario, usuario, vendedor";
+
         /// <summary>
         /// Confere no banco a senha digitada para o usuário (empresa_senhas.record_id), sem trazer a senha
         /// guardada ao cliente; como as telas comparavam, sem os espaços das pontas.
