@@ -7,6 +7,9 @@ bash db/create.sh --fresh
 dotnet build tests/Tests.csproj -v q -nologo -clp:NoSummary
 pacotes=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 export MONO_IOMAP=all XUNIT_CONSOLE="$pacotes/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+# a temporary folder of the run's own: Mono's file dialog lists the folder of the test's file, and an image left in a
+# shared /tmp starts its thumbnail thread, which deadlocks with the dialog's Open button
+export TMPDIR="$(mktemp -d)"
 log="$(mktemp)"
 set +e
 for intento in 1 2 3; do
