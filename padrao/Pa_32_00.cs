@@ -152,6 +152,7 @@ namespace padrao
                     // must stay editable without constraint errors.
                     dts3.EnforceConstraints = false;
                     dts3.estoque.Constraints.Clear();
+                    dts3.estoque.Rows.Clear();
 
 
                     // The codes were quoted and had single quotes doubled, so a code like O'B

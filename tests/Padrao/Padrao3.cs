@@ -874,6 +874,13 @@ namespace Tests
                 Assert.Equal(1, copiado.Rows.Count);
                 Assert.Equal(0.0, Convert.ToDouble(copiado.Rows[0]["quantidade"]), 3);
                 Assert.Equal(22.9, Convert.ToDouble(copiado.Rows[0]["valor"]), 2);
+
+                // a new comparison, another product registered: only it is added, the first is not copied again
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnComparar_Click", tela, EventArgs.Empty));
+                foreach (DataRow linha in faltam.Rows)
+                    linha["selecionar"] = linha["codigo"].ToString() == "0001";
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnCadastrarProduto_Click", tela, EventArgs.Empty));
+                Assert.Equal(2, Consulta("SELECT * FROM estoque WHERE empresa_id = @f", new NpgsqlParameter("f", filial)).Rows.Count);
             }
             finally
             {
