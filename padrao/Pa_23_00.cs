@@ -316,7 +316,7 @@ namespace padrao
 
             // nivel is raised before the limit check, so direct components are at level 1. With
             // limit 2, direct components print and their subcomponents stop. Limit 1 prints
-            // nothing, and 0 or a negative value means no limit.
+            // nothing, and an empty box, 0 or a negative value means no limit.
             nivel++;
 
             if (!string.IsNullOrEmpty(txtLimite.Text.Trim()))
@@ -329,12 +329,6 @@ namespace padrao
                         return;
                 }
                 
-            }
-            else
-            {
-                // An empty limit box ends the recursion at once, so no component rows are produced
-                // at all.
-                return;
             }
 
 

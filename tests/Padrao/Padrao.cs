@@ -129,6 +129,35 @@ namespace Tests
         }
 
         /// <summary>
+        /// Product structure report (Pa_23_00): with the layer box left empty every layer is listed (0004 → 0001 → 0002).
+        /// </summary>
+        [Fact]
+        public void EstruturaDeProdutosListaAsCamadasPedidas()
+        {
+            var banco = new Mestre.classes.comandos_sql();
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM produtos_receita WHERE empresa_id = @e AND codigo IN ('0004', '0001')", new NpgsqlParameter("e", Empresa)));
+            limpa();
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("INSERT INTO produtos_receita (empresa_id, codigo, componente, quantidade, custo, tipo) VALUES (@e, '0004', '0001', 4, 0.25, 1), (@e, '0001', '0002', 2, 0.10, 1)", new NpgsqlParameter("e", Empresa)));
+            Form tela = Abre("Pa_23_00");
+            try
+            {
+                Func<string, int> porcas = camadas =>
+                {
+                    Campo<TextBox>(tela, "txtLimite").Text = camadas;
+                    string listagem = Financeiro2.RelatorioAberto(Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btnRelatorio").PerformClick()));
+                    return listagem.Split('\n').Count(l => l.Contains("PORCA SEXTAVADA"));
+                };
+                // 0002 under 0001 (layer 1) and under 0004 (layer 2)
+                Assert.Equal(2, porcas(""));
+            }
+            finally
+            {
+                Fecha(tela);
+                limpa();
+            }
+        }
+
+        /// <summary>
         /// Branches (Ge_04_40): the head office and a branch chosen in the registration search are linked (the branch's
         /// matriz) and listed; removing it from the list unlinks it.
         /// </summary>
