@@ -315,8 +315,8 @@ namespace padrao
             List<string> spacos = new List<string>();
 
             // nivel is raised before the limit check, so direct components are at level 1. With
-            // limit 2, direct components print and their subcomponents stop. Limit 1 prints
-            // nothing, and an empty box, 0 or a negative value means no limit.
+            // limit 1, direct components print and their subcomponents stop. An empty box, 0 or
+            // a negative value means no limit.
             nivel++;
 
             if (!string.IsNullOrEmpty(txtLimite.Text.Trim()))
@@ -325,7 +325,7 @@ namespace padrao
                 {
                     int limite = Convert.ToInt32(txtLimite.Text);
 
-                    if (nivel >= limite)
+                    if (nivel > limite)
                         return;
                 }
                 

@@ -129,7 +129,8 @@ namespace Tests
         }
 
         /// <summary>
-        /// Product structure report (Pa_23_00): with the layer box left empty every layer is listed (0004 → 0001 → 0002).
+        /// Product structure report (Pa_23_00): with the layer box left empty every layer is listed (0004 → 0001 → 0002);
+        /// with 1 layer only the direct components.
         /// </summary>
         [Fact]
         public void EstruturaDeProdutosListaAsCamadasPedidas()
@@ -149,6 +150,7 @@ namespace Tests
                 };
                 // 0002 under 0001 (layer 1) and under 0004 (layer 2)
                 Assert.Equal(2, porcas(""));
+                Assert.Equal(1, porcas("1"));
             }
             finally
             {
