@@ -1255,8 +1255,7 @@ namespace padrao
 
 			dicionario.Add("#data_resumida", DateTime.Now.ToString("dd/MM/yyyy"));
 			dicionario.Add("#data_completa", DateTime.Now.ToString("dd") + " de " + utilitarios.PegaNomeMes(DateTime.Now.Month, false, null) + " de " + DateTime.Now.ToString("yyyy"));
-			// "hh" gives a 12-hour clock with no AM/PM marker, so 14:30 prints as 02:30.
-			dicionario.Add("#hora", DateTime.Now.ToString("hh:mm"));
+			dicionario.Add("#hora", DateTime.Now.ToString("HH:mm"));
 
 			dicionario.Add("#nome_empresa", Mestre.Ge_00_00.mestre.nome_empresa);
 			dicionario.Add("#nome_fantasia_empresa", drDiversos[0]["nome_fantasia"].ToString());
