@@ -205,7 +205,7 @@ namespace padrao
                                 {
                                     string CommandText_ = " INSERT INTO clausuras_contratuais (descricao, nome_documento, tipo_documento, empresa_id, logotipo) " +
                                                                      " VALUES (" + (string.Join(",",
-                                                 string.IsNullOrEmpty(dts1.clausuras_contratuais.Rows[i]["descricao"].ToString()) ? "''" : "'" + dts1.clausuras_contratuais.Rows[i]["descricao"].ToString().Replace("'", "\"") + "'",
+                                                 "@descricao",
                                                  string.IsNullOrEmpty(dts1.clausuras_contratuais.Rows[i]["nome_documento"].ToString()) ? "''" : "'" + TextoSql(dts1.clausuras_contratuais.Rows[i]["nome_documento"]) + "'",
                                                  string.IsNullOrEmpty(dts1.clausuras_contratuais.Rows[i]["tipo_documento"].ToString()) ? "''" : "'" + TextoSql(dts1.clausuras_contratuais.Rows[i]["tipo_documento"]) + "'",
                                                  string.IsNullOrEmpty(dts1.clausuras_contratuais.Rows[i]["empresa_id"].ToString()) ? "0" : dts1.clausuras_contratuais.Rows[i]["empresa_id"].ToString(),
@@ -215,20 +215,19 @@ namespace padrao
                                                  +
                                                  ")";
 
-                                    sql_.RetornaUpdate(CommandText_);
+                                    sql_.RetornaUpdate(comandos_sql.ComParametros(CommandText_, new Npgsql.NpgsqlParameter("descricao", dts1.clausuras_contratuais.Rows[i]["descricao"].ToString())));
 
 
                                 }
                                 else
                                 {
-                                    string CommandText_ = "UPDATE clausuras_contratuais SET descricao = " +
-                                                                            (string.IsNullOrEmpty(dts1.clausuras_contratuais.Rows[i]["descricao"].ToString()) ? "''" : "'" + dts1.clausuras_contratuais.Rows[i]["descricao"].ToString().Replace("'", "\"")) +
-                                                                            "', nome_documento = " + (string.IsNullOrEmpty(dts1.clausuras_contratuais.Rows[i]["nome_documento"].ToString()) ? "''" : "'" + TextoSql(dts1.clausuras_contratuais.Rows[i]["nome_documento"])) +
+                                    string CommandText_ = "UPDATE clausuras_contratuais SET descricao = @descricao" +
+                                                                            ", nome_documento = " + (string.IsNullOrEmpty(dts1.clausuras_contratuais.Rows[i]["nome_documento"].ToString()) ? "''" : "'" + TextoSql(dts1.clausuras_contratuais.Rows[i]["nome_documento"])) +
                                                                             "', tipo_documento = " + (string.IsNullOrEmpty(dts1.clausuras_contratuais.Rows[i]["tipo_documento"].ToString()) ? "" : "'" + TextoSql(dts1.clausuras_contratuais.Rows[i]["tipo_documento"])) +
                                                                             "', empresa_id = " + (string.IsNullOrEmpty(dts1.clausuras_contratuais.Rows[i]["empresa_id"].ToString()) ? "0" : dts1.clausuras_contratuais.Rows[i]["empresa_id"].ToString()) +
                                                                             ", logotipo = " + (string.IsNullOrEmpty(dts1.clausuras_contratuais.Rows[i]["logotipo"].ToString()) ? "FALSE" : dts1.clausuras_contratuais.Rows[i]["logotipo"].ToString()) +
                                                                             " WHERE record_id = " + dts1.clausuras_contratuais.Rows[i]["record_id"].ToString();
-                                    sql_.RetornaUpdate(CommandText_);
+                                    sql_.RetornaUpdate(comandos_sql.ComParametros(CommandText_, new Npgsql.NpgsqlParameter("descricao", dts1.clausuras_contratuais.Rows[i]["descricao"].ToString())));
 
 
                                 }

@@ -192,12 +192,14 @@ namespace Tests
                 Campo<TextBox>(modelos, "txtNome").Text = "Contrato Locacao";
                 Campo<TextBox>(modelos, "txtTipoDoc").Text = "LOCAÇÃO";
                 Respondendo(DialogResult.OK, () => Chama(modelos, "btnSalvaConfig_Click", modelos, EventArgs.Empty));
-                Campo<RichTextBox>(modelos, "txt").Text = "CONTRATO DE LOCACAO COM #nome_cliente_fornecedor";
+                Campo<RichTextBox>(modelos, "txt").Text = "CONTRATO DE LOCAÇÃO D'ÁGUA COM #nome_cliente_fornecedor";
                 Respondendo(DialogResult.OK, () => Chama(modelos, "tbrSalvar_Click", modelos, EventArgs.Empty));
                 DataTable gravado = Consulta("SELECT nome_documento, descricao FROM clausuras_contratuais WHERE empresa_id = @e AND tipo_documento = 'LOCAÇÃO'", new NpgsqlParameter("e", Empresa));
                 Assert.Equal(1, gravado.Rows.Count);
                 Assert.Equal("Contrato Locacao", gravado.Rows[0]["nome_documento"].ToString());
                 Assert.Contains("#nome_cliente_fornecedor", gravado.Rows[0]["descricao"].ToString());
+                // the document is stored as written (accents and apostrophe), so it loads back the same
+                Assert.Equal(Campo<RichTextBox>(modelos, "txt").Rtf, gravado.Rows[0]["descricao"].ToString());
 
                 impressao = Abre("Pa_17_00");
                 NoDialogo("Ge_63_00", d =>
@@ -213,7 +215,7 @@ namespace Tests
                 Campo<CheckBox>(impressao, "ckSelAll").Checked = true;
                 var avisos = Respondendo(DialogResult.OK, () => Campo<ToolStripButton>(impressao, "tbrImprimir").PerformClick());
                 string listagem = Financeiro2.RelatorioAberto(avisos);
-                Assert.Contains("CONTRATO DE LOCACAO COM COMERCIAL CLIENTE LTDA", listagem);
+                Assert.Contains(@"CONTRATO DE LOCA\'C7\'C3O D'\'C1GUA COM COMERCIAL CLIENTE LTDA", listagem); // the report's text is the document's RTF
             }
             finally
             {
