@@ -345,8 +345,8 @@ string.IsNullOrEmpty(datasetEmpresaMenuMestre.Rows[row]["disponivel"].ToString()
         {
             if (ativar)
             {
-                DataRow[] dr = dtMenuUsuario.Select("menu_item = " + idmenu);
                 VerificaMenuMestre(menu_mestre);
+                DataRow[] dr = dtMenuUsuario.Select("menu_item = " + idmenu);
                 if (dr.Length > 0)
                 {
                     dr[0]["status"] = true;

@@ -416,6 +416,19 @@ namespace Tests
                 Assert.True(menu.Rows.Count == 1, string.Join("\n", avisos));
                 Assert.True(Convert.ToBoolean(menu.Rows[0]["status"]));
                 Assert.Equal("", menu.Rows[0]["tecla_atalho"]);
+
+                // the menu's row is off and the user has no row for its group (RELATÓRIOS): ticking it writes the group and turns the menu on
+                Compras.Consulta("WITH m AS (DELETE FROM empresa_menu_mestre WHERE empresa_id = @e AND usuario = 'VENDAS 2') " +
+                    "UPDATE empresa_menu_item SET status = FALSE WHERE empresa_id = @e AND usuario = 'VENDAS 2' RETURNING record_id", E);
+                usuario.SelectedIndex = usuario.Items.IndexOf("ADMIN");
+                usuario.SelectedIndex = usuario.Items.IndexOf("VENDAS 2");
+                grade.CurrentCell = linha.Cells["colRelatoriosAtivar"];
+                grade.CancelEdit();
+                ((DataRowView)linha.DataBoundItem)["ativar"] = true;
+                avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "gridRelatorios_CellContentClick", grade,
+                    new DataGridViewCellEventArgs(linha.Cells["colRelatoriosAtivar"].ColumnIndex, linha.Index)));
+                menu = Compras.Consulta("SELECT status FROM empresa_menu_item WHERE empresa_id = @e AND usuario = 'VENDAS 2' AND menu_item = 1", E);
+                Assert.True(Convert.ToBoolean(menu.Rows[0]["status"]), string.Join("\n", avisos));
             }
             finally
             {
