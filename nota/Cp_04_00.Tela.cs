@@ -18,12 +18,12 @@ namespace nota
     {
         private void btn_importXML_Click(object sender, EventArgs e)
         {
-            // The form is cleared before the file dialog opens, so cancelling the dialog still
-            // leaves an empty form rather than the previous document.
-            LimpaCampos();
+            // The form is cleared only once a file is chosen, so cancelling the dialog leaves
+            // the previous document on screen.
             OpenFileDialog op = new OpenFileDialog();
             if (op.ShowDialog() == DialogResult.OK)
             {
+                LimpaCampos();
                 ImportarXML(op.FileName);
             }
         }

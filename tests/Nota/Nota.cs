@@ -254,6 +254,12 @@ namespace Tests
                 DataTable notas = Campo<DataTable>(tela, "dtNotas");
                 Assert.Equal(new[] { 1234, 5678 }, notas.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["nota"])).ToArray());
                 Assert.Equal(chave2, notas.Rows[1]["chave_acesso"]);
+
+                // "Importar XML" clicked again and its file dialog cancelled: the CT-e on screen stays
+                avisos = Respondendo(DialogResult.Cancel, () => Campo<Button>(tela, "btn_importXML").PerformClick());
+                Assert.Single(avisos);
+                Assert.Equal("JOAO DA SILVA", Campo<TextBox>(tela, "txtTomador").Text);
+                Assert.Equal(2, notas.Rows.Count);
             }
             finally
             {
