@@ -788,7 +788,8 @@ namespace nota
                             }
                         }
 
-                        System.Xml.XmlNodeList vPrest = ele.GetElementsByTagName("vPrest");
+                        // infCte's own vPrest only: the waterway group (aquav) has one too, without vTPrest.
+                        System.Xml.XmlNodeList vPrest = ele.GetElementsByTagName("infCte")[0].SelectNodes("*[local-name()='vPrest']");
                         foreach (System.Xml.XmlNode node2 in vPrest)
                         {
                             System.Xml.XmlElement ele2 = (System.Xml.XmlElement)node2;

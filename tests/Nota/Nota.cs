@@ -255,6 +255,16 @@ namespace Tests
                 Assert.Equal(new[] { 1234, 5678 }, notas.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["nota"])).ToArray());
                 Assert.Equal(chave2, notas.Rows[1]["chave_acesso"]);
 
+                // a waterway CT-e, whose modal group holds a vPrest of its own: the service's total comes from infCte's vPrest
+                System.IO.File.WriteAllText(arq, xml.Replace("<rodo><RNTRC>12345678</RNTRC></rodo>",
+                    "<aquav><vPrest>150.00</vPrest><vAFRMM>37.50</vAFRMM><xNavio>NAVIO ALFA</xNavio><direc>N</direc><irin>PP1234</irin></aquav>"));
+                Campo<ToolStripButton>(tela, "tbrNovo").PerformClick();
+                avisos = Respondendo(DialogResult.Cancel, () => Chama(tela, "ImportarXML", arq));
+                Assert.Empty(avisos);
+                Assert.Equal("NAVIO ALFA", Campo<TextBox>(tela, "txtIdNavio").Text);
+                Assert.Equal("150,00", Campo<TextBox>(tela, "txtTotalPrestServico").Text);
+                Assert.Equal(new[] { 1234, 5678 }, notas.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["nota"])).ToArray());
+
                 // "Importar XML" clicked again and its file dialog cancelled: the CT-e on screen stays
                 avisos = Respondendo(DialogResult.Cancel, () => Campo<Button>(tela, "btn_importXML").PerformClick());
                 Assert.Single(avisos);
