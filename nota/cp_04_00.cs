@@ -952,7 +952,8 @@ namespace nota
                             
                         }
 
-                        System.Xml.XmlNodeList infDoc = ele.GetElementsByTagName("infDoc");
+                        // infCTeNorm's own infDoc only: a waterway container (aquav/detCont) may list its notes again.
+                        System.Xml.XmlNodeList infDoc = ele.SelectNodes(".//*[local-name()='infCTeNorm']/*[local-name()='infDoc']");
                         // The document type comes from the first child of the first infDoc. A
                         // missing infDoc throws and aborts the import.
                         string tipoDoc = ele.GetElementsByTagName("infDoc")[0].FirstChild.Name;

@@ -255,9 +255,11 @@ namespace Tests
                 Assert.Equal(new[] { 1234, 5678 }, notas.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["nota"])).ToArray());
                 Assert.Equal(chave2, notas.Rows[1]["chave_acesso"]);
 
-                // a waterway CT-e, whose modal group holds a vPrest of its own: the service's total comes from infCte's vPrest
+                // a waterway CT-e, whose modal group holds a vPrest of its own (and a container's infDoc with a key again): the
+                // service's total comes from infCte's vPrest, and each note is taken once
                 System.IO.File.WriteAllText(arq, xml.Replace("<rodo><RNTRC>12345678</RNTRC></rodo>",
-                    "<aquav><vPrest>150.00</vPrest><vAFRMM>37.50</vAFRMM><xNavio>NAVIO ALFA</xNavio><direc>N</direc><irin>PP1234</irin></aquav>"));
+                    "<aquav><vPrest>150.00</vPrest><vAFRMM>37.50</vAFRMM><xNavio>NAVIO ALFA</xNavio><direc>N</direc><irin>PP1234</irin>" +
+                    "<detCont><nCont>CONT1234567</nCont><infDoc><infNFe><chave>" + chave1 + "</chave></infNFe></infDoc></detCont></aquav>"));
                 Campo<ToolStripButton>(tela, "tbrNovo").PerformClick();
                 avisos = Respondendo(DialogResult.Cancel, () => Chama(tela, "ImportarXML", arq));
                 Assert.Empty(avisos);
