@@ -147,9 +147,10 @@ namespace financeiro2
 
         private void ge_63_00_FormClosed(object sender, EventArgs e)
         {
-            // Reads the row current in the dialog's binding source when it closes, so closing it
-            // without a selection takes whatever row is current.
+            // Reads the row current in the dialog's binding source when it closes; drRetorno stays
+            // null when the dialog closes without a choice, so the chosen client is left unchanged.
             ge_63_00 = sender as Ge_63_00;
+            if (ge_63_00.drRetorno == null) return;
             this.txtCgcCic.Text = (string)((DataRowView)ge_63_00.Diverso.Current)["cgc_cic"];
             this.txtCgcCic.Tag = (int)((DataRowView)ge_63_00.Diverso.Current)["record_id"];
             this.txtClienteNome.Text = (string)((DataRowView)ge_63_00.Diverso.Current)["nome"];

@@ -148,6 +148,15 @@ namespace Tests
                 }, () => Compras.Chama(tela, "btnLocContrato_Click", tela, EventArgs.Empty));
                 Assert.True(Compras.Campo<Control>(tela, "lblCliente").Text == "COMERCIAL CLIENTE LTDA", string.Join("\n", avisos));
                 Assert.Equal("LOCAÇÃO DE EQUIPAMENTOS", Compras.Campo<Control>(tela, "txtDescricao").Text);
+
+                // the search's client lookup closed with no client found (no choice): no client is taken, nothing fails
+                string cliente = null;
+                avisos = Compras.NosDialogos(new Dictionary<string, Action<Form>>
+                {
+                    { "Fn_06_20", busca => { Compras.Campo<RadioButton>(busca, "rbCliente").Checked = true; Compras.Campo<Button>(busca, "botaoGrad21").PerformClick(); cliente = Compras.Campo<Control>(busca, "txtClienteNome").Text; } },
+                    { "Ge_63_00", d => { Compras.Campo<TextBox>(d, "txtPesquisa").Text = "NENHUM CLIENTE COM ESTE NOME"; d.Close(); } }
+                }, () => Compras.Chama(tela, "btnLocContrato_Click", tela, EventArgs.Empty));
+                Assert.True(cliente == "" && avisos.Count == 0, cliente + "\n" + string.Join("\n", avisos));
             }
             finally
             {
