@@ -23,9 +23,10 @@ namespace financeiro2
             if (rbTodos.Checked)
             {
                 string[] s = new string[5];
-                s[0] = "AND ec.implantacao between '";
-                // Dates are formatted with the current culture, so the database must read that
-                // format the same way.
+                s[0] = "AND to_date(ec.implantacao, 'DD/MM/YYYY') between '";
+                // implantacao is text beginning with the start date (dd/MM/yyyy), read as a date so
+                // the period is compared as dates, not as text. Dates are formatted with the current
+                // culture, so the database must read that format the same way.
                 s[1] = dtInicio.Value.Date.ToString();
                 s[2] = "' AND '";
                 // The end date is pushed to 23:59:59 of the chosen day so rows stamped later that
@@ -43,7 +44,7 @@ namespace financeiro2
                 else
                 {
                     string[] s = new string[6];
-                    s[0] = " AND ec.implantacao between '";
+                    s[0] = " AND to_date(ec.implantacao, 'DD/MM/YYYY') between '";
                     s[1] = dtInicio.Value.Date.ToString();
                     s[2] = "' AND '";
                     s[3] = dtFim.Value.Date.AddDays(1).AddSeconds(-1).ToString();

@@ -137,8 +137,19 @@ namespace Tests
 
                 // the contract search (Fn_06_20, Localizar): found by its period, a double click loads it back
                 Compras.Chama(tela, "Novo");
+                bool emJaneiro = true, naVirada = false;
                 avisos = Compras.NoDialogo("Fn_06_20", busca =>
                 {
+                    // the period is compared as dates, not as text: January 2025 does not list it, 25/05 to 05/06/2026 does
+                    Func<DateTime, DateTime, bool> lista = (inicio, fim) =>
+                    {
+                        Compras.Campo<DateTimePicker>(busca, "dtInicio").Value = inicio;
+                        Compras.Campo<DateTimePicker>(busca, "dtFim").Value = fim;
+                        Compras.Chama(busca, "btnFiltrar_Click", busca, EventArgs.Empty);
+                        return Compras.Campo<DataGridView>(busca, "grid1").Rows.Cast<DataGridViewRow>().Any(r => Convert.ToString(r.Cells["colContrato"].Value) == contrato.Rows[0]["numero"].ToString());
+                    };
+                    emJaneiro = lista(new DateTime(2025, 1, 1), new DateTime(2025, 1, 31));
+                    naVirada = lista(new DateTime(2026, 5, 25), new DateTime(2026, 6, 5));
                     Compras.Campo<DateTimePicker>(busca, "dtInicio").Value = new DateTime(2026, 6, 1);
                     Compras.Campo<DateTimePicker>(busca, "dtFim").Value = new DateTime(2026, 6, 2);
                     Compras.Chama(busca, "btnFiltrar_Click", busca, EventArgs.Empty);
@@ -148,6 +159,8 @@ namespace Tests
                 }, () => Compras.Chama(tela, "btnLocContrato_Click", tela, EventArgs.Empty));
                 Assert.True(Compras.Campo<Control>(tela, "lblCliente").Text == "COMERCIAL CLIENTE LTDA", string.Join("\n", avisos));
                 Assert.Equal("LOCAÇÃO DE EQUIPAMENTOS", Compras.Campo<Control>(tela, "txtDescricao").Text);
+                Assert.False(emJaneiro);
+                Assert.True(naVirada);
 
                 // the search's client lookup closed with no client found (no choice): no client is taken, nothing fails
                 string cliente = null;
