@@ -174,20 +174,20 @@ namespace compras
                 // same distinct sequence, and a supplier keeps the same slot number in both.
                 System.Linq.IQueryable<object> fornecedores = System.Linq.Queryable.Distinct(System.Linq.Queryable.Select(ids_fornecedores, dados => dados));
 
-                // Builds the report rows from the first supplier's lines only, because of the
-                // break at the end. The other suppliers' prices are laid onto these rows by
-                // position, not matched by item or product.
+                // Builds one report row per product code quoted by any supplier, in the order
+                // first met. The suppliers' prices are matched to these rows by code below.
                 foreach (var fornecedor in fornecedores)
                 {
                     System.Data.DataRow[] linhas_fornecedor = dt_proposta.Select("fornecedor_id = " + fornecedor);
 
                     for (int r = 0; r < linhas_fornecedor.Length; r++)
                     {
+                        if (dt_relatorio.Select("codigo = '" + linhas_fornecedor[r]["codigo"].ToString().Replace("'", "''") + "'").Length > 0)
+                            continue;
                         System.Data.DataRow row = dt_relatorio.NewRow();
 
-                        // Items are numbered 1..n by position in this supplier's list, not taken
-                        // from c.item.
-                        row["item"] = r + 1;
+                        // Items are numbered 1..n by row position, not taken from c.item.
+                        row["item"] = dt_relatorio.Rows.Count + 1;
                         row["quantidade"] = linhas_fornecedor[r]["quantidade"];
                         row["unidade"] = linhas_fornecedor[r]["unidade"];
                         row["material"] = linhas_fornecedor[r]["material"];
@@ -195,9 +195,6 @@ namespace compras
 
                         dt_relatorio.Rows.Add(row);
                     }
-
-                    // Stops after the first supplier so the item rows are created once.
-                    break;
                 }
 
                 #region LISTA FORNECEDORES
@@ -245,13 +242,15 @@ namespace compras
                     string[] str_frete = mensagens_fornecedor[0]["observacao"].ToString().Split('|');
                     str_frete = str_frete[0].ToString().Split(';');
 
-                    // Row l and supplier line d move forward together (see d++ below), so row l
-                    // gets this supplier's d-th line. Rows past the supplier's last line are left
-                    // empty for this slot.
+                    // Each supplier line d goes on the row l of its product code (see d++ below).
+                    // Rows of codes the supplier did not quote are left empty for this slot.
                     for (int d = 0; d < linhas_fornecedor.Length; d++)
                     {
                         for (int l = 0; l < dt_relatorio.Rows.Count && d < linhas_fornecedor.Length; l++)
                         {
+                            if (dt_relatorio.Rows[l]["codigo"].ToString() != linhas_fornecedor[d]["codigo"].ToString())
+                                continue;
+
                             // Gives the slot's grand total a value before the first pass. The loop
                             // at the end of this block overwrites it.
                             if (dt_relatorio.Rows[l]["valor_total" + cont].ToString() == "")
@@ -324,15 +323,16 @@ namespace compras
                             // matches the printed lines.
                             valor_total = valor_total + System.Convert.ToDouble(dt_relatorio.Rows[l]["total" + cont]);
                             valor_ipi = valor_ipi + System.Math.Round(System.Convert.ToDouble(dt_relatorio.Rows[l]["total" + cont]) * System.Convert.ToDouble(dt_relatorio.Rows[l]["ipi" + cont]) / 100, 2);
-                            // Freight is set once per supplier, not added per line. Every row of
-                            // the slot holds the same freight text, so row 0 is used.
-                            totalfrete = System.Math.Round(System.Convert.ToDouble(dt_relatorio.Rows[0]["frete" + cont]), 2);
+                            // Freight is set once per supplier, not added per line. Every row the
+                            // supplier quoted holds the same freight text, so row l is used.
+                            totalfrete = System.Math.Round(System.Convert.ToDouble(dt_relatorio.Rows[l]["frete" + cont]), 2);
                             // Each row ends up holding the rate list as accumulated so far, so the
-                            // last row carries the supplier's full list.
+                            // row filled last carries the supplier's full list.
                             dt_relatorio.Rows[l]["ipi" + cont] = ipi_2;
 
-                            // Moves to the supplier's next line in step with the next report row.
+                            // Moves to the supplier's next line and looks for its row from the first.
                             d++;
+                            l = -1;
                         }
 
                         for (int t = 0; t < dt_relatorio.Rows.Count; t++)
@@ -361,9 +361,10 @@ namespace compras
                 relatorio.DataDefinition.ParameterFields["usuario"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(Mestre.Properties.Settings.Default.SettingUsuario));
 
                 #region ICMS
-                // Each pass overwrites the same parameters, so the last row's values are the ones
-                // the report keeps. A slot with no supplier leaves its icms column empty, and then
-                // ICMS is sent as 0 and freight as blank.
+                // Each pass overwrites the same parameters, so the last row holding a slot's values
+                // is the one the report keeps; a row the slot's supplier did not quote sets the
+                // blanks only when it is the first. A slot with no supplier leaves its icms column
+                // empty, and then ICMS is sent as 0 and freight as blank.
                 for (int l = 0; l < dt_relatorio.Rows.Count; l++)
                 {
                     if (!string.IsNullOrEmpty(dt_relatorio.Rows[l]["icms1"].ToString()))
@@ -381,7 +382,7 @@ namespace compras
                             relatorio.DataDefinition.ParameterFields["frete1"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(""));
                         }
                     }
-                    else
+                    else if (l == 0)
                     {
                         relatorio.DataDefinition.ParameterFields["icms1"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(0));
                         relatorio.DataDefinition.ParameterFields["frete1"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(""));
@@ -400,7 +401,7 @@ namespace compras
                             relatorio.DataDefinition.ParameterFields["frete2"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(""));
                         }
                     }
-                    else
+                    else if (l == 0)
                     {
                         relatorio.DataDefinition.ParameterFields["icms2"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(0));
                         relatorio.DataDefinition.ParameterFields["frete2"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(""));
@@ -419,7 +420,7 @@ namespace compras
                             relatorio.DataDefinition.ParameterFields["frete3"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(""));
                         }
                     }
-                    else
+                    else if (l == 0)
                     {
                         relatorio.DataDefinition.ParameterFields["icms3"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(0));
                         relatorio.DataDefinition.ParameterFields["frete3"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(""));
@@ -438,7 +439,7 @@ namespace compras
                             relatorio.DataDefinition.ParameterFields["frete4"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(""));
                         }
                     }
-                    else
+                    else if (l == 0)
                     {
                         relatorio.DataDefinition.ParameterFields["icms4"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(0));
                         relatorio.DataDefinition.ParameterFields["frete4"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(""));
@@ -457,7 +458,7 @@ namespace compras
                             relatorio.DataDefinition.ParameterFields["frete5"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(""));
                         }
                     }
-                    else
+                    else if (l == 0)
                     {
                         relatorio.DataDefinition.ParameterFields["icms5"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(0));
                         relatorio.DataDefinition.ParameterFields["frete5"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(""));
@@ -476,7 +477,7 @@ namespace compras
                             relatorio.DataDefinition.ParameterFields["frete6"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(""));
                         }
                     }
-                    else
+                    else if (l == 0)
                     {
                         relatorio.DataDefinition.ParameterFields["icms6"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(0));
                         relatorio.DataDefinition.ParameterFields["frete6"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(""));
@@ -485,15 +486,16 @@ namespace compras
                 #endregion ICMS
 
                 #region IPI
-                // As with ICMS, the last row wins. For IPI that row holds the supplier's complete
-                // list of distinct rates.
+                // As with ICMS, the last row holding the slot's values wins. For IPI that row holds
+                // the rates gathered up to its line, all of the supplier's when its items come in
+                // the rows' order.
                 for (int l = 0; l < dt_relatorio.Rows.Count; l++)
                 {
                     if (!string.IsNullOrEmpty(dt_relatorio.Rows[l]["ipi1"].ToString()))
                     {
                         relatorio.DataDefinition.ParameterFields["ipi1"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(dt_relatorio.Rows[l]["ipi1"]));
                     }
-                    else
+                    else if (l == 0)
                     {
                         relatorio.DataDefinition.ParameterFields["ipi1"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(""));
                     }
@@ -502,7 +504,7 @@ namespace compras
                     {
                         relatorio.DataDefinition.ParameterFields["ipi2"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(dt_relatorio.Rows[l]["ipi2"]));
                     }
-                    else
+                    else if (l == 0)
                     {
                         relatorio.DataDefinition.ParameterFields["ipi2"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(""));
                     }
@@ -511,7 +513,7 @@ namespace compras
                     {
                         relatorio.DataDefinition.ParameterFields["ipi3"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(dt_relatorio.Rows[l]["ipi3"]));
                     }
-                    else
+                    else if (l == 0)
                     {
                         relatorio.DataDefinition.ParameterFields["ipi3"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(""));
                     }
@@ -520,7 +522,7 @@ namespace compras
                     {
                         relatorio.DataDefinition.ParameterFields["ipi4"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(dt_relatorio.Rows[l]["ipi4"]));
                     }
-                    else
+                    else if (l == 0)
                     {
                         relatorio.DataDefinition.ParameterFields["ipi4"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(""));
                     }
@@ -529,7 +531,7 @@ namespace compras
                     {
                         relatorio.DataDefinition.ParameterFields["ipi5"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(dt_relatorio.Rows[l]["ipi5"]));
                     }
-                    else
+                    else if (l == 0)
                     {
                         relatorio.DataDefinition.ParameterFields["ipi5"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(""));
                     }
@@ -538,7 +540,7 @@ namespace compras
                     {
                         relatorio.DataDefinition.ParameterFields["ipi6"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(dt_relatorio.Rows[l]["ipi6"]));
                     }
-                    else
+                    else if (l == 0)
                     {
                         relatorio.DataDefinition.ParameterFields["ipi6"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(""));
                     }
@@ -562,7 +564,7 @@ namespace compras
                             relatorio.DataDefinition.ParameterFields["cond_pgto1"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(dt_relatorio.Rows[l]["cond_pgto1"]));
                         }
                     }
-                    else
+                    else if (l == 0)
                     {
                         relatorio.DataDefinition.ParameterFields["cond_pgto1"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(""));
                     }
@@ -578,7 +580,7 @@ namespace compras
                             relatorio.DataDefinition.ParameterFields["cond_pgto2"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(dt_relatorio.Rows[l]["cond_pgto2"]));
                         }
                     }
-                    else
+                    else if (l == 0)
                     {
                         relatorio.DataDefinition.ParameterFields["cond_pgto2"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(""));
                     }
@@ -594,7 +596,7 @@ namespace compras
                             relatorio.DataDefinition.ParameterFields["cond_pgto3"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(dt_relatorio.Rows[l]["cond_pgto3"]));
                         }
                     }
-                    else
+                    else if (l == 0)
                     {
                         relatorio.DataDefinition.ParameterFields["cond_pgto3"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(""));
                     }
@@ -610,7 +612,7 @@ namespace compras
                             relatorio.DataDefinition.ParameterFields["cond_pgto4"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(dt_relatorio.Rows[l]["cond_pgto4"]));
                         }
                     }
-                    else
+                    else if (l == 0)
                     {
                         relatorio.DataDefinition.ParameterFields["cond_pgto4"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(""));
                     }
@@ -626,7 +628,7 @@ namespace compras
                             relatorio.DataDefinition.ParameterFields["cond_pgto5"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(dt_relatorio.Rows[l]["cond_pgto5"]));
                         }
                     }
-                    else
+                    else if (l == 0)
                     {
                         relatorio.DataDefinition.ParameterFields["cond_pgto5"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(""));
                     }
@@ -642,7 +644,7 @@ namespace compras
                             relatorio.DataDefinition.ParameterFields["cond_pgto6"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(dt_relatorio.Rows[l]["cond_pgto6"]));
                         }
                     }
-                    else
+                    else if (l == 0)
                     {
                         relatorio.DataDefinition.ParameterFields["cond_pgto6"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(""));
                     }
@@ -658,7 +660,7 @@ namespace compras
                     {
                         relatorio.DataDefinition.ParameterFields["prazo1"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(dt_relatorio.Rows[l]["prazo1"]));
                     }
-                    else
+                    else if (l == 0)
                     {
                         relatorio.DataDefinition.ParameterFields["prazo1"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(" "));
                     }
@@ -667,7 +669,7 @@ namespace compras
                     {
                         relatorio.DataDefinition.ParameterFields["prazo2"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(dt_relatorio.Rows[l]["prazo2"]));
                     }
-                    else
+                    else if (l == 0)
                     {
                         relatorio.DataDefinition.ParameterFields["prazo2"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(" "));
                     }
@@ -676,7 +678,7 @@ namespace compras
                     {
                         relatorio.DataDefinition.ParameterFields["prazo3"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(dt_relatorio.Rows[l]["prazo3"]));
                     }
-                    else
+                    else if (l == 0)
                     {
                         relatorio.DataDefinition.ParameterFields["prazo3"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(" "));
                     }
@@ -685,7 +687,7 @@ namespace compras
                     {
                         relatorio.DataDefinition.ParameterFields["prazo4"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(dt_relatorio.Rows[l]["prazo4"]));
                     }
-                    else
+                    else if (l == 0)
                     {
                         relatorio.DataDefinition.ParameterFields["prazo4"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(" "));
                     }
@@ -694,7 +696,7 @@ namespace compras
                     {
                         relatorio.DataDefinition.ParameterFields["prazo5"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(dt_relatorio.Rows[l]["prazo5"]));
                     }
-                    else
+                    else if (l == 0)
                     {
                         relatorio.DataDefinition.ParameterFields["prazo5"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(" "));
                     }
@@ -703,7 +705,7 @@ namespace compras
                     {
                         relatorio.DataDefinition.ParameterFields["prazo6"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(dt_relatorio.Rows[l]["prazo6"]));
                     }
-                    else
+                    else if (l == 0)
                     {
                         relatorio.DataDefinition.ParameterFields["prazo6"].ApplyCurrentValues(Mestre.classes.CrystalFuncoes.DefinirParametros(" "));
                     }

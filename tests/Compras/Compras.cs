@@ -215,6 +215,50 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Price comparison map (Ct_06_00): one supplier quoted only the screw, the other only the nut; the map lists both
+        /// items, each supplier's price on the row of its own item.
+        /// </summary>
+        [Fact]
+        public void MapaComparativoPoeCadaPrecoNoSeuItem()
+        {
+            Form tela = Abre("Ct_06_00");
+            try
+            {
+                Respondendo(DialogResult.OK, () =>
+                {
+                    Chama(tela, "IncluirFornecedor", 5, "FORNECEDORA DE PEÇAS LTDA", "60701190000104");
+                    Chama(tela, "IncluirFornecedor", 6, "DISTRIBUIDORA NACIONAL S/A", "33000167000101");
+                    Chama(tela, "IncluirProduto", 1, "0001", "PARAFUSO SEXTAVADO 1/4", 10.0);
+                    Chama(tela, "IncluirProduto", 2, "0002", "PORCA SEXTAVADA 1/4", 10.0);
+                });
+                DataTable itens = Campo<DataTable>(tela, "dtCotacaoItens");
+                itens.Select("fornecedor_id = 6 AND codigo = '0001'")[0]["valor"] = 3.0;
+                itens.Select("fornecedor_id = 5 AND codigo = '0002'")[0]["valor"] = 2.0;
+                List<string> avisos = Respondendo(DialogResult.OK, () => Campo<Button>(tela, "btnSalvarRequisicao").PerformClick());
+                int cotacao = Convert.ToInt32(Campo<TextBox>(tela, "txtNumero").Text);
+                // the item each supplier did not quote is not in its answer
+                new comandos_sql().RetornaUpdate(comandos_sql.ComParametros("DELETE FROM cotacao c USING pedido p WHERE p.empresa_id = c.empresa_id AND p.pedido = c.pedido " +
+                    " AND p.uso = 8 AND c.empresa_id = @e AND c.cotacao = @c AND c.valor = 0", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", cotacao)));
+
+                avisos = Respondendo(DialogResult.OK, () => Campo<ToolStripMenuItem>(tela, "mapaComparativoDePreçosToolStripMenuItem").PerformClick());
+                string listagem = Financeiro2.RelatorioAberto(avisos);
+                string[] linhas = listagem.Split('\n').Select(l => l.TrimEnd('\r')).Where(l => l.StartsWith("  ")).Select(l => l.Substring(2)).ToArray();
+                string[] colunas = linhas.First(l => l.StartsWith("item | ")).Split(new[] { " | " }, StringSplitOptions.None);
+                Func<string, string, string> mapa = (codigo, coluna) => linhas.Select(l => l.Split(new[] { " | " }, StringSplitOptions.None))
+                    .Where(l => l.Length == colunas.Length && l[Array.IndexOf(colunas, "codigo")] == codigo).Select(l => l[Array.IndexOf(colunas, coluna)]).FirstOrDefault();
+                // slot 1 is the supplier of the first item (6), slot 2 the other (5)
+                Assert.Equal(new[] { "3,00", "" }, new[] { mapa("0001", "vunitario1"), mapa("0001", "vunitario2") });
+                Assert.Equal(new[] { "", "2,00" }, new[] { mapa("0002", "vunitario1"), mapa("0002", "vunitario2") });
+                // the terms of supplier 6 are on the map, though the last row is the nut it did not quote
+                Assert.Contains("prazo1 = (  ) Imed. 0 Dias", listagem);
+            }
+            finally
+            {
+                Fecha(tela);
+            }
+        }
+
         /// <summary>E-mail list (Ct_06_10, from a supplier of the quotation): the addresses put in the list become the supplier's e-mail, lower case, ';'-joined.</summary>
         [Fact]
         public void ListaDeEmailsPoeOsEnderecosNoFornecedorDaCotacao()
