@@ -199,8 +199,8 @@ namespace compras
             // column's read-only state.
             monta_grid(new object());
 
-            // Units load on a pool thread and fill dts5, the unit combo's source, while the rest
-            // of the form loads.
+            // Units are read on a pool thread while the rest of the form loads, and fill dts5, the
+            // unit combo's source, on the form's thread.
             System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(carregaUnidades));
             // Parameters must load before Novo, which reads item 6 and the default
             // approver/authorizer.
@@ -212,8 +212,11 @@ namespace compras
         public void carregaUnidades(object sender)
         {
             comandos_sql consulta_unidade = new comandos_sql();
-            dts5.unidade.Rows.Clear();
-            dts5.unidade.Merge(consulta_unidade.RetornaDataSet("SELECT * FROM unidade").Tables[0], true, MissingSchemaAction.Add);
+            DataTable unidades = consulta_unidade.RetornaDataSet("SELECT * FROM unidade").Tables[0];
+            Invoke((MethodInvoker)(() => {
+                dts5.unidade.Rows.Clear();
+                dts5.unidade.Merge(unidades, true, MissingSchemaAction.Add);
+            }));
         }
 
         public void carregaParametros()

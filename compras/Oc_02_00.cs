@@ -474,9 +474,9 @@ namespace compras
             tabPedido.TabPages.Remove(tabTransp);
             lblPosPedido.Visible = false;
             posiçãoDoPedidoToolStripMenuItem.Visible = false;
-            // The financial grid is prepared on a pool thread while the rest of this handler
-            // continues. Nothing later in this method waits for it.
-            System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(PreparaGridFinanceiro));
+            // The financial grid is prepared on this form's thread, since it fills the tables bound
+            // to grid34 and sets its cells.
+            PreparaGridFinanceiro(new object());
             VerificaPedidoFilial();
             // The grouping tool is shown only to users whose menu holds the program Ge_22_00. The
             // requisition panel likewise requires Re_08_00.
