@@ -600,11 +600,8 @@ namespace financeiro
                                             //COMPARA O PERCENTUAL COM O VENDEDOR QUE AUTORIZOU 
                                             if (Convert.ToDouble(this.txtDescPerc.Text) > this.desconto_vendedor1)
                                             {
-                                                if (!liberar)
-                                                {
-                                                    MessageBox.Show("Percentual de desconto superior ao definido para o vendedor vinculado ao usuário autorizador " + nome_usuario + "! Não será possível efetuar o desconto. Entre em contato com o responsável.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                                                    liberar = false;
-                                                }
+                                                MessageBox.Show("Percentual de desconto superior ao definido para o vendedor vinculado ao usuário autorizador " + nome_usuario + "! Não será possível efetuar o desconto. Entre em contato com o responsável.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                                liberar = false;
                                             }
                                             else
                                             {
@@ -793,11 +790,8 @@ namespace financeiro
                                         {
                                             if (Convert.ToDouble(this.txtDescPerc.Text) > this.desconto_vendedor1)
                                             {
-                                                if (!liberar)
-                                                {
-                                                    MessageBox.Show("Percentual de desconto superior ao definido para o vendedor vinculado ao usuário autorizador " + nome_usuario + "! Não será possível efetuar o desconto. Entre em contato com o responsável.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                                                    liberar = false;
-                                                }
+                                                MessageBox.Show("Percentual de desconto superior ao definido para o vendedor vinculado ao usuário autorizador " + nome_usuario + "! Não será possível efetuar o desconto. Entre em contato com o responsável.", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                                liberar = false;
                                             }
                                             else
                                             {

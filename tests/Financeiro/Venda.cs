@@ -361,6 +361,51 @@ namespace Tests
             }
         }
         /// <summary>
+        /// The order's discount checked by seller (parameter 95 at 3) typed by a user who is no manager: 10% above the seller's
+        /// 5% asks a manager's release; ADMIN releases, but the seller linked to ADMIN (seller 1, 5%) may not give 10% either,
+        /// so the discount is refused and goes back to 0,00 (typed as a percentage and as a value).
+        /// </summary>
+        [Fact]
+        public void DescontoAcimaDoVendedorDoAutorizadorVoltaAZero()
+        {
+            DataRow antes = Compras.Consulta("SELECT p.campo_valor, p.status, c.desconto, s.dados_adicionais FROM empresa_parametro p, empresa_clientes c, empresa_senhas s WHERE p.empresa_id = @e " +
+                "AND p.item = 95 AND c.empresa_id = @e AND c.tipo_cadastro = 4 AND c.numero = 1 AND s.empresa_id = @e AND s.usuario = 'ADMIN'", new NpgsqlParameter("e", Empresa)).Rows[0];
+            Action<object, object, object, object> muda = (valor, status, desconto, dados) => Compras.Consulta("UPDATE empresa_parametro SET campo_valor = @v, status = @s WHERE empresa_id = @e AND item = 95; " +
+                "UPDATE empresa_clientes SET desconto = @d WHERE empresa_id = @e AND tipo_cadastro = 4 AND numero = 1; UPDATE empresa_senhas SET dados_adicionais = @a WHERE empresa_id = @e AND usuario = 'ADMIN' RETURNING 1",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("v", valor), new NpgsqlParameter("s", status), new NpgsqlParameter("d", desconto),
+                new NpgsqlParameter("a", NpgsqlTypes.NpgsqlDbType.Text) { Value = dados });
+            int tipo = Janelas.Principal().TipoUsuario;
+            muda(3, true, 5.0, "||1");
+            Form busca;
+            Form tela = AbrePedidoNovo(out busca);
+            try
+            {
+                InsereProduto(busca, "0003", "2");
+                Mestre.Ge_00_00.mestre.TipoUsuario = 5;
+                foreach (string campo in new[] { "txtDescPerc", "txtDesconto" })
+                {
+                    List<string> avisos = Compras.NoDialogo("Pa_20_00", d =>
+                    {
+                        Compras.Campo<Control>(d, "txtUsuario").Text = "ADMIN";
+                        Compras.Campo<Control>(d, "txtSenha").Text = "ADMIN";
+                        Compras.Chama(d, "btnConfirmar_Click", d, EventArgs.Empty);
+                    }, () =>
+                    {
+                        Compras.Campo<Control>(tela, campo).Text = campo == "txtDescPerc" ? "10,00" : "4,58";
+                        Compras.Chama(tela, campo + "_Validating", tela, new System.ComponentModel.CancelEventArgs());
+                    });
+                    Assert.True(avisos.Any(a => a.Contains("usuário autorizador ADMIN")), campo + " " + string.Join("\n", avisos));
+                    Assert.Equal("0,00", Compras.Campo<Control>(tela, "txtDesconto").Text);
+                }
+            }
+            finally
+            {
+                Mestre.Ge_00_00.mestre.TipoUsuario = tipo;
+                muda(antes["campo_valor"], antes["status"], antes["desconto"], antes["dados_adicionais"]);
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
         /// An open order with an ingredient line (uso 33) saved again while its seller is inactive: the save is refused and
         /// the ingredient line is kept.
         /// </summary>
