@@ -375,9 +375,9 @@ namespace financeiro
         }
 
         /// <summary>
-        /// Sums "quantidade" over every row in dtCentro_produtos that is not deleted or detached,
-        /// not only the filtered rows shown. Pending grid edits are committed first so the total
-        /// includes them. The total is left at "0" when the grid shows no rows.
+        /// Sums "quantidade" over the rows in dtCentro_produtos of the current item (its item and
+        /// codigo) that are not deleted or detached. Pending grid edits are committed first so the
+        /// total includes them. The total is left at "0" when the grid shows no rows.
         /// </summary>
         private void soma_quantidade()
         {
@@ -391,7 +391,9 @@ namespace financeiro
                     // Reading a field of a Deleted row throws, so deleted rows must be skipped
                     // before the field is read.
                     if (dtCentro_produtos.Rows[i].RowState.ToString() != "Deleted" &&
-                        dtCentro_produtos.Rows[i].RowState != DataRowState.Detached)
+                        dtCentro_produtos.Rows[i].RowState != DataRowState.Detached &&
+                        dtCentro_produtos.Rows[i]["item"].ToString() == ((DataRowView)pedido_itemBindingSource.Current)["item"].ToString() &&
+                        dtCentro_produtos.Rows[i]["codigo"].ToString() == ((DataRowView)pedido_itemBindingSource.Current)["codigo"].ToString())
                     {
                         quantidade_centro = quantidade_centro + (double)dtCentro_produtos.Rows[i]["quantidade"];
                     }

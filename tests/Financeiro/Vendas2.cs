@@ -256,7 +256,8 @@ namespace Tests
             /// <summary>
         /// Cost-centre split (Ge_23_25, opened by an item's "Centro Custo" cell in Ge_23_23): the item put whole on the
         /// COMERCIAL centre, saved, and the order closed, writes the centre's movement for the order with the item's
-        /// quantity and value.
+        /// quantity and value. A second item (0004 ×2) put on COMERCIAL, cut there to 1, gets the missing 1 on
+        /// ADMINISTRATIVO (its own missing quantity, not the first item's allocation taken off too).
         /// </summary>
         [Fact]
         public void CentroDeCustoDoItemGravaOMovimentoDoCentroAoFecharOPedido()
@@ -266,21 +267,34 @@ namespace Tests
             try
             {
                 Venda.InsereProduto(busca, "0003", "2");
+                Venda.InsereProduto(busca, "0004", "2");
                 DataGridView grade = Compras.Campo<DataGridView>(pedido, "grid1");
                 int coluna = grade.Columns["centro_de_custo"].Index;
                 List<string> salvo = new List<string>();
+                double falta = 0;
                 List<string> avisos = Compras.NoDialogo("Ge_23_25", d =>
                 {
                     TreeView arvore = Compras.Campo<TreeView>(d, "tvCentro");
-                    TreeNode comercial = arvore.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).First(n => n.Text.Contains("COMERCIAL"));
+                    Func<string, TreeNode> centro = nome => arvore.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).First(n => n.Text.Contains(nome));
+                    TreeNode comercial = centro("COMERCIAL");
                     Compras.Chama(d, "tvCentro_NodeMouseDoubleClick", arvore, new TreeNodeMouseClickEventArgs(comercial, MouseButtons.Left, 2, 0, 0));
+                    DataGridView produtos = Compras.Campo<DataGridView>(d, "grid_produtos"), centros = Compras.Campo<DataGridView>(d, "grid_centro");
+                    produtos.CurrentCell = produtos.Rows[1].Cells["codigo"];
+                    Compras.Chama(d, "grid_produtos_Click", produtos, EventArgs.Empty);
+                    Compras.Chama(d, "tvCentro_NodeMouseDoubleClick", arvore, new TreeNodeMouseClickEventArgs(comercial, MouseButtons.Left, 2, 0, 0));
+                    centros.Focus();
+                    centros.CurrentCell = centros.Rows[0].Cells["qtde"];
+                    Janelas.Digita("1{ENTER}");
+                    Compras.Chama(d, "tvCentro_NodeMouseDoubleClick", arvore, new TreeNodeMouseClickEventArgs(centro("ADMINISTRATIVO"), MouseButtons.Left, 2, 0, 0));
+                    falta = Convert.ToDouble(centros.Rows.Cast<DataGridViewRow>().Last(r => !r.IsNewRow).Cells["qtde"].Value);
                     salvo = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(d, "toolStripButton1_Click", d, EventArgs.Empty));
                 }, () => Compras.Chama(pedido, "grid1_CellContentClick", grade, new DataGridViewCellEventArgs(coluna, 0)));
                 avisos.AddRange(Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty)));
+                Assert.True(falta == 1, falta + " " + string.Join("\n", avisos.Concat(salvo)));
                 int numero = Convert.ToInt32(Compras.Campo<Control>(pedido, "txtPedido").Text);
 
                 DataTable movimento = Compras.Consulta("SELECT m.quantidade, m.valor, c.descricao FROM centro_custo_m m JOIN centro_custo c ON c.empresa_id = m.empresa_id AND c.auxiliar = m.auxiliar " +
-                    "WHERE m.empresa_id = @e AND m.pedido = @p AND m.uso = 1", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                    "WHERE m.empresa_id = @e AND m.pedido = @p AND m.uso = 1 AND m.id_pedido = (SELECT record_id FROM estoque WHERE empresa_id = @e AND codigo = '0003')", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
                 Assert.True(movimento.Rows.Count == 1, string.Join("\n", avisos.Concat(salvo)));
                 Assert.Equal("COMERCIAL", movimento.Rows[0]["descricao"].ToString().Trim());
                 Assert.Equal(2.0, Convert.ToDouble(movimento.Rows[0]["quantidade"]), 4);
