@@ -237,6 +237,7 @@ namespace financeiro
 
                 for (int lin = 0; lin < dts4.pedido_item.Rows.Count; lin++)
                 {
+                    if (dts4.pedido_item.Rows[lin].RowState == DataRowState.Deleted) continue;
                     if (Convert.ToInt32(dts4.pedido_item.Rows[lin]["tipo"]) == 2 || Convert.ToInt32(dts4.pedido_item.Rows[lin]["tipo"]) == 12)
                     {
                         dts4.pedido_item.Rows[lin]["operacao"] = true;

@@ -42,6 +42,7 @@ namespace financeiro
            }
          for (int j = 0; j < dts4.pedido_item.Rows.Count; j++)
            {
+            if (dts4.pedido_item.Rows[j].RowState == DataRowState.Deleted) continue;
             if (Convert.ToInt32(dts4.pedido_item.Rows[j]["tipo"]) == 2 || Convert.ToInt32(dts4.pedido_item.Rows[j]["tipo"]) == 12)
                 dts4.pedido_item.Rows[j]["operacao"] = true;
             else
