@@ -139,6 +139,7 @@ namespace financeiro
 
                                             for (int i = 0; i < dt_caixa_movimento.Rows.Count; i++)
                                             {
+                                                if (dt_caixa_movimento.Rows[i].RowState == DataRowState.Deleted) continue;
                                                 dt_caixa_movimento.Rows[i]["caixa_id"] = Caixa_id;
                                                 dt_caixa_movimento.Rows[i]["empresa_id"] = Empresa_id;
                                                 dt_caixa_movimento.Rows[i]["pedido"] = dt_pedido.Rows[0]["pedido"];
