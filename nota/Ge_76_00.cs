@@ -538,7 +538,7 @@ namespace nota
                     // For an issued invoice, only the model it was issued with is loaded. This
                     // guarantees a single nota_setup row.
                     dts3.nota_setup.Merge(sql_.RetornaDataSet(" SELECT  *  FROM nota_setup  WHERE empresa_id = " + Empresa.ToString() +
-                                    " AND modelo = " +Convert.ToInt16((dts1.caixa_movimento[0] as DataRow)["modelo_nota"]).ToString()).Tables[0]);
+                                    " AND modelo = '" +Convert.ToInt16((dts1.caixa_movimento[0] as DataRow)["modelo_nota"]).ToString() + "'").Tables[0]);
                     // Forcing false keeps the model-selection panel hidden, so an issued invoice
                     // cannot be switched to another model.
                     varias_notas = false;  /// quando já foy emitida a nota, essa false serve para que nao exiba o painel !!!
