@@ -479,6 +479,8 @@ namespace nota
 		/// </summary>
 		private void pega_itens()
 		{
+			// The rows read past the last product printed are given back at the end.
+			int ultimo_produto = ultimo_id_tabela_itens;
 			for (int i = 1; i < qde_itensNota; i++)
 			{
                 total_item = 0;
@@ -490,8 +492,8 @@ namespace nota
 
 					if (ultimo_id_tabela_itens < dts3.nota_item.Rows.Count)
 					{					
-						// A row that is not a product gives the advance back, so the index still
-						// points at the last product printed.
+						// A row that is not a product takes no item line: the pass is repeated
+						// with the next row.
 						if (Convert.ToInt32(dts3.nota_item.Rows[ultimo_id_tabela_itens]["tipo_produto"]) == 1)
 						{
 							if (imprime_codigo_item)
@@ -579,12 +581,14 @@ namespace nota
 							imp.Pula(1);
 							pulou_no_item = true;
 							linhas_impressas++;
+							ultimo_produto = ultimo_id_tabela_itens;
 						}
 						else
-							ultimo_id_tabela_itens--;
+							i--;
 					}
 				}
 			}
+			ultimo_id_tabela_itens = ultimo_produto;
 			num_linha_descricao = 0;
 		}
 

@@ -131,5 +131,51 @@ namespace Tests
                 Fecha(pedido);
             }
         }
+
+        /// <summary>
+        /// Paper invoice of an order paid at the till (Fa_10_10) whose service 0005 lies between two products and service 0007
+        /// ends it: Imprimir prints both products and the last service in nota.txt, and so does the reprint, which takes the
+        /// invoice's items in their order.
+        /// </summary>
+        [Fact]
+        public void NotaDePapelReimpressaTrazOsProdutosDepoisDoServico()
+        {
+            Sefaz.Prepara();
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            Form tela = null;
+            try
+            {
+                Consulta("UPDATE estoque SET quantidade = 10 WHERE empresa_id = @e AND codigo IN ('0003', '0001', '0007') RETURNING 1", new NpgsqlParameter("e", Empresa));
+                Venda.InsereProduto(busca, "0003", "1");
+                Venda.InsereProduto(busca, "0005", "1");
+                Venda.InsereProduto(busca, "0001", "1");
+                Venda.InsereProduto(busca, "0007", "1");
+                Respondendo(DialogResult.Yes, () => Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
+                int numero = Convert.ToInt32(Campo<Control>(pedido, "txtPedido").Text);
+                Vendas2.FechaNoCaixa(numero);
+                Janelas.FechandoDialogos(() => pedido.Close());
+                pedido = Abre("Ge_23_23");
+                Campo<Control>(pedido, "txtPedido").Text = numero.ToString();
+                Respondendo(DialogResult.OK, () => Chama(pedido, "txtPedido_Validating", pedido, new System.ComponentModel.CancelEventArgs()));
+                for (int vez = 1; vez <= 2; vez++)
+                {
+                    List<string> avisos = Respondendo(DialogResult.OK, () => tela = Mestre.Ge_00_00.mestre.AbrirPrograma("Ge_76_00", 0));
+                    Campo<MaskedTextBox>(tela, "masked_cfo").Text = "5102";
+                    avisos.AddRange(Respondendo(DialogResult.OK, () => Chama(tela, "masked_cfo_Validating", tela, new System.ComponentModel.CancelEventArgs())));
+                    avisos.AddRange(Respondendo(DialogResult.Yes, () => Chama(tela, "toolStripButton_imprimir_Click", tela, EventArgs.Empty)));
+                    string arquivo = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "nota.txt");
+                    Assert.True(System.IO.File.Exists(arquivo), vez + ": " + string.Join("\n", avisos));
+                    string impresso = System.IO.File.ReadAllText(arquivo, System.Text.Encoding.GetEncoding(850));
+                    System.IO.File.Delete(arquivo);
+                    Assert.True(impresso.Contains("ÓLEO LUBRIFICANTE 1L") && impresso.Contains("PARAFUSO SEXTAVADO 1/4") && impresso.Contains("SUPORTE TÉCNICO EM INFORMÁTICA"), vez + ": " + string.Join("\n", avisos) + "\n" + impresso);
+                }
+            }
+            finally
+            {
+                if (tela != null && !tela.IsDisposed) Fecha(tela);
+                Fecha(pedido);
+            }
+        }
     }
 }
