@@ -743,8 +743,9 @@ namespace nota
 
                                 #region nota nova
                                 // One print pass runs per sheet, and nota_ordem moves on each
-                                // time. An exception stops the remaining sheets without a message,
-                                // and the job is still sent to the printer below.
+                                // time. An exception stops the remaining sheets and is reported;
+                                // the job is still sent to the printer below, without the success
+                                // message.
                                 try
                                 {
                                     for (int i = 0; i < qde_folhas; i++)
@@ -753,15 +754,18 @@ namespace nota
                                         nota_ordem++;
                                     }
                                 }
-                                catch
+                                catch (Exception ex)
                                 {
+                                    erro_ = true;
+                                    MessageBox.Show("Problemas na impressão da nota !!!\n" + ex.Message, "ERRO !!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
 
                                 #endregion
 
                                 imp.Fim(AppDomain.CurrentDomain.BaseDirectory.ToString() + "nota", NomeImpressora.Rows[0]["campo_string"].ToString());
 
-                                MessageBox.Show("IMPRESSÃO REALIZADA COM SUCESSO !!!", "SUCESSO !!", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                if (!erro_)
+                                    MessageBox.Show("IMPRESSÃO REALIZADA COM SUCESSO !!!", "SUCESSO !!", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
                             // The form closes after saving even when erro_ blocked printing.
                             this.Close();
