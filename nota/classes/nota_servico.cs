@@ -1951,6 +1951,7 @@ namespace nota.classes
                             break;
                     }
                     break;
+                case 4: //gerador Rio de janeiro - carioca digital: the same ABRASF 2 batch and cancellation as 4R, checked with its schemas
                 case 5: //gerador - 4rsistemas
                     switch (tipo_)
                     {
