@@ -453,16 +453,16 @@ namespace nota {
                                     SVCR_AN_StatusP.Proxy = myWebProxy;
                                     vStrXmlRetorno = SVCR_AN_ConsultaP.nfeConsultaNF2(nodeX1).OuterXml;
                                 } else if(cVersaoDados == "4.00") {
-                                    wsContStatus400.Proxy = myWebProxy;
-                                    vStrXmlRetorno = wsContStatus400.nfeStatusServicoNF(xml_evento).OuterXml;
+                                    wsContCons400.Proxy = myWebProxy;
+                                    vStrXmlRetorno = wsContCons400.nfeConsultaNF(nodeX1).OuterXml;
                                 }
                             } else {
                                 if(cVersaoDados == "3.10") {
                                     SVCR_AN_StatusH.Proxy = myWebProxy;
                                     vStrXmlRetorno = SVCR_AN_ConsultaH.nfeConsultaNF2(nodeX1).OuterXml;
                                 } else if(cVersaoDados == "4.00") {
-                                    wsContStatus400.Proxy = myWebProxy;
-                                    vStrXmlRetorno = wsContStatus400.nfeStatusServicoNF(xml_evento).OuterXml;
+                                    wsContCons400.Proxy = myWebProxy;
+                                    vStrXmlRetorno = wsContCons400.nfeConsultaNF(nodeX1).OuterXml;
                                 }
                             }
                         } else if(TpEmis == 7) {

@@ -341,8 +341,9 @@ namespace nota
         }
 
         /// <summary>
-        /// Builds the protocol query client. For TpEmis 3, 6 and 7, the same proxy is used for
-        /// every schema version, and the header still carries cVersaoDados.
+        /// Builds the protocol query client. For TpEmis 3 and 7, the same proxy is used for every
+        /// schema version, and the header still carries cVersaoDados. TpEmis 6 also builds the
+        /// 4.00 client when the version is 4.00.
         /// </summary>
         private void DefObjConsulta()
         {
@@ -375,6 +376,13 @@ namespace nota
                     // The service code "0" is shared by every query lookup, and the last argument
                     // picks the contingency variant, as in the retrieval client.
                     SVCR_AN_ConsultaP.Url = RetornaWebServiceScan(vUF.ToString(), vAmbiente.ToString(), cVersaoDados, "0", "1");
+                    // Version 4.00 queries go through its own client, with no header object.
+                    if (cVersaoDados == "4.00")
+                    {
+                        wsContCons400 = new nota.wsContConsulta400.NFeConsultaProtocolo4();
+                        wsContCons400.ClientCertificates.Add(oCertificado);
+                        wsContCons400.Url = RetornaWebServiceScan(vUF.ToString(), vAmbiente.ToString(), cVersaoDados, "0", "1");
+                    }
                 }
                 else if (TpEmis == 7)
                 {
@@ -455,6 +463,12 @@ namespace nota
                     SVCR_AN_ConsultaH.ClientCertificates.Add(oCertificado);
                     SVCR_AN_ConsultaH.nfeCabecMsgValue = SVCR_AN_ConsultaH_cabeca;
                     SVCR_AN_ConsultaH.Url = RetornaWebServiceScan(vUF.ToString(), vAmbiente.ToString(), cVersaoDados, "0", "1");
+                    if (cVersaoDados == "4.00")
+                    {
+                        wsContCons400 = new nota.wsContConsulta400.NFeConsultaProtocolo4();
+                        wsContCons400.ClientCertificates.Add(oCertificado);
+                        wsContCons400.Url = RetornaWebServiceScan(vUF.ToString(), vAmbiente.ToString(), cVersaoDados, "0", "1");
+                    }
                 }
                 else if (TpEmis == 7)
                 {
