@@ -446,11 +446,9 @@ namespace nota {
                                 vStrXmlRetorno = SCAN_ConsultaH.nfeConsultaNF2(nodeX1).OuterXml;
                             }
                         } else if(TpEmis == 6) {
-                            // Some of these branches set Proxy on one client but call a different
-                            // one. Keep the pairing in view when editing.
                             if(vAmbiente == 1) {
                                 if(cVersaoDados == "3.10") {
-                                    SVCR_AN_StatusP.Proxy = myWebProxy;
+                                    SVCR_AN_ConsultaP.Proxy = myWebProxy;
                                     vStrXmlRetorno = SVCR_AN_ConsultaP.nfeConsultaNF2(nodeX1).OuterXml;
                                 } else if(cVersaoDados == "4.00") {
                                     wsContCons400.Proxy = myWebProxy;
@@ -458,7 +456,7 @@ namespace nota {
                                 }
                             } else {
                                 if(cVersaoDados == "3.10") {
-                                    SVCR_AN_StatusH.Proxy = myWebProxy;
+                                    SVCR_AN_ConsultaH.Proxy = myWebProxy;
                                     vStrXmlRetorno = SVCR_AN_ConsultaH.nfeConsultaNF2(nodeX1).OuterXml;
                                 } else if(cVersaoDados == "4.00") {
                                     wsContCons400.Proxy = myWebProxy;
@@ -476,7 +474,7 @@ namespace nota {
                                 }
                             } else {
                                 if(cVersaoDados == "3.10") {
-                                    SVCR_StatusH.Proxy = myWebProxy;
+                                    SVCR_ConsultaH.Proxy = myWebProxy;
                                     vStrXmlRetorno = SVCR_ConsultaH.nfeConsultaNF2(nodeX1).OuterXml;
                                 } else if(cVersaoDados == "4.00") {
                                     wsContRsCons400.Proxy = myWebProxy;
