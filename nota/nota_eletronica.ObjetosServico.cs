@@ -341,8 +341,8 @@ namespace nota
         }
 
         /// <summary>
-        /// Builds the protocol query client. For TpEmis 3 and 7, the same proxy is used for every
-        /// schema version, and the header still carries cVersaoDados. TpEmis 6 also builds the
+        /// Builds the protocol query client. For TpEmis 3, the same proxy is used for every schema
+        /// version, and the header still carries cVersaoDados. TpEmis 6 and 7 also build their
         /// 4.00 client when the version is 4.00.
         /// </summary>
         private void DefObjConsulta()
@@ -395,6 +395,12 @@ namespace nota
                     SVCR_ConsultaP.ClientCertificates.Add(oCertificado);
                     SVCR_ConsultaP.nfeCabecMsgValue = SVCR_ConsultaP_cabeca;
                     SVCR_ConsultaP.Url = RetornaWebServiceScan(vUF.ToString(), vAmbiente.ToString(), cVersaoDados, "0", "2");
+                    if (cVersaoDados == "4.00")
+                    {
+                        wsContRsCons400 = new nota.wsContRSConsulta400.NFeConsultaProtocolo4();
+                        wsContRsCons400.ClientCertificates.Add(oCertificado);
+                        wsContRsCons400.Url = RetornaWebServiceScan(vUF.ToString(), vAmbiente.ToString(), cVersaoDados, "0", "2");
+                    }
                 }
                 else
                 {
@@ -481,6 +487,12 @@ namespace nota
                     SVCR_ConsultaH.ClientCertificates.Add(oCertificado);
                     SVCR_ConsultaH.nfeCabecMsgValue = SVCR_ConsultaH_cabeca;
                     SVCR_ConsultaH.Url = RetornaWebServiceScan(vUF.ToString(), vAmbiente.ToString(), cVersaoDados, "0", "2");
+                    if (cVersaoDados == "4.00")
+                    {
+                        wsContRsCons400 = new nota.wsContRSConsulta400.NFeConsultaProtocolo4();
+                        wsContRsCons400.ClientCertificates.Add(oCertificado);
+                        wsContRsCons400.Url = RetornaWebServiceScan(vUF.ToString(), vAmbiente.ToString(), cVersaoDados, "0", "2");
+                    }
                 }
                 else
                 {
