@@ -440,13 +440,13 @@ namespace nota {
                     }
                     else if (TpEmis == 6) {
                         if (vAmbiente == 1) {    // SVCAN
-                            SVCR_AN_StatusP.Proxy = new WebProxy();
-                            SVCR_AN_StatusP.Proxy.Credentials = new NetworkCredential();
+                            SVCR_AN_ConsultaP.Proxy = new WebProxy();
+                            SVCR_AN_ConsultaP.Proxy.Credentials = new NetworkCredential();
                             vStrXmlRetorno = SVCR_AN_ConsultaP.nfeConsultaNF2(oNode).OuterXml;
                         }
                         else {
-                            SVCR_AN_StatusH.Proxy = new WebProxy();
-                            SVCR_AN_StatusH.Proxy.Credentials = new NetworkCredential();
+                            SVCR_AN_ConsultaH.Proxy = new WebProxy();
+                            SVCR_AN_ConsultaH.Proxy.Credentials = new NetworkCredential();
                             vStrXmlRetorno = SVCR_AN_ConsultaH.nfeConsultaNF2(oNode).OuterXml;
                         }
                     }
@@ -458,8 +458,8 @@ namespace nota {
                             vStrXmlRetorno = SVCR_ConsultaP.nfeConsultaNF2(oNode).OuterXml;
                         }
                         else {
-                            SVCR_StatusH.Proxy = new WebProxy();
-                            SVCR_StatusH.Proxy.Credentials = new NetworkCredential();
+                            SVCR_ConsultaH.Proxy = new WebProxy();
+                            SVCR_ConsultaH.Proxy.Credentials = new NetworkCredential();
                             vStrXmlRetorno = SVCR_ConsultaH.nfeConsultaNF2(oNode).OuterXml;
                         }
                     }
