@@ -340,7 +340,8 @@ namespace nota {
                     txtNNFSe.Text = dtNotaTemp.Rows[0]["numero"].ToString();
                     combUF.Text = dados_nfe[0];
                     combCidade.Text = dados_nfe[1];
-                    dataEmissaoCompetencia.Text = dtNotaTemp.Rows[0]["data_emissao"].ToString();
+                    // Mono's DateTimePicker parses Text only in its display format (date without time): the value is set
+                    dataEmissaoCompetencia.Value = Convert.ToDateTime(dtNotaTemp.Rows[0]["data_emissao"]);
                     txtNSerie.Text = dtNotaTemp.Rows[0]["serie"].ToString();
                     txtCodigoServico.Text = dtNotaTemp.Rows[0]["recibo_nfe"].ToString();
                     txtCodigoAtividade.Text = dtNotaTemp.Rows[0]["inscricao_estadual"].ToString();

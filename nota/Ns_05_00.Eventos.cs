@@ -195,7 +195,8 @@ namespace nota
                             ns_05_00.combCidade.Text = chave[1];
                         }
 
-                        ns_05_00.dataEmissaoCompetencia.Text = dtConsulta.Rows[0]["data_emissao"].ToString();
+                        // Mono's DateTimePicker parses Text only in its display format (date without time): the value is set
+                        ns_05_00.dataEmissaoCompetencia.Value = Convert.ToDateTime(dtConsulta.Rows[0]["data_emissao"]);
                         ns_05_00.txtDescricaoServico.Text = dtConsulta.Rows[0]["local_embarque"].ToString();
                         ns_05_00.txtAliquotaISS.Text = Convert.ToDouble(dtConsulta.Rows[0]["aliquota_iss"]).ToString("n2");
                         ns_05_00.txtValorISS.Text = Convert.ToDouble(dtConsulta.Rows[0]["iss"]).ToString("n2");
@@ -350,7 +351,7 @@ namespace nota
                         txtNNFSe.Text = "0";
                         combUF.Text = drFornecedor[0]["estado"].ToString();
                         combCidade.Text = drFornecedor[0]["cidade"].ToString();
-                        dataEmissaoCompetencia.Text = dtPedido.Rows[0]["emissao"].ToString();
+                        dataEmissaoCompetencia.Value = Convert.ToDateTime(dtPedido.Rows[0]["emissao"]);
                         txtNSerie.Text = "0";
                         txtCodigoAtividade.Text = "";
                         txtDescricaoServico.Text = dtPedidoItem.Rows[0]["produto"].ToString();

@@ -1356,6 +1356,41 @@ namespace Tests
         }
 
         /// <summary>
+        /// NFS-e entry (Ns_05_00) of an RPS a provider (diversos 5) issued to the company: a click on its number in the list
+        /// of received RPS loads its numbers, date and values.
+        /// </summary>
+        [Fact]
+        public void EntradaDeNFSeCarregaORpsRecebidoComSuasAliquotas()
+        {
+            Executa("INSERT INTO nota (empresa_id, nota, serie, numero, uso, modelo_nota, data_emissao, cliente_id, servico, base_icms, total, mercadoria, " +
+                    "iss, aliquota_iss, pis, peso_bruto, cofins, peso_liquido, imposto_renda, irrf, inss, aliquota_inss, csll, ii, outras, icms_s, icms, ipi, " +
+                    "nota_paulista, base_icms_s, local_embarque, status, estornada) VALUES (5, 7702, '3', 8802, 12, 12, @dia, @e, 1000, 1000, 885, 885, " +
+                    "50, 5, 6.5, 0.65, 30, 3, 15, 1.5, 0, 0, 10, 1, 25, 0, 0, 0, false, 0, 'SUPORTE TECNICO', true, false)",
+                new NpgsqlParameter("e", Empresa), new NpgsqlParameter("dia", DateTime.Today.AddDays(-10)));
+            Executa("INSERT INTO nota_item (empresa_id, nota, uso, modelo_nota, item, codigo, produto, unitario, quantidade, unidade, codigo_servico, status) " +
+                    "VALUES (5, 7702, 12, 12, 1, '0007', 'SUPORTE TECNICO', 1000, 1, 'UN', 107, true)");
+            Form tela = Abre("Ns_05_00");
+            try
+            {
+                var ns = (nota.Ns_05_00)tela;
+                DataGridView grade = Campo<DataGridView>(tela, "gridNotas");
+                DataGridViewRow linha = grade.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(((DataRowView)r.DataBoundItem)["nota"]) == 7702);
+                int coluna = Campo<DataGridViewColumn>(tela, "colNota").Index;
+                grade.CurrentCell = linha.Cells[coluna];
+                List<string> avisos = Respondendo(DialogResult.OK, () => Chama(tela, "gridNotas_CellClick", grade, new DataGridViewCellEventArgs(coluna, linha.Index)));
+                Assert.True(ns.txtNNFSe.Text == "8802" && ns.txtTotalPagar.Text == 885.0.ToString("n2"), string.Join("\n", avisos));
+                Assert.Equal(DateTime.Today.AddDays(-10), ns.dataEmissaoCompetencia.Value.Date);
+                Assert.Equal(10.0.ToString("n2"), ns.txtValorCSLL.Text);
+            }
+            finally
+            {
+                Fecha(tela);
+                Executa("DELETE FROM nota_item WHERE empresa_id = 5 AND uso = 12 AND nota = 7702");
+                Executa("DELETE FROM nota WHERE empresa_id = 5 AND uso = 12 AND nota = 7702");
+            }
+        }
+
+        /// <summary>
         /// Nota Fatura (Nt_06_00): Novo picks the client (Ge_63_00) and the service 0007 (Re_05_00); with a seller and no
         /// financial plan asked, Salvar writes the invoice under the next number (parameter 54) with the service's item and total.
         /// </summary>
