@@ -208,7 +208,7 @@ namespace nota
                         ns_05_00.txtValorIRRF.Text = Convert.ToDouble(dtConsulta.Rows[0]["imposto_renda"]).ToString("n2");
                         ns_05_00.txtAliquotaInss.Text = Convert.ToDouble(dtConsulta.Rows[0]["aliquota_inss"]).ToString("n2");
                         ns_05_00.txtValorINSS.Text = Convert.ToDouble(dtConsulta.Rows[0]["inss"]).ToString("n2");
-                        ns_05_00.txtAliquotaCSLL.Text = Convert.ToDouble(dtConsulta.Rows[0]["serie"]).ToString("n2");
+                        ns_05_00.txtAliquotaCSLL.Text = Convert.ToDouble(dtConsulta.Rows[0]["ii"]).ToString("n2");
                         ns_05_00.txtValorCSLL.Text = Convert.ToDouble(dtConsulta.Rows[0]["Csll"]).ToString("n2");
                         ns_05_00.txtDeducao.Text = Convert.ToDouble(dtConsulta.Rows[0]["Ii"]).ToString("n2");
                         ns_05_00.txtDescIncondicionado.Text = Convert.ToDouble(dtConsulta.Rows[0]["Icms_s"]).ToString("n2");

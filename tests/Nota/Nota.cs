@@ -1357,7 +1357,7 @@ namespace Tests
 
         /// <summary>
         /// NFS-e entry (Ns_05_00) of an RPS a provider (diversos 5) issued to the company: a click on its number in the list
-        /// of received RPS loads its numbers, date and values.
+        /// of received RPS loads its numbers, date and values, the CSLL rate from the RPS's CSLL rate (ii), not its series.
         /// </summary>
         [Fact]
         public void EntradaDeNFSeCarregaORpsRecebidoComSuasAliquotas()
@@ -1381,6 +1381,7 @@ namespace Tests
                 Assert.True(ns.txtNNFSe.Text == "8802" && ns.txtTotalPagar.Text == 885.0.ToString("n2"), string.Join("\n", avisos));
                 Assert.Equal(DateTime.Today.AddDays(-10), ns.dataEmissaoCompetencia.Value.Date);
                 Assert.Equal(10.0.ToString("n2"), ns.txtValorCSLL.Text);
+                Assert.Equal(1.0.ToString("n2"), ns.txtAliquotaCSLL.Text);
             }
             finally
             {
