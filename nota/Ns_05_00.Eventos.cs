@@ -210,7 +210,7 @@ namespace nota
                         ns_05_00.txtValorINSS.Text = Convert.ToDouble(dtConsulta.Rows[0]["inss"]).ToString("n2");
                         ns_05_00.txtAliquotaCSLL.Text = Convert.ToDouble(dtConsulta.Rows[0]["ii"]).ToString("n2");
                         ns_05_00.txtValorCSLL.Text = Convert.ToDouble(dtConsulta.Rows[0]["Csll"]).ToString("n2");
-                        ns_05_00.txtDeducao.Text = Convert.ToDouble(dtConsulta.Rows[0]["Ii"]).ToString("n2");
+                        ns_05_00.txtDeducao.Text = Convert.ToDouble(dtConsulta.Rows[0]["outras"]).ToString("n2");
                         ns_05_00.txtDescIncondicionado.Text = Convert.ToDouble(dtConsulta.Rows[0]["Icms_s"]).ToString("n2");
                         ns_05_00.txtDescCondicionado.Text = Convert.ToDouble(dtConsulta.Rows[0]["Icms"]).ToString("n2");
                         ns_05_00.txtOutrasRetencoes.Text = Convert.ToDouble(dtConsulta.Rows[0]["Ipi"]).ToString("n2");

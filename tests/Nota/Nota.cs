@@ -1357,7 +1357,8 @@ namespace Tests
 
         /// <summary>
         /// NFS-e entry (Ns_05_00) of an RPS a provider (diversos 5) issued to the company: a click on its number in the list
-        /// of received RPS loads its numbers, date and values, the CSLL rate from the RPS's CSLL rate (ii), not its series.
+        /// of received RPS loads its numbers, date and values, the CSLL rate from the RPS's CSLL rate (ii), not its series, and
+        /// the deduction from its deduction (outras).
         /// </summary>
         [Fact]
         public void EntradaDeNFSeCarregaORpsRecebidoComSuasAliquotas()
@@ -1382,6 +1383,7 @@ namespace Tests
                 Assert.Equal(DateTime.Today.AddDays(-10), ns.dataEmissaoCompetencia.Value.Date);
                 Assert.Equal(10.0.ToString("n2"), ns.txtValorCSLL.Text);
                 Assert.Equal(1.0.ToString("n2"), ns.txtAliquotaCSLL.Text);
+                Assert.Equal(25.0.ToString("n2"), ns.txtDeducao.Text);
             }
             finally
             {
