@@ -376,13 +376,6 @@ namespace nota
                     // The service code "0" is shared by every query lookup, and the last argument
                     // picks the contingency variant, as in the retrieval client.
                     SVCR_AN_ConsultaP.Url = RetornaWebServiceScan(vUF.ToString(), vAmbiente.ToString(), cVersaoDados, "0", "1");
-                    // Version 4.00 queries go through its own client, with no header object.
-                    if (cVersaoDados == "4.00")
-                    {
-                        wsContCons400 = new nota.wsContConsulta400.NFeConsultaProtocolo4();
-                        wsContCons400.ClientCertificates.Add(oCertificado);
-                        wsContCons400.Url = RetornaWebServiceScan(vUF.ToString(), vAmbiente.ToString(), cVersaoDados, "0", "1");
-                    }
                 }
                 else if (TpEmis == 7)
                 {
@@ -395,12 +388,6 @@ namespace nota
                     SVCR_ConsultaP.ClientCertificates.Add(oCertificado);
                     SVCR_ConsultaP.nfeCabecMsgValue = SVCR_ConsultaP_cabeca;
                     SVCR_ConsultaP.Url = RetornaWebServiceScan(vUF.ToString(), vAmbiente.ToString(), cVersaoDados, "0", "2");
-                    if (cVersaoDados == "4.00")
-                    {
-                        wsContRsCons400 = new nota.wsContRSConsulta400.NFeConsultaProtocolo4();
-                        wsContRsCons400.ClientCertificates.Add(oCertificado);
-                        wsContRsCons400.Url = RetornaWebServiceScan(vUF.ToString(), vAmbiente.ToString(), cVersaoDados, "0", "2");
-                    }
                 }
                 else
                 {
@@ -469,12 +456,6 @@ namespace nota
                     SVCR_AN_ConsultaH.ClientCertificates.Add(oCertificado);
                     SVCR_AN_ConsultaH.nfeCabecMsgValue = SVCR_AN_ConsultaH_cabeca;
                     SVCR_AN_ConsultaH.Url = RetornaWebServiceScan(vUF.ToString(), vAmbiente.ToString(), cVersaoDados, "0", "1");
-                    if (cVersaoDados == "4.00")
-                    {
-                        wsContCons400 = new nota.wsContConsulta400.NFeConsultaProtocolo4();
-                        wsContCons400.ClientCertificates.Add(oCertificado);
-                        wsContCons400.Url = RetornaWebServiceScan(vUF.ToString(), vAmbiente.ToString(), cVersaoDados, "0", "1");
-                    }
                 }
                 else if (TpEmis == 7)
                 {
@@ -487,12 +468,6 @@ namespace nota
                     SVCR_ConsultaH.ClientCertificates.Add(oCertificado);
                     SVCR_ConsultaH.nfeCabecMsgValue = SVCR_ConsultaH_cabeca;
                     SVCR_ConsultaH.Url = RetornaWebServiceScan(vUF.ToString(), vAmbiente.ToString(), cVersaoDados, "0", "2");
-                    if (cVersaoDados == "4.00")
-                    {
-                        wsContRsCons400 = new nota.wsContRSConsulta400.NFeConsultaProtocolo4();
-                        wsContRsCons400.ClientCertificates.Add(oCertificado);
-                        wsContRsCons400.Url = RetornaWebServiceScan(vUF.ToString(), vAmbiente.ToString(), cVersaoDados, "0", "2");
-                    }
                 }
                 else
                 {
@@ -530,6 +505,23 @@ namespace nota
                         Consulta400.ClientCertificates.Add(oCertificado);
                         Consulta400.Url = RetornaWebService(vUF.ToString(), vAmbiente.ToString(), cVersaoDados, "0");
                     }
+                }
+            }
+            // Version 4.00 contingency queries go through their own client, with no header object,
+            // the same in both environments.
+            if (vAmbiente == 1 || vAmbiente == 2)
+            {
+                if (TpEmis == 6 && cVersaoDados == "4.00")
+                {
+                    wsContCons400 = new nota.wsContConsulta400.NFeConsultaProtocolo4();
+                    wsContCons400.ClientCertificates.Add(oCertificado);
+                    wsContCons400.Url = RetornaWebServiceScan(vUF.ToString(), vAmbiente.ToString(), cVersaoDados, "0", "1");
+                }
+                else if (TpEmis == 7 && cVersaoDados == "4.00")
+                {
+                    wsContRsCons400 = new nota.wsContRSConsulta400.NFeConsultaProtocolo4();
+                    wsContRsCons400.ClientCertificates.Add(oCertificado);
+                    wsContRsCons400.Url = RetornaWebServiceScan(vUF.ToString(), vAmbiente.ToString(), cVersaoDados, "0", "2");
                 }
             }
         }
