@@ -268,22 +268,21 @@ namespace padrao
 
                 for (int i = 0; i < dtEstoque.Rows.Count; i++)
                 {
-                    // Decimal fields are turned into SQL literals by dropping "." and swapping ","
-                    // for "."; with a culture that writes 1.234,5 this gives 1234.5. Text fields
-                    // have single quotes doubled. Some fields are inserted raw, and an empty one
-                    // leaves a gap in the SQL; only icms, ipi and prazo_vencimento fall back to 0.
-                    comandos.Add("UPDATE estoque " +
+                    // Number fields go as parameters named after their columns, so an empty one is
+                    // written as NULL. Text fields have single quotes doubled; icms, ipi and
+                    // prazo_vencimento fall back to 0 when empty.
+                    comandos.Add(comandos_sql.ComParametros("UPDATE estoque " +
                         " SET " +
 
-                        " tipo =" + dtEstoque.Rows[i]["tipo"] + ", " +
+                        " tipo = @tipo, " +
 
                         " icms = " + (string.IsNullOrEmpty(dtEstoque.Rows[i]["icms"].ToString()) ? "0" : dtEstoque.Rows[i]["icms"].ToString()) + ", " +
 
                         " ipi = " + (string.IsNullOrEmpty(dtEstoque.Rows[i]["ipi"].ToString()) ? "0" : dtEstoque.Rows[i]["ipi"].ToString()) + ", " +
 
-                        " unidade = " + dtEstoque.Rows[i]["unidade"] + ", " +
+                        " unidade = @unidade, " +
 
-                        " moeda = " + dtEstoque.Rows[i]["moeda"] + ", " +
+                        " moeda = @moeda, " +
 
                         " abc = '" + dtEstoque.Rows[i]["abc"].ToString().Replace("'", "''") + "', " +
 
@@ -295,32 +294,32 @@ namespace padrao
 
                         " codigo_barra = '" + dtEstoque.Rows[i]["codigo_barra"].ToString().Replace("'", "''") + "', " +
 
-                        " medida_saida = " + dtEstoque.Rows[i]["medida_saida"] + ", " +
+                        " medida_saida = @medida_saida, " +
 
-                        " medida_entrada = " + dtEstoque.Rows[i]["medida_entrada"] + ", " +
+                        " medida_entrada = @medida_entrada, " +
 
-                        " marckup = " + dtEstoque.Rows[i]["marckup"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " marckup = @marckup, " +
 
-                        " giro = " + dtEstoque.Rows[i]["giro"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " giro = @giro, " +
 
-                        " minimo = " + dtEstoque.Rows[i]["minimo"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " minimo = @minimo, " +
 
-                        " maximo = " + dtEstoque.Rows[i]["maximo"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " maximo = @maximo, " +
 
-                        " desconto = " + dtEstoque.Rows[i]["desconto"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " desconto = @desconto, " +
 
-                        " comissao = " + dtEstoque.Rows[i]["comissao"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " comissao = @comissao, " +
 
-                        " peso = " + dtEstoque.Rows[i]["peso"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " peso = @peso, " +
 
-                        " teto = " + dtEstoque.Rows[i]["teto"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " teto = @teto, " +
 
-                        " r_b_icms = " + dtEstoque.Rows[i]["r_b_icms"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " r_b_icms = @r_b_icms, " +
 
 
-                        " icmsv = " + dtEstoque.Rows[i]["icmsv"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " icmsv = @icmsv, " +
 
-                        " icmsc = " + dtEstoque.Rows[i]["icmsc"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " icmsc = @icmsc, " +
 
                         " cfo_entrada = '" + dtEstoque.Rows[i]["cfo_entrada"].ToString().Replace("'", "''") + "', " +
 
@@ -330,9 +329,9 @@ namespace padrao
 
                         " codigo1 = '" + dtEstoque.Rows[i]["codigo1"].ToString().Replace("'", "''") + "', " +
 
-                        " decimaisq = " + dtEstoque.Rows[i]["decimaisq"] + ", " +
+                        " decimaisq = @decimaisq, " +
 
-                        " decimaisu = " + dtEstoque.Rows[i]["decimaisu"] + ", " +
+                        " decimaisu = @decimaisu, " +
 
                         " marca = '" + dtEstoque.Rows[i]["marca"].ToString().Replace("'", "''") + "', " +
 
@@ -344,21 +343,21 @@ namespace padrao
 
                         " cf_codigo = '" + dtEstoque.Rows[i]["cf_codigo"].ToString().Replace("'", "''") + "', " +
 
-                        " percentual_ipi = " + dtEstoque.Rows[i]["percentual_ipi"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " percentual_ipi = @percentual_ipi, " +
 
-                        " cst_pis = " + dtEstoque.Rows[i]["cst_pis"] + ", " +
+                        " cst_pis = @cst_pis, " +
 
-                        " aliquota_pis = " + dtEstoque.Rows[i]["aliquota_pis"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " aliquota_pis = @aliquota_pis, " +
 
-                        " cst_cofins = " + dtEstoque.Rows[i]["cst_cofins"] + ", " +
+                        " cst_cofins = @cst_cofins, " +
 
-                        " aliquota_cofins = " + dtEstoque.Rows[i]["aliquota_cofins"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " aliquota_cofins = @aliquota_cofins, " +
 
-                        " situacao = " + dtEstoque.Rows[i]["situacao"] + ", " +
+                        " situacao = @situacao, " +
 
-                        " iva = " + dtEstoque.Rows[i]["iva"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " iva = @iva, " +
 
-                        " codigo_servico = " + dtEstoque.Rows[i]["codigo_servico"] + ", " + 
+                        " codigo_servico = @codigo_servico, " + 
 
                         " caminho_image = '" + dtEstoque.Rows[i]["caminho_image"].ToString().Replace("'", "''") + "', " +
 
@@ -366,62 +365,62 @@ namespace padrao
 
                         " cst_ipi = '" + dtEstoque.Rows[i]["cst_ipi"].ToString().Replace("'", "''") + "', " +
 
-                        " gtin = " + dtEstoque.Rows[i]["gtin"] + ", " +
+                        " gtin = @gtin, " +
 
-                        " controla_lote = " + dtEstoque.Rows[i]["controla_lote"] + ", " +
+                        " controla_lote = @controla_lote, " +
 
-                        " web = " + dtEstoque.Rows[i]["web"] + ", " +
+                        " web = @web, " +
 
-                        " destaque = " + dtEstoque.Rows[i]["destaque"] + ", " +
+                        " destaque = @destaque, " +
 
                         " descricao_detalhada = '" + dtEstoque.Rows[i]["descricao_detalhada"].ToString().Replace("'", "''") + "', " +
 
                         
-                        " qtd_estocagem = " + dtEstoque.Rows[i]["qtd_estocagem"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " qtd_estocagem = @qtd_estocagem, " +
 
 
                         " fci = '" + dtEstoque.Rows[i]["fci"].ToString().Replace("'", "''") + "', " +
 
                         " nbs = '" + dtEstoque.Rows[i]["nbs"].ToString().Replace("'", "''") + "', " +
 
-                        " id_fornecedor = " + dtEstoque.Rows[i]["id_fornecedor"] + ", " +
+                        " id_fornecedor = @id_fornecedor, " +
 
-                        " peso_liquido = " + dtEstoque.Rows[i]["peso_liquido"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " peso_liquido = @peso_liquido, " +
 
 
-                        " propriedade_estoque = " + dtEstoque.Rows[i]["propriedade_estoque"] + ", " +
+                        " propriedade_estoque = @propriedade_estoque, " +
 
                         " cest = '" + dtEstoque.Rows[i]["cest"].ToString().Replace("'", "''") + "', " +
 
                         " cenq = '" + dtEstoque.Rows[i]["cenq"].ToString().Replace("'", "''") + "', " +
 
-                        " pauta = " + dtEstoque.Rows[i]["pauta"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " pauta = @pauta, " +
 
-                        " modalidade_st = " + dtEstoque.Rows[i]["modalidade_st"] + ", " +
+                        " modalidade_st = @modalidade_st, " +
 
                         " codigo_anp = '" + dtEstoque.Rows[i]["codigo_anp"].ToString().Replace("'", "''") + "', " +
 
                         " dados_tecnicos = '" + dtEstoque.Rows[i]["dados_tecnicos"].ToString().Replace("'", "''") + "', " +
 
-                        " nacional = " + dtEstoque.Rows[i]["nacional"] + ", " +
+                        " nacional = @nacional, " +
 
-                        " aquisicao = " + dtEstoque.Rows[i]["aquisicao"] + ", " +
+                        " aquisicao = @aquisicao, " +
 
                         " indescala = '" + dtEstoque.Rows[i]["indescala"].ToString().Replace("'", "''") + "', " +
 
-                        " balanca = " + dtEstoque.Rows[i]["balanca"] + ", " +
+                        " balanca = @balanca, " +
 
                         " codigo_anvisa = '" + dtEstoque.Rows[i]["codigo_anvisa"].ToString().Replace("'", "''") + "', " +
 
-                        " origem_cst = " + dtEstoque.Rows[i]["origem_cst"] + ", " +
+                        " origem_cst = @origem_cst, " +
 
-                        " comprimento = " + dtEstoque.Rows[i]["comprimento"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " comprimento = @comprimento, " +
 
-                        " largura = " + dtEstoque.Rows[i]["largura"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " largura = @largura, " +
 
-                        " altura = " + dtEstoque.Rows[i]["altura"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " altura = @altura, " +
 
-                        " diametro = " + dtEstoque.Rows[i]["diametro"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " diametro = @diametro, " +
 
                         " atributo = '" + dtEstoque.Rows[i]["atributo"].ToString().Replace("'", "''") + "', " +
 
@@ -429,23 +428,24 @@ namespace padrao
 
                         " desc_anp = '" + dtEstoque.Rows[i]["desc_anp"].ToString().Replace("'", "''") + "', " +
 
-                        " perc_gas_natural = " + dtEstoque.Rows[i]["perc_gas_natural"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " perc_gas_natural = @perc_gas_natural, " +
 
-                        " perc_gas_petroleo = " + dtEstoque.Rows[i]["perc_gas_petroleo"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " perc_gas_petroleo = @perc_gas_petroleo, " +
 
-                        " perc_gas_nacional = " + dtEstoque.Rows[i]["perc_gas_nacional"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " perc_gas_nacional = @perc_gas_nacional, " +
 
-                        " perc_gas_import = " + dtEstoque.Rows[i]["perc_gas_import"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " perc_gas_import = @perc_gas_import, " +
 
-                        " val_part_comb = " + dtEstoque.Rows[i]["val_part_comb"].ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " val_part_comb = @val_part_comb, " +
 
                         " codigo_beneficio = '" + dtEstoque.Rows[i]["codigo_beneficio"].ToString().Replace("'", "''") + "', " +
 
-                        " mobile = " + dtEstoque.Rows[i]["mobile"] + ", " +
+                        " mobile = @mobile, " +
 
-                        " id_lojavirtual = " + dtEstoque.Rows[i]["id_lojavirtual"] +
+                        " id_lojavirtual = @id_lojavirtual" +
 
-                        " WHERE codigo = '" + dtEstoque.Rows[i]["codigo"].ToString().Replace("'", "''") + "' AND empresa_id = " + Empresa_destino);
+                        " WHERE codigo = '" + dtEstoque.Rows[i]["codigo"].ToString().Replace("'", "''") + "' AND empresa_id = " + Empresa_destino,
+                        dtEstoque.Columns.Cast<DataColumn>().Select(c => new NpgsqlParameter(c.ColumnName, dtEstoque.Rows[i][c])).ToArray()));
                 }
 
 
@@ -454,16 +454,17 @@ namespace padrao
 
                 for (int i = 0; i < dte.Rows.Count; i++)
                 {
-                    comandos.Add("UPDATE estoque_venda " +
+                    comandos.Add(comandos_sql.ComParametros("UPDATE estoque_venda " +
                         " SET " +
 
-                        " unidade = " + dte.Rows[i]["unidade"] + ", " +
+                        " unidade = @unidade, " +
 
-                        " valor =" + Convert.ToDouble(dte.Rows[i]["valor"]).ToString().Replace(".", "").Replace(",", ".") + ", " +
+                        " valor = @valor, " +
 
-                        " markup = " + Convert.ToDouble(dte.Rows[i]["markup"]).ToString().Replace(".", "").Replace(",", ".") + " " +
+                        " markup = @markup " +
 
-                        " WHERE tabela = 1 AND codigo = '" + dte.Rows[i]["codigo"].ToString().Replace("'", "''") + "' AND empresa_id = " + Empresa_destino);
+                        " WHERE tabela = 1 AND codigo = '" + dte.Rows[i]["codigo"].ToString().Replace("'", "''") + "' AND empresa_id = " + Empresa_destino,
+                        dte.Columns.Cast<DataColumn>().Select(c => new NpgsqlParameter(c.ColumnName, dte.Rows[i][c])).ToArray()));
                 }
 
                 // The count shown is what RetornaUpdate returns for the whole batch of stock and

@@ -860,6 +860,7 @@ namespace Tests
             Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
                 "DELETE FROM estoque WHERE empresa_id = @f; DELETE FROM estoque_venda WHERE empresa_id = @f; DELETE FROM diversos WHERE record_id = @f", new NpgsqlParameter("f", filial)));
             Form tela = null;
+            object markup = null;
             try
             {
                 tela = Abre("Pa_32_00");
@@ -883,10 +884,24 @@ namespace Tests
                     linha["selecionar"] = linha["codigo"].ToString() == "0001";
                 Respondendo(DialogResult.OK, () => Chama(tela, "btnCadastrarProduto_Click", tela, EventArgs.Empty));
                 Assert.Equal(2, Consulta("SELECT * FROM estoque WHERE empresa_id = @f", new NpgsqlParameter("f", filial)).Rows.Count);
+
+                // aligning the branch to the origin, whose products leave number fields empty (the sale price's markup too):
+                // the branch's changed name, supplier, weight and markup come back, and what the origin leaves empty is emptied
+                markup = Consulta("SELECT markup FROM estoque_venda WHERE empresa_id = @e AND codigo = '0001' AND tabela = 1", new NpgsqlParameter("e", Empresa)).Rows[0][0];
+                banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE estoque SET nome = 'OUTRO', id_fornecedor = NULL, peso = 3, id_lojavirtual = 9 WHERE empresa_id = @f AND codigo = '0001';" +
+                    "UPDATE estoque_venda SET markup = 50 WHERE empresa_id = @f AND codigo = '0001'; UPDATE estoque_venda SET markup = NULL WHERE empresa_id = @e AND codigo = '0001' AND tabela = 1",
+                    new NpgsqlParameter("f", filial), new NpgsqlParameter("e", Empresa)));
+                Respondendo(DialogResult.Yes, () => Campo<ToolStripButton>(tela, "tbrAlinharCadastro").PerformClick());
+                DataTable alinhado = Consulta("SELECT e.nome, e.id_fornecedor, e.peso, e.id_lojavirtual, v.markup FROM estoque e JOIN estoque_venda v ON v.empresa_id = e.empresa_id AND v.codigo = e.codigo AND v.tabela = 1 WHERE e.empresa_id IN (@e, @f) AND e.codigo = '0001' ORDER BY e.empresa_id = @f",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("f", filial));
+                Assert.Equal(alinhado.Rows[0].ItemArray, alinhado.Rows[1].ItemArray);
+                Assert.Equal(DBNull.Value, alinhado.Rows[1]["id_lojavirtual"]);
+                Assert.Equal(DBNull.Value, alinhado.Rows[1]["markup"]);
             }
             finally
             {
                 if (tela != null) Fecha(tela);
+                if (markup != null) banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE estoque_venda SET markup = @m WHERE empresa_id = @e AND codigo = '0001' AND tabela = 1", new NpgsqlParameter("m", markup), new NpgsqlParameter("e", Empresa)));
                 limpa();
             }
         }
