@@ -276,9 +276,9 @@ namespace padrao
 
                         " tipo = @tipo, " +
 
-                        " icms = " + (string.IsNullOrEmpty(dtEstoque.Rows[i]["icms"].ToString()) ? "0" : dtEstoque.Rows[i]["icms"].ToString()) + ", " +
+                        " icms = COALESCE(@icms, 0), " +
 
-                        " ipi = " + (string.IsNullOrEmpty(dtEstoque.Rows[i]["ipi"].ToString()) ? "0" : dtEstoque.Rows[i]["ipi"].ToString()) + ", " +
+                        " ipi = COALESCE(@ipi, 0), " +
 
                         " unidade = @unidade, " +
 

@@ -861,6 +861,7 @@ namespace Tests
                 "DELETE FROM estoque WHERE empresa_id = @f; DELETE FROM estoque_venda WHERE empresa_id = @f; DELETE FROM diversos WHERE record_id = @f", new NpgsqlParameter("f", filial)));
             Form tela = null;
             object markup = null;
+            object[] impostos = null;
             try
             {
                 tela = Abre("Pa_32_00");
@@ -886,22 +887,27 @@ namespace Tests
                 Assert.Equal(2, Consulta("SELECT * FROM estoque WHERE empresa_id = @f", new NpgsqlParameter("f", filial)).Rows.Count);
 
                 // aligning the branch to the origin, whose products leave number fields empty (the sale price's markup too):
-                // the branch's changed name, supplier, weight and markup come back, and what the origin leaves empty is emptied
+                // the branch's changed name, supplier, weight and markup come back, and what the origin leaves empty is emptied;
+                // the origin's ICMS and IPI rates with decimals come too
                 markup = Consulta("SELECT markup FROM estoque_venda WHERE empresa_id = @e AND codigo = '0001' AND tabela = 1", new NpgsqlParameter("e", Empresa)).Rows[0][0];
+                impostos = Consulta("SELECT icms, ipi FROM estoque WHERE empresa_id = @e AND codigo = '0001'", new NpgsqlParameter("e", Empresa)).Rows[0].ItemArray;
                 banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE estoque SET nome = 'OUTRO', id_fornecedor = NULL, peso = 3, id_lojavirtual = 9 WHERE empresa_id = @f AND codigo = '0001';" +
-                    "UPDATE estoque_venda SET markup = 50 WHERE empresa_id = @f AND codigo = '0001'; UPDATE estoque_venda SET markup = NULL WHERE empresa_id = @e AND codigo = '0001' AND tabela = 1",
+                    "UPDATE estoque_venda SET markup = 50 WHERE empresa_id = @f AND codigo = '0001'; UPDATE estoque_venda SET markup = NULL WHERE empresa_id = @e AND codigo = '0001' AND tabela = 1;" +
+                    "UPDATE estoque SET icms = 17.5, ipi = 6.5 WHERE empresa_id = @e AND codigo = '0001'",
                     new NpgsqlParameter("f", filial), new NpgsqlParameter("e", Empresa)));
                 Respondendo(DialogResult.Yes, () => Campo<ToolStripButton>(tela, "tbrAlinharCadastro").PerformClick());
-                DataTable alinhado = Consulta("SELECT e.nome, e.id_fornecedor, e.peso, e.id_lojavirtual, v.markup FROM estoque e JOIN estoque_venda v ON v.empresa_id = e.empresa_id AND v.codigo = e.codigo AND v.tabela = 1 WHERE e.empresa_id IN (@e, @f) AND e.codigo = '0001' ORDER BY e.empresa_id = @f",
+                DataTable alinhado = Consulta("SELECT e.nome, e.id_fornecedor, e.peso, e.id_lojavirtual, v.markup, e.icms, e.ipi FROM estoque e JOIN estoque_venda v ON v.empresa_id = e.empresa_id AND v.codigo = e.codigo AND v.tabela = 1 WHERE e.empresa_id IN (@e, @f) AND e.codigo = '0001' ORDER BY e.empresa_id = @f",
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("f", filial));
                 Assert.Equal(alinhado.Rows[0].ItemArray, alinhado.Rows[1].ItemArray);
                 Assert.Equal(DBNull.Value, alinhado.Rows[1]["id_lojavirtual"]);
                 Assert.Equal(DBNull.Value, alinhado.Rows[1]["markup"]);
+                Assert.Equal(17.5, Convert.ToDouble(alinhado.Rows[1]["icms"]), 3);
             }
             finally
             {
                 if (tela != null) Fecha(tela);
                 if (markup != null) banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE estoque_venda SET markup = @m WHERE empresa_id = @e AND codigo = '0001' AND tabela = 1", new NpgsqlParameter("m", markup), new NpgsqlParameter("e", Empresa)));
+                if (impostos != null) banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE estoque SET icms = @i, ipi = @p WHERE empresa_id = @e AND codigo = '0001'", new NpgsqlParameter("i", impostos[0]), new NpgsqlParameter("p", impostos[1]), new NpgsqlParameter("e", Empresa)));
                 limpa();
             }
         }
