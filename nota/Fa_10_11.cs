@@ -873,7 +873,7 @@ namespace nota
                 txtValorDesconto.Text = "0,00";
                 e.Cancel = true;
             }
-            if (valor > ValorPedido)
+            else if (valor > ValorPedido)
             {
                 MessageBox.Show("Valor Desconto maior que o valor total!",
                                 "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -51,6 +51,21 @@ namespace Tests
                 Chama(tela, "masked_cfo_KeyDown", tela, new KeyEventArgs(Keys.Return));
                 Campo<MaskedTextBox>(tela, "masked_cfo").Text = "5102";
                 avisos.AddRange(Respondendo(DialogResult.OK, () => Chama(tela, "masked_cfo_Validating", tela, new System.ComponentModel.CancelEventArgs())));
+                // a 10 % discount typed, then -10 % (confirmed): the negative one is refused, the plan's total stays below the order's
+                string[] totais = null;
+                Janelas.NosDialogos(new Dictionary<string, Action<Form>> { { "Fa_10_11", d =>
+                {
+                    TextBox percentual = Campo<TextBox>(d, "txtPercentualDesconto");
+                    foreach (string digitado in new[] { "10", "-10" })
+                    {
+                        percentual.Focus();
+                        percentual.Text = digitado;
+                        d.SelectNextControl(percentual, true, true, true, true);
+                        Application.DoEvents();
+                    }
+                    totais = new[] { Campo<Label>(d, "label_totalOriginal").Text, Campo<Label>(d, "label_totalAtual").Text };
+                } } }, DialogResult.Yes, () => Chama(tela, "toolStripButton_plano_Click", tela, EventArgs.Empty));
+                Assert.True(Convert.ToDouble(totais[1]) < Convert.ToDouble(totais[0]), string.Join(" / ", totais));
                 avisos.AddRange(NosDialogos(new Dictionary<string, Action<Form>> { { "Fa_10_11", d =>
                 {
                     ComboBox plano = Campo<ComboBox>(d, "comboPlano");
