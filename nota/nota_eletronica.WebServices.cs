@@ -260,19 +260,19 @@ namespace nota
 
                 // consulta
 
-                CriaLinhaWebServiceScan(uf, "https://www.svc.fazenda.gov.br/NfeConsulta2/NfeConsulta2.asmx", "0", "1", "3.10", "2");
+                CriaLinhaWebServiceScan(uf, "https://nfe.svrs.rs.gov.br/ws/NfeConsulta/NfeConsulta2.asmx", "0", "1", "3.10", "2");
 
                 // enviar
 
-                CriaLinhaWebServiceScan(uf, "https://www.svc.fazenda.gov.br/NfeAutorizacao/NfeAutorizacao.asmx", "1", "1", "3.10", "2");
+                CriaLinhaWebServiceScan(uf, "https://nfe.svrs.rs.gov.br/ws/NfeAutorizacao/NFeAutorizacao.asmx", "1", "1", "3.10", "2");
 
                 // checar 
 
-                CriaLinhaWebServiceScan(uf, "https://www.svc.fazenda.gov.br/NfeRetAutorizacao/NfeRetAutorizacao.asmx", "2", "1", "3.10", "2");
+                CriaLinhaWebServiceScan(uf, "https://nfe.svrs.rs.gov.br/ws/NfeRetAutorizacao/NFeRetAutorizacao.asmx", "2", "1", "3.10", "2");
 
                 // status
 
-                CriaLinhaWebServiceScan(uf, "https://www.svc.fazenda.gov.br/NfeStatusServico2/NfeStatusServico2.asmx", "4", "1", "3.10", "2");
+                CriaLinhaWebServiceScan(uf, "https://nfe.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico2.asmx", "4", "1", "3.10", "2");
 
 
 

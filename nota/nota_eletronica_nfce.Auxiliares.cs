@@ -70,10 +70,10 @@ namespace nota
                 CriaLinhaWebServiceScan(s, "https://homologacao.nfe.sefazvirtual.rs.gov.br/ws/NfeRetAutorizacao/NFeRetAutorizacao.asmx", "2", "2", "3.10", "2");
                 CriaLinhaWebServiceScan(s, "https://homologacao.nfe.sefazvirtual.rs.gov.br/ws/NfeStatusServico/NfeStatusServico2.asmx", "4", "2", "3.10", "2");
                 //PRODUCAO
-                CriaLinhaWebServiceScan(s, "https://www.svc.fazenda.gov.br/NfeConsulta2/NfeConsulta2.asmx", "0", "1", "3.10", "2");
-                CriaLinhaWebServiceScan(s, "https://www.svc.fazenda.gov.br/NfeAutorizacao/NfeAutorizacao.asmx", "1", "1", "3.10", "2");
-                CriaLinhaWebServiceScan(s, "https://www.svc.fazenda.gov.br/NfeRetAutorizacao/NfeRetAutorizacao.asmx", "2", "1", "3.10", "2");
-                CriaLinhaWebServiceScan(s, "https://www.svc.fazenda.gov.br/NfeStatusServico2/NfeStatusServico2.asmx", "4", "1", "3.10", "2");
+                CriaLinhaWebServiceScan(s, "https://nfe.svrs.rs.gov.br/ws/NfeConsulta/NfeConsulta2.asmx", "0", "1", "3.10", "2");
+                CriaLinhaWebServiceScan(s, "https://nfe.svrs.rs.gov.br/ws/NfeAutorizacao/NFeAutorizacao.asmx", "1", "1", "3.10", "2");
+                CriaLinhaWebServiceScan(s, "https://nfe.svrs.rs.gov.br/ws/NfeRetAutorizacao/NFeRetAutorizacao.asmx", "2", "1", "3.10", "2");
+                CriaLinhaWebServiceScan(s, "https://nfe.svrs.rs.gov.br/ws/NfeStatusServico/NfeStatusServico2.asmx", "4", "1", "3.10", "2");
             }
         }
         private void CriaLinhaWebServiceScan(string uf, string endereco, string tipo, string ambiente, string versao, string tipo_contingencia)
