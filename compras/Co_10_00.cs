@@ -489,7 +489,17 @@ namespace compras
                         }
                     }
                     else
-                        RecepcaoEventoCT.Url = "https://hom.nfe.fazenda.gov.br/NFeRecepcaoEvento4/NFeRecepcaoEvento4.asmx";
+                    {
+                        switch (comboUfOrgao.Text)
+                        {
+                            case "SP":
+                                RecepcaoEventoCT.Url = "https://homologacao.nfe.fazenda.sp.gov.br/cteWEB/services/cteRecepcaoEvento.asmx";
+                                break;
+                            case "RS":
+                                RecepcaoEventoCT.Url = "https://cte-homologacao.svrs.rs.gov.br/ws/cterecepcaoevento/cterecepcaoevento.asmx";
+                                break;
+                        }
+                    }
                 }
 
                 /***** Envia o XML chegar o retorno ******/
