@@ -863,9 +863,7 @@ namespace nota
 
 
             drCabeca["frete"] = frete_cabeca;
-            // For Ge_76_00, insurance is read from the "outras" field, the same source as other
-            // expenses.
-            drCabeca["seguro"] = formulario == "Ge_76_00" ? Convert.ToDouble(Ge_76_00.frmGe_76_00.txt_outras.Text) : Convert.ToDouble(Ge_79_00.frmGe_79_00.txt_seguro.Text);
+            drCabeca["seguro"] = formulario == "Ge_76_00" ? Convert.ToDouble(Ge_76_00.frmGe_76_00.txt_seguro.Text) : Convert.ToDouble(Ge_79_00.frmGe_79_00.txt_seguro.Text);
             drCabeca["outras"] = formulario == "Ge_76_00" ? Convert.ToDouble(Ge_76_00.frmGe_76_00.txt_outras.Text) : Convert.ToDouble(Ge_79_00.frmGe_79_00.txt_outras.Text);
             drCabeca["ipi"] = total_ipi_cabeca;
             drCabeca["ii"] = total_ii_cabeca;

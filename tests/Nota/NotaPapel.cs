@@ -98,6 +98,9 @@ namespace Tests
                     espelho = (string)relatorio.GetType().GetMethod("Listagem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(relatorio, null);
                 } } }, () => Chama(tela, "toolStripButton_espelho_Click", tela, EventArgs.Empty));
                 Assert.True(espelho != null && espelho.Contains("duplicata_valor1 = 15,27") && espelho.Contains("duplicata_valor3 = 15,26"), espelho);
+                // insurance and other expenses typed in the invoice's tax fields
+                Campo<TextBox>(tela, "txt_seguro").Text = "2,00";
+                Campo<TextBox>(tela, "txt_outras").Text = "10,00";
                 // the manual total, typed in the taxes (Ge_76_20)
                 Campo<RadioButton>(tela, "radioButton_calculo_manual").Checked = true;
                 Form impostos = null;
@@ -127,8 +130,9 @@ namespace Tests
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Name == "Pa_08_00");
                 Assert.True(tela.IsDisposed);
 
-                DataTable nf = Consulta("SELECT total FROM nota WHERE empresa_id = @e AND modelo_nota = 1 AND nota = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
+                DataTable nf = Consulta("SELECT total, seguro, outras FROM nota WHERE empresa_id = @e AND modelo_nota = 1 AND nota = @n", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
                 Assert.Equal(46.0, Convert.ToDouble(nf.Rows[0]["total"]), 2);
+                Assert.Equal(new[] { 2.0, 10.0 }, new[] { Convert.ToDouble(nf.Rows[0]["seguro"]), Convert.ToDouble(nf.Rows[0]["outras"]) });
                 DataTable titulos = Consulta("SELECT valor, vencimento FROM caixa_movimento WHERE empresa_id = @e AND nota = @n AND tipo = 5 ORDER BY vencimento",
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("n", numero));
                 Assert.Equal(new[] { 15.27, 15.27, 15.26 }, titulos.Rows.Cast<DataRow>().Select(r => Math.Round(Convert.ToDouble(r["valor"]), 2)));
