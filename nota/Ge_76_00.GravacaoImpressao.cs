@@ -437,22 +437,15 @@ namespace nota
 						if (imprime_qde_servico)
 						{
 							nota_posicaoBindingSource.Position = nota_posicaoBindingSource.Find("numero", 50);
-							// Index 0 means no product item was advanced. The quantity and unit
-							// price are then taken from the service row itself. Otherwise they are
-							// taken from the row at ultimo_id_tabela_itens.
-							if(ultimo_id_tabela_itens==0)
-								imp.ImpCol(coluna_qde_servico, imp.Comprimido + monta_mascara(Convert.ToDouble(dr["quantidade"]), ((DataRowView)nota_posicaoBindingSource.Current)["mascara"].ToString(), "Quantidade item de servico"));
-							else
-								imp.ImpCol(coluna_qde_servico, imp.Comprimido + monta_mascara(Convert.ToDouble(dts3.nota_item.Rows[ultimo_id_tabela_itens]["quantidade"]), ((DataRowView)nota_posicaoBindingSource.Current)["mascara"].ToString(),"Quantidade item de servico"));
+							// The quantity and unit price are the service row's own, whatever
+							// product row ultimo_id_tabela_itens points at.
+							imp.ImpCol(coluna_qde_servico, imp.Comprimido + monta_mascara(Convert.ToDouble(dr["quantidade"]), ((DataRowView)nota_posicaoBindingSource.Current)["mascara"].ToString(), "Quantidade item de servico"));
 						}
 
 						if (imprime_unitario_servico)
 						{
 							nota_posicaoBindingSource.Position = nota_posicaoBindingSource.Find("numero", 51);
-							if (ultimo_id_tabela_itens == 0)
-								imp.ImpCol(coluna_unitario_servico, imp.Comprimido + monta_mascara(Convert.ToDouble(dr["unitario"]), ((DataRowView)nota_posicaoBindingSource.Current)["mascara"].ToString(), "Unitario item servico"));
-							else
-								imp.ImpCol(coluna_unitario_servico, imp.Comprimido + monta_mascara(Convert.ToDouble(dts3.nota_item.Rows[ultimo_id_tabela_itens]["unitario"]), ((DataRowView)nota_posicaoBindingSource.Current)["mascara"].ToString(),"Unitario item servico"));
+							imp.ImpCol(coluna_unitario_servico, imp.Comprimido + monta_mascara(Convert.ToDouble(dr["unitario"]), ((DataRowView)nota_posicaoBindingSource.Current)["mascara"].ToString(), "Unitario item servico"));
 						}
 
 						if (imprime_totalitem_servico)
