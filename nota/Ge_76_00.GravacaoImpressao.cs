@@ -385,10 +385,10 @@ namespace nota
 				imprime_valor_iss = true;
 			}
 			nota_posicaoBindingSource.Position = nota_posicaoBindingSource.Find("numero", 66);
-			if (linhas_impressas - 1 == Convert.ToInt32(((DataRowView)nota_posicaoBindingSource.Current)["linha"]) & Convert.ToBoolean(((DataRowView)nota_posicaoBindingSource.Current)["ativo"]) & !imprime_totalitem_servico)
+			if (linhas_impressas - 1 == Convert.ToInt32(((DataRowView)nota_posicaoBindingSource.Current)["linha"]) & Convert.ToBoolean(((DataRowView)nota_posicaoBindingSource.Current)["ativo"]) & !imprime_totalservico)
 			{
 				imp.ImpCol(Convert.ToInt32(((DataRowView)nota_posicaoBindingSource.Current)["coluna"]), imp.Comprimido + dts3.nota.Rows[0]["servico"].ToString());
-				imprime_totalitem_servico = true;
+				imprime_totalservico = true;
 			}
 		}
 

@@ -177,8 +177,10 @@ namespace Tests
                 pedido = Abre("Ge_23_23");
                 Campo<Control>(pedido, "txtPedido").Text = numero.ToString();
                 Respondendo(DialogResult.OK, () => Chama(pedido, "txtPedido_Validating", pedido, new System.ComponentModel.CancelEventArgs()));
-                // the services' quantity, unit price and line total on the line of their description
-                Consulta("UPDATE nota_posicao SET linha = 58, coluna = 41 + (numero - 59) * 14 WHERE empresa_id = @e AND modelo = 1 AND numero IN (59, 60, 61) RETURNING 1", new NpgsqlParameter("e", Empresa));
+                // the services' quantity and unit price on the line of their description
+                Consulta("UPDATE nota_posicao SET linha = 58, coluna = 41 + (numero - 59) * 14 WHERE empresa_id = @e AND modelo = 1 AND numero IN (59, 60) RETURNING 1", new NpgsqlParameter("e", Empresa));
+                // with the line total switched off, and the services' total on the line the second service takes
+                Consulta("UPDATE nota_posicao SET ativo = numero = 66, linha = 59, coluna = 69 WHERE empresa_id = @e AND modelo = 1 AND numero IN (61, 66) RETURNING 1", new NpgsqlParameter("e", Empresa));
                 for (int vez = 1; vez <= 2; vez++)
                 {
                     List<string> avisos = Respondendo(DialogResult.OK, () => tela = Mestre.Ge_00_00.mestre.AbrirPrograma("Ge_76_00", 0));
@@ -190,14 +192,16 @@ namespace Tests
                     string impresso = System.IO.File.ReadAllText(arquivo, System.Text.Encoding.GetEncoding(850));
                     System.IO.File.Delete(arquivo);
                     Assert.True(impresso.Contains("ÓLEO LUBRIFICANTE 1L") && impresso.Contains("PARAFUSO SEXTAVADO 1/4") && impresso.Contains("SUPORTE TÉCNICO EM INFORMÁTICA"), vez + ": " + string.Join("\n", avisos) + "\n" + impresso);
-                    // the last service's line: its own quantity and unit price (not the last product's), then its total
+                    // the last service's line: its own quantity and unit price (not the last product's), then the services' total,
+                    // printed there once
                     string servico = impresso.Split('\n').First(l => l.Contains("SUPORTE TÉCNICO EM INFORMÁTICA")).Replace("\x0F", " ");
-                    Assert.True(System.Text.RegularExpressions.Regex.IsMatch(servico, @"INFORMÁTICA\s+1,000\s+150,00\s+150,00\s*$"), vez + ": " + servico);
+                    Assert.True(System.Text.RegularExpressions.Regex.IsMatch(servico, @"INFORMÁTICA\s+1,000\s+150,00\s+230(,00)?\s*$"), vez + ": " + impresso);
+                    Assert.True(System.Text.RegularExpressions.Regex.Matches(impresso, @"\b230\b").Count == 1, vez + ": " + impresso);
                 }
             }
             finally
             {
-                Consulta("UPDATE nota_posicao SET linha = 1 + (numero - 1) % 60, coluna = 1 + ((numero - 1) / 60) * 40 WHERE empresa_id = @e AND modelo = 1 AND numero IN (59, 60, 61) RETURNING 1", new NpgsqlParameter("e", Empresa));
+                Consulta("UPDATE nota_posicao SET ativo = TRUE, linha = 1 + (numero - 1) % 60, coluna = 1 + ((numero - 1) / 60) * 40 WHERE empresa_id = @e AND modelo = 1 AND numero IN (59, 60, 61, 66) RETURNING 1", new NpgsqlParameter("e", Empresa));
                 if (tela != null && !tela.IsDisposed) Fecha(tela);
                 Fecha(pedido);
             }
