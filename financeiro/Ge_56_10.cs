@@ -258,12 +258,12 @@ namespace financeiro
                         {
                             for (int x = 0; x < dts3.estoque_venda.Rows.Count; x++)
                             {
-                                decimal y = Convert.ToDecimal(dts3.estoque_venda.Rows[x]["custo_mercadoria"]);
-                                decimal z = Convert.ToDecimal(dts3.estoque_venda.Rows[x]["custo_mercadoria"]) * Convert.ToDecimal(txtPercentual.Text) / 100;
+                                decimal y = Convert.ToDecimal(dtEstoque_venda.Rows[x]["custo_mercadoria"]);
+                                decimal z = Convert.ToDecimal(dtEstoque_venda.Rows[x]["custo_mercadoria"]) * Convert.ToDecimal(txtPercentual.Text) / 100;
                                 if (rbAumentar.Checked) dts3.estoque_venda.Rows[x]["custo_mercadoria"] = y + z;
-                                // The cost changes on its current value, not on a stored starting
-                                // cost, so every click applies the percentage on top of the last
-                                // result.
+                                // The cost changes on the cost held on opening (dtEstoque_venda,
+                                // row for row), so repeated clicks never compound, as with the
+                                // sale price.
                                 if (rbDiminuir.Checked) dts3.estoque_venda.Rows[x]["custo_mercadoria"] = y - z;
                             }
                         }

@@ -335,9 +335,29 @@ namespace Tests
                 double depois = Convert.ToDouble(Compras.Consulta("SELECT valor FROM estoque_venda WHERE empresa_id = @e AND codigo = '0005' AND tabela = @t",
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("t", tabela)).Rows[0][0]);
                 Assert.True(Math.Abs(depois - Math.Round(antes * 1.1, 2)) < 0.001, string.Join("\n", avisos) + " antes=" + antes + " depois=" + depois);
+
+                // the cost (0004, 85,00) raised 10%: Enter in the percentage, then Calculate, saves 93,50, not 10% on 10%
+                Compras.Campo<Control>(tela, "txtPesquisa").Text = "0004";
+                avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnFiltrar_Click", tela, EventArgs.Empty));
+                Compras.Campo<DataSet>(tela, "dts3").Tables["estoque_venda"].Rows.Cast<DataRow>().Single(r => r["codigo"].ToString() == "0004")["selecionado"] = true;
+                avisos.AddRange(Compras.NoDialogo("Ge_56_10", d =>
+                {
+                    Compras.Campo<RadioButton>(d, "rbCusto").Checked = true;
+                    Compras.Chama(d, "rbCusto_Click", Compras.Campo<RadioButton>(d, "rbCusto"), EventArgs.Empty);
+                    Compras.Campo<RadioButton>(d, "rbAumentar").Checked = true;
+                    TextBox percentual = Compras.Campo<TextBox>(d, "txtPercentual");
+                    percentual.Focus();
+                    percentual.SelectAll();
+                    Janelas.Digita("10{ENTER}");
+                    Compras.Chama(d, "btnCalcular_Click", Compras.Campo<Control>(d, "btnCalcular"), EventArgs.Empty);
+                    avisos.AddRange(Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(d, "btnAtualizar_Click", d, EventArgs.Empty)));
+                }, () => Compras.Chama(tela, "tbrAlteraPreco_Click", tela, EventArgs.Empty)));
+                double custo = Convert.ToDouble(Compras.Consulta("SELECT custo_mercadoria FROM estoque WHERE empresa_id = @e AND codigo = '0004'", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+                Assert.True(Math.Abs(custo - 93.5) < 0.001, string.Join("\n", avisos) + " custo=" + custo);
             }
             finally
             {
+                Compras.Consulta("UPDATE estoque SET custo_mercadoria = 85 WHERE empresa_id = @e AND codigo = '0004' RETURNING codigo", new NpgsqlParameter("e", Empresa));
                 Compras.Fecha(tela);
             }
         }
