@@ -326,9 +326,9 @@ namespace financeiro
                     Validate();
                     centro_custoBindingSource.EndEdit();
                     SomaCentroMetodo();
-                    // Exact double comparison: a split that adds up to the expense only after
-                    // rounding will count as a mismatch.
-                    if (SomaCentro != SomaAqui)
+                    // Compared in cents: values that add up to the expense in cents may differ
+                    // from it in the last binary digits of a double.
+                    if (Math.Round(SomaCentro - SomaAqui, 2) != 0)
                     {
                         // An empty split for this expense line lets the form close without saving
                         // anything.

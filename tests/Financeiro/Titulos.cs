@@ -119,9 +119,10 @@ namespace Tests
         }
         /// <summary>
         /// Launching a payable title (Fi_03_01): the supplier found by its CNPJ, one instalment generated and its value
-        /// apportioned to an expense account (Fi_03_02), whose line a double click splits whole on a cost centre (Fi_03_30);
+        /// apportioned to an expense account (Fi_03_02), whose line double clicks split on two cost centres (Fi_03_30): 16,03
+        /// typed on the first, the rest on the second;
         /// launched, the title is saved open (saldo = valor, posicao false) against the payables account (situacao 2) with
-        /// the supplier, the expense line takes the other side, and the centre's movement holds the expense.
+        /// the supplier, the expense line takes the other side, and the centres' movements hold the expense.
         /// </summary>
         [Fact]
         public void LancamentoDeTituloAPagarGravaTituloEPartidas()
@@ -140,7 +141,7 @@ namespace Tests
                     Compras.Campo<Control>(tela, "txtValorParcela").Text = "317,45";
                     Compras.Chama(tela, "btnGerarParcela_Click", tela, EventArgs.Empty);
                 });
-                Padrao3.NosDialogos(new Dictionary<string, Action<Form>>
+                avisos.AddRange(Padrao3.NosDialogos(new Dictionary<string, Action<Form>>
                 {
                     { "Fi_03_02", f =>
                     {
@@ -155,9 +156,15 @@ namespace Tests
                     {
                         TreeView arvore = Compras.Campo<TreeView>(f, "treeView_estrutura");
                         Compras.Chama(f, "treeView_estrutura_NodeMouseDoubleClick", arvore, new TreeNodeMouseClickEventArgs(arvore.Nodes.Find("ADMINISTRATIVO", true)[0], MouseButtons.Left, 2, 0, 0));
+                        // 16,03 of it on ADMINISTRATIVO, the rest (301,42) on COMERCIAL: their sum is the expense's 317,45
+                        DataGridView centros = Compras.Campo<DataGridView>(f, "grid1");
+                        centros.Focus();
+                        centros.CurrentCell = centros.Rows[0].Cells[1];
+                        Janelas.Digita("16,03{ENTER}");
+                        Compras.Chama(f, "treeView_estrutura_NodeMouseDoubleClick", arvore, new TreeNodeMouseClickEventArgs(arvore.Nodes.Find("COMERCIAL", true)[0], MouseButtons.Left, 2, 0, 0));
                         f.Close();
                     } }
-                }, DialogResult.Yes, () => Compras.Chama(tela, "btnRatear_Click", tela, EventArgs.Empty));
+                }, DialogResult.Yes, () => Compras.Chama(tela, "btnRatear_Click", tela, EventArgs.Empty)));
                 avisos.AddRange(Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btnLancarTitulo_Click", tela, EventArgs.Empty)));
 
                 DataTable titulo = Compras.Consulta("SELECT t.saldo, t.posicao, t.situacao, c.auxiliar_conta, c.valor, c.nrocomum FROM titulos t JOIN corrente c ON c.empresa_id = t.empresa_id AND c.numero = t.origem " +
@@ -173,10 +180,11 @@ namespace Tests
                 Assert.Equal(317.45, Convert.ToDouble(despesa.Rows[0]["valor"]), 2);
                 DataTable centro = Compras.Consulta("SELECT auxiliar, auxiliar_c, valor FROM centro_custo_m WHERE empresa_id = @e AND nrocomum = @n",
                     new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("n", titulo.Rows[0]["nrocomum"]));
-                Assert.True(centro.Rows.Count == 1, string.Join("\n", avisos));
-                Assert.Equal(1L, Convert.ToInt64(centro.Rows[0]["auxiliar"]));
+                Assert.True(centro.Rows.Count == 2, string.Join("\n", avisos));
+                Assert.DoesNotContain(avisos, a => a.Contains("Totais não conferem"));
+                Assert.Equal(new[] { 1L, 2L }, centro.Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["auxiliar"])).OrderBy(a => a));
                 Assert.Equal(42L, Convert.ToInt64(centro.Rows[0]["auxiliar_c"]));
-                Assert.Equal(317.45, Convert.ToDouble(centro.Rows[0]["valor"]), 2);
+                Assert.Equal(317.45, centro.Rows.Cast<DataRow>().Sum(r => Convert.ToDouble(r["valor"])), 2);
             }
             finally
             {
