@@ -210,10 +210,10 @@ namespace financeiro
             SomaCentroMetodo();
             // The remaining amount is the expense total minus what is already split for this
             // expense and line. Example: 100,00 with 60,00 assigned leaves 40,00 for the next
-            // center.
-            if (SomaCentro - SomaAqui <= 0)
+            // center. Compared in cents, as on closing.
+            if (Math.Round(SomaCentro - SomaAqui, 2) <= 0)
             {
-                if (SomaCentro - SomaAqui == 0)
+                if (Math.Round(SomaCentro - SomaAqui, 2) == 0)
                     MessageBox.Show("Centro de custo esta com valores fechados !!!" + "\n\n  SOMA DO CENTRO CUSTO =>  " + SomaAqui.ToString("n2"), "Aviso !", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 else
                 {

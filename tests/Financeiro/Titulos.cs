@@ -162,6 +162,8 @@ namespace Tests
                         centros.CurrentCell = centros.Rows[0].Cells[1];
                         Janelas.Digita("16,03{ENTER}");
                         Compras.Chama(f, "treeView_estrutura_NodeMouseDoubleClick", arvore, new TreeNodeMouseClickEventArgs(arvore.Nodes.Find("COMERCIAL", true)[0], MouseButtons.Left, 2, 0, 0));
+                        // the expense is now all split: a third centre is refused, not added with what is left (nothing)
+                        Compras.Chama(f, "treeView_estrutura_NodeMouseDoubleClick", arvore, new TreeNodeMouseClickEventArgs(arvore.Nodes[0], MouseButtons.Left, 2, 0, 0));
                         f.Close();
                     } }
                 }, DialogResult.Yes, () => Compras.Chama(tela, "btnRatear_Click", tela, EventArgs.Empty)));
@@ -182,6 +184,7 @@ namespace Tests
                     new Npgsql.NpgsqlParameter("e", Empresa), new Npgsql.NpgsqlParameter("n", titulo.Rows[0]["nrocomum"]));
                 Assert.True(centro.Rows.Count == 2, string.Join("\n", avisos));
                 Assert.DoesNotContain(avisos, a => a.Contains("Totais não conferem"));
+                Assert.Contains(avisos, a => a.Contains("valores fechados"));
                 Assert.Equal(new[] { 1L, 2L }, centro.Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["auxiliar"])).OrderBy(a => a));
                 Assert.Equal(42L, Convert.ToInt64(centro.Rows[0]["auxiliar_c"]));
                 Assert.Equal(317.45, centro.Rows.Cast<DataRow>().Sum(r => Convert.ToDouble(r["valor"])), 2);
