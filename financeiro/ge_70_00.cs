@@ -120,9 +120,9 @@ namespace financeiro
    if (DialogResult.Yes == MessageBox.Show("Tem certeza que deseja efetuar a redução Z ?", "Atenção...",
      MessageBoxButtons.YesNo, MessageBoxIcon.Question))
    {
-    // Both values use the current culture's default format and the same clock reading day.
-    string data = DateTime.Now.Date.ToString();
-    string hora = DateTime.Now.TimeOfDay.ToString();
+    // The printer takes the date as dd/MM/yyyy and the time as HH:mm:ss.
+    string data = DateTime.Now.Date.ToString("dd/MM/yyyy");
+    string hora = DateTime.Now.TimeOfDay.ToString(@"hh\:mm\:ss");
     DARUMA32.Int_Retorno = DARUMA32.Daruma_FI_ReducaoZ(data, hora);
     if (DARUMA32.Int_Retorno != 1)
     {

@@ -443,7 +443,7 @@ namespace Tests
         }
             /// <summary>
         /// Daruma fiscal printer (Ge_70_00, from the menu, on the Daruma stand-in): the X reading and, confirmed, the
-        /// Z reduction with today's date reach the printer.
+        /// Z reduction with today's date and the time reach the printer.
         /// </summary>
         [Fact]
         public void DarumaLeituraXEReducaoZChegamAImpressora()
@@ -460,7 +460,8 @@ namespace Tests
                 List<string> enviados = DARUMA32_CSharp.DARUMA32.Enviados.Skip(antes).ToList();
                 Assert.True(enviados.Count == 2, string.Join("\n", avisos.Concat(enviados)));
                 Assert.Contains("LeituraX(", enviados[0]);
-                Assert.Contains("ReducaoZ(" + DateTime.Now.Date.ToString(), enviados[1]);
+                // the printer takes the date as dd/MM/yyyy and the time as HH:mm:ss
+                Assert.Matches(@"ReducaoZ\(" + DateTime.Now.ToString("dd/MM/yyyy") + @", \d\d:\d\d:\d\d\)$", enviados[1]);
             }
             finally
             {
