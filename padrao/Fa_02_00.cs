@@ -254,7 +254,7 @@
 
         private void grid31_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == colExcluir.Index)
+            if (e.RowIndex >= 0 && e.ColumnIndex == colExcluir.Index)
             {
                 if (Convert.ToInt32(grid31.CurrentRow.Cells["record_id"].Value) < 0)
                     bsServicos.RemoveCurrent();

@@ -278,6 +278,12 @@ namespace Tests
                 Assert.Equal(12, Convert.ToInt32(gravado.Rows[0]["numero_parcelas"]));
                 Assert.Equal(1, Convert.ToInt32(gravado.Rows[0]["tipo_faturamento"]));
                 Assert.Equal(antes + 1, servicos.Rows.Count);
+                // a click on the delete column's header (CellClick with row -1, as Windows raises it; Mono raises none for headers),
+                // with a row current, deletes nothing
+                int gravados = Consulta("SELECT * FROM empresa_servicos WHERE cliente_id = 4").Rows.Count;
+                Respondendo(DialogResult.OK, () => Chama(tela, "grid31_CellClick", Campo<DataGridView>(tela, "grid31"), new DataGridViewCellEventArgs(Campo<DataGridViewColumn>(tela, "colExcluir").Index, -1)));
+                Assert.Equal(gravados, Consulta("SELECT * FROM empresa_servicos WHERE cliente_id = 4").Rows.Count);
+                Assert.Equal(antes + 1, servicos.Rows.Count);
             }
             finally
             {
