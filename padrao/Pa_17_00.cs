@@ -1615,12 +1615,6 @@ namespace padrao
 						this.ExportarRelatorio(ExportFormatType.WordForWindows, 1, Convert.ToInt32(this.grid.Rows[i].Cells["colID"].Value), Convert.ToInt32(this.grid.Rows[i].Cells["colTitulo"].Value), 1, this.grid.Rows[i].Cells["colDoc"].Value.ToString());
 					else if (cbFormatoEmail.Text == "EXCEL")
 						this.ExportarRelatorio(ExportFormatType.Excel, 1, Convert.ToInt32(this.grid.Rows[i].Cells["colID"].Value), Convert.ToInt32(this.grid.Rows[i].Cells["colTitulo"].Value), 1, this.grid.Rows[i].Cells["colDoc"].Value.ToString());
-
-					// This call runs for every checked row in addition to the chosen format. When
-					// Word is chosen it rewrites the same .doc file, so that address gets two
-					// identical rows in dtEmailMsg.
-					this.ExportarRelatorio(ExportFormatType.WordForWindows, 1, Convert.ToInt32(this.grid.Rows[i].Cells["colID"].Value), Convert.ToInt32(this.grid.Rows[i].Cells["colTitulo"].Value), 1, this.grid.Rows[i].Cells["colDoc"].Value.ToString());
-
 				}
 			}
 			List<string> flt = FiltraListaEmails();

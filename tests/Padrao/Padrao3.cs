@@ -184,8 +184,10 @@ namespace Tests
             var banco = new Mestre.classes.comandos_sql();
             Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM clausuras_contratuais WHERE empresa_id = @e AND tipo_documento = 'LOCAÇÃO'", new NpgsqlParameter("e", Empresa)));
             limpa();
+            object smtpAntes = Consulta("SELECT campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 58", new NpgsqlParameter("e", Empresa)).Rows[0][0];
             Form modelos = Abre("Pa_15_00");
             Form impressao = null;
+            using (var caixa = new CaixaSmtp())
             try
             {
                 Chama(modelos, "tbrNovo_Click", modelos, EventArgs.Empty);
@@ -201,6 +203,9 @@ namespace Tests
                 // the document is stored as written (accents and apostrophe), so it loads back the same
                 Assert.Equal(Campo<RichTextBox>(modelos, "txt").Rtf, gravado.Rows[0]["descricao"].ToString());
 
+                // the company's SMTP (parameter 58, read as Pa_17_00 opens) at a sink's port, for the mail below
+                banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58",
+                    new NpgsqlParameter("s", "localhost|" + caixa.Porta + "|False|mestre||mestre@localhost"), new NpgsqlParameter("e", Empresa)));
                 impressao = Abre("Pa_17_00");
                 NoDialogo("Ge_63_00", d =>
                 {
@@ -216,11 +221,20 @@ namespace Tests
                 var avisos = Respondendo(DialogResult.OK, () => Campo<ToolStripButton>(impressao, "tbrImprimir").PerformClick());
                 string listagem = Financeiro2.RelatorioAberto(avisos);
                 Assert.Contains(@"CONTRATO DE LOCA\'C7\'C3O D'\'C1GUA COM COMERCIAL CLIENTE LTDA", listagem); // the report's text is the document's RTF
+                // sent by e-mail in PDF (the format chosen), the client's message has the PDF attached, and no other file
+                Assert.Equal("PDF", Campo<ComboBox>(impressao, "cbFormatoEmail").Text);
+                Respondendo(DialogResult.OK, () => Campo<ToolStripButton>(impressao, "tbrEmai").PerformClick());
+                string mensagem = caixa.Mensagens.Single();
+                Assert.Contains("To: compras@cliente.com.br", mensagem);
+                Assert.Contains(".pdf", mensagem);
+                Assert.DoesNotContain(".doc", mensagem);
             }
             finally
             {
                 Fecha(modelos);
                 if (impressao != null) Fecha(impressao);
+                banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58",
+                    new NpgsqlParameter("s", smtpAntes), new NpgsqlParameter("e", Empresa)));
                 limpa();
             }
         }
