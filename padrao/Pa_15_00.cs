@@ -278,6 +278,7 @@ namespace padrao
 
         private void gridTopicos_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0) return;
             DataRow[] dr = dts1.clausuras_contratuais.Select("record_id = " + gridTopicos.CurrentRow.Cells["colId"].Value?.ToString());
 
             if (dr.Length > 0)

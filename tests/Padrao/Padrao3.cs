@@ -202,6 +202,10 @@ namespace Tests
                 Assert.Contains("#nome_cliente_fornecedor", gravado.Rows[0]["descricao"].ToString());
                 // the document is stored as written (accents and apostrophe), so it loads back the same
                 Assert.Equal(Campo<RichTextBox>(modelos, "txt").Rtf, gravado.Rows[0]["descricao"].ToString());
+                // a click on the delete column's header (CellClick with row -1, as Windows raises it), the question answered yes, deletes nothing
+                DataGridView documentos = Campo<DataGridView>(modelos, "gridTopicos");
+                Respondendo(DialogResult.Yes, () => Chama(modelos, "gridTopicos_CellClick", documentos, new DataGridViewCellEventArgs(documentos.Columns["colDel"].Index, -1)));
+                Assert.Equal(1, Consulta("SELECT * FROM clausuras_contratuais WHERE empresa_id = @e AND tipo_documento = 'LOCAÇÃO'", new NpgsqlParameter("e", Empresa)).Rows.Count);
 
                 // the company's SMTP (parameter 58, read as Pa_17_00 opens) at a sink's port, for the mail below
                 banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58",
