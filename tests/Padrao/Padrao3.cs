@@ -254,6 +254,9 @@ namespace Tests
             Form tela = Abre("Pa_17_00");
             try
             {
+                // a click on a column's header of the empty list (CellClick with row -1, as Windows raises it) does nothing
+                DataGridView lista = Campo<DataGridView>(tela, "grid");
+                Assert.Empty(Respondendo(DialogResult.OK, () => Chama(tela, "grid_CellClick", lista, new DataGridViewCellEventArgs(lista.Columns["colEmail"].Index, -1))));
                 var avisos = NoDialogo("Ge_63_00", d =>
                 {
                     Campo<TextBox>(d, "txtPesquisa").Text = "COMERCIAL CLIENTE";
