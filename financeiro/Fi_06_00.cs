@@ -467,6 +467,10 @@ namespace financeiro
                         txtValor.Text = "0,00";
                         txtCgcCic.Clear();
                         txtSubConta.Clear();
+                        // The rows of a save that failed go too, so the next save does not write them again.
+                        dts1.corrente.Clear();
+                        dts1.caixa_movimento.Clear();
+                        dts1.contrapartida.Clear();
 
                         if (ckImprimeComprovante.Checked == false)
                         {

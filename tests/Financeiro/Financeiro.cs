@@ -87,7 +87,7 @@ namespace Tests
         /// <summary>
         /// Cash entry (Fi_06_00): with the till opened on the day, an incoming amount against an account writes the till's
         /// movement (caixa_movimento) and the double entry in corrente: + on the cash account (parameter 26), − on the
-        /// chosen account, tied by contrapartida.
+        /// chosen account, tied by contrapartida. An entry the database refused before it is not written again with it.
         /// </summary>
         [Fact]
         public void LancamentoDeCaixaGravaMovimentoEPartidaDobrada()
@@ -117,6 +117,19 @@ namespace Tests
                 Compras.Campo<ComboBox>(tela, "comboContra").SelectedIndex = dts1.Tables["contas"].Rows.IndexOf(dts1.Tables["contas"].Select("auxiliar = " + contaVendas)[0]);
                 Compras.Campo<ComboBox>(tela, "descricaoComboBox").SelectedIndex = 0;
                 Compras.Campo<RadioButton>(tela, "radioButton2").Checked = true;
+                // a first entry the database refuses is not saved again with the next one
+                new Mestre.classes.comandos_sql().RetornaUpdate("ALTER TABLE corrente ADD CONSTRAINT teste_recusa CHECK (trim(complemento) <> 'RECUSADO')");
+                try
+                {
+                    Compras.Campo<TextBox>(tela, "txtValor").Text = "90,00";
+                    Compras.Campo<TextBox>(tela, "txtHistorico").Text = "RECUSADO";
+                    avisos = Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnAtualiza_Click", tela, EventArgs.Empty));
+                    Assert.Contains(avisos, a => a.Contains("Problemas ao atualizar"));
+                }
+                finally
+                {
+                    new Mestre.classes.comandos_sql().RetornaUpdate("ALTER TABLE corrente DROP CONSTRAINT teste_recusa");
+                }
                 Compras.Campo<TextBox>(tela, "txtValor").Text = "150,00";
                 Compras.Campo<TextBox>(tela, "txtHistorico").Text = "SUPRIMENTO DO TESTE";
                 avisos = Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnAtualiza_Click", tela, EventArgs.Empty));
