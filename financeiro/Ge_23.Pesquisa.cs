@@ -105,10 +105,6 @@ namespace financeiro
 
             DTcentro_custo_m.Clear();
 
-            // Runs before the order is loaded, using the number still typed in txtPedido, so a
-            // re-created caixa_movimento row is picked up by the loaders below.
-            VerificaPedidoPerdeuCaixaMovimento();
-
             if (PEDIDO)
             {
                 PedidoNumero = int.Parse(txtPedido.Text);
@@ -568,6 +564,10 @@ namespace financeiro
                 colorir_grid();
 
                 PintaPagamentos();
+
+                // Runs once the order is loaded, so a re-created caixa_movimento row takes this
+                // order's total and client, not those of the order shown before.
+                VerificaPedidoPerdeuCaixaMovimento();
             }
             else
             {

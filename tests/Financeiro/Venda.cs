@@ -680,7 +680,8 @@ namespace Tests
         }
         /// <summary>
         /// The till (Fa_10_10, from the menu): two closed orders (0003 ×2 and ×1) looked up one after the other on the same
-        /// screen; the second shows its own total.
+        /// screen; the second shows its own total. Its movement lost, the second looked up on the order screen (Ge_23_23) after
+        /// the first gets it back with its own total.
         /// </summary>
         [Fact]
         public void FinanceiroMostraOSegundoPedidoNaMesmaTela()
@@ -698,6 +699,15 @@ namespace Tests
                 InsereProduto(busca, "0003", "1");
                 Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty));
                 int segundo = Convert.ToInt32(Compras.Campo<Control>(tela, "txtPedido").Text);
+                // the second order without its movement, looked up while the first is on the order screen, gets it back with its own total
+                Compras.Consulta("DELETE FROM caixa_movimento WHERE empresa_id = @e AND uso = 1 AND pedido = @p RETURNING 1", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", segundo));
+                foreach (int numero in new[] { primeiro, segundo })
+                {
+                    Compras.Campo<Control>(tela, "txtPedido").Text = numero.ToString();
+                    Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "txtPedido_Validating", tela, new System.ComponentModel.CancelEventArgs()));
+                }
+                DataTable movimento = Compras.Consulta("SELECT valor FROM caixa_movimento WHERE empresa_id = @e AND uso = 1 AND pedido = @p", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", segundo));
+                Assert.Equal(new[] { 22.9 }, movimento.Rows.Cast<DataRow>().Select(r => Math.Round(Convert.ToDouble(r["valor"]), 2)));
                 Compras.Consulta("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) SELECT @e, 'CAIXA 1', @d, TRUE, 'CAIXA 1' " +
                     "WHERE NOT EXISTS (SELECT 1 FROM caixa WHERE empresa_id = @e AND usuario = 'CAIXA 1' AND abertura_dia = @d) RETURNING record_id",
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
