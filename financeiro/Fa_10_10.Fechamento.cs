@@ -351,7 +351,9 @@ namespace financeiro
 
                                                     if (l > 0)
                                                     {
-                                                        if (verifica_form("Ge_23_23"))
+                                                        // Only while Ge_23_23 is open (verifica_form
+                                                        // returns false), as for the second driver above.
+                                                        if (!verifica_form("Ge_23_23"))
                                                         {
                                                             try
                                                             {

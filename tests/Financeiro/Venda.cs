@@ -121,7 +121,8 @@ namespace Tests
         /// The order's financials (Fa_10_10, from the menu, after the order is closed in Ge_23_23): with a till opened
         /// today, the order's payments (the DINHEIRO movement of the sale) match its total; closing it writes the double
         /// entry (the cash account, parameter 26, + the total; the product's sales account − the total), marks the order
-        /// as through the till, and prints it (Fa_17_00) with its item.
+        /// as through the till (the order screen, still open on it, is loaded again and shows it so), and prints it (Fa_17_00)
+        /// with its item.
         /// </summary>
         [Fact]
         public void FinanceiroDoPedidoLancaOCaixaEImprimeOPedido()
@@ -165,6 +166,7 @@ namespace Tests
                 Assert.Equal(-45.8, Convert.ToDouble(lancamentos.Rows[1]["valor"]), 2);
                 Assert.True(Convert.ToBoolean(Compras.Consulta("SELECT caixa FROM pedido WHERE empresa_id = @e AND uso = 1 AND pedido = @p",
                     new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero)).Rows[0][0]));
+                Assert.True(Convert.ToBoolean(Compras.Campo<DataSet>(tela, "dts4").Tables["pedido"].Rows[0]["caixa"]), string.Join("\n", avisos));
                 Assert.True(listagem != null, string.Join("\n", avisos));
                 Assert.Contains("Tabela pedido_item (1 linhas)", listagem);
                 Assert.Contains("ÓLEO LUBRIFICANTE 1L", listagem);
