@@ -239,6 +239,7 @@ namespace financeiro
                 Vendedor_ = "";
                 for (int i = 0; i < tipoCadastroIdComissao.Count; i++)
                 {
+                    int inicio_tipo = Vendedor_.Length;
                     dts4.tabelasitens.Clear();
                     // The label for each type comes from table 17. Only the first row's descricao
                     // is used.
@@ -283,11 +284,11 @@ namespace financeiro
 
                     }
                     Vendedor_ += "\n";
-                    // When a type adds no names, Vendedor_ is set to empty. This also drops text
-                    // already built for the earlier type in the loop.
+                    // When a type adds no names, the text built for this type is dropped; the
+                    // earlier type's line stays.
                     if (qtde_vendedores == 0)
                     {
-                        Vendedor_ = "";
+                        Vendedor_ = Vendedor_.Substring(0, inicio_tipo);
                     }
 
                 }

@@ -439,7 +439,8 @@ namespace Tests
         }
         /// <summary>
         /// Printing a closed order from the order screen (Ge_23_23's laser print, portrait → Fa_17_00): the report holds the
-        /// order's item and its DINHEIRO payment, with the seller; each parameter holds its own value alone.
+        /// order's item and its DINHEIRO payment, with the seller; each parameter holds its own value alone. A second seller on
+        /// the order's commission is listed under VENDEDOR, with no representative (type 12) on it.
         /// </summary>
         [Fact]
         public void ImpressaoDoPedidoListaItemPagamentoEVendedor()
@@ -450,6 +451,10 @@ namespace Tests
             {
                 InsereProduto(busca, "0003", "2");
                 Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty));
+                // a second seller (JOÃO DA SILVA as seller 3) on the order's commission, and no representative (type 12)
+                int numero = Convert.ToInt32(Compras.Campo<Control>(tela, "txtPedido").Text);
+                Compras.Consulta("INSERT INTO empresa_clientes (empresa_id, cliente_id, tipo_cadastro, numero) VALUES (@e, 3, 4, 3) RETURNING 1", new NpgsqlParameter("e", Empresa));
+                Compras.Consulta("INSERT INTO comissao (empresa_id, pedido, vendedor, uso, tipo) VALUES (@e, @p, 3, 1, 0) RETURNING 1", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
                 string listagem = null;
                 List<string> avisos = Compras.Respondendo(DialogResult.Yes, () =>
                 {
@@ -467,10 +472,12 @@ namespace Tests
                 Assert.Contains("DINHEIRO", listagem);
                 Assert.Contains("MARIA VENDEDORA", listagem);
                 Assert.Matches(@"(?m)^  vendedor = [^;\r\n]*\r?$", listagem);
+                Assert.Matches(@"(?m)^  vendedor = VENDEDOR:JOÃO DA SILVA\r?$", listagem);
             }
             finally
             {
                 Compras.Fecha(tela);
+                Compras.Consulta("DELETE FROM empresa_clientes WHERE empresa_id = @e AND cliente_id = 3 AND tipo_cadastro = 4 RETURNING 1", new NpgsqlParameter("e", Empresa));
             }
         }
         /// <summary>
