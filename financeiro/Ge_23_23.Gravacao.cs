@@ -1094,6 +1094,9 @@ namespace financeiro
 
                                 if (this.dts1.centro_custo_m.Rows.Count > 0)
                                 {
+                                    //Deleta o centro de custo gravado do pedido para depois recria-lo (as linhas de Lanca_Centro_custo são novas, o UPDATE não as acha)
+                                    strConsultas.Add(Mestre.classes.comandos_sql.ComParametros("DELETE FROM centro_custo_m WHERE empresa_id = @empresa AND pedido = @pedido AND uso = 1 AND tipo = 2",
+                                        new Npgsql.NpgsqlParameter("empresa", Empresa_id), new Npgsql.NpgsqlParameter("pedido", Convert.ToInt32(this.dts4.pedido.Rows[0]["pedido"]))));
                                     for (int c = 0; c < this.dts1.centro_custo_m.Rows.Count; c++)
                                     {
 

@@ -257,7 +257,8 @@ namespace Tests
         /// Cost-centre split (Ge_23_25, opened by an item's "Centro Custo" cell in Ge_23_23): the item put whole on the
         /// COMERCIAL centre, saved, and the order closed, writes the centre's movement for the order with the item's
         /// quantity and value. A second item (0004 ×2) put on COMERCIAL, cut there to 1, gets the missing 1 on
-        /// ADMINISTRATIVO (its own missing quantity, not the first item's allocation taken off too).
+        /// ADMINISTRATIVO (its own missing quantity, not the first item's allocation taken off too). The order reversed
+        /// and closed again keeps one movement for the item (the split replaced, not written once more).
         /// </summary>
         [Fact]
         public void CentroDeCustoDoItemGravaOMovimentoDoCentroAoFecharOPedido()
@@ -299,6 +300,10 @@ namespace Tests
                 Assert.Equal("COMERCIAL", movimento.Rows[0]["descricao"].ToString().Trim());
                 Assert.Equal(2.0, Convert.ToDouble(movimento.Rows[0]["quantidade"]), 4);
                 Assert.Equal(45.8, Convert.ToDouble(movimento.Rows[0]["valor"]), 2);
+                avisos.AddRange(Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btn_estornar_Click", pedido, EventArgs.Empty)));
+                avisos.AddRange(Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty)));
+                movimento = Compras.Consulta("SELECT m.quantidade FROM centro_custo_m m WHERE m.empresa_id = @e AND m.pedido = @p AND m.uso = 1 AND m.id_pedido = (SELECT record_id FROM estoque WHERE empresa_id = @e AND codigo = '0003')", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Assert.True(movimento.Rows.Count == 1, movimento.Rows.Count + " " + string.Join("\n", avisos));
             }
             finally
             {
