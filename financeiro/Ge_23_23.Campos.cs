@@ -639,6 +639,7 @@ namespace financeiro
                     else
                     {
                         MessageBox.Show("Desconto incorreto!", "Atenção...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        liberar = false;
                     }
                 }
                 if (liberar)

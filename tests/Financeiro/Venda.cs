@@ -83,7 +83,8 @@ namespace Tests
         }
         /// <summary>
         /// Sales order (Ge_23_23): with an item inserted, the totals under Total Peso, Total Qtde, Total Produtos and Total
-        /// show their values (drawn as the label draws itself, in its red).
+        /// show their values (drawn as the label draws itself, in its red). A discount of 50,00 on the 45,80 order is refused
+        /// and goes back to 0,00, the total staying 45,80.
         /// </summary>
         [Fact]
         public void PedidoDeVendaMostraOsTotais()
@@ -98,6 +99,13 @@ namespace Tests
                     Label total = Compras.Campo<Label>(tela, nome);
                     Assert.True(total.Text != "0,00" && Vermelhos(total) > 0, nome + " \"" + total.Text + "\" " + total.Size + " " + string.Join("\n", avisos));
                 }
+                avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    Compras.Campo<Control>(tela, "txtDesconto").Text = "50,00";
+                    Compras.Chama(tela, "txtDesconto_Validating", tela, new System.ComponentModel.CancelEventArgs());
+                });
+                Assert.Contains(avisos, a => a.Contains("Desconto incorreto"));
+                Assert.True(Compras.Campo<Control>(tela, "txtDesconto").Text == "0,00" && Compras.Campo<Label>(tela, "label7").Text == "45,80", Compras.Campo<Label>(tela, "label7").Text);
             }
             finally
             {
