@@ -298,17 +298,14 @@ namespace financeiro
                                 {
                                     // With a balance of 4 against 6, the whole 4 is taken and
                                     // Saldo becomes 2. Then a balance of 5 is larger than 2: the
-                                    // item takes 2, Saldo drops to -3, and the loop takes no more
-                                    // invoices.
+                                    // item and the invoice reference take 2, Saldo drops to -3,
+                                    // and the loop takes no more invoices.
                                     if (Convert.ToDecimal(EachPesqNFRow["quantidade"]) > Saldo)
                                     {
                                         if (((DataRowView)estoqueBindingSource.Current)["codigo"].ToString() != dtProdutosEst.Rows[i]["codigo"].ToString())
                                             InsereItem(dtPesqNfRef, i, uso, tipo, Convert.ToDouble(Saldo), Convert.ToDouble(EachPesqNFRow["unitario"]), dtPesqNfRef.Rows[i]["cfo_saida"].ToString());
+                                        CriaDadosNFRef(dtPesqNfRef.Rows[i]["codigo"].ToString(), Convert.ToDouble(Saldo), Convert.ToInt32(EachPesqNFRow["nota"]), Convert.ToInt64(EachPesqNFRow["record_id"]));
                                         Saldo = Saldo - Convert.ToDecimal(EachPesqNFRow["quantidade"]);
-                                        // In this case the reference records the invoice's full
-                                        // balance (5 in the example), not the 2 placed on the
-                                        // item.
-                                        CriaDadosNFRef(dtPesqNfRef.Rows[i]["codigo"].ToString(), Convert.ToDouble(EachPesqNFRow["quantidade"]), Convert.ToInt32(EachPesqNFRow["nota"]), Convert.ToInt64(EachPesqNFRow["record_id"]));
                                     }
                                     else
                                     {
