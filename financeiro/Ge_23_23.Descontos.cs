@@ -144,7 +144,7 @@ namespace financeiro
             if (!String.IsNullOrEmpty(txtDescValor.Text.Trim()))
                 double.TryParse(txtDescValor.Text, out valor);
 
-            txtDescPercent.Text = ((Convert.ToDecimal(valor) * 100) / Convert.ToDecimal(val_sub)).ToString("n2");
+            txtDescPercent.Text = (val_sub == 0 ? 0 : (Convert.ToDecimal(valor) * 100) / Convert.ToDecimal(val_sub)).ToString("n2");
         }
 
         private void btnImpLaser_Click(object sender, EventArgs e)
