@@ -239,10 +239,11 @@ namespace financeiro
 
                 for (int i = 0; i < grid_produtos.Rows.Count; i++)
                 {
-                    // Looks up each item's expense account by its "auxiliar" code. An item whose
-                    // account is not found leaves dr_descricao empty, and [0] throws.
-                    DataRow[] dr_descricao = dtContaAnalitica.Select("auxiliar = " + grid_produtos.Rows[i].Cells["conta_despesa"].Value);
-                    grid_produtos.Rows[i].Cells["col_receita"].Value = dr_descricao[0]["descricao"].ToString();
+                    // Looks up each item's expense account by its "auxiliar" code (an empty code as
+                    // 0). An item whose account is not found keeps an empty description.
+                    DataRow[] dr_descricao = dtContaAnalitica.Select("auxiliar = " + (string.IsNullOrEmpty(Convert.ToString(grid_produtos.Rows[i].Cells["conta_despesa"].Value)) ? "0" : grid_produtos.Rows[i].Cells["conta_despesa"].Value));
+                    if (dr_descricao.Length > 0)
+                        grid_produtos.Rows[i].Cells["col_receita"].Value = dr_descricao[0]["descricao"].ToString();
                 }
                 grid_produtos_Click(sender, e);
             }

@@ -310,6 +310,33 @@ namespace Tests
                 Compras.Fecha(pedido);
             }
         }
+        /// <summary>
+        /// The cost-centre split (Ge_23_25) opened for an item of a company with no expense account (parameter 25 at 0,
+        /// an account not in its plan) opens and lists the item, its account's description left empty.
+        /// </summary>
+        [Fact]
+        public void CentroDeCustoAbreParaItemSemContaDeDespesa()
+        {
+            int conta = Convert.ToInt32(Compras.Consulta("SELECT campo_valor FROM empresa_parametro WHERE empresa_id = @e AND item = 25", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+            Func<int, DataTable> muda = valor => Compras.Consulta("UPDATE empresa_parametro SET campo_valor = @v WHERE empresa_id = @e AND item = 25 RETURNING 1", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("v", valor));
+            muda(0);
+            Form busca;
+            Form pedido = Venda.AbrePedidoNovo(out busca);
+            try
+            {
+                Venda.InsereProduto(busca, "0003", "2");
+                DataGridView grade = Compras.Campo<DataGridView>(pedido, "grid1");
+                int itens = -1;
+                List<string> avisos = Compras.NoDialogo("Ge_23_25", d => { itens = Compras.Campo<DataGridView>(d, "grid_produtos").Rows.Count; d.Close(); },
+                    () => Compras.Chama(pedido, "grid1_CellContentClick", grade, new DataGridViewCellEventArgs(grade.Columns["centro_de_custo"].Index, 0)));
+                Assert.True(itens == 1 && avisos.Count == 0, itens + " " + string.Join("\n", avisos));
+            }
+            finally
+            {
+                muda(conta);
+                Compras.Fecha(pedido);
+            }
+        }
             /// <summary>
         /// Sales prices (Ge_56_00, from the menu) with the mass change (Ge_56_10): a product found by code and ticked,
         /// raised 10% automatically on its sale price and updated, has its price in the table raised (80,00 → 88,00).
