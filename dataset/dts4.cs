@@ -3295,13 +3295,13 @@ namespace dataset
                 this.Columns.Add(this.columnproduto);
                 this.columnquantidade = new global::System.Data.DataColumn("quantidade", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnquantidade);
-                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(short), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo);
                 this.columntipo_produto = new global::System.Data.DataColumn("tipo_produto", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntipo_produto);
                 this.columntotal = new global::System.Data.DataColumn("total", typeof(double), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columntotal);
-                this.columnunidade = new global::System.Data.DataColumn("unidade", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnunidade = new global::System.Data.DataColumn("unidade", typeof(int), null, global::System.Data.MappingType.Element);
                 this.Columns.Add(this.columnunidade);
                 this.columnrecord_id.AutoIncrement = true;
                 this.columnrecord_id.AutoIncrementSeed = -1;
@@ -3456,11 +3456,11 @@ namespace dataset
                 set { this[this.tableprodutos_receita.quantidadeColumn] = value; }
             }
 
-            public int tipo
+            public short tipo
             {
                 get
                 {
-                    try { return (int)this[this.tableprodutos_receita.tipoColumn]; }
+                    try { return (short)this[this.tableprodutos_receita.tipoColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'tipo' da tabela 'produtos_receita' é DBNull.", e);
@@ -3495,11 +3495,11 @@ namespace dataset
                 set { this[this.tableprodutos_receita.totalColumn] = value; }
             }
 
-            public string unidade
+            public int unidade
             {
                 get
                 {
-                    try { return (string)this[this.tableprodutos_receita.unidadeColumn]; }
+                    try { return (int)this[this.tableprodutos_receita.unidadeColumn]; }
                     catch (global::System.InvalidCastException e)
                     {
                         throw new global::System.Data.StrongTypingException("O valor da coluna 'unidade' da tabela 'produtos_receita' é DBNull.", e);

@@ -1269,8 +1269,8 @@ CREATE TABLE produtos_receita (
     empresa_id integer,
     observacao text,
     quantidade double precision,
-    tipo integer,
-    unidade text
+    tipo smallint,
+    unidade integer
 );
 
 CREATE TABLE produtos_similar (

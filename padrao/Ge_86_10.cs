@@ -101,7 +101,7 @@ namespace padrao
             nova["componente"] = produto["codigo"].ToString().Trim();
             nova["nome"] = produto["nome"].ToString().Trim();
             nova["produto"] = produto["nome"].ToString().Trim();
-            nova["unidade"] = produto.Row.Table.Columns.Contains("unidade_descricao") ? produto["unidade_descricao"].ToString() : "";
+            nova["unidade"] = produto["unidade"];
             nova["quantidade"] = quantidade;
             nova["custo"] = custo;
             nova["custo_unitario"] = custo;

@@ -25,9 +25,9 @@ namespace Tests
         }
 
         /// <summary>In the product search: the product found by its exact code, double-clicked, with the quantity typed, is put on the order.</summary>
-        internal static List<string> InsereProduto(Form busca, string codigo, string quantidade)
+        internal static List<string> InsereProduto(Form busca, string codigo, string quantidade, DialogResult resposta = DialogResult.OK)
         {
-            return Compras.Respondendo(DialogResult.OK, () =>
+            return Compras.Respondendo(resposta, () =>
             {
                 Compras.Campo<RadioButton>(busca, "radioCodigo").Checked = true;
                 Compras.Campo<RadioButton>(busca, "radioExatamente").Checked = true;
@@ -79,6 +79,38 @@ namespace Tests
             finally
             {
                 Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
+        /// A product with a structure (decimaisu 1, abc 1) sold in 6 whose balance sits on two purchase invoices, the older
+        /// with 4 and the newer with 5: the order closed takes the 4 of the first and the missing 2 of the second, which keeps 3.
+        /// </summary>
+        [Fact]
+        public void ProdutoComEstruturaConsomeDasNotasDeCompraSoOQueFalta()
+        {
+            Func<string, DataTable> executa = sql => Compras.Consulta(sql, new NpgsqlParameter("e", Empresa));
+            DataRow produto = executa("SELECT abc, decimaisu FROM estoque WHERE empresa_id = @e AND codigo = '0003'").Rows[0];
+            executa("UPDATE estoque SET abc = '1', decimaisu = 1 WHERE empresa_id = @e AND codigo = '0003' RETURNING 1");
+            executa("INSERT INTO nota (empresa_id, nota, uso, tipo, data_emissao, estornada) VALUES (@e, 990691, 7, 3, '2024-01-10', false), (@e, 990692, 7, 3, '2024-02-10', false) RETURNING 1");
+            executa("INSERT INTO nota_item (empresa_id, nota, uso, item, codigo, produto, quantidade, saldo, unitario, estoque_id) " +
+                "SELECT @e, v.nota, 7, 1, codigo, nome, v.saldo, v.saldo, 10, record_id FROM estoque, (VALUES (990691, 4), (990692, 5)) v(nota, saldo) WHERE empresa_id = @e AND codigo = '0003' RETURNING 1");
+            Form busca;
+            Form tela = AbrePedidoNovo(out busca);
+            try
+            {
+                List<string> avisos = InsereProduto(busca, "0003", "6", DialogResult.Yes);
+                avisos.AddRange(Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty)));
+                DataTable saldos = executa("SELECT saldo FROM nota_item WHERE empresa_id = @e AND uso = 7 AND nota IN (990691, 990692) ORDER BY nota");
+                Assert.True(Convert.ToDouble(saldos.Rows[0]["saldo"]) == 0 && Convert.ToDouble(saldos.Rows[1]["saldo"]) == 3,
+                    saldos.Rows[0]["saldo"] + " " + saldos.Rows[1]["saldo"] + " " + string.Join("\n", avisos));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                Compras.Consulta("UPDATE estoque SET abc = @a, decimaisu = @d WHERE empresa_id = @e AND codigo = '0003' RETURNING 1",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("a", produto["abc"]), new NpgsqlParameter("d", produto["decimaisu"]));
+                executa("DELETE FROM nota_item WHERE empresa_id = @e AND uso = 7 AND nota IN (990691, 990692) RETURNING 1");
+                executa("DELETE FROM nota WHERE empresa_id = @e AND uso = 7 AND nota IN (990691, 990692) RETURNING 1");
             }
         }
         /// <summary>
