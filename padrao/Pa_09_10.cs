@@ -34,17 +34,16 @@ namespace padrao
             dts2.diversos.Rows.Clear();
             // One query fetches both the issuing company (Empresa) and the client (idCliente).
             // Both are later picked out of the same table by record_id. Only address type 1 and
-            // contacts with tipo 1 and local 1 are kept, and the report reads that contact's
-            // descricao as the phone.
+            // contacts with tipo 1 and local 1 are joined, and the report reads that contact's
+            // descricao as the phone; a record without them still comes, with those fields null.
             string ssql = "SELECT DISTINCT d.record_id, d.nome, d.cgc_cic, d.razao," +
             "de.numero_imovel, de.complemento, de.cep, de.endereco, de.cidade, de.bairro, de.estado, dc.descricao " +
-            " FROM diversos d inner join diversos_enderecos de " +
-            " on d.record_id = de.empresa_id INNER JOIN diversos_contatos dc on dc.empresa_id = d.record_id " +
-            " WHERE de.tipo_endereco = 1 AND (d.record_id = " + Empresa.ToString() +
-            " OR d.record_id = " + Pa_09_00.pa_09_00.idCliente.ToString() + ") and (dc.tipo = 1 and dc.local = 1)";
+            " FROM diversos d left join diversos_enderecos de " +
+            " on d.record_id = de.empresa_id AND de.tipo_endereco = 1 LEFT JOIN diversos_contatos dc on dc.empresa_id = d.record_id and dc.tipo = 1 and dc.local = 1" +
+            " WHERE d.record_id = @empresa OR d.record_id = @cliente";
             // Merge is called with preserveChanges set to true and MissingSchemaAction.Add, so
             // columns the typed table lacks are added rather than dropped.
-            dts2.diversos.Merge(sql.RetornaDataSet(ssql).Tables[0], true, MissingSchemaAction.Add);
+            dts2.diversos.Merge(sql.RetornaDataSet(comandos_sql.ComParametros(ssql, new Npgsql.NpgsqlParameter("empresa", Empresa), new Npgsql.NpgsqlParameter("cliente", Pa_09_00.pa_09_00.idCliente))).Tables[0], true, MissingSchemaAction.Add);
 
             comandos_sql sqlItem = new comandos_sql();
             string sqlQuery = "";
@@ -118,9 +117,8 @@ namespace padrao
                 VParametros3.Add(vParametro3);
                 fa.DataDefinition.ParameterFields["usuario"].ApplyCurrentValues(VParametros3);
 
-                // Every emitente value reads Rows[0] of this view. If the company has no row
-                // matching the filters in the query above, indexing Rows[0] throws. When several
-                // rows match, only the first one is used.
+                // Every emitente value reads Rows[0] of this view. When several rows match, only
+                // the first one is used.
                 DataView dvEmitente = new DataView(dts2.diversos);
                 dvEmitente.RowFilter = "record_id = " + Empresa.ToString();
 
@@ -181,8 +179,8 @@ namespace padrao
 
 
                 // The client's fields come from the same merged table, filtered by the id chosen
-                // on the calling screen. If the client has no matching address or contact row,
-                // Rows[0] throws.
+                // on the calling screen. A client without a matching address or contact row gets
+                // those fields null.
                 DataView dvCliente = new DataView(dts2.diversos);
                 dvCliente.RowFilter = "record_id = " + Pa_09_00.pa_09_00.idCliente.ToString();
 

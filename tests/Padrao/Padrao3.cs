@@ -737,6 +737,12 @@ namespace Tests
                 string listagem = RelatorioDaTela("Pa_09_10", avisos);
                 Assert.Contains("CAIXA DE FERRAMENTAS", listagem);
                 Assert.Contains("TRANSPORTADORA RÁPIDA LTDA", listagem);
+                // an addressee with no phone contact is printed too
+                banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE nota SET cliente_id = 6 WHERE empresa_id = @e AND nota = 97732", p()));
+                Respondendo(DialogResult.OK, () => Chama(tela, "txtNotaTransp_PreviewKeyDown", transporte, new PreviewKeyDownEventArgs(Keys.Enter)));
+                Respondendo(DialogResult.Yes, () => Chama(tela, "btnPesquisar_Click", tela, EventArgs.Empty));
+                avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btnImprimir_Click", tela, EventArgs.Empty));
+                Assert.Contains("razao_social = DISTRIBUIDORA NACIONAL S/A", RelatorioDaTela("Pa_09_10", avisos));
             }
             finally
             {
