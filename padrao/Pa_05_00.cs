@@ -316,15 +316,12 @@ namespace padrao
                             base_icms_ = Convert.ToDouble(dts3.nota_item.Rows[j]["base_icms"]);
                             mercadoria_ = Convert.ToDouble(dts3.nota_item.Rows[j]["mercadoria"]);
                             total_ = Convert.ToDouble(dts3.nota_item.Rows[j]["total"]);
-                            if (string.IsNullOrEmpty(dts3.nota_item.Rows[j]["id_agente"].ToString()))
-                            {
-                                cnpj_cpf_agente_ = null;
-                                cnpj_cpf_vendedor = null;
-                            }
-                            else
+                            // An item without a commission agent keeps the documents found on
+                            // earlier items.
+                            if (!string.IsNullOrEmpty(dts3.nota_item.Rows[j]["id_agente"].ToString()))
                             {
                                 // tipo_cadastro 4 is treated as a seller and 12 as an agent. Any
-                                // other value leaves both documents null.
+                                // other value leaves both documents as they were.
                                 if (Convert.ToInt32(dts3.nota_item.Rows[j]["tipo_cadastro"]) == 4)
                                     cnpj_cpf_vendedor = dts3.nota_item.Rows[j]["cnpj_cpf_agente_vendedor"].ToString().Trim();
                                 else if (Convert.ToInt32(dts3.nota_item.Rows[j]["tipo_cadastro"]) == 12)
@@ -452,12 +449,7 @@ namespace padrao
                         base_icms_ = Convert.ToDouble(dts3.nota_item.Rows[j]["base_icms"]);
                         mercadoria_ = Convert.ToDouble(dts3.nota_item.Rows[j]["mercadoria"]);
                         total_ = Convert.ToDouble(dts3.nota_item.Rows[j]["total"]);
-                        if (string.IsNullOrEmpty(dts3.nota_item.Rows[j]["id_agente"].ToString()))
-                        {
-                            cnpj_cpf_agente_ = null;
-                            cnpj_cpf_vendedor = null;
-                        }
-                        else
+                        if (!string.IsNullOrEmpty(dts3.nota_item.Rows[j]["id_agente"].ToString()))
                         {
                             if (Convert.ToInt32(dts3.nota_item.Rows[j]["tipo_cadastro"]) == 4)
                                 cnpj_cpf_vendedor = dts3.nota_item.Rows[j]["cnpj_cpf_agente_vendedor"].ToString().Trim();

@@ -940,13 +940,16 @@ namespace Tests
             var banco = new Mestre.classes.comandos_sql();
             Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
                 "DELETE FROM pedido WHERE empresa_id = @e AND pedido = 97830; DELETE FROM nota WHERE empresa_id = @e AND nota = 97830; DELETE FROM nota_item WHERE empresa_id = @e AND nota = 97830;" +
-                "DELETE FROM pedido_item WHERE empresa_id = @e AND pedido = 97831; DELETE FROM pedido WHERE empresa_id = @e AND pedido = 97831; DELETE FROM caixa_movimento WHERE empresa_id = @e AND pedido IN (97830, 97831)", new NpgsqlParameter("e", Empresa)));
+                "DELETE FROM pedido_item WHERE empresa_id = @e AND pedido = 97831; DELETE FROM pedido WHERE empresa_id = @e AND pedido = 97831; DELETE FROM caixa_movimento WHERE empresa_id = @e AND pedido IN (97830, 97831);" +
+                "DELETE FROM comissao WHERE empresa_id = @e AND pedido = 97830", new NpgsqlParameter("e", Empresa)));
             limpa();
             banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
                 "INSERT INTO pedido (empresa_id, uso, pedido, pedido_original, cliente_id, vendedor, emissao, lancamento, situacao, caixa, possui_nota) VALUES (@e, 1, 97830, '97830', 4, 1, '2019-04-10', '2019-04-10', TRUE, TRUE, TRUE);" +
                 "INSERT INTO nota (empresa_id, uso, nota, modelo_nota, pedido, cliente_id, data_emissao, cfop, mercadoria, total, base_icms) VALUES (@e, 1, 97830, 9, 97830, 4, '2019-04-10', '5102', 60, 60, 60);" +
-                "INSERT INTO nota_item (empresa_id, uso, nota, modelo_nota, item, codigo, produto, quantidade, unitario, status) VALUES (@e, 1, 97830, 9, 1, '0001', 'PARAFUSO SEXTAVADO 1/4', 100, 0.6, TRUE);" +
+                "INSERT INTO nota_item (empresa_id, uso, nota, modelo_nota, item, codigo, produto, quantidade, unitario, status) VALUES (@e, 1, 97830, 9, 1, '0001', 'PARAFUSO SEXTAVADO 1/4', 100, 0.6, TRUE), (@e, 1, 97830, 9, 2, '0002', 'PORCA SEXTAVADA 1/4', 10, 0.3, TRUE);" +
                 "INSERT INTO caixa_movimento (empresa_id, uso, pedido, nota, modelo_nota, parcela, valor, vencimento, data) VALUES (@e, 1, 97830, 97830, 9, 1, 60, '2019-05-10', '2019-04-10'), (@e, 1, 97831, 0, 0, 1, 6, '2019-05-10', '2019-04-10');" +
+                // the seller's commission on the first item only
+                "INSERT INTO comissao (empresa_id, pedido, produtos, vendedor, total) VALUES (@e, 97830, '0001', 7, 3);" +
                 // an order closed without a note, of two items
                 "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, vendedor, emissao, lancamento, situacao, caixa, possui_nota) VALUES (@e, 1, 97831, 4, 1, '2019-04-10', '2019-04-10', TRUE, TRUE, FALSE);" +
                 "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, status) VALUES (@e, 1, 97831, 1, '0002', 'PORCA SEXTAVADA 1/4', 10, 0.3, TRUE), (@e, 1, 97831, 2, '0001', 'PARAFUSO SEXTAVADO 1/4', 5, 0.6, TRUE)",
@@ -964,14 +967,14 @@ namespace Tests
                 var avisos = Respondendo(DialogResult.OK, () => Chama(tela, "btn_gerar_Click", tela, EventArgs.Empty));
                 Assert.True(avisos.Any(a => a.Contains("gerado com sucesso")), string.Join("\n", avisos));
                 string[] linhas = System.IO.File.ReadAllLines(System.IO.Directory.GetFiles(pasta, "*.txt").Single());
-                Assert.StartsWith("00109783010042019" + "45997418000153", linhas[0]);
+                Assert.StartsWith("00109783010042019" + "45997418000153" + "00011144477735" + "00000300", linhas[0]); // the seller of the first item
                 Assert.Contains("5102000060000000" + "00006000" + "00006000", linhas[0]);
-                Assert.Equal("0020978300000000001" + "010000" + "00000060" + "0000" + "0000", linhas[1]);
-                Assert.StartsWith("003097830011005201900006000", linhas[2]);
-                Assert.StartsWith("00409783110042019" + "45997418000153", linhas[3]);
-                Assert.Contains("00000600" + "00000600", linhas[3]); // the order's value once, not once per item
-                Assert.Equal(new[] { "0050978310000000001" + "000500" + "00000060" + "0000" + "0000", "0050978310000000002" + "001000" + "00000030" + "0000" + "0000" }, linhas.Skip(4).Take(2).OrderBy(l => l).ToArray());
-                Assert.Equal("007", linhas[6]);
+                Assert.Equal(new[] { "0020978300000000001" + "010000" + "00000060" + "0000" + "0000", "0020978300000000002" + "001000" + "00000030" + "0000" + "0000" }, linhas.Skip(1).Take(2).OrderBy(l => l).ToArray());
+                Assert.StartsWith("003097830011005201900006000", linhas[3]);
+                Assert.StartsWith("00409783110042019" + "45997418000153", linhas[4]);
+                Assert.Contains("00000600" + "00000600", linhas[4]); // the order's value once, not once per item
+                Assert.Equal(new[] { "0050978310000000001" + "000500" + "00000060" + "0000" + "0000", "0050978310000000002" + "001000" + "00000030" + "0000" + "0000" }, linhas.Skip(5).Take(2).OrderBy(l => l).ToArray());
+                Assert.Equal("007", linhas[7]);
             }
             finally
             {
