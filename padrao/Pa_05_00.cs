@@ -751,7 +751,8 @@ namespace padrao
                                             k += dts1.caixa_movimento.Rows[h]["nota"].ToString().PadLeft(6, '0');
                                             k += dts1.caixa_movimento.Rows[h]["parcela"].ToString().PadLeft(2, '0');
                                             k += Convert.ToDateTime(dts1.caixa_movimento.Rows[h]["data"]).ToString("ddMMyyyy");
-                                            k += valor_rece.ToString("N2").Replace(",", "").Replace(".", "").PadLeft(8, '0');
+                                            // The sign goes before the zeros that pad the value.
+                                            k += (valor_rece < 0 ? "-" : "0") + Math.Abs(valor_rece).ToString("N2").Replace(",", "").Replace(".", "").PadLeft(7, '0');
                                             tw.WriteLine(k);
                                         }
                                     }

@@ -931,7 +931,8 @@ namespace Tests
 
         /// <summary>
         /// Exporting (Pa_05_00): the orders of the period closed are written to the text file of the output folder: one with its
-        /// note (modelo 9) as its note record (001) with the client, CFOP and totals, its item (002) and its instalment (003); one without
+        /// note (modelo 9) as its note record (001) with the client, seller, CFOP and totals, its items (002), its instalment (003) and
+        /// its receipt (006, negative); one without
         /// a note as its order record (004) with its value once and its items (005); then 007.
         /// </summary>
         [Fact]
@@ -941,15 +942,16 @@ namespace Tests
             Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
                 "DELETE FROM pedido WHERE empresa_id = @e AND pedido = 97830; DELETE FROM nota WHERE empresa_id = @e AND nota = 97830; DELETE FROM nota_item WHERE empresa_id = @e AND nota = 97830;" +
                 "DELETE FROM pedido_item WHERE empresa_id = @e AND pedido = 97831; DELETE FROM pedido WHERE empresa_id = @e AND pedido = 97831; DELETE FROM caixa_movimento WHERE empresa_id = @e AND pedido IN (97830, 97831);" +
-                "DELETE FROM comissao WHERE empresa_id = @e AND pedido = 97830", new NpgsqlParameter("e", Empresa)));
+                "DELETE FROM comissao WHERE empresa_id = @e AND pedido = 97830; DELETE FROM corrente WHERE titulo IN (SELECT record_id FROM titulos WHERE empresa_id = @e AND titulo = 97830); DELETE FROM titulos WHERE empresa_id = @e AND titulo = 97830", new NpgsqlParameter("e", Empresa)));
             limpa();
             banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros(
                 "INSERT INTO pedido (empresa_id, uso, pedido, pedido_original, cliente_id, vendedor, emissao, lancamento, situacao, caixa, possui_nota) VALUES (@e, 1, 97830, '97830', 4, 1, '2019-04-10', '2019-04-10', TRUE, TRUE, TRUE);" +
                 "INSERT INTO nota (empresa_id, uso, nota, modelo_nota, pedido, cliente_id, data_emissao, cfop, mercadoria, total, base_icms) VALUES (@e, 1, 97830, 9, 97830, 4, '2019-04-10', '5102', 60, 60, 60);" +
                 "INSERT INTO nota_item (empresa_id, uso, nota, modelo_nota, item, codigo, produto, quantidade, unitario, status) VALUES (@e, 1, 97830, 9, 1, '0001', 'PARAFUSO SEXTAVADO 1/4', 100, 0.6, TRUE), (@e, 1, 97830, 9, 2, '0002', 'PORCA SEXTAVADA 1/4', 10, 0.3, TRUE);" +
-                "INSERT INTO caixa_movimento (empresa_id, uso, pedido, nota, modelo_nota, parcela, valor, vencimento, data) VALUES (@e, 1, 97830, 97830, 9, 1, 60, '2019-05-10', '2019-04-10'), (@e, 1, 97831, 0, 0, 1, 6, '2019-05-10', '2019-04-10');" +
-                // the seller's commission on the first item only
+                "INSERT INTO caixa_movimento (empresa_id, uso, pedido, nota, modelo_nota, parcela, valor, vencimento, data, titulo) VALUES (@e, 1, 97830, 97830, 9, 1, 60, '2019-05-10', '2019-04-10', 97830), (@e, 1, 97831, 0, 0, 1, 6, '2019-05-10', '2019-04-10', NULL);" +
+                // the seller's commission on the first item only, and the instalment received
                 "INSERT INTO comissao (empresa_id, pedido, produtos, vendedor, total) VALUES (@e, 97830, '0001', 7, 3);" +
+                "INSERT INTO titulos (empresa_id, titulo, baixas) VALUES (@e, 97830, 1); INSERT INTO corrente (empresa_id, titulo, data, valor) SELECT @e, record_id, '2019-04-15', 60 FROM titulos WHERE empresa_id = @e AND titulo = 97830;" +
                 // an order closed without a note, of two items
                 "INSERT INTO pedido (empresa_id, uso, pedido, cliente_id, vendedor, emissao, lancamento, situacao, caixa, possui_nota) VALUES (@e, 1, 97831, 4, 1, '2019-04-10', '2019-04-10', TRUE, TRUE, FALSE);" +
                 "INSERT INTO pedido_item (empresa_id, uso, pedido, item, codigo, produto, quantidade, unitario, status) VALUES (@e, 1, 97831, 1, '0002', 'PORCA SEXTAVADA 1/4', 10, 0.3, TRUE), (@e, 1, 97831, 2, '0001', 'PARAFUSO SEXTAVADO 1/4', 5, 0.6, TRUE)",
@@ -971,10 +973,11 @@ namespace Tests
                 Assert.Contains("5102000060000000" + "00006000" + "00006000", linhas[0]);
                 Assert.Equal(new[] { "0020978300000000001" + "010000" + "00000060" + "0000" + "0000", "0020978300000000002" + "001000" + "00000030" + "0000" + "0000" }, linhas.Skip(1).Take(2).OrderBy(l => l).ToArray());
                 Assert.StartsWith("003097830011005201900006000", linhas[3]);
-                Assert.StartsWith("00409783110042019" + "45997418000153", linhas[4]);
-                Assert.Contains("00000600" + "00000600", linhas[4]); // the order's value once, not once per item
-                Assert.Equal(new[] { "0050978310000000001" + "000500" + "00000060" + "0000" + "0000", "0050978310000000002" + "001000" + "00000030" + "0000" + "0000" }, linhas.Skip(5).Take(2).OrderBy(l => l).ToArray());
-                Assert.Equal("007", linhas[7]);
+                Assert.Equal("0060978300115042019" + "-0006000", linhas[4]);
+                Assert.StartsWith("00409783110042019" + "45997418000153", linhas[5]);
+                Assert.Contains("00000600" + "00000600", linhas[5]); // the order's value once, not once per item
+                Assert.Equal(new[] { "0050978310000000001" + "000500" + "00000060" + "0000" + "0000", "0050978310000000002" + "001000" + "00000030" + "0000" + "0000" }, linhas.Skip(6).Take(2).OrderBy(l => l).ToArray());
+                Assert.Equal("007", linhas[8]);
             }
             finally
             {
