@@ -542,7 +542,7 @@ namespace nota
                 sairZerado = false;
                 if (Convert.ToDouble(ValorAtual) > 0)
                 {
-                    Linhas = 0;
+                    Linhas = int.Parse(this.txtParcelas_dia.Text);
                     int _numero_parcela = 1;
                     DateTime data10;
                     try

@@ -68,6 +68,12 @@ namespace Tests
                 Assert.True(Convert.ToDouble(totais[1]) < Convert.ToDouble(totais[0]), string.Join(" / ", totais));
                 avisos.AddRange(NosDialogos(new Dictionary<string, Action<Form>> { { "Fa_10_11", d =>
                 {
+                    // two instalments on a fixed day: each title knows it is one of two
+                    Campo<RadioButton>(d, "radioDiaFixo").PerformClick();
+                    Campo<MaskedTextBox>(d, "txtParcelas_dia").Text = "2";
+                    Chama(d, "btnGerar_Click", d, EventArgs.Empty);
+                    Assert.Equal(new[] { 2, 2 }, Campo<DataSet>(d, "dts1").Tables["caixa_movimento"].Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["parcelas"])));
+                    Campo<RadioButton>(d, "radioPlano").PerformClick();
                     ComboBox plano = Campo<ComboBox>(d, "comboPlano");
                     plano.SelectedIndex = plano.FindStringExact("30/60/90");
                     Chama(d, "btnGerar_Click", d, EventArgs.Empty);
