@@ -261,13 +261,6 @@ namespace nota
 								num_linha_servico = ni0;
 							imp.ImpCol(Convert.ToInt32(dr["coluna"]), imp.Comprimido + verifica_campo(Convert.ToInt32(dr["numero"]), Convert.ToInt32(dr["coluna"])));
 						}
-						if (houve_quebra)
-						{
-							if (nota_ordem == 1)
-								verifica_quebra(dts3.nota_item.Rows[0]["produto"].ToString());
-							else
-								verifica_quebra(dts3.nota_item.Rows[ultimo_id_tabela_itens]["produto"].ToString());
-						}
 						if (houve_quebra_servico)
 							verifica_quebra_servicos(((DataRowView)nota_itemBindingSource.Current)["produto"].ToString());
 						if (num_linha_descricao < ni0 & num_linha_descricao > 0 & qde_itens_externo > 1)
@@ -279,6 +272,13 @@ namespace nota
 								pega_servicos();
 						}
 					}					
+					if (houve_quebra)
+					{
+						if (nota_ordem == 1)
+							verifica_quebra(dts3.nota_item.Rows[0]["produto"].ToString());
+						else
+							verifica_quebra(dts3.nota_item.Rows[ultimo_id_tabela_itens]["produto"].ToString());
+					}
 					imp.Pula(1);
 				}
 			}
@@ -299,8 +299,7 @@ namespace nota
 			for (int i = 0; i < Convert.ToInt32(tm); i++)
 			{
 				// When the description lines for this sheet are used up, the unprinted tail is
-				// kept in conteudo_restante. pega_itens then leaves out the other columns of the
-				// item while it is non-null.
+				// kept in conteudo_restante, which the next sheet prints in the description's place.
 				if (!(linhas_impressas_descricao > qde_itensNota))
 				{
 					imp.Pula(1);
@@ -508,7 +507,6 @@ namespace nota
 								{
 									imp.ImpCol(coluna_descricao_item, imp.Comprimido + dts3.nota_item.Rows[ultimo_id_tabela_itens]["produto"].ToString().Substring(0, tamanho_descricao));
 									linhas_impressas_descricao++;
-									verifica_quebra(dts3.nota_item.Rows[ultimo_id_tabela_itens]["produto"].ToString());
 								}
 								else
 								{
@@ -571,6 +569,8 @@ namespace nota
 									imp.ImpCol(coluna_valorIpi_item, imp.Comprimido + monta_mascara(v, ((DataRowView)nota_posicaoBindingSource.Current)["mascara"].ToString(), "Valor IPI item"));
 								}
 							}
+							if (imprime_descricao_item && dts3.nota_item.Rows[ultimo_id_tabela_itens]["produto"].ToString().Length > tamanho_descricao)
+								verifica_quebra(dts3.nota_item.Rows[ultimo_id_tabela_itens]["produto"].ToString());
 							imp.Pula(1);
 							pulou_no_item = true;
 							linhas_impressas++;
