@@ -261,8 +261,6 @@ namespace nota
 								num_linha_servico = ni0;
 							imp.ImpCol(Convert.ToInt32(dr["coluna"]), imp.Comprimido + verifica_campo(Convert.ToInt32(dr["numero"]), Convert.ToInt32(dr["coluna"])));
 						}
-						if (houve_quebra_servico)
-							verifica_quebra_servicos(((DataRowView)nota_itemBindingSource.Current)["produto"].ToString());
 						if (num_linha_descricao < ni0 & num_linha_descricao > 0 & qde_itens_externo > 1)
 							pega_itens();
 						// Extra service lines are printed only on the last sheet.
@@ -279,6 +277,8 @@ namespace nota
 						else
 							verifica_quebra(dts3.nota_item.Rows[ultimo_id_tabela_itens]["produto"].ToString());
 					}
+					if (houve_quebra_servico)
+						verifica_quebra_servicos(((DataRowView)nota_itemBindingSource.Current)["produto"].ToString());
 					imp.Pula(1);
 				}
 			}
@@ -424,7 +424,6 @@ namespace nota
 								imp.ImpCol(coluna_descricao_servico, imp.Comprimido + dr["produto"].ToString().Substring(0, tamanho_descricao_servico));
 								mesma_linha_servico();
 								linhas_impressas_servico++;
-								verifica_quebra_servicos(dr["produto"].ToString());
 							}
 							else
 							{
@@ -456,6 +455,8 @@ namespace nota
 							total_item = Math.Round(Convert.ToDouble(dr["quantidade"]) * Convert.ToDouble(dr["unitario"]), 2);
 							imp.ImpCol(coluna_totalitem_servico, imp.Comprimido + monta_mascara(total_item, ((DataRowView)nota_posicaoBindingSource.Current)["mascara"].ToString(),"Total item servico"));
 						}
+						if (imprime_descricao_servico && dr["produto"].ToString().Length > tamanho_descricao_servico)
+							verifica_quebra_servicos(dr["produto"].ToString());
 						mesma_linha_servico();
 						linhas_impressas++;
 						imp.Pula(1);

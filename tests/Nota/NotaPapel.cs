@@ -214,8 +214,8 @@ namespace Tests
         }
 
         /// <summary>
-        /// Paper invoice whose product descriptions are wider than their column (12): each product's quantity and unit
-        /// price print on its item line, the description's rest on the line below.
+        /// Paper invoice whose product and service descriptions are wider than their column (12): each item's quantity and
+        /// unit price print on its item line, the description's rest on the line below.
         /// </summary>
         [Fact]
         public void NotaDePapelQuebraADescricaoAbaixoDoItem()
@@ -226,9 +226,11 @@ namespace Tests
             Form tela = null;
             try
             {
-                Consulta("UPDATE estoque SET quantidade = 10 WHERE empresa_id = @e AND codigo IN ('0003', '0001') RETURNING 1", new NpgsqlParameter("e", Empresa));
+                Consulta("UPDATE estoque SET quantidade = 10 WHERE empresa_id = @e AND codigo IN ('0003', '0001', '0007') RETURNING 1", new NpgsqlParameter("e", Empresa));
                 Venda.InsereProduto(busca, "0003", "1");
                 Venda.InsereProduto(busca, "0001", "2");
+                Venda.InsereProduto(busca, "0005", "1");
+                Venda.InsereProduto(busca, "0007", "1");
                 Respondendo(DialogResult.Yes, () => Chama(pedido, "btnFechaPedido_Click", pedido, EventArgs.Empty));
                 int numero = Convert.ToInt32(Campo<Control>(pedido, "txtPedido").Text);
                 Vendas2.FechaNoCaixa(numero);
@@ -236,9 +238,9 @@ namespace Tests
                 pedido = Abre("Ge_23_23");
                 Campo<Control>(pedido, "txtPedido").Text = numero.ToString();
                 Respondendo(DialogResult.OK, () => Chama(pedido, "txtPedido_Validating", pedido, new System.ComponentModel.CancelEventArgs()));
-                // the description 12 wide, quantity and unit price on its line
-                Consulta("UPDATE nota_posicao SET tamanho = CASE WHEN numero = 46 THEN 12 ELSE tamanho END, linha = 46, coluna = CASE WHEN numero = 46 THEN 1 ELSE 20 + (numero - 50) * 14 END " +
-                    "WHERE empresa_id = @e AND modelo = 1 AND numero IN (46, 50, 51) RETURNING 1", new NpgsqlParameter("e", Empresa));
+                // the descriptions 12 wide, quantity and unit price on their line
+                Consulta("UPDATE nota_posicao SET tamanho = CASE WHEN numero IN (46, 58) THEN 12 ELSE tamanho END, linha = CASE WHEN numero < 58 THEN 46 ELSE 58 END, " +
+                    "coluna = CASE WHEN numero IN (46, 58) THEN 1 ELSE 20 + (numero - 50) % 9 * 14 END WHERE empresa_id = @e AND modelo = 1 AND numero IN (46, 50, 51, 58, 59, 60) RETURNING 1", new NpgsqlParameter("e", Empresa));
                 List<string> avisos = Respondendo(DialogResult.OK, () => tela = Mestre.Ge_00_00.mestre.AbrirPrograma("Ge_76_00", 0));
                 Campo<MaskedTextBox>(tela, "masked_cfo").Text = "5102";
                 avisos.AddRange(Respondendo(DialogResult.OK, () => Chama(tela, "masked_cfo_Validating", tela, new System.ComponentModel.CancelEventArgs())));
@@ -251,10 +253,12 @@ namespace Tests
                 Assert.True(linhas.Any(l => System.Text.RegularExpressions.Regex.IsMatch(l, @"^\s*ÓLEO LUBRIFI\s+1,000\s+22,90\s*$")), impresso);
                 Assert.True(linhas.Any(l => System.Text.RegularExpressions.Regex.IsMatch(l, @"PARAFUSO SEX\s.*\s2,000\s+0,60\s*$")), impresso);
                 Assert.True(linhas.Any(l => l.Trim() == "CANTE 1L") && linhas.Any(l => l.Trim() == "TAVADO 1/4"), impresso);
+                Assert.True(linhas.Any(l => System.Text.RegularExpressions.Regex.IsMatch(l, @"^\s*MÃO DE OBRA\s+1,000\s+80,00\b")), impresso);
+                Assert.True(linhas.Any(l => System.Text.RegularExpressions.Regex.IsMatch(l, @"SUPORTE TÉCN\s+1,000\s+150,00\b")), impresso);
             }
             finally
             {
-                Consulta("UPDATE nota_posicao SET tamanho = 30, linha = 1 + (numero - 1) % 60, coluna = 1 + ((numero - 1) / 60) * 40 WHERE empresa_id = @e AND modelo = 1 AND numero IN (46, 50, 51) RETURNING 1", new NpgsqlParameter("e", Empresa));
+                Consulta("UPDATE nota_posicao SET tamanho = 30, linha = 1 + (numero - 1) % 60, coluna = 1 + ((numero - 1) / 60) * 40 WHERE empresa_id = @e AND modelo = 1 AND numero IN (46, 50, 51, 58, 59, 60) RETURNING 1", new NpgsqlParameter("e", Empresa));
                 if (tela != null && !tela.IsDisposed) Fecha(tela);
                 Fecha(pedido);
             }
