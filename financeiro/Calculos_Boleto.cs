@@ -838,9 +838,9 @@ namespace financeiro
                 campo = banco;
                 campo += "9";
                 campo += "9";
-                // The slices below assume the account already has 7 digits: 4 go to group 1 and
-                // the rest to group 2.
-                campo += conta.Substring(0, 4);
+                // The account is padded to 7 digits, as in the bar code: 4 go to group 1 and the
+                // rest to group 2.
+                campo += conta.PadLeft(7, '0').Substring(0, 4);
 
                 mod10(Peso.Length - 1, campo, 1);
                 bloco1 = campo.Substring(0, 5) + "." + campo.Substring(5) + Dig.ToString();
@@ -848,7 +848,7 @@ namespace financeiro
                 Soma = 0;
                 Peso = new int[] { 1, 2, 1, 2, 1, 2, 1, 2, 1, 2 };
 
-                campo = conta.Substring(4);
+                campo = conta.PadLeft(7, '0').Substring(4);
                 campo += nosso_numero.Substring(0, 7);
 
                 mod10(Peso.Length - 1, campo, 1);

@@ -758,6 +758,58 @@ namespace Tests
         }
 
         /// <summary>
+        /// Bank slips of Santander (Fa_24_00 → Fa_24_10, bank 033 wallet 101 on the agency and account of the seeded bank 001,
+        /// the beneficiary code 123456 in operacao, shorter than its 7 digits): the typeable line's groups 1 to 3 carry the bar code's free field.
+        /// </summary>
+        [Fact]
+        public void BoletoDoSantanderComCodigoCurtoTemNaLinhaDigitavelOCampoLivreDoCodigoDeBarras()
+        {
+            const int titulo = 990033;
+            Func<string, DataTable> executa = sql => Compras.Consulta(sql, new NpgsqlParameter("e", Empresa), new NpgsqlParameter("t", titulo),
+                new NpgsqlParameter("v", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today.AddDays(30) },
+                new NpgsqlParameter("hoje", NpgsqlTypes.NpgsqlDbType.Timestamp) { Value = DateTime.Today });
+            Form tela = null;
+            try
+            {
+                executa("INSERT INTO banco (banco, nome) VALUES ('033', 'SANTANDER') RETURNING 1");
+                executa("INSERT INTO empresa_bancos (empresa_id, banco, agencia, dac_agencia, conta, dac_conta, carteira, nosso_numero, operacao, instrucoes) " +
+                    "VALUES (@e, '033', '1234', '0', '12345', '0', '101', '0', '123456', '') RETURNING 1");
+                executa("INSERT INTO titulos (empresa_id, titulo, valor, saldo, vencimento, situacao, baixas, posicao, parcela, complemento) " +
+                    "VALUES (@e, @t, 150, 150, @v, true, 0, true, 1, 'BOLETO SANTANDER') RETURNING 1");
+                executa("INSERT INTO caixa_movimento (empresa_id, uso, titulo, diversos_id, valor, parcela, vencimento, data, banco, agencia, conta) " +
+                    "VALUES (@e, 1, @t, 4, 150, 1, @v, @hoje, '033', '1234', '12345') RETURNING 1");
+
+                tela = Compras.Abre("Fa_24_00");
+                ComboBox bancos = Compras.Campo<ComboBox>(tela, "comboBancos");
+                bancos.SelectedIndex = bancos.FindString("033");
+                ComboBox carteiras = Compras.Campo<ComboBox>(tela, "comboCarteira");
+                carteiras.SelectedIndex = carteiras.FindStringExact("101");
+                Compras.Campo<RadioButton>(tela, "rbEmissao").Checked = true;
+                Compras.Campo<DateTimePicker>(tela, "dateTimePicker_inicial").Value = DateTime.Today;
+                Compras.Campo<DateTimePicker>(tela, "dateTimePicker_final").Value = DateTime.Today;
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () => Compras.Chama(tela, "btn_filtrar_Click", tela, EventArgs.Empty));
+                DataRow linha = ((DataSet)Compras.Campo<object>(tela, "dts4")).Tables["titulos"].Select("titulo = " + titulo).FirstOrDefault();
+                Assert.True(linha != null, string.Join("\n", avisos));
+                linha["selecionado"] = true;
+                string listagem = null;
+                avisos = Compras.NoDialogo("Fa_24_10", d => { listagem = Listagem(d, "crvBoletos"); d.Close(); },
+                    () => Compras.Chama(tela, "toolStripButton_Imprimir_Click", tela, EventArgs.Empty));
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                financeiro.Calculos_Boleto boleto = Compras.Campo<financeiro.Calculos_Boleto>(tela, "boletos");
+                string digitos = boleto.linha_digitavel.Replace(".", "").Replace(" ", "");
+                Assert.Equal(boleto.cod_barra_numerico.Substring(19), digitos.Substring(4, 5) + digitos.Substring(10, 10) + digitos.Substring(21, 10));
+            }
+            finally
+            {
+                if (tela != null) Compras.Fecha(tela);
+                executa("DELETE FROM caixa_movimento WHERE empresa_id = @e AND titulo = @t RETURNING 1");
+                executa("DELETE FROM titulos WHERE empresa_id = @e AND titulo = @t RETURNING 1");
+                executa("DELETE FROM empresa_bancos WHERE empresa_id = @e AND banco = '033' RETURNING 1");
+                executa("DELETE FROM banco WHERE banco = '033' RETURNING 1");
+            }
+        }
+
+        /// <summary>
         /// Bank slips of banks 356 and 347, wallet 20 (Calculos_Boleto, as Fa_24_00 calls it): the typeable line's group 2
         /// carries the account, its digit and the first three of the 13-digit reference number, as the bar code does.
         /// </summary>
