@@ -1343,11 +1343,11 @@ namespace compras
 
         private void Co_01_20_Load(object sender, EventArgs e)
         {
-            // Reads the saved layout for this screen by Nome; the second column (valor) becomes
-            // Marca, the layout code (7000..7019) that drives the panel and report choice. Nome
-            // must be set through Teste before the form loads, or the filter compares against an
-            // empty string.
-            string scons = "SELECT coa.campo,coa.valor FROM CA_CO_01_20 AS coa where nome = '" + Texto_Sql(Nome) + "' limit 1 ";
+            // Reads the saved layout for this screen by Nome from its NOME row (the ETQ rows hold
+            // the labels); the second column (valor) becomes Marca, the layout code (7000..7019)
+            // that drives the panel and report choice. Nome must be set through Teste before the
+            // form loads, or the filter compares against an empty string.
+            string scons = "SELECT coa.campo,coa.valor FROM CA_CO_01_20 AS coa where nome = '" + Texto_Sql(Nome) + "' and campo = 'NOME' limit 1 ";
             Conexao cons = new Conexao();
             bool voltae = cons.Conectar(scons);
             // Marca starts at 0 so a failed query or an empty result falls through every branch of

@@ -345,6 +345,17 @@ namespace Tests
         }
     
         /// <summary>
+        /// Label printing (Co_01_20) after the saved layout's row is written again, so that it no longer comes first among the
+        /// name's rows: the layout read is still A4251 and the positions 1 to 3 print.
+        /// </summary>
+        [Fact]
+        public void EtiquetasSeguemOLayoutRegravado()
+        {
+            new comandos_sql().RetornaUpdate("UPDATE ca_co_01_20 SET valor = valor WHERE nome = '' AND campo = 'NOME'");
+            EtiquetasImprimemAsPosicoesEscolhidas("3", 1);
+        }
+    
+        /// <summary>
         /// Branch orders (Oc_02_10, from Oc_02_00): a branch's sale to this company (pedido uso 1 of the branch) is listed,
         /// taken into a new purchase order with its items and the branch as supplier, and closed as a purchase order
         /// (uso 7) that keeps the branch's order number (pedido_original).
