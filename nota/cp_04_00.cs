@@ -80,7 +80,8 @@ namespace nota
                 {
                     foreach (System.Xml.XmlNode node in xJust)
                     {
-                        if (Convert.ToString(node["xJust"]) != cte)
+                        // A CT-e issued in contingency carries its justification in ide.
+                        if (node.ParentNode.Name != "ide" && Convert.ToString(node["xJust"]) != cte)
                         {
                             throw new Exception("Você está tentando importar um arquivo XML que não corresponde à CT-e!");
                         }

@@ -267,6 +267,13 @@ namespace Tests
                 Assert.Equal("150,00", Campo<TextBox>(tela, "txtTotalPrestServico").Text);
                 Assert.Equal(new[] { 1234, 5678 }, notas.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["nota"])).ToArray());
 
+                // a CT-e issued in contingency, whose ide holds dhCont and xJust
+                System.IO.File.WriteAllText(arq, xml.Replace("</toma3>", "</toma3><dhCont>2026-12-10T09:00:00-03:00</dhCont><xJust>FALHA DE COMUNICACAO COM A SEFAZ</xJust>"));
+                Campo<ToolStripButton>(tela, "tbrNovo").PerformClick();
+                avisos = Respondendo(DialogResult.Cancel, () => Chama(tela, "ImportarXML", arq));
+                Assert.Empty(avisos);
+                Assert.Equal("JOAO DA SILVA", Campo<TextBox>(tela, "txtTomador").Text);
+
                 // "Importar XML" clicked again and its file dialog cancelled: the CT-e on screen stays
                 avisos = Respondendo(DialogResult.Cancel, () => Campo<Button>(tela, "btn_importXML").PerformClick());
                 Assert.Single(avisos);
