@@ -221,15 +221,15 @@ namespace nota
                                     break;
                                 case "4":
                                     cbTomador.Text = "Outros";
-                                    // The CNPJ and name are filled here only for "4 - Outros". For
+                                    // The CNPJ (or CPF) and name are filled here only for "4 - Outros". For
                                     // codes 0 to 3 the paying party is one of the other parties
                                     // already read from their own groups.
-                                    txtCgcCicTomador.Text = ele2.GetElementsByTagName("toma4")[0]["CNPJ"].InnerText;
+                                    txtCgcCicTomador.Text = (ele2.GetElementsByTagName("toma4")[0]["CNPJ"] ?? ele2.GetElementsByTagName("toma4")[0]["CPF"]).InnerText;
                                     txtTomador.Text = ele2.GetElementsByTagName("toma4")[0]["xNome"].InnerText;
                                     // Single quotes are doubled because each entry in Diversos
                                     // becomes a quoted literal in the SQL IN list built after the
                                     // party sections.
-                                    Diversos.Add("'" + ele2.GetElementsByTagName("toma4")[0]["CNPJ"].InnerText.Replace("'", "''") + "'");
+                                    Diversos.Add("'" + txtCgcCicTomador.Text.Replace("'", "''") + "'");
                                     break;
                             }
                             #endregion

@@ -279,6 +279,14 @@ namespace Tests
                 Assert.Single(avisos);
                 Assert.Equal("JOAO DA SILVA", Campo<TextBox>(tela, "txtTomador").Text);
                 Assert.Equal(2, notas.Rows.Count);
+
+                // the payer is another party (toma4) identified by a CPF
+                System.IO.File.WriteAllText(arq, xml.Replace("<toma3><toma>3</toma></toma3>", "<toma4><toma>4</toma><CPF>11144477735</CPF><xNome>MARIA SOUZA</xNome></toma4>"));
+                Campo<ToolStripButton>(tela, "tbrNovo").PerformClick();
+                avisos = Respondendo(DialogResult.Cancel, () => Chama(tela, "ImportarXML", arq));
+                Assert.Empty(avisos);
+                Assert.Equal("11144477735", Campo<TextBox>(tela, "txtCgcCicTomador").Text);
+                Assert.Equal("MARIA SOUZA", Campo<TextBox>(tela, "txtTomador").Text);
             }
             finally
             {
