@@ -582,9 +582,10 @@ namespace nota
                     cbTipoTransportador.Text = VerificaCampo(dsTeste, "parametros", "tpTransp", "0 - Nenhum");
                     // The stored "orientacao" value is the text before the first '-' of the chosen
                     // item, so it is taken as 1-based and shifted by one to become the list index.
-                    // For example, a stored "2" selects index 1. A value that does not parse, or
-                    // an index out of range, throws and falls into the catch below.
-                    cbOrientacao.SelectedIndex = Convert.ToInt32(VerificaCampo(dsTeste, "parametros", "orientacao", "0")) - 1;
+                    // For example, a stored "2" selects index 1. A value that does not parse, such
+                    // as an empty one, is taken as a missing one and selects nothing. An index out
+                    // of range throws and falls into the catch below.
+                    cbOrientacao.SelectedIndex = (int.TryParse(VerificaCampo(dsTeste, "parametros", "orientacao", "0"), out int ordem) ? ordem : 0) - 1;
                     txtEmailContador.Text = VerificaCampo(dsTeste, "parametros", "emailContador", "");
                     txtApoliceSeguro.Text = VerificaCampo(dsTeste, "parametros", "apoliceSeguro", "");
                     txtRNTRCPadrao.Text = VerificaCampo(dsTeste, "parametros", "RNTRCPadrao", "");

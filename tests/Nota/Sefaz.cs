@@ -707,6 +707,13 @@ namespace Tests
                 Fecha(tela);
                 tela = Abre("Md_01_00");
                 Assert.Equal(new[] { "91700", "91700123" }, new[] { Campo<TextBox>(tela, "txtApoliceSeguro").Text, Campo<TextBox>(tela, "txtRNTRCPadrao").Text });
+
+                // saved again with the orientation's box emptied
+                Campo<ComboBox>(tela, "cbOrientacao").Text = "";
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnSalvaConfig_Click", tela, EventArgs.Empty));
+                Fecha(tela);
+                tela = Abre("Md_01_00");
+                Assert.Equal(new[] { "91700", "91700123" }, new[] { Campo<TextBox>(tela, "txtApoliceSeguro").Text, Campo<TextBox>(tela, "txtRNTRCPadrao").Text });
             }
             finally
             {
