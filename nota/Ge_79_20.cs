@@ -943,7 +943,7 @@ namespace nota
                             // A file name shorter than 44 characters throws, and the catch below
                             // ends the whole month search, which then falls back to the full
                             // search.
-                            if (fiArr_xml[j].ToString().Substring(0, 44) == chave_)
+                            if (fiArr_xml[j].Name.Substring(0, 44) == chave_)
                             {
                                 localizado = true;
                                 // The path rebuilds the "-procNFe.xml" name from the key, not from
@@ -966,7 +966,7 @@ namespace nota
 
                         for (int j = fiArr_xml.Length - 1; j >= 0; --j)
                         {
-                            if (fiArr_xml[j].ToString().Substring(0, 44) == chave_)
+                            if (fiArr_xml[j].Name.Substring(0, 44) == chave_)
                             {
                                 pega_dados_xml(fiArr_xml[j].DirectoryName + "\\" + chave_ + "-procNFe.xml", chave_, protocolo, null);
                             }
@@ -990,7 +990,7 @@ namespace nota
 
                     for (int j = fiArr_xml.Length - 1; j >= 0; --j)
                     {
-                        if (fiArr_xml[j].ToString().Substring(0, 44) == chave_)
+                        if (fiArr_xml[j].Name.Substring(0, 44) == chave_)
                         {
                             localizado = true;
                             pega_dados_xml(path_xml + "\\" + chave_ + "-procNFe.xml", chave_, protocolo, null);
@@ -1009,7 +1009,7 @@ namespace nota
 
                     for (int j = fiArr_xml.Length - 1; j >= 0; --j)
                     {
-                        if (fiArr_xml[j].ToString().Substring(0, 44) == chave_)
+                        if (fiArr_xml[j].Name.Substring(0, 44) == chave_)
                         {
                             pega_dados_xml(fiArr_xml[j].DirectoryName + "\\" + chave_ + "-procNFe.xml", chave_, protocolo, null);
                         }
@@ -1027,7 +1027,7 @@ namespace nota
                     FileInfo[] fiArr_xml = dir_xml.GetFiles("*.xml");
                     for (int j = fiArr_xml.Length - 1; j >= 0; --j)
                     {
-                        if (fiArr_xml[j].ToString().Trim() == nome_arq)
+                        if (fiArr_xml[j].Name.Trim() == nome_arq)
                         {
                             localizado = true;
                             pega_dados_xml(path_xml + "\\" + nome_arq, chave_, protocolo, null);
@@ -1046,7 +1046,7 @@ namespace nota
 
                     for (int j = fiArr_xml.Length - 1; j >= 0; --j)
                     {
-                        if (fiArr_xml[j].ToString().Trim() == nome_arq)
+                        if (fiArr_xml[j].Name.Trim() == nome_arq)
                         {
                             pega_dados_xml(fiArr_xml[j].DirectoryName + "\\" + nome_arq, chave_, protocolo, null);
                         }
