@@ -249,7 +249,7 @@ namespace nota
                 ds.Tables["corpo"].Rows.Clear();
                 dts3.nota.Rows.Clear();
                 dts3.nota_item.Rows.Clear();
-                DataTable dt = new DataTable();
+                DataTable dt = dtPedido;
                 try
                 {
                     dt.Merge(financeiro.Ge_23_23.ge_23_00.dts4.pedido_item, true, MissingSchemaAction.Add);
@@ -835,9 +835,8 @@ namespace nota
         /// </summary>
         void lista_notas_autorizadas()
         {
-            // This reads the order screen's dataset directly. Unlike Load, there is no fallback,
-            // so if that dataset is unavailable this line throws.
-            DataView dtv = new DataView(financeiro.Ge_23_23.ge_23_00.dts4.pedido_item);
+            // These are the order items Load took, from the order screen or else from the database.
+            DataView dtv = new DataView(dtPedido);
             for (int k = 0; k < dts3.nota_item.Rows.Count; k++)
             {
                 // This match is by product code only, so the first observation for a code is used

@@ -916,7 +916,7 @@ namespace Tests
 
         /// <summary>
         /// NF-e entry report (Df_01_20 → Df_01_30): the entry notes (nota uso 10) of the period are consulted and their
-        /// report lists them with the company's name and the period.
+        /// report lists them with the company's name and the period; their DANFE (Ge_79_20) is built from the stored XML.
         /// </summary>
         [Fact]
         public void RelatorioDasNotasDeEntradaDoPeriodo()
@@ -947,6 +947,35 @@ namespace Tests
                 Assert.Contains("4321", listagem);
                 Assert.Contains("35261260701190000104550010000043211000043217", listagem);
                 Assert.Contains("EMPRESA MODELO LTDA", listagem);
+
+                // "DANFE" (Ge_79_20 from the note's stored XML in integradas) while no order screen was opened
+                Sefaz.Prepara();
+                string pasta = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "nota_eletronica", "integradas");
+                System.IO.Directory.CreateDirectory(pasta);
+                System.IO.File.WriteAllText(System.IO.Path.Combine(pasta, "nfe4321.xml"), "<nfeProc xmlns=\"http://www.portalfiscal.inf.br/nfe\"><NFe><infNFe versao=\"4.00\"><ide><natOp>COMPRA</natOp><serie>1</serie><nNF>4321</nNF>" +
+                    "<dhEmi>2026-12-10T10:00:00-03:00</dhEmi><tpNF>1</tpNF></ide><emit><CNPJ>60701190000104</CNPJ><xNome>FORNECEDORA DE PECAS LTDA</xNome><enderEmit><xLgr>RUA A</xLgr><nro>1</nro><xBairro>CENTRO</xBairro>" +
+                    "<xMun>SAO PAULO</xMun><UF>SP</UF><CEP>01001000</CEP></enderEmit><IE>111111111111</IE></emit><dest><CNPJ>11222333000181</CNPJ><xNome>EMPRESA MODELO LTDA</xNome><enderDest><xLgr>RUA B</xLgr>" +
+                    "<nro>2</nro><xBairro>CENTRO</xBairro><xMun>CAMPINAS</xMun><UF>SP</UF></enderDest></dest><det nItem=\"1\"><prod><cProd>0001</cProd><xProd>PARAFUSO SEXTAVADO 1/4</xProd><NCM>73181500</NCM>" +
+                    "<CFOP>5102</CFOP><uCom>UN</uCom><qCom>10.0000</qCom><vUnCom>25.05</vUnCom><vProd>250.50</vProd></prod><imposto><ICMS><ICMS00><orig>0</orig><CST>00</CST></ICMS00></ICMS></imposto></det>" +
+                    "<total><ICMSTot><vBC>0.00</vBC><vICMS>0.00</vICMS><vBCST>0.00</vBCST><vST>0.00</vST><vProd>250.50</vProd><vFrete>0.00</vFrete><vSeg>0.00</vSeg><vDesc>0.00</vDesc><vIPI>0.00</vIPI>" +
+                    "<vOutro>0.00</vOutro><vNF>250.50</vNF></ICMSTot></total></infNFe></NFe></nfeProc>");
+                Executa("UPDATE nota SET protocolo_nfe = '135260000004321', motivo_erro_retorno_nfe = 'nfe4321.xml' WHERE empresa_id = @e AND uso = 10", new NpgsqlParameter("e", Empresa));
+                Respondendo(DialogResult.OK, () => Chama(tela, "btnConsultar_Click", tela, EventArgs.Empty));
+                listagem = null;
+                avisos = NoDialogo("Ge_79_20", d =>
+                {
+                    Application.DoEvents();
+                    var relatorio = Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(d, "crv").ReportSource as CrystalDecisions.CrystalReports.Engine.ReportDocument;
+                    if (relatorio != null)
+                    {
+                        relatorio.ExportToDisk(CrystalDecisions.Shared.ExportFormatType.PortableDocFormat, arquivo);
+                        listagem = System.IO.File.ReadAllText(arquivo);
+                    }
+                    d.Close();
+                }, () => Chama(tela, "btnDanfe_Click", tela, EventArgs.Empty));
+                System.IO.File.Delete(System.IO.Path.Combine(pasta, "nfe4321.xml"));
+                Assert.True(listagem != null, string.Join("\n", avisos));
+                Assert.Contains("PARAFUSO SEXTAVADO 1/4", listagem);
             }
             finally
             {
