@@ -1195,12 +1195,13 @@ namespace padrao
 
 		private bool EnviarEmail(List<string> arquivos, string emailpara, string assunto, string mensagem)
 		{
+			MailMessage message = null;
 			try
 			{
 				var from = new MailAddress(cs_Email.Email.ToLower());
 				var to = new MailAddress(emailpara.ToLower());
 
-				MailMessage message = new MailMessage(from, to);
+				message = new MailMessage(from, to);
 
 				foreach (string arq in arquivos)
 				{
@@ -1215,7 +1216,6 @@ namespace padrao
 				client.Port = cs_Email.Porta.ToString() != string.Empty ? Convert.ToInt32(cs_Email.Porta.ToString().Trim()) : 0;
 				client.Credentials = new NetworkCredential(cs_Email.Email.Trim(), cs_Email.Senha.Trim());
 				client.Send(message);
-				message.Dispose();
 
 				return true;
 			}
@@ -1223,6 +1223,16 @@ namespace padrao
 			{
 				MessageBox.Show(ex.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return false;
+			}
+			finally
+			{
+				// Also after a failed send, so the attached files are released (Mono's
+				// MailMessage.Dispose leaves its attachments open).
+				if (message != null)
+				{
+					message.Attachments.Dispose();
+					message.Dispose();
+				}
 			}
 		}
 

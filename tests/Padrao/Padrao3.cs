@@ -232,6 +232,11 @@ namespace Tests
                 Assert.Contains("To: compras@cliente.com.br", mensagem);
                 Assert.Contains(".pdf", mensagem);
                 Assert.DoesNotContain(".doc", mensagem);
+                // with the server gone (its port closed) the send from the row's e-mail cell fails and is told, twice: the PDF is written again
+                caixa.Dispose();
+                System.Drawing.Rectangle email = clientes.GetCellDisplayRectangle(clientes.Columns["colEmail"].Index, 0, false);
+                var erros = Respondendo(DialogResult.OK, () => { Janelas.Clica(clientes, email.Location + new System.Drawing.Size(5, 5), false); Janelas.Clica(clientes, email.Location + new System.Drawing.Size(5, 5), false); });
+                Assert.True(erros.Count(a => a.StartsWith("Erro:")) == 2, string.Join("\n", erros));
             }
             finally
             {
