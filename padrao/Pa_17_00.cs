@@ -1394,7 +1394,7 @@ namespace padrao
 		/// </summary>
 		private void grid_CellClick(object sender, DataGridViewCellEventArgs e)
 		{
-			if (e.RowIndex < 0) return;
+			if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
 			this.CarregaLogo();
 			int selecionados = 0;
 			for (int i = 0; i < this.grid.Rows.Count; i++)

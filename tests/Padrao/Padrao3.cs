@@ -237,6 +237,8 @@ namespace Tests
                 System.Drawing.Rectangle email = clientes.GetCellDisplayRectangle(clientes.Columns["colEmail"].Index, 0, false);
                 var erros = Respondendo(DialogResult.OK, () => { Janelas.Clica(clientes, email.Location + new System.Drawing.Size(5, 5), false); Janelas.Clica(clientes, email.Location + new System.Drawing.Size(5, 5), false); });
                 Assert.True(erros.Count(a => a.StartsWith("Erro:")) == 2, string.Join("\n", erros));
+                // a click on that row's header (CellClick with column -1, as Windows raises it; the current cell stays in the e-mail column) sends nothing
+                Assert.Empty(Respondendo(DialogResult.OK, () => Chama(impressao, "grid_CellClick", clientes, new DataGridViewCellEventArgs(-1, 0))));
             }
             finally
             {
