@@ -1494,6 +1494,7 @@ namespace padrao
 		/// </summary>
 		private void grid_CellContentClick(object sender, DataGridViewCellEventArgs e)
 		{
+			if (e.RowIndex < 0) return;
 			switch (this.grid.Columns[this.grid.CurrentCell.ColumnIndex].Name)
 			{
 				case "status":

@@ -264,6 +264,7 @@ namespace Tests
                 // a click on a column's header of the empty list (CellClick with row -1, as Windows raises it) does nothing
                 DataGridView lista = Campo<DataGridView>(tela, "grid");
                 Assert.Empty(Respondendo(DialogResult.OK, () => Chama(tela, "grid_CellClick", lista, new DataGridViewCellEventArgs(lista.Columns["colEmail"].Index, -1))));
+                Chama(tela, "grid_CellContentClick", lista, new DataGridViewCellEventArgs(lista.Columns["status"].Index, -1)); // nor a click on its text (CellContentClick)
                 var avisos = NoDialogo("Ge_63_00", d =>
                 {
                     Campo<TextBox>(d, "txtPesquisa").Text = "COMERCIAL CLIENTE";
