@@ -1415,22 +1415,22 @@ namespace padrao
 					}
 				case "colPDF":
 					{
-						this.ExportarRelatorio(ExportFormatType.PortableDocFormat, 0, Convert.ToInt32(this.grid.CurrentRow.Cells["colID"].Value), Convert.ToInt32(this.grid.CurrentRow.Cells["colTitulo"].Value), selecionados, this.grid.CurrentRow.Cells["colDoc"].Value.ToString());
+						this.ExportarRelatorio(ExportFormatType.PortableDocFormat, 0, Convert.ToInt32(this.grid.CurrentRow.Cells["colID"].Value), Convert.ToInt32(this.grid.CurrentRow.Cells["colTitulo"].Value), 1, this.grid.CurrentRow.Cells["colDoc"].Value.ToString());
 						break;
 					}
 				case "colWord":
 					{
-						this.ExportarRelatorio(ExportFormatType.WordForWindows, 0, Convert.ToInt32(this.grid.CurrentRow.Cells["colID"].Value), Convert.ToInt32(this.grid.CurrentRow.Cells["colTitulo"].Value), selecionados, this.grid.CurrentRow.Cells["colDoc"].Value.ToString());
+						this.ExportarRelatorio(ExportFormatType.WordForWindows, 0, Convert.ToInt32(this.grid.CurrentRow.Cells["colID"].Value), Convert.ToInt32(this.grid.CurrentRow.Cells["colTitulo"].Value), 1, this.grid.CurrentRow.Cells["colDoc"].Value.ToString());
 						break;
 					}
 				case "colExcel":
 					{
-						this.ExportarRelatorio(ExportFormatType.Excel, 0, Convert.ToInt32(this.grid.CurrentRow.Cells["colID"].Value), Convert.ToInt32(this.grid.CurrentRow.Cells["colTitulo"].Value), selecionados, this.grid.CurrentRow.Cells["colDoc"].Value.ToString());
+						this.ExportarRelatorio(ExportFormatType.Excel, 0, Convert.ToInt32(this.grid.CurrentRow.Cells["colID"].Value), Convert.ToInt32(this.grid.CurrentRow.Cells["colTitulo"].Value), 1, this.grid.CurrentRow.Cells["colDoc"].Value.ToString());
 						break;
 					}
 				case "colEmail":
 					{
-						this.ExportarRelatorio(ExportFormatType.PortableDocFormat, 4, Convert.ToInt32(this.grid.CurrentRow.Cells["colID"].Value), Convert.ToInt32(this.grid.CurrentRow.Cells["colTitulo"].Value), selecionados, this.grid.CurrentRow.Cells["colDoc"].Value.ToString());
+						this.ExportarRelatorio(ExportFormatType.PortableDocFormat, 4, Convert.ToInt32(this.grid.CurrentRow.Cells["colID"].Value), Convert.ToInt32(this.grid.CurrentRow.Cells["colTitulo"].Value), 1, this.grid.CurrentRow.Cells["colDoc"].Value.ToString());
 						break;
 					}
 				default:

@@ -232,11 +232,22 @@ namespace Tests
                 Assert.Contains("To: compras@cliente.com.br", mensagem);
                 Assert.Contains(".pdf", mensagem);
                 Assert.DoesNotContain(".doc", mensagem);
-                // with the server gone (its port closed) the send from the row's e-mail cell fails and is told, twice: the PDF is written again
+                // with the server gone (its port closed) the send from the row's e-mail cell fails and is told, twice: the PDF is written again,
+                // with the document alone also when another client is listed
+                NoDialogo("Ge_63_00", d =>
+                {
+                    Campo<TextBox>(d, "txtPesquisa").Text = "TRANSPORTADORA";
+                    Chama(d, "Filtrar");
+                    Chama(impressao, "gridbusca_DoubleClick", d, EventArgs.Empty);
+                    d.Close();
+                }, () => Chama(impressao, "btnLocCliente_Click", impressao, EventArgs.Empty));
+                Assert.Equal(2, clientes.Rows.Count);
+                clientes.Rows[0].Cells["colDoc"].Value = "Contrato Locacao";
                 caixa.Dispose();
                 System.Drawing.Rectangle email = clientes.GetCellDisplayRectangle(clientes.Columns["colEmail"].Index, 0, false);
                 var erros = Respondendo(DialogResult.OK, () => { Janelas.Clica(clientes, email.Location + new System.Drawing.Size(5, 5), false); Janelas.Clica(clientes, email.Location + new System.Drawing.Size(5, 5), false); });
                 Assert.True(erros.Count(a => a.StartsWith("Erro:")) == 2, string.Join("\n", erros));
+                Assert.Contains("empresa_parametro (1 linhas)", System.IO.File.ReadAllText(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Documentos", "Contrato Locacao", "Contrato Locacao-Comercial Cliente Ltda.pdf")));
                 // a click on that row's header (CellClick with column -1, as Windows raises it; the current cell stays in the e-mail column) sends nothing
                 Assert.Empty(Respondendo(DialogResult.OK, () => Chama(impressao, "grid_CellClick", clientes, new DataGridViewCellEventArgs(-1, 0))));
             }
