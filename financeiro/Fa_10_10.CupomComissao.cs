@@ -2,6 +2,7 @@ using utilitarios = padrao.utilitarios;
 using Mestre;
 using Mestre.classes;
 using Meus_Controles;
+using Npgsql;
 using nota;
 using padrao;
 using System;
@@ -465,18 +466,16 @@ namespace financeiro
                                 valorTotalMenosImposto = Convert.ToDecimal(dts1.comissao.Rows[i]["total"]);
                             }
                             //controle de lote
-                            DataTable dt_par2 = cs.RetornaDataSet(
-                                 "SELECT * " +
-                                 "FROM empresa_parametro" +
-                                 " WHERE empresa_id =" + Empresa_id.ToString() +
-                                 " AND item = 19" //Controlador de numero comum
+                            DataTable dt_par2 = cs.RetornaDataSet(comandos_sql.ComParametros(
+                                 "UPDATE empresa_parametro SET campo_valor = campo_valor + 1" +
+                                 " WHERE empresa_id = @empresa" +
+                                 " AND item = 19 RETURNING *", //Controlador de numero comum
+                                 new NpgsqlParameter("empresa", Empresa_id))
                              ).Tables[0];
-                            // Takes the next shared number from parameter 19 by read, add one,
-                            // write back; two stations doing this at once can get the same number.
-                            dt_par2.Rows[0]["campo_valor"] = (int)dt_par2.Rows[0]["campo_valor"] + 1;
+                            // Takes the next shared number from parameter 19, adding one and
+                            // reading it back in one statement, so two stations never get the
+                            // same number.
                             nrocomum_final = (int)dt_par2.Rows[0]["campo_valor"];
-                            ///Inseri no banco
-                            long campo = cs.RetornaUpdate("UPDATE empresa_parametro SET campo_valor =" + ((int)dt_par2.Rows[0]["campo_valor"]).ToString() + " WHERE empresa_id =" + Empresa_id.ToString() + " AND item = 19");
                             //Inseri no dataset
                             nrocomum_parcela = nrocomum_final;
 
@@ -531,14 +530,12 @@ namespace financeiro
 
                             // A second number from parameter 19 becomes the counter-entry's
                             // number; both entries still carry nrocomum_final as their group.
-                            DataTable dt_par = cs.RetornaDataSet(
-                                "SELECT *  " +
-                                "FROM  empresa_parametro " +
-                                "WHERE empresa_id=" + Empresa_id.ToString() +
-                                "  AND  item=19" //Controlador de numero comum
+                            DataTable dt_par = cs.RetornaDataSet(comandos_sql.ComParametros(
+                                "UPDATE empresa_parametro SET campo_valor = campo_valor + 1 " +
+                                "WHERE empresa_id = @empresa" +
+                                "  AND  item = 19 RETURNING *", //Controlador de numero comum
+                                new NpgsqlParameter("empresa", Empresa_id))
                             ).Tables[0];
-                            dt_par.Rows[0]["campo_valor"] = (int)dt_par.Rows[0]["campo_valor"] + 1;
-                            cs.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + ((int)dt_par.Rows[0]["campo_valor"]).ToString() + " WHERE empresa_id = " + Empresa_id.ToString() + " AND item = 19");
                             //Inseri no dataset
                             nrocomum_parcela = (int)dt_par.Rows[0]["campo_valor"];
 
@@ -603,14 +600,12 @@ namespace financeiro
                                 {
                                     if ((int)dsPagamento.Rows[x]["tipo"] == 1)  //tipo caixa
                                     {
-                                        DataTable dt_par3 = cs.RetornaDataSet(
-                                            "SELECT * " +
-                                            "FROM empresa_parametro " +
-                                            "WHERE empresa_id =" + Empresa_id.ToString() +
-                                            " AND item = 31" //Controlador de titulo
+                                        DataTable dt_par3 = cs.RetornaDataSet(comandos_sql.ComParametros(
+                                            "UPDATE empresa_parametro SET campo_valor = campo_valor + 1 " +
+                                            "WHERE empresa_id = @empresa" +
+                                            " AND item = 31 RETURNING *", //Controlador de titulo
+                                            new NpgsqlParameter("empresa", Empresa_id))
                                         ).Tables[0];
-                                        dt_par3.Rows[0]["campo_valor"] = (int)dt_par3.Rows[0]["campo_valor"] + 1;
-                                        long alterado = cs.RetornaUpdate("UPDATE empresa_parametro SET campo_valor =" + dt_par3.Rows[0]["campo_valor"].ToString() + " WHERE empresa_id =" + Empresa_id.ToString() + " AND item = 31");
                                         //Inseri no dataset
                                         nrotitulo = (int)dt_par3.Rows[0]["campo_valor"];
                                         // dt_venci is computed but not used; the due date comes
@@ -645,14 +640,12 @@ namespace financeiro
                                     if ((int)dt_caixa_movimento.Rows[x]["tipo"] != 1)   //tipo caixa
                                     {
                                         DataTable dt_par3 =
-                                            cs.RetornaDataSet(
-                                                "SELECT * " +
-                                                "FROM empresa_parametro " +
-                                                "WHERE empresa_id =" + Empresa_id.ToString() +
-                                                " AND item = 31" //Controlador de titulo
+                                            cs.RetornaDataSet(comandos_sql.ComParametros(
+                                                "UPDATE empresa_parametro SET campo_valor = campo_valor + 1 " +
+                                                "WHERE empresa_id = @empresa" +
+                                                " AND item = 31 RETURNING *", //Controlador de titulo
+                                                new NpgsqlParameter("empresa", Empresa_id))
                                             ).Tables[0];
-                                        dt_par3.Rows[0]["campo_valor"] = (int)dt_par3.Rows[0]["campo_valor"] + 1;
-                                        long alterado = cs.RetornaUpdate("UPDATE empresa_parametro SET campo_valor =" + dt_par3.Rows[0]["campo_valor"].ToString() + " WHERE empresa_id =" + Empresa_id.ToString() + " AND item = 31");
                                         //Inseri no dataset
                                         nrotitulo = (int)dt_par3.Rows[0]["campo_valor"];
                                         //Definição da Parcela adicionando no vlrParcela a sobra do calculo anterior

@@ -2,6 +2,7 @@ using dataset;
 using Mestre;
 using Mestre.classes;
 using Meus_Controles;
+using Npgsql;
 using System;
 using System.Data;
 using System.Linq;
@@ -60,20 +61,11 @@ namespace financeiro
                 if ((bool)grid_pagamentos.Rows[i].Cells["lanca"].Value)
                 {
                     #region Lança Parcelas
-                    // Entry-number sequence, read and then bumped by one. For example, a stored
-                    // value of 100 becomes 101 in memory, 101 is written back, and 101 is used as
-                    // the number. The read and the write are two separate statements, so the value
-                    // used is whatever the table held at the moment of reading.
-                    dt_id = consulta_sql.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id + "  AND  item=19").Tables[0];
-
-                    // The increment happens in the local DataTable first, so every later use of
-                    // dt_id.Rows[0]["campo_valor"] sees the new number, not the one stored before.
-                    dt_id.Rows[0]["campo_valor"] = (int)dt_id.Rows[0]["campo_valor"] + 1;
-
-                    // Writing the number back before it is used keeps the next read of item 19
-                    // from handing out the same number again.
-                    consulta_sql.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + ((int)dt_id.Rows[0]["campo_valor"]) + " WHERE  empresa_id  =" +
-                                               Empresa_id + " AND item = 19");
+                    // Entry-number sequence, bumped by one and read back in one statement. For
+                    // example, a stored value of 100 becomes 101, and 101 is used as the number, so
+                    // two terminals closing sales at the same time never get the same number.
+                    dt_id = consulta_sql.RetornaDataSet(comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id = @empresa AND item = 19 RETURNING *",
+                                                      new NpgsqlParameter("empresa", Empresa_id))).Tables[0];
 
                     // número do título da parcela do cliente
                     idContra = (int)dt_id.Rows[0]["campo_valor"];
@@ -140,15 +132,12 @@ namespace financeiro
 
                             // gerando auxiliar do caixa para correnteRow
 
-                            dtProximoTitulo = consulta_sql.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id + "  AND  item=31").Tables[0];
+                            dtProximoTitulo = consulta_sql.RetornaDataSet(comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id = @empresa AND item = 31 RETURNING *",
+                                                              new NpgsqlParameter("empresa", Empresa_id))).Tables[0];
 
-                            // Title sequence (parameter item 31). It is bumped and written back
+                            // Title sequence (parameter item 31). It is bumped and read back
                             // the same way as item 19, once per instalment, so every title gets
                             // its own number while idContra stays shared.
-                            dtProximoTitulo.Rows[0]["campo_valor"] = (int)dtProximoTitulo.Rows[0]["campo_valor"] + 1;
-
-                            consulta_sql.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + ((int)dtProximoTitulo.Rows[0]["campo_valor"]) + " WHERE empresa_id = " +
-                                                       Empresa_id + " AND item = 31");
 
                             // forma de pagamento
                             // cria dados na tbl Titulos
@@ -319,15 +308,12 @@ namespace financeiro
                         {
 
                             // ---------------- sequencial de lançamento corrente-------------
-                            dt_id = consulta_sql.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id + "  AND  item=19").Tables[0];
+                            dt_id = consulta_sql.RetornaDataSet(comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id = @empresa AND item = 19 RETURNING *",
+                                                              new NpgsqlParameter("empresa", Empresa_id))).Tables[0];
 
                             // This overwrites dt_id. From here on, dt_id holds the revenue entry's
                             // number, not the main entry's, which is why ValorCaixa was copied
                             // earlier.
-                            dt_id.Rows[0]["campo_valor"] = (int)dt_id.Rows[0]["campo_valor"] + 1;
-
-                            consulta_sql.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + ((int)dt_id.Rows[0]["campo_valor"]) + " WHERE empresa_id = " +
-                                                       Empresa_id + " AND item = 19");
                             // -------------------------------------------
                             // lança financeiro
 
@@ -449,12 +435,8 @@ namespace financeiro
                             {
                                 // New entry number for this payment. It also becomes idContra and
                                 // ValorCaixa, as in the instalment path.
-                                dt_id = consulta_sql.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id + "  AND  item=19").Tables[0];
-
-                                dt_id.Rows[0]["campo_valor"] = (int)dt_id.Rows[0]["campo_valor"] + 1;
-
-                                consulta_sql.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + ((int)dt_id.Rows[0]["campo_valor"]) + " WHERE empresa_id = " +
-                                                           Empresa_id + " AND item = 19");
+                                dt_id = consulta_sql.RetornaDataSet(comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id = @empresa AND item = 19 RETURNING *",
+                                                                  new NpgsqlParameter("empresa", Empresa_id))).Tables[0];
 
                                 // número do título da parcela do cliente
                                 idContra = (int)dt_id.Rows[0]["campo_valor"];
@@ -558,12 +540,8 @@ namespace financeiro
                                 {
 
                                     // ---------------- sequencial de lançamento corrente-------------
-                                    dt_id = consulta_sql.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id + "  AND  item=19").Tables[0];
-
-                                    dt_id.Rows[0]["campo_valor"] = (int)dt_id.Rows[0]["campo_valor"] + 1;
-
-                                    consulta_sql.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + ((int)dt_id.Rows[0]["campo_valor"]) + " WHERE empresa_id = " +
-                                                               Empresa_id + " AND item = 19");
+                                    dt_id = consulta_sql.RetornaDataSet(comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id = @empresa AND item = 19 RETURNING *",
+                                                                      new NpgsqlParameter("empresa", Empresa_id))).Tables[0];
                                     // -------------------------------------------
 
                                     // lança financeiro
@@ -655,12 +633,8 @@ namespace financeiro
                             // double equality.
                             if ((double)grid_pagamentos.Rows[i].Cells[2].Value == 0)
                             {
-                                dt_id = consulta_sql.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id + "  AND  item=19").Tables[0];
-
-                                dt_id.Rows[0]["campo_valor"] = (int)dt_id.Rows[0]["campo_valor"] + 1;
-
-                                consulta_sql.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + ((int)dt_id.Rows[0]["campo_valor"]) + " WHERE empresa_id = " +
-                                                           Empresa_id + " AND item = 19");
+                                dt_id = consulta_sql.RetornaDataSet(comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id = @empresa AND item = 19 RETURNING *",
+                                                                  new NpgsqlParameter("empresa", Empresa_id))).Tables[0];
 
                                 // número do título da parcela do cliente
                                 idContra = (int)dt_id.Rows[0]["campo_valor"];
@@ -747,12 +721,8 @@ namespace financeiro
                                 {
 
                                     // ---------------- sequencial de lançamento corrente-------------
-                                    dt_id = consulta_sql.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id + "  AND  item=19").Tables[0];
-
-                                    dt_id.Rows[0]["campo_valor"] = (int)dt_id.Rows[0]["campo_valor"] + 1;
-
-                                    consulta_sql.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + ((int)dt_id.Rows[0]["campo_valor"]) + " WHERE empresa_id = " +
-                                                               Empresa_id + " AND item = 19");
+                                    dt_id = consulta_sql.RetornaDataSet(comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id = @empresa AND item = 19 RETURNING *",
+                                                                      new NpgsqlParameter("empresa", Empresa_id))).Tables[0];
                                     // -------------------------------------------
 
                                     // lança financeiro
@@ -850,12 +820,8 @@ namespace financeiro
                             // Only payments whose cell 2 is positive are posted.
                             if ((double)grid_pagamentos.Rows[i].Cells[2].Value > 0)
                             {
-                                dt_id = consulta_sql.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id + "  AND  item=19").Tables[0];
-
-                                dt_id.Rows[0]["campo_valor"] = (int)dt_id.Rows[0]["campo_valor"] + 1;
-
-                                consulta_sql.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + ((int)dt_id.Rows[0]["campo_valor"]) + " WHERE empresa_id = " +
-                                                           Empresa_id + " AND item = 19");
+                                dt_id = consulta_sql.RetornaDataSet(comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id = @empresa AND item = 19 RETURNING *",
+                                                                  new NpgsqlParameter("empresa", Empresa_id))).Tables[0];
 
                                 // número do título da parcela do cliente
                                 idContra = (int)dt_id.Rows[0]["campo_valor"];
@@ -946,12 +912,8 @@ namespace financeiro
                                 {
 
                                     // ---------------- sequencial de lançamento corrente-------------
-                                    dt_id = consulta_sql.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id + "  AND  item=19").Tables[0];
-
-                                    dt_id.Rows[0]["campo_valor"] = (int)dt_id.Rows[0]["campo_valor"] + 1;
-
-                                    consulta_sql.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + ((int)dt_id.Rows[0]["campo_valor"]) + " WHERE empresa_id = " +
-                                                               Empresa_id + " AND item = 19");
+                                    dt_id = consulta_sql.RetornaDataSet(comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id = @empresa AND item = 19 RETURNING *",
+                                                                      new NpgsqlParameter("empresa", Empresa_id))).Tables[0];
                                     // -------------------------------------------
 
                                     // lança financeiro
@@ -1030,12 +992,8 @@ namespace financeiro
                                     // A new number is reserved and replaces idContra and
                                     // ValorCaixa. The transfer pair gets its own group, separate
                                     // from the sale entries above.
-                                    dt_id = consulta_sql.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id + "  AND  item=19").Tables[0];
-
-                                    dt_id.Rows[0]["campo_valor"] = (int)dt_id.Rows[0]["campo_valor"] + 1;
-
-                                    consulta_sql.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + ((int)dt_id.Rows[0]["campo_valor"]) + " WHERE empresa_id = " +
-                                                               Empresa_id + " AND item = 19");
+                                    dt_id = consulta_sql.RetornaDataSet(comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id = @empresa AND item = 19 RETURNING *",
+                                                                      new NpgsqlParameter("empresa", Empresa_id))).Tables[0];
 
                                     ValorCaixa = System.Convert.ToInt32(dt_id.Rows[0]["campo_valor"]);
                                     idContra = (int)dt_id.Rows[0]["campo_valor"];
@@ -1088,12 +1046,8 @@ namespace financeiro
                                     dts1.corrente.Rows.Add(dtlinesRow);
                                     //---------------------
 
-                                    dt_id = consulta_sql.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id + "  AND  item=19").Tables[0];
-
-                                    dt_id.Rows[0]["campo_valor"] = (int)dt_id.Rows[0]["campo_valor"] + 1;
-
-                                    consulta_sql.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + ((int)dt_id.Rows[0]["campo_valor"]) + " WHERE empresa_id = " +
-                                                               Empresa_id + " AND item = 19");
+                                    dt_id = consulta_sql.RetornaDataSet(comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id = @empresa AND item = 19 RETURNING *",
+                                                                      new NpgsqlParameter("empresa", Empresa_id))).Tables[0];
 
 
                                     dtlinesRow = dts1.corrente.NewcorrenteRow();
@@ -1184,12 +1138,8 @@ namespace financeiro
                              if (((double)grid_pagamentos.Rows[i].Cells[2].Value) == 0 )
                             {
 
-                                dt_id = consulta_sql.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id + "  AND  item=19").Tables[0];
-
-                                dt_id.Rows[0]["campo_valor"] = (int)dt_id.Rows[0]["campo_valor"] + 1;
-
-                                consulta_sql.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + ((int)dt_id.Rows[0]["campo_valor"]) + " WHERE empresa_id = " +
-                                                           Empresa_id + " AND item = 19");
+                                dt_id = consulta_sql.RetornaDataSet(comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id = @empresa AND item = 19 RETURNING *",
+                                                                  new NpgsqlParameter("empresa", Empresa_id))).Tables[0];
 
                                 // número do título da parcela do cliente
                                 idContra = (int)dt_id.Rows[0]["campo_valor"];
@@ -1281,12 +1231,8 @@ namespace financeiro
                                 {
 
                                     // ---------------- sequencial de lançamento corrente-------------
-                                    dt_id = consulta_sql.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id + "  AND  item=19").Tables[0];
-
-                                    dt_id.Rows[0]["campo_valor"] = (int)dt_id.Rows[0]["campo_valor"] + 1;
-
-                                    consulta_sql.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + ((int)dt_id.Rows[0]["campo_valor"]) + " WHERE empresa_id = " +
-                                                               Empresa_id + " AND item = 19");
+                                    dt_id = consulta_sql.RetornaDataSet(comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id = @empresa AND item = 19 RETURNING *",
+                                                                      new NpgsqlParameter("empresa", Empresa_id))).Tables[0];
                                     // -------------------------------------------
 
                                     // lança financeiro
@@ -1380,14 +1326,11 @@ namespace financeiro
                 String ContaDescricaoEs = "";
                 //lançando a troca
 
-                dt_id = consulta_sql.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id + "  AND  item=19").Tables[0];
+                dt_id = consulta_sql.RetornaDataSet(comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id = @empresa AND item = 19 RETURNING *",
+                                                  new NpgsqlParameter("empresa", Empresa_id))).Tables[0];
 
                 // The trade-in gets its own entry number. idContra is not renewed, so the trade-in
                 // entries join the nrocomum group of the last payment posted, or 0 if none was.
-                dt_id.Rows[0]["campo_valor"] = (int)dt_id.Rows[0]["campo_valor"] + 1;
-
-                consulta_sql.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + ((int)dt_id.Rows[0]["campo_valor"]) + " WHERE  empresa_id  =" +
-                                           Empresa_id + " AND item = 19");
 
                 //----------------------Promeiro trabalha a conta do futuro cliente----------------------
 
@@ -1506,12 +1449,8 @@ namespace financeiro
 
                 //pegando mais um número do contrapartida
 
-                dt_id = consulta_sql.RetornaDataSet("SELECT *  FROM  empresa_parametro WHERE empresa_id=" + Empresa_id + "  AND  item=19").Tables[0];
-
-                dt_id.Rows[0]["campo_valor"] = (int)dt_id.Rows[0]["campo_valor"] + 1;
-
-                consulta_sql.RetornaUpdate("UPDATE empresa_parametro SET campo_valor = " + ((int)dt_id.Rows[0]["campo_valor"]) + " WHERE empresa_id = " +
-                                           Empresa_id + " AND item = 19");
+                dt_id = consulta_sql.RetornaDataSet(comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id = @empresa AND item = 19 RETURNING *",
+                                                  new NpgsqlParameter("empresa", Empresa_id))).Tables[0];
                 linha_troca = dts1.corrente.NewcorrenteRow();
 
                 linha_troca.empresa_id = Empresa_id;

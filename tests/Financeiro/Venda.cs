@@ -217,6 +217,62 @@ namespace Tests
             }
         }
         /// <summary>
+        /// The order's financials closed at the till (Fa_10_10) while another terminal holds the next entry number of counter
+        /// item 19 (its sale not yet committed): once that terminal commits, the entries of this sale get numbers after it.
+        /// </summary>
+        [Fact]
+        public void FinanceiroDoPedidoNaoRepeteONumeroDeOutroTerminal()
+        {
+            Form busca;
+            Form tela = AbrePedidoNovo(out busca);
+            Form financeiro = null;
+            try
+            {
+                InsereProduto(busca, "0003", "1");
+                Compras.Respondendo(DialogResult.Yes, () => Compras.Chama(tela, "btnFechaPedido_Click", tela, EventArgs.Empty));
+                int numero = Convert.ToInt32(Compras.Campo<Control>(tela, "txtPedido").Text);
+                Compras.Consulta("INSERT INTO caixa (empresa_id, usuario, abertura_dia, status, descricao) SELECT @e, 'CAIXA 1', @d, TRUE, 'CAIXA 1' " +
+                    "WHERE NOT EXISTS (SELECT 1 FROM caixa WHERE empresa_id = @e AND usuario = 'CAIXA 1' AND abertura_dia = @d) RETURNING record_id",
+                    new NpgsqlParameter("e", Empresa), new NpgsqlParameter("d", NpgsqlTypes.NpgsqlDbType.Date) { Value = DateTime.Today });
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    financeiro = Mestre.Ge_00_00.mestre.AbrirPrograma("Fa_10_10", 0);
+                    Compras.Chama(financeiro, "btn_caixa_Click", Compras.Campo<Control>(financeiro, "group_caixas").Controls.Cast<Control>().First(b => b.Text == "CAIXA 1"), EventArgs.Empty);
+                    Compras.Campo<Control>(financeiro, "txt_pedido").Text = numero.ToString();
+                    Compras.Chama(financeiro, "pesquisa_pedido");
+                });
+                int outro;
+                using (NpgsqlConnection con = new Mestre.classes.comandos_sql().AbreConexao())
+                using (NpgsqlTransaction tr = con.BeginTransaction())
+                {
+                    NpgsqlCommand cmd = new NpgsqlCommand("UPDATE empresa_parametro SET campo_valor = campo_valor + 1 WHERE empresa_id = @e AND item = 19 RETURNING campo_valor", con, tr);
+                    cmd.Parameters.AddWithValue("e", Empresa);
+                    outro = Convert.ToInt32(cmd.ExecuteScalar());
+                    // the other terminal commits once this one waits for the counter's row (or after 30 s)
+                    System.Threading.Thread termina = new System.Threading.Thread(() =>
+                    {
+                        using (NpgsqlConnection vigia = new Mestre.classes.comandos_sql().AbreConexao())
+                            for (int t = 0; t < 300 && Convert.ToInt64(new NpgsqlCommand("SELECT count(*) FROM pg_stat_activity WHERE datname = current_database() AND wait_event_type = 'Lock'", vigia).ExecuteScalar()) == 0; t++)
+                                System.Threading.Thread.Sleep(100);
+                        tr.Commit();
+                    });
+                    termina.Start();
+                    avisos.AddRange(Compras.Respondendo(DialogResult.OK, () => Compras.Chama(financeiro, "btn_fecha_pedido_Click", financeiro, EventArgs.Empty)));
+                    termina.Join();
+                }
+                DataTable numeros = Compras.Consulta("SELECT c.numero FROM corrente c JOIN caixa_movimento m ON m.empresa_id = c.empresa_id AND m.nrocomum = c.nrocomum " +
+                    "WHERE c.empresa_id = @e AND m.pedido = @p AND m.uso = 1", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("p", numero));
+                Assert.True(numeros.Rows.Count == 2, string.Join("\n", avisos));
+                string lidos = string.Join(", ", numeros.Rows.Cast<DataRow>().Select(r => r["numero"]));
+                Assert.True(numeros.Rows.Cast<DataRow>().All(r => Convert.ToInt32(r["numero"]) > outro), lidos + "; the other terminal's " + outro);
+            }
+            finally
+            {
+                if (financeiro != null && !financeiro.IsDisposed) Compras.Fecha(financeiro);
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
         /// The order's financials paid by card (Fa_10_10 → Fa_10_11_1): the sale's DINHEIRO movement removed and the total
         /// put on CARTÃO DE CRÉDITO (tipo 3) in the card dialog, closing the order through the till keeps one card movement
         /// of the order's total.
