@@ -1020,13 +1020,14 @@ namespace financeiro
                 }
             }
             int idCli = 0;
-            // Deletes only when the clicked record id is among this company's rows with a positive
-            // cliente_id. The delete is run, the row is removed from the grid, and the customer is
-            // reloaded.
+            // Deletes only when the clicked record id is among this company's bank rows, which have
+            // a negative cliente_id; the customer's own row is its link to the company and stays.
+            // The delete is run, the row is removed from the grid, and the customer is reloaded.
             if (e.ColumnIndex == colExcluir1.Index)
             {
                 DataTable dt = new DataTable();
-                dt.Merge(ConsultaSQL.RetornaDataSet("SELECT record_id FROM empresa_clientes WHERE empresa_id = " + Empresa + " AND cliente_id > 0 ").Tables[0], true, MissingSchemaAction.Add);
+                dt.Merge(ConsultaSQL.RetornaDataSet(Mestre.classes.comandos_sql.ComParametros("SELECT record_id FROM empresa_clientes WHERE empresa_id = @empresa AND cliente_id < 0 ",
+                    new Npgsql.NpgsqlParameter("empresa", Empresa))).Tables[0], true, MissingSchemaAction.Add);
                 idCli = Convert.ToInt32(gridInfoBanco.CurrentRow.Cells["record_id"].Value);
                 DataRow[] drArray = dt.Select("record_id =" + idCli + "");
                 if (drArray.Length != 0)

@@ -570,6 +570,41 @@ namespace Tests
             }
         }
         /// <summary>
+        /// Customer billing parameters (Fi_19_00), bank entries: a bank added for the client found by its CNPJ and deleted with
+        /// its "Excluir" cell is gone; the client's own line, its link to the company, clicked the same way stays.
+        /// </summary>
+        [Fact]
+        public void ParametrosDeCobrancaBancoExcluidoSaiELinhaDoClienteFica()
+        {
+            Form tela = Compras.Abre("Fi_19_00");
+            try
+            {
+                Control cnpj = Compras.Campo<Control>(tela, "txtCNPJ");
+                DataGridView grade = Compras.Campo<DataGridView>(tela, "gridInfoBanco");
+                int excluir = Compras.Campo<DataGridViewColumn>(tela, "colExcluir1").Index;
+                List<string> avisos = Compras.Respondendo(DialogResult.OK, () =>
+                {
+                    cnpj.Text = "60701190000104";
+                    Compras.Chama(tela, "txtCNPJ_PreviewKeyDown", cnpj, new PreviewKeyDownEventArgs(Keys.Enter));
+                    Compras.Chama(tela, "btnAdd_Click", tela, EventArgs.Empty);
+                    Compras.Chama(tela, "btnSalvar_Click", tela, EventArgs.Empty);
+                    for (int linha = grade.Rows.Count - 1; linha >= 0; linha--)
+                    {
+                        grade.CurrentCell = grade.Rows[linha].Cells[excluir];
+                        Compras.Chama(tela, "gridInfoBanco_CellClick", grade, new DataGridViewCellEventArgs(excluir, linha));
+                    }
+                });
+                DataTable linhas = Compras.Consulta("SELECT ec.cliente_id FROM empresa_clientes ec JOIN diversos d ON d.record_id IN (ec.cliente_id, ec.transportadora) " +
+                    "WHERE ec.empresa_id = @e AND d.cgc_cic = '60701190000104'", new Npgsql.NpgsqlParameter("e", Empresa));
+                Assert.True(linhas.Rows.Count == 1 && Convert.ToInt32(linhas.Rows[0]["cliente_id"]) > 0,
+                    string.Join(", ", linhas.Rows.Cast<DataRow>().Select(r => r["cliente_id"])) + "; " + string.Join("\n", avisos));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+            }
+        }
+        /// <summary>
         /// CNAB remittance (Fi_18_00): the client's receivable launched by Fi_03_01 on BOLETO (its title and cash movement),
         /// due in the period, is listed; ticked and sent through the company's Banco do Brasil account (wallet 17), the
         /// remittance file is written in the output folder under the bank and wallet, with the title's number, its bar code
