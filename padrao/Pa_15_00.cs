@@ -369,8 +369,9 @@ namespace padrao
 
             if (gridTopicos.Columns[e.ColumnIndex].Name == "colNome")
             {
-                if (gridTopicos.Rows[gridTopicos.CurrentRow.Index].Cells["colNome"].Value != gridTopicos.Rows[gridTopicos.CurrentRow.Index].Cells["colNome"].EditedFormattedValue)
+                if (!Equals(gridTopicos.Rows[gridTopicos.CurrentRow.Index].Cells["colNome"].Value, gridTopicos.Rows[gridTopicos.CurrentRow.Index].Cells["colNome"].EditedFormattedValue))
                 {
+                    gridTopicos.CommitEdit(DataGridViewDataErrorContexts.Commit);
                     for (int i = 0; i < dts1.clausuras_contratuais.Rows.Count; i++)
                     {
                         if (dts1.clausuras_contratuais.Rows[i].RowState == DataRowState.Deleted)
@@ -417,8 +418,9 @@ namespace padrao
             }
             else if (gridTopicos.Columns[e.ColumnIndex].Name == "logotipo")
             {
-                if (gridTopicos.Rows[gridTopicos.CurrentRow.Index].Cells["logotipo"].Value != gridTopicos.Rows[gridTopicos.CurrentRow.Index].Cells["logotipo"].EditedFormattedValue)
+                if (!Equals(gridTopicos.Rows[gridTopicos.CurrentRow.Index].Cells["logotipo"].Value, gridTopicos.Rows[gridTopicos.CurrentRow.Index].Cells["logotipo"].EditedFormattedValue))
                 {
+                    gridTopicos.CommitEdit(DataGridViewDataErrorContexts.Commit);
                     for (int i = 0; i < dts1.clausuras_contratuais.Rows.Count; i++)
                     {
                         if (dts1.clausuras_contratuais.Rows[i].RowState == DataRowState.Deleted)

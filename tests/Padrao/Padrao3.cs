@@ -206,6 +206,15 @@ namespace Tests
                 DataGridView documentos = Campo<DataGridView>(modelos, "gridTopicos");
                 Respondendo(DialogResult.Yes, () => Chama(modelos, "gridTopicos_CellClick", documentos, new DataGridViewCellEventArgs(documentos.Columns["colDel"].Index, -1)));
                 Assert.Equal(1, Consulta("SELECT * FROM clausuras_contratuais WHERE empresa_id = @e AND tipo_documento = 'LOCAÇÃO'", new NpgsqlParameter("e", Empresa)).Rows.Count);
+                documentos.Focus();
+                documentos.CurrentCell = documentos.Rows[0].Cells["colNome"];
+                // a name typed in the list's cell (Enter) and the logo flag ticked (space) are stored as changed when the cell is left
+                Janelas.Digita("Contrato Aluguel{ENTER}");
+                documentos.CurrentCell = documentos.Rows[0].Cells["logotipo"];
+                Janelas.Digita(" ");
+                documentos.CurrentCell = documentos.Rows[0].Cells["colNome"];
+                Assert.Equal("CONTRATO ALUGUEL true", Consulta("SELECT nome_documento || ' ' || logotipo FROM clausuras_contratuais WHERE empresa_id = @e AND tipo_documento = 'LOCAÇÃO'", new NpgsqlParameter("e", Empresa)).Rows[0][0]);
+                banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE clausuras_contratuais SET nome_documento = 'Contrato Locacao' WHERE empresa_id = @e AND tipo_documento = 'LOCAÇÃO'", new NpgsqlParameter("e", Empresa))); // its name back, for below
 
                 // the company's SMTP (parameter 58, read as Pa_17_00 opens) at a sink's port, for the mail below
                 banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET campo_string = @s WHERE empresa_id = @e AND item = 58",
