@@ -222,12 +222,13 @@ namespace padrao
                                 else
                                 {
                                     string CommandText_ = "UPDATE clausuras_contratuais SET descricao = @descricao" +
-                                                                            ", nome_documento = " + (string.IsNullOrEmpty(dts1.clausuras_contratuais.Rows[i]["nome_documento"].ToString()) ? "''" : "'" + TextoSql(dts1.clausuras_contratuais.Rows[i]["nome_documento"])) +
-                                                                            "', tipo_documento = " + (string.IsNullOrEmpty(dts1.clausuras_contratuais.Rows[i]["tipo_documento"].ToString()) ? "" : "'" + TextoSql(dts1.clausuras_contratuais.Rows[i]["tipo_documento"])) +
-                                                                            "', empresa_id = " + (string.IsNullOrEmpty(dts1.clausuras_contratuais.Rows[i]["empresa_id"].ToString()) ? "0" : dts1.clausuras_contratuais.Rows[i]["empresa_id"].ToString()) +
+                                                                            ", nome_documento = @nome_documento" +
+                                                                            ", tipo_documento = @tipo_documento" +
+                                                                            ", empresa_id = " + (string.IsNullOrEmpty(dts1.clausuras_contratuais.Rows[i]["empresa_id"].ToString()) ? "0" : dts1.clausuras_contratuais.Rows[i]["empresa_id"].ToString()) +
                                                                             ", logotipo = " + (string.IsNullOrEmpty(dts1.clausuras_contratuais.Rows[i]["logotipo"].ToString()) ? "FALSE" : dts1.clausuras_contratuais.Rows[i]["logotipo"].ToString()) +
                                                                             " WHERE record_id = " + dts1.clausuras_contratuais.Rows[i]["record_id"].ToString();
-                                    sql_.RetornaUpdate(comandos_sql.ComParametros(CommandText_, new Npgsql.NpgsqlParameter("descricao", dts1.clausuras_contratuais.Rows[i]["descricao"].ToString())));
+                                    sql_.RetornaUpdate(comandos_sql.ComParametros(CommandText_, new Npgsql.NpgsqlParameter("descricao", dts1.clausuras_contratuais.Rows[i]["descricao"].ToString()),
+                                        new Npgsql.NpgsqlParameter("nome_documento", dts1.clausuras_contratuais.Rows[i]["nome_documento"].ToString()), new Npgsql.NpgsqlParameter("tipo_documento", dts1.clausuras_contratuais.Rows[i]["tipo_documento"].ToString())));
 
 
                                 }

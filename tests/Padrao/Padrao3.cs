@@ -208,7 +208,10 @@ namespace Tests
                 Assert.Equal(1, Consulta("SELECT * FROM clausuras_contratuais WHERE empresa_id = @e AND tipo_documento = 'LOCAÇÃO'", new NpgsqlParameter("e", Empresa)).Rows.Count);
                 documentos.Focus();
                 documentos.CurrentCell = documentos.Rows[0].Cells["colNome"];
-                // a name typed in the list's cell (Enter) and the logo flag ticked (space) are stored as changed when the cell is left
+                // the name emptied in the list's cell, Save still stores the document (no message)
+                Janelas.Digita(" {BS}{ENTER}");
+                Assert.Empty(Respondendo(DialogResult.OK, () => Chama(modelos, "tbrSalvar_Click", modelos, EventArgs.Empty)));
+                // a name typed there (Enter) and the logo flag ticked (space) are stored as changed when the cell is left
                 Janelas.Digita("Contrato Aluguel{ENTER}");
                 documentos.CurrentCell = documentos.Rows[0].Cells["logotipo"];
                 Janelas.Digita(" ");
