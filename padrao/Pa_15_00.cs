@@ -298,7 +298,7 @@ namespace padrao
                 tbrAbrir.Enabled = true;
             }
 
-            if (gridTopicos.Columns[e.ColumnIndex].Name == "colDel")
+            if (e.ColumnIndex >= 0 && gridTopicos.Columns[e.ColumnIndex].Name == "colDel")
             {
                 if (DialogResult.Yes == MessageBox.Show("Deseja excluir este documento?", "Atenção!", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {

@@ -206,6 +206,8 @@ namespace Tests
                 DataGridView documentos = Campo<DataGridView>(modelos, "gridTopicos");
                 Respondendo(DialogResult.Yes, () => Chama(modelos, "gridTopicos_CellClick", documentos, new DataGridViewCellEventArgs(documentos.Columns["colDel"].Index, -1)));
                 Assert.Equal(1, Consulta("SELECT * FROM clausuras_contratuais WHERE empresa_id = @e AND tipo_documento = 'LOCAÇÃO'", new NpgsqlParameter("e", Empresa)).Rows.Count);
+                // a click on its row's header (CellClick with column -1, as Windows raises it) loads it, as on the row, and fails in nothing
+                Assert.Empty(Respondendo(DialogResult.Yes, () => Chama(modelos, "gridTopicos_CellClick", documentos, new DataGridViewCellEventArgs(-1, 0))));
                 documentos.Focus();
                 documentos.CurrentCell = documentos.Rows[0].Cells["colNome"];
                 // the name emptied in the list's cell, Save still stores the document (no message)
