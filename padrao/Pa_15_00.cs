@@ -622,6 +622,7 @@ namespace padrao
 
             dts3.mensagens.Rows.Clear();
 
+            if (dts3.empresa_parametro.Rows.Count == 0) dts3.empresa_parametro.Rows.Add(dts3.empresa_parametro.Newempresa_parametroRow());
             dts3.empresa_parametro.Rows[0]["campo_string"] = txt.Rtf;
 
             chamada.SetDataSource(dts3);

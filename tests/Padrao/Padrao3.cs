@@ -182,10 +182,14 @@ namespace Tests
         public void ContratoCriadoEImpressoParaOCliente()
         {
             var banco = new Mestre.classes.comandos_sql();
-            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM clausuras_contratuais WHERE empresa_id = @e AND tipo_documento = 'LOCAÇÃO'", new NpgsqlParameter("e", Empresa)));
+            Action limpa = () => banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("DELETE FROM clausuras_contratuais WHERE empresa_id = @e AND tipo_documento = 'LOCAÇÃO';" +
+                "UPDATE empresa_parametro SET item = 48 WHERE empresa_id = @e AND item = -48", new NpgsqlParameter("e", Empresa)));
             limpa();
             object smtpAntes = Consulta("SELECT campo_string FROM empresa_parametro WHERE empresa_id = @e AND item = 58", new NpgsqlParameter("e", Empresa)).Rows[0][0];
+            // the screen opens for a company with no logo parameter (item 48), put back (limpa) once it is open
+            banco.RetornaUpdate(Mestre.classes.comandos_sql.ComParametros("UPDATE empresa_parametro SET item = -48 WHERE empresa_id = @e AND item = 48", new NpgsqlParameter("e", Empresa)));
             Form modelos = Abre("Pa_15_00");
+            limpa();
             Form impressao = null;
             using (var caixa = new CaixaSmtp())
             try
@@ -202,6 +206,8 @@ namespace Tests
                 Assert.Contains("#nome_cliente_fornecedor", gravado.Rows[0]["descricao"].ToString());
                 // the document is stored as written (accents and apostrophe), so it loads back the same
                 Assert.Equal(Campo<RichTextBox>(modelos, "txt").Rtf, gravado.Rows[0]["descricao"].ToString());
+                // its preview shows it (with no logo)
+                Assert.Contains(@"CONTRATO DE LOCA\'C7", Financeiro2.RelatorioAberto(Respondendo(DialogResult.OK, () => Chama(modelos, "tbrVisualizar_Click", modelos, EventArgs.Empty))));
                 // a click on the delete column's header (CellClick with row -1, as Windows raises it), the question answered yes, deletes nothing
                 DataGridView documentos = Campo<DataGridView>(modelos, "gridTopicos");
                 Respondendo(DialogResult.Yes, () => Chama(modelos, "gridTopicos_CellClick", documentos, new DataGridViewCellEventArgs(documentos.Columns["colDel"].Index, -1)));
