@@ -50,9 +50,8 @@ namespace financeiro
                 }
             }
 
-            // The cast needs the column to hold a double. The 0 fallback covers only a null
-            // reference.
-            CustoMercadoria = ((DataRowView)estoqueBindingSource.Current)["custo_mercadoria"] != null ? (double)((DataRowView)estoqueBindingSource.Current)["custo_mercadoria"] : 0;
+            // The cast needs the column to hold a double. A product with no stored cost takes 0.
+            CustoMercadoria = ((DataRowView)estoqueBindingSource.Current)["custo_mercadoria"] != DBNull.Value ? (double)((DataRowView)estoqueBindingSource.Current)["custo_mercadoria"] : 0;
 
             // The new item number is one past the order grid's row count, so with 3 rows the item
             // is 4. The pedido row stores it, and the item reads it back with a cast to short.

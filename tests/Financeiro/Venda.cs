@@ -81,6 +81,26 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
+        /// <summary>A product with no merchandise cost stored (custo_mercadoria null), found and inserted, is an item of the order.</summary>
+        [Fact]
+        public void ProdutoSemCustoEntraNoPedido()
+        {
+            Func<string, DataTable> executa = sql => Compras.Consulta(sql, new NpgsqlParameter("e", Empresa));
+            double custo = Convert.ToDouble(executa("SELECT custo_mercadoria FROM estoque WHERE empresa_id = @e AND codigo = '0003'").Rows[0][0]);
+            executa("UPDATE estoque SET custo_mercadoria = NULL WHERE empresa_id = @e AND codigo = '0003' RETURNING 1");
+            Form busca;
+            Form tela = AbrePedidoNovo(out busca);
+            try
+            {
+                List<string> avisos = InsereProduto(busca, "0003", "2");
+                Assert.True(Compras.Campo<DataGridView>(tela, "grid1").Rows.Count == 1, string.Join("\n", avisos));
+            }
+            finally
+            {
+                Compras.Fecha(tela);
+                Compras.Consulta("UPDATE estoque SET custo_mercadoria = @c WHERE empresa_id = @e AND codigo = '0003' RETURNING 1", new NpgsqlParameter("e", Empresa), new NpgsqlParameter("c", custo));
+            }
+        }
         /// <summary>
         /// A product with a structure (decimaisu 1, abc 1) sold in 6 whose balance sits on two purchase invoices, the older
         /// with 4 and the newer with 5: the order closed takes the 4 of the first and the missing 2 of the second, which keeps 3.
