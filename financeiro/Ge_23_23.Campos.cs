@@ -484,6 +484,8 @@ namespace financeiro
 
         private void txtDesconto_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            // text the box refused as no number (a lone "-" or ",") stays there to be corrected
+            if (e.Cancel) return;
             bool liberar = true;
             bool senha1 = true;
             double percent = 0;
@@ -680,6 +682,8 @@ namespace financeiro
 
         private void txtDescPerc_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            // text the box refused as no number (a lone "-" or ",") stays there to be corrected
+            if (e.Cancel) return;
             bool liberar = true;
             bool senha1 = true;
             //VERIFICA SE EXISTE A LINHA 

@@ -158,6 +158,10 @@ namespace Tests
                 });
                 Assert.Contains(avisos, a => a.Contains("Desconto incorreto"));
                 Assert.True(Compras.Campo<Control>(tela, "txtDesconto").Text == "0,00" && Compras.Campo<Label>(tela, "label7").Text == "45,80", Compras.Campo<Label>(tela, "label7").Text);
+                // a lone "-" typed as the discount and left is refused by the box and kept there, the total unchanged
+                Control desconto = Compras.Campo<Control>(tela, "txtDesconto");
+                avisos = Compras.Respondendo(DialogResult.OK, () => { desconto.Focus(); Janelas.Digita("{HOME}+{END}-"); Compras.Campo<Control>(tela, "txtFrete").Focus(); });
+                Assert.True(desconto.Text == "-" && Compras.Campo<Label>(tela, "label7").Text == "45,80", desconto.Text + " " + string.Join("\n", avisos));
             }
             finally
             {
