@@ -494,8 +494,8 @@ namespace financeiro
             {
 				String codigo_prod = ((DataRowView)estoqueBindingSource.Current)["codigo"].ToString();
 
-				// A blank or non-numeric custo_mercadoria makes this conversion throw.
-				double preco = Convert.ToDouble(((DataRowView)estoqueBindingSource.Current)["custo_mercadoria"].ToString().Trim());
+				// A product with no stored custo_mercadoria takes 0.
+				double preco = ((DataRowView)estoqueBindingSource.Current)["custo_mercadoria"] != DBNull.Value ? Convert.ToDouble(((DataRowView)estoqueBindingSource.Current)["custo_mercadoria"].ToString().Trim()) : 0;
 
 				nota.Ge_79_50 tela = new nota.Ge_79_50(Convert.ToInt32(tb_uf.Rows[0]["campo_valor"]), Name, preco, codigo_prod);
 				tela.tabPage.SelectedTab = tela.tabOutros;

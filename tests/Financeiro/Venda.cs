@@ -81,7 +81,7 @@ namespace Tests
                 Compras.Fecha(tela);
             }
         }
-        /// <summary>A product with no merchandise cost stored (custo_mercadoria null), found and inserted, is an item of the order.</summary>
+        /// <summary>A product with no merchandise cost stored (custo_mercadoria null), found and inserted, is an item of the order; its price rules open.</summary>
         [Fact]
         public void ProdutoSemCustoEntraNoPedido()
         {
@@ -94,6 +94,10 @@ namespace Tests
             {
                 List<string> avisos = InsereProduto(busca, "0003", "2");
                 Assert.True(Compras.Campo<DataGridView>(tela, "grid1").Rows.Count == 1, string.Join("\n", avisos));
+                // its price rules (Regras) open on it too
+                bool regras = false;
+                avisos = Compras.NoDialogo("Ge_79_50", d => { regras = true; d.Hide(); }, () => Compras.Chama(busca, "btnRegras_Click", busca, EventArgs.Empty));
+                Assert.True(regras, string.Join("\n", avisos));
             }
             finally
             {
