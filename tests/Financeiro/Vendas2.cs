@@ -771,6 +771,8 @@ namespace Tests
             Form tela = null;
             try
             {
+                // the screen lists open titles only while no remittance was made (item 55 holds the last remittance's number)
+                executa("UPDATE empresa_parametro SET campo_valor = 0 WHERE empresa_id = @e AND item = 55 RETURNING 1");
                 executa("INSERT INTO banco (banco, nome) VALUES ('033', 'SANTANDER') RETURNING 1");
                 executa("INSERT INTO empresa_bancos (empresa_id, banco, agencia, dac_agencia, conta, dac_conta, carteira, nosso_numero, operacao, instrucoes) " +
                     "VALUES (@e, '033', '1234', '0', '12345', '0', '101', '0', '123456', '') RETURNING 1");
