@@ -1389,19 +1389,12 @@ namespace padrao
 		}
 
 		/// <summary>
-		/// selecionados counts rows whose colID converts to true. Any nonzero id counts, so the
-		/// value is the number of rows with an id other than zero, not the number of checked rows.
+		/// Runs the clicked action column (print, PDF, Word, Excel, e-mail) for the current row alone.
 		/// </summary>
 		private void grid_CellClick(object sender, DataGridViewCellEventArgs e)
 		{
 			if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
 			this.CarregaLogo();
-			int selecionados = 0;
-			for (int i = 0; i < this.grid.Rows.Count; i++)
-			{
-				if (Convert.ToBoolean(this.grid.Rows[i].Cells["colID"].Value))
-					selecionados++;
-			}
 
 
 			// Each action column runs on a single click. CarregaLogo runs first, so every document
